@@ -1,0 +1,16 @@
+using System;
+
+namespace MotionBuilder4
+{
+    /// <summary>
+    /// Carries a new update interval value to subscribers.
+    /// </summary>
+    public class UpdateIntervalEventArgs : EventArgs
+    {
+        public UpdateIntervalEventArgs(int updateInterval)
+        {
+            this.updateInterval = updateInterval;
+        }
+        public int updateInterval;
+    }
+}

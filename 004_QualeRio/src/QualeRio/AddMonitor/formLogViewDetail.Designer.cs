@@ -1,0 +1,255 @@
+namespace QualeRio.AddMonitor
+{
+    partial class formLogViewDetail
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.scLog = new System.Windows.Forms.SplitContainer();
+            this.rtbLog = new System.Windows.Forms.RichTextBox();
+            this.scSearch = new System.Windows.Forms.SplitContainer();
+            this.tlpSearchBox = new System.Windows.Forms.TableLayoutPanel();
+            this.cbxSearch = new System.Windows.Forms.ComboBox();
+            this.btnSearchNext = new System.Windows.Forms.Button();
+            this.btnSearchPrv = new System.Windows.Forms.Button();
+            this.btnSearchAll = new System.Windows.Forms.Button();
+            this.tlpFindAll = new System.Windows.Forms.TableLayoutPanel();
+            this.rtbSearchAll = new System.Windows.Forms.RichTextBox();
+            this.lblFindAll = new System.Windows.Forms.Label();
+            this.btnFindAllClose = new System.Windows.Forms.Button();
+            ((System.ComponentModel.ISupportInitialize)(this.scLog)).BeginInit();
+            this.scLog.Panel1.SuspendLayout();
+            this.scLog.Panel2.SuspendLayout();
+            this.scLog.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.scSearch)).BeginInit();
+            this.scSearch.Panel1.SuspendLayout();
+            this.scSearch.Panel2.SuspendLayout();
+            this.scSearch.SuspendLayout();
+            this.tlpSearchBox.SuspendLayout();
+            this.tlpFindAll.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // scLog
+            // 
+            this.scLog.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.scLog.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
+            this.scLog.Location = new System.Drawing.Point(0, 0);
+            this.scLog.Name = "scLog";
+            this.scLog.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.scLog.Panel1.Controls.Add(this.rtbLog);
+            this.scLog.Panel2.Controls.Add(this.scSearch);
+            this.scLog.Size = new System.Drawing.Size(792, 700);
+            this.scLog.SplitterDistance = 531;
+            this.scLog.TabIndex = 9;
+            // 
+            // rtbLog
+            // 
+            this.rtbLog.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.rtbLog.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.rtbLog.Location = new System.Drawing.Point(0, 0);
+            this.rtbLog.Name = "rtbLog";
+            this.rtbLog.Size = new System.Drawing.Size(792, 531);
+            this.rtbLog.TabIndex = 8;
+            this.rtbLog.Text = "";
+            // 
+            // scSearch
+            // 
+            this.scSearch.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.scSearch.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
+            this.scSearch.IsSplitterFixed = true;
+            this.scSearch.Location = new System.Drawing.Point(0, 0);
+            this.scSearch.Name = "scSearch";
+            this.scSearch.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.scSearch.Panel1.BackColor = System.Drawing.Color.Black;
+            this.scSearch.Panel1.Controls.Add(this.tlpSearchBox);
+            this.scSearch.Panel2.Controls.Add(this.tlpFindAll);
+            this.scSearch.Size = new System.Drawing.Size(792, 165);
+            this.scSearch.SplitterDistance = 27;
+            this.scSearch.TabIndex = 4;
+            // 
+            // tlpSearchBox
+            // 
+            this.tlpSearchBox.ColumnCount = 4;
+            this.tlpSearchBox.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tlpSearchBox.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 90F));
+            this.tlpSearchBox.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 90F));
+            this.tlpSearchBox.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 90F));
+            this.tlpSearchBox.Controls.Add(this.cbxSearch, 0, 0);
+            this.tlpSearchBox.Controls.Add(this.btnSearchNext, 1, 0);
+            this.tlpSearchBox.Controls.Add(this.btnSearchPrv, 2, 0);
+            this.tlpSearchBox.Controls.Add(this.btnSearchAll, 3, 0);
+            this.tlpSearchBox.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tlpSearchBox.Location = new System.Drawing.Point(0, 0);
+            this.tlpSearchBox.Margin = new System.Windows.Forms.Padding(0);
+            this.tlpSearchBox.Name = "tlpSearchBox";
+            this.tlpSearchBox.RowCount = 1;
+            this.tlpSearchBox.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tlpSearchBox.Size = new System.Drawing.Size(792, 27);
+            this.tlpSearchBox.TabIndex = 0;
+            // 
+            // cbxSearch
+            // 
+            this.cbxSearch.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.cbxSearch.FormattingEnabled = true;
+            this.cbxSearch.Location = new System.Drawing.Point(3, 3);
+            this.cbxSearch.Name = "cbxSearch";
+            this.cbxSearch.Size = new System.Drawing.Size(516, 20);
+            this.cbxSearch.TabIndex = 0;
+            this.cbxSearch.TextChanged += new System.EventHandler(this.cbxSearch_TextChanged);
+            // 
+            // btnSearchNext
+            // 
+            this.btnSearchNext.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnSearchNext.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnSearchNext.ForeColor = System.Drawing.Color.White;
+            this.btnSearchNext.Location = new System.Drawing.Point(525, 3);
+            this.btnSearchNext.Name = "btnSearchNext";
+            this.btnSearchNext.Size = new System.Drawing.Size(84, 21);
+            this.btnSearchNext.TabIndex = 1;
+            this.btnSearchNext.Text = "Search ↓";
+            this.btnSearchNext.UseVisualStyleBackColor = true;
+            this.btnSearchNext.Click += new System.EventHandler(this.btnSearchNext_Click);
+            // 
+            // btnSearchPrv
+            // 
+            this.btnSearchPrv.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnSearchPrv.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnSearchPrv.ForeColor = System.Drawing.Color.White;
+            this.btnSearchPrv.Location = new System.Drawing.Point(615, 3);
+            this.btnSearchPrv.Name = "btnSearchPrv";
+            this.btnSearchPrv.Size = new System.Drawing.Size(84, 21);
+            this.btnSearchPrv.TabIndex = 1;
+            this.btnSearchPrv.Text = "Search ↑";
+            this.btnSearchPrv.UseVisualStyleBackColor = true;
+            this.btnSearchPrv.Click += new System.EventHandler(this.btnSearchPrv_Click);
+            // 
+            // btnSearchAll
+            // 
+            this.btnSearchAll.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnSearchAll.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnSearchAll.ForeColor = System.Drawing.Color.White;
+            this.btnSearchAll.Location = new System.Drawing.Point(705, 3);
+            this.btnSearchAll.Name = "btnSearchAll";
+            this.btnSearchAll.Size = new System.Drawing.Size(84, 21);
+            this.btnSearchAll.TabIndex = 1;
+            this.btnSearchAll.Text = "Search All";
+            this.btnSearchAll.UseVisualStyleBackColor = true;
+            this.btnSearchAll.Click += new System.EventHandler(this.btnSearchAll_Click);
+            // 
+            // tlpFindAll
+            // 
+            this.tlpFindAll.ColumnCount = 2;
+            this.tlpFindAll.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tlpFindAll.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 21F));
+            this.tlpFindAll.Controls.Add(this.rtbSearchAll, 0, 1);
+            this.tlpFindAll.Controls.Add(this.lblFindAll, 0, 0);
+            this.tlpFindAll.Controls.Add(this.btnFindAllClose, 1, 0);
+            this.tlpFindAll.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tlpFindAll.Location = new System.Drawing.Point(0, 0);
+            this.tlpFindAll.Name = "tlpFindAll";
+            this.tlpFindAll.RowCount = 2;
+            this.tlpFindAll.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
+            this.tlpFindAll.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tlpFindAll.Size = new System.Drawing.Size(792, 134);
+            this.tlpFindAll.TabIndex = 1;
+            // 
+            // rtbSearchAll
+            // 
+            this.rtbSearchAll.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.tlpFindAll.SetColumnSpan(this.rtbSearchAll, 2);
+            this.rtbSearchAll.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.rtbSearchAll.Location = new System.Drawing.Point(3, 25);
+            this.rtbSearchAll.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
+            this.rtbSearchAll.Name = "rtbSearchAll";
+            this.rtbSearchAll.Size = new System.Drawing.Size(786, 106);
+            this.rtbSearchAll.TabIndex = 0;
+            this.rtbSearchAll.Text = "";
+            // 
+            // lblFindAll
+            // 
+            this.lblFindAll.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblFindAll.AutoSize = true;
+            this.lblFindAll.BackColor = System.Drawing.Color.Silver;
+            this.lblFindAll.ForeColor = System.Drawing.Color.Black;
+            this.lblFindAll.Location = new System.Drawing.Point(3, 3);
+            this.lblFindAll.Margin = new System.Windows.Forms.Padding(3, 3, 3, 0);
+            this.lblFindAll.Name = "lblFindAll";
+            this.lblFindAll.Size = new System.Drawing.Size(765, 22);
+            this.lblFindAll.TabIndex = 1;
+            this.lblFindAll.Text = "  Find result";
+            this.lblFindAll.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // btnFindAllClose
+            // 
+            this.btnFindAllClose.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnFindAllClose.BackColor = System.Drawing.Color.Silver;
+            this.btnFindAllClose.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnFindAllClose.Font = new System.Drawing.Font("굴림", 7F);
+            this.btnFindAllClose.Location = new System.Drawing.Point(774, 3);
+            this.btnFindAllClose.Name = "btnFindAllClose";
+            this.btnFindAllClose.Size = new System.Drawing.Size(15, 19);
+            this.btnFindAllClose.TabIndex = 2;
+            this.btnFindAllClose.Text = "X";
+            this.btnFindAllClose.UseVisualStyleBackColor = false;
+            this.btnFindAllClose.Click += new System.EventHandler(this.btnFindAllClose_Click);
+            // 
+            // formLogViewDetail
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(792, 700);
+            this.Controls.Add(this.scLog);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Name = "formLogViewDetail";
+            this.Text = "Detail View";
+            this.scLog.Panel1.ResumeLayout(false);
+            this.scLog.Panel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.scLog)).EndInit();
+            this.scLog.ResumeLayout(false);
+            this.scSearch.Panel1.ResumeLayout(false);
+            this.scSearch.Panel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.scSearch)).EndInit();
+            this.scSearch.ResumeLayout(false);
+            this.tlpSearchBox.ResumeLayout(false);
+            this.tlpFindAll.ResumeLayout(false);
+            this.tlpFindAll.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        public System.Windows.Forms.SplitContainer scLog;
+        private System.Windows.Forms.SplitContainer scSearch;
+        private System.Windows.Forms.TableLayoutPanel tlpSearchBox;
+        private System.Windows.Forms.ComboBox cbxSearch;
+        private System.Windows.Forms.Button btnSearchNext;
+        private System.Windows.Forms.Button btnSearchPrv;
+        private System.Windows.Forms.Button btnSearchAll;
+        private System.Windows.Forms.TableLayoutPanel tlpFindAll;
+        private System.Windows.Forms.RichTextBox rtbSearchAll;
+        private System.Windows.Forms.Label lblFindAll;
+        private System.Windows.Forms.Button btnFindAllClose;
+        public System.Windows.Forms.RichTextBox rtbLog;
+    }
+}

@@ -1,0 +1,288 @@
+using System;
+using System.Windows.Forms;
+using WelredexControl;
+using ElvaVia;
+using ElvaVia.Central;
+using ElvaVia.IO;
+using ElvaVia.DX;
+using ElvaVia.Item;
+
+namespace QualeRio.IO
+{
+    using d = QualeRio.RN.d;
+    using v = QualeRio.RN.v;
+
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public partial class formPG : WeifenLuo.WinFormsUI.Docking.DockContent
+    {
+        #region Properties & Fields
+
+        public event EventHandler<NameChangeEventArgs> FormNameChangeEvent;
+
+        public DevInfo_IO info;
+        internal PgParameter pgParam;
+
+        private int channelNumber = 0;
+        public int ChannelNumber
+        {
+            get { return channelNumber; }
+            set
+            {
+                channelNumber = value;
+                pgParam.channelNumber = channelNumber;
+            }
+        }
+
+        private int monitorCount = 0;
+        private bool isSetupMode = false;
+        private int errorCode = 0;
+
+        #endregion
+
+        #region 생성자/소멸자
+
+        public formPG(DevInfo_IO info, frmMain pf)
+        {
+            InitializeComponent();
+
+            this.SetStyle(ControlStyles.ResizeRedraw | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
+            this.SetStyle(ControlStyles.UserPaint, true);
+            this.UpdateStyles();
+
+            this.info = info;
+            // Devices with no parent name, and every DAQ_DX device, use their own name as the
+            // title; the ribbon button below uses the same rule.
+            this.Text = ((String.IsNullOrEmpty(info.parentName) || info.devType == DevType.DAQ_DX) ? info.Name : info.parentName);
+            monitorCount = info.chCount;
+            isSetupMode = true;
+
+            // PG
+            pgSetup.SetParent(this);
+
+            MyRibbonButton btn = new MyRibbonButton(IoType.PG, ((String.IsNullOrEmpty(info.parentName) || info.devInfo.DeviceType == DevType.DAQ_DX) ? info.Name : info.parentName), "NULL");
+            AppList.pgBtnList.Add(btn);
+            pf.rbPnlPG.Items.Add(btn);
+            AppList.pgFormList.Add(this);
+            this.info.NameChangeEvent += (s, ne) => 
+                {
+                    btn.Text = ne.name;
+                    this.Text = ne.name;
+                };
+            FormClosing += (s, ce) => btn.PerformClick();
+            btn.Click += (s, ce) =>
+            {
+                pf.ShowIoForm(this, btn.Checked);
+                // The 50 ms poll timer runs only while the ribbon button is checked, so a hidden
+                // form stops repainting.
+                t_PG.Enabled = btn.Checked;
+            };
+        }
+
+        #endregion
+
+        #region Form
+
+        private void formPG_Load(object sender, EventArgs e)
+        {
+            tvwChList.Nodes.Add(info.Name);
+            tvwChList.Nodes[0].Checked = true;
+            if (info.chCount != 0)
+            {
+                for (int i = 0; i < info.chCount; i++)
+                {
+                    tvwChList.Nodes[0].Nodes[i].Tag = info.chList[i];
+                    tvwChList.Nodes[0].Nodes[i].Checked = true;
+
+                }
+                tvwChList.ExpandAll();
+
+                switch (info.devType)
+                {
+                    case DevType.DAQ_DX:
+                        pgParam = new PgParameter_DX(info, tvwChList);
+                        break;
+                    default:
+                        break;
+                }
+                // pgParam is assigned only for DAQ_DX devices; any other device type leaves it
+                // null here and in the ChannelNumber setter.
+                pgParam.FormName = info.Name;
+                pgSetup.SelectedObject = pgParam;
+            }
+
+            btnState.PerformClick();
+        }
+
+        private void btnSetup_Click(object sender, EventArgs e)
+        {
+            isSetupMode = true;
+            pgSetup.Refresh();
+            scMain.Panel1Collapsed = true;
+        }
+
+        private void btnState_Click(object sender, EventArgs e)
+        {
+            // Returning here keeps a second click from appending another set of blank rows to
+            // lvwItem.
+            if (!isSetupMode)
+                return;
+            monitorCount = 0;
+            for (int i = 0; i < tvwChList.Nodes[0].Nodes.Count; i++)
+            {
+                if (!tvwChList.Nodes[0].Nodes[i].Checked)
+                    continue;
+
+                // One blank row per checked channel, so row index equals channel index only while
+                // every channel stays checked; lvwItem_ItemChecked indexes info.chList by row
+                // index.
+                lvwItem.Items.Add("");
+            }
+            scMain.Panel2Collapsed = true;
+            isSetupMode = false;
+        }
+
+        private void tvwChList_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            // The root node maps to channel 0, the same as the first child, so selecting the
+            // device edits channel 0's settings.
+            ChannelNumber = (e.Node.Level == 0 ? 0 : e.Node.Index);
+            pgSetup.Refresh();
+        }
+
+        private void pgSetup_PropertyValueChanged(object sender, PropertyValueChangedEventArgs e)
+        {
+            string sVar = e.ChangedItem.Value.ToString();
+
+            if (sVar == null)
+                return;
+
+            int varI = 0;
+            double varD = 0.0;
+
+            switch (e.ChangedItem.Label)
+            {
+                case "Form Name":
+                    info.Name = sVar;
+                    Text = info.Name;
+                    // FormNameChangeEvent is raised without a null check, so renaming fails if no
+                    // handler is attached.
+                    FormNameChangeEvent(this, new NameChangeEventArgs(info.Name)); 
+                    break;
+                case "Name":
+                    break;
+                case "Frequency":
+                    // An unparsable frequency resets to 1000, an unparsable duty to 50 and an
+                    // unparsable pulse count to 1, and the grid is refreshed to show the reset
+                    // value.
+                    if (!double.TryParse(sVar, out varD)) 
+                    {
+                        varD = 1000;
+                        pgParam.Frequency = varD.ToString();
+                        pgSetup.Refresh();
+                    }
+                    break;
+                case "Duty":
+                    if (!int.TryParse(sVar, out varI)) 
+                    {
+                        varI = 50;
+                        pgParam.Duty = varI.ToString();
+                        pgSetup.Refresh();
+                    }
+                    break;
+                case "Number of Pulse":
+                    if (!int.TryParse(sVar, out varI)) 
+                    {
+                        varI = 1;
+                        pgParam.Number = varI.ToString();
+                        pgSetup.Refresh();
+                    }
+                    break;
+                case "Inverse":
+                    break;
+                default:
+                    break;
+            }
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        #endregion
+
+        #region IO
+
+        private void lvwItem_ItemChecked(object sender, ItemCheckedEventArgs e)
+        {
+            if (e.Item.Checked)
+            {
+                Log.Add(new LogInfo(info.chList[e.Item.Index].Name, "PG Start", errorCode, LogLevel.CMD));
+            }
+            else
+            {
+                // A stop is sent only for rows that already carry four subitems; a row without
+                // them raises no device call and no log entry.
+                if (lvwItem.Items[e.Item.Index].SubItems.Count == 4)
+                {
+                    switch (info.devType)
+                    {
+                        case DevType.DAQ_DX:
+                            errorCode = ElvaVia.DX.SafeNativeMethods.DX_PgStop(
+                                info.hDevice,
+                                e.Item.Index);
+                            // SubItems[3] is the fourth cell, under the State column, so a stopped
+                            // channel reads "0".
+                            lvwItem.Items[e.Item.Index].SubItems[3].Text = "0";
+                            break;
+                        default:
+                            break;
+                    }
+                    Log.Add(new LogInfo(info.chList[e.Item.Index].Name, "PG Stop", errorCode, LogLevel.CMD));
+                }
+            }
+        }
+        private void formPG_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Closing is always cancelled, so the form is only hidden; the instance stays in
+            // AppList.pgFormList and its ribbon button stays valid. The FormClosing handler added
+            // in the constructor runs first and clicks the ribbon button, which toggles its check
+            // and routes the hide through ShowIoForm.
+            e.Cancel = true;
+        }
+
+        private void formPG_Paint(object sender, PaintEventArgs e)
+        {
+            int number = 0;
+
+            // The loop ends only when monitorCount checked nodes are found; if monitorCount ever
+            // exceeds the checked count, the index runs past the node list.
+            for (int i = 0; number < monitorCount; i++)
+            {
+                if (tvwChList.Nodes[0].Nodes[i].Checked)
+                {
+                    number++;
+                }
+            }
+        }
+
+        private void t_PG_Tick(object sender, EventArgs e)
+        {
+            if (AppState.IsLoading || !this.Visible)
+                return;
+
+            if (isSetupMode)
+                return;
+
+            // The MainState bit is set only around Invalidate and cleared right after, so other
+            // code reading v.runningState sees it just for this one tick.
+            v.runningState |= d.RunningState.MainState;
+
+            Invalidate();
+
+            v.runningState &= (~d.RunningState.MainState);
+        }
+
+        #endregion
+    }
+}

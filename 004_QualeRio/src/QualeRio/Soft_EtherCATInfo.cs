@@ -1,0 +1,24 @@
+using System.Xml;
+using System.Xml.Serialization;
+
+namespace QualeRio
+{
+    /// <summary>
+    /// Holds only the Scan flag, written as a "1"/"0" attribute on the root.
+    /// </summary>
+    [XmlRoot("Platforms")]
+    public class Soft_EtherCATInfo : iPlatfomrInfo
+    {
+        [XmlAttribute("Scan")]
+        public string ScanSerialize
+        {
+            get { return Scan ? "1" : "0"; }
+            set
+            {
+                Scan = XmlConvert.ToBoolean(value);
+            }
+        }
+        [XmlIgnore]
+        public bool Scan { get; set; } = false;
+    }
+}
