@@ -3205,6 +3205,45 @@ namespace AxBelteNo
         }
         
         /// <summary>
+        /// Under Mono an AxHost creates no COM control and throws NotSupportedException when its
+        /// window is made, so the graph stand-in takes the control's place here: it is made from
+        /// OcxState (no licence key is taken or made), its events are advised to a multicaster
+        /// through its connection point, and it fills this host, whose own window is made as a
+        /// plain Control's (Control.CreateHandle, called past AxHost's). The host takes no focus.
+        /// </summary>
+        protected override void CreateHandle()
+        {
+            if (ocx == null)
+            {
+                Graph.GraphControl graph = new Graph.GraphControl(OcxState);
+                this.ocx = graph;
+                // Not CreateSink: Mono's ConnectionPointCookie throws, in its finalizer too.
+                this.eventMulticaster = new AxSolvoVanEventMulticaster(this);
+                System.Runtime.InteropServices.ComTypes.IConnectionPoint point;
+                Guid events = typeof(_DSolvoVanEvents).GUID;
+                graph.FindConnectionPoint(ref events, out point);
+                int connection;
+                point.Advise(this.eventMulticaster, out connection);
+                this.SetStyle(ControlStyles.Selectable, false);
+                this.Controls.Add(graph);
+            }
+            System.Reflection.Emit.DynamicMethod create = new System.Reflection.Emit.DynamicMethod("CreateHandle", null, new[] { typeof(Control) }, typeof(AxSolvoVan), true);
+            System.Reflection.Emit.ILGenerator il = create.GetILGenerator();
+            il.Emit(System.Reflection.Emit.OpCodes.Ldarg_0);
+            il.Emit(System.Reflection.Emit.OpCodes.Call, typeof(Control).GetMethod("CreateHandle", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic));
+            il.Emit(System.Reflection.Emit.OpCodes.Ret);
+            create.Invoke(null, new object[] { this });
+        }
+
+        /// <summary>
+        /// Mono's AxHost throws here too; the stand-in has no mnemonics.
+        /// </summary>
+        protected override bool ProcessMnemonic(char charCode)
+        {
+            return false;
+        }
+
+        /// <summary>
         /// AxHost calls this after creating the control. A failed cast leaves ocx null, and every
         /// member then throws InvalidActiveXStateException.
         /// </summary>

@@ -11,7 +11,12 @@ namespace ComiControl
     /// process.
     /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity]
+#if GRAPH_STANDIN
+    // Built with the graph stand-in, the native graph entry points below come from its library.
+    public class SafeNativeMethods : Graph.NativeGraphLibrary {
+#else
     public class SafeNativeMethods {
+#endif
         /// <summary>
         /// 图形错误代码
         /// </summary>
@@ -307,6 +312,7 @@ namespace ComiControl
         private const string x86 = "Library\\RDLLMFC_x86.dll";
         private const string x64 = "Library\\RDLLMFC_x64.dll";
 
+#if !GRAPH_STANDIN
         /// <summary>
         /// Each native export is declared twice, once per library, because the library name in
         /// DllImport is fixed at compile time. Only the wrapper's IntPtr.Size test decides which
@@ -723,6 +729,7 @@ namespace ComiControl
 
         [DllImport("Library\\SolvoVan_x64.dll", EntryPoint = "cgcGdiplusStartup", CallingConvention = CallingConvention.StdCall)]
         private static extern int cgcGdiplusStartup_x64();
+#endif
 
         #region kokuhou
         /// <summary>
@@ -874,6 +881,7 @@ namespace ComiControl
         }
 
 
+#if !GRAPH_STANDIN
         /// <summary>
         /// Render is declared StdCall, while the other RDLLMFC entry points are Cdecl. In a 32-bit
         /// process the declared convention has to match the export, or the stack is unbalanced
@@ -1008,6 +1016,7 @@ namespace ComiControl
 
         [DllImport("Library\\RDLLMFC_x64.dll", EntryPoint = "GetPartColor", CallingConvention = CallingConvention.Cdecl)]
         static extern int GetPartColor_x64(ref float Red, ref float Green, ref float Blue, ref float Alpha, int index);
+#endif
 
         /// <summary>
         /// Returns the window's device context, or IntPtr.Zero on failure. InitGL takes such a

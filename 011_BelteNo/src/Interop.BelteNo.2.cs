@@ -83,7 +83,7 @@ namespace BelteNo
 	[Guid("72549653-FF6B-40BB-898A-1BA4350BB900")]
 	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
-	public interface _DSolvoVan
+	public partial interface _DSolvoVan
 	{
 
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(115), PreserveSig]
@@ -278,7 +278,7 @@ namespace BelteNo
 	[ComSourceInterfaces("BelteNo._DSolvoVanEvents\0\0")]
 	[ComImport()]
 	[TypeLibType(TypeLibTypeFlags.FControl | TypeLibTypeFlags.FLicensed | TypeLibTypeFlags.FCanCreate)]
-	public class SolvoVanClass : _DSolvoVan, SolvoVan, _DSolvoVanEvents_Event
+	public partial class SolvoVanClass : _DSolvoVan, SolvoVan, _DSolvoVanEvents_Event
 	{
 
 		/// <summary>

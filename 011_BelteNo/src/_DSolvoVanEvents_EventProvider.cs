@@ -559,6 +559,41 @@ namespace BelteNo
 		}
 	}
 		
+	// The interface's events, each kept by its add_/remove_ method above.
+	event _DSolvoVanEvents_DrawEventHandler _DSolvoVanEvents_Event.Draw { add { add_Draw(value); } remove { remove_Draw(value); } }
+	event _DSolvoVanEvents_MouseDownEventHandler _DSolvoVanEvents_Event.MouseDown { add { add_MouseDown(value); } remove { remove_MouseDown(value); } }
+	event _DSolvoVanEvents_ClickEventHandler _DSolvoVanEvents_Event.Click { add { add_Click(value); } remove { remove_Click(value); } }
+	event _DSolvoVanEvents_MouseMoveEventHandler _DSolvoVanEvents_Event.MouseMove { add { add_MouseMove(value); } remove { remove_MouseMove(value); } }
+	event _DSolvoVanEvents_MouseUpEventHandler _DSolvoVanEvents_Event.MouseUp { add { add_MouseUp(value); } remove { remove_MouseUp(value); } }
+	event _DSolvoVanEvents_ReadyStateChangeEventHandler _DSolvoVanEvents_Event.ReadyStateChange { add { add_ReadyStateChange(value); } remove { remove_ReadyStateChange(value); } }
+	event _DSolvoVanEvents_DblClickEventHandler _DSolvoVanEvents_Event.DblClick { add { add_DblClick(value); } remove { remove_DblClick(value); } }
+	event _DSolvoVanEvents_CursorValueChangedEventHandler _DSolvoVanEvents_Event.CursorValueChanged { add { add_CursorValueChanged(value); } remove { remove_CursorValueChanged(value); } }
+	event _DSolvoVanEvents_PauseClickEventHandler _DSolvoVanEvents_Event.PauseClick { add { add_PauseClick(value); } remove { remove_PauseClick(value); } }
+
+	/// <summary>
+	/// Unadvises every sink helper still connected and releases the connection point, so the
+	/// provider is back in its starting state. Dispose calls it.
+	/// </summary>
+	public void Finalize()
+	{
+		Monitor.Enter(this);
+		try
+		{
+			if(m_ConnectionPoint != null)
+			{
+				foreach (_DSolvoVanEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+					m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
+		finally
+		{
+			Monitor.Exit(this);
+		}
+	}
+
 	/// <summary>
 	/// The container must implement IConnectionPointContainer, or the cast throws here. Nothing is
 	/// advised until the first handler is added.

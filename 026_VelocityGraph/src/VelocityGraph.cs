@@ -53,7 +53,8 @@ namespace VelocityGraph
             {
                 g_bEnable = true;
                 cmbAxisCh0.SelectedIndex = 0;
-                cmbAxisCh1.SelectedIndex = 1;
+                // ch1 starts on axis 1, or on axis 0 when the board has one axis only.
+                cmbAxisCh1.SelectedIndex = Math.Min(1, nNumAxes - 1);
                 chkEnableCh0.Checked = true;
                 chkCmdCh0.Checked    = true;
                 chkFeedCh0.Checked   = false;
@@ -71,7 +72,7 @@ namespace VelocityGraph
             for (nAxis = 0; nAxis < 4; ++nAxis)
             {
                 g_uCountX[nAxis]  = 0;
-                g_anAxis[nAxis]   = nAxis;
+                g_anAxis[nAxis]   = Math.Min(nAxis, nNumAxes - 1);
                 g_anIsDone[nAxis] = 1;
                 g_anTimer[nAxis]  = -1;
             }
