@@ -14,7 +14,7 @@ namespace Tests
         // Runs a handler such as btnStart_Click with an empty EventArgs (or the given one).
         public static void Call(object target, string method, EventArgs e = null)
         {
-            var m = target.GetType().GetMethod(method, All);
+            var m = Find(target.GetType(), t => t.GetMethod(method, All));
             var args = m.GetParameters().Length == 2 ? new object[] { target, e ?? EventArgs.Empty } : new object[0];
             try { m.Invoke(target, args); }
             catch (TargetInvocationException ex) { throw ex.InnerException; }
@@ -23,7 +23,7 @@ namespace Tests
         public static T Get<T>(object target, string member)
         {
             var t = target.GetType();
-            var f = t.GetField(member, All);
+            var f = Find(t, b => b.GetField(member, All));
             if (f != null) return (T)f.GetValue(target);
             return (T)t.GetProperty(member, All).GetValue(target);
         }
@@ -31,9 +31,44 @@ namespace Tests
         public static void Set(object target, string member, object value)
         {
             var t = target.GetType();
-            var f = t.GetField(member, All);
+            var f = Find(t, b => b.GetField(member, All));
             if (f != null) f.SetValue(target, value); else t.GetProperty(member, All).SetValue(target, value);
         }
+
+        // The member declared on the type or on the nearest base (private members of a base form too).
+        static M Find<M>(Type t, Func<Type, M> get) where M : class
+        {
+            for (; t != null; t = t.BaseType) { var m = get(t); if (m != null) return m; }
+            return null;
+        }
+
+        // Runs open (a handler that shows modal dialogs or message boxes): each dialog that comes up gets the next act
+        // and then closes (unless act gave it a DialogResult); dialogs past the acts just close. Returns how many came up.
+        public static int Modal(Action open, params Action<System.Windows.Forms.Form>[] acts)
+        {
+            var seen = new System.Collections.Generic.List<System.Windows.Forms.Form>();
+            foreach (System.Windows.Forms.Form f in Application.OpenForms) seen.Add(f);
+            Exception err = null;
+            int count = 0;
+            var timer = new Timer { Interval = 20 };
+            timer.Tick += (s, e) =>
+            {
+                System.Windows.Forms.Form dlg = null;
+                foreach (System.Windows.Forms.Form f in Application.OpenForms) if (!seen.Contains(f) && f.Visible) dlg = f;
+                if (dlg == null) return;
+                seen.Add(dlg);
+                try { if (count < acts.Length) acts[count](dlg); } catch (Exception ex) { err = err ?? ex; }
+                count++;
+                if (dlg.DialogResult == DialogResult.None) dlg.Close();
+            };
+            timer.Start();
+            try { open(); } finally { timer.Dispose(); }
+            if (err != null) throw err;
+            return count;
+        }
+
+        // The text of a message box (Mono's message box form keeps it in msgbox_text).
+        public static string BoxText(System.Windows.Forms.Form box) => Get<string>(box, "msgbox_text");
 
         // Creates the form's handle and raises Load, as Application.Run does.
         public static T Open<T>(T form) where T : System.Windows.Forms.Form

@@ -140,7 +140,7 @@ namespace UsingSequenceMode
             // 이동 방향에 따라 이송 거리 계산
             checked
             {
-                if (g_nMoveDir == 0)
+                if (g_nMoveDir == 0 && (int)lSeqMode == 0)
                 {
                     fDistance = -g_fDistance;
                 }
@@ -186,7 +186,7 @@ namespace UsingSequenceMode
                     if (nRunningFlag == 1)
                     {
                         // 이동 방향에 따라 이송 거리 계산
-                        if (g_nMoveDir == 0)
+                        if (g_nMoveDir == 0 && (int)lSeqMode == 0)
                         {
                             // Only the distance was stored at click time. The sign comes from
                             // g_nMoveDir as it is now, and every later click overwrites it, even
@@ -268,9 +268,9 @@ namespace UsingSequenceMode
 
         private void btnStop_Click(System.Object eventSender, System.EventArgs eventArgs)
         {
-            // Resetting the count makes the next click a first move. g_nThreadCountFlag and
-            // g_bThreadWorking are left as they are.
+            // Resetting the count makes the next click a first move; a pending move is dropped.
             g_uRunCount = 0;
+            g_nThreadCountFlag = false;
             g_bThread1 = false;
             g_bThread2 = false;
             // 단축 이송 정지

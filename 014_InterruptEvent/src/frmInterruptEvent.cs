@@ -648,9 +648,9 @@ namespace InterruptEvent
                         chkEnInterrupt.CheckState = CheckState.Unchecked;
                         return;
                     case 2:
-                        // InterruptCallback is invoked here, at setup time, which sets
-                        // g_bIntrCallback. Its null result converts to 0.
-                        Cmmsdk.cmmIntHandlerSetup(2, Convert.ToInt32(InterruptCallback()), 0, this.Handle.ToInt32());
+                        // The driver calls InterruptCallback when an interrupt comes, which sets
+                        // g_bIntrCallback.
+                        Cmmsdk.cmmIntHandlerSetup(2, new Func<object>(InterruptCallback), 0, this.Handle.ToInt32());
                         break;
                 }
                 Cmmsdk.cmmIntHandlerEnable(1);
@@ -699,11 +699,11 @@ namespace InterruptEvent
             int axisFlag = 0;
             if (g_nAxis < 32)
             {
-                Cmmsdk.cmmGnBitShift(flagLow, g_nAxis, ref axisFlag);
+                Cmmsdk.cmmGnBitShift(flagLow, 0 - g_nAxis, ref axisFlag);
             }
             else
             {
-                Cmmsdk.cmmGnBitShift(flagLow, g_nAxis - 32, ref axisFlag);
+                Cmmsdk.cmmGnBitShift(flagHigh, 32 - g_nAxis, ref axisFlag);
             }
             // Only the lowest bit after the shift decides whether this axis is flagged.
             axisFlag &= 1;

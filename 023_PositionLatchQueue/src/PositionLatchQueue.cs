@@ -231,7 +231,7 @@ namespace PositionLatchQueue
                 // The queue is set up with room for QUE_SIZE entries and the chosen latch source,
                 // and only when it is being enabled. If the source changes later, the queue must
                 // be turned off and on again for the new source to apply.
-                Shared.CMDLL.cmmMstAll_SetCfg(nAxis, QUE_SIZE, nSource);    //래치큐 리턴 개수는 100으로 한다
+                Shared.CMDLL.cmmLtcQue_SetCfg(nAxis, QUE_SIZE, nSource);    //래치큐 리턴 개수는 100으로 한다
             }
         }
 
