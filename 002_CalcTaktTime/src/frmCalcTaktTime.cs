@@ -12,8 +12,8 @@ namespace CalcTaktTime
 	internal class frmCalcTaktTime : System.Windows.Forms.Form
 	{
 		#region "Upgrade Support "
-		[DllImport("kernel32.dll", EntryPoint = "Sleep", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-		private static extern void Sleep(int dwMilliseconds);
+		// kernel32's Sleep and GetTickCount, taken from the framework (no kernel32 under Mono).
+		private static void Sleep(int dwMilliseconds) => System.Threading.Thread.Sleep(dwMilliseconds);
 
 		[DllImport("kernel32", EntryPoint = "QueryPerformanceFrequency", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
 		private static extern int QueryPerformanceFrequency(ref decimal lpFrequency);
@@ -21,8 +21,7 @@ namespace CalcTaktTime
 		[DllImport("kernel32", EntryPoint = "QueryPerformanceCounter", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
 		private static extern int QueryPerformanceCounter(ref decimal lpPerformanceCount);
 
-		[DllImport("kernel32", EntryPoint = "GetTickCount", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-		private static extern int GetTickCount();
+		private static int GetTickCount() => Environment.TickCount;
 
 		private static readonly System.Collections.Generic.List<WeakReference> __ENCList = new System.Collections.Generic.List<WeakReference>();
 		#endregion
@@ -1170,11 +1169,16 @@ namespace CalcTaktTime
 			this.btnEmgStop.TabStop = true;
 			this.btnEmgStop.Name = "btnEmgStop";
 			this.trbAccRatio.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("trbAccRatio.OcxState")));
+			// The range 1~10 the labels name (held in the ActiveX saved state, which a plain slider cannot read).
+			this.trbAccRatio.Minimum = 1;
+			this.trbAccRatio.Maximum = 10;
 			this.trbAccRatio.Size = new System.Drawing.Size(193, 41);
 			this.trbAccRatio.Location = new System.Drawing.Point(536, 400);
 			this.trbAccRatio.TabIndex = 4;
 			this.trbAccRatio.Name = "trbAccRatio";
 			this.trbVelRatio.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("trbVelRatio.OcxState")));
+			this.trbVelRatio.Minimum = 1;
+			this.trbVelRatio.Maximum = 10;
 			this.trbVelRatio.Size = new System.Drawing.Size(193, 41);
 			this.trbVelRatio.Location = new System.Drawing.Point(536, 312);
 			this.trbVelRatio.TabIndex = 5;
@@ -2734,8 +2738,8 @@ namespace CalcTaktTime
 			nValue = Convert.ToInt32(lInp);
 			Cmmsdk.cmmStReadMioStatuses(0, ref nValue);
 			lInp = nValue;
-			// g_bCannotRunState is reassigned after each bit below. Timer2 reads it before
-			// starting a move.
+			// An alarm or a limit (ALM, +EL, -EL) sets g_bCannotRunState below. Timer2 reads it
+			// before starting a move.
 			g_bCannotRunState = false;
 
 			nValue = Convert.ToInt32(lData);
@@ -2747,42 +2751,39 @@ namespace CalcTaktTime
 			lData = Operators.AndObject(lData, 1);
 			chkMachineX[0].CheckState = (CheckState)(Convert.ToInt32(lData));
 			
-			g_bCannotRunState = Convert.ToBoolean(lData);
 
 			nValue = Convert.ToInt32(lData);
 			Cmmsdk.cmmGnBitShift(Convert.ToInt32(lInp), -1, ref nValue);
 			lData = nValue;
 			lData = Operators.AndObject(lData, 1);
 			chkMachineX[1].CheckState = (CheckState)(Convert.ToInt32(lData));
-			g_bCannotRunState = Convert.ToBoolean(lData);
+			g_bCannotRunState |= Convert.ToBoolean(lData);
 
 			nValue = Convert.ToInt32(lData);
 			Cmmsdk.cmmGnBitShift(Convert.ToInt32(lInp), -2, ref nValue);
 			lData = nValue;
 			lData = Operators.AndObject(lData, 1);
 			chkMachineX[2].CheckState = (CheckState)(Convert.ToInt32(lData));
-			g_bCannotRunState = Convert.ToBoolean(lData);
+			g_bCannotRunState |= Convert.ToBoolean(lData);
 
 			nValue = Convert.ToInt32(lData);
 			Cmmsdk.cmmGnBitShift(Convert.ToInt32(lInp), -3, ref nValue);
 			lData = nValue;
 			lData = Operators.AndObject(lData, 1);
 			chkMachineX[3].CheckState = (CheckState)(Convert.ToInt32(lData));
-			g_bCannotRunState = Convert.ToBoolean(lData);
+			g_bCannotRunState |= Convert.ToBoolean(lData);
 
 			nValue = Convert.ToInt32(lData);
 			Cmmsdk.cmmGnBitShift(Convert.ToInt32(lInp), 0, ref nValue);
 			lData = nValue;
 			lData = Operators.AndObject(lData, 1);
 			chkMachineX[4].CheckState = (CheckState)(Convert.ToInt32(lData));
-			g_bCannotRunState = Convert.ToBoolean(lData);
 
 			nValue = Convert.ToInt32(lData);
 			Cmmsdk.cmmGnBitShift(Convert.ToInt32(lInp), -4, ref nValue);
 			lData = nValue;
 			lData = Operators.AndObject(lData, 1);
 			chkMachineX[5].CheckState = (CheckState)(Convert.ToInt32(lData));
-			g_bCannotRunState = Convert.ToBoolean(lData);
 
 			if ((g_bCannotRunState == true))
 			{
@@ -2800,7 +2801,7 @@ namespace CalcTaktTime
 			// Bytes are appended one at a time through Chr, from index 0 to 128 inclusive.
 			do
 			{
-				if ((Conversion.Str(szStatus[i]) != ""))
+				if (szStatus[i] != 0)
 				{
 					tmpStr = tmpStr + Conversions.ToString(Strings.Chr(szStatus[i]));
 				}

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Homming;
 
 namespace AlbeDex
 {
@@ -169,13 +170,13 @@ namespace AlbeDex
                 dired = 1;
             }
 
-            if (Shared.CMDLL.cmmHomeMove(axis, dired, 0) != 0)
+            if (Shared.CMDLL.cmmHomeMove(axis, dired, 1) != 0)
             {
                 Shared.CMDLL.cmmErrShowLast(Handle);
             }
 
-            // cmmHomeMove is called with its last argument set to 0. The success flag is read
-            // straight afterwards to decide which message to show.
+            // cmmHomeMove is called with its last argument set to 1, so it returns when homing
+            // has ended and the success flag read next decides which message to show.
             Shared.CMDLL.cmmHomeGetSuccess(axis, ref success);
             if (success == 1)
             {

@@ -281,6 +281,9 @@ namespace ExtListMotion
             this.trbAccRatio.Location = new System.Drawing.Point(536, 400);
             this.trbAccRatio.Name = "trbAccRatio";
             this.trbAccRatio.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("trbAccRatio.OcxState")));
+            // The range 1~10 the labels name (held in the ActiveX saved state, which a plain slider cannot read).
+            this.trbAccRatio.Minimum = 1;
+            this.trbAccRatio.Maximum = 10;
             this.trbAccRatio.Size = new System.Drawing.Size(193, 41);
             this.trbAccRatio.TabIndex = 65;
             this.trbAccRatio.Scroll += new System.EventHandler(this.trbAccRatio_Scroll);
@@ -290,6 +293,8 @@ namespace ExtListMotion
             this.trbVelRatio.Location = new System.Drawing.Point(536, 312);
             this.trbVelRatio.Name = "trbVelRatio";
             this.trbVelRatio.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("trbVelRatio.OcxState")));
+            this.trbVelRatio.Minimum = 1;
+            this.trbVelRatio.Maximum = 10;
             this.trbVelRatio.Size = new System.Drawing.Size(193, 41);
             this.trbVelRatio.TabIndex = 63;
             this.trbVelRatio.Scroll += new System.EventHandler(this.trbVelRatio_Scroll);
@@ -1351,8 +1356,8 @@ namespace ExtListMotion
         public int g_nVelSpeedMultiply;
         public int g_nAccSpeedMultiply;
         public bool g_bExListMotion;
-        [System.Runtime.InteropServices.DllImport("kernel32")]
-        static extern void Sleep(int dwMilliseconds);
+        // kernel32's Sleep, taken from the framework (no kernel32 under Mono).
+        static void Sleep(int dwMilliseconds) => System.Threading.Thread.Sleep(dwMilliseconds);
 
         private void btnEmgStop_Click(object eventSender, EventArgs eventArgs)
         {
@@ -1617,6 +1622,7 @@ namespace ExtListMotion
             g_bCannotRunState = false;
             // The checkbox index follows the designer order DIR, ALM, +EL, -EL, RDY, ORG.
             // bitShifts is indexed the same way.
+            // An alarm or a limit (indexes 1 to 3) on either axis means it cannot run.
             for (short index = 0; index <= 5; index++)
             {
                 int bit = 0;
@@ -1624,13 +1630,13 @@ namespace ExtListMotion
                 // Only the lowest bit is kept, so CheckState gets 0 or 1.
                 bit &= 1;
                 chkMachineX[index].CheckState = (CheckState)bit;
-                g_bCannotRunState = bit != 0;
+                g_bCannotRunState |= index >= 1 && index <= 3 && bit != 0;
 
                 bit = 0;
                 Cmmsdk.cmmGnBitShift(mioStatusZ, bitShifts[index], ref bit);
                 bit &= 1;
                 chkMachineZ[index].CheckState = (CheckState)bit;
-                g_bCannotRunState = bit != 0;
+                g_bCannotRunState |= index >= 1 && index <= 3 && bit != 0;
             }
 
             if (g_bCannotRunState)

@@ -1,8 +1,8 @@
-using ElvaVia.NEMO_Def;
+using WelredexNEMO_Def;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ElvaVia.Item;
+using static ElvaVia.Item;
 using ElvaVia.IO;
 
 namespace ElvaVia
@@ -45,31 +45,31 @@ namespace ElvaVia
                     case DevType.RTEX:
                         // A deviceType outside these four leaves errorCode and the counts
                         // unchanged, so devCount stays 0 and the load ends below.
-                        errorCode = RTEX.SafeNativeMethods.GnLoadDevice(ref devCount, ref devIDs[0], ref axisCount); break;
+                        errorCode = WelredexRTEX.SafeNativeMethods.GnLoadDevice(ref devCount, ref devIDs[0], ref axisCount); break;
                     case DevType.MLink3:
-                        errorCode = MLink3.SafeNativeMethods.GnLoadDevice(ref devCount, ref devIDs[0], ref axisCount); break;
+                        errorCode = ZalbeRel.SafeNativeMethods.GnLoadDevice(ref devCount, ref devIDs[0], ref axisCount); break;
                     case DevType.SSCNET3:
-                        errorCode = SSCNET3.SafeNativeMethods.GnLoadDevice(ref devCount, ref devIDs[0], ref axisCount); break;
+                        errorCode = WelredexSSCNET3.SafeNativeMethods.GnLoadDevice(ref devCount, ref devIDs[0], ref axisCount); break;
                     case DevType.MLink2:
-                        errorCode = MLink2.SafeNativeMethods.GnLoadDevice(ref devCount, ref devIDs[0], ref axisCount); break;
+                        errorCode = WelredexMLink2.SafeNativeMethods.GnLoadDevice(ref devCount, ref devIDs[0], ref axisCount); break;
                 }
 
                 Log.Add(new LogInfo(AppState.loadingDeviceType, "DeviceLoad", string.Format("numDevices = {0}, numAxes = {1}", devCount, axisCount), errorCode, LogLevel.CMD));
             }
             catch (BadImageFormatException)
             {
-                ZalmeRex.devLoadErrorList.Add(new DeviceLoadError(AppState.loadingDeviceType.ToString(), DevLoadErrorEnum.OS_NOT_MATCH, ""));
+                WelredexSys.devLoadErrorList.Add(new DeviceLoadError(AppState.loadingDeviceType.ToString(), DevLoadErrorEnum.OS_NOT_MATCH, ""));
                 return;
             }
             catch (DllNotFoundException)
             {
                 Platform pInfo = PlatformInfo.t.dicPlatform[AppState.loadingDeviceType];
-                ZalmeRex.devLoadErrorList.Add(new DeviceLoadError(AppState.loadingDeviceType.ToString(), DevLoadErrorEnum.DLL_NOT_FOUND, pInfo.Name) { devName = AppState.loadingDeviceType.ToString() });
+                WelredexSys.devLoadErrorList.Add(new DeviceLoadError(AppState.loadingDeviceType.ToString(), DevLoadErrorEnum.DLL_NOT_FOUND, pInfo.Name) { devName = AppState.loadingDeviceType.ToString() });
                 return;
             }
             catch (Exception e)
             {
-                ZalmeRex.devLoadErrorList.Add(new DeviceLoadError(AppState.loadingDeviceType.ToString(), DevLoadErrorEnum.EXCEPTION, e.ToString()));
+                WelredexSys.devLoadErrorList.Add(new DeviceLoadError(AppState.loadingDeviceType.ToString(), DevLoadErrorEnum.EXCEPTION, e.ToString()));
                 return;
             }
 
@@ -90,19 +90,19 @@ namespace ElvaVia
                 switch (deviceType)
                 {
                     case DevType.RTEX:
-                        errorCode = RTEX.SafeNativeMethods.GnGetAxisMap(devIDs[i], ref axesMap);
+                        errorCode = WelredexRTEX.SafeNativeMethods.GnGetAxisMap(devIDs[i], ref axesMap);
                         dev = new Info_Dev_RTEX(name, AppState.loadingDeviceType, devIDs[i]);
                         break;
                     case DevType.MLink3:
-                        errorCode = MLink3.SafeNativeMethods.GnGetAxisMap(devIDs[i], ref axesMap);
+                        errorCode = ZalbeRel.SafeNativeMethods.GnGetAxisMap(devIDs[i], ref axesMap);
                         dev = new Info_Dev_MLink3(name, AppState.loadingDeviceType, devIDs[i]);
                         break;
                     case DevType.SSCNET3:
-                        errorCode = SSCNET3.SafeNativeMethods.GnGetAxisMap(devIDs[i], ref axesMap);
+                        errorCode = WelredexSSCNET3.SafeNativeMethods.GnGetAxisMap(devIDs[i], ref axesMap);
                         dev = new Info_Dev_SSCNET(name, AppState.loadingDeviceType, devIDs[i]);
                         break;
                     case DevType.MLink2:
-                        errorCode = MLink2.SafeNativeMethods.GnGetAxisMap(devIDs[i], ref axesMap);
+                        errorCode = WelredexMLink2.SafeNativeMethods.GnGetAxisMap(devIDs[i], ref axesMap);
                         dev = new Info_Dev_MLink2(name, AppState.loadingDeviceType, devIDs[i]);
                         break;
                 }
@@ -113,7 +113,7 @@ namespace ElvaVia
                 if (errorCode != 0) continue;
 
                 dev.deviceCode = moduleInfo[0];
-                ZalmeRex.devices.Add(dev);
+                WelredexSys.devices.Add(dev);
                 dev.GetVersion();
 
                 if (axesMap == 0)
@@ -131,11 +131,20 @@ namespace ElvaVia
                     {
 
                         if ((axesMap >> j & 1) != 1) continue;
-                        NEMO_Def.SafeNativeMethods.SlaveInfo node = new NEMO_Def.SafeNativeMethods.SlaveInfo();
-                        // node stays zeroed when the device does not implement iNodeInfo, and is
-                        // then counted as an ID or disabled node.
-                        if (dev is iNodeInfo)
-                            (dev as iNodeInfo).GnGetNodeInfo(ref node);
+                        WelredexNEMO_Def.SafeNativeMethods.SlaveInfo node = new WelredexNEMO_Def.SafeNativeMethods.SlaveInfo();
+                        // The node is read through the board's axis at position j; node stays zeroed
+                        // when that axis class does not implement iNodeInfo (SSCNET3), and is then
+                        // counted as an ID or disabled node.
+                        Info_Mot nodeMot = null;
+                        switch (deviceType)
+                        {
+                            case DevType.RTEX: nodeMot = new Info_Mot_RTEX(dev, 1, j, "", j); break;
+                            case DevType.MLink2: nodeMot = new Info_Mot_MLink2(dev, 1, j, "", j); break;
+                            case DevType.MLink3: nodeMot = new Info_Mot_MLink3(dev, 1, j, "", j); break;
+                            case DevType.SSCNET3: nodeMot = new Info_Mot_SSCNET(dev, 1, j, "", j); break;
+                        }
+                        if (nodeMot.axisList[0] is iNodeInfo)
+                            (nodeMot.axisList[0] as iNodeInfo).GnGetNodeInfo(ref node);
 
                         if (node.nSlaveType == 0 || node.nSlaveType == 0xFFFF) //ID or Disable Node
                         {
@@ -147,7 +156,7 @@ namespace ElvaVia
                         {
                             // With isAllNet the enum is offset by 20, so the NodeMaster name shown
                             // matches the all-net variant.
-                            string name1 = string.Format("[{0}] {1}", j, (NodeMaster)(ZalmeRex.DeviceLoadOption.isAllNet ? deviceType + 20 : deviceType));
+                            string name1 = string.Format("[{0}] {1}", j, (NodeMaster)(WelredexSys.DeviceLoadOption.isAllNet ? deviceType + 20 : deviceType));
                             int di = 0;
                             int aiNum = 0;
                             int aoNum = 0;
@@ -156,7 +165,7 @@ namespace ElvaVia
                             AppState.loadingDeviceType = deviceType + 20;
                             Info_Dev_NEMO subDev = new Info_Dev_NEMO(name1, AppState.loadingDeviceType, devIDs[i]);
                             subDev.parent = dev;
-                            ZalmeRex.devices.Add(subDev);
+                            WelredexSys.devices.Add(subDev);
 
                             int axisCnt = 0;
 
@@ -173,7 +182,7 @@ namespace ElvaVia
                                 int mdType = node.ModuleType[idx];
                                 // The offset of 10 applies only to the display name. The switch
                                 // below still uses the raw module type.
-                                mdType = ZalmeRex.DeviceLoadOption.isAllNet ? mdType + 10 : mdType;
+                                mdType = WelredexSys.DeviceLoadOption.isAllNet ? mdType + 10 : mdType;
                                 string name2 = string.Format("[{0}] {1}", idx, (SlaveNodeType_NEMO)mdType);
 
                                 switch (node.ModuleType[idx])
@@ -205,7 +214,7 @@ namespace ElvaVia
 
                                     case 1: // DI
                                         DevInfo_IO diInfo = new DevInfo_IO(subDev, 32, di, IoType.DI, j, AioMode.Volt);
-                                        diInfo.indexOnIoType = ZalmeRex.devices.Sum(x => x.diList.Count);
+                                        diInfo.indexOnIoType = WelredexSys.devices.Sum(x => x.diList.Count);
                                         diInfo.indexOnDevice = subDev.diList.Count;
                                         diInfo.name = name2;
                                         diInfo.ioProperty = IoProperty.HasParent | IoProperty.IsEIP | IoProperty.IsNEMO;
@@ -219,7 +228,7 @@ namespace ElvaVia
                                         // modules, so digital channel numbers keep rising across
                                         // all three module kinds.
                                         DevInfo_IO doInfo = new DevInfo_IO(subDev, 32, di, IoType.DO, j, AioMode.Volt);
-                                        doInfo.indexOnIoType = ZalmeRex.devices.Sum(x => x.doList.Count);
+                                        doInfo.indexOnIoType = WelredexSys.devices.Sum(x => x.doList.Count);
                                         doInfo.indexOnDevice = subDev.doList.Count;
                                         doInfo.name = name2;
                                         doInfo.ioProperty = IoProperty.HasParent | IoProperty.IsEIP | IoProperty.IsNEMO;
@@ -232,7 +241,7 @@ namespace ElvaVia
                                         // A combined IO module is listed as 16 DI plus 16 DO at
                                         // the same offset, then advances the shared offset by 32.
                                         DevInfo_IO ioInfo = new DevInfo_IO(subDev, 16, di, IoType.DI, j, AioMode.Volt);
-                                        ioInfo.indexOnIoType = ZalmeRex.devices.Sum(x => x.diList.Count);
+                                        ioInfo.indexOnIoType = WelredexSys.devices.Sum(x => x.diList.Count);
                                         ioInfo.indexOnDevice = subDev.diList.Count;
                                         ioInfo.name = name2;
                                         ioInfo.ioProperty = IoProperty.DioMode | IoProperty.HasParent | IoProperty.IsEIP | IoProperty.IsNEMO;
@@ -240,7 +249,7 @@ namespace ElvaVia
                                         subDev.diList.Add(ioInfo);
 
                                         ioInfo = new DevInfo_IO(subDev, 16, di, IoType.DO, j, AioMode.Volt);
-                                        ioInfo.indexOnIoType = ZalmeRex.devices.Sum(x => x.doList.Count);
+                                        ioInfo.indexOnIoType = WelredexSys.devices.Sum(x => x.doList.Count);
                                         ioInfo.indexOnDevice = subDev.doList.Count;
                                         ioInfo.name = name2;
                                         ioInfo.ioProperty = IoProperty.DioMode | IoProperty.HasParent | IoProperty.IsEIP | IoProperty.IsNEMO;
@@ -251,7 +260,7 @@ namespace ElvaVia
 
                                     case 3: // AI
                                         DevInfo_IO aiInfo = new DevInfo_IO(subDev, 8, aiNum, IoType.AI, j, AioMode.Volt);
-                                        aiInfo.indexOnIoType = ZalmeRex.devices.Sum(x => x.aiList.Count);
+                                        aiInfo.indexOnIoType = WelredexSys.devices.Sum(x => x.aiList.Count);
                                         aiInfo.name = name2;
                                         aiInfo.ioProperty = IoProperty.AioMode | IoProperty.AioRange | IoProperty.AioDigit | IoProperty.AioVolt | IoProperty.AioCurrent | IoProperty.HasParent | IoProperty.IsEIP | IoProperty.IsNEMO;
 
@@ -262,7 +271,7 @@ namespace ElvaVia
 
                                     case 4: // AO
                                         DevInfo_IO aoInfo = new DevInfo_IO(subDev, 4, aoNum, IoType.AO, j, AioMode.Volt);
-                                        aoInfo.indexOnIoType = ZalmeRex.devices.Sum(x => x.aoList.Count);
+                                        aoInfo.indexOnIoType = WelredexSys.devices.Sum(x => x.aoList.Count);
                                         aoInfo.name = name2;
                                         aoInfo.ioProperty = IoProperty.AioDigit | IoProperty.AioVolt | IoProperty.AioCurrent | IoProperty.HasParent | IoProperty.IsEIP | IoProperty.IsNEMO;
 

@@ -42,17 +42,17 @@ namespace ElvaVia
             }
             catch (BadImageFormatException)
             {
-                ZalmeRex.devLoadErrorList.Add(new DeviceLoadError(AppState.loadingDeviceType.ToString(), DevLoadErrorEnum.OS_NOT_MATCH, ""));
+                WelredexSys.devLoadErrorList.Add(new DeviceLoadError(AppState.loadingDeviceType.ToString(), DevLoadErrorEnum.OS_NOT_MATCH, ""));
                 return;
             }
             catch (DllNotFoundException)
             {
-                ZalmeRex.devLoadErrorList.Add(new DeviceLoadError(AppState.loadingDeviceType.ToString(), DevLoadErrorEnum.DLL_NOT_FOUND, "ComiSWEcatSdk.dll") { devName = AppState.loadingDeviceType.ToString() });
+                WelredexSys.devLoadErrorList.Add(new DeviceLoadError(AppState.loadingDeviceType.ToString(), DevLoadErrorEnum.DLL_NOT_FOUND, "ComiSWEcatSdk.dll") { devName = AppState.loadingDeviceType.ToString() });
                 return;
             }
             catch (Exception e)
             {
-                ZalmeRex.devLoadErrorList.Add(new DeviceLoadError(AppState.loadingDeviceType.ToString(), DevLoadErrorEnum.EXCEPTION, e.ToString()));
+                WelredexSys.devLoadErrorList.Add(new DeviceLoadError(AppState.loadingDeviceType.ToString(), DevLoadErrorEnum.EXCEPTION, e.ToString()));
                 return;
             }
 
@@ -69,7 +69,7 @@ namespace ElvaVia
 
                 string name = string.Format("[{0}] Soft EtherCAT", netID);
                 Info_Dev dev = new Info_Dev_Pulse(name, AppState.loadingDeviceType, netID);
-                ZalmeRex.devices.Add(dev);
+                WelredexSys.devices.Add(dev);
 
                 dev.GetVersion();
 
@@ -154,7 +154,7 @@ namespace ElvaVia
                             DevInfo_IO diInfo = new DevInfo_IO(dev, di - diTemp, diTemp, Item.IoType.DI, 0, Item.AioMode.Volt);
                             // The global index is the number of DI channel blocks on all devices
                             // registered so far, this one included, so it is taken before the Add.
-                            diInfo.indexOnIoType = ZalmeRex.devices.Sum(x => x.diList.Count);
+                            diInfo.indexOnIoType = WelredexSys.devices.Sum(x => x.diList.Count);
                             diInfo.indexOnDevice = dev.diList.Count;
                             diInfo.name = name;
                             diInfo.ioProperty = IoProperty.IsECAT_ETS | IoProperty.IsDramerix;
@@ -167,7 +167,7 @@ namespace ElvaVia
                         {
 
                             DevInfo_IO dooInfo = new DevInfo_IO(dev, doo - dooTemp, dooTemp, Item.IoType.DO, 0, Item.AioMode.Volt);
-                            dooInfo.indexOnIoType = ZalmeRex.devices.Sum(x => x.doList.Count);
+                            dooInfo.indexOnIoType = WelredexSys.devices.Sum(x => x.doList.Count);
                             dooInfo.indexOnDevice = dev.doList.Count;
                             dooInfo.name = name;
                             dooInfo.ioProperty = IoProperty.IsECAT_ETS | IoProperty.IsDramerix;
@@ -180,7 +180,7 @@ namespace ElvaVia
                         {
 
                             DevInfo_IO aiInfo = new DevInfo_IO(dev, ai - aiTemp, aiTemp, Item.IoType.AI, 0, Item.AioMode.Volt);
-                            aiInfo.indexOnIoType = ZalmeRex.devices.Sum(x => x.aiList.Count);
+                            aiInfo.indexOnIoType = WelredexSys.devices.Sum(x => x.aiList.Count);
 
                             // Analog blocks carry the 1-based slave position as their handle,
                             // unlike digital blocks.
@@ -203,7 +203,7 @@ namespace ElvaVia
                             // Current mode is chosen whenever the module name contains an
                             // uppercase "I" anywhere, including the "[nn]" prefix.
                             DevInfo_IO aoInfo = new DevInfo_IO(dev, ao - aoTemp, aoTemp, Item.IoType.AO, 0, name.Contains("I") ? Item.AioMode.Current : Item.AioMode.Volt);
-                            aoInfo.indexOnIoType = ZalmeRex.devices.Sum(x => x.aoList.Count);
+                            aoInfo.indexOnIoType = WelredexSys.devices.Sum(x => x.aoList.Count);
 
                             aoInfo.hDevice = new IntPtr(i + 1);
                             aoInfo.name = name;

@@ -32,7 +32,7 @@ namespace ElvaVia
             {
                 // The five speed values are work speed, acceleration, deceleration, start speed
                 // and end speed, in that order. They are read in place into the axis arrays.
-                errorCode = MLink2.SafeNativeMethods.CfgGetSpeedPattern(motInfo.ID, ID, ref axisSpeedMode, ref axisSpeed[0], ref axisSpeed[1], ref axisSpeed[2], ref axisSpeed[3], ref axisSpeed[4]);
+                errorCode = WelredexMLink2.SafeNativeMethods.CfgGetSpeedPattern(motInfo.ID, ID, ref axisSpeedMode, ref axisSpeed[0], ref axisSpeed[1], ref axisSpeed[2], ref axisSpeed[3], ref axisSpeed[4]);
                 Log.Add(new LogInfo(axisName,
                                     "CfgGetSpeedPattern",
                                     string.Format("deviceID : {0}. axisID : {1}. speedMode : {2}. workSpeed : {3}. accel : {4}. decel : {5}. initSpeed : {6}. endSpeed : {7}",
@@ -51,7 +51,7 @@ namespace ElvaVia
             {
                 // Unlike the timed variant, this does not copy to the app speed or notify
                 // listeners.
-                errorCode = MLink2.SafeNativeMethods.CfgSetSpeedPattern(motInfo.ID, ID, axisSpeedMode, axisSpeed[0], axisSpeed[1], axisSpeed[2], axisSpeed[3], axisSpeed[4]);
+                errorCode = WelredexMLink2.SafeNativeMethods.CfgSetSpeedPattern(motInfo.ID, ID, axisSpeedMode, axisSpeed[0], axisSpeed[1], axisSpeed[2], axisSpeed[3], axisSpeed[4]);
                 Log.Add(new LogInfo(axisName,
                                     "CfgSetSpeedPattern",
                                     string.Format("deviceID = {0}. speedMode = {1}. workSpeed = {2}. accel = {3}. decel = {4}. init = {5}. end = {6}",
@@ -70,7 +70,7 @@ namespace ElvaVia
             {
                 // The same layout as GetSpeedPattern, but acceleration and deceleration are given
                 // as times.
-                errorCode = MLink2.SafeNativeMethods.CfgGetSpeedPattern_T(motInfo.ID, ID, ref axisSpeedMode, ref axisSpeed[0], ref axisSpeed[1], ref axisSpeed[2], ref axisSpeed[3], ref axisSpeed[4]);
+                errorCode = WelredexMLink2.SafeNativeMethods.CfgGetSpeedPattern_T(motInfo.ID, ID, ref axisSpeedMode, ref axisSpeed[0], ref axisSpeed[1], ref axisSpeed[2], ref axisSpeed[3], ref axisSpeed[4]);
                 Log.Add(new LogInfo(axisName,
                                     "CfgGetSpeedPattern_T",
                                     string.Format("deviceID = {0}. speedMode = {1}. workSpeed = {2}. accelTime = {3}. decelTime = {4}. init = {5}. end = {6}",
@@ -87,7 +87,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink2.SafeNativeMethods.CfgSetSpeedPattern_T(motInfo.ID, ID, axisSpeedMode, axisSpeed[0], axisSpeed[1], axisSpeed[2], axisSpeed[3], axisSpeed[4]);
+                errorCode = WelredexMLink2.SafeNativeMethods.CfgSetSpeedPattern_T(motInfo.ID, ID, axisSpeedMode, axisSpeed[0], axisSpeed[1], axisSpeed[2], axisSpeed[3], axisSpeed[4]);
                 Log.Add(new LogInfo(axisName,
                                     "CfgSetSpeedPattern_T",
                                     string.Format("deviceID = {0}. speedMode = {1}. workSpeed = {2}. accelTime = {3}. decelTime = {4}. init = {5}. end = {6}",
@@ -121,7 +121,7 @@ namespace ElvaVia
                 // logged once per transition, not on every poll. For example, a true then false
                 // sequence logs "True → False" once.
                 servoOnState[1] = servoOnState[0];
-                errorCode = MLink2.SafeNativeMethods.GnGetServoOn(motInfo.ID, ID, ref tempServoOn);
+                errorCode = WelredexMLink2.SafeNativeMethods.GnGetServoOn(motInfo.ID, ID, ref tempServoOn);
                  // Only a raw value of exactly 1 counts as on. Any other value, including an error
                  // leftover, reads as off.
                  servoOnState[0] = tempServoOn == 1;
@@ -135,7 +135,7 @@ namespace ElvaVia
             }
             set
             {
-                errorCode = MLink2.SafeNativeMethods.GnSetServoOn(motInfo.ID, ID, value ? 1 : 0);
+                errorCode = WelredexMLink2.SafeNativeMethods.GnSetServoOn(motInfo.ID, ID, value ? 1 : 0);
                 Log.Add(new LogInfo(axisName,
                                    "GnSetServoOn",
                                     string.Format("deviceID : {0}. axisID : {1}. isOn : {2}", motInfo.ID, ID, value),
@@ -161,7 +161,7 @@ namespace ElvaVia
                     int result = 0;
                     // The return code goes into a local, not errorCode, so reading input status
                     // does not overwrite the last command result seen by other members.
-                    result = MLink2.SafeNativeMethods.StReadMioStatuses(motInfo.ID, ID, ref mioState);
+                    result = WelredexMLink2.SafeNativeMethods.StReadMioStatuses(motInfo.ID, ID, ref mioState);
                     Log.Add(new LogInfo(axisName,
                                     "StReadMioStatuses",
                                     string.Format("deviceID = {0}. mioState = {1}", motInfo.ID, mioState), result,
@@ -185,7 +185,7 @@ namespace ElvaVia
                 {
                     // Index 1 of motorState holds the latest reading here, unlike the other cached
                     // pairs where index 0 is current and index 1 is previous.
-                    errorCode = MLink2.SafeNativeMethods.StSxReadMotionState(motInfo.ID, ID, ref motorState[1]);
+                    errorCode = WelredexMLink2.SafeNativeMethods.StSxReadMotionState(motInfo.ID, ID, ref motorState[1]);
                     Log.Add(new LogInfo(axisName,
                                         "StSxReadMotionState",
                                         string.Format("deviceID = {0}. motorState = {1}", motInfo.ID, motorState[1]), errorCode,
@@ -225,7 +225,7 @@ namespace ElvaVia
                     // is previous. The log is written at SETUPCHANGE level only when the read
                     // differs, which keeps periodic polling out of the log.
                     unitDistance[1] = unitDistance[0];
-                    result = MLink2.SafeNativeMethods.CfgGetUnitDist(motInfo.ID, ID, ref unitDistance[0]);
+                    result = WelredexMLink2.SafeNativeMethods.CfgGetUnitDist(motInfo.ID, ID, ref unitDistance[0]);
                     if (unitDistance[1] != unitDistance[0])
                         Log.Add(new LogInfo(axisName, 
                                             "CfgGetUnitDist",
@@ -242,7 +242,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = MLink2.SafeNativeMethods.CfgSetUnitDist(motInfo.ID, ID, value);
+                    errorCode = WelredexMLink2.SafeNativeMethods.CfgSetUnitDist(motInfo.ID, ID, value);
                     Log.Add(new LogInfo(axisName,
                                         "CfgSetUnitDist",
                                         string.Format("deviceID = {0}. unitDistance = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
@@ -269,7 +269,7 @@ namespace ElvaVia
                 {
                     unitSpeed[1] = unitSpeed[0];
 
-                    errorCode = MLink2.SafeNativeMethods.CfgGetUnitSpeed(motInfo.ID, ID, ref unitSpeed[0]);
+                    errorCode = WelredexMLink2.SafeNativeMethods.CfgGetUnitSpeed(motInfo.ID, ID, ref unitSpeed[0]);
                     if (unitSpeed[1] != unitSpeed[0])
                         Log.Add(new LogInfo(axisName,
                                             "CfgGetUnitSpeed",
@@ -286,7 +286,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = MLink2.SafeNativeMethods.CfgSetUnitSpeed(motInfo.ID, ID, value);
+                    errorCode = WelredexMLink2.SafeNativeMethods.CfgSetUnitSpeed(motInfo.ID, ID, value);
                     Log.Add(new LogInfo(axisName,
                                         "CfgSetUnitSpeed",
                                         string.Format("deviceID = {0}. unitSpeed = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
@@ -315,7 +315,7 @@ namespace ElvaVia
                 {
                     // Source 0 selects the command side and source 1 the feedback side. The
                     // position, count and speed members all follow this rule.
-                    errorCode = MLink2.SafeNativeMethods.StGetPosition(motInfo.ID, ID, 0, ref commandPosition);
+                    errorCode = WelredexMLink2.SafeNativeMethods.StGetPosition(motInfo.ID, ID, 0, ref commandPosition);
                     Log.Add(new LogInfo(axisName,
                                         "StGetPosition",
                                         string.Format("deviceID = {0}. source : 0. commandPosition = {1}", motInfo.ID, commandPosition), errorCode, LogLevel.ALL));
@@ -330,7 +330,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = MLink2.SafeNativeMethods.StSetPosition(motInfo.ID, ID, 0, value);
+                    errorCode = WelredexMLink2.SafeNativeMethods.StSetPosition(motInfo.ID, ID, 0, value);
                     Log.Add(new LogInfo(axisName,
                                         "StSetPosition",
                                         string.Format("deviceID = {0}. source : 0. commandPosition = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
@@ -355,7 +355,7 @@ namespace ElvaVia
                 try
                 {
                     // Source 1 reads the feedback side of the same position call.
-                    errorCode = MLink2.SafeNativeMethods.StGetPosition(motInfo.ID, ID, 1, ref feedbackPosition);
+                    errorCode = WelredexMLink2.SafeNativeMethods.StGetPosition(motInfo.ID, ID, 1, ref feedbackPosition);
                         Log.Add(new LogInfo(axisName,
                                             "StGetPosition",
                                             string.Format("deviceID = {0}. source : 1. feedbackPosition = {1}", motInfo.ID, feedbackPosition), errorCode,
@@ -371,7 +371,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = MLink2.SafeNativeMethods.StSetPosition(motInfo.ID, ID, 1, value);
+                    errorCode = WelredexMLink2.SafeNativeMethods.StSetPosition(motInfo.ID, ID, 1, value);
                     Log.Add(new LogInfo(axisName,
                                         "StGetPosition",
                                         string.Format("deviceID = {0}. source : 1. feedbackPosition = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
@@ -397,7 +397,7 @@ namespace ElvaVia
                 {
                     // Source 0 is the command pulse counter. It is logged at ALL level because it
                     // is polled continuously.
-                    errorCode = MLink2.SafeNativeMethods.StGetCount(motInfo.ID, ID, 0, ref commandCount);
+                    errorCode = WelredexMLink2.SafeNativeMethods.StGetCount(motInfo.ID, ID, 0, ref commandCount);
                     Log.Add(new LogInfo(axisName,
                                         "StGetCount",
                                         string.Format("deviceID = {0}. source : 0. commandCount = {1}", motInfo.ID, commandCount), errorCode, LogLevel.ALL));
@@ -412,7 +412,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = MLink2.SafeNativeMethods.StSetCount(motInfo.ID, ID, 0, value);
+                    errorCode = WelredexMLink2.SafeNativeMethods.StSetCount(motInfo.ID, ID, 0, value);
                     Log.Add(new LogInfo(axisName,
                                         "StSetCount",
                                         string.Format("deviceID = {0}. source : 0. commandCount = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
@@ -436,7 +436,7 @@ namespace ElvaVia
                     try
                     {
                         // Source 1 is the encoder (feedback) counter.
-                        errorCode = MLink2.SafeNativeMethods.StGetCount(motInfo.ID, ID, 1, ref feedbackCount);
+                        errorCode = WelredexMLink2.SafeNativeMethods.StGetCount(motInfo.ID, ID, 1, ref feedbackCount);
                             Log.Add(new LogInfo(axisName,
                                                 "cemStCount_Get",
                                                 string.Format("deviceID = {0}. source : 1. feedbackCount = {1}", motInfo.ID, feedbackCount), errorCode,
@@ -452,7 +452,7 @@ namespace ElvaVia
                 {
                     try
                     {
-                        errorCode = MLink2.SafeNativeMethods.StSetCount(motInfo.ID, ID, 1, value);
+                        errorCode = WelredexMLink2.SafeNativeMethods.StSetCount(motInfo.ID, ID, 1, value);
                         Log.Add(new LogInfo(axisName,
                                             "cemStCount_Set",
                                             string.Format("deviceID = {0}. source : 1. feedbackCount = {1}", motInfo.ID, value), errorCode,
@@ -479,7 +479,7 @@ namespace ElvaVia
                 try
                 {
                     // This is read-only. Speed can only be observed here, never set.
-                    errorCode = MLink2.SafeNativeMethods.StGetSpeed(motInfo.ID, ID, 0, ref commandSpeed);
+                    errorCode = WelredexMLink2.SafeNativeMethods.StGetSpeed(motInfo.ID, ID, 0, ref commandSpeed);
                     Log.Add(new LogInfo(axisName,
                                         "StGetSpeed",
                                         string.Format("deviceID = {0}. source : 0. commandSpeed = {1}", motInfo.ID, commandSpeed), errorCode, LogLevel.ALL));
@@ -502,7 +502,7 @@ namespace ElvaVia
                 try
                 {
                     // Source 1 gives the feedback speed.
-                    errorCode = MLink2.SafeNativeMethods.StGetSpeed(motInfo.ID, ID, 1, ref feedbackSpeed);
+                    errorCode = WelredexMLink2.SafeNativeMethods.StGetSpeed(motInfo.ID, ID, 1, ref feedbackSpeed);
                         Log.Add(new LogInfo(axisName,
                                             "StGetSpeed",
                                             string.Format("deviceID = {0}. source : 1. feedbackSpeed = {1}", motInfo.ID, feedbackSpeed), errorCode, LogLevel.ALL));
@@ -536,7 +536,7 @@ namespace ElvaVia
                     // Property 1 holds the negative limit logic, 0 the positive, 2 the home sensor
                     // logic, 3 the limit stop mode and 4 the in-position enable.
                     logic_NEL[1] = logic_NEL[0];
-                    result = MLink2.SafeNativeMethods.CfgGetMioProperty(motInfo.ID, ID, 1, ref logic_NEL[0]);
+                    result = WelredexMLink2.SafeNativeMethods.CfgGetMioProperty(motInfo.ID, ID, 1, ref logic_NEL[0]);
                     if (logic_NEL[1] != logic_NEL[0])
                         Log.Add(new LogInfo(axisName, 
                                             "CfgGetMioProperty",
@@ -554,7 +554,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = MLink2.SafeNativeMethods.CfgSetMioProperty(motInfo.ID, ID, 1, value);
+                    errorCode = WelredexMLink2.SafeNativeMethods.CfgSetMioProperty(motInfo.ID, ID, 1, value);
                     Log.Add(new LogInfo(axisName,
                                         "CfgSetMioProperty",
                                         string.Format("deviceID = {0}. propID = NEL_LOGIC. propVal = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
@@ -588,7 +588,7 @@ namespace ElvaVia
                     int result = 0;
 
                     logic_PEL[1] = logic_PEL[0];
-                    result = MLink2.SafeNativeMethods.CfgGetMioProperty(motInfo.ID, ID, 0, ref logic_PEL[0]);
+                    result = WelredexMLink2.SafeNativeMethods.CfgGetMioProperty(motInfo.ID, ID, 0, ref logic_PEL[0]);
                     if (logic_PEL[1] != logic_PEL[0])
                         Log.Add(new LogInfo(axisName, 
                                             "CfgGetMioProperty",
@@ -605,7 +605,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = MLink2.SafeNativeMethods.CfgSetMioProperty(motInfo.ID, ID, 0, value);
+                    errorCode = WelredexMLink2.SafeNativeMethods.CfgSetMioProperty(motInfo.ID, ID, 0, value);
                     Log.Add(new LogInfo(axisName,
                                         "CfgSetMioProperty",
                                         string.Format("deviceID = {0}. propID = PEL_LOGIC. propVal = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
@@ -638,7 +638,7 @@ namespace ElvaVia
 
                     logic_ORG[1] = logic_ORG[0];
                     // The home sensor logic is not mirrored to any other input.
-                    result = MLink2.SafeNativeMethods.CfgGetMioProperty(motInfo.ID, ID, 2, ref logic_ORG[0]);
+                    result = WelredexMLink2.SafeNativeMethods.CfgGetMioProperty(motInfo.ID, ID, 2, ref logic_ORG[0]);
                     if (logic_ORG[1] != logic_ORG[0])
                         Log.Add(new LogInfo(axisName, 
                                             "CfgGetMioProperty",
@@ -655,7 +655,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = MLink2.SafeNativeMethods.CfgSetMioProperty(motInfo.ID, ID, 2, value);
+                    errorCode = WelredexMLink2.SafeNativeMethods.CfgSetMioProperty(motInfo.ID, ID, 2, value);
                     Log.Add(new LogInfo(axisName,
                                         "CfgSetMioProperty",
                                         string.Format("deviceID = {0}. propID = ORG_LOGIC. propVal = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
@@ -687,7 +687,7 @@ namespace ElvaVia
                     mode_EL[1] = mode_EL[0];
                     // Property 3 sets how the axis stops at a limit sensor. It is logged only when
                     // it changes.
-                    result = MLink2.SafeNativeMethods.CfgGetMioProperty(motInfo.ID, ID, 3, ref mode_EL[0]);
+                    result = WelredexMLink2.SafeNativeMethods.CfgGetMioProperty(motInfo.ID, ID, 3, ref mode_EL[0]);
                     if (mode_EL[1] != mode_EL[0])
                         Log.Add(new LogInfo(axisName, 
                                             "CfgGetMioProperty",
@@ -704,7 +704,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = MLink2.SafeNativeMethods.CfgSetMioProperty(motInfo.ID, ID, 3, value);
+                    errorCode = WelredexMLink2.SafeNativeMethods.CfgSetMioProperty(motInfo.ID, ID, 3, value);
                     Log.Add(new LogInfo(axisName,
                                         "CfgSetMioProperty",
                                         string.Format("deviceID = {0}. propID = EL_MODE. propVal = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
@@ -735,7 +735,7 @@ namespace ElvaVia
 
                     enable_INP[1] = enable_INP[0];
                     // Property 4 turns the in-position input on or off.
-                    result = MLink2.SafeNativeMethods.CfgGetMioProperty(motInfo.ID, ID, 4, ref enable_INP[0]);
+                    result = WelredexMLink2.SafeNativeMethods.CfgGetMioProperty(motInfo.ID, ID, 4, ref enable_INP[0]);
                     if (enable_INP[1] != enable_INP[0])
                         Log.Add(new LogInfo(axisName,
                                             "CfgGetMioProperty",
@@ -752,7 +752,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = MLink2.SafeNativeMethods.CfgSetMioProperty(motInfo.ID, ID, 4, value);
+                    errorCode = WelredexMLink2.SafeNativeMethods.CfgSetMioProperty(motInfo.ID, ID, 4, value);
                     Log.Add(new LogInfo(axisName,
                                         "CfgSetMioProperty",
                                         string.Format("deviceID = {0}. propID = INP_EN. propVal = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
@@ -784,7 +784,7 @@ namespace ElvaVia
                     softLimit_Enable[1] = softLimit_Enable[0];
                     // One call refreshes all three soft-limit caches, but only a change of the
                     // enable flag triggers a log entry here.
-                    result = MLink2.SafeNativeMethods.CfgGetSoftLimit(motInfo.ID, ID, ref softLimit_Enable[0], ref softLimit_N[0], ref softLimit_P[0]);
+                    result = WelredexMLink2.SafeNativeMethods.CfgGetSoftLimit(motInfo.ID, ID, ref softLimit_Enable[0], ref softLimit_N[0], ref softLimit_P[0]);
                     if (softLimit_Enable[1] != softLimit_Enable[0])
                         Log.Add(new LogInfo(axisName, 
                                             "CfgGetSoftLimit",
@@ -805,7 +805,7 @@ namespace ElvaVia
                     // The card takes enable, negative and positive limits in one call. The two
                     // values not being changed come from the cache, so read SoftLimit_N and
                     // SoftLimit_P first, or stale cached limits are written back.
-                    errorCode = MLink2.SafeNativeMethods.CfgSetSoftLimit(motInfo.ID, ID, value, softLimit_N[0], softLimit_P[0]);
+                    errorCode = WelredexMLink2.SafeNativeMethods.CfgSetSoftLimit(motInfo.ID, ID, value, softLimit_N[0], softLimit_P[0]);
                     Log.Add(new LogInfo(axisName,
                                         "CfgSetSoftLimit",
                                         string.Format("deviceID = {0}. softLimitEnable = {1}. softLimitN = {2}, softLimitP = {3}", motInfo.ID, value, softLimit_N[0], softLimit_P[0]), errorCode, LogLevel.CMD));
@@ -833,7 +833,7 @@ namespace ElvaVia
                     softLimit_N[1] = softLimit_N[0];
                     // This refreshes the enable and positive caches too. The log only fires when
                     // the negative limit changed.
-                    result = MLink2.SafeNativeMethods.CfgGetSoftLimit(motInfo.ID, ID, ref softLimit_Enable[0], ref softLimit_N[0], ref softLimit_P[0]);
+                    result = WelredexMLink2.SafeNativeMethods.CfgGetSoftLimit(motInfo.ID, ID, ref softLimit_Enable[0], ref softLimit_N[0], ref softLimit_P[0]);
                     if (softLimit_N[1] != softLimit_N[0])
                         Log.Add(new LogInfo(axisName, 
                                             "CfgGetSoftLimit",
@@ -852,7 +852,7 @@ namespace ElvaVia
                 {
                     // The enable flag and positive limit are resent from the cache. Refresh them
                     // before writing, or a limit changed elsewhere is overwritten.
-                    errorCode = MLink2.SafeNativeMethods.CfgSetSoftLimit(motInfo.ID, ID, softLimit_Enable[0], value, softLimit_P[0]);
+                    errorCode = WelredexMLink2.SafeNativeMethods.CfgSetSoftLimit(motInfo.ID, ID, softLimit_Enable[0], value, softLimit_P[0]);
                     Log.Add(new LogInfo(axisName,
                                         "CfgSetSoftLimit",
                                         string.Format("deviceID = {0}. softLimitEnable = {1}. softLimitN = {2}, softLimitP = {3}", motInfo.ID,softLimit_Enable[0] , value, softLimit_P[0]), errorCode, LogLevel.CMD));
@@ -881,7 +881,7 @@ namespace ElvaVia
                     softLimit_P[1] = softLimit_P[0];
                     // This refreshes the enable and negative caches too. The log only fires when
                     // the positive limit changed.
-                    result = MLink2.SafeNativeMethods.CfgGetSoftLimit(motInfo.ID, ID, ref softLimit_Enable[0], ref softLimit_N[0], ref softLimit_P[0]);
+                    result = WelredexMLink2.SafeNativeMethods.CfgGetSoftLimit(motInfo.ID, ID, ref softLimit_Enable[0], ref softLimit_N[0], ref softLimit_P[0]);
                     if (softLimit_P[1] != softLimit_P[0])
                         Log.Add(new LogInfo(axisName, 
                                             "CfgGetSoftLimit",
@@ -900,7 +900,7 @@ namespace ElvaVia
                 {
                     // The enable flag and negative limit are resent from the cache. Refresh them
                     // before writing, or a value changed elsewhere is overwritten.
-                    errorCode = MLink2.SafeNativeMethods.CfgSetSoftLimit(motInfo.ID, ID, softLimit_Enable[0], softLimit_N[0], value);
+                    errorCode = WelredexMLink2.SafeNativeMethods.CfgSetSoftLimit(motInfo.ID, ID, softLimit_Enable[0], softLimit_N[0], value);
                     Log.Add(new LogInfo(axisName,
                                         "CfgSetSoftLimit",
                                         string.Format("deviceID = {0}. softLimitEnable = {1}. softLimitN = {2}, softLimitP = {3}", motInfo.ID, softLimit_Enable[0] , softLimit_N[0],  value), errorCode, LogLevel.CMD));
@@ -967,7 +967,7 @@ namespace ElvaVia
                 {
                     mode_Absolute[1] = mode_Absolute[0];
                     // The absolute mode is logged only on change, like the other setup values.
-                    errorCode = MLink2.SafeNativeMethods.GnGetABSMode(motInfo.ID, ID, ref mode_Absolute[0]);
+                    errorCode = WelredexMLink2.SafeNativeMethods.GnGetABSMode(motInfo.ID, ID, ref mode_Absolute[0]);
                     if (mode_Absolute[1] != mode_Absolute[0])
                         Log.Add(new LogInfo(axisName, 
                                             "GnGetABSMode",
@@ -984,7 +984,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = MLink2.SafeNativeMethods.GnSetABSMode(motInfo.ID, ID, value);
+                    errorCode = WelredexMLink2.SafeNativeMethods.GnSetABSMode(motInfo.ID, ID, value);
                     Log.Add(new LogInfo(axisName,
                                         "GnSetABSMode",
                                         string.Format("deviceID = {0}. absMode = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
@@ -1005,7 +1005,7 @@ namespace ElvaVia
             try
             {
                 // Latches the current absolute position as home. Nothing is cached here.
-                errorCode = MLink2.SafeNativeMethods.GnSetABSHome(motInfo.ID, ID);
+                errorCode = WelredexMLink2.SafeNativeMethods.GnSetABSHome(motInfo.ID, ID);
                 Log.Add(new LogInfo(axisName,
                                     "GnSetABSHome",
                                     string.Format("deviceID = {0}", motInfo.ID), errorCode, LogLevel.CMD));
@@ -1033,7 +1033,7 @@ namespace ElvaVia
                     home_Mode[1] = home_Mode[0];
                     // HomeGetConfig index 0 is the home mode, 1 the direction and 3 the index (EZ)
                     // pulse count. Index 2 is not used in this class.
-                    result = MLink2.SafeNativeMethods.HomeGetConfig(motInfo.ID, ID, 0, ref home_Mode[0]);
+                    result = WelredexMLink2.SafeNativeMethods.HomeGetConfig(motInfo.ID, ID, 0, ref home_Mode[0]);
                     if (home_Mode[1] != home_Mode[0])
                         Log.Add(new LogInfo(axisName, 
                                             "HomeGetConfig",
@@ -1050,7 +1050,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = MLink2.SafeNativeMethods.HomeSetConfig(motInfo.ID, ID, 0, value);
+                    errorCode = WelredexMLink2.SafeNativeMethods.HomeSetConfig(motInfo.ID, ID, 0, value);
                     Log.Add(new LogInfo(axisName,
                                         "HomeSetConfig",
                                         string.Format("deviceID = {0}. homeMode = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
@@ -1076,7 +1076,7 @@ namespace ElvaVia
                     int result = 0;
 
                     home_Direction[1] = home_Direction[0];
-                    result = MLink2.SafeNativeMethods.HomeGetConfig(motInfo.ID, ID, 1, ref home_Direction[0]);
+                    result = WelredexMLink2.SafeNativeMethods.HomeGetConfig(motInfo.ID, ID, 1, ref home_Direction[0]);
                     if (home_Direction[1] != home_Direction[0])
                         Log.Add(new LogInfo(axisName, 
                                             "HomeGetConfig",
@@ -1093,7 +1093,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = MLink2.SafeNativeMethods.HomeSetConfig(motInfo.ID, ID, 1, value);
+                    errorCode = WelredexMLink2.SafeNativeMethods.HomeSetConfig(motInfo.ID, ID, 1, value);
                     Log.Add(new LogInfo(axisName,
                                         "HomeSetConfig",
                                         string.Format("deviceID = {0}. homeDir = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
@@ -1117,7 +1117,7 @@ namespace ElvaVia
                 try
                 {
                     home_EzCount[1] = home_EzCount[0];
-                    errorCode = MLink2.SafeNativeMethods.HomeGetConfig(motInfo.ID, ID, 3, ref home_EzCount[0]);
+                    errorCode = WelredexMLink2.SafeNativeMethods.HomeGetConfig(motInfo.ID, ID, 3, ref home_EzCount[0]);
                     if (home_EzCount[1] != home_EzCount[0])
                     {
                         Log.Add(new LogInfo(axisName, 
@@ -1137,7 +1137,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = MLink2.SafeNativeMethods.HomeSetConfig(motInfo.ID, ID, 3, value);
+                    errorCode = WelredexMLink2.SafeNativeMethods.HomeSetConfig(motInfo.ID, ID, 3, value);
                     Log.Add(new LogInfo(axisName,
                                         "HomeSetConfig",
                                         string.Format("deviceID = {0}. homeEzCount = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
@@ -1162,7 +1162,7 @@ namespace ElvaVia
                 {
                     home_Offset[1] = home_Offset[0];
                     // The offset has its own call, separate from the indexed config values.
-                    errorCode = MLink2.SafeNativeMethods.HomeGetOffset(motInfo.ID, ID, ref home_Offset[0]);
+                    errorCode = WelredexMLink2.SafeNativeMethods.HomeGetOffset(motInfo.ID, ID, ref home_Offset[0]);
                     if (home_Offset[1] != home_Offset[0])
                     {
                         Log.Add(new LogInfo(axisName, 
@@ -1182,7 +1182,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = MLink2.SafeNativeMethods.HomeSetOffset(motInfo.ID, ID, value);
+                    errorCode = WelredexMLink2.SafeNativeMethods.HomeSetOffset(motInfo.ID, ID, value);
                     Log.Add(new LogInfo(axisName,
                                         "HomeSetOffset",
                                         string.Format("deviceID = {0}. homeOffset = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
@@ -1211,7 +1211,7 @@ namespace ElvaVia
                 try
                 {
                     // Logged at ALL level on every poll, since homing is polled until done.
-                    errorCode = MLink2.SafeNativeMethods.HomeIsBusy(motInfo.ID, ID, ref homeIsBusy);
+                    errorCode = WelredexMLink2.SafeNativeMethods.HomeIsBusy(motInfo.ID, ID, ref homeIsBusy);
                     Log.Add(new LogInfo(axisName,
                                         "HomeIsBusy",
                                         string.Format("deviceID = {0}. homeIsBusy = {1}.", motInfo.ID, homeIsBusy), errorCode, LogLevel.ALL));
@@ -1233,7 +1233,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = MLink2.SafeNativeMethods.HomeGetSuccess(motInfo.ID, ID, ref homeSuccess);
+                    errorCode = WelredexMLink2.SafeNativeMethods.HomeGetSuccess(motInfo.ID, ID, ref homeSuccess);
                     Log.Add(new LogInfo(axisName,
                                         "HomeGetSuccess",
                                         string.Format("deviceID = {0}. homeSuccess = {1}.", motInfo.ID, homeSuccess), errorCode, LogLevel.ALL));
@@ -1250,7 +1250,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = MLink2.SafeNativeMethods.HomeSetSuccess(motInfo.ID, ID, value);
+                    errorCode = WelredexMLink2.SafeNativeMethods.HomeSetSuccess(motInfo.ID, ID, value);
                     Log.Add(new LogInfo(axisName,
                                          "HomeSetSuccess",
                                         string.Format("deviceID = {0}. homeSuccess = {1}.", motInfo.ID, value), errorCode, LogLevel.CMD));
@@ -1279,7 +1279,7 @@ namespace ElvaVia
                 // holding only phase 2's result.
                 for (int i = 0; i < 3; i++)
                 {
-                    errorCode = MLink2.SafeNativeMethods.HomeGetSpeedPattern(motInfo.ID, ID, i,
+                    errorCode = WelredexMLink2.SafeNativeMethods.HomeGetSpeedPattern(motInfo.ID, ID, i,
                                             ref axisHomeSpeedMode[i],
                                             ref axisHomeWorkSpeed[i], ref axisHomeAccSpeed[i], ref axisHomeDecSpeed[i]);
                     Log.Add(new LogInfo(axisName,
@@ -1304,7 +1304,7 @@ namespace ElvaVia
                 // Homing has three speed phases, indexed 0 to 2, each sent in its own call.
                 for (int i = 0; i < 3; i++)
                 {
-                    errorCode = MLink2.SafeNativeMethods.HomeSetSpeedPattern(motInfo.ID, ID, i,
+                    errorCode = WelredexMLink2.SafeNativeMethods.HomeSetSpeedPattern(motInfo.ID, ID, i,
                                                     axisHomeSpeedMode[i],
                                                     axisHomeWorkSpeed[i], axisHomeAccSpeed[i], axisHomeDecSpeed[i]);
                     Log.Add(new LogInfo(axisName,
@@ -1345,7 +1345,7 @@ namespace ElvaVia
             {
                 // The card call takes no direction argument, so the homing direction comes from
                 // the configured Home_Direction.
-                errorCode = MLink2.SafeNativeMethods.HomeMove(motInfo.ID, ID, isBlocking);
+                errorCode = WelredexMLink2.SafeNativeMethods.HomeMove(motInfo.ID, ID, isBlocking);
                 Log.Add(new LogInfo(axisName,
                                     "HomeMove",
                                      string.Format("deviceID = {0}. isBlocking = {1}",
@@ -1363,7 +1363,7 @@ namespace ElvaVia
             try
             {
                 // Starts homing without waiting. Poll HomeIsBusy for completion.
-                errorCode = MLink2.SafeNativeMethods.HomeMoveStart(motInfo.ID, ID);
+                errorCode = WelredexMLink2.SafeNativeMethods.HomeMoveStart(motInfo.ID, ID);
                 Log.Add(new LogInfo(axisName,
                                     "HomeMoveStart",
                                 string.Format("deviceID = {0}", motInfo.ID), errorCode, LogLevel.CMD));
@@ -1392,7 +1392,7 @@ namespace ElvaVia
                     // This call also refreshes the cached master axis ID. The enable setter later
                     // registers this axis as a slave of that cached ID, so reading enable first
                     // keeps the setter using the card's current master.
-                    errorCode = MLink2.SafeNativeMethods.MsGetMasterAxis(motInfo.ID, ID, ref masterSlave_MasterAxisID[0]);
+                    errorCode = WelredexMLink2.SafeNativeMethods.MsGetMasterAxis(motInfo.ID, ID, ref masterSlave_MasterAxisID[0]);
                     
                     // Enable의 경우는 MasterAxisID가 잡혀있는지 아닌지로 판단한다.
                     masterSlave_Enable[0] = masterSlave_MasterAxisID[0] == -1 ? 0 : 1;
@@ -1420,7 +1420,7 @@ namespace ElvaVia
                         // The master used here is the last cached ID, not a parameter. After
                         // startup it comes from a getter read or a successful
                         // MasterSlave_MasterAxisID write.
-                        errorCode = MLink2.SafeNativeMethods.MsRegisterSlave(motInfo.ID, ID, masterSlave_MasterAxisID[0]);
+                        errorCode = WelredexMLink2.SafeNativeMethods.MsRegisterSlave(motInfo.ID, ID, masterSlave_MasterAxisID[0]);
                         Log.Add(new LogInfo(axisName,
                                             "MsRegisterSlave",
                                             string.Format("deviceID = {0}. masterAxis = {1}.", motInfo.ID, masterSlave_MasterAxisID[0]), errorCode, LogLevel.CMD));
@@ -1429,7 +1429,7 @@ namespace ElvaVia
                     }
                     else // 해제
                     {
-                        errorCode = MLink2.SafeNativeMethods.MsUnregisterSlave(motInfo.ID, ID);
+                        errorCode = WelredexMLink2.SafeNativeMethods.MsUnregisterSlave(motInfo.ID, ID);
                         Log.Add(new LogInfo(axisName,
                                             "MsUnregisterSlave",
                                         string.Format("deviceID = {0}", motInfo.ID), errorCode, LogLevel.CMD));
@@ -1451,7 +1451,7 @@ namespace ElvaVia
                 try
                 {
                     masterSlave_MasterAxisID[1] = masterSlave_MasterAxisID[0];
-                    errorCode = MLink2.SafeNativeMethods.MsGetMasterAxis(motInfo.ID, ID, ref masterSlave_MasterAxisID[0]);
+                    errorCode = WelredexMLink2.SafeNativeMethods.MsGetMasterAxis(motInfo.ID, ID, ref masterSlave_MasterAxisID[0]);
                     if (masterSlave_MasterAxisID[1] != masterSlave_MasterAxisID[0])
                         Log.Add(new LogInfo(axisName, 
                                             "MsGetMasterAxis",
@@ -1469,7 +1469,7 @@ namespace ElvaVia
                 // Writing a master ID registers the pairing at once. It does not just store the ID
                 // for a later enable. This setter has no try/catch, so an exception from the
                 // native call reaches the caller.
-                errorCode = MLink2.SafeNativeMethods.MsRegisterSlave(motInfo.ID, ID, value);
+                errorCode = WelredexMLink2.SafeNativeMethods.MsRegisterSlave(motInfo.ID, ID, value);
                 Log.Add(new LogInfo(axisName,
                                     "MsRegisterSlave",
                                      string.Format("deviceID = {0}. masterAxis = {1}.", motInfo.ID, value), errorCode, LogLevel.CMD));
@@ -1542,7 +1542,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = MLink2.SafeNativeMethods.StGetTorque(motInfo.ID, ID, ref tempInt);
+                    errorCode = WelredexMLink2.SafeNativeMethods.StGetTorque(motInfo.ID, ID, ref tempInt);
                     Log.Add(new LogInfo(axisName,
                                         "StGetTorque",
                                         string.Format("deviceID = {0}. torque = {1}", motInfo.ID, tempInt), errorCode, LogLevel.ALL));
@@ -1566,7 +1566,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = MLink2.SafeNativeMethods.StGetVelocity(motInfo.ID, ID, ref velocity);
+                    errorCode = WelredexMLink2.SafeNativeMethods.StGetVelocity(motInfo.ID, ID, ref velocity);
                     Log.Add(new LogInfo(axisName,
                                         "StGetVelocity",
                                         string.Format("deviceID = {0}. velocity = {1}", motInfo.ID, velocity), errorCode, LogLevel.ALL));
@@ -1583,7 +1583,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = MLink2.SafeNativeMethods.StSetVelocity(motInfo.ID, ID, value);
+                    errorCode = WelredexMLink2.SafeNativeMethods.StSetVelocity(motInfo.ID, ID, value);
                     Log.Add(new LogInfo(axisName,
                                         "StSetVelocity",
                                         string.Format("deviceID = {0}. velocity = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
@@ -1609,7 +1609,7 @@ namespace ElvaVia
         {
             // isBlocking is passed straight to the card. Returns true only when the card reports
             // success.
-            errorCode = MLink2.SafeNativeMethods.SxMove(motInfo.ID, ID, distance, isBlocking);
+            errorCode = WelredexMLink2.SafeNativeMethods.SxMove(motInfo.ID, ID, distance, isBlocking);
             Log.Add(new LogInfo(axisName,
                                 "SxMove",
                                        string.Format("deviceID : {0}. axisID : {1}. distance : {2}. isBlocking : {3}", motInfo.ID, ID, distance, isBlocking),
@@ -1621,7 +1621,7 @@ namespace ElvaVia
         public override bool SxMoveStart(double distance)
         {
             // Relative move that returns at once. Check SxIsBusy for completion.
-            errorCode = MLink2.SafeNativeMethods.SxMoveStart(motInfo.ID, ID, distance);
+            errorCode = WelredexMLink2.SafeNativeMethods.SxMoveStart(motInfo.ID, ID, distance);
             Log.Add(new LogInfo(axisName, 
                                 "SxMoveStart",
                                        string.Format("deviceID : {0}. axisID : {1}. distance : {2}", motInfo.ID, ID, distance), errorCode, LogLevel.CMD));
@@ -1632,7 +1632,7 @@ namespace ElvaVia
         public override bool SxMoveTo(double position, int isBlocking)
         {
             // Absolute move to a position.
-            errorCode = MLink2.SafeNativeMethods.SxMoveTo(motInfo.ID, ID, position, isBlocking);
+            errorCode = WelredexMLink2.SafeNativeMethods.SxMoveTo(motInfo.ID, ID, position, isBlocking);
             Log.Add(new LogInfo(axisName,
                                 "SxMoveTo",
                                        string.Format("deviceID : {0}. axisID : {1}. position : {2}. isBlocking : {3}", motInfo.ID, ID, position, isBlocking),
@@ -1643,7 +1643,7 @@ namespace ElvaVia
 
         public override bool SxMoveToStart(double position)
         {
-            errorCode = MLink2.SafeNativeMethods.SxMoveToStart(motInfo.ID, ID, position);
+            errorCode = WelredexMLink2.SafeNativeMethods.SxMoveToStart(motInfo.ID, ID, position);
             Log.Add(new LogInfo(axisName,
                                 "SxMoveToStart",
                                        string.Format("deviceID : {0}. axisID : {1}. Position : {2}", motInfo.ID, ID, position),
@@ -1655,7 +1655,7 @@ namespace ElvaVia
         public override bool SxVMoveStart(int direction)
         {
             // Continuous move in the given direction until a stop is issued.
-            errorCode = MLink2.SafeNativeMethods.SxVMoveStart(motInfo.ID, ID, direction);
+            errorCode = WelredexMLink2.SafeNativeMethods.SxVMoveStart(motInfo.ID, ID, direction);
             Log.Add(new LogInfo(axisName,
                                 "SxVMoveStart",
                                        string.Format("deviceID : {0}. axisID : {1}. direction : {2}", motInfo.ID, ID, direction),
@@ -1668,7 +1668,7 @@ namespace ElvaVia
         {
             // The card call takes no wait flag, so this always returns without waiting for the
             // stop to finish.
-            errorCode = MLink2.SafeNativeMethods.SxStop(motInfo.ID, ID);
+            errorCode = WelredexMLink2.SafeNativeMethods.SxStop(motInfo.ID, ID);
             Log.Add(new LogInfo(axisName,
                                 "SxStop",
                                        string.Format("deviceID : {0}. axisID : {1}", motInfo.ID, ID),
@@ -1680,7 +1680,7 @@ namespace ElvaVia
         public override bool SxStopEmg()
         {
             // Emergency stop of this axis only.
-            errorCode = MLink2.SafeNativeMethods.SxStopEmg(motInfo.ID, ID);
+            errorCode = WelredexMLink2.SafeNativeMethods.SxStopEmg(motInfo.ID, ID);
             Log.Add(new LogInfo(axisName,
                                 "SxStopEmg",
                                 string.Format("deviceID : {0}, axisID : {1}", motInfo.ID, ID),
@@ -1691,7 +1691,7 @@ namespace ElvaVia
 
         public override bool SxIsBusy()
         {
-            errorCode = MLink2.SafeNativeMethods.SxIsDone(motInfo.ID, ID, ref isDone);
+            errorCode = WelredexMLink2.SafeNativeMethods.SxIsDone(motInfo.ID, ID, ref isDone);
             Log.Add(new LogInfo(axisName, 
                                 "SxIsDone",
                                         string.Format("deviceID : {0}. axisID : {1}. isDone : {2}", motInfo.ID, ID, isDone), errorCode, LogLevel.ALL));
@@ -1704,7 +1704,7 @@ namespace ElvaVia
         public override bool OverrideSpeed()
         {
             // Applies the current speed setting to a move already in progress.
-            errorCode = MLink2.SafeNativeMethods.OverrideSpeedSet(motInfo.ID, ID);
+            errorCode = WelredexMLink2.SafeNativeMethods.OverrideSpeedSet(motInfo.ID, ID);
             Log.Add(new LogInfo(axisName,
                                 "OverrideSpeedSet",
                                         string.Format("deviceID : {0}. axisID : {1}", motInfo.ID, ID), errorCode, LogLevel.CMD));
@@ -1718,7 +1718,7 @@ namespace ElvaVia
         {
             // The result is logged but not returned, so callers must poll state to see whether the
             // alarm cleared.
-            errorCode = MLink2.SafeNativeMethods.GnSetAlarmRes(motInfo.ID, ID);
+            errorCode = WelredexMLink2.SafeNativeMethods.GnSetAlarmRes(motInfo.ID, ID);
             Log.Add(new LogInfo(axisName,
                                 "GnSetAlarmRes",
                                        string.Format("deviceID : {0}. axisID : {1}", motInfo.ID, ID), errorCode, LogLevel.CMD));
@@ -1733,19 +1733,19 @@ namespace ElvaVia
             {
                 // The result of this call is not kept in errorCode, and no log entry is written.
                 // It is polled often, so the last commState is returned whatever the call did.
-                MLink2.SafeNativeMethods.GnGetCommStates(motInfo.ID, ID, 0, ref commState);
+                WelredexMLink2.SafeNativeMethods.GnGetCommStates(motInfo.ID, ID, 0, ref commState);
                 return commState;
             }
         }
 
 
-        public int GnGetNodeInfo(ref NEMO_Def.SafeNativeMethods.SlaveInfo slaveInfo)
+        public int GnGetNodeInfo(ref WelredexNEMO_Def.SafeNativeMethods.SlaveInfo slaveInfo)
         {
             try
             {
                 // The slave info is filled in place through the ref parameter. The log reads it
                 // back after the call, so it shows the card's answer.
-                errorCode = MLink2.SafeNativeMethods.GnGetNodeInfo(motInfo.ID, ID, ref slaveInfo);
+                errorCode = WelredexMLink2.SafeNativeMethods.GnGetNodeInfo(motInfo.ID, ID, ref slaveInfo);
                 Log.Add(new LogInfo(AxisName,
                     "GnGetNodeInfo", string.Format("deviceID = {0}. slaveInfo.nNumModule = {1}. slaveInfo.nSlaveType = {2}",
                     motInfo.ID, slaveInfo.nNumModule, slaveInfo.nSlaveType),

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 
 using ElvaVia;
-using ElvaVia.MLink3;
+using ZalbeRel;
 
 namespace ElvaVia
 {
@@ -2027,7 +2027,7 @@ namespace ElvaVia
         }
         #endregion
         #region [Connection Info Override Function]
-        public int GnGetNodeInfo(ref NEMO_Def.SafeNativeMethods.SlaveInfo slaveInfo)
+        public int GnGetNodeInfo(ref WelredexNEMO_Def.SafeNativeMethods.SlaveInfo slaveInfo)
         {
             try
             {

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Threading;
-using ElvaVia.MLink3;
+using ZalbeRel;
 
 namespace ElvaVia
 {

@@ -2542,11 +2542,11 @@ namespace ElvaVia
                     int retVal = CMM.SafeNativeMethods.cmmSxOptGetSyncMode(ID, ref sync_Type[0], ref sync_RefAxis[0], ref sync_Method[0]);
                     // Only a reference axis inside 0 .. AxisCount-1 is kept and compared for the
                     // change log.
-                    if ((sync_RefAxis[0] >= 0) && (sync_RefAxis[0] < ComiSys.Motion.AxisCount))
+                    if ((sync_RefAxis[0] >= 0) && (sync_RefAxis[0] < WelredexSys.Motion.AxisCount))
                     {
                         if (sync_RefAxis[1] != sync_RefAxis[0]) Log.Add(new LogInfo(axisName, "cmmSxOptGetSyncMode", $"syncType = {sync_Type[0]}. syncAxis = {sync_RefAxis[1]} → {sync_RefAxis[0]}. syncMethod = {sync_Method[0]}", retVal, LogLevel.SETUPCHANGE));
                     }
-                    else sync_RefAxis[0] = (ID == 0) ? (ComiSys.Motion.AxisCount - 1) : (ID - 1);
+                    else sync_RefAxis[0] = (ID == 0) ? (WelredexSys.Motion.AxisCount - 1) : (ID - 1);
                 }
                 catch (Exception ex)
                 {

@@ -1,4 +1,4 @@
-using ElvaVia.RTEX;
+using WelredexRTEX;
 using System;
 using System.ComponentModel;
 
@@ -1429,7 +1429,7 @@ namespace ElvaVia
         #endregion
         #region iNodeInfo
         #region Inst
-        public int GnGetNodeInfo(ref NEMO_Def.SafeNativeMethods.SlaveInfo slaveInfo)
+        public int GnGetNodeInfo(ref WelredexNEMO_Def.SafeNativeMethods.SlaveInfo slaveInfo)
         {
             try
             {

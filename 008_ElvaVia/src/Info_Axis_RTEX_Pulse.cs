@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Threading;
-using ElvaVia.RTEX;
+using WelredexRTEX;
 
 namespace ElvaVia {
     public class Info_Axis_RTEX_Pulse : Info_Axis_PulseBase {

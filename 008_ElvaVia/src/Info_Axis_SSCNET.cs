@@ -42,7 +42,7 @@ namespace ElvaVia
                 // The five speed values come back in order: work speed, accel, decel, init and
                 // end. This order has to match the format arguments below, or the log will
                 // mislabel them.
-                errorCode = SSCNET3.SafeNativeMethods.CfgGetSpeedPattern(motInfo.ID, ID, ref axisSpeedMode, ref axisSpeed[0], ref axisSpeed[1], ref axisSpeed[2], ref axisSpeed[3], ref axisSpeed[4]);
+                errorCode = WelredexSSCNET3.SafeNativeMethods.CfgGetSpeedPattern(motInfo.ID, ID, ref axisSpeedMode, ref axisSpeed[0], ref axisSpeed[1], ref axisSpeed[2], ref axisSpeed[3], ref axisSpeed[4]);
 
                 Log.Add(new LogInfo(axisName, "CfgGetSpeedPattern", string.Format("deviceID : {0}. axisID : {1}. speedMode : {2}. workSpeed : {3}. accel : {4}. decel : {5}. initSpeed : {6}. endSpeed : {7}", motInfo.ID, ID, axisSpeedMode, axisSpeed[0], axisSpeed[1], axisSpeed[2], axisSpeed[3], axisSpeed[4]), errorCode, LogLevel.ALL));
             }
@@ -62,7 +62,7 @@ namespace ElvaVia
                 // This sends the cached mode and the first five speed slots as they are. Fill
                 // axisSpeed through the getter or the caller first, because nothing here checks
                 // the values.
-                errorCode = SSCNET3.SafeNativeMethods.CfgSetSpeedPattern(motInfo.ID, ID, axisSpeedMode, axisSpeed[0], axisSpeed[1], axisSpeed[2], axisSpeed[3], axisSpeed[4]);
+                errorCode = WelredexSSCNET3.SafeNativeMethods.CfgSetSpeedPattern(motInfo.ID, ID, axisSpeedMode, axisSpeed[0], axisSpeed[1], axisSpeed[2], axisSpeed[3], axisSpeed[4]);
 
                 Log.Add(new LogInfo(axisName, "CfgSetSpeedPattern", string.Format("deviceID = {0}. speedMode = {1}. workSpeed = {2}. accel = {3}. decel = {4}. init = {5}. end = {6}", motInfo.ID, axisSpeedMode, axisSpeed[0], axisSpeed[1], axisSpeed[2], axisSpeed[3], axisSpeed[4]), errorCode, LogLevel.CMD));
             }
@@ -84,7 +84,7 @@ namespace ElvaVia
                 // This fills the same axisSpeedMode and axisSpeed slots as GetSpeedPattern. Slots
                 // 1 and 2 hold accel and decel times here rather than rates, so whichever of the
                 // two getters ran last decides what those slots mean.
-                errorCode = SSCNET3.SafeNativeMethods.CfgGetSpeedPattern_T(motInfo.ID, ID, ref axisSpeedMode, ref axisSpeed[0], ref axisSpeed[1], ref axisSpeed[2], ref axisSpeed[3], ref axisSpeed[4]);
+                errorCode = WelredexSSCNET3.SafeNativeMethods.CfgGetSpeedPattern_T(motInfo.ID, ID, ref axisSpeedMode, ref axisSpeed[0], ref axisSpeed[1], ref axisSpeed[2], ref axisSpeed[3], ref axisSpeed[4]);
 
                 Log.Add(new LogInfo(axisName, "CfgGetSpeedPattern_T", string.Format("deviceID = {0}. speedMode = {1}. workSpeed = {2}. accelTime = {3}. decelTime = {4}. init = {5}. end = {6}", motInfo.ID, axisSpeedMode, axisSpeed[0], axisSpeed[1], axisSpeed[2], axisSpeed[3], axisSpeed[4]), errorCode, LogLevel.ALL));
             }
@@ -100,7 +100,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = SSCNET3.SafeNativeMethods.CfgSetSpeedPattern_T(motInfo.ID, ID, axisSpeedMode, axisSpeed[0], axisSpeed[1], axisSpeed[2], axisSpeed[3], axisSpeed[4]);
+                errorCode = WelredexSSCNET3.SafeNativeMethods.CfgSetSpeedPattern_T(motInfo.ID, ID, axisSpeedMode, axisSpeed[0], axisSpeed[1], axisSpeed[2], axisSpeed[3], axisSpeed[4]);
 
                 Log.Add(new LogInfo(axisName, "CfgSetSpeedPattern_T", string.Format("deviceID = {0}. speedMode = {1}. workSpeed = {2}. accelTime = {3}. decelTime = {4}. init = {5}. end = {6}", motInfo.ID, axisSpeedMode, axisSpeed[0], axisSpeed[1], axisSpeed[2], axisSpeed[3], axisSpeed[4]), errorCode, LogLevel.CMD));
 
@@ -136,7 +136,7 @@ namespace ElvaVia
 
                 // This getter has no try/catch, so an exception from the native call reaches the
                 // caller. It also overwrites errorCode on every read.
-                errorCode = SSCNET3.SafeNativeMethods.GnGetServoOn(motInfo.ID, ID, ref tempServoOn);
+                errorCode = WelredexSSCNET3.SafeNativeMethods.GnGetServoOn(motInfo.ID, ID, ref tempServoOn);
                 // Only a raw value of exactly 1 counts as on. Any other value, including a stale
                 // one left after a failed call, reads as off.
                 servoOnState[0] = tempServoOn == 1;
@@ -149,7 +149,7 @@ namespace ElvaVia
             set
             {
                 // The bool is sent to the device as 1 or 0.
-                errorCode = SSCNET3.SafeNativeMethods.GnSetServoOn(motInfo.ID, ID, value == true ? 1 : 0);
+                errorCode = WelredexSSCNET3.SafeNativeMethods.GnSetServoOn(motInfo.ID, ID, value == true ? 1 : 0);
 
                 Log.Add(new LogInfo(axisName, "GnSetServoOn", string.Format("deviceID : {0}. axisID : {1}. isOn : {2}", motInfo.ID, ID, value), errorCode, LogLevel.CMD));
 
@@ -177,7 +177,7 @@ namespace ElvaVia
                     int code = 0;
                     // A local code is used here, so polling the sensor state does not change the
                     // shared errorCode that a caller may be inspecting after a command.
-                    code = SSCNET3.SafeNativeMethods.StReadMioStatuses(motInfo.ID, ID, ref mioState);
+                    code = WelredexSSCNET3.SafeNativeMethods.StReadMioStatuses(motInfo.ID, ID, ref mioState);
 
                     Log.Add(new LogInfo(axisName, "StReadMioStatuses", string.Format("deviceID = {0}. mioState = {1}", motInfo.ID, mioState), code, LogLevel.ALL));
                 }
@@ -205,7 +205,7 @@ namespace ElvaVia
                 {
                     // The native call writes straight into slot 1. Slot 0 is not touched by this
                     // getter.
-                    errorCode = SSCNET3.SafeNativeMethods.StSxReadMotionState(motInfo.ID, ID, ref motorState[1]);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.StSxReadMotionState(motInfo.ID, ID, ref motorState[1]);
 
                     Log.Add(new LogInfo(axisName, "StSxReadMotionState", string.Format("deviceID = {0}. motorState = {1}", motInfo.ID, motorState[1]), errorCode, LogLevel.ALL));
 
@@ -240,7 +240,7 @@ namespace ElvaVia
                     unitDistance[1] = unitDistance[0];
                     // A local code is used so that a periodic read leaves errorCode alone. The
                     // logged change uses the previous value kept one line above.
-                    code = SSCNET3.SafeNativeMethods.CfgGetUnitDist(motInfo.ID, ID, ref unitDistance[0]);
+                    code = WelredexSSCNET3.SafeNativeMethods.CfgGetUnitDist(motInfo.ID, ID, ref unitDistance[0]);
 
                     if (unitDistance[1] != unitDistance[0]) Log.Add(new LogInfo(axisName, "CfgGetUnitDist", string.Format("deviceID = {0}. unitDistance = {1} → {2}", motInfo.ID, unitDistance[1], unitDistance[0]), code, LogLevel.SETUPCHANGE));
                 }
@@ -258,7 +258,7 @@ namespace ElvaVia
                 {
                     // The set value is sent as is. No range check is done, so zero or a negative
                     // value goes straight to the device.
-                    errorCode = SSCNET3.SafeNativeMethods.CfgSetUnitDist(motInfo.ID, ID, value);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.CfgSetUnitDist(motInfo.ID, ID, value);
 
                     Log.Add(new LogInfo(axisName, "CfgSetUnitDist", string.Format("deviceID = {0}. unitDistance = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
 
@@ -287,7 +287,7 @@ namespace ElvaVia
                     unitSpeed[1] = unitSpeed[0];
                     // This shares errorCode with the command path, unlike UnitDistance, so reading
                     // it clears or replaces any code left by a previous command.
-                    errorCode = SSCNET3.SafeNativeMethods.CfgGetUnitSpeed(motInfo.ID, ID, ref unitSpeed[0]);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.CfgGetUnitSpeed(motInfo.ID, ID, ref unitSpeed[0]);
 
                     if (unitSpeed[1] != unitSpeed[0]) Log.Add(new LogInfo(axisName, "CfgGetUnitSpeed", string.Format("deviceID = {0}. unitSpeed = {1} → {2}", motInfo.ID, unitSpeed[1], unitSpeed[0]), errorCode, LogLevel.SETUPCHANGE));
                 }
@@ -303,7 +303,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = SSCNET3.SafeNativeMethods.CfgSetUnitSpeed(motInfo.ID, ID, value);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.CfgSetUnitSpeed(motInfo.ID, ID, value);
 
                     Log.Add(new LogInfo(axisName, "CfgSetUnitSpeed", string.Format("deviceID = {0}. unitSpeed = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
 
@@ -331,7 +331,7 @@ namespace ElvaVia
                 {
                     // Source 0 selects the command position and source 1 the feedback position.
                     // The two properties differ only in this argument.
-                    errorCode = SSCNET3.SafeNativeMethods.StGetPosition(motInfo.ID, ID, 0, ref commandPosition);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.StGetPosition(motInfo.ID, ID, 0, ref commandPosition);
 
                     Log.Add(new LogInfo(axisName, "StGetPosition", string.Format("deviceID = {0}. source : 0. commandPosition = {1}", motInfo.ID, commandPosition), errorCode, LogLevel.ALL));
                 }
@@ -349,7 +349,7 @@ namespace ElvaVia
                 {
                     // This writes source 0 only. The feedback position (source 1) is set
                     // separately through FeedbackPosition.
-                    errorCode = SSCNET3.SafeNativeMethods.StSetPosition(motInfo.ID, ID, 0, value);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.StSetPosition(motInfo.ID, ID, 0, value);
 
                     Log.Add(new LogInfo(axisName, "StSetPosition", string.Format("deviceID = {0}. source : 0. commandPosition = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
 
@@ -374,7 +374,7 @@ namespace ElvaVia
                 try
                 {
                     // Source 1 is the feedback reading, as the log tag below shows.
-                    errorCode = SSCNET3.SafeNativeMethods.StGetPosition(motInfo.ID, ID, 1, ref feedbackPosition);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.StGetPosition(motInfo.ID, ID, 1, ref feedbackPosition);
 
                     Log.Add(new LogInfo(axisName, "StGetPosition", string.Format("deviceID = {0}. source : 1. feedbackPosition = {1}", motInfo.ID, feedbackPosition), errorCode, LogLevel.ALL));
                 }
@@ -391,7 +391,7 @@ namespace ElvaVia
                 try
                 {
                     // This writes source 1. The command position is not changed by this call.
-                    errorCode = SSCNET3.SafeNativeMethods.StSetPosition(motInfo.ID, ID, 1, value);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.StSetPosition(motInfo.ID, ID, 1, value);
 
                     Log.Add(new LogInfo(axisName, "StGetPosition", string.Format("deviceID = {0}. source : 1. feedbackPosition = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
 
@@ -419,7 +419,7 @@ namespace ElvaVia
                 {
                     // Counts use the same source numbering as positions: 0 is command and 1 is
                     // feedback.
-                    errorCode = SSCNET3.SafeNativeMethods.StGetCount(motInfo.ID, ID, 0, ref commandCount);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.StGetCount(motInfo.ID, ID, 0, ref commandCount);
 
                     Log.Add(new LogInfo(axisName, "StGetCount", string.Format("deviceID = {0}. source : 0. commandCount = {1}", motInfo.ID, commandCount), errorCode, LogLevel.ALL));
                 }
@@ -437,7 +437,7 @@ namespace ElvaVia
                 {
                     // The count is an int and is passed unchanged. Rescaling from position units
                     // has to happen before this setter is called.
-                    errorCode = SSCNET3.SafeNativeMethods.StSetCount(motInfo.ID, ID, 0, value);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.StSetCount(motInfo.ID, ID, 0, value);
 
                     Log.Add(new LogInfo(axisName, "StSetCount", string.Format("deviceID = {0}. source : 0. commandCount = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
 
@@ -462,7 +462,7 @@ namespace ElvaVia
                 try
                 {
                     // Source 1 is the feedback count.
-                    errorCode = SSCNET3.SafeNativeMethods.StGetCount(motInfo.ID, ID, 1, ref feedbackCount);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.StGetCount(motInfo.ID, ID, 1, ref feedbackCount);
 
                     Log.Add(new LogInfo(axisName, "cemStCount_Get", string.Format("deviceID = {0}. source : 1. feedbackCount = {1}", motInfo.ID, feedbackCount), errorCode, LogLevel.ALL));
                 }
@@ -479,7 +479,7 @@ namespace ElvaVia
                 try
                 {
                     // The cached feedbackCount follows the device only when the call returns 0.
-                    errorCode = SSCNET3.SafeNativeMethods.StSetCount(motInfo.ID, ID, 1, value);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.StSetCount(motInfo.ID, ID, 1, value);
 
                     Log.Add(new LogInfo(axisName, "cemStCount_Set", string.Format("deviceID = {0}. source : 1. feedbackCount = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
 
@@ -507,7 +507,7 @@ namespace ElvaVia
                 {
                     // This is read-only. Source 0 is the commanded speed, and the result is cached
                     // in commandSpeed.
-                    errorCode = SSCNET3.SafeNativeMethods.StGetSpeed(motInfo.ID, ID, 0, ref commandSpeed);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.StGetSpeed(motInfo.ID, ID, 0, ref commandSpeed);
 
                     Log.Add(new LogInfo(axisName, "StGetSpeed", string.Format("deviceID = {0}. source : 0. commandSpeed = {1}", motInfo.ID, commandSpeed), errorCode, LogLevel.ALL));
                 }
@@ -532,7 +532,7 @@ namespace ElvaVia
                 try
                 {
                     // This is read-only. Source 1 is the measured speed.
-                    errorCode = SSCNET3.SafeNativeMethods.StGetSpeed(motInfo.ID, ID, 1, ref feedbackSpeed);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.StGetSpeed(motInfo.ID, ID, 1, ref feedbackSpeed);
 
                     Log.Add(new LogInfo(axisName, "StGetSpeed", string.Format("deviceID = {0}. source : 1. feedbackSpeed = {1}", motInfo.ID, feedbackSpeed), errorCode, LogLevel.ALL));
                 }
@@ -564,7 +564,7 @@ namespace ElvaVia
                     // MIO property 1 is the (-) end-limit logic. The other MIO properties used in
                     // this class are 0 for (+)EL, 2 for ORG, 3 for EL stop mode and 4 for the
                     // in-position enable.
-                    code = SSCNET3.SafeNativeMethods.CfgGetMioProperty(motInfo.ID, ID, 1, ref logic_NEL[0]);
+                    code = WelredexSSCNET3.SafeNativeMethods.CfgGetMioProperty(motInfo.ID, ID, 1, ref logic_NEL[0]);
 
                     if (logic_NEL[1] != logic_NEL[0]) Log.Add(new LogInfo(axisName, "CfgGetMioProperty", string.Format("deviceID = {0}. propID = NEL_LOGIC. propVal = {1} → {2}", motInfo.ID, logic_NEL[1], logic_NEL[0]), code, LogLevel.SETUPCHANGE));
                 }
@@ -582,7 +582,7 @@ namespace ElvaVia
                 {
                     // Only property 1 is sent to the device, but the cache below treats both end
                     // limits as sharing one logic setting.
-                    errorCode = SSCNET3.SafeNativeMethods.CfgSetMioProperty(motInfo.ID, ID, 1, value);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.CfgSetMioProperty(motInfo.ID, ID, 1, value);
 
                     Log.Add(new LogInfo(axisName, "CfgSetMioProperty", string.Format("deviceID = {0}. propID = NEL_LOGIC. propVal = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
 
@@ -617,7 +617,7 @@ namespace ElvaVia
 
                     logic_PEL[1] = logic_PEL[0];
                     // Property 0 is the (+) end-limit logic.
-                    code = SSCNET3.SafeNativeMethods.CfgGetMioProperty(motInfo.ID, ID, 0, ref logic_PEL[0]);
+                    code = WelredexSSCNET3.SafeNativeMethods.CfgGetMioProperty(motInfo.ID, ID, 0, ref logic_PEL[0]);
 
                     if (logic_PEL[1] != logic_PEL[0]) Log.Add(new LogInfo(axisName, "CfgGetMioProperty", string.Format("deviceID = {0}. propID = PEL_LOGIC. propVal = {1} → {2}", motInfo.ID, logic_PEL[1], logic_PEL[0]), code, LogLevel.SETUPCHANGE));
                 }
@@ -635,7 +635,7 @@ namespace ElvaVia
                 {
                     // Writing (+)EL also updates the (-)EL cache below. Setting either side
                     // therefore changes what the other returns until it is read again.
-                    errorCode = SSCNET3.SafeNativeMethods.CfgSetMioProperty(motInfo.ID, ID, 0, value);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.CfgSetMioProperty(motInfo.ID, ID, 0, value);
 
                     Log.Add(new LogInfo(axisName, "CfgSetMioProperty", string.Format("deviceID = {0}. propID = PEL_LOGIC. propVal = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
 
@@ -669,7 +669,7 @@ namespace ElvaVia
 
                     mode_EL[1] = mode_EL[0];
                     // Property 3 selects how the axis stops when an end limit triggers.
-                    code = SSCNET3.SafeNativeMethods.CfgGetMioProperty(motInfo.ID, ID, 3, ref mode_EL[0]);
+                    code = WelredexSSCNET3.SafeNativeMethods.CfgGetMioProperty(motInfo.ID, ID, 3, ref mode_EL[0]);
 
                     if (mode_EL[1] != mode_EL[0]) Log.Add(new LogInfo(axisName, "CfgGetMioProperty", string.Format("deviceID = {0}. propID = EL_MODE. propVal = {1} → {2}", motInfo.ID, mode_EL[1], mode_EL[0]), code, LogLevel.SETUPCHANGE));
                 }
@@ -685,7 +685,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = SSCNET3.SafeNativeMethods.CfgSetMioProperty(motInfo.ID, ID, 3, value);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.CfgSetMioProperty(motInfo.ID, ID, 3, value);
 
                     Log.Add(new LogInfo(axisName, "CfgSetMioProperty", string.Format("deviceID = {0}. propID = EL_MODE. propVal = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
 
@@ -713,7 +713,7 @@ namespace ElvaVia
 
                     enable_INP[1] = enable_INP[0];
                     // Property 4 switches the in-position signal on or off.
-                    code = SSCNET3.SafeNativeMethods.CfgGetMioProperty(motInfo.ID, ID, 4, ref enable_INP[0]);
+                    code = WelredexSSCNET3.SafeNativeMethods.CfgGetMioProperty(motInfo.ID, ID, 4, ref enable_INP[0]);
 
                     if (enable_INP[1] != enable_INP[0]) Log.Add(new LogInfo(axisName, "CfgGetMioProperty", string.Format("deviceID = {0}. propID = INP_EN. propVal = {1} → {2}", motInfo.ID, enable_INP[1], enable_INP[0]), code, LogLevel.SETUPCHANGE));
                 }
@@ -729,7 +729,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = SSCNET3.SafeNativeMethods.CfgSetMioProperty(motInfo.ID, ID, 4, value);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.CfgSetMioProperty(motInfo.ID, ID, 4, value);
 
                     Log.Add(new LogInfo(axisName, "CfgSetMioProperty", string.Format("deviceID = {0}. propID = INP_EN. propVal = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
 
@@ -757,7 +757,7 @@ namespace ElvaVia
 
                     logic_ORG[1] = logic_ORG[0];
                     // Property 2 is the origin sensor logic, which homing relies on.
-                    code = SSCNET3.SafeNativeMethods.CfgGetMioProperty(motInfo.ID, ID, 2, ref logic_ORG[0]);
+                    code = WelredexSSCNET3.SafeNativeMethods.CfgGetMioProperty(motInfo.ID, ID, 2, ref logic_ORG[0]);
 
                     if (logic_ORG[1] != logic_ORG[0]) Log.Add(new LogInfo(axisName, "CfgGetMioProperty", string.Format("deviceID = {0}. propID = ORG_LOGIC. propVal = {1} → {2}", motInfo.ID, logic_ORG[1], logic_ORG[0]), code, LogLevel.SETUPCHANGE));
                 }
@@ -773,7 +773,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = SSCNET3.SafeNativeMethods.CfgSetMioProperty(motInfo.ID, ID, 2, value);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.CfgSetMioProperty(motInfo.ID, ID, 2, value);
 
                     Log.Add(new LogInfo(axisName, "CfgSetMioProperty", string.Format("deviceID = {0}. propID = ORG_LOGIC. propVal = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
 
@@ -804,7 +804,7 @@ namespace ElvaVia
                     // One call returns all three soft-limit values and refreshes all three caches.
                     // Only the enable flag is compared for the change log, so N or P changes seen
                     // here are not logged as changes.
-                    code = SSCNET3.SafeNativeMethods.CfgGetSoftLimit(motInfo.ID, ID, ref softLimit_Enable[0], ref softLimit_N[0], ref softLimit_P[0]);
+                    code = WelredexSSCNET3.SafeNativeMethods.CfgGetSoftLimit(motInfo.ID, ID, ref softLimit_Enable[0], ref softLimit_N[0], ref softLimit_P[0]);
 
                     if (softLimit_Enable[1] != softLimit_Enable[0]) Log.Add(new LogInfo(axisName, "CfgGetSoftLimit", string.Format("deviceID = {0}. softLimitEnable = {1} → {2}. softLimitN = {3}, softLimitP = {4}", motInfo.ID, softLimit_Enable[1], softLimit_Enable[0], softLimit_N[0], softLimit_P[0]), code, LogLevel.SETUPCHANGE));
                 }
@@ -823,7 +823,7 @@ namespace ElvaVia
                     // The device takes enable, N and P together. The N and P values sent here come
                     // from the cache, so read SoftLimit_N and SoftLimit_P first, or this may write
                     // stale or default limits along with the new enable flag.
-                    errorCode = SSCNET3.SafeNativeMethods.CfgSetSoftLimit(motInfo.ID, ID, value, softLimit_N[0], softLimit_P[0]);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.CfgSetSoftLimit(motInfo.ID, ID, value, softLimit_N[0], softLimit_P[0]);
 
                     Log.Add(new LogInfo(axisName, "CfgSetSoftLimit", string.Format("deviceID = {0}. softLimitEnable = {1}. softLimitN = {2}, softLimitP = {3}", motInfo.ID, value, softLimit_N[0], softLimit_P[0]), errorCode, LogLevel.CMD));
 
@@ -851,7 +851,7 @@ namespace ElvaVia
                     softLimit_N[1] = softLimit_N[0];
                     // This refreshes the enable and P caches as a side effect, without logging
                     // changes to them.
-                    code = SSCNET3.SafeNativeMethods.CfgGetSoftLimit(motInfo.ID, ID, ref softLimit_Enable[0], ref softLimit_N[0], ref softLimit_P[0]);
+                    code = WelredexSSCNET3.SafeNativeMethods.CfgGetSoftLimit(motInfo.ID, ID, ref softLimit_Enable[0], ref softLimit_N[0], ref softLimit_P[0]);
 
                     if (softLimit_N[1] != softLimit_N[0]) Log.Add(new LogInfo(axisName, "CfgGetSoftLimit", string.Format("deviceID = {0}. softLimitEnable = {1}. softLimitN = {2}  → {3}, softLimitP = {4}", motInfo.ID, softLimit_Enable[0], softLimit_N[1], softLimit_N[0], softLimit_P[0]), code, LogLevel.SETUPCHANGE));
                 }
@@ -869,7 +869,7 @@ namespace ElvaVia
                 {
                     // This resends the cached enable flag and P limit together with the new N
                     // limit. Those cached values must already match the device.
-                    errorCode = SSCNET3.SafeNativeMethods.CfgSetSoftLimit(motInfo.ID, ID, softLimit_Enable[0], value, softLimit_P[0]);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.CfgSetSoftLimit(motInfo.ID, ID, softLimit_Enable[0], value, softLimit_P[0]);
 
                     Log.Add(new LogInfo(axisName, "CfgSetSoftLimit", string.Format("deviceID = {0}. softLimitEnable = {1}. softLimitN = {2}, softLimitP = {3}", motInfo.ID, softLimit_Enable[0], value, softLimit_P[0]), errorCode, LogLevel.CMD));
 
@@ -897,7 +897,7 @@ namespace ElvaVia
                     softLimit_P[1] = softLimit_P[0];
                     // As with the other soft-limit getters, all three caches are refreshed, but
                     // only a change in P is logged.
-                    code = SSCNET3.SafeNativeMethods.CfgGetSoftLimit(motInfo.ID, ID, ref softLimit_Enable[0], ref softLimit_N[0], ref softLimit_P[0]);
+                    code = WelredexSSCNET3.SafeNativeMethods.CfgGetSoftLimit(motInfo.ID, ID, ref softLimit_Enable[0], ref softLimit_N[0], ref softLimit_P[0]);
 
                     if (softLimit_P[1] != softLimit_P[0]) Log.Add(new LogInfo(axisName, "CfgGetSoftLimit", string.Format("deviceID = {0}. softLimitEnable = {1}. softLimitN = {2}, softLimitP = {3} → {4}", motInfo.ID, softLimit_Enable[0], softLimit_N[0], softLimit_P[1], softLimit_P[0]), code, LogLevel.SETUPCHANGE));
                 }
@@ -915,7 +915,7 @@ namespace ElvaVia
                 {
                     // The new P limit goes out with the cached enable flag and N limit. Read those
                     // first after any change made outside this object.
-                    errorCode = SSCNET3.SafeNativeMethods.CfgSetSoftLimit(motInfo.ID, ID, softLimit_Enable[0], softLimit_N[0], value);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.CfgSetSoftLimit(motInfo.ID, ID, softLimit_Enable[0], softLimit_N[0], value);
 
                     Log.Add(new LogInfo(axisName, "CfgSetSoftLimit", string.Format("deviceID = {0}. softLimitEnable = {1}. softLimitN = {2}, softLimitP = {3}", motInfo.ID, softLimit_Enable[0], softLimit_N[0], value), errorCode, LogLevel.CMD));
 
@@ -982,7 +982,7 @@ namespace ElvaVia
                     mode_Control[1] = mode_Control[0];
                     // The cached control mode read here gates Torque_VelocityLimit's setter. A
                     // stale value in slot 0 changes whether that setter talks to the device.
-                    errorCode = SSCNET3.SafeNativeMethods.GnGetControlMode(motInfo.ID, ID, ref mode_Control[0]);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.GnGetControlMode(motInfo.ID, ID, ref mode_Control[0]);
 
                     if (mode_Control[1] != mode_Control[0]) Log.Add(new LogInfo(axisName, "GnGetControlMode", string.Format("deviceID = {0}. controlMode = {1} → {2}", motInfo.ID, mode_Control[1], mode_Control[0]), errorCode, LogLevel.SETUPCHANGE));
                 }
@@ -999,7 +999,7 @@ namespace ElvaVia
                 try
                 {
                     // A successful write updates the cache that Torque_VelocityLimit checks.
-                    errorCode = SSCNET3.SafeNativeMethods.GnSetControlMode(motInfo.ID, ID, value);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.GnSetControlMode(motInfo.ID, ID, value);
 
                     Log.Add(new LogInfo(axisName, "GnSetControlMode", string.Format("deviceID = {0}. controlMode = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
 
@@ -1026,7 +1026,7 @@ namespace ElvaVia
                     mode_Absolute[1] = mode_Absolute[0];
                     // The absolute mode is read into slot 0 after the previous value is saved for
                     // change logging.
-                    errorCode = SSCNET3.SafeNativeMethods.GnGetABSMode(motInfo.ID, ID, ref mode_Absolute[0]);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.GnGetABSMode(motInfo.ID, ID, ref mode_Absolute[0]);
 
                     if (mode_Absolute[1] != mode_Absolute[0]) Log.Add(new LogInfo(axisName, "GnGetABSMode", string.Format("deviceID = {0}. absMode = {1} → {2}", motInfo.ID, mode_Absolute[1], mode_Absolute[0]), errorCode, LogLevel.SETUPCHANGE));
                 }
@@ -1042,7 +1042,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = SSCNET3.SafeNativeMethods.GnSetABSMode(motInfo.ID, ID, value);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.GnSetABSMode(motInfo.ID, ID, value);
 
                     Log.Add(new LogInfo(axisName, "GnSetABSMode", string.Format("deviceID = {0}. absMode = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
 
@@ -1066,7 +1066,7 @@ namespace ElvaVia
             {
                 // This carries no arguments beyond device and axis, so it acts on whatever
                 // position the axis holds at the moment of the call.
-                errorCode = SSCNET3.SafeNativeMethods.GnSetABSHome(motInfo.ID, ID);
+                errorCode = WelredexSSCNET3.SafeNativeMethods.GnSetABSHome(motInfo.ID, ID);
 
                 Log.Add(new LogInfo(axisName, "GnSetABSHome", string.Format("deviceID = {0}", motInfo.ID), errorCode, LogLevel.CMD));
             }
@@ -1094,7 +1094,7 @@ namespace ElvaVia
                     home_Mode[1] = home_Mode[0];
                     // HomeGetConfig item 0 is the homing mode. Items 1 and 3 below are direction
                     // and the EZ count. Item 2 is not used in this class.
-                    code = SSCNET3.SafeNativeMethods.HomeGetConfig(motInfo.ID, ID, 0, ref home_Mode[0]);
+                    code = WelredexSSCNET3.SafeNativeMethods.HomeGetConfig(motInfo.ID, ID, 0, ref home_Mode[0]);
 
                     if (home_Mode[1] != home_Mode[0]) Log.Add(new LogInfo(axisName, "HomeGetConfig", string.Format("deviceID = {0}. homeMode = {1} → {2}", motInfo.ID, home_Mode[1], home_Mode[0]), code, LogLevel.SETUPCHANGE));
                 }
@@ -1111,7 +1111,7 @@ namespace ElvaVia
                 try
                 {
                     // The value is sent as is, and the cache follows only on success.
-                    errorCode = SSCNET3.SafeNativeMethods.HomeSetConfig(motInfo.ID, ID, 0, value);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.HomeSetConfig(motInfo.ID, ID, 0, value);
 
                     Log.Add(new LogInfo(axisName, "HomeSetConfig", string.Format("deviceID = {0}. homeMode = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
 
@@ -1138,7 +1138,7 @@ namespace ElvaVia
                     int code = 0;
                     home_Direction[1] = home_Direction[0];
                     // Item 1 is the homing direction.
-                    code = SSCNET3.SafeNativeMethods.HomeGetConfig(motInfo.ID, ID, 1, ref home_Direction[0]);
+                    code = WelredexSSCNET3.SafeNativeMethods.HomeGetConfig(motInfo.ID, ID, 1, ref home_Direction[0]);
 
                     if (home_Direction[1] != home_Direction[0]) Log.Add(new LogInfo(axisName, "HomeGetConfig", string.Format("deviceID = {0}. homeDir = {1} → {2}", motInfo.ID, home_Direction[1], home_Direction[0]), code, LogLevel.SETUPCHANGE));
                 }
@@ -1154,7 +1154,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = SSCNET3.SafeNativeMethods.HomeSetConfig(motInfo.ID, ID, 1, value);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.HomeSetConfig(motInfo.ID, ID, 1, value);
 
                     Log.Add(new LogInfo(axisName, "HomeSetConfig", string.Format("deviceID = {0}. homeDir = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
 
@@ -1181,7 +1181,7 @@ namespace ElvaVia
                     home_EzCount[1] = home_EzCount[0];
                     // Item 3 is the EZ count. This getter uses errorCode rather than a local code,
                     // so reading it replaces the shared error state.
-                    errorCode = SSCNET3.SafeNativeMethods.HomeGetConfig(motInfo.ID, ID, 3, ref home_EzCount[0]);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.HomeGetConfig(motInfo.ID, ID, 3, ref home_EzCount[0]);
 
                     if (home_EzCount[1] != home_EzCount[0]) Log.Add(new LogInfo(axisName, "HomeGetConfig", string.Format("deviceID = {0}. homeEzCount = {1} → {2}", motInfo.ID, home_EzCount[1], home_EzCount[0]), errorCode, LogLevel.SETUPCHANGE));
                 }
@@ -1197,7 +1197,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = SSCNET3.SafeNativeMethods.HomeSetConfig(motInfo.ID, ID, 3, value);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.HomeSetConfig(motInfo.ID, ID, 3, value);
 
                     Log.Add(new LogInfo(axisName, "HomeSetConfig", string.Format("deviceID = {0}. homeEzCount = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
 
@@ -1224,7 +1224,7 @@ namespace ElvaVia
                     home_Offset[1] = home_Offset[0];
                     // The offset is a double, unlike the integer config items, and has its own
                     // native pair.
-                    errorCode = SSCNET3.SafeNativeMethods.HomeGetOffset(motInfo.ID, ID, ref home_Offset[0]);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.HomeGetOffset(motInfo.ID, ID, ref home_Offset[0]);
 
                     if (home_Offset[1] != home_Offset[0]) Log.Add(new LogInfo(axisName, "HomeGetOffset", string.Format("deviceID = {0}. homeOffset = {1} → {2}", motInfo.ID, home_Offset[1], home_Offset[0]), errorCode, LogLevel.SETUPCHANGE));
                 }
@@ -1240,7 +1240,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = SSCNET3.SafeNativeMethods.HomeSetOffset(motInfo.ID, ID, value);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.HomeSetOffset(motInfo.ID, ID, value);
 
                     Log.Add(new LogInfo(axisName, "HomeSetOffset", string.Format("deviceID = {0}. homeOffset = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
 
@@ -1266,7 +1266,7 @@ namespace ElvaVia
                 {
                     // This polls the homing-busy flag. The value is logged at ALL level on every
                     // read, not only when it changes.
-                    errorCode = SSCNET3.SafeNativeMethods.HomeIsBusy(motInfo.ID, ID, ref homeIsBusy);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.HomeIsBusy(motInfo.ID, ID, ref homeIsBusy);
 
                     Log.Add(new LogInfo(axisName, "HomeIsBusy", string.Format("deviceID = {0}. homeIsBusy = {1}.", motInfo.ID, homeIsBusy), errorCode, LogLevel.ALL));
                 }
@@ -1291,7 +1291,7 @@ namespace ElvaVia
                 try
                 {
                     // This reads whether the last homing finished successfully.
-                    errorCode = SSCNET3.SafeNativeMethods.HomeGetSuccess(motInfo.ID, ID, ref homeSuccess);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.HomeGetSuccess(motInfo.ID, ID, ref homeSuccess);
 
                     Log.Add(new LogInfo(axisName, "HomeGetSuccess", string.Format("deviceID = {0}. homeSuccess = {1}.", motInfo.ID, homeSuccess), errorCode, LogLevel.ALL));
                 }
@@ -1309,7 +1309,7 @@ namespace ElvaVia
                 {
                     // Setting this writes the flag on the device directly, so a caller can clear
                     // or force the success state without homing.
-                    errorCode = SSCNET3.SafeNativeMethods.HomeSetSuccess(motInfo.ID, ID, value);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.HomeSetSuccess(motInfo.ID, ID, value);
 
                     Log.Add(new LogInfo(axisName, "HomeSetSuccess", string.Format("deviceID = {0}. homeSuccess = {1}.", motInfo.ID, value), errorCode, LogLevel.CMD));
 
@@ -1337,7 +1337,7 @@ namespace ElvaVia
                 {
                     // Each phase overwrites errorCode, so after the loop it reflects only phase 2.
                     // A failure in an earlier phase is visible only in the log.
-                    errorCode = SSCNET3.SafeNativeMethods.HomeGetSpeedPattern(motInfo.ID, ID, i, ref axisHomeSpeedMode[i], ref axisHomeWorkSpeed[i], ref axisHomeAccSpeed[i], ref axisHomeDecSpeed[i]);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.HomeGetSpeedPattern(motInfo.ID, ID, i, ref axisHomeSpeedMode[i], ref axisHomeWorkSpeed[i], ref axisHomeAccSpeed[i], ref axisHomeDecSpeed[i]);
 
                     Log.Add(new LogInfo(axisName, "HomeGetSpeedPattern", string.Format("deviceID = {0}. phaseID = {1}. speedMode = {2}. workSpeed = {3}. accel = {4}. decel = {5}", motInfo.ID, i, axisHomeSpeedMode[i], axisHomeWorkSpeed[i], axisHomeAccSpeed[i], axisHomeDecSpeed[i]), errorCode, LogLevel.ALL));
                 }
@@ -1362,7 +1362,7 @@ namespace ElvaVia
                 for (int i = 0; i < 3; i++)
                 {
                     // All three phases are sent even if an earlier one fails. No rollback is done.
-                    errorCode = SSCNET3.SafeNativeMethods.HomeSetSpeedPattern(motInfo.ID, ID, i, axisHomeSpeedMode[i], axisHomeWorkSpeed[i], axisHomeAccSpeed[i], axisHomeDecSpeed[i]);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.HomeSetSpeedPattern(motInfo.ID, ID, i, axisHomeSpeedMode[i], axisHomeWorkSpeed[i], axisHomeAccSpeed[i], axisHomeDecSpeed[i]);
 
                     Log.Add(new LogInfo(axisName, "HomeSetSpeedPattern", string.Format("deviceID = {0}. phaseID = {1}. speedMode = {2}. workSpeed = {3}. accel = {4}. decel = {5}", motInfo.ID, i, axisHomeSpeedMode[i], axisHomeWorkSpeed[i], axisHomeAccSpeed[i], axisHomeDecSpeed[i]), errorCode, LogLevel.CMD));
                 }
@@ -1405,7 +1405,7 @@ namespace ElvaVia
             {
                 // Only isBlocking reaches the device. The homing direction comes from the
                 // Home_Direction setting, not from the argument.
-                errorCode = SSCNET3.SafeNativeMethods.HomeMove(motInfo.ID, ID, isBlocking);
+                errorCode = WelredexSSCNET3.SafeNativeMethods.HomeMove(motInfo.ID, ID, isBlocking);
 
                 Log.Add(new LogInfo(axisName, "HomeMove", string.Format("deviceID = {0}. isBlocking = {1}", motInfo.ID, isBlocking), errorCode, LogLevel.CMD));
             }
@@ -1427,7 +1427,7 @@ namespace ElvaVia
             {
                 // This is the non-blocking start. The direction again comes from the device
                 // configuration.
-                errorCode = SSCNET3.SafeNativeMethods.HomeMoveStart(motInfo.ID, ID);
+                errorCode = WelredexSSCNET3.SafeNativeMethods.HomeMoveStart(motInfo.ID, ID);
 
                 Log.Add(new LogInfo(axisName, "HomeMoveStart", string.Format("deviceID = {0}", motInfo.ID), errorCode, LogLevel.CMD));
             }
@@ -1454,7 +1454,7 @@ namespace ElvaVia
                     // This reads the master axis into the master-ID cache as well. Reading
                     // MasterSlave_Enable therefore also refreshes MasterSlave_MasterAxisID,
                     // without logging that change.
-                    errorCode = SSCNET3.SafeNativeMethods.MsGetMasterAxis(motInfo.ID, ID, ref masterSlave_MasterAxisID[0]);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.MsGetMasterAxis(motInfo.ID, ID, ref masterSlave_MasterAxisID[0]);
 
                     // A master ID of -1 means no master, so enable is 0. Any other ID, including
                     // 0, counts as paired. For example, -1 gives 0 and 3 gives 1.
@@ -1480,7 +1480,7 @@ namespace ElvaVia
                         // This registers against the cached master ID. Set or read
                         // MasterSlave_MasterAxisID first, because a cached -1 or a default value
                         // is passed unchanged.
-                        errorCode = SSCNET3.SafeNativeMethods.MsRegisterSlave(motInfo.ID, ID, masterSlave_MasterAxisID[0]);
+                        errorCode = WelredexSSCNET3.SafeNativeMethods.MsRegisterSlave(motInfo.ID, ID, masterSlave_MasterAxisID[0]);
 
                         Log.Add(new LogInfo(axisName, "MsRegisterSlave", string.Format("deviceID = {0}. masterAxis = {1}.", motInfo.ID, masterSlave_MasterAxisID[0]), errorCode, LogLevel.CMD));
 
@@ -1490,7 +1490,7 @@ namespace ElvaVia
                     {
                         // After unregistering, the master-ID cache is left alone. It updates on
                         // the next read, which returns -1 if the device reports no master.
-                        errorCode = SSCNET3.SafeNativeMethods.MsUnregisterSlave(motInfo.ID, ID);
+                        errorCode = WelredexSSCNET3.SafeNativeMethods.MsUnregisterSlave(motInfo.ID, ID);
 
                         Log.Add(new LogInfo(axisName, "MsUnregisterSlave", string.Format("deviceID = {0}", motInfo.ID), errorCode, LogLevel.CMD));
 
@@ -1518,7 +1518,7 @@ namespace ElvaVia
                     masterSlave_MasterAxisID[1] = masterSlave_MasterAxisID[0];
                     // A result of -1 means the axis is not a slave, the same rule the enable
                     // getter uses.
-                    errorCode = SSCNET3.SafeNativeMethods.MsGetMasterAxis(motInfo.ID, ID, ref masterSlave_MasterAxisID[0]);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.MsGetMasterAxis(motInfo.ID, ID, ref masterSlave_MasterAxisID[0]);
 
                     if (masterSlave_MasterAxisID[1] != masterSlave_MasterAxisID[0]) Log.Add(new LogInfo(axisName, "MsGetMasterAxis", string.Format("deviceID = {0}. masterAxis = {1} → {2}", motInfo.ID, masterSlave_MasterAxisID[1], masterSlave_MasterAxisID[0]), errorCode, LogLevel.SETUPCHANGE));
                 }
@@ -1534,7 +1534,7 @@ namespace ElvaVia
             {
                 // Setting a master ID registers this axis as its slave straight away. This setter
                 // has no try/catch, so a native exception reaches the caller.
-                errorCode = SSCNET3.SafeNativeMethods.MsRegisterSlave(motInfo.ID, ID, value);
+                errorCode = WelredexSSCNET3.SafeNativeMethods.MsRegisterSlave(motInfo.ID, ID, value);
 
                 // This logs the cached master ID, which is still the previous value at this point,
                 // not the requested one.
@@ -1561,7 +1561,7 @@ namespace ElvaVia
                 {
                     torque_Limit_Enable[1] = torque_Limit_Enable[0];
                     // This reads whether torque limiting is active in position control.
-                    errorCode = SSCNET3.SafeNativeMethods.GnGetPositionTorqueMode(motInfo.ID, ID, ref torque_Limit_Enable[0]);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.GnGetPositionTorqueMode(motInfo.ID, ID, ref torque_Limit_Enable[0]);
 
                     if (torque_Limit_Enable[1] != torque_Limit_Enable[0]) Log.Add(new LogInfo(axisName, "GnGetPositionTorqueMode", string.Format("deviceID = {0}. isEnable = {1} → {2}", motInfo.ID, torque_Limit_Enable[1], torque_Limit_Enable[0]), errorCode, LogLevel.SETUPCHANGE));
                 }
@@ -1577,7 +1577,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = SSCNET3.SafeNativeMethods.GnSetPositionTorqueMode(motInfo.ID, ID, value);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.GnSetPositionTorqueMode(motInfo.ID, ID, value);
 
                     Log.Add(new LogInfo(axisName, "GnSetPositionTorqueMode", string.Format("deviceID = {0}. isEnable = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
 
@@ -1604,7 +1604,7 @@ namespace ElvaVia
                     int code = 0;
                     torque_LimitN[1] = torque_LimitN[0];
                     // Direction 0 is the N-side torque limit and direction 1 is the P side.
-                    code = SSCNET3.SafeNativeMethods.StGetTorqueLimit(motInfo.ID, ID, 0, ref torque_LimitN[0]);
+                    code = WelredexSSCNET3.SafeNativeMethods.StGetTorqueLimit(motInfo.ID, ID, 0, ref torque_LimitN[0]);
 
                     if (torque_LimitN[1] != torque_LimitN[0]) Log.Add(new LogInfo(axisName, "StGetTorqueLimit", string.Format("deviceID = {0}. dir = 0.  torqueLimitN = {1} → {2}", motInfo.ID, torque_LimitN[1], torque_LimitN[0]), code, LogLevel.SETUPCHANGE));
                 }
@@ -1621,7 +1621,7 @@ namespace ElvaVia
                 try
                 {
                     // This writes direction 0 only. The P-side limit is set separately.
-                    errorCode = SSCNET3.SafeNativeMethods.StSetTorqueLimit(motInfo.ID, ID, 0, value);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.StSetTorqueLimit(motInfo.ID, ID, 0, value);
 
                     Log.Add(new LogInfo(axisName, "StSetTorqueLimit", string.Format("deviceID = {0}. dir = 0.  torqueLimitN = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
 
@@ -1648,7 +1648,7 @@ namespace ElvaVia
                     torque_LimitP[1] = torque_LimitP[0];
                     // Direction 1 is the P-side limit. This getter uses errorCode, unlike the N
                     // side, which keeps a local code.
-                    errorCode = SSCNET3.SafeNativeMethods.StGetTorqueLimit(motInfo.ID, ID, 1, ref torque_LimitP[0]);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.StGetTorqueLimit(motInfo.ID, ID, 1, ref torque_LimitP[0]);
 
                     if (torque_LimitP[1] != torque_LimitP[0]) Log.Add(new LogInfo(axisName, "StGetTorqueLimit", string.Format("deviceID = {0}. dir = 1.  torqueLimitP = {1} → {2}", motInfo.ID, torque_LimitP[1], torque_LimitP[0]), errorCode, LogLevel.SETUPCHANGE));
                 }
@@ -1665,7 +1665,7 @@ namespace ElvaVia
                 try
                 {
                     // This writes direction 1 only.
-                    errorCode = SSCNET3.SafeNativeMethods.StSetTorqueLimit(motInfo.ID, ID, 1, value);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.StSetTorqueLimit(motInfo.ID, ID, 1, value);
 
                     Log.Add(new LogInfo(axisName, "StSetTorqueLimit", string.Format("deviceID = {0}. dir = 1.  torqueLimitP = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
 
@@ -1692,7 +1692,7 @@ namespace ElvaVia
                     torque_VelocityLimit[1] = torque_VelocityLimit[0];
                     // This reads the velocity limit that applies while the axis runs under torque
                     // control.
-                    errorCode = SSCNET3.SafeNativeMethods.StGetTorqueVelLimit(motInfo.ID, ID, ref torque_VelocityLimit[0]);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.StGetTorqueVelLimit(motInfo.ID, ID, ref torque_VelocityLimit[0]);
 
                     if (torque_VelocityLimit[1] != torque_VelocityLimit[0]) Log.Add(new LogInfo(axisName, "StGetTorqueVelLimit", string.Format("deviceID = {0}. torqueVelocityLimit = {1} → {2}", motInfo.ID, torque_VelocityLimit[1], torque_VelocityLimit[0]), errorCode, LogLevel.SETUPCHANGE));
                 }
@@ -1713,7 +1713,7 @@ namespace ElvaVia
                     // comes from Mode_Control, so read or set that first.
                     if (mode_Control[0] == 2)
                     {
-                        code = SSCNET3.SafeNativeMethods.StSetTorqueVelLimit(motInfo.ID, ID, value);
+                        code = WelredexSSCNET3.SafeNativeMethods.StSetTorqueVelLimit(motInfo.ID, ID, value);
                         Log.Add(new LogInfo(axisName, "StSetTorqueVelLimit", string.Format("deviceID = {0}. torqueVelocityLimit = {1}", motInfo.ID, value), code, LogLevel.CMD));
                     }
 
@@ -1742,7 +1742,7 @@ namespace ElvaVia
                 {
                     // The native call returns an int torque into tempInt. It is widened to double
                     // below.
-                    errorCode = SSCNET3.SafeNativeMethods.StGetTorque(motInfo.ID, ID, ref tempInt);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.StGetTorque(motInfo.ID, ID, ref tempInt);
 
                     Log.Add(new LogInfo(axisName, "StGetTorque", string.Format("deviceID = {0}. torque = {1}", motInfo.ID, torque), errorCode, LogLevel.ALL));
                 }
@@ -1764,7 +1764,7 @@ namespace ElvaVia
                 {
                     // The cast truncates toward zero. For example, 12.7 is sent as 12 and -3.9 as
                     // -3, while the cache below keeps 12.7.
-                    errorCode = SSCNET3.SafeNativeMethods.StSetTorque(motInfo.ID, ID, (int)value);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.StSetTorque(motInfo.ID, ID, (int)value);
 
                     Log.Add(new LogInfo(axisName, "StSetTorque", string.Format("deviceID = {0}. torque = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
 
@@ -1798,7 +1798,7 @@ namespace ElvaVia
                 {
                     // This is hidden from the property grid. It reads the velocity command value
                     // as an int.
-                    errorCode = SSCNET3.SafeNativeMethods.StGetVelocity(motInfo.ID, ID, ref velocity);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.StGetVelocity(motInfo.ID, ID, ref velocity);
 
                     Log.Add(new LogInfo(axisName, "StGetVelocity", string.Format("deviceID = {0}. velocity = {1}", motInfo.ID, velocity), errorCode, LogLevel.ALL));
                 }
@@ -1816,7 +1816,7 @@ namespace ElvaVia
                 {
                     // The value is passed straight to the device. Success updates both the current
                     // and the target velocity caches.
-                    errorCode = SSCNET3.SafeNativeMethods.StSetVelocity(motInfo.ID, ID, value);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.StSetVelocity(motInfo.ID, ID, value);
 
                     Log.Add(new LogInfo(axisName, "StSetVelocity", string.Format("deviceID = {0}. velocity = {1}", motInfo.ID, value), errorCode, LogLevel.CMD));
 
@@ -1848,7 +1848,7 @@ namespace ElvaVia
         {
             // distance is relative to the current position. A blocking call holds this thread
             // until the move ends, so a UI caller must pass non-blocking to stay responsive.
-            errorCode = SSCNET3.SafeNativeMethods.SxMove(motInfo.ID, ID, distance, isBlocking);
+            errorCode = WelredexSSCNET3.SafeNativeMethods.SxMove(motInfo.ID, ID, distance, isBlocking);
 
             Log.Add(new LogInfo(axisName, "SxMove", string.Format("deviceID : {0}. axisID : {1}. distance : {2}. isBlocking : {3}", motInfo.ID, ID, distance, isBlocking), errorCode, LogLevel.CMD));
 
@@ -1867,7 +1867,7 @@ namespace ElvaVia
         {
             // This is the non-blocking relative move. Completion has to be polled through
             // SxIsBusy.
-            errorCode = SSCNET3.SafeNativeMethods.SxMoveStart(motInfo.ID, ID, distance);
+            errorCode = WelredexSSCNET3.SafeNativeMethods.SxMoveStart(motInfo.ID, ID, distance);
 
             Log.Add(new LogInfo(axisName, "SxMoveStart", string.Format("deviceID : {0}. axisID : {1}. distance : {2}", motInfo.ID, ID, distance), errorCode, LogLevel.CMD));
 
@@ -1885,7 +1885,7 @@ namespace ElvaVia
         public override bool SxMoveTo(double position, int isBlocking)
         {
             // position is absolute, in the units set by UnitDistance.
-            errorCode = SSCNET3.SafeNativeMethods.SxMoveTo(motInfo.ID, ID, position, isBlocking);
+            errorCode = WelredexSSCNET3.SafeNativeMethods.SxMoveTo(motInfo.ID, ID, position, isBlocking);
 
             Log.Add(new LogInfo(axisName, "SxMoveTo", string.Format("deviceID : {0}. axisID : {1}. position : {2}. isBlocking : {3}", motInfo.ID, ID, position, isBlocking), errorCode, LogLevel.CMD));
 
@@ -1902,7 +1902,7 @@ namespace ElvaVia
         public override bool SxMoveToStart(double position)
         {
             // This is the non-blocking absolute move. Poll SxIsBusy for completion.
-            errorCode = SSCNET3.SafeNativeMethods.SxMoveToStart(motInfo.ID, ID, position);
+            errorCode = WelredexSSCNET3.SafeNativeMethods.SxMoveToStart(motInfo.ID, ID, position);
 
             Log.Add(new LogInfo(axisName, "SxMoveToStart", string.Format("deviceID : {0}. axisID : {1}. Position : {2}", motInfo.ID, ID, position), errorCode, LogLevel.CMD));
 
@@ -1920,7 +1920,7 @@ namespace ElvaVia
         {
             // This runs at the configured speed in the given direction until SxStop or SxStopEmg
             // is called.
-            errorCode = SSCNET3.SafeNativeMethods.SxVMoveStart(motInfo.ID, ID, direction);
+            errorCode = WelredexSSCNET3.SafeNativeMethods.SxVMoveStart(motInfo.ID, ID, direction);
 
             Log.Add(new LogInfo(axisName, "SxVMoveStart", string.Format("deviceID : {0}. axisID : {1}. direction : {2}", motInfo.ID, ID, direction), errorCode, LogLevel.CMD));
 
@@ -1938,7 +1938,7 @@ namespace ElvaVia
         {
             // The stop is sent without any wait argument, so this returns once the command is
             // accepted, not when the axis has halted.
-            errorCode = SSCNET3.SafeNativeMethods.SxStop(motInfo.ID, ID);
+            errorCode = WelredexSSCNET3.SafeNativeMethods.SxStop(motInfo.ID, ID);
 
             Log.Add(new LogInfo(axisName, "SxStop", string.Format("deviceID : {0}. axisID : {1}", motInfo.ID, ID), errorCode, LogLevel.CMD));
 
@@ -1955,7 +1955,7 @@ namespace ElvaVia
         {
             // This is the emergency stop counterpart of SxStop. Success again means only that the
             // command was accepted.
-            errorCode = SSCNET3.SafeNativeMethods.SxStopEmg(motInfo.ID, ID);
+            errorCode = WelredexSSCNET3.SafeNativeMethods.SxStopEmg(motInfo.ID, ID);
 
             Log.Add(new LogInfo(axisName, "SxStopEmg", string.Format("deviceID : {0}, axisID : {1}", motInfo.ID, ID), errorCode, LogLevel.CMD));
 
@@ -1972,7 +1972,7 @@ namespace ElvaVia
         {
             // The native call reports done, and this method inverts it. isDone 0 means busy and
             // returns true, while any nonzero value returns false.
-            errorCode = SSCNET3.SafeNativeMethods.SxIsDone(motInfo.ID, ID, ref isDone);
+            errorCode = WelredexSSCNET3.SafeNativeMethods.SxIsDone(motInfo.ID, ID, ref isDone);
 
             Log.Add(new LogInfo(axisName, "SxIsDone", string.Format("deviceID : {0}. axisID : {1}. isDone : {2}", motInfo.ID, ID, isDone), errorCode, LogLevel.ALL));
 
@@ -1992,7 +1992,7 @@ namespace ElvaVia
         {
             // This applies the current speed settings to a move already under way. Set the new
             // pattern with SetSpeedPattern first.
-            errorCode = SSCNET3.SafeNativeMethods.OverrideSpeedSet(motInfo.ID, ID);
+            errorCode = WelredexSSCNET3.SafeNativeMethods.OverrideSpeedSet(motInfo.ID, ID);
 
             Log.Add(new LogInfo(axisName, "OverrideSpeedSet", string.Format("deviceID : {0}. axisID : {1}", motInfo.ID, ID), errorCode, LogLevel.CMD));
 
@@ -2009,7 +2009,7 @@ namespace ElvaVia
         {
             // The result is stored in errorCode and logged but not returned. Check errorCode or
             // the log to see whether the reset was taken.
-            errorCode = SSCNET3.SafeNativeMethods.GnSetAlarmRes(motInfo.ID, ID);
+            errorCode = WelredexSSCNET3.SafeNativeMethods.GnSetAlarmRes(motInfo.ID, ID);
 
             Log.Add(new LogInfo(axisName, "GnSetAlarmRes", string.Format("deviceID : {0}. axisID : {1}", motInfo.ID, ID), errorCode, LogLevel.CMD));
         }
@@ -2025,7 +2025,7 @@ namespace ElvaVia
             {
                 // The return code is discarded. If the call fails, commState keeps its last value,
                 // and this read is never logged.
-                SSCNET3.SafeNativeMethods.GnGetCommStates(motInfo.ID, ID, 0, ref commState);
+                WelredexSSCNET3.SafeNativeMethods.GnGetCommStates(motInfo.ID, ID, 0, ref commState);
 
                 return commState;
             }

@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using System.Threading;
 using System.Runtime.InteropServices;
-using ElvaVia.cEIP;
+using CEDLL;
 
 namespace ElvaVia
 {

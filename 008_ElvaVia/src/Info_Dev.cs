@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using ElvaVia.IO;
-using ElvaViaElements.StaticParsings;
 using System.Xml.Serialization;
 
 
@@ -126,6 +125,7 @@ namespace ElvaVia
         /// 에러가 발생했을 때 각 모션 메소드를 호출한 이후 설정 해두는 값.
         /// </summary>
         public int errorCode = 0;
+        protected const int SMTMC_OK = 0;
         #endregion Error Code
 
         #region Device Status & Function

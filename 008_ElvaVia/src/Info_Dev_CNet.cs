@@ -1,5 +1,5 @@
 using System;
-using ElvaVia.CNet;
+using CNet;
 
 namespace ElvaVia
 {

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace ElvaVia
 {
     /// <summary>
-    /// Board class for the MLink2 driver. Every call goes to MLink2.SafeNativeMethods, with the
+    /// Board class for the MLink2 driver. Every call goes to WelredexMLink2.SafeNativeMethods, with the
     /// same error and logging rules as the MLink3 class.
     /// </summary>
     public sealed class Info_Dev_MLink2 : Info_Dev_NEMO, iFwControl, iLibLog, iListMotionEx, iListMotionItem
@@ -26,7 +26,7 @@ namespace ElvaVia
 
         protected override void ReadFwVersionInfo(ref int fwVerMs, ref int fwVerLs)
         {
-            errorCode = MLink2.SafeNativeMethods.AdvFwGetVersion(ID, ref fwVerMs, ref fwVerLs);
+            errorCode = WelredexMLink2.SafeNativeMethods.AdvFwGetVersion(ID, ref fwVerMs, ref fwVerLs);
         }
 
 
@@ -37,7 +37,7 @@ namespace ElvaVia
             get
             {
                 // The read takes no device ID. The fields it fills are reused by the setter.
-                errorCode = MLink2.SafeNativeMethods.GnGetEmergencyAll(ref this.isDecelStop, ref this.tempEmergency);
+                errorCode = WelredexMLink2.SafeNativeMethods.GnGetEmergencyAll(ref this.isDecelStop, ref this.tempEmergency);
 
                 Log.Add(new LogInfo(Name, "GnGetEmergencyAll", String.Format("isDecelStop = {0}. state = {1}", this.isDecelStop, this.tempEmergency), errorCode, LogLevel.ALL));
 
@@ -49,7 +49,7 @@ namespace ElvaVia
             set
             {
                 // Sends the decel-stop value from the last read.
-                errorCode = MLink2.SafeNativeMethods.GnSetEmergencyAll(this.isDecelStop, (value) ? 1 : 0);
+                errorCode = WelredexMLink2.SafeNativeMethods.GnSetEmergencyAll(this.isDecelStop, (value) ? 1 : 0);
 
                 Log.Add(new LogInfo(Name, "GnSetEmergencyAll", String.Format("isDecelStop = {0}. enable = {1}", this.isDecelStop, value), errorCode, LogLevel.CMD));
 
@@ -70,7 +70,7 @@ namespace ElvaVia
         /// <returns></returns>
         public override bool ResetDevice()
         {
-            errorCode = MLink2.SafeNativeMethods.GnResetDevice(ID, 0xFF);
+            errorCode = WelredexMLink2.SafeNativeMethods.GnResetDevice(ID, 0xFF);
 
             Log.Add(new LogInfo(Name, "GnResetDevice", String.Format("deviceID = {0}. resetMask = 0xFF", ID), errorCode, LogLevel.CMD));
 
@@ -83,7 +83,7 @@ namespace ElvaVia
         /// <returns></returns>
         public override bool ResetComm()
         {
-            errorCode = MLink2.SafeNativeMethods.GnResetComm(ID);
+            errorCode = WelredexMLink2.SafeNativeMethods.GnResetComm(ID);
 
             Log.Add(new LogInfo(Name, "GnResetComm", String.Format("deviceID = {0}", ID), errorCode, LogLevel.CMD));
 
@@ -98,7 +98,7 @@ namespace ElvaVia
         {
             // Assert reset (1), wait one second, then release (0). If asserting fails, the release
             // is never sent.
-            errorCode = MLink2.SafeNativeMethods.AdvFwSystemReset(ID, 0x01);
+            errorCode = WelredexMLink2.SafeNativeMethods.AdvFwSystemReset(ID, 0x01);
 
             Log.Add(new LogInfo(Name, "AdvFwSystemReset", String.Format("deviceID = {0}. isReset = 1", ID), errorCode, LogLevel.CMD));
 
@@ -107,7 +107,7 @@ namespace ElvaVia
             // Blocks the calling thread for one second while the reset is held.
             System.Threading.Thread.Sleep(1000);
 
-            errorCode = MLink2.SafeNativeMethods.AdvFwSystemReset(ID, 0x00);
+            errorCode = WelredexMLink2.SafeNativeMethods.AdvFwSystemReset(ID, 0x00);
 
             Log.Add(new LogInfo(Name, "AdvFwSystemReset", String.Format("deviceID = {0}. isReset = 0", ID), errorCode, LogLevel.CMD));
 
@@ -127,7 +127,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink2.SafeNativeMethods.AdvFwSetFwuBit(ID, isAnswer, value);
+                errorCode = WelredexMLink2.SafeNativeMethods.AdvFwSetFwuBit(ID, isAnswer, value);
 
                 Log.Add(new LogInfo(Name, "AdvFwSetFwuBit", String.Format("deviceID : {0}. isAnswer : {1}. Value : {2}", ID, isAnswer, value), errorCode, LogLevel.CMD));
 
@@ -146,7 +146,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink2.SafeNativeMethods.AdvFwGetFwuBit(ID, isAnswer, ref value);
+                errorCode = WelredexMLink2.SafeNativeMethods.AdvFwGetFwuBit(ID, isAnswer, ref value);
 
                 Log.Add(new LogInfo(Name, "AdvFwGetFwuBit", String.Format("deviceID : {0}. isAnswer : {1}. Value : {2}", ID, isAnswer, value), errorCode, LogLevel.ALL));
 
@@ -165,7 +165,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink2.SafeNativeMethods.AdvFwSetBootFlag(ID, value);
+                errorCode = WelredexMLink2.SafeNativeMethods.AdvFwSetBootFlag(ID, value);
 
                 Log.Add(new LogInfo(Name, "AdvFwSetBootFlag", String.Format("deviceID : {0}. Value : {1}", ID, value), errorCode, LogLevel.CMD));
 
@@ -181,7 +181,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink2.SafeNativeMethods.AdvFwGetBootFlag(ID, ref value);
+                errorCode = WelredexMLink2.SafeNativeMethods.AdvFwGetBootFlag(ID, ref value);
 
                 Log.Add(new LogInfo(Name, "AdvFwGetBootFlag", String.Format("deviceID : {0}. Value : {1}", ID, value), errorCode, LogLevel.ALL));
 
@@ -200,7 +200,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink2.SafeNativeMethods.AdvFwUpdateMode(ID, isEnable);
+                errorCode = WelredexMLink2.SafeNativeMethods.AdvFwUpdateMode(ID, isEnable);
 
                 Log.Add(new LogInfo(Name, "AdvFwUpdateMode", String.Format("deviceID : {0}. isEnable : {1}", ID, isEnable), errorCode, LogLevel.CMD));
 
@@ -220,7 +220,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink2.SafeNativeMethods.AdvFwDnFrame(ID, frameType, frameData, frameSize);
+                errorCode = WelredexMLink2.SafeNativeMethods.AdvFwDnFrame(ID, frameType, frameData, frameSize);
 
                 Log.Add(new LogInfo(Name, "AdvFwDnFrame", String.Format("deviceID : {0}. frameType : {1}, frameSize : {2}", ID, frameType, frameSize), errorCode, LogLevel.CMD));
 
@@ -239,7 +239,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink2.SafeNativeMethods.AdvFwDnFrameVerify(ID, frameType, frameData, frameSize);
+                errorCode = WelredexMLink2.SafeNativeMethods.AdvFwDnFrameVerify(ID, frameType, frameData, frameSize);
 
                 Log.Add(new LogInfo(Name, "AdvFwDnFrameVerify", String.Format("deviceID : {0}. frameType : {1}, frameSize : {2}", ID, frameType, frameSize), errorCode, LogLevel.CMD));
 
@@ -264,7 +264,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink2.SafeNativeMethods.AdvFwGetSystemState(ID, ref state);
+                errorCode = WelredexMLink2.SafeNativeMethods.AdvFwGetSystemState(ID, ref state);
 
                 Log.Add(new LogInfo(Name, "AdvFwGetSystemState", String.Format("deviceID : {0}. state : {1}", ID, state), errorCode, LogLevel.ALL));
 
@@ -288,7 +288,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink2.SafeNativeMethods.LmxStart(ID, lmIndex, 0, lmAxisMask);
+                errorCode = WelredexMLink2.SafeNativeMethods.LmxStart(ID, lmIndex, 0, lmAxisMask);
 
                 Log.Add(new LogInfo(lmIndex.ToString(), "LmxStart", String.Format("deviceIndex = {0}. lmStartMode = 0. axisMask = {1}", ID, lmAxisMask), errorCode, LogLevel.CMD));
             }
@@ -306,7 +306,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink2.SafeNativeMethods.LmxEnd(ID, lmIndex);
+                errorCode = WelredexMLink2.SafeNativeMethods.LmxEnd(ID, lmIndex);
                 Log.Add(new LogInfo(lmIndex.ToString(), "LmxEnd", String.Format("deviceIndex = {0}", ID), errorCode, LogLevel.CMD));
             }
             catch (Exception ex)
@@ -322,7 +322,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink2.SafeNativeMethods.LmxGetStates(ID, lmIndex, lmStatesID, ref lmStatesVal);
+                errorCode = WelredexMLink2.SafeNativeMethods.LmxGetStates(ID, lmIndex, lmStatesID, ref lmStatesVal);
 
                 Log.Add(new LogInfo(lmIndex.ToString(), "LmxGetStates", String.Format("deviceIndex = {0}. lmStatesId = {1}. lmStatesVal = {2}",
                                                                                            ID, lmStatesID, lmStatesVal), errorCode, LogLevel.ALL));
@@ -337,7 +337,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink2.SafeNativeMethods.LmxSetNextItemId(ID, lmIndex, seqID);
+                errorCode = WelredexMLink2.SafeNativeMethods.LmxSetNextItemId(ID, lmIndex, seqID);
 
                 Log.Add(new LogInfo(lmIndex.ToString(), "LmxSetNextItemId", String.Format("deviceIndex = {0}. seqID = {1}", ID, seqID), errorCode, LogLevel.CMD));
             }
@@ -354,7 +354,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink2.SafeNativeMethods.LmxSuspend(ID, lmIndex, 0x01);
+                errorCode = WelredexMLink2.SafeNativeMethods.LmxSuspend(ID, lmIndex, 0x01);
 
                 Log.Add(new LogInfo(lmIndex.ToString(), "LmxSuspend", "SuspendMode = 1", errorCode, LogLevel.CMD));
             }
@@ -371,7 +371,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink2.SafeNativeMethods.LmxResume(ID, lmIndex, 0x01);
+                errorCode = WelredexMLink2.SafeNativeMethods.LmxResume(ID, lmIndex, 0x01);
 
                 Log.Add(new LogInfo(lmIndex.ToString(), "LmxResume", "ResumeMode = 1", errorCode, LogLevel.CMD));
             }
@@ -394,7 +394,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink2.SafeNativeMethods.GnUnloadDevice();
+                errorCode = WelredexMLink2.SafeNativeMethods.GnUnloadDevice();
 
                 Log.Add(new LogInfo(Name, "UnloadDevice", String.Format("DeviceType : {0}", DeviceType), errorCode, LogLevel.CMD));
             }

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace ElvaVia
 {
     /// <summary>
-    /// Board class for the MLink3 driver. Every call goes to MLink3.SafeNativeMethods, and most
+    /// Board class for the MLink3 driver. Every call goes to ZalbeRel.SafeNativeMethods, and most
     /// calls leave their result in errorCode and add a log entry.
     /// </summary>
     public sealed class Info_Dev_MLink3 : Info_Dev_NEMO, iFwControl, iLibLog, iParamControl, iListMotionEx, iListMotionItem
@@ -39,7 +39,7 @@ namespace ElvaVia
         /// </summary>
         protected override void ReadFwVersionInfo(ref int fwVerMs, ref int fwVerLs)
         {
-            errorCode = MLink3.SafeNativeMethods.AdvFwGetVersion(ID, ref fwVerMs, ref fwVerLs);
+            errorCode = ZalbeRel.SafeNativeMethods.AdvFwGetVersion(ID, ref fwVerMs, ref fwVerLs);
         }
 
         #region Emergency
@@ -50,7 +50,7 @@ namespace ElvaVia
             {
                 // The read takes no device ID. It returns the decel-stop setting and the emergency
                 // state into fields that the setter reuses.
-                errorCode = MLink3.SafeNativeMethods.GnGetEmergencyAll(ref this.isDecelStop, ref this.tempEmergency);
+                errorCode = ZalbeRel.SafeNativeMethods.GnGetEmergencyAll(ref this.isDecelStop, ref this.tempEmergency);
 
                 Log.Add(new LogInfo(Name, "GnGetEmergencyAll", String.Format("isDecelStop = {0}. state = {1}", this.isDecelStop, this.tempEmergency), errorCode, LogLevel.ALL));
 
@@ -63,7 +63,7 @@ namespace ElvaVia
             set
             {
                 // The decel-stop value sent is the one stored by the last getter call.
-                errorCode = MLink3.SafeNativeMethods.GnSetEmergencyAll(this.isDecelStop, (value) ? 1 : 0);
+                errorCode = ZalbeRel.SafeNativeMethods.GnSetEmergencyAll(this.isDecelStop, (value) ? 1 : 0);
                 
                 Log.Add(new LogInfo(Name, "GnSetEmergencyAll", String.Format("isDecelStop = {0}. enable = {1}", this.isDecelStop, value), errorCode, LogLevel.CMD));
 
@@ -86,7 +86,7 @@ namespace ElvaVia
         {
             // The 0xFF mask is passed as a fixed value. The log text repeats it because the
             // argument itself is not logged.
-            errorCode = MLink3.SafeNativeMethods.GnResetDevice(ID, 0xFF);
+            errorCode = ZalbeRel.SafeNativeMethods.GnResetDevice(ID, 0xFF);
 
             Log.Add(new LogInfo(Name, "GnResetDevice", String.Format("deviceID = {0}. resetMask = 0xFF", ID), errorCode, LogLevel.CMD));
 
@@ -99,7 +99,7 @@ namespace ElvaVia
         /// <returns></returns>
         public override bool ResetComm()
         {
-            errorCode = MLink3.SafeNativeMethods.GnResetComm(ID);
+            errorCode = ZalbeRel.SafeNativeMethods.GnResetComm(ID);
 
             Log.Add(new LogInfo(Name, "GnResetComm", String.Format("deviceID = {0}", ID), errorCode, LogLevel.CMD));
 
@@ -114,7 +114,7 @@ namespace ElvaVia
         {
             // A firmware reset is a two-step sequence: assert reset (1), wait, then release it
             // (0).
-            errorCode = MLink3.SafeNativeMethods.AdvFwSystemReset(ID, 0x01);
+            errorCode = ZalbeRel.SafeNativeMethods.AdvFwSystemReset(ID, 0x01);
 
             Log.Add(new LogInfo(Name, "AdvFwSystemReset", String.Format("deviceID = {0}. isReset = 1", ID), errorCode, LogLevel.CMD));
 
@@ -125,7 +125,7 @@ namespace ElvaVia
             // time.
             System.Threading.Thread.Sleep(1000);
 
-            errorCode = MLink3.SafeNativeMethods.AdvFwSystemReset(ID, 0x00);
+            errorCode = ZalbeRel.SafeNativeMethods.AdvFwSystemReset(ID, 0x00);
 
             Log.Add(new LogInfo(Name, "AdvFwSystemReset", String.Format("deviceID = {0}. isReset = 0", ID), errorCode, LogLevel.CMD));
 
@@ -145,7 +145,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink3.SafeNativeMethods.AdvFwSetFwuBit(ID, isAnswer, value);
+                errorCode = ZalbeRel.SafeNativeMethods.AdvFwSetFwuBit(ID, isAnswer, value);
 
                 Log.Add(new LogInfo(Name, "AdvFwSetFwuBit", String.Format("deviceID : {0}. isAnswer : {1}. Value : {2}", ID, isAnswer, value), errorCode, LogLevel.CMD));
 
@@ -165,7 +165,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink3.SafeNativeMethods.AdvFwGetFwuBit(ID, isAnswer, ref value);
+                errorCode = ZalbeRel.SafeNativeMethods.AdvFwGetFwuBit(ID, isAnswer, ref value);
 
                 Log.Add(new LogInfo(Name, "AdvFwGetFwuBit", String.Format("deviceID : {0}. isAnswer : {1}. Value : {2}", ID, isAnswer, value), errorCode, LogLevel.ALL));
 
@@ -184,7 +184,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink3.SafeNativeMethods.AdvFwSetBootFlag(ID, value);
+                errorCode = ZalbeRel.SafeNativeMethods.AdvFwSetBootFlag(ID, value);
 
                 Log.Add(new LogInfo(Name, "AdvFwSetBootFlag", String.Format("deviceID : {0}. Value : {1}", ID, value), errorCode, LogLevel.CMD));
 
@@ -200,7 +200,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink3.SafeNativeMethods.AdvFwGetBootFlag(ID, ref value);
+                errorCode = ZalbeRel.SafeNativeMethods.AdvFwGetBootFlag(ID, ref value);
 
                 Log.Add(new LogInfo(Name, "AdvFwGetBootFlag", String.Format("deviceID : {0}. Value : {1}", ID, value), errorCode, LogLevel.ALL));
 
@@ -220,7 +220,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink3.SafeNativeMethods.AdvFwUpdateMode(ID, isEnable);
+                errorCode = ZalbeRel.SafeNativeMethods.AdvFwUpdateMode(ID, isEnable);
 
                 Log.Add(new LogInfo(Name, "AdvFwUpdateMode", String.Format("deviceID : {0}. isEnable : {1}", ID, isEnable), errorCode, LogLevel.CMD));
 
@@ -240,7 +240,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink3.SafeNativeMethods.AdvFwDnFrame(ID, frameType, frameData, frameSize);
+                errorCode = ZalbeRel.SafeNativeMethods.AdvFwDnFrame(ID, frameType, frameData, frameSize);
 
                 Log.Add(new LogInfo(Name, "AdvFwDnFrame", String.Format("deviceID : {0}. frameType : {1}, frameSize : {2}", ID, frameType, frameSize), errorCode, LogLevel.CMD));
 
@@ -260,7 +260,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink3.SafeNativeMethods.AdvFwDnFrameVerify(ID, frameType, frameData, frameSize);
+                errorCode = ZalbeRel.SafeNativeMethods.AdvFwDnFrameVerify(ID, frameType, frameData, frameSize);
 
                 Log.Add(new LogInfo(Name, "AdvFwDnFrameVerify", String.Format("deviceID : {0}. frameType : {1}, frameSize : {2}", ID, frameType, frameSize), errorCode, LogLevel.CMD));
 
@@ -285,7 +285,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink3.SafeNativeMethods.AdvFwGetSystemState(ID, ref state);
+                errorCode = ZalbeRel.SafeNativeMethods.AdvFwGetSystemState(ID, ref state);
 
                 Log.Add(new LogInfo(Name, "AdvFwGetSystemState", String.Format("deviceID : {0}. state : {1}", ID, state), errorCode, LogLevel.ALL));
 
@@ -312,7 +312,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = MLink3.SafeNativeMethods.GnGetLogLevel(ref libLogLevel);
+                    errorCode = ZalbeRel.SafeNativeMethods.GnGetLogLevel(ref libLogLevel);
 
                     Log.Add(new LogInfo(Name, "GnGetLogLevel", String.Format("LogLevel : {0} ({1})", libLogLevel, (Item.LogLevel)libLogLevel), errorCode, LogLevel.CMD));
                 }
@@ -330,7 +330,7 @@ namespace ElvaVia
                 if (value == libLogLevel)
                     return;
 
-                errorCode = MLink3.SafeNativeMethods.GnSetLogLevel(value);
+                errorCode = ZalbeRel.SafeNativeMethods.GnSetLogLevel(value);
 
                 Log.Add(new LogInfo(Name, "GnSetLogMode", String.Format("LogLevel : {0} ({1})", value, (Item.LogLevel)value), errorCode, LogLevel.CMD));
 
@@ -349,7 +349,7 @@ namespace ElvaVia
             {
                 try
                 {
-                    errorCode = MLink3.SafeNativeMethods.GnGetLogMode(ref libLogMode);
+                    errorCode = ZalbeRel.SafeNativeMethods.GnGetLogMode(ref libLogMode);
 
                     Log.Add(new LogInfo(Name, "GnGetLogMode", String.Format("LogMode : {0} ({1})", libLogMode, (Item.LogMode)libLogMode), errorCode, LogLevel.CMD));
                 }
@@ -366,7 +366,7 @@ namespace ElvaVia
                 if (value == libLogMode)
                     return;
 
-                errorCode = MLink3.SafeNativeMethods.GnSetLogMode(value);
+                errorCode = ZalbeRel.SafeNativeMethods.GnSetLogMode(value);
 
                 Log.Add(new LogInfo(Name, "GnSetLogMode", String.Format("LogMode : {0} ({1})", value, (Item.LogMode)value), errorCode, LogLevel.CMD));
 
@@ -386,7 +386,7 @@ namespace ElvaVia
         /// </summary>
         public int GetParam(int axisID, int paramID, ref int paramData)
         {
-            return MLink3.SafeNativeMethods.GnGetParam(ID, axisID, paramID, ref paramData, paramID, ref paramData);
+            return ZalbeRel.SafeNativeMethods.GnGetParam(ID, axisID, paramID, ref paramData, paramID, ref paramData);
         }
 
         /// <summary>
@@ -394,7 +394,7 @@ namespace ElvaVia
         /// </summary>
         public int SetParam(int axisID, int paramID, int paramData)
         {
-            return MLink3.SafeNativeMethods.GnSetParam(ID, axisID, paramID, paramData, paramID, paramData);
+            return ZalbeRel.SafeNativeMethods.GnSetParam(ID, axisID, paramID, paramData, paramID, paramData);
         }
 
         #endregion
@@ -411,7 +411,7 @@ namespace ElvaVia
             try
             {
                 // The result is kept only in errorCode, because the method returns nothing.
-                errorCode = MLink3.SafeNativeMethods.LmxStart(ID, lmIndex, 0, lmAxisMask);
+                errorCode = ZalbeRel.SafeNativeMethods.LmxStart(ID, lmIndex, 0, lmAxisMask);
 
                 Log.Add(new LogInfo(lmIndex.ToString(), "LmxStart", String.Format("deviceIndex = {0}. lmStartMode = 0. axisMask = {1}", ID, lmAxisMask), errorCode, LogLevel.CMD));
             }
@@ -428,7 +428,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink3.SafeNativeMethods.LmxEnd(ID, lmIndex);
+                errorCode = ZalbeRel.SafeNativeMethods.LmxEnd(ID, lmIndex);
 
                 Log.Add(new LogInfo(lmIndex.ToString(), "LmxEnd", String.Format("deviceIndex = {0}", ID), errorCode, LogLevel.CMD));
             }
@@ -445,7 +445,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink3.SafeNativeMethods.LmxGetStates(ID, lmIndex, lmStatesID, ref lmStatesVal);
+                errorCode = ZalbeRel.SafeNativeMethods.LmxGetStates(ID, lmIndex, lmStatesID, ref lmStatesVal);
 
                 Log.Add(new LogInfo(lmIndex.ToString(), "LmxGetStates", String.Format("deviceIndex = {0}. lmStatesId = {1}. lmStatesVal = {2}",
                                                                                            ID, lmStatesID, lmStatesVal), errorCode, LogLevel.ALL));
@@ -463,7 +463,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink3.SafeNativeMethods.LmxSetNextItemId(ID, lmIndex, seqID);
+                errorCode = ZalbeRel.SafeNativeMethods.LmxSetNextItemId(ID, lmIndex, seqID);
 
                 Log.Add(new LogInfo(lmIndex.ToString(), "LmxSetNextItemId", String.Format("deviceIndex = {0}. seqID = {1}", ID, seqID), errorCode, LogLevel.CMD));
             }
@@ -480,7 +480,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink3.SafeNativeMethods.LmxSuspend(ID, lmIndex, 0x01);
+                errorCode = ZalbeRel.SafeNativeMethods.LmxSuspend(ID, lmIndex, 0x01);
 
                 Log.Add(new LogInfo(lmIndex.ToString(), "LmxSuspend", "SuspendMode = 1", errorCode, LogLevel.CMD));
             }
@@ -497,7 +497,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink3.SafeNativeMethods.LmxResume(ID, lmIndex, 0x01);
+                errorCode = ZalbeRel.SafeNativeMethods.LmxResume(ID, lmIndex, 0x01);
 
                 Log.Add(new LogInfo(lmIndex.ToString(), "LmxResume", "ResumeMode = 1", errorCode, LogLevel.CMD));
             }
@@ -519,7 +519,7 @@ namespace ElvaVia
         {
             try
             {
-                errorCode = MLink3.SafeNativeMethods.GnUnloadDevice();
+                errorCode = ZalbeRel.SafeNativeMethods.GnUnloadDevice();
 
                 Log.Add(new LogInfo(Name, "UnloadDevice", String.Format("DeviceType : {0}", DeviceType), errorCode, LogLevel.CMD));
             }

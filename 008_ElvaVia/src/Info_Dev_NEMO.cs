@@ -44,19 +44,19 @@ namespace ElvaVia
             switch (this.DeviceType)
             {
                 case DevType.RTEX:
-                    errorCode = RTEX.SafeNativeMethods.AdvFwGetVersion(this.ID, ref fwVerMs, ref fwVerLs);
+                    errorCode = WelredexRTEX.SafeNativeMethods.AdvFwGetVersion(this.ID, ref fwVerMs, ref fwVerLs);
                     break;
 
                 case DevType.MLink3:
-                    errorCode = MLink3.SafeNativeMethods.AdvFwGetVersion(this.ID, ref fwVerMs, ref fwVerLs);
+                    errorCode = ZalbeRel.SafeNativeMethods.AdvFwGetVersion(this.ID, ref fwVerMs, ref fwVerLs);
                     break;
 
                 case DevType.SSCNET3:
-                    errorCode = SSCNET3.SafeNativeMethods.AdvFwGetVersion(this.ID, ref fwVerMs, ref fwVerLs);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.AdvFwGetVersion(this.ID, ref fwVerMs, ref fwVerLs);
                     break;
 
                 case DevType.MLink2:
-                    errorCode = MLink2.SafeNativeMethods.AdvFwGetVersion(this.ID, ref fwVerMs, ref fwVerLs);
+                    errorCode = WelredexMLink2.SafeNativeMethods.AdvFwGetVersion(this.ID, ref fwVerMs, ref fwVerLs);
                     break;
 
                 // Unknown device types return without updating the version strings or writing to

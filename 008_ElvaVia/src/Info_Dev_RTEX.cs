@@ -2,7 +2,7 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 
-using ElvaVia.RTEX;
+using WelredexRTEX;
 
 namespace ElvaVia
 {

@@ -1,5 +1,5 @@
 using System;
-using ElvaVia.SSCNET3;
+using WelredexSSCNET3;
 
 namespace ElvaVia
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ElvaVia.cEIP;
+using CEDLL;
 
 namespace ElvaVia
 {

@@ -784,6 +784,17 @@ namespace Homming
 			{
 				txtHomeIsBusy.Text = "Homming is not busy";
 			}
+
+			// The home move does not block, so success is read on every tick, not right after the
+			// move call returns.
+			int nSuccess = 0;
+			Cmmsdk.cmmHomeGetSuccess(g_nAxis, ref nSuccess);
+			if (nSuccess > 0)
+				txtHomeSuccess.Text = "원점복귀 완료";
+			else
+			{
+				txtHomeSuccess.Text = "원점복귀 실패";
+			}
 		}
 		private void btnHome_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
@@ -794,10 +805,10 @@ namespace Homming
 			Cmmsdk.cmmHomeGetSuccess(g_nAxis, ref nSuccess);
 			if (nSuccess > 0)
 			{
-                // Choosing Cancel ends the whole application, not just this homing request.
+                // Choosing Cancel drops only this homing request.
                 MsgBoxResult result = Interaction.MsgBox("이전에 원점복귀가 이미 수행되었습니다. 그래도 원점복귀를 다시 수행하겠습니까?", MsgBoxStyle.OkCancel, "Confirm");
 				if (result == MsgBoxResult.Cancel)
-				ProjectData.EndApp();
+				return;
 			}
 
 			//  For homing config, Dir, speedprofile
@@ -808,16 +819,6 @@ namespace Homming
 			if (!(Cmmsdk.cmmHomeMove(g_nAxis, nDir, nSpeedProf) == 0))
 			{
 				Cmmsdk.cmmErrShowLast(Handle.ToInt32());
-			}
-
-			// Success is read once, right after the move call returns. The timer refreshes only
-			// the busy box.
-			Cmmsdk.cmmHomeGetSuccess(g_nAxis, ref nSuccess);
-			if (nSuccess > 0)
-				txtHomeSuccess.Text = "원점복귀 완료";
-			else
-			{
-				txtHomeSuccess.Text = "원점복귀 실패";
 			}
 		}
 		private void btnHomeConfig_Click(System.Object eventSender, System.EventArgs eventArgs)

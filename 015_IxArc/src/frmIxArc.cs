@@ -73,8 +73,8 @@ namespace IxArc
             }
             else
             {
-                Cmmsdk.cmmGnBitShift(1, Conversions.ToInteger(AxisX), ref nBitAxis);
-                nAxis = nBitAxis - 32;
+                Cmmsdk.cmmGnBitShift(1, Conversions.ToInteger(AxisX) - 32, ref nBitAxis);
+                nAxis = nBitAxis;
             }
 
             if (Conversions.ToDouble(AxisY) < Conversions.ToDouble(32))
@@ -84,8 +84,8 @@ namespace IxArc
             }
             else
             {
-                Cmmsdk.cmmGnBitShift(1, Conversions.ToInteger(AxisY), ref nBitAxis);
-                nAxis += nBitAxis - 32;
+                Cmmsdk.cmmGnBitShift(1, Conversions.ToInteger(AxisY) - 32, ref nBitAxis);
+                nAxis += nBitAxis;
             }
 
             // IX 맵을 만든다

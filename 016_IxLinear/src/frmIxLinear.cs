@@ -57,8 +57,8 @@ namespace IxLinear
 			}
 			else
 			{
-				Cmmsdk.cmmGnBitShift(1, Convert.ToInt32(cmbXAxis.SelectedIndex), ref i);
-				nSlvList += i - 32;
+				Cmmsdk.cmmGnBitShift(1, Convert.ToInt32(cmbXAxis.SelectedIndex) - 32, ref i);
+				nSlvList += i;
 			}
 
 			if (cmbYAxis.SelectedIndex < 32)
@@ -68,8 +68,8 @@ namespace IxLinear
 			}
 			else
 			{
-				Cmmsdk.cmmGnBitShift(1, Convert.ToInt32(cmbYAxis.SelectedIndex), ref i);
-				nSlvList += i - 32;
+				Cmmsdk.cmmGnBitShift(1, Convert.ToInt32(cmbYAxis.SelectedIndex) - 32, ref i);
+				nSlvList += i;
 			}
 
 			// The flag is set only on success and is not cleared here, so Stop stays usable after

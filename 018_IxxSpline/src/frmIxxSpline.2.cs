@@ -47,7 +47,7 @@ namespace IxxSpline
 
 			nPrecision = (int)Math.Round(Conversion.Int(Conversions.ToDouble(txtPrecision.Text)));
 
-			if (!(Information.IsNothing(g_fPosXList) | Information.IsNothing(g_fPosXList))) {
+			if (!(Information.IsNothing(g_fPosXList) | Information.IsNothing(g_fPosYList))) {
 
 				// With precision 10, 5 * 10 gives 50 spline points.
 				nArrSize = Convert.ToInt32(MAX_ARRSIZE * nPrecision);

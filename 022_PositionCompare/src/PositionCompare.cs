@@ -340,7 +340,7 @@ namespace PositionCompare
             int nStop = 0;
 
 
-            if (Shared.CMDLL.cmmStReadMotionState(nAxis, ref nStop) != 0)
+            if (Shared.CMDLL.cmmStReadMotionState(nAxis, ref nStop) == 0 && nStop != 0)
             {
                 Shared.CMDLL.cmmSxStop(nAxis, 1, 0);
             }
@@ -354,7 +354,7 @@ namespace PositionCompare
             int nAxis = cmbAxis.SelectedIndex;
             int nStop = 0;
 
-            if (Shared.CMDLL.cmmStReadMotionState(nAxis, ref nStop) != 0)
+            if (Shared.CMDLL.cmmStReadMotionState(nAxis, ref nStop) == 0 && nStop != 0)
             {
                 Shared.CMDLL.cmmSxStop(nAxis, 1, 0);
             }

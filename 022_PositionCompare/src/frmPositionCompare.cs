@@ -1339,7 +1339,7 @@ namespace PositionCompare
 
 			// Only the axis selected in cmbAxis is stopped here. The other axes switched on in
 			// Load are left as they are.
-			if (Cmmsdk.cmmStReadMotionState(g_nAxis, ref nServoOn) != 0)
+			if (Cmmsdk.cmmStReadMotionState(g_nAxis, ref nServoOn) == 0 && nServoOn != 0)
 			{
 				Cmmsdk.cmmSxStop(g_nAxis, 1, 0);
 			}
@@ -1655,7 +1655,7 @@ namespace PositionCompare
 			int nServoOn = 0;
 
 			// Stops only the selected axis, and then unloads the device that Load opened.
-			if (Cmmsdk.cmmStReadMotionState(g_nAxis, ref nServoOn) != 0)
+			if (Cmmsdk.cmmStReadMotionState(g_nAxis, ref nServoOn) == 0 && nServoOn != 0)
 			{
 				Cmmsdk.cmmSxStop(g_nAxis, 1, 0);
 			}

@@ -2065,7 +2065,7 @@ namespace StateMonitor
 		[STAThread]
 		public static void Main()
 		{
-			Application.Run(StateMonitor.My.MyProject.Forms.frmStateMonitor);
+			Application.Run(My.MyProject.Forms.frmStateMonitor);
 		}
 
 		#endregion 

@@ -632,8 +632,8 @@ namespace SxMotion
 
 
 		/// <summary>
-		/// Plus is direction 0 and minus is direction 1, both in the jog direction and in the sign
-		/// rule used by FuncSxMove.
+		/// Plus is direction 0 and minus is direction 1 in FuncSxMove; its jog call turns this into
+		/// the driver's direction (1 positive, 0 negative).
 		/// </summary>
 		private void btnPlus_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
@@ -685,7 +685,7 @@ namespace SxMotion
 			if(SELOPMODE == 0)
 			{
 				// Starts the jog velocity motion.
-				if(Shared.CMDLL.cmmSxVMoveStart(nAxisNo, nDirection) != 0)
+				if(Shared.CMDLL.cmmSxVMoveStart(nAxisNo, nDirection == 0 ? 1 : 0) != 0)
 					// Displays the last error.
 					Shared.CMDLL.cmmErrShowLast(this.Handle);
 			}

@@ -498,5 +498,35 @@ namespace MotionBoard
             });
             value = v; return r;
         }
+            // ---------------------------------------------------------------- added for 004's CMDLL and 008's ElvaVia.CMM (stubs/MotionBoard/CMDLL.cs)
+        public static int CfgGetInMode(int axis, ref int mode, ref int arg) { int m = 0, g = 0; int r = Sim.Call(axis, false, (b, a) => { m = a.InMode; g = a.InModeArg; return OK; }); mode = m; arg = g; return r; }
+        public static int CfgGetOutMode(int axis, ref int mode) { int m = 0; int r = Sim.Call(axis, false, (b, a) => { m = a.OutMode; return OK; }); mode = m; return r; }
+        public static int DoSetOutputLogic(int ch, int logic) => ch < 0 || ch >= Sim.DIO_CHANNELS ? Bad(Sim.ERR_CHANNEL) :
+            Sim.Call(-2, true, b => { if (logic != 0) b.DoLogic |= 1u << ch; else b.DoLogic &= ~(1u << ch); return OK; });
+        /// <summary>The axis an error code names (none: -1) and its reason (the code itself).</summary>
+        public static int ErrAxis(int code) => -1;
+        public static int ErrReason(int code) => code;
+
+        static readonly System.Collections.Generic.Dictionary<string, double[]> kept = new System.Collections.Generic.Dictionary<string, double[]>();
+        static int CheckAxis(int axis) => axis == -2 ? Sim.Call(-2, false, b => OK) : Sim.Call(axis, false, (b, a) => OK);
+        /// <summary>A setting the board keeps as written (axis -2: the whole board): the first nKey values name it, the rest are kept.</summary>
+        public static int Keep(int axis, string name, int nKey, params double[] values)
+        {
+            int r = CheckAxis(axis);
+            if (r != OK) return r;
+            nKey = Math.Min(nKey, values.Length);
+            lock (kept) kept[axis + "|" + name + "|" + string.Join(",", values.Take(nKey))] = values.Skip(nKey).ToArray();
+            return OK;
+        }
+        /// <summary>Reads back what Keep kept under the same name and key values (0 when nothing was written).</summary>
+        public static int Read(int axis, string name, double[] outs, params double[] keys)
+        {
+            int r = CheckAxis(axis);
+            if (r != OK) return r;
+            double[] v;
+            lock (kept) kept.TryGetValue(axis + "|" + name + "|" + string.Join(",", keys), out v);
+            for (int i = 0; i < outs.Length; i++) outs[i] = v != null && i < v.Length ? v[i] : 0;
+            return OK;
+        }
     }
 }

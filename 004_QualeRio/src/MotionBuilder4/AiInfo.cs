@@ -1,4 +1,5 @@
 using System;
+using static MotionBuilder4.d;
 
 namespace MotionBuilder4
 {
@@ -37,7 +38,7 @@ namespace MotionBuilder4
         /// hDevice is used only by the DAQ_SD, DAQ_LX and DAQ_DX paths; the other families address
         /// the channel by deviceID, nodeID and channel.
         /// </summary>
-        public AiInfo(DevType deviceType, int slaveInfo, int deviceID, int channel, IntPtr hDevice) : base(deviceType, slaveInfo, deviceID, channel)
+        public AiInfo(d.DevType deviceType, int slaveInfo, int deviceID, int channel, IntPtr hDevice) : base(deviceType, slaveInfo, deviceID, channel)
         {
             this.hDevice = hDevice;
             // The display name is built from the channel number, for example channel 3 gives

@@ -40,7 +40,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.cEIP:
-                            errorCode = CEDLL.SafeNativeMethods.cemCfgRingCntr_Get(axisID, ringTarget, out ringEnable, out tempDouble);
+                            errorCode = CEDLL.SafeNativeMethods.cemCfgRingCntr_Get(axisID, ringTarget, ref ringEnable, ref tempDouble);
 
                             if (ringEnable_f != ringEnable)
                             {
@@ -50,7 +50,7 @@ namespace MotionBuilder4
                         case d.DevType.RTEX:
                             break;
                         case d.DevType.MLink3:
-                            errorCode = ZalbeRel.SafeNativeMethods.CfgGetRingCntr(deviceID, axisID, out ringEnable, out ringMin, out ringMax);
+                            errorCode = ZalbeRel.SafeNativeMethods.CfgGetRingCntr(deviceID, axisID, ref ringEnable, ref ringMin, ref ringMax);
 
                             if (ringEnable_f != ringEnable)
                             {
@@ -58,7 +58,7 @@ namespace MotionBuilder4
                             }
                             break;
                         case d.DevType.SSCNET3:
-                            errorCode = WelredexSSCNET3.SafeNativeMethods.CfgGetRingCntr(deviceID, axisID, out ringEnable, out ringMin, out ringMax);
+                            errorCode = WelredexSSCNET3.SafeNativeMethods.CfgGetRingCntr(deviceID, axisID, ref ringEnable, ref ringMin, ref ringMax);
 
                             if (ringEnable_f != ringEnable)
                             {
@@ -66,7 +66,7 @@ namespace MotionBuilder4
                             }
                             break;
                         case d.DevType.MLink2:
-                            errorCode = WelredexMLink2.SafeNativeMethods.CfgGetRingCntr(deviceID, axisID, out ringEnable, out ringMin, out ringMax);
+                            errorCode = WelredexMLink2.SafeNativeMethods.CfgGetRingCntr(deviceID, axisID, ref ringEnable, ref ringMin, ref ringMax);
 
                             if (ringEnable_f != ringEnable)
                             {
@@ -86,7 +86,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.ML2_Pulse:
-                            errorCode = WelredexMLink2.SafeNativeMethods.PmCfgGetRingCntr(deviceID, nodeID, axisID, ringTarget, out ringEnable, out ringMax);
+                            errorCode = WelredexMLink2.SafeNativeMethods.PmCfgGetRingCntr(deviceID, nodeID, axisID, ringTarget, ref ringEnable, ref ringMax);
 
                             if (ringEnable_f != ringEnable)
                             {
@@ -96,7 +96,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.ML3_Pulse:
-                            errorCode = ZalbeRel.SafeNativeMethods.PmCfgGetRingCntr(deviceID, nodeID, axisID, ringTarget, out ringEnable, out ringMax);
+                            errorCode = ZalbeRel.SafeNativeMethods.PmCfgGetRingCntr(deviceID, nodeID, axisID, ringTarget, ref ringEnable, ref ringMax);
 
                             if (ringEnable_f != ringEnable)
                             {
@@ -106,7 +106,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.RTEX_Pulse:
-                            errorCode = WelredexRTEX.SafeNativeMethods.PmCfgGetRingCntr(deviceID, nodeID, axisID, ringTarget, out ringEnable, out ringMax);
+                            errorCode = WelredexRTEX.SafeNativeMethods.PmCfgGetRingCntr(deviceID, nodeID, axisID, ringTarget, ref ringEnable, ref ringMax);
 
                             if (ringEnable_f != ringEnable)
                             {
@@ -349,7 +349,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.cEIP:
-                            errorCode = CEDLL.SafeNativeMethods.cemCfgRingCntr_Get(axisID, ringTarget, out ringEnable, out tempDouble);
+                            errorCode = CEDLL.SafeNativeMethods.cemCfgRingCntr_Get(axisID, ringTarget, ref ringEnable, ref tempDouble);
                             ringMax = (int)tempDouble;
 
                             if (ringMax_f != ringMax)
@@ -364,7 +364,7 @@ namespace MotionBuilder4
                             // These fieldbus drivers return ringMin and ringMax as a pair, so this
                             // read also refreshes the cached minimum that RingEnable and RingMax
                             // writes send back.
-                            errorCode = ZalbeRel.SafeNativeMethods.CfgGetRingCntr(deviceID, axisID, out ringEnable, out ringMin, out ringMax);
+                            errorCode = ZalbeRel.SafeNativeMethods.CfgGetRingCntr(deviceID, axisID, ref ringEnable, ref ringMin, ref ringMax);
 
                             if (ringMax_f != ringMax)
                             {
@@ -372,7 +372,7 @@ namespace MotionBuilder4
                             }
                             break;
                         case d.DevType.SSCNET3:
-                            errorCode = WelredexSSCNET3.SafeNativeMethods.CfgGetRingCntr(deviceID, axisID, out ringEnable, out ringMin, out ringMax);
+                            errorCode = WelredexSSCNET3.SafeNativeMethods.CfgGetRingCntr(deviceID, axisID, ref ringEnable, ref ringMin, ref ringMax);
 
                             if (ringMax_f != ringMax)
                             {
@@ -380,7 +380,7 @@ namespace MotionBuilder4
                             }
                             break;
                         case d.DevType.MLink2:
-                            errorCode = WelredexMLink2.SafeNativeMethods.CfgGetRingCntr(deviceID, axisID, out ringEnable, out ringMin, out ringMax);
+                            errorCode = WelredexMLink2.SafeNativeMethods.CfgGetRingCntr(deviceID, axisID, ref ringEnable, ref ringMin, ref ringMax);
 
                             if (ringMax_f != ringMax)
                             {
@@ -399,7 +399,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.ML2_Pulse:
-                            errorCode = WelredexMLink2.SafeNativeMethods.PmCfgGetRingCntr(deviceID, nodeID, axisID, ringTarget, out ringEnable, out ringMax);
+                            errorCode = WelredexMLink2.SafeNativeMethods.PmCfgGetRingCntr(deviceID, nodeID, axisID, ringTarget, ref ringEnable, ref ringMax);
 
                             if (ringMax_f != ringMax)
                             {
@@ -409,7 +409,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.ML3_Pulse:
-                            errorCode = ZalbeRel.SafeNativeMethods.PmCfgGetRingCntr(deviceID, nodeID, axisID, ringTarget, out ringEnable, out ringMax);
+                            errorCode = ZalbeRel.SafeNativeMethods.PmCfgGetRingCntr(deviceID, nodeID, axisID, ringTarget, ref ringEnable, ref ringMax);
 
                             if (ringMax_f != ringMax)
                             {
@@ -419,7 +419,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.RTEX_Pulse:
-                            errorCode = WelredexRTEX.SafeNativeMethods.PmCfgGetRingCntr(deviceID, nodeID, axisID, ringTarget, out ringEnable, out ringMax);
+                            errorCode = WelredexRTEX.SafeNativeMethods.PmCfgGetRingCntr(deviceID, nodeID, axisID, ringTarget, ref ringEnable, ref ringMax);
 
                             if (ringMax_f != ringMax)
                             {

@@ -7,7 +7,6 @@ using WelredexRTEX;
 using WelredexSSCNET3;
 using TelmeTro;
 
-using d = DeviceInfo;
 namespace MotionBuilder4
 {
     public partial class AxisInfo

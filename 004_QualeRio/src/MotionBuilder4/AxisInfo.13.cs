@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using d = MotionBuilder4.Define;
 
 namespace MotionBuilder4
 {

@@ -1,10 +1,9 @@
 using TelmeTro;
-using ComiMLink2;
+using WelredexMLink2;
 using ZalbeRel;
-using ComiRTEX;
-using ComiSSCNET3;
+using WelredexRTEX;
+using WelredexSSCNET3;
 using CEDLL;
-using CM;
 using CMDLL;
 
 namespace MotionBuilder4 {
@@ -14,42 +13,7 @@ namespace MotionBuilder4 {
     /// setter writes the driver and keeps the cached field unchanged unless the driver returns
     /// error code 0. Every driver call, and every exception, goes to ucLogView.sLog under axisName.
     /// </summary>
-    public class AxisInfo {
-        public d.DevType deviceType;
-        public int nodeID;
-        private readonly int axisID;
-        public int deviceID;
-        private string axisName;
-        /// <summary>
-        /// This is the result of the most recent driver call made by any property on this instance.
-        /// It is shared by all properties, so read it right after the call you care about.
-        /// </summary>
-        public int errorCode;
-        private int homeDir;
-        private int homeEzCount;
-        private double homeOffset;
-        private double homeEscapeDistance;
-        /// <summary>
-        /// This is never set by a caller. It only changes when the IsReverse getter reads it from
-        /// the driver, and the IsReverse setter sends it back unchanged.
-        /// </summary>
-        private int inMode;
-        public int isReverse;
-        private int outMode;
-        /// <summary>
-        /// This is a snapshot of isReverse taken before a read, so the getter can log only real
-        /// changes. It also stays behind as the value before the latest read.
-        /// </summary>
-        public int isReverse_f;
-        private int outMode_f;
-        private int homeMode;
-        private int homeMode_f;
-        /// <summary>
-        /// These are scratch targets for the pulse-network home reads. The escape distance and
-        /// offset those reads return go here, not into homeEscapeDistance or homeOffset.
-        /// </summary>
-        private double tempDouble;
-        private int tempInt;
+    public partial class AxisInfo {
 
         /// <summary>
         /// The getter asks the driver for the input mode and the reverse flag together. The setter
@@ -81,7 +45,7 @@ namespace MotionBuilder4 {
                             break;
 
                         case d.DevType.ML2_Pulse:
-                            errorCode = ComiMLink2.SafeNativeMethods.PmCfgGetInMode(deviceID, nodeID, axisID, ref inMode, ref isReverse);
+                            errorCode = WelredexMLink2.SafeNativeMethods.PmCfgGetInMode(deviceID, nodeID, axisID, ref inMode, ref isReverse);
                             if (isReverse_f != isReverse) {
                                 ucLogView.sLog.Add(axisName, "PmCfgGetInMode", string.Format("deviceID = {0}. nodeID = {1}. inMode = {2}. isReverse = {3} → {4}", deviceID, nodeID, inMode, isReverse_f, isReverse), errorCode, 2);
                             }
@@ -95,7 +59,7 @@ namespace MotionBuilder4 {
                             break;
 
                         case d.DevType.RTEX_Pulse:
-                            errorCode = ComiRTEX.SafeNativeMethods.PmCfgGetInMode(deviceID, nodeID, axisID, ref inMode, ref isReverse);
+                            errorCode = WelredexRTEX.SafeNativeMethods.PmCfgGetInMode(deviceID, nodeID, axisID, ref inMode, ref isReverse);
                             if (isReverse_f != isReverse) {
                                 ucLogView.sLog.Add(axisName, "PmCfgGetInMode", string.Format("deviceID = {0}. nodeID = {1}. inMode = {2}. isReverse = {3} → {4}", deviceID, nodeID, inMode, isReverse_f, isReverse), errorCode, 2);
                             }
@@ -126,7 +90,7 @@ namespace MotionBuilder4 {
                             break;
 
                         case d.DevType.ML2_Pulse:
-                            errorCode = ComiMLink2.SafeNativeMethods.PmCfgSetInMode(deviceID, nodeID, axisID, inMode, value);
+                            errorCode = WelredexMLink2.SafeNativeMethods.PmCfgSetInMode(deviceID, nodeID, axisID, inMode, value);
                             ucLogView.sLog.Add(axisName, "PmCfgSetInMode", string.Format("deviceID = {0}. nodeID = {1}. inMode = {2}. isReverse = {3}", deviceID, nodeID, inMode, value), errorCode, 1);
                             break;
 
@@ -136,7 +100,7 @@ namespace MotionBuilder4 {
                             break;
 
                         case d.DevType.RTEX_Pulse:
-                            errorCode = ComiRTEX.SafeNativeMethods.PmCfgSetInMode(deviceID, nodeID, axisID, inMode, value);
+                            errorCode = WelredexRTEX.SafeNativeMethods.PmCfgSetInMode(deviceID, nodeID, axisID, inMode, value);
                             ucLogView.sLog.Add(axisName, "PmCfgSetInMode", string.Format("deviceID = {0}. nodeID = {1}. inMode = {2}. isReverse = {3}", deviceID, nodeID, inMode, value), errorCode, 1);
                             break;
                     }
@@ -179,7 +143,7 @@ namespace MotionBuilder4 {
                             break;
 
                         case d.DevType.ML2_Pulse:
-                            errorCode = ComiMLink2.SafeNativeMethods.PmCfgGetOutMode(deviceID, nodeID, axisID, ref outMode);
+                            errorCode = WelredexMLink2.SafeNativeMethods.PmCfgGetOutMode(deviceID, nodeID, axisID, ref outMode);
                             if (outMode_f != outMode) {
                                 ucLogView.sLog.Add(axisName, "PmCfgGetOutMode", string.Format("deviceID = {0}. nodeID = {1}. outMode = {2} → {3}", deviceID, nodeID, outMode_f, outMode), errorCode, 2);
                             }
@@ -193,7 +157,7 @@ namespace MotionBuilder4 {
                             break;
 
                         case d.DevType.RTEX_Pulse:
-                            errorCode = ComiRTEX.SafeNativeMethods.PmCfgGetOutMode(deviceID, nodeID, axisID, ref outMode);
+                            errorCode = WelredexRTEX.SafeNativeMethods.PmCfgGetOutMode(deviceID, nodeID, axisID, ref outMode);
                             if (outMode_f != outMode) {
                                 ucLogView.sLog.Add(axisName, "PmCfgGetOutMode", string.Format("deviceID = {0}. nodeID = {1}. outMode = {2} → {3}", deviceID, nodeID, outMode_f, outMode), errorCode, 2);
                             }
@@ -220,7 +184,7 @@ namespace MotionBuilder4 {
                             break;
 
                         case d.DevType.ML2_Pulse:
-                            errorCode = ComiMLink2.SafeNativeMethods.PmCfgSetOutMode(deviceID, nodeID, axisID, value);
+                            errorCode = WelredexMLink2.SafeNativeMethods.PmCfgSetOutMode(deviceID, nodeID, axisID, value);
                             ucLogView.sLog.Add(axisName, "PmCfgSetOutMode", string.Format("deviceID = {0}. nodeID = {1}. outMode = {2}", deviceID, nodeID, value), errorCode, 1);
                             break;
 
@@ -230,7 +194,7 @@ namespace MotionBuilder4 {
                             break;
 
                         case d.DevType.RTEX_Pulse:
-                            errorCode = ComiRTEX.SafeNativeMethods.PmCfgSetOutMode(deviceID, nodeID, axisID, value);
+                            errorCode = WelredexRTEX.SafeNativeMethods.PmCfgSetOutMode(deviceID, nodeID, axisID, value);
                             ucLogView.sLog.Add(axisName, "PmCfgSetOutMode", string.Format("deviceID = {0}. nodeID = {1}. outMode = {2}", deviceID, nodeID, value), errorCode, 1);
                             break;
                     }
@@ -277,7 +241,7 @@ namespace MotionBuilder4 {
                         case d.DevType.RTEX:
                             // The network drivers exchange only the mode. The third argument is
                             // always 0 in both the get and set paths for these types.
-                            errorCode = ComiRTEX.SafeNativeMethods.HomeGetConfig(deviceID, axisID, 0, ref homeMode);
+                            errorCode = WelredexRTEX.SafeNativeMethods.HomeGetConfig(deviceID, axisID, 0, ref homeMode);
                             if (homeMode_f != homeMode) {
                                 ucLogView.sLog.Add(axisName, "HomeGetConfig", string.Format("deviceID = {0}. homeMode = {1} → {2}", deviceID, homeMode_f, homeMode), errorCode, 2);
                             }
@@ -291,14 +255,14 @@ namespace MotionBuilder4 {
                             break;
 
                         case d.DevType.SSCNET3:
-                            errorCode = ComiSSCNET3.SafeNativeMethods.HomeGetConfig(deviceID, axisID, 0, ref homeMode);
+                            errorCode = WelredexSSCNET3.SafeNativeMethods.HomeGetConfig(deviceID, axisID, 0, ref homeMode);
                             if (homeMode_f != homeMode) {
                                 ucLogView.sLog.Add(axisName, "HomeGetConfig", string.Format("deviceID = {0}. homeMode = {1} → {2}", deviceID, homeMode_f, homeMode), errorCode, 2);
                             }
                             break;
 
                         case d.DevType.MLink2:
-                            errorCode = ComiMLink2.SafeNativeMethods.HomeGetConfig(deviceID, axisID, 0, ref homeMode);
+                            errorCode = WelredexMLink2.SafeNativeMethods.HomeGetConfig(deviceID, axisID, 0, ref homeMode);
                             if (homeMode_f != homeMode) {
                                 ucLogView.sLog.Add(axisName, "HomeGetConfig", string.Format("deviceID = {0}. homeMode = {1} → {2}", deviceID, homeMode_f, homeMode), errorCode, 2);
                             }
@@ -317,7 +281,7 @@ namespace MotionBuilder4 {
                             // The escape distance comes back as an int into tempInt, and the
                             // offset into tempDouble. The fields the setter sends are not
                             // refreshed by this read.
-                            errorCode = ComiMLink2.SafeNativeMethods.PmHomeGetConfig(deviceID, nodeID, axisID, ref homeMode, ref homeDir, ref homeEzCount, ref tempInt, ref tempDouble);
+                            errorCode = WelredexMLink2.SafeNativeMethods.PmHomeGetConfig(deviceID, nodeID, axisID, ref homeMode, ref homeDir, ref homeEzCount, ref tempInt, ref tempDouble);
                             if (homeMode_f != homeMode) {
                                 // The logged escape distance and offset come from tempInt and
                                 // tempDouble. These are the values just read, not the cached
@@ -334,7 +298,7 @@ namespace MotionBuilder4 {
                             break;
 
                         case d.DevType.RTEX_Pulse:
-                            errorCode = ComiRTEX.SafeNativeMethods.PmHomeGetConfig(deviceID, nodeID, axisID, ref homeMode, ref homeDir, ref homeEzCount, ref tempInt, ref tempDouble);
+                            errorCode = WelredexRTEX.SafeNativeMethods.PmHomeGetConfig(deviceID, nodeID, axisID, ref homeMode, ref homeDir, ref homeEzCount, ref tempInt, ref tempDouble);
                             if (homeMode_f != homeMode) {
                                 ucLogView.sLog.Add(axisName, "PmHomeGetConfig", string.Format("deviceID = {0}. nodeID = {1}. homeMode = {2} → {3}. homeDir = {4}. homeEzCount = {5}. homeEscapeDistance = {6}. homeOffset = {7}", deviceID, nodeID, homeMode_f, this.homeMode, homeDir, homeEzCount, tempInt, tempDouble), errorCode, 2);
                             }
@@ -364,7 +328,7 @@ namespace MotionBuilder4 {
                             break;
 
                         case d.DevType.RTEX:
-                            errorCode = ComiRTEX.SafeNativeMethods.HomeSetConfig(deviceID, axisID, 0, value);
+                            errorCode = WelredexRTEX.SafeNativeMethods.HomeSetConfig(deviceID, axisID, 0, value);
                             ucLogView.sLog.Add(axisName, "HomeSetConfig", string.Format("deviceID = {0}. homeMode = {1}", deviceID, value), errorCode, 1);
                             break;
 
@@ -374,12 +338,12 @@ namespace MotionBuilder4 {
                             break;
 
                         case d.DevType.SSCNET3:
-                            errorCode = ComiSSCNET3.SafeNativeMethods.HomeSetConfig(deviceID, axisID, 0, value);
+                            errorCode = WelredexSSCNET3.SafeNativeMethods.HomeSetConfig(deviceID, axisID, 0, value);
                             ucLogView.sLog.Add(axisName, "HomeSetConfig", string.Format("deviceID = {0}. homeMode = {1}", deviceID, value), errorCode, 1);
                             break;
 
                         case d.DevType.MLink2:
-                            errorCode = ComiMLink2.SafeNativeMethods.HomeSetConfig(deviceID, axisID, 0, value);
+                            errorCode = WelredexMLink2.SafeNativeMethods.HomeSetConfig(deviceID, axisID, 0, value);
                             ucLogView.sLog.Add(axisName, "HomeSetConfig", string.Format("deviceID = {0}. homeMode = {1}", deviceID, value), errorCode, 1);
                             break;
 
@@ -394,7 +358,7 @@ namespace MotionBuilder4 {
                             // These drivers take the escape distance as an int, so the cast
                             // truncates toward zero. For example, 12.9 is sent as 12 and -3.7 as
                             // -3. The log on the next line still shows the unrounded double.
-                            errorCode = ComiMLink2.SafeNativeMethods.PmHomeSetConfig(deviceID, nodeID, axisID, value, homeDir, homeEzCount, (int)homeEscapeDistance, homeOffset);
+                            errorCode = WelredexMLink2.SafeNativeMethods.PmHomeSetConfig(deviceID, nodeID, axisID, value, homeDir, homeEzCount, (int)homeEscapeDistance, homeOffset);
                             ucLogView.sLog.Add(axisName, "PmHomeSetConfig", string.Format("deviceID = {0}. nodeID = {1}. homeMode = {2}. homeDir = {3}. homeEzCount = {4}. homeEscapeDistance = {5}. homeOffset = {6}", deviceID, nodeID, value, homeDir, homeEzCount, homeEscapeDistance, homeOffset), errorCode, 1);
                             break;
 
@@ -404,7 +368,7 @@ namespace MotionBuilder4 {
                             break;
 
                         case d.DevType.RTEX_Pulse:
-                            errorCode = ComiRTEX.SafeNativeMethods.PmHomeSetConfig(deviceID, nodeID, axisID, value, homeDir, homeEzCount, (int)homeEscapeDistance, homeOffset);
+                            errorCode = WelredexRTEX.SafeNativeMethods.PmHomeSetConfig(deviceID, nodeID, axisID, value, homeDir, homeEzCount, (int)homeEscapeDistance, homeOffset);
                             ucLogView.sLog.Add(axisName, "PmHomeSetConfig", string.Format("deviceID = {0}. nodeID = {1}. homeMode = {2}. homeDir = {3}. homeEzCount = {4}. homeEscapeDistance = {5}. homeOffset = {6}", deviceID, nodeID, value, homeDir, homeEzCount, homeEscapeDistance, homeOffset), errorCode, 1);
                             break;
                     }

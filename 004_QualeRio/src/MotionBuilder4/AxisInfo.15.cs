@@ -2,45 +2,9 @@ using System;
 
 namespace MotionBuilder4
 {
-    public class AxisInfo
+    public partial class AxisInfo
     {
-        /// <summary>
-        /// Selects which native library and call each property uses; a device type without a case
-        /// makes both properties fall back to the cached fields.
-        /// </summary>
-        public d.DevType deviceType;
-        public int nodeID;
-        /// <summary>
-        /// Fixed at construction and passed to every native call, so an AxisInfo always addresses
-        /// the same axis.
-        /// </summary>
-        readonly int axisID;
-        public int deviceID;
-        string axisName;
-        /// <summary>
-        /// Holds the result of the most recent native call from either property; only 0 is treated
-        /// as success, and it is public so callers can check it after a get or set.
-        /// </summary>
-        public int errorCode;
         #region Home
-        /// <summary>
-        /// Cached copies of the drive's homing settings. The setters send these back with each
-        /// write, so they should be read from the drive first; otherwise the drive gets whatever is
-        /// cached here.
-        /// </summary>
-        int homeDir, homeEzCount;
-        double homeOffset, homeEscapeDistance;
-        /// <summary>
-        /// The _f fields keep the cached value from before a read, so the getter can tell whether
-        /// the drive reported something different.
-        /// </summary>
-        int homeDir_f, homeEzCount_f, homeMode;
-        /// <summary>
-        /// Receive the escape distance and offset from the PmHomeGetConfig calls, so those reads
-        /// never overwrite homeEscapeDistance or homeOffset.
-        /// </summary>
-        double tempDouble;
-        int tempInt;
 
 
         /// <summary>

@@ -22,21 +22,21 @@ namespace MotionBuilder4
                     {
                         case d.DevType.PCI_Pulse:
                             //Function ：获取home的参数
-                            errorCode = CMDLL.SafeNativeMethods.cmmHomeGetConfig(axisID, out homeMode, out homeEzCount, out homeEscapeDistance, out homeOffset);
+                            errorCode = CMDLL.SafeNativeMethods.cmmHomeGetConfig(axisID, ref homeMode, ref homeEzCount, ref homeEscapeDistance, ref homeOffset);
                             if (homeEscapeDistance_f != homeEscapeDistance)//如果有变化
                             {
                                 ucLogView.sLog.Add(axisName, "cmmHomeGetConfig", $"homeMode = {homeMode}. homeEzCount = {homeEzCount}. homeEscapeDistance = {homeEscapeDistance_f} → {homeEscapeDistance}. homeOffset = {homeOffset}", errorCode, 2);
                             }
                             break;
                         case d.DevType.cEIP:
-                            errorCode = CEDLL.SafeNativeMethods.cemHomeConfig_Get(axisID, out homeMode, out homeDir, out homeEzCount, out homeEscapeDistance, out homeOffset);
+                            errorCode = CEDLL.SafeNativeMethods.cemHomeConfig_Get(axisID, ref homeMode, ref homeDir, ref homeEzCount, ref homeEscapeDistance, ref homeOffset);
                             if (homeEscapeDistance_f != homeEscapeDistance)
                             {
                                 ucLogView.sLog.Add(axisName, "cemHomeConfig_Get", $"homeMode = {homeMode}. homeDir = {homeDir}. homeEzCount = {homeEzCount}. homeEscapeDistance = {homeEscapeDistance_f} → {homeEscapeDistance}. homeOffset = {homeOffset}", errorCode, 2);
                             }
                             break;
                         case d.DevType.ML2_Pulse:
-                            errorCode = WelredexMLink2.SafeNativeMethods.PmHomeGetConfig(deviceID, nodeID, axisID, out homeMode, out homeDir, out homeEzCount, out tempInt, out tempDouble);
+                            errorCode = WelredexMLink2.SafeNativeMethods.PmHomeGetConfig(deviceID, nodeID, axisID, ref homeMode, ref homeDir, ref homeEzCount, ref tempInt, ref tempDouble);
                             // These boards return the escape distance as an int and the offset as
                             // a double, while the fields are double and int respectively, so both
                             // are converted here; the offset is truncated toward zero, e.g. 12.9
@@ -49,7 +49,7 @@ namespace MotionBuilder4
                             }
                             break;
                         case d.DevType.ML3_Pulse:
-                            errorCode = ZalbeRel.SafeNativeMethods.PmHomeGetConfig(deviceID, nodeID, axisID, out homeMode, out homeDir, out homeEzCount, out tempInt, out tempDouble);
+                            errorCode = ZalbeRel.SafeNativeMethods.PmHomeGetConfig(deviceID, nodeID, axisID, ref homeMode, ref homeDir, ref homeEzCount, ref tempInt, ref tempDouble);
                             homeEscapeDistance = tempInt;
                             homeOffset = (int)tempDouble;
                             if (homeEscapeDistance_f != homeEscapeDistance)
@@ -58,7 +58,7 @@ namespace MotionBuilder4
                             }
                             break;
                         case d.DevType.RTEX_Pulse:
-                            errorCode = WelredexRTEX.SafeNativeMethods.PmHomeGetConfig(deviceID, nodeID, axisID, out homeMode, out homeDir, out homeEzCount, out tempInt, out tempDouble);
+                            errorCode = WelredexRTEX.SafeNativeMethods.PmHomeGetConfig(deviceID, nodeID, axisID, ref homeMode, ref homeDir, ref homeEzCount, ref tempInt, ref tempDouble);
                             homeEscapeDistance = tempInt;
                             homeOffset = (int)tempDouble;
                             if (homeEscapeDistance_f != homeEscapeDistance)
@@ -198,28 +198,28 @@ namespace MotionBuilder4
                         case d.DevType.PCI_Pulse:
                             // This also overwrites the cached homeEscapeDistance, homeMode and
                             // homeEzCount, but only an offset change is logged.
-                            errorCode = CMDLL.SafeNativeMethods.cmmHomeGetConfig(axisID, out homeMode, out homeEzCount, out homeEscapeDistance, out homeOffset);
+                            errorCode = CMDLL.SafeNativeMethods.cmmHomeGetConfig(axisID, ref homeMode, ref homeEzCount, ref homeEscapeDistance, ref homeOffset);
                             if (homeOffset_f != homeOffset)
                             {
                                 ucLogView.sLog.Add(axisName, "cmmHomeGetConfig", $"homeMode = {homeMode}. homeEzCount = {homeEzCount}. homeEscapeDistance = {homeEscapeDistance}. homeOffset = {homeOffset_f} → {homeOffset}", errorCode, 2);
                             }
                             break;
                         case d.DevType.cEIP:
-                            errorCode = CEDLL.SafeNativeMethods.cemHomeConfig_Get(axisID, out homeMode, out homeDir, out homeEzCount, out homeEscapeDistance, out homeOffset);
+                            errorCode = CEDLL.SafeNativeMethods.cemHomeConfig_Get(axisID, ref homeMode, ref homeDir, ref homeEzCount, ref homeEscapeDistance, ref homeOffset);
                             if (homeOffset_f != homeOffset)
                             {
                                 ucLogView.sLog.Add(axisName, "cemHomeConfig_Get", $"homeMode = {homeMode}. homeDir = {homeDir}. homeEzCount = {homeEzCount}. homeEscapeDistance = {homeEscapeDistance}. homeOffset = {homeOffset_f} → {homeOffset}", errorCode, 2);
                             }
                             break;
                         case d.DevType.RTEX:
-                            errorCode = WelredexRTEX.SafeNativeMethods.HomeGetOffset(deviceID, axisID, out homeOffset);
+                            errorCode = WelredexRTEX.SafeNativeMethods.HomeGetOffset(deviceID, axisID, ref homeOffset);
                             if (homeOffset_f != homeOffset) ucLogView.sLog.Add(axisName, "HomeGetOffset", $"deviceID = {deviceID}. homeOffset = {homeOffset_f} → {homeOffset}", errorCode, 2);
                             break;
                         case d.DevType.RTEX_Pulse:
                             // The escape distance arrives as an int and the offset as a double
                             // that is truncated into the int field, so a board value of 5.8 is
                             // cached as 5 and compared as 5.
-                            errorCode = WelredexRTEX.SafeNativeMethods.PmHomeGetConfig(deviceID, nodeID, axisID, out homeMode, out homeDir, out homeEzCount,out tempInt, out tempDouble);
+                            errorCode = WelredexRTEX.SafeNativeMethods.PmHomeGetConfig(deviceID, nodeID, axisID, ref homeMode, ref homeDir, ref homeEzCount,ref tempInt, ref tempDouble);
                             homeEscapeDistance = tempInt;
                             homeOffset = (int)tempDouble;
                             if (homeOffset_f != homeOffset)
@@ -228,7 +228,7 @@ namespace MotionBuilder4
                             }
                             break;
                         case d.DevType.ML2_Pulse:
-                            errorCode = WelredexMLink2.SafeNativeMethods.PmHomeGetConfig(deviceID, nodeID, axisID, out homeMode, out homeDir, out homeEzCount, out tempInt, out tempDouble);
+                            errorCode = WelredexMLink2.SafeNativeMethods.PmHomeGetConfig(deviceID, nodeID, axisID, ref homeMode, ref homeDir, ref homeEzCount, ref tempInt, ref tempDouble);
                             homeEscapeDistance = tempInt;
                             homeOffset = (int)tempDouble;
                             if (homeOffset_f != homeOffset)
@@ -237,15 +237,15 @@ namespace MotionBuilder4
                             }
                             break;
                         case d.DevType.MLink3:
-                            errorCode = ZalbeRel.SafeNativeMethods.HomeGetOffset(deviceID, axisID, out homeOffset);
+                            errorCode = ZalbeRel.SafeNativeMethods.HomeGetOffset(deviceID, axisID, ref homeOffset);
                             if (homeOffset_f != homeOffset) ucLogView.sLog.Add(axisName, "HomeGetOffset", $"deviceID = {deviceID}. homeOffset = {homeOffset_f} → {homeOffset}", errorCode, 2);
                             break;
                         case d.DevType.SSCNET3:
-                            errorCode = WelredexSSCNET3.SafeNativeMethods.HomeGetOffset(deviceID, axisID, out homeOffset);
+                            errorCode = WelredexSSCNET3.SafeNativeMethods.HomeGetOffset(deviceID, axisID, ref homeOffset);
                             if (homeOffset_f != homeOffset) ucLogView.sLog.Add(axisName, "HomeGetOffset", $"deviceID = {deviceID}. homeOffset = {homeOffset_f} → {homeOffset}", errorCode, 2);
                             break;
                         case d.DevType.ML3_Pulse:
-                            errorCode = ZalbeRel.SafeNativeMethods.PmHomeGetConfig(deviceID, nodeID, axisID, out homeMode, out homeDir, out homeEzCount, out tempInt, out tempDouble);
+                            errorCode = ZalbeRel.SafeNativeMethods.PmHomeGetConfig(deviceID, nodeID, axisID, ref homeMode, ref homeDir, ref homeEzCount, ref tempInt, ref tempDouble);
                             homeEscapeDistance = tempInt;
                             homeOffset = (int)tempDouble;
                             if (homeOffset_f != homeOffset)
@@ -254,7 +254,7 @@ namespace MotionBuilder4
                             }
                             break;
                         case d.DevType.MLink2:
-                            errorCode = WelredexMLink2.SafeNativeMethods.HomeGetOffset(deviceID, axisID, out homeOffset);
+                            errorCode = WelredexMLink2.SafeNativeMethods.HomeGetOffset(deviceID, axisID, ref homeOffset);
                             if (homeOffset_f != homeOffset) ucLogView.sLog.Add(axisName, "HomeGetOffset", $"deviceID = {deviceID}. homeOffset = {homeOffset_f} → {homeOffset}", errorCode, 2);
                             break;
                         case d.DevType.EtherCAT:
@@ -358,19 +358,19 @@ namespace MotionBuilder4
                             if (homePosClrMode_f != homePosClrMode) ucLogView.sLog.Add(axisName, "cmmHomeGetPosClrMode", $"homePosClrMode = {homePosClrMode_f} → {homePosClrMode}", errorCode, 2);
                             break;
                         case d.DevType.cEIP:
-                            errorCode = CEDLL.SafeNativeMethods.cemHomePosClrMode_Get(axisID, out homePosClrMode);
+                            errorCode = CEDLL.SafeNativeMethods.cemHomePosClrMode_Get(axisID, ref homePosClrMode);
                             if (homePosClrMode_f != homePosClrMode) ucLogView.sLog.Add(axisName, "cemHomePosClrMode_Get", $"homePosClrMode = {homePosClrMode_f} → {homePosClrMode}.", errorCode, 2);
                             break;
                         case d.DevType.ML2_Pulse:
-                            errorCode = WelredexMLink2.SafeNativeMethods.PmHomeGetPosClrMode(deviceID, nodeID, axisID, out homePosClrMode);
+                            errorCode = WelredexMLink2.SafeNativeMethods.PmHomeGetPosClrMode(deviceID, nodeID, axisID, ref homePosClrMode);
                             if (homePosClrMode_f != homePosClrMode) ucLogView.sLog.Add(axisName, "PmHomeGetPosClrMode", $"deviceID = {deviceID}. nodeID = {nodeID}. homePosClrMode = {homePosClrMode_f} → {homePosClrMode}", errorCode, 2);
                             break;
                         case d.DevType.ML3_Pulse:
-                            errorCode = ZalbeRel.SafeNativeMethods.PmHomeGetPosClrMode(deviceID, nodeID, axisID, out homePosClrMode);
+                            errorCode = ZalbeRel.SafeNativeMethods.PmHomeGetPosClrMode(deviceID, nodeID, axisID, ref homePosClrMode);
                             if (homePosClrMode_f != homePosClrMode) ucLogView.sLog.Add(axisName, "PmHomeGetPosClrMode", $"deviceID = {deviceID}. nodeID = {nodeID}. homePosClrMode = {homePosClrMode_f} → {homePosClrMode}", errorCode, 2);
                             break;
                         case d.DevType.RTEX_Pulse:
-                            errorCode = WelredexRTEX.SafeNativeMethods.PmHomeGetPosClrMode(deviceID, nodeID, axisID, out homePosClrMode);
+                            errorCode = WelredexRTEX.SafeNativeMethods.PmHomeGetPosClrMode(deviceID, nodeID, axisID, ref homePosClrMode);
                             if (homePosClrMode_f != homePosClrMode) ucLogView.sLog.Add(axisName, "PmHomeGetPosClrMode", $"deviceID = {deviceID}. nodeID = {nodeID}. homePosClrMode = {homePosClrMode_f} → {homePosClrMode}", errorCode, 2);
                             break;
                     }

@@ -10,41 +10,11 @@ namespace MotionBuilder4
     /// Each setter updates the cache only when the device call reports errorCode 0. Exceptions are
     /// logged with code 100 instead of thrown, so callers always get the last cached value back.
     /// </summary>
-    public class AxisInfo
+    public partial class AxisInfo
     {
-        public d.DevType deviceType;
-        public int nodeID;
-        private readonly int axisID;
-        public int deviceID;
-        private String axisName;
-        public int errorCode;
 
-        public int isDone;
-        private int homeIsBusy;
-        private int homeSuccess;
-        private int masterSlaveEnable;
-        public int masterAxis;
-        private int isMasterSlaveInverse;
-        private double msRatio;
 
-        /// <summary>
-        /// These hold the values from before the last device read, so the getters can log a line
-        /// only when a value changes.
-        /// </summary>
-        private int masterSlaveEnable_f;
-        private int masterAxis_f;
-        private double msRatio_f;
 
-        /// <summary>
-        /// Holds the raw EtherCAT home flag word. Only bit 2 is read from it.
-        /// </summary>
-        private TelmeTro.TEcmHomeSt_Flags homeFlag;
-        /// <summary>
-        /// This is passed to the PCI and cEIP register-slave calls when master-slave mode is
-        /// enabled.
-        /// </summary>
-        public double MaxSpeed { get; set; }
-        private bool tempBool;
         /// <summary>
         /// Read-only. Returns 1 while homing is in progress and 0 otherwise, for every device type.
         /// </summary>

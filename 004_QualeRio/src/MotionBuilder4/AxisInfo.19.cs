@@ -3,96 +3,37 @@ using TelmeTro;
 
 namespace MotionBuilder4
 {
-    public class AxisInfo
+    public partial class AxisInfo
     {
-        public d.DevType deviceType;
-        /// <summary>
-        /// Every device call for this axis uses this fixed id together with deviceID.
-        /// </summary>
-        private readonly int axisID; //디바이스에서 사용하는, 고정되어 변경되지 않는 축 아이디
-        public int deviceID; //보드의 아이디
 
-        private string axisName;
 
-        /// <summary>
-        /// This holds the result of the last device call made by any property. Setters check it to
-        /// decide whether to cache the new value.
-        /// </summary>
-        public int errorCode;
 
         /*
          * 연동설정 옵션을 위한 변수들
          */
-        private int syncAxis;
         //syncType: 0 - 연동할 축 제어명령 정지
         //syncType: 1 - 연동할 축 제어명령 즉시정지
         //syncType: 2 - 연동할 축 제어명령 소프트 리미트 정지
         //syncType: 3 - 연동할 축으로 제어명령 드라이브
         //syncType: 4 - 연동할 축으로 제어명령 드라이브 및 리니어 보간 운전 (제어하는 축이 연동될 축에 바로 다른 축에 명령내릴 수 없음)
-        private int syncType;
         //syncMethod: 0 - 관련이 없으면 사용하지 않습니다.
         //syncMethod: 1 - 타겟 축의 구동 완료후 작동합니다.
         //syncMethod: 2 - 타겟 축을 제어 펄스의 지정위치까지 구동 하는 경우의 변수.
         //syncMethod: 3 - 타겟 축의 지령위치가 지정된 위치에 도달시에 작동합니다.
-        private int syncMethod;
         //타겟 촉을 제어 펄수의 지정위치까지 구동하는 경우의 변수
         //연동방식이 2일때 사용.
-        private double syncPosition;
 
-        /// <summary>
-        /// The _f fields keep the value from before the latest device read, so a getter can log the
-        /// old → new change. They are not sent to the device.
-        /// </summary>
-        private int syncAxis_f;
-        private int syncType_f;
-        private int syncMethod_f;
-        private double syncPosition_f;
 
         /*
          * 외부비상정지 옵션을 위한 변수들
          */
-        private TEcLogicAddr sigAddr; //외부비상정지로 사용 할 신호의 논리 비트 어드레스
-        /// <summary>
-        /// absMode is only assigned 1 by the MLink3 branches of the sync getters.
-        /// </summary>
-        private int absMode;
-        private bool extStopEnable; //외부비상정지 사용유무
-        private int extStopEdge; // 0: falling-edge – 1 - rising - edge 2 - both-edge
-        private double extStopDistance; //명령 어드레스 클리어 조건에 도달 후 정지시까지의 펄스 수
-        /// <summary>
-        /// This field is public and decides which device call the edge, distance and channel
-        /// properties use. Set it before using those properties.
-        /// </summary>
-        public int extStopSourceType; //SinqAddr = 0 입력 접점, 터치프로브 = 1, 옛 장비의 IO를 이용해서 신호받을 때 = 2, 터치프로브에서 엔코더 0,1신호 수신 = 3
 
-        /// <summary>
-        /// For source type 0 this holds a global input channel. Otherwise it holds the touch-probe
-        /// channel byte.
-        /// </summary>
-        private uint extStopChannel; // 신호원
 
-        private bool extStopEnable_f;
-        private int extStopEdge_f;
-        private double extStopDistance_f;
-        private uint extStopChannel_f;
 
         /*
          * 센서 감속 옵션을 위한 변수들
          */
-        private bool sdEnable; // 센서 감속 사용유무
-        private int sdChannel; // 신호원
-        private bool sdInvertLogic; // 입력 비트 파형상을 논리 반전한다.
-        /// <summary>
-        /// This is the device's logical bit address for the sensor input. The SdChannel getter and
-        /// setter convert it to and from a global channel.
-        /// </summary>
-        private uint sdlogicBitAddr ;
-        private int sdFilterCount ;
 
-        private bool sdEnable_f;
-        private int sdChannel_f;
-        private bool sdInvertLogic_f;
-        private int sdFilterCount_f;
 
         #region 연동설정
         public int SyncAxis {

@@ -11,20 +11,10 @@ namespace MotionBuilder4
     /// return the cached field. Each _f field keeps the value from the last get, so only changes
     /// are logged.
     /// </summary>
-    public class AxisInfo
+    public partial class AxisInfo
     {
-        public d.DevType deviceType;    // NeMoCtrl(netID), SetAxis를 복사(public)
-        private readonly int axisID;       // axis속성
-        public int deviceID;            // SetAxis를 복사(public)
-        private string axisName;        // axis속성
-        /// <summary>
-        /// Shared by every native call in this class and overwritten by each one. A setter caches
-        /// the new value only if this is zero afterwards.
-        /// </summary>
-        public int errorCode;           // SetAxis를 복사(public)
 
         // ecmSxSD_GetSpeed / ecmSxSD_SetSpeed
-        private double sdSpeed;
         public double SdSpeed
         {
             get
@@ -73,7 +63,6 @@ namespace MotionBuilder4
 
 
         // ecmSxSD_GetOffset / ecmSxSD_SetOffset
-        private int sdOffsetType;
         public int SdOffsetType
         {
             get
@@ -119,7 +108,6 @@ namespace MotionBuilder4
         }
 
         // ecmSxSD_GetOffset / ecmSxSD_SetOffset
-        private double sdOffset;
         public double SdOffset
         {
             get
@@ -163,7 +151,6 @@ namespace MotionBuilder4
         }
 
         // ecmSxSD_GetLatchMode / ecmSxSD_SetLatchMode
-        private bool sdLatchMode;
         public bool SdLatchMode
         {
             get
@@ -205,9 +192,5 @@ namespace MotionBuilder4
         }
 
 
-       private bool sdLatchMode_f;
-       private int sdOffsetType_f;
-       private double sdOffset_f;
-       private double sdSpeed_f;
     }
 }

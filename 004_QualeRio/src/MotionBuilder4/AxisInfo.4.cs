@@ -38,7 +38,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.RTEX:
-                            errorCode = ComiRTEX.SafeNativeMethods.StGetPosition(deviceID, axisID, 0, ref commandPosition);
+                            errorCode = WelredexRTEX.SafeNativeMethods.StGetPosition(deviceID, axisID, 0, ref commandPosition);
                             ucLogView.sLog.Add(axisName, "StGetPosition", string.Format("deviceID = {0}. source : 0. commandPosition = {1}", deviceID, commandPosition), errorCode, (int)d.LogType.Motion);
                             break;
 
@@ -48,12 +48,12 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.SSCNET3:
-                            errorCode = ComiSSCNET3.SafeNativeMethods.StGetPosition(deviceID, axisID, 0, ref commandPosition);
+                            errorCode = WelredexSSCNET3.SafeNativeMethods.StGetPosition(deviceID, axisID, 0, ref commandPosition);
                             ucLogView.sLog.Add(axisName, "StGetPosition", string.Format("deviceID = {0}. source : 0. commandPosition = {1}", deviceID, commandPosition), errorCode, (int)d.LogType.Motion);
                             break;
 
                         case d.DevType.MLink2:
-                            errorCode = ComiMLink2.SafeNativeMethods.StGetPosition(deviceID, axisID, 0, ref commandPosition);
+                            errorCode = WelredexMLink2.SafeNativeMethods.StGetPosition(deviceID, axisID, 0, ref commandPosition);
                             ucLogView.sLog.Add(axisName, "StGetPosition", string.Format("deviceID = {0}. source : 0. commandPosition = {1}", deviceID, commandPosition), errorCode, (int)d.LogType.Motion);
                             break;
 
@@ -61,14 +61,14 @@ namespace MotionBuilder4
                             // EtherCAT returns the position as the function result and reports the
                             // error through the ref argument. The other libraries do the reverse,
                             // which is why the assignment target differs here.
-                            commandPosition = TelmeTro.SafeNativeMethods.ecmSxSt_GetPosition(deviceID, axisID, 0, ref errorCode);
+                            commandPosition = TelmeTro.SafeNativeMethods.ecmSxSt_GetPosition(deviceID, axisID, 0, out errorCode);
                             ucLogView.sLog.Add(axisName, "ecmSxSt_GetPosition", string.Format("netID = {0}. source : 0. commandPosition = {1}", deviceID, commandPosition), errorCode, (int)d.LogType.Motion);
                             break;
 
                         case d.DevType.ML2_Pulse:
                             // Pulse modules on a field bus are addressed by device, node and axis,
                             // so nodeID must be set before these three types are read or written.
-                            errorCode = ComiMLink2.SafeNativeMethods.PmStGetPosition(deviceID, nodeID, axisID, 0, ref commandPosition);
+                            errorCode = WelredexMLink2.SafeNativeMethods.PmStGetPosition(deviceID, nodeID, axisID, 0, ref commandPosition);
                             ucLogView.sLog.Add(axisName, "StGetPosition", string.Format("deviceID = {0}. axisID = {1}. source : 0. commandPosition = {2}", deviceID, nodeID, commandPosition), errorCode, (int)d.LogType.Motion);
                             break;
 
@@ -78,7 +78,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.RTEX_Pulse:
-                            errorCode = ComiRTEX.SafeNativeMethods.PmStGetPosition(deviceID, nodeID, axisID, 0, ref commandPosition);
+                            errorCode = WelredexRTEX.SafeNativeMethods.PmStGetPosition(deviceID, nodeID, axisID, 0, ref commandPosition);
                             ucLogView.sLog.Add(axisName, "StGetPosition", string.Format("deviceID = {0}. axisID = {1}. source : 0. commandPosition = {2}", deviceID, nodeID, commandPosition), errorCode, (int)d.LogType.Motion);
                             break;
                     }
@@ -114,7 +114,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.RTEX:
-                            errorCode = ComiRTEX.SafeNativeMethods.StSetPosition(deviceID, axisID, 0, value);
+                            errorCode = WelredexRTEX.SafeNativeMethods.StSetPosition(deviceID, axisID, 0, value);
                             ucLogView.sLog.Add(axisName, "StSetPosition", string.Format("deviceID = {0}. source : 0. commandPosition = {1}", deviceID, value), errorCode, (int)d.LogType.Command);
                             break;
 
@@ -124,12 +124,12 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.SSCNET3:
-                            errorCode = ComiSSCNET3.SafeNativeMethods.StSetPosition(deviceID, axisID, 0, value);
+                            errorCode = WelredexSSCNET3.SafeNativeMethods.StSetPosition(deviceID, axisID, 0, value);
                             ucLogView.sLog.Add(axisName, "StSetPosition", string.Format("deviceID = {0}. source : 0. commandPosition = {1}", deviceID, value), errorCode, (int)d.LogType.Command);
                             break;
 
                         case d.DevType.MLink2:
-                            errorCode = ComiMLink2.SafeNativeMethods.StSetPosition(deviceID, axisID, 0, value);
+                            errorCode = WelredexMLink2.SafeNativeMethods.StSetPosition(deviceID, axisID, 0, value);
                             ucLogView.sLog.Add(axisName, "StSetPosition", string.Format("deviceID = {0}. source : 0. commandPosition = {1}", deviceID, value), errorCode, (int)d.LogType.Command);
                             break;
 
@@ -142,7 +142,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.ML2_Pulse:
-                            errorCode = ComiMLink2.SafeNativeMethods.PmStSetPosition(deviceID, nodeID, axisID, 0, value);
+                            errorCode = WelredexMLink2.SafeNativeMethods.PmStSetPosition(deviceID, nodeID, axisID, 0, value);
                             ucLogView.sLog.Add(axisName, "PmStSetPosition", string.Format("deviceID = {0}. nodeID = {1}. source : 0. commandPosition = {2}", deviceID, nodeID, value), errorCode, (int)d.LogType.Command);
                             break;
 
@@ -152,7 +152,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.RTEX_Pulse:
-                            errorCode = ComiRTEX.SafeNativeMethods.PmStSetPosition(deviceID, nodeID, axisID, 0, value);
+                            errorCode = WelredexRTEX.SafeNativeMethods.PmStSetPosition(deviceID, nodeID, axisID, 0, value);
                             ucLogView.sLog.Add(axisName, "PmStSetPosition", string.Format("deviceID = {0}. nodeID = {1}. source : 0. commandPosition = {2}", deviceID, nodeID, value), errorCode, (int)d.LogType.Command);
                             break;
                     }
@@ -199,7 +199,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.RTEX:
-                            errorCode = ComiRTEX.SafeNativeMethods.StGetPosition(deviceID, axisID, 1, ref feedbackPosition);
+                            errorCode = WelredexRTEX.SafeNativeMethods.StGetPosition(deviceID, axisID, 1, ref feedbackPosition);
                             ucLogView.sLog.Add(axisName, "StGetPosition", string.Format("deviceID = {0}. source : 1. feedbackPosition = {1}", deviceID, feedbackPosition), errorCode, (int)d.LogType.Motion);
                             break;
 
@@ -209,24 +209,24 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.SSCNET3:
-                            errorCode = ComiSSCNET3.SafeNativeMethods.StGetPosition(deviceID, axisID, 1, ref feedbackPosition);
+                            errorCode = WelredexSSCNET3.SafeNativeMethods.StGetPosition(deviceID, axisID, 1, ref feedbackPosition);
                             ucLogView.sLog.Add(axisName, "StGetPosition", string.Format("deviceID = {0}. source : 1. feedbackPosition = {1}", deviceID, feedbackPosition), errorCode, (int)d.LogType.Motion);
                             break;
 
                         case d.DevType.MLink2:
-                            errorCode = ComiMLink2.SafeNativeMethods.StGetPosition(deviceID, axisID, 1, ref feedbackPosition);
+                            errorCode = WelredexMLink2.SafeNativeMethods.StGetPosition(deviceID, axisID, 1, ref feedbackPosition);
                             ucLogView.sLog.Add(axisName, "StGetPosition", string.Format("deviceID = {0}. source : 1. feedbackPosition = {1}", deviceID, feedbackPosition), errorCode, (int)d.LogType.Motion);
                             break;
 
                         case d.DevType.EtherCAT:
                             // As in the command getter, the EtherCAT value comes back as the
                             // return value, with the error given by ref.
-                            feedbackPosition = TelmeTro.SafeNativeMethods.ecmSxSt_GetPosition(deviceID, axisID, 1, ref errorCode);
+                            feedbackPosition = TelmeTro.SafeNativeMethods.ecmSxSt_GetPosition(deviceID, axisID, 1, out errorCode);
                             ucLogView.sLog.Add(axisName, "ecmSxSt_GetPosition", string.Format("netID = {0}. source : 1. feedbackPosition = {1}", deviceID, feedbackPosition), errorCode, (int)d.LogType.Motion);
                             break;
 
                         case d.DevType.ML2_Pulse:
-                            errorCode = ComiMLink2.SafeNativeMethods.PmStGetPosition(deviceID, nodeID, axisID, 1, ref feedbackPosition);
+                            errorCode = WelredexMLink2.SafeNativeMethods.PmStGetPosition(deviceID, nodeID, axisID, 1, ref feedbackPosition);
                             ucLogView.sLog.Add(axisName, "StGetPosition", string.Format("deviceID = {0}. nodeID = {1}. source : 1. feedbackPosition = {2}", deviceID, nodeID, feedbackPosition), errorCode, (int)d.LogType.Motion);
                             break;
 
@@ -236,7 +236,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.RTEX_Pulse:
-                            errorCode = ComiRTEX.SafeNativeMethods.PmStGetPosition(deviceID, nodeID, axisID, 1, ref feedbackPosition);
+                            errorCode = WelredexRTEX.SafeNativeMethods.PmStGetPosition(deviceID, nodeID, axisID, 1, ref feedbackPosition);
                             ucLogView.sLog.Add(axisName, "StGetPosition", string.Format("deviceID = {0}. nodeID = {1}. source : 1. feedbackPosition = {2}", deviceID, nodeID, feedbackPosition), errorCode, (int)d.LogType.Motion);
                             break;
                     }
@@ -267,7 +267,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.RTEX:
-                            errorCode = ComiRTEX.SafeNativeMethods.StSetPosition(deviceID, axisID, 1, value);
+                            errorCode = WelredexRTEX.SafeNativeMethods.StSetPosition(deviceID, axisID, 1, value);
                             ucLogView.sLog.Add(axisName, "StGetPosition", string.Format("deviceID = {0}. source : 1. feedbackPosition = {1}", deviceID, value), errorCode, (int)d.LogType.Command);
                             break;
 
@@ -277,12 +277,12 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.SSCNET3:
-                            errorCode = ComiSSCNET3.SafeNativeMethods.StSetPosition(deviceID, axisID, 1, value);
+                            errorCode = WelredexSSCNET3.SafeNativeMethods.StSetPosition(deviceID, axisID, 1, value);
                             ucLogView.sLog.Add(axisName, "StGetPosition", string.Format("deviceID = {0}. source : 1. feedbackPosition = {1}", deviceID, value), errorCode, (int)d.LogType.Command);
                             break;
 
                         case d.DevType.MLink2:
-                            errorCode = ComiMLink2.SafeNativeMethods.StSetPosition(deviceID, axisID, 1, value);
+                            errorCode = WelredexMLink2.SafeNativeMethods.StSetPosition(deviceID, axisID, 1, value);
                             ucLogView.sLog.Add(axisName, "StGetPosition", string.Format("deviceID = {0}. source : 1. feedbackPosition = {1}", deviceID, value), errorCode, (int)d.LogType.Command);
                             break;
 
@@ -290,7 +290,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.ML2_Pulse:
-                            errorCode = ComiMLink2.SafeNativeMethods.PmStSetPosition(deviceID, nodeID, axisID, 1, value);
+                            errorCode = WelredexMLink2.SafeNativeMethods.PmStSetPosition(deviceID, nodeID, axisID, 1, value);
                             ucLogView.sLog.Add(axisName, "PmStSetPosition", string.Format("deviceID = {0}. nodeID = {1}. source : 1. feedbackPosition = {2}", deviceID, nodeID, value), errorCode, (int)d.LogType.Command);
                             break;
 
@@ -300,7 +300,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.RTEX_Pulse:
-                            errorCode = ComiRTEX.SafeNativeMethods.PmStSetPosition(deviceID, nodeID, axisID, 1, value);
+                            errorCode = WelredexRTEX.SafeNativeMethods.PmStSetPosition(deviceID, nodeID, axisID, 1, value);
                             ucLogView.sLog.Add(axisName, "PmStSetPosition", string.Format("deviceID = {0}. nodeID = {1}. source : 1. feedbackPosition = {2}", deviceID, nodeID, value), errorCode, (int)d.LogType.Command);
                             break;
                     }
@@ -335,7 +335,7 @@ namespace MotionBuilder4
                         case d.DevType.EtherCAT:
                             // Source 2 selects this low-level command value, and
                             // FeedbackPosition_Low uses 3 with the same function.
-                            commandPosition_Low = TelmeTro.SafeNativeMethods.ecmSxSt_GetPosition(deviceID, axisID, 2, ref errorCode);
+                            commandPosition_Low = TelmeTro.SafeNativeMethods.ecmSxSt_GetPosition(deviceID, axisID, 2, out errorCode);
                             ucLogView.sLog.Add(axisName, "ecmSxSt_GetPosition", string.Format("netID = {0}. source : 2. commandPosition_Low = {1}", deviceID, commandPosition_Low), errorCode, (int)d.LogType.Motion);
                             break;
                     }
@@ -367,7 +367,7 @@ namespace MotionBuilder4
                         case d.DevType.EtherCAT:
                             // Source 3 is the feedback counterpart of source 2 used in
                             // CommandPosition_Low.
-                            feedbackPosition_Low = TelmeTro.SafeNativeMethods.ecmSxSt_GetPosition(deviceID, axisID, 3, ref errorCode);
+                            feedbackPosition_Low = TelmeTro.SafeNativeMethods.ecmSxSt_GetPosition(deviceID, axisID, 3, out errorCode);
                             ucLogView.sLog.Add(axisName, "ecmSxSt_GetPosition", string.Format("netID = {0}. source : 3. feedbackPosition_Low = {1}", deviceID, feedbackPosition_Low), errorCode, (int)d.LogType.Motion);
                             break;
                     }
@@ -406,7 +406,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.RTEX:
-                            errorCode = ComiRTEX.SafeNativeMethods.StGetCount(deviceID, axisID, 0, ref commandCount);
+                            errorCode = WelredexRTEX.SafeNativeMethods.StGetCount(deviceID, axisID, 0, ref commandCount);
                             ucLogView.sLog.Add(axisName, "StGetCount", string.Format("deviceID = {0}. source : 0. commandCount = {1}", deviceID, commandCount), errorCode, (int)d.LogType.Motion);
                             break;
 
@@ -416,12 +416,12 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.SSCNET3:
-                            errorCode = ComiSSCNET3.SafeNativeMethods.StGetCount(deviceID, axisID, 0, ref commandCount);
+                            errorCode = WelredexSSCNET3.SafeNativeMethods.StGetCount(deviceID, axisID, 0, ref commandCount);
                             ucLogView.sLog.Add(axisName, "StGetCount", string.Format("deviceID = {0}. source : 0. commandCount = {1}", deviceID, commandCount), errorCode, (int)d.LogType.Motion);
                             break;
 
                         case d.DevType.MLink2:
-                            errorCode = ComiMLink2.SafeNativeMethods.StGetCount(deviceID, axisID, 0, ref commandCount);
+                            errorCode = WelredexMLink2.SafeNativeMethods.StGetCount(deviceID, axisID, 0, ref commandCount);
                             ucLogView.sLog.Add(axisName, "StGetCount", string.Format("deviceID = {0}. source : 0. commandCount = {1}", deviceID, commandCount), errorCode, (int)d.LogType.Motion);
                             break;
 
@@ -433,7 +433,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.ML2_Pulse:
-                            errorCode = ComiMLink2.SafeNativeMethods.PmStGetCount(deviceID, nodeID, axisID, 0, ref commandCount);
+                            errorCode = WelredexMLink2.SafeNativeMethods.PmStGetCount(deviceID, nodeID, axisID, 0, ref commandCount);
                             ucLogView.sLog.Add(axisName, "PmStGetCount", string.Format("deviceID = {0}. nodeID = {1}. source : 0. commandCount = {2}", deviceID, nodeID, commandCount), errorCode, (int)d.LogType.Motion);
                             break;
 
@@ -443,7 +443,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.RTEX_Pulse:
-                            errorCode = ComiRTEX.SafeNativeMethods.PmStGetCount(deviceID, nodeID, axisID, 0, ref commandCount);
+                            errorCode = WelredexRTEX.SafeNativeMethods.PmStGetCount(deviceID, nodeID, axisID, 0, ref commandCount);
                             ucLogView.sLog.Add(axisName, "PmStGetCount", string.Format("deviceID = {0}. nodeID = {1}. source : 0. commandCount = {2}", deviceID, nodeID, commandCount), errorCode, (int)d.LogType.Motion);
                             break;
                     }
@@ -473,7 +473,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.RTEX:
-                            errorCode = ComiRTEX.SafeNativeMethods.StSetCount(deviceID, axisID, 0, value);
+                            errorCode = WelredexRTEX.SafeNativeMethods.StSetCount(deviceID, axisID, 0, value);
                             ucLogView.sLog.Add(axisName, "StSetCount", string.Format("deviceID = {0}. source : 0. commandCount = {1}", deviceID, value), errorCode, (int)d.LogType.Command);
                             break;
 
@@ -483,12 +483,12 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.SSCNET3:
-                            errorCode = ComiSSCNET3.SafeNativeMethods.StSetCount(deviceID, axisID, 0, value);
+                            errorCode = WelredexSSCNET3.SafeNativeMethods.StSetCount(deviceID, axisID, 0, value);
                             ucLogView.sLog.Add(axisName, "StSetCount", string.Format("deviceID = {0}. source : 0. commandCount = {1}", deviceID, value), errorCode, (int)d.LogType.Command);
                             break;
 
                         case d.DevType.MLink2:
-                            errorCode = ComiMLink2.SafeNativeMethods.StSetCount(deviceID, axisID, 0, value);
+                            errorCode = WelredexMLink2.SafeNativeMethods.StSetCount(deviceID, axisID, 0, value);
                             ucLogView.sLog.Add(axisName, "StSetCount", string.Format("deviceID = {0}. source : 0. commandCount = {1}", deviceID, value), errorCode, (int)d.LogType.Command);
                             break;
 
@@ -500,7 +500,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.ML2_Pulse:
-                            errorCode = ComiMLink2.SafeNativeMethods.PmStSetCount(deviceID, nodeID, axisID, 0, value);
+                            errorCode = WelredexMLink2.SafeNativeMethods.PmStSetCount(deviceID, nodeID, axisID, 0, value);
                             ucLogView.sLog.Add(axisName, "PmStSetCount", string.Format("deviceID = {0}. nodeID = {1}. source : 0. commandCount = {2}", deviceID, nodeID, value), errorCode, (int)d.LogType.Command);
                             break;
 
@@ -510,7 +510,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.RTEX_Pulse:
-                            errorCode = ComiRTEX.SafeNativeMethods.PmStSetCount(deviceID, nodeID, axisID, 0, value);
+                            errorCode = WelredexRTEX.SafeNativeMethods.PmStSetCount(deviceID, nodeID, axisID, 0, value);
                             ucLogView.sLog.Add(axisName, "PmStSetCount", string.Format("deviceID = {0}. nodeID = {1}. source : 0. commandCount = {2}", deviceID, nodeID, value), errorCode, (int)d.LogType.Command);
                             break;
                     }

@@ -40,7 +40,7 @@ namespace MotionBuilder4
                             break;
                         case d.DevType.RTEX:
                             {
-                                errorCode = ComiRTEX.SafeNativeMethods.StGetCount(deviceID, axisID, 1, ref feedbackCount);
+                                errorCode = WelredexRTEX.SafeNativeMethods.StGetCount(deviceID, axisID, 1, ref feedbackCount);
                                 ucLogView.sLog.Add(axisName, "cemStCount_Get", string.Format("deviceID = {0}. source : 1. feedbackCount = {1}", deviceID, feedbackCount), errorCode, 3);
                             }
                             break;
@@ -52,13 +52,13 @@ namespace MotionBuilder4
                             break;
                         case d.DevType.SSCNET3:
                             {
-                                errorCode = ComiSSCNET3.SafeNativeMethods.StGetCount(deviceID, axisID, 1, ref feedbackCount);
+                                errorCode = WelredexSSCNET3.SafeNativeMethods.StGetCount(deviceID, axisID, 1, ref feedbackCount);
                                 ucLogView.sLog.Add(axisName, "cemStCount_Get", string.Format("deviceID = {0}. source : 1. feedbackCount = {1}", deviceID, feedbackCount), errorCode, 3);
                             }
                             break;
                         case d.DevType.MLink2:
                             {
-                                errorCode = ComiMLink2.SafeNativeMethods.StGetCount(deviceID, axisID, 1, ref feedbackCount);
+                                errorCode = WelredexMLink2.SafeNativeMethods.StGetCount(deviceID, axisID, 1, ref feedbackCount);
                                 ucLogView.sLog.Add(axisName, "cemStCount_Get", string.Format("deviceID = {0}. source : 1. feedbackCount = {1}", deviceID, feedbackCount), errorCode, 3);
                             }
                             break;
@@ -75,7 +75,7 @@ namespace MotionBuilder4
                         // axisID. The PCI and cEIP drivers take only axisID.
                         case d.DevType.ML2_Pulse:
                             {
-                                errorCode = ComiMLink2.SafeNativeMethods.PmStGetCount(deviceID, nodeID, axisID, 1, ref feedbackCount);
+                                errorCode = WelredexMLink2.SafeNativeMethods.PmStGetCount(deviceID, nodeID, axisID, 1, ref feedbackCount);
                                 ucLogView.sLog.Add(axisName, "PmStGetCount", string.Format("deviceID = {0}. nodeID = {1}. source : 1. feedbackCount = {2}", deviceID, nodeID, feedbackCount), errorCode, 3);
                             }
                             break;
@@ -87,7 +87,7 @@ namespace MotionBuilder4
                             break;
                         case d.DevType.RTEX_Pulse:
                             {
-                                errorCode = ComiRTEX.SafeNativeMethods.PmStGetCount(deviceID, nodeID, axisID, 1, ref feedbackCount);
+                                errorCode = WelredexRTEX.SafeNativeMethods.PmStGetCount(deviceID, nodeID, axisID, 1, ref feedbackCount);
                                 ucLogView.sLog.Add(axisName, "PmStGetCount", string.Format("deviceID = {0}. nodeID = {1}. source : 1. feedbackCount = {2}", deviceID, nodeID, feedbackCount), errorCode, 3);
                             }
                             break;
@@ -127,7 +127,7 @@ namespace MotionBuilder4
                             break;
                         case d.DevType.RTEX:
                             {
-                                errorCode = ComiRTEX.SafeNativeMethods.StSetCount(deviceID, axisID, 1, value);
+                                errorCode = WelredexRTEX.SafeNativeMethods.StSetCount(deviceID, axisID, 1, value);
                                 ucLogView.sLog.Add(axisName, "cemStCount_Set", string.Format("deviceID = {0}. source : 1. feedbackCount = {1}", deviceID, value), errorCode, 1);
                             }
                             break;
@@ -139,13 +139,13 @@ namespace MotionBuilder4
                             break;
                         case d.DevType.SSCNET3:
                             {
-                                errorCode = ComiSSCNET3.SafeNativeMethods.StSetCount(deviceID, axisID, 1, value);
+                                errorCode = WelredexSSCNET3.SafeNativeMethods.StSetCount(deviceID, axisID, 1, value);
                                 ucLogView.sLog.Add(axisName, "cemStCount_Set", string.Format("deviceID = {0}. source : 1. feedbackCount = {1}", deviceID, value), errorCode, 1);
                             }
                             break;
                         case d.DevType.MLink2:
                             {
-                                errorCode = ComiMLink2.SafeNativeMethods.StSetCount(deviceID, axisID, 1, value);
+                                errorCode = WelredexMLink2.SafeNativeMethods.StSetCount(deviceID, axisID, 1, value);
                                 ucLogView.sLog.Add(axisName, "cemStCount_Set", string.Format("deviceID = {0}. source : 1. feedbackCount = {1}", deviceID, value), errorCode, 1);
                             }
                             break;
@@ -159,7 +159,7 @@ namespace MotionBuilder4
                             break;
                         case d.DevType.ML2_Pulse:
                             {
-                                errorCode = ComiMLink2.SafeNativeMethods.PmStSetCount(deviceID, nodeID, axisID, 1, value);
+                                errorCode = WelredexMLink2.SafeNativeMethods.PmStSetCount(deviceID, nodeID, axisID, 1, value);
                                 ucLogView.sLog.Add(axisName, "PmStSetCount", string.Format("deviceID = {0}. nodeID = {1}. source : 1. feedbackCount = {2}", deviceID, nodeID, value), errorCode, 1);
                             }
                             break;
@@ -171,7 +171,7 @@ namespace MotionBuilder4
                             break;
                         case d.DevType.RTEX_Pulse:
                             {
-                                errorCode = ComiRTEX.SafeNativeMethods.PmStSetCount(deviceID, nodeID, axisID, 1, value);
+                                errorCode = WelredexRTEX.SafeNativeMethods.PmStSetCount(deviceID, nodeID, axisID, 1, value);
                                 ucLogView.sLog.Add(axisName, "PmStSetCount", string.Format("deviceID = {0}. nodeID = {1}. source : 1. feedbackCount = {2}", deviceID, nodeID, value), errorCode, 1);
                             }
                             break;
@@ -219,7 +219,7 @@ namespace MotionBuilder4
                             break;
                         case d.DevType.RTEX:
                             {
-                                errorCode = ComiRTEX.SafeNativeMethods.StGetSpeed(deviceID, axisID, 0, ref commandSpeed);
+                                errorCode = WelredexRTEX.SafeNativeMethods.StGetSpeed(deviceID, axisID, 0, ref commandSpeed);
                                 ucLogView.sLog.Add(axisName, "StGetSpeed", string.Format("deviceID = {0}. source : 0. commandSpeed = {1}", deviceID, commandSpeed), errorCode, 3);
                             }
                             break;
@@ -231,13 +231,13 @@ namespace MotionBuilder4
                             break;
                         case d.DevType.SSCNET3:
                             {
-                                errorCode = ComiSSCNET3.SafeNativeMethods.StGetSpeed(deviceID, axisID, 0, ref commandSpeed);
+                                errorCode = WelredexSSCNET3.SafeNativeMethods.StGetSpeed(deviceID, axisID, 0, ref commandSpeed);
                                 ucLogView.sLog.Add(axisName, "StGetSpeed", string.Format("deviceID = {0}. source : 0. commandSpeed = {1}", deviceID, commandSpeed), errorCode, 3);
                             }
                             break;
                         case d.DevType.MLink2:
                             {
-                                errorCode = ComiMLink2.SafeNativeMethods.StGetSpeed(deviceID, axisID, 0, ref commandSpeed);
+                                errorCode = WelredexMLink2.SafeNativeMethods.StGetSpeed(deviceID, axisID, 0, ref commandSpeed);
                                 ucLogView.sLog.Add(axisName, "StGetSpeed", string.Format("deviceID = {0}. source : 0. commandSpeed = {1}", deviceID, commandSpeed), errorCode, 3);
                             }
                             break;
@@ -251,7 +251,7 @@ namespace MotionBuilder4
                             break;
                         case d.DevType.ML2_Pulse:
                             {
-                                errorCode = ComiMLink2.SafeNativeMethods.PmStGetSpeed(deviceID, nodeID, axisID, 0, ref commandSpeed);
+                                errorCode = WelredexMLink2.SafeNativeMethods.PmStGetSpeed(deviceID, nodeID, axisID, 0, ref commandSpeed);
                                 ucLogView.sLog.Add(axisName, "PmStGetSpeed", string.Format("deviceID = {0}. nodeID = {1}. source : 0. commandSpeed = {2}", deviceID, nodeID, commandSpeed), errorCode, 3);
                             }
                             break;
@@ -263,7 +263,7 @@ namespace MotionBuilder4
                             break;
                         case d.DevType.RTEX_Pulse:
                             {
-                                errorCode = ComiRTEX.SafeNativeMethods.PmStGetSpeed(deviceID, nodeID, axisID, 0, ref commandSpeed);
+                                errorCode = WelredexRTEX.SafeNativeMethods.PmStGetSpeed(deviceID, nodeID, axisID, 0, ref commandSpeed);
                                 ucLogView.sLog.Add(axisName, "PmStGetSpeed", string.Format("deviceID = {0}. nodeID = {1}. source : 0. commandSpeed = {2}", deviceID, nodeID, commandSpeed), errorCode, 3);
                             }
                             break;
@@ -306,7 +306,7 @@ namespace MotionBuilder4
                             break;
                         case d.DevType.RTEX:
                             {
-                                errorCode = ComiRTEX.SafeNativeMethods.StGetSpeed(deviceID, axisID, 1, ref feedbackSpeed);
+                                errorCode = WelredexRTEX.SafeNativeMethods.StGetSpeed(deviceID, axisID, 1, ref feedbackSpeed);
                                 ucLogView.sLog.Add(axisName, "StGetSpeed", string.Format("deviceID = {0}. source : 1. feedbackSpeed = {1}", deviceID, feedbackSpeed), errorCode, 3);
                             }
                             break;
@@ -318,13 +318,13 @@ namespace MotionBuilder4
                             break;
                         case d.DevType.SSCNET3:
                             {
-                                errorCode = ComiSSCNET3.SafeNativeMethods.StGetSpeed(deviceID, axisID, 1, ref feedbackSpeed);
+                                errorCode = WelredexSSCNET3.SafeNativeMethods.StGetSpeed(deviceID, axisID, 1, ref feedbackSpeed);
                                 ucLogView.sLog.Add(axisName, "StGetSpeed", string.Format("deviceID = {0}. source : 1. feedbackSpeed = {1}", deviceID, feedbackSpeed), errorCode, 3);
                             }
                             break;
                         case d.DevType.MLink2:
                             {
-                                errorCode = ComiMLink2.SafeNativeMethods.StGetSpeed(deviceID, axisID, 1, ref feedbackSpeed);
+                                errorCode = WelredexMLink2.SafeNativeMethods.StGetSpeed(deviceID, axisID, 1, ref feedbackSpeed);
                                 ucLogView.sLog.Add(axisName, "StGetSpeed", string.Format("deviceID = {0}. source : 1. feedbackSpeed = {1}", deviceID, feedbackSpeed), errorCode, 3);
                             }
                             break;
@@ -336,7 +336,7 @@ namespace MotionBuilder4
                             break;
                         case d.DevType.ML2_Pulse:
                             {
-                                errorCode = ComiMLink2.SafeNativeMethods.PmStGetSpeed(deviceID, nodeID, axisID, 1, ref feedbackSpeed);
+                                errorCode = WelredexMLink2.SafeNativeMethods.PmStGetSpeed(deviceID, nodeID, axisID, 1, ref feedbackSpeed);
                                 ucLogView.sLog.Add(axisName, "PmStGetSpeed", string.Format("deviceID = {0}. nodeID = {1}. source : 1. feedbackSpeed = {2}", deviceID, nodeID, feedbackSpeed), errorCode, 3);
                             }
                             break;
@@ -348,7 +348,7 @@ namespace MotionBuilder4
                             break;
                         case d.DevType.RTEX_Pulse:
                             {
-                                errorCode = ComiRTEX.SafeNativeMethods.PmStGetSpeed(deviceID, nodeID, axisID, 1, ref feedbackSpeed);
+                                errorCode = WelredexRTEX.SafeNativeMethods.PmStGetSpeed(deviceID, nodeID, axisID, 1, ref feedbackSpeed);
                                 ucLogView.sLog.Add(axisName, "PmStGetSpeed", string.Format("deviceID = {0}. nodeID = {1}. source : 1. feedbackSpeed = {2}", deviceID, nodeID, feedbackSpeed), errorCode, 3);
                             }
                             break;
@@ -404,7 +404,7 @@ namespace MotionBuilder4
                             break;
                         case d.DevType.RTEX:
                             {
-                                errorCode = ComiRTEX.SafeNativeMethods.GnGetServoOn(deviceID, axisID, ref servoOnState);
+                                errorCode = WelredexRTEX.SafeNativeMethods.GnGetServoOn(deviceID, axisID, ref servoOnState);
 
                                 if (servoOnState_f != servoOnState)
                                     ucLogView.sLog.Add(axisName, "GnGetServoOn", string.Format("deviceID = {0}. isOn = {1} → {2}", deviceID, servoOnState_f, servoOnState), errorCode, 2);
@@ -420,7 +420,7 @@ namespace MotionBuilder4
                             break;
                         case d.DevType.SSCNET3:
                             {
-                                errorCode = ComiSSCNET3.SafeNativeMethods.GnGetServoOn(deviceID, axisID, ref servoOnState);
+                                errorCode = WelredexSSCNET3.SafeNativeMethods.GnGetServoOn(deviceID, axisID, ref servoOnState);
 
                                 if (servoOnState_f != servoOnState)
                                     ucLogView.sLog.Add(axisName, "GnGetServoOn", string.Format("deviceID = {0}. isOn = {1} → {2}", deviceID, servoOnState_f, servoOnState), errorCode, 2);
@@ -428,7 +428,7 @@ namespace MotionBuilder4
                             break;
                         case d.DevType.MLink2:
                             {
-                                errorCode = ComiMLink2.SafeNativeMethods.GnGetServoOn(deviceID, axisID, ref servoOnState);
+                                errorCode = WelredexMLink2.SafeNativeMethods.GnGetServoOn(deviceID, axisID, ref servoOnState);
 
                                 if (servoOnState_f != servoOnState)
                                     ucLogView.sLog.Add(axisName, "GnGetServoOn", string.Format("deviceID = {0}. isOn = {1} → {2}", deviceID, servoOnState_f, servoOnState), errorCode, 2);
@@ -448,7 +448,7 @@ namespace MotionBuilder4
                             break;
                         case d.DevType.ML2_Pulse:
                             {
-                                errorCode = ComiMLink2.SafeNativeMethods.PmGnGetServoOn(deviceID, nodeID, axisID, ref servoOnState);
+                                errorCode = WelredexMLink2.SafeNativeMethods.PmGnGetServoOn(deviceID, nodeID, axisID, ref servoOnState);
 
                                 if (servoOnState_f != servoOnState)
                                     ucLogView.sLog.Add(axisName, "PmGnGetServoOn", string.Format("deviceID = {0}. nodeID = {1}. isOn = {2} → {3}", deviceID, nodeID, servoOnState_f, servoOnState), errorCode, 2);
@@ -464,7 +464,7 @@ namespace MotionBuilder4
                             break;
                         case d.DevType.RTEX_Pulse:
                             {
-                                errorCode = ComiRTEX.SafeNativeMethods.PmGnGetServoOn(deviceID, nodeID, axisID, ref servoOnState);
+                                errorCode = WelredexRTEX.SafeNativeMethods.PmGnGetServoOn(deviceID, nodeID, axisID, ref servoOnState);
 
                                 if (servoOnState_f != servoOnState)
                                     ucLogView.sLog.Add(axisName, "PmGnGetServoOn", string.Format("deviceID = {0}. nodeID = {1}. isOn = {2} → {3}", deviceID, nodeID, servoOnState_f, servoOnState), errorCode, 2);
@@ -506,7 +506,7 @@ namespace MotionBuilder4
                             break;
                         case d.DevType.RTEX:
                             {
-                                errorCode = ComiRTEX.SafeNativeMethods.GnSetServoOn(deviceID, axisID, value ? 1 : 0);
+                                errorCode = WelredexRTEX.SafeNativeMethods.GnSetServoOn(deviceID, axisID, value ? 1 : 0);
                                 ucLogView.sLog.Add(axisName, "GnSetServoOn", string.Format("deviceID = {0}. isOn = {1}", deviceID, value), errorCode, 1);
                             }
                             break;
@@ -518,13 +518,13 @@ namespace MotionBuilder4
                             break;
                         case d.DevType.SSCNET3:
                             {
-                                errorCode = ComiSSCNET3.SafeNativeMethods.GnSetServoOn(deviceID, axisID, value ? 1 : 0);
+                                errorCode = WelredexSSCNET3.SafeNativeMethods.GnSetServoOn(deviceID, axisID, value ? 1 : 0);
                                 ucLogView.sLog.Add(axisName, "GnSetServoOn", string.Format("deviceID = {0}. isOn = {1}", deviceID, value), errorCode, 1);
                             }
                             break;
                         case d.DevType.MLink2:
                             {
-                                errorCode = ComiMLink2.SafeNativeMethods.GnSetServoOn(deviceID, axisID, value ? 1 : 0);
+                                errorCode = WelredexMLink2.SafeNativeMethods.GnSetServoOn(deviceID, axisID, value ? 1 : 0);
                                 ucLogView.sLog.Add(axisName, "GnSetServoOn", string.Format("deviceID = {0}. isOn = {1}", deviceID, value), errorCode, 1);
                             }
                             break;
@@ -539,7 +539,7 @@ namespace MotionBuilder4
                             break;
                         case d.DevType.ML2_Pulse:
                             {
-                                errorCode = ComiMLink2.SafeNativeMethods.PmGnSetServoOn(deviceID, nodeID, axisID, value ? 1 : 0);
+                                errorCode = WelredexMLink2.SafeNativeMethods.PmGnSetServoOn(deviceID, nodeID, axisID, value ? 1 : 0);
                                 ucLogView.sLog.Add(axisName, "PmGnSetServoOn", string.Format("netID = {0}. nodeID = {1}.  isOn = {2}", deviceID, nodeID, value), errorCode, 1);
                             }
                             break;
@@ -551,7 +551,7 @@ namespace MotionBuilder4
                             break;
                         case d.DevType.RTEX_Pulse:
                             {
-                                errorCode = ComiRTEX.SafeNativeMethods.PmGnSetServoOn(deviceID, nodeID, axisID, value ? 1 : 0);
+                                errorCode = WelredexRTEX.SafeNativeMethods.PmGnSetServoOn(deviceID, nodeID, axisID, value ? 1 : 0);
                                 ucLogView.sLog.Add(axisName, "PmGnSetServoOn", string.Format("netID = {0}. nodeID = {1}.  isOn = {2}", deviceID, nodeID, value), errorCode, 1);
                             }
                             break;
@@ -601,7 +601,7 @@ namespace MotionBuilder4
                             break;
                         case d.DevType.RTEX:
                             {
-                                errorCode = ComiRTEX.SafeNativeMethods.StReadMioStatuses(deviceID, axisID, ref mioState);
+                                errorCode = WelredexRTEX.SafeNativeMethods.StReadMioStatuses(deviceID, axisID, ref mioState);
                                 ucLogView.sLog.Add(axisName, "StReadMioStatuses", string.Format("deviceID = {0}. mioState = {1}", deviceID, mioState), errorCode, 3);
                             }
                             break;
@@ -613,13 +613,13 @@ namespace MotionBuilder4
                             break;
                         case d.DevType.SSCNET3:
                             {
-                                errorCode = ComiSSCNET3.SafeNativeMethods.StReadMioStatuses(deviceID, axisID, ref mioState);
+                                errorCode = WelredexSSCNET3.SafeNativeMethods.StReadMioStatuses(deviceID, axisID, ref mioState);
                                 ucLogView.sLog.Add(axisName, "StReadMioStatuses", string.Format("deviceID = {0}. mioState = {1}", deviceID, mioState), errorCode, 3);
                             }
                             break;
                         case d.DevType.MLink2:
                             {
-                                errorCode = ComiMLink2.SafeNativeMethods.StReadMioStatuses(deviceID, axisID, ref mioState);
+                                errorCode = WelredexMLink2.SafeNativeMethods.StReadMioStatuses(deviceID, axisID, ref mioState);
                                 ucLogView.sLog.Add(axisName, "StReadMioStatuses", string.Format("deviceID = {0}. mioState = {1}", deviceID, mioState), errorCode, 3);
                             }
                             break;
@@ -661,7 +661,7 @@ namespace MotionBuilder4
                             {
                                 // Network pulse devices read the status through the Pm call with
                                 // nodeID. It fills mioState directly, just like the servo drivers.
-                                errorCode = ComiMLink2.SafeNativeMethods.PmStReadMIOStatus(deviceID, nodeID, axisID, ref mioState);
+                                errorCode = WelredexMLink2.SafeNativeMethods.PmStReadMIOStatus(deviceID, nodeID, axisID, ref mioState);
                                 ucLogView.sLog.Add(axisName, "PmStReadMIOStatus", string.Format("deviceID = {0}. nodeID = {1}. mioState = {2}", deviceID, nodeID, mioState), errorCode, 3);
                             }
                             break;
@@ -673,7 +673,7 @@ namespace MotionBuilder4
                             break;
                         case d.DevType.RTEX_Pulse:
                             {
-                                errorCode = ComiRTEX.SafeNativeMethods.PmStReadMIOStatus(deviceID, nodeID, axisID, ref mioState);
+                                errorCode = WelredexRTEX.SafeNativeMethods.PmStReadMIOStatus(deviceID, nodeID, axisID, ref mioState);
                                 ucLogView.sLog.Add(axisName, "PmStReadMIOStatus", string.Format("deviceID = {0}. nodeID = {1}. mioState = {2}", deviceID, nodeID, mioState), errorCode, 3);
                             }
                             break;

@@ -31,16 +31,16 @@ namespace MotionBuilder4
                             errorCode = CEDLL.SafeNativeMethods.cemStReadMotionState(axisID, ref motorState_f);
                             break;
                         case d.DevType.RTEX:
-                            errorCode = ComiRTEX.SafeNativeMethods.StSxReadMotionState(deviceID, axisID, ref motorState_f);
+                            errorCode = WelredexRTEX.SafeNativeMethods.StSxReadMotionState(deviceID, axisID, ref motorState_f);
                             break;
                         case d.DevType.MLink3:
                             errorCode = ZalbeRel.SafeNativeMethods.StSxReadMotionState(deviceID, axisID, ref motorState_f);
                             break;
                         case d.DevType.SSCNET3:
-                            errorCode = ComiSSCNET3.SafeNativeMethods.StSxReadMotionState(deviceID, axisID, ref motorState_f);
+                            errorCode = WelredexSSCNET3.SafeNativeMethods.StSxReadMotionState(deviceID, axisID, ref motorState_f);
                             break;
                         case d.DevType.MLink2: //v1.4.9.1_初版
-                            errorCode = ComiMLink2.SafeNativeMethods.StSxReadMotionState(deviceID, axisID, ref motorState_f);
+                            errorCode = WelredexMLink2.SafeNativeMethods.StSxReadMotionState(deviceID, axisID, ref motorState_f);
                             break;
                         case d.DevType.EtherCAT: // v1.5.0.0_初版
                             // EtherCAT reverses the pattern of the other drivers. The state is the
@@ -50,13 +50,13 @@ namespace MotionBuilder4
                             motorState_f = (int)TelmeTro.SafeNativeMethods.ecmSxSt_GetMotState(deviceID, axisID, ref errorCode);
                             break;
                         case d.DevType.ML2_Pulse:
-                            errorCode = ComiMLink2.SafeNativeMethods.PmStReadMotionState(deviceID, nodeID, axisID, ref motorState_f);
+                            errorCode = WelredexMLink2.SafeNativeMethods.PmStReadMotionState(deviceID, nodeID, axisID, ref motorState_f);
                             break;
                         case d.DevType.ML3_Pulse:
                             errorCode = ZalbeRel.SafeNativeMethods.PmStReadMotionState(deviceID, nodeID, axisID, ref motorState_f);
                             break;
                         case d.DevType.RTEX_Pulse:
-                            errorCode = ComiRTEX.SafeNativeMethods.PmStReadMotionState(deviceID, nodeID, axisID, ref motorState_f);
+                            errorCode = WelredexRTEX.SafeNativeMethods.PmStReadMotionState(deviceID, nodeID, axisID, ref motorState_f);
                             break;
                     }
 
@@ -116,7 +116,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.RTEX:
-                            errorCode = ComiRTEX.SafeNativeMethods.CfgGetMioProperty(deviceID, axisID, 1, ref logic_NEL);
+                            errorCode = WelredexRTEX.SafeNativeMethods.CfgGetMioProperty(deviceID, axisID, 1, ref logic_NEL);
                             if (logic_NEL_f != logic_NEL) ucLogView.sLog.Add(axisName, "CfgGetMioProperty", $"deviceID = {deviceID}. propID = NEL_LOGIC. propVal = {logic_NEL_f} → {logic_NEL}", errorCode, 2);
                             break;
 
@@ -126,12 +126,12 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.SSCNET3:
-                            errorCode = ComiSSCNET3.SafeNativeMethods.CfgGetMioProperty(deviceID, axisID, 1, ref logic_NEL);
+                            errorCode = WelredexSSCNET3.SafeNativeMethods.CfgGetMioProperty(deviceID, axisID, 1, ref logic_NEL);
                             if (logic_NEL_f != logic_NEL) ucLogView.sLog.Add(axisName, "CfgGetMioProperty", $"deviceID = {deviceID}. propID = NEL_LOGIC. propVal = {logic_NEL_f} → {logic_NEL}", errorCode, 2);
                             break;
 
                         case d.DevType.MLink2:
-                            errorCode = ComiMLink2.SafeNativeMethods.CfgGetMioProperty(deviceID, axisID, 1, ref logic_NEL);
+                            errorCode = WelredexMLink2.SafeNativeMethods.CfgGetMioProperty(deviceID, axisID, 1, ref logic_NEL);
                             if (logic_NEL_f != logic_NEL) ucLogView.sLog.Add(axisName, "CfgGetMioProperty", $"deviceID = {deviceID}. propID = NEL_LOGIC. propVal = {logic_NEL_f} → {logic_NEL}", errorCode, 2);
                             break;
 
@@ -149,7 +149,7 @@ namespace MotionBuilder4
                         case d.DevType.ML2_Pulse:
                             // The pulse-node types pass deviceID, nodeID and axisID, and use id 4
                             // as on PCI_Pulse. NEL and PEL read the same value here too.
-                            errorCode = ComiMLink2.SafeNativeMethods.PmCfgGetMioProperty(deviceID, nodeID, axisID, 4, ref logic_NEL);
+                            errorCode = WelredexMLink2.SafeNativeMethods.PmCfgGetMioProperty(deviceID, nodeID, axisID, 4, ref logic_NEL);
                             if (logic_NEL_f != logic_NEL) ucLogView.sLog.Add(axisName, "PmCfgGetMioProperty", $"deviceID = {deviceID}. nodeID = {nodeID}. propID = PM_EL_LOGIC. propVal = {logic_NEL_f} → {logic_NEL}", errorCode, 2);
                             break;
 
@@ -159,7 +159,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.RTEX_Pulse:
-                            errorCode = ComiRTEX.SafeNativeMethods.PmCfgGetMioProperty(deviceID, nodeID, axisID, 4, ref logic_NEL);
+                            errorCode = WelredexRTEX.SafeNativeMethods.PmCfgGetMioProperty(deviceID, nodeID, axisID, 4, ref logic_NEL);
                             if (logic_NEL_f != logic_NEL) ucLogView.sLog.Add(axisName, "PmCfgGetMioProperty", $"deviceID = {deviceID}. nodeID = {nodeID}. propID = PM_EL_LOGIC. propVal = {logic_NEL_f} → {logic_NEL}", errorCode, 2);
                             break;
                     }
@@ -198,7 +198,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.RTEX:
-                            errorCode = ComiRTEX.SafeNativeMethods.CfgSetMioProperty(deviceID, axisID, 1, value ? 1 : 0);
+                            errorCode = WelredexRTEX.SafeNativeMethods.CfgSetMioProperty(deviceID, axisID, 1, value ? 1 : 0);
                             ucLogView.sLog.Add(axisName, "CfgSetMioProperty", $"deviceID = {deviceID}. propID = NEL_LOGIC. propVal = {(value ? 1 : 0)}", errorCode, 1);
                             break;
 
@@ -208,12 +208,12 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.SSCNET3:
-                            errorCode = ComiSSCNET3.SafeNativeMethods.CfgSetMioProperty(deviceID, axisID, 1, value ? 1 : 0);
+                            errorCode = WelredexSSCNET3.SafeNativeMethods.CfgSetMioProperty(deviceID, axisID, 1, value ? 1 : 0);
                             ucLogView.sLog.Add(axisName, "CfgSetMioProperty", $"deviceID = {deviceID}. propID = NEL_LOGIC. propVal = {(value ? 1 : 0)}", errorCode, 1);
                             break;
 
                         case d.DevType.MLink2:
-                            errorCode = ComiMLink2.SafeNativeMethods.CfgSetMioProperty(deviceID, axisID, 1, value ? 1 : 0);
+                            errorCode = WelredexMLink2.SafeNativeMethods.CfgSetMioProperty(deviceID, axisID, 1, value ? 1 : 0);
                             ucLogView.sLog.Add(axisName, "CfgSetMioProperty", $"deviceID = {deviceID}. propID = NEL_LOGIC. propVal = {(value ? 1 : 0)}", errorCode, 1);
                             break;
 
@@ -225,7 +225,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.ML2_Pulse:
-                            errorCode = ComiMLink2.SafeNativeMethods.PmCfgSetMioProperty(deviceID, nodeID, axisID, 4, value ? 1 : 0);
+                            errorCode = WelredexMLink2.SafeNativeMethods.PmCfgSetMioProperty(deviceID, nodeID, axisID, 4, value ? 1 : 0);
                             // The log text here names NEL_LOGIC while the id passed is 4, the same
                             // id the PEL setter uses for these types.
                             ucLogView.sLog.Add(axisName, "PmCfgSetMioProperty", $"deviceID = {deviceID}. nodeID = {nodeID}. propID = NEL_LOGIC. propVal = {(value ? 1 : 0)}", errorCode, 1);
@@ -237,7 +237,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.RTEX_Pulse:
-                            errorCode = ComiRTEX.SafeNativeMethods.PmCfgSetMioProperty(deviceID, nodeID, axisID, 4, value ? 1 : 0);
+                            errorCode = WelredexRTEX.SafeNativeMethods.PmCfgSetMioProperty(deviceID, nodeID, axisID, 4, value ? 1 : 0);
                             ucLogView.sLog.Add(axisName, "PmCfgSetMioProperty", $"deviceID = {deviceID}. nodeID = {nodeID}. propID = NEL_LOGIC. propVal = {(value ? 1 : 0)}", errorCode, 1);
                             break;
                     }
@@ -300,7 +300,7 @@ namespace MotionBuilder4
                         case d.DevType.RTEX:
                             // For the bus types with per-limit properties, PEL uses id 0 and NEL
                             // uses id 1. The two limits are read and written independently.
-                            errorCode = ComiRTEX.SafeNativeMethods.CfgGetMioProperty(deviceID, axisID, 0, ref logic_PEL);
+                            errorCode = WelredexRTEX.SafeNativeMethods.CfgGetMioProperty(deviceID, axisID, 0, ref logic_PEL);
                             if (logic_PEL_f != logic_PEL) ucLogView.sLog.Add(axisName, "CfgGetMioProperty", $"deviceID = {deviceID}. propID = PEL_LOGIC. propVal = {logic_PEL_f} → {logic_PEL}", errorCode, 2);
                             break;
 
@@ -310,12 +310,12 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.SSCNET3:
-                            errorCode = ComiSSCNET3.SafeNativeMethods.CfgGetMioProperty(deviceID, axisID, 0, ref logic_PEL);
+                            errorCode = WelredexSSCNET3.SafeNativeMethods.CfgGetMioProperty(deviceID, axisID, 0, ref logic_PEL);
                             if (logic_PEL_f != logic_PEL) ucLogView.sLog.Add(axisName, "CfgGetMioProperty", $"deviceID = {deviceID}. propID = PEL_LOGIC. propVal = {logic_PEL_f} → {logic_PEL}", errorCode, 2);
                             break;
 
                         case d.DevType.MLink2:
-                            errorCode = ComiMLink2.SafeNativeMethods.CfgGetMioProperty(deviceID, axisID, 0, ref logic_PEL);
+                            errorCode = WelredexMLink2.SafeNativeMethods.CfgGetMioProperty(deviceID, axisID, 0, ref logic_PEL);
                             if (logic_PEL_f != logic_PEL) ucLogView.sLog.Add(axisName, "CfgGetMioProperty", $"deviceID = {deviceID}. propID = PEL_LOGIC. propVal = {logic_PEL_f} → {logic_PEL}", errorCode, 2);
                             break;
 
@@ -329,7 +329,7 @@ namespace MotionBuilder4
                             }
 
                         case d.DevType.ML2_Pulse:
-                            errorCode = ComiMLink2.SafeNativeMethods.PmCfgGetMioProperty(deviceID, nodeID, axisID, 4, ref logic_PEL);
+                            errorCode = WelredexMLink2.SafeNativeMethods.PmCfgGetMioProperty(deviceID, nodeID, axisID, 4, ref logic_PEL);
                             if (logic_PEL_f != logic_PEL) ucLogView.sLog.Add(axisName, "PmCfgGetMioProperty", $"deviceID = {deviceID}. nodeID = {nodeID}. propID = PM_EL_LOGIC. propVal = {logic_PEL_f} → {logic_PEL}", errorCode, 2);
                             break;
 
@@ -339,7 +339,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.RTEX_Pulse:
-                            errorCode = ComiRTEX.SafeNativeMethods.PmCfgGetMioProperty(deviceID, nodeID, axisID, 4, ref logic_PEL);
+                            errorCode = WelredexRTEX.SafeNativeMethods.PmCfgGetMioProperty(deviceID, nodeID, axisID, 4, ref logic_PEL);
                             if (logic_PEL_f != logic_PEL) ucLogView.sLog.Add(axisName, "PmCfgGetMioProperty", $"deviceID = {deviceID}. nodeID = {nodeID}. propID = PM_EL_LOGIC. propVal = {logic_PEL_f} → {logic_PEL}", errorCode, 2);
                             break;
                     }
@@ -376,7 +376,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.RTEX:
-                            errorCode = ComiRTEX.SafeNativeMethods.CfgSetMioProperty(deviceID, axisID, 0, value ? 1 : 0);
+                            errorCode = WelredexRTEX.SafeNativeMethods.CfgSetMioProperty(deviceID, axisID, 0, value ? 1 : 0);
                             ucLogView.sLog.Add(axisName, "CfgSetMioProperty", $"deviceID = {deviceID}. propID = PEL_LOGIC. propVal = {(value ? 1 : 0)}", errorCode, 1);
                             break;
 
@@ -386,12 +386,12 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.SSCNET3:
-                            errorCode = ComiSSCNET3.SafeNativeMethods.CfgSetMioProperty(deviceID, axisID, 0, value ? 1 : 0);
+                            errorCode = WelredexSSCNET3.SafeNativeMethods.CfgSetMioProperty(deviceID, axisID, 0, value ? 1 : 0);
                             ucLogView.sLog.Add(axisName, "CfgSetMioProperty", $"deviceID = {deviceID}. propID = PEL_LOGIC. propVal = {(value ? 1 : 0)}", errorCode, 1);
                             break;
 
                         case d.DevType.MLink2:
-                            errorCode = ComiMLink2.SafeNativeMethods.CfgSetMioProperty(deviceID, axisID, 0, value ? 1 : 0);
+                            errorCode = WelredexMLink2.SafeNativeMethods.CfgSetMioProperty(deviceID, axisID, 0, value ? 1 : 0);
                             ucLogView.sLog.Add(axisName, "CfgSetMioProperty", $"deviceID = {deviceID}. propID = PEL_LOGIC. propVal = {(value ? 1 : 0)}", errorCode, 1);
                             break;
 
@@ -403,7 +403,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.ML2_Pulse:
-                            errorCode = ComiMLink2.SafeNativeMethods.PmCfgSetMioProperty(deviceID, nodeID, axisID, 4, value ? 1 : 0);
+                            errorCode = WelredexMLink2.SafeNativeMethods.PmCfgSetMioProperty(deviceID, nodeID, axisID, 4, value ? 1 : 0);
                             ucLogView.sLog.Add(axisName, "PmCfgSetMioProperty", $"deviceID = {deviceID}. nodeID = {nodeID}. propID = PM_EL_LOGIC. propVal = {(value ? 1 : 0)}", errorCode, 1);
                             break;
 
@@ -413,7 +413,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.RTEX_Pulse:
-                            errorCode = ComiRTEX.SafeNativeMethods.PmCfgSetMioProperty(deviceID, nodeID, axisID, 4, value ? 1 : 0);
+                            errorCode = WelredexRTEX.SafeNativeMethods.PmCfgSetMioProperty(deviceID, nodeID, axisID, 4, value ? 1 : 0);
                             ucLogView.sLog.Add(axisName, "PmCfgSetMioProperty", $"deviceID = {deviceID}. nodeID = {nodeID}. propID = PM_EL_LOGIC. propVal = {(value ? 1 : 0)}", errorCode, 1);
                             break;
                     }

@@ -159,7 +159,7 @@ namespace MotionBuilder4
 							break;
 
 						case d.DevType.ML2_Pulse:
-							errorCode = ComiMLink2.SafeNativeMethods.PmCfgGetMioProperty(deviceID, nodeID, axisID, (int)ComiMLink2.SafeNativeMethods.PmEnumPropID.INP_LOGIC, ref logic_INP);
+							errorCode = WelredexMLink2.SafeNativeMethods.PmCfgGetMioProperty(deviceID, nodeID, axisID, (int)WelredexMLink2.SafeNativeMethods.PmEnumPropID.INP_LOGIC, ref logic_INP);
 							if (logic_INP_f != logic_INP)
 								ucLogView.sLog.Add(axisName, "PmCfgGetMioProperty", $"deviceID = {deviceID}. nodeID = {nodeID}. propID = PM_INP_LOGIC. propVal = {logic_INP_f} → {logic_INP}", errorCode, 2);
 							break;
@@ -170,7 +170,7 @@ namespace MotionBuilder4
 								ucLogView.sLog.Add(axisName, "PmCfgGetMioProperty", $"deviceID = {deviceID}. nodeID = {nodeID}. propID = PM_INP_LOGIC. propVal = {logic_INP_f} → {logic_INP}", errorCode, 2);
 							break;
 						case d.DevType.RTEX_Pulse:
-							errorCode = ComiRTEX.SafeNativeMethods.PmCfgGetMioProperty(deviceID, nodeID, axisID, (int)ComiRTEX.SafeNativeMethods.PmEnumPropID.INP_LOGIC, ref logic_INP);
+							errorCode = WelredexRTEX.SafeNativeMethods.PmCfgGetMioProperty(deviceID, nodeID, axisID, (int)WelredexRTEX.SafeNativeMethods.PmEnumPropID.INP_LOGIC, ref logic_INP);
 							if (logic_INP_f != logic_INP)
 								ucLogView.sLog.Add(axisName, "PmCfgGetMioProperty", $"deviceID = {deviceID}. nodeID = {nodeID}. propID = PM_INP_LOGIC. propVal = {logic_INP_f} → {logic_INP}", errorCode, 2);
 							break;
@@ -201,7 +201,7 @@ namespace MotionBuilder4
 							break;
 
 						case d.DevType.ML2_Pulse:
-							errorCode = ComiMLink2.SafeNativeMethods.PmCfgSetMioProperty(deviceID, nodeID, axisID, (int)ComiMLink2.SafeNativeMethods.PmEnumPropID.INP_LOGIC, (value == true) ? 1 : 0);
+							errorCode = WelredexMLink2.SafeNativeMethods.PmCfgSetMioProperty(deviceID, nodeID, axisID, (int)WelredexMLink2.SafeNativeMethods.PmEnumPropID.INP_LOGIC, (value == true) ? 1 : 0);
 							ucLogView.sLog.Add(axisName, "PmCfgSetMioProperty", string.Format("deviceID = {0}. nodeID = {1}. propID = PM_INP_LOGIC. propVal = {2}",
 																							 deviceID, nodeID, (value == true) ? 1 : 0), errorCode, 1);
 							break;
@@ -213,7 +213,7 @@ namespace MotionBuilder4
 							break;
 
 						case d.DevType.RTEX_Pulse:
-							errorCode = ComiRTEX.SafeNativeMethods.PmCfgSetMioProperty(deviceID, nodeID, axisID, (int)ComiRTEX.SafeNativeMethods.PmEnumPropID.INP_LOGIC, (value == true) ? 1 : 0);
+							errorCode = WelredexRTEX.SafeNativeMethods.PmCfgSetMioProperty(deviceID, nodeID, axisID, (int)WelredexRTEX.SafeNativeMethods.PmEnumPropID.INP_LOGIC, (value == true) ? 1 : 0);
 							ucLogView.sLog.Add(axisName, "PmCfgSetMioProperty", string.Format("deviceID = {0}. nodeID = {1}. propID = PM_INP_LOGIC. propVal = {2}",
 																							 deviceID, nodeID, (value == true) ? 1 : 0), errorCode, 1);
 							break;
@@ -381,7 +381,7 @@ namespace MotionBuilder4
 							break;
 
 						case d.DevType.ML2_Pulse:
-							errorCode = ComiMLink2.SafeNativeMethods.PmCfgGetFilter(deviceID, nodeID, axisID, ref logic_FilterEnable);
+							errorCode = WelredexMLink2.SafeNativeMethods.PmCfgGetFilter(deviceID, nodeID, axisID, ref logic_FilterEnable);
 							if (logic_FilterEnable_f != logic_FilterEnable)
 								ucLogView.sLog.Add(axisName, "PmCfgGetFilter", $"deviceID = {deviceID}. nodeID = {nodeID}. enable = {logic_FilterEnable_f} → {logic_FilterEnable}", errorCode, 2);
 							break;
@@ -392,7 +392,7 @@ namespace MotionBuilder4
 								ucLogView.sLog.Add(axisName, "PmCfgGetFilter", $"deviceID = {deviceID}. nodeID = {nodeID}. enable = {logic_FilterEnable_f} → {logic_FilterEnable}", errorCode, 2);
 							break;
 						case d.DevType.RTEX_Pulse:
-							errorCode = ComiRTEX.SafeNativeMethods.PmCfgGetFilter(deviceID, nodeID, axisID, ref logic_FilterEnable);
+							errorCode = WelredexRTEX.SafeNativeMethods.PmCfgGetFilter(deviceID, nodeID, axisID, ref logic_FilterEnable);
 							if (logic_FilterEnable_f != logic_FilterEnable)
 								ucLogView.sLog.Add(axisName, "PmCfgGetFilter", $"deviceID = {deviceID}. nodeID = {nodeID}. enable = {logic_FilterEnable_f} → {logic_FilterEnable}", errorCode, 2);
 							break;
@@ -425,13 +425,13 @@ namespace MotionBuilder4
 							break;
 
 						case d.DevType.ML2_Pulse:
-							errorCode = ComiMLink2.SafeNativeMethods.PmCfgSetFilter(deviceID, nodeID, axisID, (value == true) ? 1 : 0);
+							errorCode = WelredexMLink2.SafeNativeMethods.PmCfgSetFilter(deviceID, nodeID, axisID, (value == true) ? 1 : 0);
 							ucLogView.sLog.Add(axisName, "PmCfgSetFilter", string.Format("deviceID = {0}. nodeID = {1}. enable = {2}",
 																						deviceID, nodeID, (value == true) ? 1 : 0), errorCode, 1);
 							break;
 
 						case d.DevType.RTEX_Pulse:
-							errorCode = ComiRTEX.SafeNativeMethods.PmCfgSetFilter(deviceID, nodeID, axisID, (value == true) ? 1 : 0);
+							errorCode = WelredexRTEX.SafeNativeMethods.PmCfgSetFilter(deviceID, nodeID, axisID, (value == true) ? 1 : 0);
 							ucLogView.sLog.Add(axisName, "PmCfgSetFilter", string.Format("deviceID = {0}. nodeID = {1}. enable = {2}",
 																						deviceID, nodeID, (value == true) ? 1 : 0), errorCode, 1);
 							break;
@@ -487,7 +487,7 @@ namespace MotionBuilder4
 							break;
 
 						case d.DevType.ML2_Pulse:
-							errorCode = ComiMLink2.SafeNativeMethods.PmCfgGetMioProperty(deviceID, nodeID, axisID, (int)ComiMLink2.SafeNativeMethods.PmEnumPropID.ALM_LOGIC, ref logic_Alarm);
+							errorCode = WelredexMLink2.SafeNativeMethods.PmCfgGetMioProperty(deviceID, nodeID, axisID, (int)WelredexMLink2.SafeNativeMethods.PmEnumPropID.ALM_LOGIC, ref logic_Alarm);
 							if (logic_Alarm_f != logic_Alarm)
 								ucLogView.sLog.Add(axisName, "PmCfgGetMioProperty", $"deviceID = {deviceID}. nodeID = {nodeID}. propID = PM_ALM_LOGIC. propVal = {logic_Alarm_f} → {logic_Alarm}", errorCode, 2);
 							break;
@@ -498,7 +498,7 @@ namespace MotionBuilder4
 								ucLogView.sLog.Add(axisName, "PmCfgGetMioProperty", $"deviceID = {deviceID}. nodeID = {nodeID}. propID = PM_ALM_LOGIC. propVal = {logic_Alarm_f} → {logic_Alarm}", errorCode, 2);
 							break;
 						case d.DevType.RTEX_Pulse:
-							errorCode = ComiRTEX.SafeNativeMethods.PmCfgGetMioProperty(deviceID, nodeID, axisID, (int)ComiRTEX.SafeNativeMethods.PmEnumPropID.ALM_LOGIC, ref logic_Alarm);
+							errorCode = WelredexRTEX.SafeNativeMethods.PmCfgGetMioProperty(deviceID, nodeID, axisID, (int)WelredexRTEX.SafeNativeMethods.PmEnumPropID.ALM_LOGIC, ref logic_Alarm);
 							if (logic_Alarm_f != logic_Alarm)
 								ucLogView.sLog.Add(axisName, "PmCfgGetMioProperty", $"deviceID = {deviceID}. nodeID = {nodeID}. propID = PM_ALM_LOGIC. propVal = {logic_Alarm_f} → {logic_Alarm}", errorCode, 2);
 							break;
@@ -533,7 +533,7 @@ namespace MotionBuilder4
 							break;
 
 						case d.DevType.ML2_Pulse:
-							errorCode = ComiMLink2.SafeNativeMethods.PmCfgSetMioProperty(deviceID, nodeID, axisID, (int)ComiMLink2.SafeNativeMethods.PmEnumPropID.ALM_LOGIC, (value == true) ? 1 : 0);
+							errorCode = WelredexMLink2.SafeNativeMethods.PmCfgSetMioProperty(deviceID, nodeID, axisID, (int)WelredexMLink2.SafeNativeMethods.PmEnumPropID.ALM_LOGIC, (value == true) ? 1 : 0);
 
 							ucLogView.sLog.Add(axisName, "PmCfgSetMioProperty", string.Format("deviceID = {0}. nodeID = {1}. propID = PM_ALM_LOGIC. propVal = {2}",
 																							 deviceID, nodeID, (value == true) ? 1 : 0), errorCode, 1);
@@ -547,7 +547,7 @@ namespace MotionBuilder4
 							break;
 
 						case d.DevType.RTEX_Pulse:
-							errorCode = ComiRTEX.SafeNativeMethods.PmCfgSetMioProperty(deviceID, nodeID, axisID, (int)ComiRTEX.SafeNativeMethods.PmEnumPropID.ALM_LOGIC, (value == true) ? 1 : 0);
+							errorCode = WelredexRTEX.SafeNativeMethods.PmCfgSetMioProperty(deviceID, nodeID, axisID, (int)WelredexRTEX.SafeNativeMethods.PmEnumPropID.ALM_LOGIC, (value == true) ? 1 : 0);
 
 							ucLogView.sLog.Add(axisName, "PmCfgSetMioProperty", string.Format("deviceID = {0}. nodeID = {1}. propID = PM_ALM_LOGIC. propVal = {2}",
 																							 deviceID, nodeID, (value == true) ? 1 : 0), errorCode, 1);

@@ -392,7 +392,7 @@ namespace MotionBuilder4
                         ucLogView.sLog.Add(this.axisName, "cemCfgSpeedRange_Get", string.Format("minSpeed = {0}. maxSpeed = {1}", this.axisSpeed[5], this.axisSpeed[4]), errorCode, 3);
                         break;
                     case d.DevType.RTEX:
-                        errorCode = ComiRTEX.SafeNativeMethods.CfgGetSpeedPattern(this.deviceID, this.axisID, ref this.axisSpeedMode, ref this.axisSpeed[0], ref this.axisSpeed[1], ref this.axisSpeed[2],
+                        errorCode = WelredexRTEX.SafeNativeMethods.CfgGetSpeedPattern(this.deviceID, this.axisID, ref this.axisSpeedMode, ref this.axisSpeed[0], ref this.axisSpeed[1], ref this.axisSpeed[2],
                             ref this.axisSpeed[3], ref this.axisSpeed[4]);
                         ucLogView.sLog.Add(this.axisName, "CfgGetSpeedPattern", string.Format("deviceID = {0}. speedMode = {1}. workSpeed = {2}. accel = {3}. decel = {4}. init = {5}. end = {6}",
                             this.deviceID, axisSpeedMode, axisSpeed[0], axisSpeed[1], axisSpeed[2], axisSpeed[3], axisSpeed[4]), errorCode, 3);
@@ -404,13 +404,13 @@ namespace MotionBuilder4
                             this.deviceID, axisSpeedMode, axisSpeed[0], axisSpeed[1], axisSpeed[2], axisSpeed[3], axisSpeed[4]), errorCode, 3);
                         break;
                     case d.DevType.SSCNET3:
-                        errorCode = ComiSSCNET3.SafeNativeMethods.CfgGetSpeedPattern(this.deviceID, this.axisID, ref this.axisSpeedMode, ref this.axisSpeed[0], ref this.axisSpeed[1], ref this.axisSpeed[2],
+                        errorCode = WelredexSSCNET3.SafeNativeMethods.CfgGetSpeedPattern(this.deviceID, this.axisID, ref this.axisSpeedMode, ref this.axisSpeed[0], ref this.axisSpeed[1], ref this.axisSpeed[2],
                             ref this.axisSpeed[3], ref this.axisSpeed[4]);
                         ucLogView.sLog.Add(this.axisName, "CfgGetSpeedPattern", string.Format("deviceID = {0}. speedMode = {1}. workSpeed = {2}. accel = {3}. decel = {4}. init = {5}. end = {6}",
                             this.deviceID, axisSpeedMode, axisSpeed[0], axisSpeed[1], axisSpeed[2], axisSpeed[3], axisSpeed[4]), errorCode, 3);
                         break;
                     case d.DevType.MLink2:
-                        errorCode = ComiMLink2.SafeNativeMethods.CfgGetSpeedPattern(this.deviceID, this.axisID, ref this.axisSpeedMode, ref this.axisSpeed[0], ref this.axisSpeed[1], ref this.axisSpeed[2],
+                        errorCode = WelredexMLink2.SafeNativeMethods.CfgGetSpeedPattern(this.deviceID, this.axisID, ref this.axisSpeedMode, ref this.axisSpeed[0], ref this.axisSpeed[1], ref this.axisSpeed[2],
                             ref this.axisSpeed[3], ref this.axisSpeed[4]);
                         ucLogView.sLog.Add(this.axisName, "CfgGetSpeedPattern", string.Format("deviceID = {0}. speedMode = {1}. workSpeed = {2}. accel = {3}. decel = {4}. init = {5}. end = {6}",
                             this.deviceID, axisSpeedMode, axisSpeed[0], axisSpeed[1], axisSpeed[2], axisSpeed[3], axisSpeed[4]), errorCode, 3);
@@ -430,16 +430,16 @@ namespace MotionBuilder4
                         ucLogView.sLog.Add(this.axisName, "ecmSxCfg_GetJerkRatio", string.Format("netID = {0}. jerkRatio = {1}", deviceID, axisSpeed[5]), errorCode, 3);
                         break;
                     case d.DevType.ML2_Pulse:
-                        errorCode = ComiMLink2.SafeNativeMethods.PmSxGetOptIniSpeed(this.deviceID, this.nodeID, this.axisID, ref this.axisSpeed[3]);
+                        errorCode = WelredexMLink2.SafeNativeMethods.PmSxGetOptIniSpeed(this.deviceID, this.nodeID, this.axisID, ref this.axisSpeed[3]);
                         ucLogView.sLog.Add(this.axisName, "PmSxGetOptIniSpeed", string.Format("deviceID = {0}. nodeID = {1}. initSpeed = {2}", this.deviceID, this.nodeID, axisSpeed[3]), errorCode, 3);
-                        errorCode = ComiMLink2.SafeNativeMethods.PmCfgGetSpeedPattern(this.deviceID, this.nodeID, this.axisID, ref this.axisSpeedMode, ref this.axisSpeed[0], ref this.axisSpeed[1], ref this.axisSpeed[2]);
+                        errorCode = WelredexMLink2.SafeNativeMethods.PmCfgGetSpeedPattern(this.deviceID, this.nodeID, this.axisID, ref this.axisSpeedMode, ref this.axisSpeed[0], ref this.axisSpeed[1], ref this.axisSpeed[2]);
                         ucLogView.sLog.Add(this.axisName, "CfgGetSpeedPattern", string.Format("deviceID = {0}. nodeID = {1}. speedMode = {2}. workSpeed = {3}. accel = {4}. decel = {5}",
                             this.deviceID, this.nodeID, axisSpeedMode, axisSpeed[0], axisSpeed[1], axisSpeed[2]), errorCode, 3);
                         // The range call fills an int, so it goes through tempInt and is then
                         // widened into the double slot 4. Only the maximum is read here, so slot 5
                         // is left unchanged for this device type.
                         tempInt = 0;
-                        errorCode = ComiMLink2.SafeNativeMethods.PmCfgGetSpeedRange(this.deviceID, this.nodeID, this.axisID, ref tempInt);
+                        errorCode = WelredexMLink2.SafeNativeMethods.PmCfgGetSpeedRange(this.deviceID, this.nodeID, this.axisID, ref tempInt);
                         axisSpeed[4] = tempInt;
                         ucLogView.sLog.Add(this.axisName, "PmCfgGetSpeedRange", string.Format("deviceID = {0}. nodeID = {1}. maxPPS = {2}", this.deviceID, this.nodeID, axisSpeed[4]), errorCode, 3);
                         break;
@@ -457,12 +457,12 @@ namespace MotionBuilder4
                         ucLogView.sLog.Add(this.axisName, "PmCfgGetSpeedRange", string.Format("deviceID = {0}. nodeID = {1}. maxPPS = {2}", this.deviceID, this.nodeID, axisSpeed[4]), errorCode, 3);
                         break;
                     case d.DevType.RTEX_Pulse:
-                        errorCode = ComiRTEX.SafeNativeMethods.PmSxGetOptIniSpeed(this.deviceID, this.nodeID, this.axisID, ref this.axisSpeed[3]);
+                        errorCode = WelredexRTEX.SafeNativeMethods.PmSxGetOptIniSpeed(this.deviceID, this.nodeID, this.axisID, ref this.axisSpeed[3]);
                         ucLogView.sLog.Add(this.axisName, "PmSxGetOptIniSpeed", string.Format("deviceID = {0}. nodeID = {1}. initSpeed = {2}", this.deviceID, this.nodeID, axisSpeed[3]), errorCode, 3);
-                        errorCode = ComiRTEX.SafeNativeMethods.PmCfgGetSpeedPattern(this.deviceID, this.nodeID, this.axisID, ref this.axisSpeedMode, ref this.axisSpeed[0], ref this.axisSpeed[1], ref this.axisSpeed[2]);
+                        errorCode = WelredexRTEX.SafeNativeMethods.PmCfgGetSpeedPattern(this.deviceID, this.nodeID, this.axisID, ref this.axisSpeedMode, ref this.axisSpeed[0], ref this.axisSpeed[1], ref this.axisSpeed[2]);
                         ucLogView.sLog.Add(this.axisName, "CfgGetSpeedPattern", string.Format("deviceID = {0}. nodeID = {1}. speedMode = {2}. workSpeed = {3}. accel = {4}. decel = {5}",
                             this.deviceID, this.nodeID, axisSpeedMode, axisSpeed[0], axisSpeed[1], axisSpeed[2]), errorCode, 3);
-                        errorCode = ComiRTEX.SafeNativeMethods.PmCfgGetSpeedRange(this.deviceID, this.nodeID, this.axisID, ref tempInt);
+                        errorCode = WelredexRTEX.SafeNativeMethods.PmCfgGetSpeedRange(this.deviceID, this.nodeID, this.axisID, ref tempInt);
                         axisSpeed[4] = tempInt;
                         ucLogView.sLog.Add(this.axisName, "PmCfgGetSpeedRange", string.Format("deviceID = {0}. nodeID = {1}. maxPPS = {2}", this.deviceID, this.nodeID, axisSpeed[4]), errorCode, 3);
                         break;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using WelredexRTEX;
-using d = WelredexDefINC.Define;
 
 namespace MotionBuilder4
 {

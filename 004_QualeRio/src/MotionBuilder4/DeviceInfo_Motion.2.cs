@@ -1,7 +1,6 @@
 using System;
 
 
-using WELREDEX;
 
 using CMDLL;
 using CEDLL;

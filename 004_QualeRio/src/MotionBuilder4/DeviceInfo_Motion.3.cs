@@ -27,7 +27,7 @@ namespace MotionBuilder4
                         ucLogView.sLog.Add(this.axisList[axisNumber].AxisName, "cmmSxStopEmg", this.errorCode);
                         break;
                     case d.DevType.RTEX:
-                        this.errorCode = ComiRTEX.SafeNativeMethods.SxStopEmg(deviceID, axisList[axisNumber].ID);
+                        this.errorCode = WelredexRTEX.SafeNativeMethods.SxStopEmg(deviceID, axisList[axisNumber].ID);
                         ucLogView.sLog.Add(this.axisList[axisNumber].AxisName, "SxStopEmg", String.Format("deviceID = {0}", deviceID), this.errorCode);
                         break;
                     case d.DevType.MLink3:
@@ -35,11 +35,11 @@ namespace MotionBuilder4
                         ucLogView.sLog.Add(this.axisList[axisNumber].AxisName, "SxStopEmg", String.Format("deviceID = {0}", deviceID), this.errorCode);
                         break;
                     case d.DevType.SSCNET3:
-                        this.errorCode = ComiSSCNET3.SafeNativeMethods.SxStopEmg(deviceID, axisList[axisNumber].ID);
+                        this.errorCode = WelredexSSCNET3.SafeNativeMethods.SxStopEmg(deviceID, axisList[axisNumber].ID);
                         ucLogView.sLog.Add(this.axisList[axisNumber].AxisName, "SxStopEmg", String.Format("deviceID = {0}", deviceID) , this.errorCode);
                         break;
                     case d.DevType.MLink2:
-                        this.errorCode = ComiMLink2.SafeNativeMethods.SxStopEmg(deviceID, axisList[axisNumber].ID);
+                        this.errorCode = WelredexMLink2.SafeNativeMethods.SxStopEmg(deviceID, axisList[axisNumber].ID);
                         ucLogView.sLog.Add(this.axisList[axisNumber].AxisName, "SxStopEmg", String.Format("deviceID = {0}", deviceID), this.errorCode);
                         break;
                     case d.DevType.EtherCAT:
@@ -51,11 +51,11 @@ namespace MotionBuilder4
                         ucLogView.sLog.Add(this.axisList[axisNumber].AxisName, "ecmSxMot_Stop_FF", String.Format("netID = {0}. isDecleStop = false", deviceID) , this.errorCode);
                         break;
                     case d.DevType.RTEX_Pulse:
-                        this.errorCode = ComiRTEX.SafeNativeMethods.PmSxStopEmg(deviceID, nodeID, axisList[axisNumber].ID);
+                        this.errorCode = WelredexRTEX.SafeNativeMethods.PmSxStopEmg(deviceID, nodeID, axisList[axisNumber].ID);
                         ucLogView.sLog.Add(this.axisList[axisNumber].AxisName, "PmSxStopEmg", String.Format("deviceID = {0}. nodeID = {1}", deviceID, nodeID), this.errorCode);
                         break;
                     case d.DevType.ML2_Pulse:
-                        this.errorCode = ComiMLink2.SafeNativeMethods.PmSxStopEmg(deviceID, nodeID, axisList[axisNumber].ID);
+                        this.errorCode = WelredexMLink2.SafeNativeMethods.PmSxStopEmg(deviceID, nodeID, axisList[axisNumber].ID);
                         ucLogView.sLog.Add(this.axisList[axisNumber].AxisName, "PmSxStopEmg", String.Format("deviceID = {0}. nodeID = {1}", deviceID, nodeID), this.errorCode);
                         break;
                     case d.DevType.ML3_Pulse:
@@ -90,7 +90,7 @@ namespace MotionBuilder4
                                            this.errorCode);
                         break;
                     case d.DevType.RTEX:
-                        this.errorCode = ComiRTEX.SafeNativeMethods.SxSetCorrection(deviceID, this.axisList[axisNumber].ID, corrMode, corrAmount, corrVel, controlMask);
+                        this.errorCode = WelredexRTEX.SafeNativeMethods.SxSetCorrection(deviceID, this.axisList[axisNumber].ID, corrMode, corrAmount, corrVel, controlMask);
                         ucLogView.sLog.Add(this.axisList[axisNumber].AxisName, "SxSetCorrection",
                                            String.Format("deviceID = {0}. corrMode = {1}. corrAmount = {2}. corrVal = {3}. controlMask = {4}", deviceID, corrMode, corrAmount, corrVel, controlMask),
                                            this.errorCode);
@@ -102,13 +102,13 @@ namespace MotionBuilder4
                                            this.errorCode);
                         break;
                     case d.DevType.SSCNET3:
-                        this.errorCode = ComiSSCNET3.SafeNativeMethods.SxSetCorrection(deviceID, this.axisList[axisNumber].ID, corrMode, corrAmount, corrVel, controlMask);
+                        this.errorCode = WelredexSSCNET3.SafeNativeMethods.SxSetCorrection(deviceID, this.axisList[axisNumber].ID, corrMode, corrAmount, corrVel, controlMask);
                         ucLogView.sLog.Add(this.axisList[axisNumber].AxisName, "SxSetCorrection",
                                            String.Format("deviceID = {0}. corrMode = {1}. corrAmount = {2}. corrVal = {3}. controlMask = {4}", deviceID, corrMode, corrAmount, corrVel, controlMask),
                                            this.errorCode);
                         break;
                     case d.DevType.MLink2:
-                        this.errorCode = ComiMLink2.SafeNativeMethods.SxSetCorrection(deviceID, this.axisList[axisNumber].ID, corrMode, corrAmount, corrVel, controlMask);
+                        this.errorCode = WelredexMLink2.SafeNativeMethods.SxSetCorrection(deviceID, this.axisList[axisNumber].ID, corrMode, corrAmount, corrVel, controlMask);
                         ucLogView.sLog.Add(this.axisList[axisNumber].AxisName, "SxSetCorrection",
                                            String.Format("deviceID = {0}. corrMode = {1}. corrAmount = {2}. corrVal = {3}. controlMask = {4}", deviceID, corrMode, corrAmount, corrVel, controlMask),
                                            this.errorCode);
@@ -172,7 +172,7 @@ namespace MotionBuilder4
                         ucLogView.sLog.Add(this.axisList[axisNumber].AxisName, "cmmSxIsDone", String.Format("isDone = {0}", axisList[axisNumber].isDone), this.errorCode, 3);
                         break;
                     case d.DevType.RTEX:
-                        this.errorCode = ComiRTEX.SafeNativeMethods.SxIsDone(deviceID, this.axisList[axisNumber].ID, ref axisList[axisNumber].isDone);
+                        this.errorCode = WelredexRTEX.SafeNativeMethods.SxIsDone(deviceID, this.axisList[axisNumber].ID, ref axisList[axisNumber].isDone);
                         ucLogView.sLog.Add(this.axisList[axisNumber].AxisName, "SxIsDone", String.Format("deviceID = {0}. isDone = {1}", deviceID, axisList[axisNumber].isDone), this.errorCode, 3);
                         break;
                     case d.DevType.MLink3:
@@ -180,11 +180,11 @@ namespace MotionBuilder4
                         ucLogView.sLog.Add(this.axisList[axisNumber].AxisName, "SxIsDone", String.Format("deviceID = {0}. isDone = {1}", deviceID, axisList[axisNumber].isDone), this.errorCode, 3);
                         break;
                     case d.DevType.SSCNET3:
-                        this.errorCode = ComiSSCNET3.SafeNativeMethods.SxIsDone(deviceID, this.axisList[axisNumber].ID, ref axisList[axisNumber].isDone);
+                        this.errorCode = WelredexSSCNET3.SafeNativeMethods.SxIsDone(deviceID, this.axisList[axisNumber].ID, ref axisList[axisNumber].isDone);
                         ucLogView.sLog.Add(this.axisList[axisNumber].AxisName, "SxIsDone", String.Format("deviceID = {0}. isDone = {1}", deviceID, axisList[axisNumber].isDone), this.errorCode, 3);
                         break;
                     case d.DevType.MLink2:
-                        this.errorCode = ComiMLink2.SafeNativeMethods.SxIsDone(deviceID, this.axisList[axisNumber].ID, ref axisList[axisNumber].isDone);
+                        this.errorCode = WelredexMLink2.SafeNativeMethods.SxIsDone(deviceID, this.axisList[axisNumber].ID, ref axisList[axisNumber].isDone);
                         ucLogView.sLog.Add(this.axisList[axisNumber].AxisName, "SxIsDone", String.Format("deviceID = {0}. isDone = {1}", deviceID, axisList[axisNumber].isDone) , this.errorCode, 3);
                         break;
                     case d.DevType.EtherCAT:
@@ -199,11 +199,11 @@ namespace MotionBuilder4
                         ucLogView.sLog.Add(this.axisList[axisNumber].AxisName, "ecmSxSt_IsBusy", String.Format("netID = {0}. isBusy = {1}", deviceID, axisList[axisNumber].isDone == 1 ? false:true) , this.errorCode, 3);
                         break;
                     case d.DevType.RTEX_Pulse:
-                        this.errorCode = ComiRTEX.SafeNativeMethods.PmSxIsDone(deviceID, nodeID, this.axisList[axisNumber].ID, ref axisList[axisNumber].isDone);
+                        this.errorCode = WelredexRTEX.SafeNativeMethods.PmSxIsDone(deviceID, nodeID, this.axisList[axisNumber].ID, ref axisList[axisNumber].isDone);
                         ucLogView.sLog.Add(this.axisList[axisNumber].AxisName, "PmSxIsDone", String.Format("deviceID = {0}. nodeID = {1}. isDone = {2}", deviceID, nodeID, axisList[axisNumber].isDone), this.errorCode, 3);
                         break;
                     case d.DevType.ML2_Pulse:
-                        this.errorCode = ComiMLink2.SafeNativeMethods.PmSxIsDone(deviceID, nodeID, this.axisList[axisNumber].ID, ref axisList[axisNumber].isDone);
+                        this.errorCode = WelredexMLink2.SafeNativeMethods.PmSxIsDone(deviceID, nodeID, this.axisList[axisNumber].ID, ref axisList[axisNumber].isDone);
                         ucLogView.sLog.Add(this.axisList[axisNumber].AxisName, "PmSxIsDone", String.Format("deviceID = {0}. nodeID = {1}. isDone = {2}", deviceID, nodeID, axisList[axisNumber].isDone), this.errorCode, 3);
                         break;
                     case d.DevType.ML3_Pulse:
@@ -247,7 +247,7 @@ namespace MotionBuilder4
                         ucLogView.sLog.Add(this.axisList[axisNumber].AxisName, "cmmOverrideSpeedSet", this.errorCode);
                         break;
                     case d.DevType.RTEX:
-                        this.errorCode = ComiRTEX.SafeNativeMethods.OverrideSpeedSet(deviceID, axisList[axisNumber].ID);
+                        this.errorCode = WelredexRTEX.SafeNativeMethods.OverrideSpeedSet(deviceID, axisList[axisNumber].ID);
                         ucLogView.sLog.Add(this.axisList[axisNumber].AxisName, "OverrideSpeedSet", String.Format("deviceID = {0}", deviceID), this.errorCode);
                         break;
                     case d.DevType.MLink3:
@@ -255,11 +255,11 @@ namespace MotionBuilder4
                         ucLogView.sLog.Add(this.axisList[axisNumber].AxisName, "OverrideSpeedSet", String.Format("deviceID = {0}", deviceID), this.errorCode);
                         break;
                     case d.DevType.SSCNET3:
-                        this.errorCode = ComiSSCNET3.SafeNativeMethods.OverrideSpeedSet(deviceID, axisList[axisNumber].ID);
+                        this.errorCode = WelredexSSCNET3.SafeNativeMethods.OverrideSpeedSet(deviceID, axisList[axisNumber].ID);
                         ucLogView.sLog.Add(this.axisList[axisNumber].AxisName, "OverrideSpeedSet", String.Format("deviceID = {0}", deviceID), this.errorCode);
                         break;
                     case d.DevType.MLink2:
-                        this.errorCode = ComiMLink2.SafeNativeMethods.OverrideSpeedSet(deviceID, axisList[axisNumber].ID);
+                        this.errorCode = WelredexMLink2.SafeNativeMethods.OverrideSpeedSet(deviceID, axisList[axisNumber].ID);
                         ucLogView.sLog.Add(this.axisList[axisNumber].AxisName, "OverrideSpeedSet", String.Format("deviceID = {0}", deviceID) , this.errorCode);
                         break;
                     case d.DevType.EtherCAT:
@@ -269,11 +269,11 @@ namespace MotionBuilder4
                         ucLogView.sLog.Add(this.axisList[axisNumber].AxisName, "netID", String.Format("deviceID = {0}", deviceID) , this.errorCode);
                         break;
                     case d.DevType.RTEX_Pulse:
-                        this.errorCode = ComiRTEX.SafeNativeMethods.PmOverrideSpeedSet(deviceID, nodeID, axisList[axisNumber].ID);
+                        this.errorCode = WelredexRTEX.SafeNativeMethods.PmOverrideSpeedSet(deviceID, nodeID, axisList[axisNumber].ID);
                         ucLogView.sLog.Add(this.axisList[axisNumber].AxisName, "PmOverrideSpeedSet", String.Format("deviceID = {0}. nodeID = {1}", deviceID, nodeID), this.errorCode);
                         break;
                     case d.DevType.ML2_Pulse:
-                        this.errorCode = ComiMLink2.SafeNativeMethods.PmOverrideSpeedSet(deviceID, nodeID, axisList[axisNumber].ID);
+                        this.errorCode = WelredexMLink2.SafeNativeMethods.PmOverrideSpeedSet(deviceID, nodeID, axisList[axisNumber].ID);
                         ucLogView.sLog.Add(this.axisList[axisNumber].AxisName, "PmOverrideSpeedSet", String.Format("deviceID = {0}. nodeID = {1}", deviceID, nodeID) , this.errorCode);
                         break;
                     case d.DevType.ML3_Pulse:
@@ -343,7 +343,7 @@ namespace MotionBuilder4
                         ucLogView.sLog.Add(this.Name, "cmmMxMoveStart", String.Format("numAxes = {0}. axesList = {1}. distList = {2}", numAxes, this.mxAxesList.ToString(), this.mxDistList.ToString()), errorCode);
                         break;
                     case d.DevType.RTEX:
-                        this.errorCode = ComiRTEX.SafeNativeMethods.MxMoveStart(deviceID, numAxes, axesList, distList);
+                        this.errorCode = WelredexRTEX.SafeNativeMethods.MxMoveStart(deviceID, numAxes, axesList, distList);
                         ucLogView.sLog.Add(this.Name, "MxMoveStart", String.Format("deviceID = {0}. numAxes = {1}. axesList = {2}. distList = {3}", deviceID, numAxes, this.mxAxesList.ToString(), this.mxDistList.ToString()), errorCode);
                         break;
                     case d.DevType.MLink3:
@@ -351,11 +351,11 @@ namespace MotionBuilder4
                         ucLogView.sLog.Add(this.Name, "MxMoveStart", String.Format("deviceID = {0}. numAxes = {1}. axesList = {2}. distList = {3}", deviceID, numAxes, this.mxAxesList.ToString(), this.mxDistList.ToString()), errorCode);
                         break;
                     case d.DevType.SSCNET3:
-                        this.errorCode = ComiSSCNET3.SafeNativeMethods.MxMoveStart(deviceID, numAxes, axesList, distList);
+                        this.errorCode = WelredexSSCNET3.SafeNativeMethods.MxMoveStart(deviceID, numAxes, axesList, distList);
                         ucLogView.sLog.Add(this.Name, "MxMoveStart", String.Format("deviceID = {0}. numAxes = {1}. axesList = {2}. distList = {3}", deviceID, numAxes, this.mxAxesList.ToString(), this.mxDistList.ToString()), errorCode);
                         break;
                     case d.DevType.MLink2:
-                        this.errorCode = ComiMLink2.SafeNativeMethods.MxMoveStart(deviceID, numAxes, axesList, distList);
+                        this.errorCode = WelredexMLink2.SafeNativeMethods.MxMoveStart(deviceID, numAxes, axesList, distList);
                         ucLogView.sLog.Add(this.Name, "MxMoveStart", String.Format("deviceID = {0}. numAxes = {1}. axesList = {2}. distList = {3}", deviceID, numAxes, this.mxAxesList.ToString(), this.mxDistList.ToString()), errorCode);
                         break;
                     case d.DevType.EtherCAT:
@@ -363,7 +363,7 @@ namespace MotionBuilder4
                         ucLogView.sLog.Add(this.Name, "MxMoveStart", String.Format("netID = {0}. numAxes = {1}. axesList = {2}. distList = {3}", deviceID, numAxes, this.mxAxesList.ToString(), this.mxDistList.ToString()), errorCode);
                         break;
                     case d.DevType.ML2_Pulse:
-                        this.errorCode = ComiMLink2.SafeNativeMethods.PmMxMoveStart(deviceID, nodeID, numAxes, axisMask, distList);
+                        this.errorCode = WelredexMLink2.SafeNativeMethods.PmMxMoveStart(deviceID, nodeID, numAxes, axisMask, distList);
                         ucLogView.sLog.Add(this.Name, "PmMxMoveStart", String.Format("deviceID = {0}. nodeID = {1} numAxes = {2}. axisMask = {3}. distList = {4}", deviceID, nodeID, numAxes, axisMask, this.mxDistList.ToString()), errorCode);
                         break;
                     case d.DevType.ML3_Pulse:
@@ -371,7 +371,7 @@ namespace MotionBuilder4
                         ucLogView.sLog.Add(this.Name, "PmMxMoveStart", String.Format("deviceID = {0}. nodeID = {1} numAxes = {2}. axisMask = {3}. distList = {4}", deviceID, nodeID, numAxes, axisMask, this.mxDistList.ToString()), errorCode);
                         break;
                     case d.DevType.RTEX_Pulse:
-                        this.errorCode = ComiRTEX.SafeNativeMethods.PmMxMoveStart(deviceID, nodeID, numAxes, axisMask, distList);
+                        this.errorCode = WelredexRTEX.SafeNativeMethods.PmMxMoveStart(deviceID, nodeID, numAxes, axisMask, distList);
                         ucLogView.sLog.Add(this.Name, "PmMxMoveStart", String.Format("deviceID = {0}. nodeID = {1} numAxes = {2}. axisMask = {3}. distList = {4}", deviceID, nodeID, numAxes, axisMask, this.mxDistList.ToString()), errorCode);
                         break;
                 }
@@ -428,7 +428,7 @@ namespace MotionBuilder4
                         ucLogView.sLog.Add(this.Name, "cmmMxMoveToStart", String.Format("numAxes = {0}. axesList = {1}. posList = {2}", numAxes, this.mxAxesList.ToString(), this.mxDistList.ToString()), errorCode);
                         break;
                     case d.DevType.RTEX:
-                        this.errorCode = ComiRTEX.SafeNativeMethods.MxMoveToStart(deviceID, numAxes, axesList, posList);
+                        this.errorCode = WelredexRTEX.SafeNativeMethods.MxMoveToStart(deviceID, numAxes, axesList, posList);
                         ucLogView.sLog.Add(this.Name, "MxMoveToStart", String.Format("deviceID = {0}. numAxes = {1}. axesList = {2}. posList = {3}", deviceID, numAxes, this.mxAxesList.ToString(), this.mxDistList.ToString()), errorCode);
                         break;
                     case d.DevType.MLink3:
@@ -436,11 +436,11 @@ namespace MotionBuilder4
                         ucLogView.sLog.Add(this.Name, "MxMoveToStart", String.Format("deviceID = {0}. numAxes = {1}. axesList = {2}. posList = {3}", deviceID, numAxes, this.mxAxesList.ToString(), this.mxDistList.ToString()), errorCode);
                         break;
                     case d.DevType.SSCNET3:
-                        this.errorCode = ComiSSCNET3.SafeNativeMethods.MxMoveToStart(deviceID, numAxes, axesList, posList);
+                        this.errorCode = WelredexSSCNET3.SafeNativeMethods.MxMoveToStart(deviceID, numAxes, axesList, posList);
                         ucLogView.sLog.Add(this.Name, "MxMoveToStart", String.Format("deviceID = {0}. numAxes = {1}. axesList = {2}. posList = {3}", deviceID, numAxes, this.mxAxesList.ToString(), this.mxDistList.ToString()), errorCode);
                         break;
                     case d.DevType.MLink2:
-                        this.errorCode = ComiMLink2.SafeNativeMethods.MxMoveToStart(deviceID, numAxes, axesList, posList);
+                        this.errorCode = WelredexMLink2.SafeNativeMethods.MxMoveToStart(deviceID, numAxes, axesList, posList);
                         ucLogView.sLog.Add(this.Name, "MxMoveToStart", String.Format("deviceID = {0}. numAxes = {1}. axesList = {2}. posList = {3}", deviceID, numAxes, this.mxAxesList.ToString(), this.mxDistList.ToString()), errorCode);
                         break;
                     case d.DevType.EtherCAT:
@@ -448,7 +448,7 @@ namespace MotionBuilder4
                         ucLogView.sLog.Add(this.Name, "MxMoveToStart", String.Format("netID = {0}. numAxes = {1}. axesList = {2}. posList = {3}", deviceID, numAxes, this.mxAxesList.ToString(), this.mxDistList.ToString()), errorCode);
                         break;
                     case d.DevType.ML2_Pulse:
-                        this.errorCode = ComiMLink2.SafeNativeMethods.PmMxMoveToStart(deviceID, nodeID, numAxes, axisMask, posList);
+                        this.errorCode = WelredexMLink2.SafeNativeMethods.PmMxMoveToStart(deviceID, nodeID, numAxes, axisMask, posList);
                         ucLogView.sLog.Add(this.Name, "PmMxMoveToStart", String.Format("deviceID = {0}. nodeID = {1} numAxes = {2}. axisMask = {3}. posList = {4}", deviceID, nodeID, numAxes, axisMask, this.mxDistList.ToString()), errorCode);
                         break;
                     case d.DevType.ML3_Pulse:
@@ -456,7 +456,7 @@ namespace MotionBuilder4
                         ucLogView.sLog.Add(this.Name, "PmMxMoveToStart", String.Format("deviceID = {0}. nodeID = {1} numAxes = {2}. axisMask = {3}. posList = {4}", deviceID, nodeID, numAxes, axisMask, this.mxDistList.ToString()), errorCode);
                         break;
                     case d.DevType.RTEX_Pulse:
-                        this.errorCode = ComiRTEX.SafeNativeMethods.PmMxMoveToStart(deviceID, nodeID, numAxes, axisMask, posList);
+                        this.errorCode = WelredexRTEX.SafeNativeMethods.PmMxMoveToStart(deviceID, nodeID, numAxes, axisMask, posList);
                         ucLogView.sLog.Add(this.Name, "PmMxMoveToStart", String.Format("deviceID = {0}. nodeID = {1} numAxes = {2}. axisMask = {3}. posList = {4}", deviceID, nodeID, numAxes, axisMask, this.mxDistList.ToString()), errorCode);
                         break;
                 }

@@ -33,7 +33,7 @@ namespace MotionBuilder4
                         break;
 
                     case d.DevType.RTEX:
-                        errorCode = ComiRTEX.SafeNativeMethods.IxUnMapAxes(deviceID, mapIndex);
+                        errorCode = WelredexRTEX.SafeNativeMethods.IxUnMapAxes(deviceID, mapIndex);
                         ucLogView.sLog.Add(mapIndex.ToString(), "IxUnMapAxes", $"deviceID = { deviceID }. mapIndex = { mapIndex }", errorCode, 1);
                         break;
 
@@ -43,12 +43,12 @@ namespace MotionBuilder4
                         break;
 
                     case d.DevType.SSCNET3:
-                        errorCode = ComiSSCNET3.SafeNativeMethods.IxUnMapAxes(deviceID, mapIndex);
+                        errorCode = WelredexSSCNET3.SafeNativeMethods.IxUnMapAxes(deviceID, mapIndex);
                         ucLogView.sLog.Add(mapIndex.ToString(), "IxUnMapAxes", $"deviceID = { deviceID }. mapIndex = { mapIndex }", errorCode, 1);
                         break;
 
                     case d.DevType.MLink2:
-                        errorCode = ComiMLink2.SafeNativeMethods.IxUnMapAxes(deviceID, mapIndex);
+                        errorCode = WelredexMLink2.SafeNativeMethods.IxUnMapAxes(deviceID, mapIndex);
                         ucLogView.sLog.Add(mapIndex.ToString(), "IxUnMapAxes", $"deviceID = { deviceID }. mapIndex = { mapIndex }", errorCode, 1);
                         break;
 
@@ -63,12 +63,12 @@ namespace MotionBuilder4
                     case d.DevType.RTEX_Pulse:
                         // Pulse-module variants address a node on the bus, so nodeID goes between
                         // deviceID and mapIndex.
-                        errorCode = ComiRTEX.SafeNativeMethods.PmIxUnMapAxes(deviceID, nodeID, mapIndex);
+                        errorCode = WelredexRTEX.SafeNativeMethods.PmIxUnMapAxes(deviceID, nodeID, mapIndex);
                         ucLogView.sLog.Add(mapIndex.ToString(), "PmIxUnMapAxes", $"deviceID = { deviceID }. nodeID = { nodeID }. mapIndex = { mapIndex }", errorCode, 1);
                         break;
 
                     case d.DevType.ML2_Pulse:
-                        errorCode = ComiMLink2.SafeNativeMethods.PmIxUnMapAxes(deviceID, nodeID, mapIndex);
+                        errorCode = WelredexMLink2.SafeNativeMethods.PmIxUnMapAxes(deviceID, nodeID, mapIndex);
                         ucLogView.sLog.Add(mapIndex.ToString(), "PmIxUnMapAxes", $"deviceID = { deviceID }. nodeID = { nodeID }. mapIndex = { mapIndex }", errorCode, 1);
                         break;
 
@@ -126,7 +126,7 @@ namespace MotionBuilder4
                         break;
 
                     case d.DevType.RTEX:
-                        errorCode = ComiRTEX.SafeNativeMethods.IxLine(deviceID, mapIndex, distList, isBlocking);
+                        errorCode = WelredexRTEX.SafeNativeMethods.IxLine(deviceID, mapIndex, distList, isBlocking);
                         ucLogView.sLog.Add(mapIndex.ToString(), "IxLine", $"deviceList = { deviceID }. distList = { ixDist }. isBlocking = { isBlocking }", errorCode, 1);
                         break;
 
@@ -136,12 +136,12 @@ namespace MotionBuilder4
                         break;
 
                     case d.DevType.SSCNET3:
-                        errorCode = ComiSSCNET3.SafeNativeMethods.IxLine(deviceID, mapIndex, distList, isBlocking);
+                        errorCode = WelredexSSCNET3.SafeNativeMethods.IxLine(deviceID, mapIndex, distList, isBlocking);
                         ucLogView.sLog.Add(mapIndex.ToString(), "IxLine", $"deviceList = { deviceID }. distList = { ixDist }. isBlocking = { isBlocking }", errorCode, 1);
                         break;
 
                     case d.DevType.MLink2:
-                        errorCode = ComiMLink2.SafeNativeMethods.IxLine(deviceID, mapIndex, distList, isBlocking);
+                        errorCode = WelredexMLink2.SafeNativeMethods.IxLine(deviceID, mapIndex, distList, isBlocking);
                         ucLogView.sLog.Add(mapIndex.ToString(), "IxLine", $"deviceList = { deviceID }. distList = { ixDist }. isBlocking = { isBlocking }", errorCode, 1);
                         break;
 
@@ -201,7 +201,7 @@ namespace MotionBuilder4
                         break;
 
                     case d.DevType.RTEX:
-                        errorCode = ComiRTEX.SafeNativeMethods.IxLineStart(deviceID, mapIndex, distList);
+                        errorCode = WelredexRTEX.SafeNativeMethods.IxLineStart(deviceID, mapIndex, distList);
                         ucLogView.sLog.Add(mapIndex.ToString(), "IxLineStart", $"deviceID = { deviceID }. distList = { ixDist }", errorCode, 1);
                         break;
 
@@ -211,12 +211,12 @@ namespace MotionBuilder4
                         break;
 
                     case d.DevType.SSCNET3:
-                        errorCode = ComiSSCNET3.SafeNativeMethods.IxLineStart(deviceID, mapIndex, distList);
+                        errorCode = WelredexSSCNET3.SafeNativeMethods.IxLineStart(deviceID, mapIndex, distList);
                         ucLogView.sLog.Add(mapIndex.ToString(), "IxLineStart", $"deviceID = { deviceID }. distList = { ixDist }", errorCode, 1);
                         break;
 
                     case d.DevType.MLink2:
-                        errorCode = ComiMLink2.SafeNativeMethods.IxLineStart(deviceID, mapIndex, distList);
+                        errorCode = WelredexMLink2.SafeNativeMethods.IxLineStart(deviceID, mapIndex, distList);
                         ucLogView.sLog.Add(mapIndex.ToString(), "IxLineStart", $"deviceID = { deviceID }. distList = { ixDist }", errorCode, 1);
                         break;
 
@@ -231,12 +231,12 @@ namespace MotionBuilder4
                         // The pulse-module variants are reached only through the start form and
                         // unmapping. IxLine, IxLineTo and IxArcA have no case for them, so those
                         // device types make no driver call there.
-                        errorCode = ComiRTEX.SafeNativeMethods.PmIxLineStart(deviceID, nodeID, mapIndex, distList);
+                        errorCode = WelredexRTEX.SafeNativeMethods.PmIxLineStart(deviceID, nodeID, mapIndex, distList);
                         ucLogView.sLog.Add(mapIndex.ToString(), "PmIxLineStart", $"deviceID = { deviceID }. nodeID = { nodeID }. distList = { ixDist }", errorCode, 1);
                         break;
 
                     case d.DevType.ML2_Pulse:
-                        errorCode = ComiMLink2.SafeNativeMethods.PmIxLineStart(deviceID, nodeID, mapIndex, distList);
+                        errorCode = WelredexMLink2.SafeNativeMethods.PmIxLineStart(deviceID, nodeID, mapIndex, distList);
                         ucLogView.sLog.Add(mapIndex.ToString(), "PmIxLineStart", $"deviceID = { deviceID }. nodeID = { nodeID }. distList = { ixDist }", errorCode, 1);
                         break;
 
@@ -282,7 +282,7 @@ namespace MotionBuilder4
                         break;
 
                     case d.DevType.RTEX:
-                        errorCode = ComiRTEX.SafeNativeMethods.IxLineTo(deviceID, mapIndex, positionList, isBlocking);
+                        errorCode = WelredexRTEX.SafeNativeMethods.IxLineTo(deviceID, mapIndex, positionList, isBlocking);
                         ucLogView.sLog.Add(mapIndex.ToString(), "IxLineTo", $"deviceList = { deviceID }. posList = { ixDist }. isBlocking = { isBlocking }", errorCode, 1);
                         break;
 
@@ -292,12 +292,12 @@ namespace MotionBuilder4
                         break;
 
                     case d.DevType.SSCNET3:
-                        errorCode = ComiSSCNET3.SafeNativeMethods.IxLineTo(deviceID, mapIndex, positionList, isBlocking);
+                        errorCode = WelredexSSCNET3.SafeNativeMethods.IxLineTo(deviceID, mapIndex, positionList, isBlocking);
                         ucLogView.sLog.Add(mapIndex.ToString(), "IxLineTo", $"deviceList = { deviceID }. posList = { ixDist }. isBlocking = { isBlocking }", errorCode, 1);
                         break;
 
                     case d.DevType.MLink2:
-                        errorCode = ComiMLink2.SafeNativeMethods.IxLineTo(deviceID, mapIndex, positionList, isBlocking);
+                        errorCode = WelredexMLink2.SafeNativeMethods.IxLineTo(deviceID, mapIndex, positionList, isBlocking);
                         ucLogView.sLog.Add(mapIndex.ToString(), "IxLineTo", $"deviceList = { deviceID }. posList = { ixDist }. isBlocking = { isBlocking }", errorCode, 1);
                         break;
 
@@ -352,7 +352,7 @@ namespace MotionBuilder4
                         break;
 
                     case d.DevType.RTEX:
-                        errorCode = ComiRTEX.SafeNativeMethods.IxLineToStart(deviceID, mapIndex, positionList);
+                        errorCode = WelredexRTEX.SafeNativeMethods.IxLineToStart(deviceID, mapIndex, positionList);
                         ucLogView.sLog.Add(mapIndex.ToString(), "IxLineToStart", $"deviceID = { deviceID }. posList = { ixDist }", errorCode, 1);
                         break;
 
@@ -362,12 +362,12 @@ namespace MotionBuilder4
                         break;
 
                     case d.DevType.SSCNET3:
-                        errorCode = ComiSSCNET3.SafeNativeMethods.IxLineToStart(deviceID, mapIndex, positionList);
+                        errorCode = WelredexSSCNET3.SafeNativeMethods.IxLineToStart(deviceID, mapIndex, positionList);
                         ucLogView.sLog.Add(mapIndex.ToString(), "IxLineToStart", $"deviceID = { deviceID }. posList = { ixDist }", errorCode, 1);
                         break;
 
                     case d.DevType.MLink2:
-                        errorCode = ComiMLink2.SafeNativeMethods.IxLineToStart(deviceID, mapIndex, positionList);
+                        errorCode = WelredexMLink2.SafeNativeMethods.IxLineToStart(deviceID, mapIndex, positionList);
                         ucLogView.sLog.Add(mapIndex.ToString(), "IxLineToStart", $"deviceID = { deviceID }. posList = { ixDist }", errorCode, 1);
                         break;
 
@@ -377,12 +377,12 @@ namespace MotionBuilder4
                         break;
 
                     case d.DevType.RTEX_Pulse:
-                        errorCode = ComiRTEX.SafeNativeMethods.PmIxLineToStart(deviceID, nodeID, mapIndex, positionList);
+                        errorCode = WelredexRTEX.SafeNativeMethods.PmIxLineToStart(deviceID, nodeID, mapIndex, positionList);
                         ucLogView.sLog.Add(mapIndex.ToString(), "PmIxLineToStart", $"deviceID = { deviceID }. nodeID = { nodeID }. posList = { ixDist }", errorCode, 1);
                         break;
 
                     case d.DevType.ML2_Pulse:
-                        errorCode = ComiMLink2.SafeNativeMethods.PmIxLineToStart(deviceID, nodeID, mapIndex, positionList);
+                        errorCode = WelredexMLink2.SafeNativeMethods.PmIxLineToStart(deviceID, nodeID, mapIndex, positionList);
                         ucLogView.sLog.Add(mapIndex.ToString(), "PmIxLineToStart", $"deviceID = { deviceID }. nodeID = { nodeID }. posList = { ixDist }", errorCode, 1);
                         break;
 
@@ -426,7 +426,7 @@ namespace MotionBuilder4
                         break;
 
                     case d.DevType.RTEX:
-                        errorCode = ComiRTEX.SafeNativeMethods.IxArcA(deviceID, mapIndex, XCentOffset, YCentOffset, endAngle, isBlocking);
+                        errorCode = WelredexRTEX.SafeNativeMethods.IxArcA(deviceID, mapIndex, XCentOffset, YCentOffset, endAngle, isBlocking);
                         ucLogView.sLog.Add(mapIndex.ToString(), "IxArcA", $"deviceID = { deviceID }. XCentOffset = { XCentOffset }. YCentOffset = { YCentOffset }. endAngle = { endAngle }. isblocking = { isBlocking }", errorCode, 1);
                         break;
 
@@ -436,12 +436,12 @@ namespace MotionBuilder4
                         break;
 
                     case d.DevType.SSCNET3:
-                        errorCode = ComiSSCNET3.SafeNativeMethods.IxArcA(deviceID, mapIndex, XCentOffset, YCentOffset, endAngle, isBlocking);
+                        errorCode = WelredexSSCNET3.SafeNativeMethods.IxArcA(deviceID, mapIndex, XCentOffset, YCentOffset, endAngle, isBlocking);
                         ucLogView.sLog.Add(mapIndex.ToString(), "IxArcA", $"deviceID = { deviceID }. XCentOffset = { XCentOffset }. YCentOffset = { YCentOffset }. endAngle = { endAngle }. isblocking = { isBlocking }", errorCode, 1);
                         break;
 
                     case d.DevType.MLink2:
-                        errorCode = ComiMLink2.SafeNativeMethods.IxArcA(deviceID, mapIndex, XCentOffset, YCentOffset, endAngle, isBlocking);
+                        errorCode = WelredexMLink2.SafeNativeMethods.IxArcA(deviceID, mapIndex, XCentOffset, YCentOffset, endAngle, isBlocking);
                         ucLogView.sLog.Add(mapIndex.ToString(), "IxArcA", $"deviceID = { deviceID }. XCentOffset = { XCentOffset }. YCentOffset = { YCentOffset }. endAngle = { endAngle }. isblocking = { isBlocking }", errorCode, 1);
                         break;
 

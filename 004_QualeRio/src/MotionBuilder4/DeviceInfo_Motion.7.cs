@@ -8,12 +8,6 @@ using ZalbeRel;
 using WelredexSSCNET3;
 using WelredexMLink2;
 using TelmeTro;
-using WelredexDO;
-using WelredexDIO;
-using WelredexAIO;
-using WelredexCmn;
-using WelredexDIO_PCIe;
-using WelredexDO_PCIe;
 using System.Security.Cryptography;
 
 namespace MotionBuilder4

@@ -1,4 +1,4 @@
-using d;
+using static MotionBuilder4.d;
 using CEDLL;
 using CMDLL;
 using WelredexRTEX;

@@ -9,7 +9,7 @@ using ZalbeRel;
 using WelredexRTEX;
 using WelredexSSCNET3;
 using TelmeTro;
-using d;
+using static MotionBuilder4.d;
 
 namespace MotionBuilder4
 {

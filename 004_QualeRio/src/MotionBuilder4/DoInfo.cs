@@ -26,7 +26,7 @@ namespace MotionBuilder4
         /// </summary>
         int doLogic = 0;
 
-        public DoInfo(Device.DevType deviceType, int deviceNumber, int channel, IntPtr hDevice)
+        public DoInfo(d.DevType deviceType, int deviceNumber, int channel, IntPtr hDevice)
             : base(deviceType, deviceNumber, channel, hDevice)
         {
             // This name tags every log entry this channel writes, so a channel of 3 logs as "DO
@@ -48,23 +48,23 @@ namespace MotionBuilder4
                     // untouched. The getter then returns the cached doState.
                     switch (this.deviceType)
                     {
-                        case Device.DevType.cEIP:
+                        case d.DevType.cEIP:
                             this.errorCode = CEDLL.SafeNativeMethods.cedioOne_Get(this.channel, ref this.doState);
                             ucLogView.sLog.Add(this.name, "cedioOne_Get", string.Format("channel = {0}. state = {1}", this.channel, this.doState), this.errorCode, Log.logType.Command);
                             break;
-                        case Device.DevType.MLink3:
+                        case d.DevType.MLink3:
                             this.errorCode = ZalbeRel.SafeNativeMethods.DoGetOne(this.deviceID, this.axisID, this.channel, ref this.doState);
                             ucLogView.sLog.Add(this.name, "DoGetOne", string.Format("deviceID = {0}. axis = {1}. channel = {2}. state = {3}", this.deviceID, this.axisID, this.channel, this.doState), this.errorCode, Log.logType.Command);
                             break;
-                        case Device.DevType.MLink2:
+                        case d.DevType.MLink2:
                             this.errorCode = WelredexMLink2.SafeNativeMethods.DoGetOne(this.deviceID, this.axisID, this.channel, ref this.doState);
                             ucLogView.sLog.Add(this.name, "DoGetOne", string.Format("deviceID = {0}. axis = {1}. channel = {2}. state = {3}", this.deviceID, this.axisID, this.channel, this.doState), this.errorCode, Log.logType.Command);
                             break;
-                        case Device.DevType.RTEX:
+                        case d.DevType.RTEX:
                             this.errorCode = WelredexRTEX.SafeNativeMethods.DoGetOne(this.deviceID, this.axisID, this.channel, ref this.doState);
                             ucLogView.sLog.Add(this.name, "DoGetOne", string.Format("deviceID = {0}. axis = {1}. channel = {2}. state = {3}", this.deviceID, this.axisID, this.channel, this.doState), this.errorCode, Log.logType.Command);
                             break;
-                        case Device.DevType.EtherCAT:
+                        case d.DevType.EtherCAT:
                             // The EtherCAT drivers return the state as the function result and
                             // report the error through the ref argument. With a count of 1, only
                             // the bit for this channel is read. The int ids are cast to uint, so a
@@ -72,39 +72,39 @@ namespace MotionBuilder4
                             this.doState = (int)TelmeTro.SafeNativeMethods.ecdoGetMulti((uint)this.deviceID, (uint)this.channel, 1, ref this.errorCode);
                             ucLogView.sLog.Add(this.name, "ecdoGetMulti", string.Format("netID = {0}. iniChannel = {1}. numChannel = 1. state = {2}", this.deviceID, this.channel, this.doState), this.errorCode, Log.logType.Command);
                             break;
-                        case Device.DevType.Soft_EtherCAT:
-                            this.doState = (int)SoftECAT.SafeNativeMethods.ecdoGetMulti((uint)this.deviceID, (uint)this.channel, 1, ref this.errorCode);
+                        case d.DevType.Soft_EtherCAT:
+                            this.doState = (int)SoftECAT.SafeNativeMethods.ecdoGetMulti(this.deviceID, (uint)this.channel, 1, ref this.errorCode);
                             ucLogView.sLog.Add(this.name, "ecdoGetMulti", string.Format("netID = {0}. iniChannel = {1}. numChannel = 1. state = {2}", this.deviceID, this.channel, this.doState), this.errorCode, Log.logType.Command);
                             break;
-                        case Device.DevType.PCI_Pulse:
+                        case d.DevType.PCI_Pulse:
                             this.errorCode = CMDLL.SafeNativeMethods.cmmDoGetOne(this.channel, ref this.doState);
                             ucLogView.sLog.Add(this.name, "cmmDoGetOne", string.Format("channel = {0}. state = {1}", this.channel, this.doState), this.errorCode, Log.logType.Command);
                             break;
-                        case Device.DevType.DAQ_SD:
+                        case d.DevType.DAQ_SD:
                             // This driver returns the state directly. errorCode is not assigned
                             // here, so the log shows whatever code the previous call left.
                             this.doState = WelredexDll.SafeNativeMethods.WELREDEX_DO_GetOne(this.hDevice, this.channel);
                             ucLogView.sLog.Add(this.name, "WELREDEX_DO_GetOne", string.Format("channel = {0}. state = {1}", this.channel, this.doState), this.errorCode, Log.logType.Command);
                             break;
-                        case Device.DevType.DAQ_LX:
+                        case d.DevType.DAQ_LX:
                             // This driver returns the state directly. errorCode is not assigned
                             // here, so the log shows whatever code the previous call left.
                             this.doState = ComidasLX.SafeNativeMethods.COMILX_DO_GetOne(this.hDevice, this.channel);
                             ucLogView.sLog.Add(this.name, "COMILX_DO_GetOne", string.Format("channel = {0}. state = {1}", this.channel, this.doState), this.errorCode, Log.logType.Command);
                             break;
-                        case Device.DevType.ceCM01A:
+                        case d.DevType.ceCM01A:
                             this.errorCode = CEDLL.SafeNativeMethods.cecnetDOOne_Get(this.channel, ref this.doState);
                             ucLogView.sLog.Add(this.name, "cecnetDOOne_Get", string.Format("channel = {0}. state = {1}", this.channel, this.doState), this.errorCode, Log.logType.Command);
                             break;
-                        case Device.DevType.CNet:
+                        case d.DevType.CNet:
                             this.errorCode = CNet.SafeNativeMethods.cmnDoGetOne(this.channel, ref this.doState);
                             ucLogView.sLog.Add(this.name, "cmnDoGetOne", string.Format("channel = {0}. state = {1}", this.channel, this.doState), this.errorCode, Log.logType.Command);
                             break;
-                        case Device.DevType.cEIP_MDIO:
+                        case d.DevType.cEIP_MDIO:
                             this.errorCode = CEDLL.SafeNativeMethods.cemDoOne_Get(this.channel, ref this.doState);
                             ucLogView.sLog.Add(this.name, "cemDoOne_Get", string.Format("channel = {0}. state = {1}", this.channel, this.doState), this.errorCode, Log.logType.Command);
                             break;
-                        case Device.DevType.DAQ_DX:
+                        case d.DevType.DAQ_DX:
                             this.errorCode = WelredexDx.SafeNativeMethods.DX_DoGetOne(this.hDevice, this.channel, ref this.doState);
                             ucLogView.sLog.Add(this.name, "DX_DoGetOne", string.Format("channel = {0}. state = {1}", this.channel, this.doState), this.errorCode, Log.logType.Command);
                             break;
@@ -129,23 +129,23 @@ namespace MotionBuilder4
                 {
                     switch (this.deviceType)
                     {
-                        case Device.DevType.cEIP:
+                        case d.DevType.cEIP:
                             this.errorCode = CEDLL.SafeNativeMethods.cedioOne_Put(this.channel, value ? 1 : 0);
                             ucLogView.sLog.Add(this.name, "cedioOne_Put", string.Format("channel = {0}. state = {1}", this.channel, value ? 1 : 0), this.errorCode);
                             break;
-                        case Device.DevType.MLink3:
+                        case d.DevType.MLink3:
                             this.errorCode = ZalbeRel.SafeNativeMethods.DoPutOne(this.deviceID, this.axisID, this.channel, value ? 1 : 0);
                             ucLogView.sLog.Add(this.name, "DoPutOne", string.Format("deviceID = {0}. axis = {1}. channel = {2}. state = {3}", this.deviceID, this.axisID, this.channel, value ? 1 : 0), this.errorCode);
                             break;
-                        case Device.DevType.MLink2:
+                        case d.DevType.MLink2:
                             this.errorCode = WelredexMLink2.SafeNativeMethods.DoPutOne(this.deviceID, this.axisID, this.channel, value ? 1 : 0);
                             ucLogView.sLog.Add(this.name, "DoPutOne", string.Format("deviceID = {0}. axis = {1}. channel = {2}. state = {3}", this.deviceID, this.axisID, this.channel, value ? 1 : 0), this.errorCode);
                             break;
-                        case Device.DevType.RTEX:
+                        case d.DevType.RTEX:
                             this.errorCode = WelredexRTEX.SafeNativeMethods.DoPutOne(this.deviceID, this.axisID, this.channel, value ? 1 : 0);
                             ucLogView.sLog.Add(this.name, "DoPutOne", string.Format("deviceID = {0}. axis = {1}. channel = {2}. state = {3}", this.deviceID, this.axisID, this.channel, value ? 1 : 0), this.errorCode);
                             break;
-                        case Device.DevType.EtherCAT:
+                        case d.DevType.EtherCAT:
                             // The EtherCAT put takes the bool directly and reports its result
                             // through the ref errorCode rather than a return value.
                             TelmeTro.SafeNativeMethods.ecdoPutOne((uint)this.deviceID, (uint)this.channel, value, ref this.errorCode);
@@ -153,37 +153,37 @@ namespace MotionBuilder4
                             // False instead of 1 or 0.
                             ucLogView.sLog.Add(this.name, "ecdoPutOne", string.Format("netID = {0}. iniChannel = {1}. numChannel = 1. state = {2}", this.deviceID, this.channel, value), this.errorCode);
                             break;
-                        case Device.DevType.Soft_EtherCAT:
-                            SoftECAT.SafeNativeMethods.ecdoPutOne((uint)this.deviceID, (uint)this.channel, value, ref this.errorCode);
+                        case d.DevType.Soft_EtherCAT:
+                            SoftECAT.SafeNativeMethods.ecdoPutOne(this.deviceID, (uint)this.channel, value, ref this.errorCode);
                             ucLogView.sLog.Add(this.name, "ecdoPutOne", string.Format("netID = {0}. iniChannel = {1}. numChannel = 1. state = {2}", this.deviceID, this.channel, value), this.errorCode);
                             break;
-                        case Device.DevType.PCI_Pulse:
+                        case d.DevType.PCI_Pulse:
                             this.errorCode = CMDLL.SafeNativeMethods.cmmDoPutOne(this.channel, value ? 1 : 0);
                             ucLogView.sLog.Add(this.name, "cmmDoPutOne", string.Format("channel = {0}. state = {1}", this.channel, value ? 1 : 0), this.errorCode);
                             break;
-                        case Device.DevType.DAQ_SD:
+                        case d.DevType.DAQ_SD:
                             this.errorCode = WelredexDll.SafeNativeMethods.WELREDEX_DO_PutOne(this.hDevice, this.channel, value ? 1 : 0);
                             ucLogView.sLog.Add(this.name, "WELREDEX_DO_PutOne", string.Format("channel = {0}. state = {1}", this.channel, value ? 1 : 0), this.errorCode);
                             break;
-                        case Device.DevType.DAQ_LX:
+                        case d.DevType.DAQ_LX:
                             // The return value of this call is not stored. The success check below
                             // therefore tests the errorCode left by the previous call.
                             ComidasLX.SafeNativeMethods.COMILX_DO_PutOne(this.hDevice, this.channel, value ? 1 : 0);
                             ucLogView.sLog.Add(this.name, "COMILX_DO_PutOne", string.Format("channel = {0}. state = {1}", this.channel, value ? 1 : 0), this.errorCode);
                             break;
-                        case Device.DevType.ceCM01A:
+                        case d.DevType.ceCM01A:
                             this.errorCode = CEDLL.SafeNativeMethods.cedioOne_Put(this.channel, value ? 1 : 0);
                             ucLogView.sLog.Add(this.name, "cedioOne_Put", string.Format("channel = {0}. state = {1}", this.channel, value ? 1 : 0), this.errorCode);
                             break;
-                        case Device.DevType.CNet:
+                        case d.DevType.CNet:
                             this.errorCode = CNet.SafeNativeMethods.cmnDoPutOne(this.channel, value ? 1 : 0);
                             ucLogView.sLog.Add(this.name, "cmnDoPutOne", string.Format("channel = {0}. state = {1}", this.channel, value ? 1 : 0), this.errorCode);
                             break;
-                        case Device.DevType.cEIP_MDIO:
+                        case d.DevType.cEIP_MDIO:
                             this.errorCode = CEDLL.SafeNativeMethods.cemDoOne_Put(this.channel, value ? 1 : 0);
                             ucLogView.sLog.Add(this.name, "cemDoOne_Put", string.Format("channel = {0}. state = {1}", this.channel, value ? 1 : 0), this.errorCode);
                             break;
-                        case Device.DevType.DAQ_DX:
+                        case d.DevType.DAQ_DX:
                             this.errorCode = WelredexDx.SafeNativeMethods.DX_DoPutOne(this.hDevice, this.channel, value ? 1 : 0);
                             ucLogView.sLog.Add(this.name, "DX_DoPutOne", string.Format("channel = {0}. state = {1}", this.channel, value ? 1 : 0), this.errorCode);
                             break;
@@ -218,31 +218,31 @@ namespace MotionBuilder4
                     // it was set earlier.
                     switch (this.deviceType)
                     {
-                        case Device.DevType.cEIP:
+                        case d.DevType.cEIP:
                             this.errorCode = CEDLL.SafeNativeMethods.cedioLogicOne_Get(this.channel, ref this.doLogic);
                             ucLogView.sLog.Add(this.name, "cedioLogicOne_Get", string.Format("channel = {0}. logic = {1}", this.channel, this.doLogic), this.errorCode, Log.logType.Command);
                             break;
-                        case Device.DevType.MLink3:
+                        case d.DevType.MLink3:
                             this.errorCode = ZalbeRel.SafeNativeMethods.DoGetLogic(this.deviceID, this.axisID, this.channel, ref this.doLogic);
                             ucLogView.sLog.Add(this.name, "DoGetLogic", string.Format("deviceID = {0}. axis = {1}. channel = {2}. logic = {3}", this.deviceID, this.axisID, this.channel, this.doLogic), this.errorCode, Log.logType.Command);
                             break;
-                        case Device.DevType.MLink2:
+                        case d.DevType.MLink2:
                             this.errorCode = WelredexMLink2.SafeNativeMethods.DoGetLogic(this.deviceID, this.axisID, this.channel, ref this.doLogic);
                             ucLogView.sLog.Add(this.name, "DoGetLogic", string.Format("deviceID = {0}. axis = {1}. channel = {2}. logic = {3}", this.deviceID, this.axisID, this.channel, this.doLogic), this.errorCode, Log.logType.Command);
                             break;
-                        case Device.DevType.RTEX:
+                        case d.DevType.RTEX:
                             this.errorCode = WelredexRTEX.SafeNativeMethods.DoGetLogic(this.deviceID, this.axisID, this.channel, ref this.doLogic);
                             ucLogView.sLog.Add(this.name, "DoGetLogic", string.Format("deviceID = {0}. axis = {1}. channel = {2}. logic = {3}", this.deviceID, this.axisID, this.channel, this.doLogic), this.errorCode, Log.logType.Command);
                             break;
-                        case Device.DevType.PCI_Pulse:
+                        case d.DevType.PCI_Pulse:
                             this.errorCode = CMDLL.SafeNativeMethods.cmmDoGetOutputLogic(this.channel, ref this.doLogic);
                             ucLogView.sLog.Add(this.name, "cmmDoGetOutputLogic", string.Format("channel = {0}. logic = {1}", this.channel, this.doLogic), this.errorCode, Log.logType.Command);
                             break;
-                        case Device.DevType.ceCM01A:
+                        case d.DevType.ceCM01A:
                             this.errorCode = CEDLL.SafeNativeMethods.cecnetLogicOne_Get(this.channel, ref this.doLogic);
                             ucLogView.sLog.Add(this.name, "cecnetLogicOne_Get", string.Format("channel = {0}. logic = {1}", this.channel, this.doLogic), this.errorCode, Log.logType.Command);
                             break;
-                        case Device.DevType.CNet:
+                        case d.DevType.CNet:
                             this.errorCode = CNet.SafeNativeMethods.cmnDoGetOutputLogic(this.channel, ref this.doLogic);
                             ucLogView.sLog.Add(this.name, "cmnDoGetOutputLogic", string.Format("channel = {0}. logic = {1}", this.channel, this.doLogic), this.errorCode, Log.logType.Command);
                             break;
@@ -266,31 +266,31 @@ namespace MotionBuilder4
                 {
                     switch (this.deviceType)
                     {
-                        case Device.DevType.cEIP:
+                        case d.DevType.cEIP:
                             this.errorCode = CEDLL.SafeNativeMethods.cedioLogicOne_Set(this.channel, value ? 1 : 0);
                             ucLogView.sLog.Add(this.name, "cedioLogicOne_Set", string.Format("channel = {0}. logic = {1}", this.channel, value ? 1 : 0), this.errorCode);
                             break;
-                        case Device.DevType.MLink3:
+                        case d.DevType.MLink3:
                             this.errorCode = ZalbeRel.SafeNativeMethods.DoSetLogic(this.deviceID, this.axisID, this.channel, value ? 1 : 0);
                             ucLogView.sLog.Add(this.name, "DoSetLogic", string.Format("deviceID = {0}. axis = {1}. channel = {2}. logic = {3}", this.deviceID, this.axisID, this.channel, value ? 1 : 0), this.errorCode);
                             break;
-                        case Device.DevType.MLink2:
+                        case d.DevType.MLink2:
                             this.errorCode = WelredexMLink2.SafeNativeMethods.DoSetLogic(this.deviceID, this.axisID, this.channel, value ? 1 : 0);
                             ucLogView.sLog.Add(this.name, "DoSetLogic", string.Format("deviceID = {0}. axis = {1}. channel = {2}. logic = {3}", this.deviceID, this.axisID, this.channel, value ? 1 : 0), this.errorCode);
                             break;
-                        case Device.DevType.RTEX:
+                        case d.DevType.RTEX:
                             this.errorCode = WelredexRTEX.SafeNativeMethods.DoSetLogic(this.deviceID, this.axisID, this.channel, value ? 1 : 0);
                             ucLogView.sLog.Add(this.name, "DoSetLogic", string.Format("deviceID = {0}. axis = {1}. channel = {2}. logic = {3}", this.deviceID, this.axisID, this.channel, value ? 1 : 0), this.errorCode);
                             break;
-                        case Device.DevType.PCI_Pulse:
+                        case d.DevType.PCI_Pulse:
                             this.errorCode = CMDLL.SafeNativeMethods.cmmDoSetOutputLogic(this.channel, value ? 1 : 0);
                             ucLogView.sLog.Add(this.name, "cmmDoSetOutputLogic", string.Format("channel = {0}. logic = {1}", this.channel, value ? 1 : 0), this.errorCode);
                             break;
-                        case Device.DevType.ceCM01A:
+                        case d.DevType.ceCM01A:
                             this.errorCode = CEDLL.SafeNativeMethods.cecnetLogicOne_Set(this.channel, value ? 1 : 0);
                             ucLogView.sLog.Add(this.name, "cecnetLogicOne_Set", string.Format("channel = {0}. logic = {1}", this.channel, value ? 1 : 0), this.errorCode);
                             break;
-                        case Device.DevType.CNet:
+                        case d.DevType.CNet:
                             this.errorCode = CNet.SafeNativeMethods.cmnDoSetOutputLogic(this.channel, value ? 1 : 0);
                             ucLogView.sLog.Add(this.name, "cmnDoSetOutputLogic", string.Format("channel = {0}. logic = {1}", this.channel, value ? 1 : 0), this.errorCode);
                             break;

@@ -35,6 +35,13 @@ namespace MotionBuilder4
         }
 
 
+        /// <summary>Puts the form in its first state: a new blank item in the grid.</summary>
+        private void InitForm()
+        {
+            pgIxVia = new PgIxVia();
+            pgItem.SelectedObject = pgIxVia;
+        }
+
         private void formIxVia_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Stops the motion before the window closes, so a move started here does not keep

@@ -1,5 +1,4 @@
 using System;
-using d = WelredexDefINC.Define;
 
 namespace MotionBuilder4
 {

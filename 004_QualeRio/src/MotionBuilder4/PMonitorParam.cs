@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using public_class_v9;
 using System.ComponentModel;
 
 namespace MotionBuilder4

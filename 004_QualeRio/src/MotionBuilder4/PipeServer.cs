@@ -4,7 +4,6 @@ using System.IO;
 using System.IO.Pipes;
 
 using WelredexRTEX;
-using d = WelredexDefINC.Define;
 
 namespace MotionBuilder4
 {

@@ -25,7 +25,9 @@ namespace MotionBuilder4
             aNS_D16CM = 12,
             aNS_AI08A = 13,
             aNS_AO04V = 14,
-            aNS_MC02P = 15
+            aNS_MC02P = 15,
+
+            NMT_UNKNOWN = 0, NMT_SV = 1, NMT_IN = 2, NMT_OUT = 3, NMT_AD16I = 4, NMT_DA04V = 5
         }
 
         /// <summary>
@@ -401,7 +403,8 @@ namespace MotionBuilder4
             ERROR_ONLY,
             CMD,
             STATUS,
-            ALL
+            ALL,
+            LOG_LEVEL_DISABLE = NONE
         }
         /// <summary>
         /// Bit flags. Several outputs can be enabled at once by ORing them, and DISABLE is the
@@ -413,7 +416,8 @@ namespace MotionBuilder4
             TRACE_VIEWER = 0x01,
             FILE = 0x02,
             LOG_CONSOLE = 0x04,
-            LOG_VIEWER = 0x08
+            LOG_VIEWER = 0x08,
+            LOG_DISABLE = DISABLE, LOG_FILE = FILE, LOG_VIEWER_FILE = FILE | LOG_VIEWER
         }
 
         internal enum MIOID

@@ -9,11 +9,11 @@ using System.Windows.Forms;
 using System.IO;
 using WeifenLuo.WinFormsUI.Docking;
 using TelmeTro;
-using ComiMLink2;
+using WelredexMLink2;
 using ZalbeRel;
-using ComiSSCNET3;
+using WelredexSSCNET3;
 using ComidasLX;
-using ComiRTEX;
+using WelredexRTEX;
 
 
 namespace MotionBuilder4
@@ -724,22 +724,22 @@ namespace MotionBuilder4
                         return typeof(CMDLL.SafeNativeMethods).GetMethod(methodName);
                     case d.DevType.MLink2:
                     case d.DevType.MLink2_ALL:
-                        return typeof(ComiMLink2.SafeNativeMethods).GetMethod(methodName);
+                        return typeof(WelredexMLink2.SafeNativeMethods).GetMethod(methodName);
                     case d.DevType.MLink3:
                     case d.DevType.MLink3_ALL:
                         return typeof(ZalbeRel.SafeNativeMethods).GetMethod(methodName);
                     case d.DevType.SSCNET3:
                     case d.DevType.SSCNET3_ALL:
-                        return typeof(ComiSSCNET3.SafeNativeMethods).GetMethod(methodName);
+                        return typeof(WelredexSSCNET3.SafeNativeMethods).GetMethod(methodName);
                     case d.DevType.RTEX:
                     case d.DevType.RTEX_ALL:
-                        return typeof(ComiRTEX.SafeNativeMethods).GetMethod(methodName);
+                        return typeof(WelredexRTEX.SafeNativeMethods).GetMethod(methodName);
                     case d.DevType.cEIP:
                         return typeof(CEDLL.SafeNativeMethods).GetMethod(methodName);
                     case d.DevType.CNet:
                         return typeof(CNet.SafeNativeMethods).GetMethod(methodName);
                     case d.DevType.DAQ_DX:
-                        return typeof(ComiDx.SafeNativeMethods).GetMethod(methodName);
+                        return typeof(WelredexDx.SafeNativeMethods).GetMethod(methodName);
                     case d.DevType.DAQ_LX:
                         return typeof(ComidasLX.SafeNativeMethods).GetMethod(methodName);
                     case d.DevType.DAQ_SD:
@@ -772,7 +772,7 @@ namespace MotionBuilder4
                 case d.DevType.MLink2:
                 case d.DevType.ML2_Pulse:
                 case d.DevType.MLink2_ALL:
-                    return typeof(ComiMLink2.SafeNativeMethods).GetMethods();
+                    return typeof(WelredexMLink2.SafeNativeMethods).GetMethods();
                 case d.DevType.MLink3:
                 case d.DevType.ML3_Pulse:
                 case d.DevType.MLink3_ALL:
@@ -780,17 +780,17 @@ namespace MotionBuilder4
                 case d.DevType.SSCNET3:
                 case d.DevType.SS3_Pulse:
                 case d.DevType.SSCNET3_ALL:
-                    return typeof(ComiSSCNET3.SafeNativeMethods).GetMethods();
+                    return typeof(WelredexSSCNET3.SafeNativeMethods).GetMethods();
                 case d.DevType.RTEX:
                 case d.DevType.RTEX_Pulse:
                 case d.DevType.RTEX_ALL:
-                    return typeof(ComiRTEX.SafeNativeMethods).GetMethods();
+                    return typeof(WelredexRTEX.SafeNativeMethods).GetMethods();
                 case d.DevType.cEIP:
                     return typeof(CEDLL.SafeNativeMethods).GetMethods();
                 case d.DevType.CNet:
                     return typeof(CNet.SafeNativeMethods).GetMethods();
                 case d.DevType.DAQ_DX:
-                    return typeof(ComiDx.SafeNativeMethods).GetMethods();
+                    return typeof(WelredexDx.SafeNativeMethods).GetMethods();
                 case d.DevType.DAQ_LX:
                     return typeof(ComidasLX.SafeNativeMethods).GetMethods();
                 case d.DevType.DAQ_SD:

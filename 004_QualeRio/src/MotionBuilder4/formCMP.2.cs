@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 using MotionBuilder4;
 using WeifenLuo.WinFormsUI.Docking;
+using Define = MotionBuilder4.d;
 
 
 namespace MotionBuilder4

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
+using CMotionElementStatusCore = MotionBuilder4.v;
 
 namespace MotionBuilder4
 {

@@ -12,8 +12,7 @@ using System.Collections.Concurrent;
 using WeifenLuo.WinFormsUI.Docking;
 
 using TelmeTro;
-using DllBase;
-using ComiDx;
+using WelredexDx;
 
 #endregion
 
@@ -46,13 +45,13 @@ namespace MotionBuilder4
                     case d.DevType.EtherCAT:
                         // Output is disabled on the axis's own output channel, and the output
                         // status is then reset.
-                        TelmeTro.SafeNativeMethods.ecmSxCmpCont_SetEnable(Device.CurrentMotion.ID, AxisList[i].axisID, false, AxisList[i].outChannel, ref errorCode);
+                        TelmeTro.SafeNativeMethods.ecmSxCmpCont_SetEnable(Device.CurrentMotion.ID, AxisList[i].axisID, false, AxisList[i].outChannel, out errorCode);
                         ucLogView.sLog.Add(Device.CurrentMotion[i].AxisName, "ecmSxCmpCont_SetEnable", String.Format("Enable : false. OutChannel : {0}", AxisList[i].outChannel), errorCode, 1);
-                        TelmeTro.SafeNativeMethods.ecmSxCmpCont_ResetOutSts(Device.CurrentMotion.ID, AxisList[i].axisID, ref errorCode);
+                        TelmeTro.SafeNativeMethods.ecmSxCmpCont_ResetOutSts(Device.CurrentMotion.ID, AxisList[i].axisID, out errorCode);
                         ucLogView.sLog.Add(Device.CurrentMotion[i].AxisName, "ecmSxCmpCont_ResetOutSts", String.Format(""), errorCode, 1);
                         break;
                     case d.DevType.DAQ_DX:
-                        errorCode = ComiDx.SafeNativeMethods.DX_CmpStop(hDevice, AxisList[i].axisID);
+                        errorCode = WelredexDx.SafeNativeMethods.DX_CmpStop(hDevice, AxisList[i].axisID);
                         ucLogView.sLog.Add(Device.CurrentMotion[i].AxisName, "DX_CmpStop", String.Format(""), errorCode, 1);
                         break;
                 }

@@ -4,7 +4,6 @@ using WeifenLuo.WinFormsUI.Docking;
 
 namespace MotionBuilder4
 {
-    [System.Runtime.InteropServices.ComVisible(false)]
     public partial class formCMP : DockContent
     {
 

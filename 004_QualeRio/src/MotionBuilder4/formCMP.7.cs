@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using WeifenLuo.WinFormsUI.Docking;
-using System.Windows.Forms.Ribbon;
 
 // CMP를 설정하는 프로그램이다.
 
@@ -20,7 +19,6 @@ using System.Windows.Forms.Ribbon;
 
 namespace MotionBuilder4
 {
-    [ComVisible(false)]
     public partial class formCMP : DockContent
     {
         public class CmpSourceItemList

@@ -8,7 +8,6 @@ using static System.Windows.Forms.VisualStyles.VisualStyleElement.ListView;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.ProgressBar;
 
-using DynamicFileStorage;
 
 
 using BIT = System.Byte;
@@ -28,7 +27,7 @@ namespace MotionBuilder4 {
         // 디바이스 별 리스트별 설정 (다중포인트)
         private CmpPoint_Multi cmpPoint_Multi;
         // 디바이스 별 테이블 설정
-        private object cmpSetup;
+        private dynamic cmpSetup;
 
         // 디바이스 별 테이블 (input)
         private int cmpAxisNumber; // Axis   

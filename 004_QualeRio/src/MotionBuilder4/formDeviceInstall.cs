@@ -8,10 +8,10 @@ using System.Management;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-using MotionBuilder4.Library;
 using MotionBuilder4.Properties;
 
 using WeifenLuo.WinFormsUI.Docking;
+using MotionBuilder4.Win32;
 
 namespace MotionBuilder4
 {

@@ -10,6 +10,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
+using MotionBuilder4.Win32;
 
 namespace MotionBuilder4
 {

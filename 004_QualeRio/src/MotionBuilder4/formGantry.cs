@@ -1,6 +1,5 @@
 namespace MotionBuilder4
 {
-    using WelredexDevice;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -9,6 +8,9 @@ namespace MotionBuilder4
     using System.Runtime.InteropServices;
     using System.Threading;
     using System.Windows.Forms;
+    using Define = MotionBuilder4.d;
+    using Variable = MotionBuilder4.v;
+    using FunctionLib = MotionBuilder4.f;
     using System.Xml;
     using WeifenLuo.WinFormsUI.Docking;
 

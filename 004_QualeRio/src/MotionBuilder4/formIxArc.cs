@@ -7,11 +7,10 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
-using CMDLL = ComiCMIX;
-using ComiRTEX;
-using ComiSSCNET3;
+using WelredexRTEX;
+using WelredexSSCNET3;
 using ZalbeRel;
-using ComiMLink2;
+using WelredexMLink2;
 
 namespace MotionBuilder4
 {
@@ -471,7 +470,7 @@ namespace MotionBuilder4
                     angle = nDir == 1 ? Convert.ToDouble(edtAngle.Text) : -Convert.ToDouble(edtAngle.Text);
                     Device.CurrentMotion.IxMapAxes(mapIndex, mapMask, 2);
                     // The angle is truncated to whole degrees for this call.
-                    errorCode = ComiRTEX.SafeNativeMethods.IxHelOnceStart(Device.CurrentMotion.ID, mapIndex, helicarlPosList, (int)angle);
+                    errorCode = WelredexRTEX.SafeNativeMethods.IxHelOnceStart(Device.CurrentMotion.ID, mapIndex, helicarlPosList, (int)angle);
                     ucLogView.sLog.Add(mapIndex.ToString(), "IxHelOnceStart", string.Format("arcAngle = {0}", angle), errorCode, 1);
                     break;
 
@@ -495,7 +494,7 @@ namespace MotionBuilder4
 
                     angle = nDir == 1 ? Convert.ToDouble(edtAngle.Text) : -Convert.ToDouble(edtAngle.Text);
                     Device.CurrentMotion.IxMapAxes(mapIndex, mapMask, 2);
-                    errorCode = ComiSSCNET3.SafeNativeMethods.IxHelOnceStart(Device.CurrentMotion.ID, mapIndex, helicarlPosList, (int)angle);
+                    errorCode = WelredexSSCNET3.SafeNativeMethods.IxHelOnceStart(Device.CurrentMotion.ID, mapIndex, helicarlPosList, (int)angle);
                     ucLogView.sLog.Add(mapIndex.ToString(), "IxHelOnceStart", string.Format("arcAngle = {0}", angle), errorCode, 1);
                     break;
 
@@ -507,7 +506,7 @@ namespace MotionBuilder4
 
                     angle = nDir == 1 ? Convert.ToDouble(edtAngle.Text) : -Convert.ToDouble(edtAngle.Text);
                     Device.CurrentMotion.IxMapAxes(mapIndex, mapMask, 2);
-                    errorCode = ComiMLink2.SafeNativeMethods.IxHelOnceStart(Device.CurrentMotion.ID, mapIndex, helicarlPosList, (int)angle);
+                    errorCode = WelredexMLink2.SafeNativeMethods.IxHelOnceStart(Device.CurrentMotion.ID, mapIndex, helicarlPosList, (int)angle);
                     ucLogView.sLog.Add(mapIndex.ToString(), "IxHelOnceStart", string.Format("arcAngle = {0}", angle), errorCode, 1);
                     break;
 

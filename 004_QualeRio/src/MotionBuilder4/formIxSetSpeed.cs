@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using WeifenLuo.WinFormsUI.Docking;
-using d = MotionBuilder4.Main;
 
 namespace MotionBuilder4
 {

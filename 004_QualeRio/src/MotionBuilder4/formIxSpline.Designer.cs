@@ -10,13 +10,6 @@ using WeifenLuo.WinFormsUI.Docking;
 
 using CMDLL;
 using TelmeTro;
-using TelmeTro.Ec.Ethercat_Manager;
-using TelmeTro.Ec.Ethercat_Manager.AxisInfo;
-using TelmeTro.Ec.PDO;
-using TelmeTro.Ec.PDO.DI;
-using TelmeTro.Ec.PDO.DO;
-using TelmeTro.Ec.PDO.SlaveinputPDO;
-using TelmeTro.Ec.PDO.SlaveoutputPDO;
 
 
 namespace MotionBuilder4

@@ -408,10 +408,10 @@ namespace MotionBuilder4
                 case d.DevType.DAQ_DX:
                     for (int i = 0; i < latchAxisList.Count; i++)
                     {
-                        errorCode = ComiDx.SafeNativeMethods.DX_LtcSetMode(hDevice, latchAxisList[i], 1);
+                        errorCode = WelredexDx.SafeNativeMethods.DX_LtcSetMode(hDevice, latchAxisList[i], 1);
                         ucLogView.sLog.Add(latchAxisList[i].ToString(), "DX_LtcSetMode", "ltcMode = 1", errorCode, 1);
 
-                        errorCode = ComiDx.SafeNativeMethods.DX_LtcStart(hDevice, latchAxisList[i]);
+                        errorCode = WelredexDx.SafeNativeMethods.DX_LtcStart(hDevice, latchAxisList[i]);
                         ucLogView.sLog.Add(latchAxisList[i].ToString(), "DX_LtcStart", "", errorCode, 1);
                     }
 
@@ -464,10 +464,10 @@ namespace MotionBuilder4
                 case d.DevType.DAQ_DX:
                     for (int i = 0; i < latchAxisList.Count; i++)
                     {
-                        errorCode = ComiDx.SafeNativeMethods.DX_LtcStop(hDevice, latchAxisList[i]);
+                        errorCode = WelredexDx.SafeNativeMethods.DX_LtcStop(hDevice, latchAxisList[i]);
                         ucLogView.sLog.Add(latchAxisList[i].ToString(), "DX_LtcStop", "", errorCode, 1);
 
-                        errorCode = ComiDx.SafeNativeMethods.DX_LtcClear(hDevice, latchAxisList[i]);
+                        errorCode = WelredexDx.SafeNativeMethods.DX_LtcClear(hDevice, latchAxisList[i]);
                         ucLogView.sLog.Add(latchAxisList[i].ToString(), "DX_LtcClear", "", errorCode, 1);
                     }
                     t_Latch.Stop();
@@ -531,7 +531,7 @@ namespace MotionBuilder4
                     break;
                 case d.DevType.DAQ_DX:
                     int latchMode = 0;
-                    errorCode = ComiDx.SafeNativeMethods.DX_LtcGetMode(hDevice, axis, ref latchMode);
+                    errorCode = WelredexDx.SafeNativeMethods.DX_LtcGetMode(hDevice, axis, ref latchMode);
                     ucLogView.sLog.Add(axis.ToString(), "DX_LtcGetMode", string.Format("ltcMode = {0}", latchMode), errorCode, 1);
 
                     latch_Dx.LtcMode = Item.latchMode[latchMode];
@@ -619,7 +619,7 @@ namespace MotionBuilder4
 
                     // The mode sent is the position of the chosen text in Item.latchMode.
                     ltcMode = f.ArrayFind(Item.latchMode, latch_Dx.LtcMode);
-                    errorCode = ComiDx.SafeNativeMethods.DX_LtcSetMode(hDevice, latchAxis, ltcMode);
+                    errorCode = WelredexDx.SafeNativeMethods.DX_LtcSetMode(hDevice, latchAxis, ltcMode);
                     ucLogView.sLog.Add(latchAxis.ToString(), "DX_LtcSetMode", string.Format("ltcMode = {0}", ltcMode), errorCode, 1);
                     break;
                 default:
@@ -696,7 +696,7 @@ namespace MotionBuilder4
 
             for (int i = 0; i < latchAxisList.Count; i++)
             {
-                ComiDx.SafeNativeMethods.DX_LtcGetDataCount(hDevice, latchAxisList[i], ref dataCount[i]);
+                WelredexDx.SafeNativeMethods.DX_LtcGetDataCount(hDevice, latchAxisList[i], ref dataCount[i]);
                 ucLogView.sLog.Add(latchAxisList[i].ToString(), "DX_LtcGetDataCount", string.Format("dataCount = {0}", dataCount[i]), errorCode, 3);
 
                 if (dataCount[i] != prvDataCount[i])
@@ -705,7 +705,7 @@ namespace MotionBuilder4
                     // cnt is positive only while the driver count grows. The buffer is sized to
                     // exactly the new entries.
                     int[] buf = new int[cnt];
-                    ComiDx.SafeNativeMethods.DX_LtcReadAllLatch(hDevice, latchAxisList[i], prvDataCount[i], cnt, ref buf);
+                    WelredexDx.SafeNativeMethods.DX_LtcReadAllLatch(hDevice, latchAxisList[i], prvDataCount[i], cnt, ref buf);
                     ucLogView.sLog.Add(latchAxisList[i].ToString(), "DX_LtcReadAllLatch", string.Format("startCount = {0}. dataCount = {1}", prvDataCount[i], cnt), errorCode, 3);
 
                     for (int j = 0; j < cnt; j++)
@@ -746,7 +746,7 @@ namespace MotionBuilder4
                         ucLogView.sLog.Add(Device.CurrentMotion[latchAxisList[i - 1]].AxisName, "cmmLtcQue_ResetItemCount", "", errorCode, 1);
                         break;
                     case d.DevType.DAQ_DX:
-                        ComiDx.SafeNativeMethods.DX_LtcClear(hDevice, latchAxisList[i - 1]);
+                        WelredexDx.SafeNativeMethods.DX_LtcClear(hDevice, latchAxisList[i - 1]);
                         ucLogView.sLog.Add(latchAxisList[i - 1].ToString(), "DX_LtcClear", "", errorCode, 1);
                         break;
                     default:

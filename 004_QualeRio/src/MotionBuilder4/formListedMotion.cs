@@ -1296,6 +1296,37 @@ namespace MotionBuilder4
         }
 
         /// <summary>
+        /// Fills the function combo for the current device type in the order lvwItem_Click selects by index:
+        /// a header, the Sx functions (1 to 4), a header at 5, the Ix functions (6 to 15), then DelayTime or DoPutOne.
+        /// </summary>
+        private void UpdateForm()
+        {
+            cmbLmItemFunction.Items.Clear();
+            cmbLmItemFunction.Items.Add("  [SxMotion]");
+            for (int i = 1; i < 4; i++) cmbLmItemFunction.Items.Add((d_NEMO.LmFunctionList)i);
+            cmbLmItemFunction.Items.Add(Device.CurrentMotion.deviceType == d.DevType.PCI_Pulse || Device.CurrentMotion.deviceType == d.DevType.cEIP ? "SxOptSetIniSpeed" : "");
+            cmbLmItemFunction.Items.Add("  [IxMotion]");
+            for (int i = 6; i < 16; i++) cmbLmItemFunction.Items.Add((d_NEMO.LmFunctionList)i);
+            switch (Device.CurrentMotion.deviceType)
+            {
+                case d.DevType.PCI_Pulse:
+                case d.DevType.cEIP:
+                    cmbLmItemFunction.Items.Add("  [Digital I/O]");
+                    cmbLmItemFunction.Items.Add("DoPutOne");
+                    break;
+                case d.DevType.EtherCAT:
+                    cmbLmItemFunction.Items.Add(d_NEMO.LmFunctionList_Ecat.DelayTime);
+                    goto default;
+                default:
+                    // NEMO and EtherCAT rows reach column 10, so two more columns show them.
+                    lvwItem.Columns.Add("Param6", 60, HorizontalAlignment.Center);
+                    lvwItem.Columns.Add("Param7", 60, HorizontalAlignment.Center);
+                    break;
+            }
+            cmbLmItemFunction.SelectedIndex = 0;
+        }
+
+        /// <summary>
         /// Closing here also runs FormClosing, which presses Stop, so a running list is aborted
         /// before the form goes away.
         /// </summary>
@@ -2098,7 +2129,7 @@ namespace MotionBuilder4
                                                                                       Convert.ToDouble(lvwItem.Items[j].SubItems[6].Text));
                                     break;
                                 case d.DevType.RTEX:
-                                    errorCode = ComiRTEX.SafeNativeMethods.CfgSetSpeedPattern(index: Device.CurrentMotion.ID,
+                                    errorCode = WelredexRTEX.SafeNativeMethods.CfgSetSpeedPattern(index: Device.CurrentMotion.ID,
                                                                                       Profile: i,
                                                                                       speedmode: (int)(Enum.Parse(typeof(d.SpeedMode), lvwItem.Items[j].SubItems[3].Text)),
                                                                                       speed: Convert.ToDouble(lvwItem.Items[j].SubItems[4].Text),
@@ -2118,7 +2149,7 @@ namespace MotionBuilder4
                                                                                       Endspd: Convert.ToDouble(lvwItem.Items[j].SubItems[8].Text));
                                     break;
                                 case d.DevType.SSCNET3:
-                                    errorCode = ComiSSCNET3.SafeNativeMethods.CfgSetSpeedPattern(index: Device.CurrentMotion.ID,
+                                    errorCode = WelredexSSCNET3.SafeNativeMethods.CfgSetSpeedPattern(index: Device.CurrentMotion.ID,
                                                                                       Profile: i,
                                                                                       speedmode: (int)(Enum.Parse(typeof(d.SpeedMode), lvwItem.Items[j].SubItems[3].Text)),
                                                                                       speed: Convert.ToDouble(lvwItem.Items[j].SubItems[4].Text),
@@ -2139,7 +2170,7 @@ namespace MotionBuilder4
                                                                                       ref errorCode);
                                     break;
                                 case d.DevType.MLink2:
-                                    errorCode = ComiMLink2.SafeNativeMethods.CfgSetSpeedPattern(index: Device.CurrentMotion.ID,
+                                    errorCode = WelredexMLink2.SafeNativeMethods.CfgSetSpeedPattern(index: Device.CurrentMotion.ID,
                                                                                       Profile: i,
                                                                                       speedmode: (int)(Enum.Parse(typeof(d.SpeedMode), lvwItem.Items[j].SubItems[3].Text)),
                                                                                       speed: Convert.ToDouble(lvwItem.Items[j].SubItems[4].Text),
@@ -2233,7 +2264,7 @@ namespace MotionBuilder4
                                                                           Convert.ToDouble(lvwItem.Items[j].SubItems[7].Text)); // Decel
                                     break;
                                 case d.DevType.RTEX:
-                                    errorCode = ComiRTEX.SafeNativeMethods.IxSetSpeedPattern(index: Device.CurrentMotion.ID,
+                                    errorCode = WelredexRTEX.SafeNativeMethods.IxSetSpeedPattern(index: Device.CurrentMotion.ID,
                                                                                       Sequence: ixMapIndex,
                                                                                       state: f.ArrayFind(Item.enable, lvwItem.Items[j].SubItems[2].Text), //0:Disable 1:Enable
                                                                                       speedmode: (int)Enum.Parse(typeof(d.SpeedMode), lvwItem.Items[j].SubItems[3].Text), // Speed Mode
@@ -2255,7 +2286,7 @@ namespace MotionBuilder4
                                                                                       Endspd: Convert.ToDouble(lvwItem.Items[j].SubItems[8].Text));
                                     break;
                                 case d.DevType.SSCNET3:
-                                    errorCode = ComiSSCNET3.SafeNativeMethods.IxSetSpeedPattern(index: Device.CurrentMotion.ID,
+                                    errorCode = WelredexSSCNET3.SafeNativeMethods.IxSetSpeedPattern(index: Device.CurrentMotion.ID,
                                                                                       Sequence: ixMapIndex,
                                                                                       state: f.ArrayFind(Item.enable, lvwItem.Items[j].SubItems[2].Text), //0:Disable 1:Enable
                                                                                       speedmode: (int)Enum.Parse(typeof(d.SpeedMode), lvwItem.Items[j].SubItems[3].Text), // Speed Mode
@@ -2278,7 +2309,7 @@ namespace MotionBuilder4
                                                                                       ref errorCode);
                                     break;
                                 case d.DevType.MLink2:
-                                    errorCode = ComiMLink2.SafeNativeMethods.IxSetSpeedPattern(index: Device.CurrentMotion.ID,
+                                    errorCode = WelredexMLink2.SafeNativeMethods.IxSetSpeedPattern(index: Device.CurrentMotion.ID,
                                                                                       Sequence: ixMapIndex,
                                                                                       state: f.ArrayFind(Item.enable, lvwItem.Items[j].SubItems[3].Text), //0:Disable 1:Enable
                                                                                       speedmode: (int)Enum.Parse(typeof(d.SpeedMode), lvwItem.Items[j].SubItems[4].Text), // Speed Mode

@@ -158,10 +158,10 @@ namespace MotionBuilder4
                                 AddUseInfo("축리스트에서 마우스 우 클릭시 모니터 되는 축리스트를 변경할 수 있습니다.");
                                 AddUseInfo("Position / Speed 메뉴에서 마우스 우 클릭시 모니터 되는 아이템을 변경할 수 있습니다.");
                                 AddUseInfo("Position / Speed 리스트에서 마우스 클릭 시 선택된 축(마우스 클릭 위치)만 값을 초기화할 수 있습니다.");
-                                // Relies on the declaration order of Device.DevType. Only the
+                                // Relies on the declaration order of d.DevType. Only the
                                 // types strictly after PCI_Pulse up to and including EtherCAT get
                                 // this row. Reordering the enum changes who sees it.
-                                if (Device.CurrentDevice.deviceType > Device.DevType.PCI_Pulse && Device.CurrentDevice.deviceType <= Device.DevType.EtherCAT)
+                                if (Device.CurrentDevice.deviceType > d.DevType.PCI_Pulse && Device.CurrentDevice.deviceType <= d.DevType.EtherCAT)
                                     AddUse("절대치 모드 사용 시 Position / Speed 리스트에서 마우스를 클릭하여 SetHome을 설정할 수 있습니다.", 1);
                                 AddLabel("C_Pos", "커맨드 위치 (지령펄스)");
                                 AddLabel("F_Pos", "피드백 위치 (엔코더펄스)");
@@ -169,7 +169,7 @@ namespace MotionBuilder4
                                 AddLabel("F_Speed", " 피드백 속도");
                                 // Same enum-order dependency. Every type after PCI_Pulse gets the
                                 // torque row.
-                                if (Device.CurrentDevice.deviceType > Device.DevType.PCI_Pulse)
+                                if (Device.CurrentDevice.deviceType > d.DevType.PCI_Pulse)
                                     AddLabel("Torque", "모터 부하율");
                                 AddButton("Reset", "Reset 버튼을 클릭하여 모든 값을 초기화합니다.");
                             }
@@ -193,8 +193,8 @@ namespace MotionBuilder4
                                 switch (Device.CurrentDevice.deviceType)
                                 {
                                     // cEIP and PCI_Pulse share the pulse-style signal set.
-                                    case Device.DevType.cEIP:
-                                    case Device.DevType.PCI_Pulse:
+                                    case d.DevType.cEIP:
+                                    case d.DevType.PCI_Pulse:
                                         {
                                             AddLabel("RDY", "서보(AMP)의 Servo On 준비 상태");
                                             AddLabel("ALM", "서보(AMP) 알람 상태");
@@ -216,8 +216,8 @@ namespace MotionBuilder4
                                             AddLabel("STP", "외부신호에 의한 모션 종료");
                                         }
                                         break;
-                                    case Device.DevType.MLink2:
-                                    case Device.DevType.MLink3:
+                                    case d.DevType.MLink2:
+                                    case d.DevType.MLink3:
                                         {
                                             AddLabel("INP", "In-Position 상태");
                                             AddLabel("DIR", "이송 방향 확인");
@@ -239,8 +239,8 @@ namespace MotionBuilder4
                                         break;
                                     // RTEX and SSCNET3 list the MLink set minus its last three
                                     // signals.
-                                    case Device.DevType.RTEX:
-                                    case Device.DevType.SSCNET3:
+                                    case d.DevType.RTEX:
+                                    case d.DevType.SSCNET3:
                                         {
                                             AddLabel("INP", "In-Position 상태");
                                             AddLabel("DIR", "이송 방향 확인");
@@ -415,24 +415,24 @@ namespace MotionBuilder4
                                 {
                                     switch (Device.CurrentDevice.deviceType)
                                     {
-                                        case Device.DevType.cEIP:
+                                        case d.DevType.cEIP:
                                             {
                                                 AddTitle("Menu", "Reset");
                                                 AddImage(Properties.Resources.ResetDev, "해당 노드 내의 모션 모듈을 초기화합니다.");
                                             }
 
                                             break;
-                                        case Device.DevType.PCI_Pulse:
+                                        case d.DevType.PCI_Pulse:
                                             {
                                                 AddTitle("Menu", "Reset");
                                                 AddImage(Properties.Resources.ResetDev, "디바이스를 초기화합니다. 초기값은 CMMSDK V2 Manual의 Appendix 파트를 참조하세요");
                                             }
 
                                             break;
-                                        case Device.DevType.RTEX:
-                                        case Device.DevType.MLink2:
-                                        case Device.DevType.MLink3:
-                                        case Device.DevType.SSCNET3:
+                                        case d.DevType.RTEX:
+                                        case d.DevType.MLink2:
+                                        case d.DevType.MLink3:
+                                        case d.DevType.SSCNET3:
                                             {
                                                 AddTitle("Menu", "Reset");
                                                 AddImage(Properties.Resources.ResetFW, "펌웨어를 재부팅합니다. 펌웨어 비정상 구동 시 사용합니다.");
@@ -452,7 +452,7 @@ namespace MotionBuilder4
                                 // stays empty with no title, and msg keeps its previous value.
                                 switch (Device.CurrentDevice.deviceType)
                                 {
-                                    case Device.DevType.EtherCAT:
+                                    case d.DevType.EtherCAT:
                                         {
                                             AddTitle("Menu", "Additional Application");
                                             AddImage(Properties.Resources.netconfig, "Configuration 필요 시 사용합니다.");
@@ -499,14 +499,14 @@ namespace MotionBuilder4
                                 // the closing AddUse row is added regardless.
                                 switch (Device.CurrentDevice.deviceType)
                                 {
-                                    case Device.DevType.PCI_Pulse:
+                                    case d.DevType.PCI_Pulse:
                                         {
                                             AddImage(Properties.Resources.Interrupt, "제어 가능한 축의 인터럽트 정보를 표시합니다.");
                                             AddImage(Properties.Resources.Register, "제어 가능한 축의 레지스터 정보를 표시합니다.");
                                             AddImage(Properties.Resources.DllLog, "제어 가능한 축에서 사용되는 Library를 로깅합니다.");
                                         }
                                         break;
-                                    case Device.DevType.EtherCAT:
+                                    case d.DevType.EtherCAT:
                                         {
                                             AddImage(Properties.Resources.Interrupt, "Master를 포함한 디바이스의 AlState, Error Count를 설정 / 모니터링합니다. ");
                                             AddImage(Properties.Resources.DllLog, "제어 가능한 축에서 사용되는 Library를 로깅합니다.");
@@ -537,7 +537,7 @@ namespace MotionBuilder4
                                 // Each case adds its own title. Types without a case show nothing.
                                 switch (Device.CurrentDevice.deviceType)
                                 {
-                                    case Device.DevType.cEIP:
+                                    case d.DevType.cEIP:
                                         {
                                             AddTitle("Menu", "Advanced Function");
                                             AddImage(Properties.Resources.MoveListMotion, "List Motion 창을 활성화 / 비활성화 합니다. 리스트 모션 제어 시 사용합니다.");
@@ -545,7 +545,7 @@ namespace MotionBuilder4
                                         }
 
                                         break;
-                                    case Device.DevType.PCI_Pulse:
+                                    case d.DevType.PCI_Pulse:
                                         {
                                             AddTitle("Menu", "Advanced Function");
                                             AddImage(Properties.Resources.MoveHeliacal, "IxHelical 창을 활성화 / 비활성화 합니다. 헬리컬 보간 제어 시 사용합니다.");
@@ -555,10 +555,10 @@ namespace MotionBuilder4
                                             AddUse("마우스를 해당 폼에 위치시키면 상세 설명을 확인할 수 있습니다. ", 1);
                                         }
                                         break;
-                                    case Device.DevType.RTEX:
-                                    case Device.DevType.MLink2:
-                                    case Device.DevType.MLink3:
-                                    case Device.DevType.SSCNET3:
+                                    case d.DevType.RTEX:
+                                    case d.DevType.MLink2:
+                                    case d.DevType.MLink3:
+                                    case d.DevType.SSCNET3:
                                         {
                                             AddTitle("Menu", "Advanced Function");
                                             AddImage(Properties.Resources.MoveHeliacal, "IxHelical 창을 활성화 / 비활성화 합니다. 헬리컬 보간 제어 시 사용합니다.");
@@ -566,7 +566,7 @@ namespace MotionBuilder4
                                             AddUse("마우스를 해당 폼에 위치시키면 상세 설명을 확인할 수 있습니다. ", 1);
                                         }
                                         break;
-                                    case Device.DevType.EtherCAT:
+                                    case d.DevType.EtherCAT:
                                         {
                                             AddTitle("Menu", "Advanced Function");
                                             AddImage(Properties.Resources.MoveSpline, "IxSpline 창을 활성화 / 비활성화 합니다. 스플라인 보간 제어 시 사용합니다.");
@@ -586,7 +586,7 @@ namespace MotionBuilder4
                                 // row.
                                 switch (Device.CurrentDevice.deviceType)
                                 {
-                                    case Device.DevType.PCI_Pulse:
+                                    case d.DevType.PCI_Pulse:
                                         {
                                             AddImage(Properties.Resources.MoveCmp, "CMP 창을 활성화 / 비활성화 합니다. 위치비교출력 제어 시 사용합니다.");
                                             AddImage(Properties.Resources.MoveLatch, "LATCH 창을 활성화 / 비활성화 합니다.  카운터 래치 설정 / 확인 시 사용합니다.");
@@ -594,15 +594,15 @@ namespace MotionBuilder4
                                             AddImage(Properties.Resources.MoveMPG, "Manual Pulsar 창을 활성화 / 비활성화 합니다. PA / PB 입력 신호에 동기한 모터 제어 시 사용합니다.");
                                         }
                                         break;
-                                    case Device.DevType.RTEX:
-                                    case Device.DevType.MLink2:
-                                    case Device.DevType.MLink3:
-                                    case Device.DevType.SSCNET3:
+                                    case d.DevType.RTEX:
+                                    case d.DevType.MLink2:
+                                    case d.DevType.MLink3:
+                                    case d.DevType.SSCNET3:
                                         {
                                             AddImage(Properties.Resources.MoveTorque, "Torque 창을 활성화 / 비활성화 합니다. 토크 / 속도 제어 시 사용합니다.");
                                         }
                                         break;
-                                    case Device.DevType.EtherCAT:
+                                    case d.DevType.EtherCAT:
                                         {
                                             AddImage(Properties.Resources.MoveTorque, "Torque 창을 활성화 / 비활성화 합니다. 토크 / 속도 제어 시 사용합니다.");
                                             AddImage(Properties.Resources.MoveAutoTorque, "AutoTorque 창을 활성화 / 비활성화 합니다. 위치 이송 완료 후 설정 된 토크 모드로 자동 동작합니다.");
@@ -717,7 +717,7 @@ namespace MotionBuilder4
                                 // e.state. Any form type other than SingleAxis gets the MultiAxes
                                 // title.
                                 string form, type;
-                                if (FormType.CurrentFormType == FormType.formType.SingleAxis)
+                                if (FormType.CurrentFormType == d.formType.SingleAxis)
                                 {
                                     form = "Form";
                                     type = "SingleAxis";
@@ -730,7 +730,7 @@ namespace MotionBuilder4
                                 AddTitle(form, type);
                                 // Only the MultiAxes title gets this extra usage row; SingleAxis
                                 // starts straight at the images.
-                                if (FormType.CurrentFormType == FormType.formType.MultiAxes)
+                                if (FormType.CurrentFormType == d.formType.MultiAxes)
                                     AddUse("설정된 축이 동시에 이송을 시작하며, 이송 완료 시점은 각 축의 속도, 이송거리에 따라 각각 다릅니다.", 1);
                                 AddImage(Properties.Resources.JOG, "Jog" + Environment.NewLine + "마우스를 좌클릭하고 있는 동안만 이송합니다.");
                                 AddImage(Properties.Resources.MoveMode_Rel, "Relative Move" + Environment.NewLine + "설정 된 distance 만큼 이송합니다.");
@@ -957,8 +957,8 @@ namespace MotionBuilder4
                                 // below depend on the device type.
                                 switch (Device.CurrentDevice.deviceType)
                                 {
-                                    case Device.DevType.cEIP:
-                                    case Device.DevType.PCI_Pulse:
+                                    case d.DevType.cEIP:
+                                    case d.DevType.PCI_Pulse:
                                         {
                                             AddLabel("Pos Clear Mode", "원점복귀가 완료된 후에 Command 및 Feedback 위치에 대한 처리 모드를 설정합니다. 각 모드의 상세 내용은 메뉴 설명 이후에 있습니다.");
                                             AddLabel("Offset Dist", "원점 복귀 위치에서 일정거리 이상을 상대 이동할 필요가 있을 경우 설정합니다. " + Environment.NewLine + " 이것은 원점 복귀 종료 위치를 기준으로 추가 모션 이동을 의미합니다.");
@@ -974,10 +974,10 @@ namespace MotionBuilder4
                                             AddLabel("Escape Distance", "자동원점검색 기능에 의한 원점 탈출 시, 논리적 단위 이송 거리입니다. UnitDistance 가 1이고, EscapeDistance 가 100으로 설정된 경우 100 Pulse 이송 후 원점 감지 여부를 확인 합니다.");
                                         }
                                         break;
-                                    case Device.DevType.RTEX:
-                                    case Device.DevType.MLink2:
-                                    case Device.DevType.MLink3:
-                                    case Device.DevType.SSCNET3:
+                                    case d.DevType.RTEX:
+                                    case d.DevType.MLink2:
+                                    case d.DevType.MLink3:
+                                    case d.DevType.SSCNET3:
                                         {
                                             AddLabel("Offset Dist", "원점 복귀 위치에서 일정거리 이상을 상대 이동할 필요가 있을 경우 설정합니다. " + Environment.NewLine + " 이것은 원점 복귀 종료 위치를 기준으로 추가 모션 이동을 의미합니다.");
                                             AddLabel("EZ Count", "ORG 신호 또는 EL 신호가 ON 이 된 후 실제로 복귀 작업을 완료하는데 필요한 EZ Count 값을 설정합니다.");
@@ -988,7 +988,7 @@ namespace MotionBuilder4
                                             AddLabel("자동원점검색", "일반적으로 기구물의 위치는 원점센서를 기준으로 (+) 방향의 위치에 있으며, 따라서 (-) 방향으로 원점복귀를 수행하면 됩니다." + Environment.NewLine + "하지만 원점복귀를 시작하는 시점에 기구물이 이미 원점센서가 ON이 되어 있는 위치에 있거나 원점센서와 (-)EL 센서 사이에 위치한 경우에는 원점센서를 기준으로 (+) 방향의 위치까지 탈출한 후에 정상적인 원점복귀 작업을 수행하여야 합니다." + Environment.NewLine + "이러한 기능을 “자동원점검색” 기능이라 하며," + Device.CurrentDevice.deviceType + "는 이 기능을 자동으로 수행해주므로 기구물의 위치에 관계없이 원점복귀 작업을 수행할 수 있습니다.");
                                         }
                                         break;
-                                    case Device.DevType.EtherCAT:
+                                    case d.DevType.EtherCAT:
                                         {
                                             AddLabel("Offset Dist", "원점 복귀 위치에서 일정거리 이상을 상대 이동할 필요가 있을 경우 설정합니다. " + Environment.NewLine + " 이것은 원점 복귀 종료 위치를 기준으로 추가 모션 이동을 의미합니다.");
                                             AddLabel("EZ Count", "ORG 신호 또는 EL 신호가 ON 이 된 후 실제로 복귀 작업을 완료하는데 필요한 EZ Count 값을 설정합니다.");
@@ -1073,8 +1073,8 @@ namespace MotionBuilder4
                                 // types; EtherCAT gets the title alone.
                                 switch (Device.CurrentDevice.deviceType)
                                 {
-                                    case Device.DevType.cEIP:
-                                    case Device.DevType.PCI_Pulse:
+                                    case d.DevType.cEIP:
+                                    case d.DevType.PCI_Pulse:
                                         {
                                             AddLabel("  Mode_0", "ORG신호가 OFF에서 ON으로 바뀌는 순간에 모션을 감속 후 정지하고 복귀작업을 종료합니다.");
                                             AddLabel("  Mode_1", "ORG신호가 OFF에서 ON으로 바뀌는 순간에 모션을 감속 후 정지한 후 ORG신호가 OFF가 될때까지 Vr(Reverse Speed)의 속도로 역방향 회전을 수행합니다." + Environment.NewLine + "ORG신호가 OFF되면 다시 Vr 의 속도로 정방향 회전을 수행하다가 ORG신호가 다시 ON되는 순간에 복귀작업을 종료합니다.");
@@ -1097,10 +1097,10 @@ namespace MotionBuilder4
 
                                         }
                                         break;
-                                    case Device.DevType.RTEX:
-                                    case Device.DevType.MLink2:
-                                    case Device.DevType.MLink3:
-                                    case Device.DevType.SSCNET3:
+                                    case d.DevType.RTEX:
+                                    case d.DevType.MLink2:
+                                    case d.DevType.MLink3:
+                                    case d.DevType.SSCNET3:
                                         {
                                             AddLabel("  Mode_0", "ORG신호가 OFF에서 ON으로 바뀌는 순간에 모션을 감속 후 정지하고 복귀작업을 종료합니다.");
                                             AddLabel("  Mode_1", "ORG신호가 OFF에서 ON으로 바뀌는 순간에 모션을 감속 후 정지한 후 ORG신호가 OFF가 될때까지 Vr(Reverse Speed)의 속도로 역방향 회전을 수행합니다." + Environment.NewLine + "ORG신호가 OFF되면 다시 Vr 의 속도로 정방향 회전을 수행하다가 ORG신호가 다시 ON되는 순간에 복귀작업을 종료합니다.");
@@ -1121,8 +1121,8 @@ namespace MotionBuilder4
                                 // panel without a title.
                                 switch (Device.CurrentDevice.deviceType)
                                 {
-                                    case Device.DevType.cEIP:
-                                    case Device.DevType.PCI_Pulse:
+                                    case d.DevType.cEIP:
+                                    case d.DevType.PCI_Pulse:
                                         {
                                             AddTitle("Parameter", "Position Clear Mode");
                                             AddLabel("  Mode_0", "최종 완료 조건에 해당하는 외부 하드웨어 신호가 입력되는 순간에 Command 및 Feedback 의 위치가 0 으로 소거됩니다.");
@@ -1158,8 +1158,8 @@ namespace MotionBuilder4
                                 AddLabel("Init Speed", "초기속도를 설정합니다.");
                                 switch (Device.CurrentDevice.deviceType)
                                 {
-                                    case Device.DevType.cEIP:
-                                    case Device.DevType.PCI_Pulse:
+                                    case d.DevType.cEIP:
+                                    case d.DevType.PCI_Pulse:
                                         {
                                             AddLabel("Max Speed", "최대속도를 설정하며. 6.5MHz까지 설정 가능합니다. Unit Speed 설정에 관계없이 항상 PPS 단위로 설정합니다.");
                                             // Worked value: a MaxPPS of 6,553,500 gives 6,553,500
@@ -1167,16 +1167,16 @@ namespace MotionBuilder4
                                             AddLabel("Min Speed", "최대속도에 따라 자동 설정되며, 계산식은 다음과 같습니다. MinPPS = MaxPPS / 65,535");
                                         }
                                         break;
-                                    case Device.DevType.RTEX:
-                                    case Device.DevType.MLink2:
-                                    case Device.DevType.MLink3:
-                                    case Device.DevType.SSCNET3:
+                                    case d.DevType.RTEX:
+                                    case d.DevType.MLink2:
+                                    case d.DevType.MLink3:
+                                    case d.DevType.SSCNET3:
                                         {
                                             AddLabel("End Speed", "이송 완료시 속도(최종속도)를 설정합니다.");
                                         }
 
                                         break;
-                                    case Device.DevType.EtherCAT:
+                                    case d.DevType.EtherCAT:
                                         {
                                             AddLabel("Jerk Ratio", "S-Curve 사용 시 곡률을 설정합니다.");
                                         }
@@ -1200,16 +1200,16 @@ namespace MotionBuilder4
                                 AddLabel("Deceleration", "감속도를 설정합니다.");
                                 switch (Device.CurrentDevice.deviceType)
                                 {
-                                    case Device.DevType.cEIP:
-                                    case Device.DevType.PCI_Pulse:
+                                    case d.DevType.cEIP:
+                                    case d.DevType.PCI_Pulse:
                                         {
                                             AddLabel("Reverse Speed", "역방향으로의 구동 속도로, 홈복귀 모드 설명에서의 Vr 속도입니다.");
                                         }
                                         break;
-                                    case Device.DevType.RTEX:
-                                    case Device.DevType.MLink2:
-                                    case Device.DevType.MLink3:
-                                    case Device.DevType.SSCNET3:
+                                    case d.DevType.RTEX:
+                                    case d.DevType.MLink2:
+                                    case d.DevType.MLink3:
+                                    case d.DevType.SSCNET3:
                                         {
                                             AddLabel("Phase1 Speed", "역방향 구동 시의 속도를 설정합니다.");
                                             AddLabel("Phase2 Speed", "역방향 구동 후 정방향 구동 시의 속도를 설정합니다.");
@@ -1221,7 +1221,7 @@ namespace MotionBuilder4
                                             AddLabel("", "예를 들어, HomeMode_0 에서는 Phase_0의 속도만 적용되지만, HomeMode_1 에서는 Phase_0 / Phase_1 / Phase 2 의 속도가 모두 적용됩니다.");
                                         }
                                         break;
-                                    case Device.DevType.EtherCAT:
+                                    case d.DevType.EtherCAT:
                                         {
                                             AddLabel("Spec Vel", "역방향 구동 시의 속도를 설정합니다.");
                                         }
@@ -1249,11 +1249,11 @@ namespace MotionBuilder4
                                 // Pulse-type devices (cEIP, PCI_Pulse) get no Init/End speed rows.
                                 switch (Device.CurrentDevice.deviceType)
                                 {
-                                    case Device.DevType.RTEX:
-                                    case Device.DevType.MLink2:
-                                    case Device.DevType.MLink3:
-                                    case Device.DevType.SSCNET3:
-                                    case Device.DevType.EtherCAT:
+                                    case d.DevType.RTEX:
+                                    case d.DevType.MLink2:
+                                    case d.DevType.MLink3:
+                                    case d.DevType.SSCNET3:
+                                    case d.DevType.EtherCAT:
                                         {
                                             AddLabel("Init Speed", "초기 속도를 설정합니다.");
                                             AddLabel("End Speed", "완료 시 속도를 설정합니다.");
@@ -1289,8 +1289,8 @@ namespace MotionBuilder4
                                 // panel.
                                 switch (Device.CurrentDevice.deviceType)
                                 {
-                                    case Device.DevType.cEIP:
-                                    case Device.DevType.PCI_Pulse:
+                                    case d.DevType.cEIP:
+                                    case d.DevType.PCI_Pulse:
                                         {
                                             AddTitle("Parameter", "Mode");
                                             AddLabel("Pulse Output Mode", "CW/CCW 혹은 OUT/DIR 모드를 결정하기 위한 지령 펄스(Command Pulse) 출력 모드를 설정합니다." + Environment.NewLine + "서보드라이버에서 입력 모드를 확인한 후 동일한 값으로 설정하시면 됩니다.");
@@ -1398,8 +1398,8 @@ namespace MotionBuilder4
                                 // Each case adds its own title. Types without a case show nothing.
                                 switch (Device.CurrentDevice.deviceType)
                                 {
-                                    case Device.DevType.cEIP:
-                                    case Device.DevType.PCI_Pulse:
+                                    case d.DevType.cEIP:
+                                    case d.DevType.PCI_Pulse:
                                         {
                                             AddTitle("Parameter", "MasterSlave");
                                             // Span 2 = this row + one info row.
@@ -1417,11 +1417,11 @@ namespace MotionBuilder4
                                             AddUseInfo("Slave 모드가 해제되면 해당 축의 CLR 입력모드와 INP 입력모드는 이전의 설정으로 복원됩니다.");
                                         }
                                         break;
-                                    case Device.DevType.RTEX:
-                                    case Device.DevType.MLink2:
-                                    case Device.DevType.MLink3:
-                                    case Device.DevType.SSCNET3:
-                                    case Device.DevType.EtherCAT:
+                                    case d.DevType.RTEX:
+                                    case d.DevType.MLink2:
+                                    case d.DevType.MLink3:
+                                    case d.DevType.SSCNET3:
+                                    case d.DevType.EtherCAT:
                                         {
                                             AddTitle("Parameter", "MasterSlave");
                                             // Span 3 = this row + two info rows.

@@ -59,9 +59,9 @@ namespace MotionBuilder4
                 {
                     foreach (DeviceInfo_Motion dm in d.motionList)
                     {
-                        dm.MonitorAxis.MonitorAxisChangeEvent += new WELREDEX.MonitorAxis.MonitorAxisChangeHandler(MonitorAxisChangeEvent);
+                        dm.MonitorAxis.MonitorAxisChangeEvent += new MonitorAxis.MonitorAxisChangeHandler(MonitorAxisChangeEvent);
                         foreach (AxisInfo a in dm.axisList)
-                            a.AxisNameChange.axisNameChangeEvent += new WELREDEX.AxisNameChange.axisNameChangeHandler(AxisNameChangeEvent);
+                            a.AxisNameChange.axisNameChangeEvent += new AxisNameChange.axisNameChangeHandler(AxisNameChangeEvent);
                     }
                 }
 
@@ -111,9 +111,9 @@ namespace MotionBuilder4
                 {
                     foreach (DeviceInfo_Motion dm in d.motionList)
                     {
-                        dm.MonitorAxis.MonitorAxisChangeEvent -= new WELREDEX.MonitorAxis.MonitorAxisChangeHandler(MonitorAxisChangeEvent);
+                        dm.MonitorAxis.MonitorAxisChangeEvent -= new MonitorAxis.MonitorAxisChangeHandler(MonitorAxisChangeEvent);
                         foreach (AxisInfo a in dm.axisList)
-                            a.AxisNameChange.axisNameChangeEvent -= new WELREDEX.AxisNameChange.axisNameChangeHandler(AxisNameChangeEvent);
+                            a.AxisNameChange.axisNameChangeEvent -= new AxisNameChange.axisNameChangeHandler(AxisNameChangeEvent);
                     }
                 }
 

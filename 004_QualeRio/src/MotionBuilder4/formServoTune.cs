@@ -1007,7 +1007,7 @@ namespace MotionBuilder4
                             }
                             break;
                         case d.DevType.MLink2:
-                            errorCode = ComiMLink2.SafeNativeMethods.ServoParamRead(Device.CurrentMotion.ID, Axis.CurrentAxis.ID, Axis.CurrentAxis.paramList[i].mainIndex, Axis.CurrentAxis.paramList[i].dataSize, ref pBuf);
+                            errorCode = WelredexMLink2.SafeNativeMethods.ServoParamRead(Device.CurrentMotion.ID, Axis.CurrentAxis.ID, Axis.CurrentAxis.paramList[i].mainIndex, Axis.CurrentAxis.paramList[i].dataSize, ref pBuf);
                             pBufValue = ((Int64)pBuf & 0xFFFFFFFF);
                             ucLogView.sLog.Add(Axis.CurrentAxis.AxisName, "ServoParamRead", string.Format("paramNo = {0}. dataSize = {1}. pBuf = {2}", Axis.CurrentAxis.paramList[i].mainIndex, Axis.CurrentAxis.paramList[i].dataSize, pBuf), errorCode, (int)ucLogView.nLogType.fac);
                             break;
@@ -1133,7 +1133,7 @@ namespace MotionBuilder4
                                 }
                                 break;
                             case d.DevType.MLink2:
-                                errorCode = ComiMLink2.SafeNativeMethods.ServoParamRead(Device.CurrentMotion.ID, Device.CurrentMotion[i].ID, Device.CurrentMotion[i].paramList[k].mainIndex, Device.CurrentMotion[i].paramList[k].dataSize, ref pBuf);
+                                errorCode = WelredexMLink2.SafeNativeMethods.ServoParamRead(Device.CurrentMotion.ID, Device.CurrentMotion[i].ID, Device.CurrentMotion[i].paramList[k].mainIndex, Device.CurrentMotion[i].paramList[k].dataSize, ref pBuf);
                                 ucLogView.sLog.Add(Device.CurrentMotion[i].AxisName, "ServoParamRead", string.Format("paramNo = {0}. dataSize = {1}. pBuf = {2}", Device.CurrentMotion[i].paramList[k].mainIndex, Device.CurrentMotion[i].paramList[k].dataSize, pBuf), errorCode, (int)ucLogView.nLogType.fac);
                                 try
                                 {
@@ -1407,7 +1407,7 @@ namespace MotionBuilder4
                                 tempValue = (int)param.value_Target;
                                 for (int t = 0; t < 3; t++)
                                 {
-                                    errorCode = ComiMLink2.SafeNativeMethods.ServoParamSet(Device.CurrentMotion.ID, Axis.CurrentAxis.ID, param.mainIndex, param.dataSize, ref tempValue);
+                                    errorCode = WelredexMLink2.SafeNativeMethods.ServoParamSet(Device.CurrentMotion.ID, Axis.CurrentAxis.ID, param.mainIndex, param.dataSize, ref tempValue);
                                     ucLogView.sLog.Add(Axis.CurrentAxis.AxisName, "ServoParamSet", string.Format("paramNo = {0}. dataSize = {1}. pBuf = {2}", param.mainIndex, param.dataSize, tempValue), errorCode, (int)ucLogView.nLogType.fac);
                                     if (errorCode == 0)
                                     {
@@ -1726,7 +1726,7 @@ namespace MotionBuilder4
 
                                 for (int t = 0; t < 3; t++)
                                 {
-                                    errorCode = ComiMLink2.SafeNativeMethods.ServoParamSet(Device.CurrentMotion.ID, Device.CurrentMotion[i].ID, param.mainIndex, param.dataSize, ref sendValue);
+                                    errorCode = WelredexMLink2.SafeNativeMethods.ServoParamSet(Device.CurrentMotion.ID, Device.CurrentMotion[i].ID, param.mainIndex, param.dataSize, ref sendValue);
                                     ucLogView.sLog.Add(Device.CurrentMotion[i].AxisName, "ServoParamSet", string.Format("paramNo = {0}. dataSize = {1}. pBuf = {2}", param.mainIndex, param.dataSize, sendValue), errorCode, (int)ucLogView.nLogType.fac);
                                     if (errorCode == 0)
                                     {
@@ -1842,7 +1842,7 @@ namespace MotionBuilder4
 
                                 for (int t = 0; t < 3; t++)
                                 {
-                                    errorCode = ComiMLink2.SafeNativeMethods.ServoParamSet(Device.CurrentMotion.ID, Device.CurrentMotion[i].ID, param.mainIndex, param.dataSize, ref sendValue);
+                                    errorCode = WelredexMLink2.SafeNativeMethods.ServoParamSet(Device.CurrentMotion.ID, Device.CurrentMotion[i].ID, param.mainIndex, param.dataSize, ref sendValue);
                                     ucLogView.sLog.Add(Device.CurrentMotion[i].AxisName, "ServoParamSet", string.Format("paramNo = {0}. dataSize = {1}. pBuf = {2}", param.mainIndex, param.dataSize, sendValue), errorCode, (int)ucLogView.nLogType.fac);
                                     if (errorCode == 0)
                                     {
@@ -2047,7 +2047,7 @@ namespace MotionBuilder4
                         ucLogView.sLog.Add(eepSlaveIndex.ToString(), "ecSlv_WriteCoeSdo_A", string.Format("index = {0}. subIndex = {1}. isAccessCompt = 0. dataSize = {2}. pBuf = {3}", mainInx, subInx, 4, pVal), errorCode, (int)ucLogView.nLogType.fac);
                         break;
                     case d.DevType.MLink2:
-                        ComiMLink2.SafeNativeMethods.ServoParamValidate(Device.CurrentMotion.ID, Axis.CurrentAxis.ID, 1);
+                        WelredexMLink2.SafeNativeMethods.ServoParamValidate(Device.CurrentMotion.ID, Axis.CurrentAxis.ID, 1);
                         ucLogView.sLog.Add(Axis.CurrentAxis.AxisName, "ServoParamValidate", "isWaitCompt = 1", errorCode, (int)ucLogView.nLogType.fac);
                         break;
                 }

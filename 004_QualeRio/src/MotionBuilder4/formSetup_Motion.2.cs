@@ -5,7 +5,6 @@ using WeifenLuo.WinFormsUI.Docking;
 
 namespace MotionBuilder4
 {
-    [ComVisible(false)]
     public partial class formSetup_Motion : DockContent
     {
         public void pgSetup_PropertyValueChanged(object sender, PropertyValueChangedEventArgs e)

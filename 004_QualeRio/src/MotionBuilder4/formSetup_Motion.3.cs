@@ -4,13 +4,13 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using CMDLL;
-using ComiMLink2;
+using WelredexMLink2;
 using TelmeTro;
 using WeifenLuo.WinFormsUI.Docking;
+using static MotionBuilder4.d;
 
 namespace MotionBuilder4
 {
-    [ComVisible(false)]
     public partial class formSetup_Motion : DockContent
     {
         #region 컨트롤
@@ -334,7 +334,7 @@ namespace MotionBuilder4
                     case DevType.RTEX:
                         break;
                     case DevType.MLink2:
-                        this.errorCode = ComiMLink2.SafeNativeMethods.GnInitFromFile(Device.CurrentMotion.ID, this.dlgOpenFile.FileName);
+                        this.errorCode = WelredexMLink2.SafeNativeMethods.GnInitFromFile(Device.CurrentMotion.ID, this.dlgOpenFile.FileName);
                         break;
                     case DevType.MLink3:
                         break;
@@ -379,7 +379,7 @@ namespace MotionBuilder4
         {
             // Records that the setup form is active whenever it gains focus, so shared handlers
             // elsewhere can tell which form they are acting on.
-            FormType.CurrentFormType = FormType.formType.SETUP;
+            FormType.CurrentFormType = d.formType.SETUP;
         }
 
         protected override void Dispose(bool disposing)

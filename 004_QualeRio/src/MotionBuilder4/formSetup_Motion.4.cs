@@ -1,6 +1,5 @@
 namespace MotionBuilder4
 {
-    [System.Runtime.InteropServices.ComVisible(false)]
     public partial class formSetup_Motion : WeifenLuo.WinFormsUI.Docking.DockContent
     {
         public partial class SetupNetworkMotion

@@ -1,7 +1,3 @@
-using builder_change;
-using Welredex;
-using Common;
-using SubMain;
 
 using System;
 

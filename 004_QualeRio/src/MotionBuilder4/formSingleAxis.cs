@@ -1322,10 +1322,10 @@ namespace MotionBuilder4
                         switch(Device.CurrentMotion.deviceType)
                         {
                             case d.DevType.RTEX:
-                                errorCode = ComiRTEX.SafeNativeMethods.GnSetPositionTorqueMode(Device.CurrentMotion.ID, Axis.CurrentAxis.ID, 1);
+                                errorCode = WelredexRTEX.SafeNativeMethods.GnSetPositionTorqueMode(Device.CurrentMotion.ID, Axis.CurrentAxis.ID, 1);
                                 break;
 case d.DevType.SSCNET3:
-errorCode = ComiSSCNET3.SafeNativeMethods.GnSetPositionTorqueMode(Device.CurrentMotion.ID, Axis.CurrentAxis.ID, 1);
+errorCode = WelredexSSCNET3.SafeNativeMethods.GnSetPositionTorqueMode(Device.CurrentMotion.ID, Axis.CurrentAxis.ID, 1);
 break;
 case d.DevType.MLink3:
 errorCode = ZalbeRel.SafeNativeMethods.GnSetPositionTorqueMode(Device.CurrentMotion.ID, Axis.CurrentAxis.ID, 1);
@@ -1340,10 +1340,10 @@ break;
                         switch (Device.CurrentMotion.deviceType)
                         {
                             case d.DevType.RTEX:
-                                errorCode = ComiRTEX.SafeNativeMethods.GnSetPositionTorqueMode(Device.CurrentMotion.ID, Axis.CurrentAxis.ID, 0);
+                                errorCode = WelredexRTEX.SafeNativeMethods.GnSetPositionTorqueMode(Device.CurrentMotion.ID, Axis.CurrentAxis.ID, 0);
                                 break;
 case d.DevType.SSCNET3:
-errorCode = ComiSSCNET3.SafeNativeMethods.GnSetPositionTorqueMode(Device.CurrentMotion.ID, Axis.CurrentAxis.ID, 0);
+errorCode = WelredexSSCNET3.SafeNativeMethods.GnSetPositionTorqueMode(Device.CurrentMotion.ID, Axis.CurrentAxis.ID, 0);
 break;
 case d.DevType.MLink3:
 errorCode = ZalbeRel.SafeNativeMethods.GnSetPositionTorqueMode(Device.CurrentMotion.ID, Axis.CurrentAxis.ID, 0);

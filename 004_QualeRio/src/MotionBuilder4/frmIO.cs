@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using CEDLL;
 using TelmeTro;
 using ZalbeRel;
-using ComiMLink2;
+using WelredexMLink2;
 using CMDLL;
 using CNet;
 using SoftECAT;
@@ -12,10 +12,10 @@ using ComidasLX;
 using ComiDll;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
-using ComiRTEX;
+using WelredexRTEX;
 using System.Xml.Serialization;
 
-using ComiDx;
+using WelredexDx;
 
 namespace MotionBuilder4
 {
@@ -126,11 +126,11 @@ namespace MotionBuilder4
                             ucLogView.sLog.Add(name, "ecdiGetMulti", string.Format("netID = {0}. iniChannel = {1}. numChannel = 1. state = {2}", deviceID, channel, diState), errorCode, 3);
                             break;
                         case d.DevType.Soft_EtherCAT:
-                            diState = (int)SoftECAT.SafeNativeMethods.ecdiGetMulti((UInt32)deviceID, (UInt32)channel, 1, ref errorCode);
+                            diState = (int)SoftECAT.SafeNativeMethods.ecdiGetMulti(deviceID, (UInt32)channel, 1, ref errorCode);
                             ucLogView.sLog.Add(name, "ecdiGetMulti", string.Format("netID = {0}. iniChannel = {1}. numChannel = 1. state = {2}", deviceID, channel, diState), errorCode, 3);
                             break;
                         case d.DevType.MLink2:
-                            errorCode = ComiMLink2.SafeNativeMethods.DiGetOne(deviceID, axisID, channel, ref diState);
+                            errorCode = WelredexMLink2.SafeNativeMethods.DiGetOne(deviceID, axisID, channel, ref diState);
                             ucLogView.sLog.Add(name, "DiGetOne", string.Format("deviceID = {0}. axis = {1}. channel = {2}. state = {3}", deviceID, axisID, channel, diState), errorCode, 3);
                             break;
                         case d.DevType.MLink3:
@@ -138,7 +138,7 @@ namespace MotionBuilder4
                             ucLogView.sLog.Add(name, "DiGetOne", string.Format("deviceID = {0}. axis = {1}. channel = {2}. state = {3}", deviceID, axisID, channel, diState), errorCode, 3);
                             break;
                         case d.DevType.RTEX:
-                            errorCode = ComiRTEX.SafeNativeMethods.DiGetOne(deviceID, axisID, channel, ref diState);
+                            errorCode = WelredexRTEX.SafeNativeMethods.DiGetOne(deviceID, axisID, channel, ref diState);
                             ucLogView.sLog.Add(name, "DiGetOne", string.Format("deviceID = {0}. axis = {1}. channel = {2}. state = {3}", deviceID, axisID, channel, diState), errorCode, 3);
                             break;
                         case d.DevType.PCI_Pulse:
@@ -172,7 +172,7 @@ namespace MotionBuilder4
                             break;
 
                         case d.DevType.DAQ_DX:
-                            errorCode = ComiDx.SafeNativeMethods.DX_DiGetOne(hDevice, channel, ref diState);
+                            errorCode = WelredexDx.SafeNativeMethods.DX_DiGetOne(hDevice, channel, ref diState);
                             ucLogView.sLog.Add(name, "DX_DiGetOne", string.Format("channel = {0}. state = {1}", channel, diState), errorCode, 3);
                             break;
                     }
@@ -204,7 +204,7 @@ namespace MotionBuilder4
                             ucLogView.sLog.Add(name, "cedioLogicOne_Get", string.Format("channel = {0}. logic = {1}", channel, diLogic), errorCode, 3);
                             break;
                         case d.DevType.MLink2:
-                            errorCode = ComiMLink2.SafeNativeMethods.DiGetLogic(deviceID, axisID, channel, ref diLogic);
+                            errorCode = WelredexMLink2.SafeNativeMethods.DiGetLogic(deviceID, axisID, channel, ref diLogic);
                             ucLogView.sLog.Add(name, "DiGetLogic", string.Format("deviceID = {0}. axis = {1}. channel = {2}. logic = {3}", deviceID, axisID, channel, diLogic), errorCode, 3);
                             break;
                         case d.DevType.MLink3:
@@ -212,7 +212,7 @@ namespace MotionBuilder4
                             ucLogView.sLog.Add(name, "DiGetLogic", string.Format("deviceID = {0}. axis = {1}. channel = {2}. logic = {3}", deviceID, axisID, channel, diLogic), errorCode, 3);
                             break;
                         case d.DevType.RTEX:
-                            errorCode = ComiRTEX.SafeNativeMethods.DiGetLogic(deviceID, axisID, channel, ref diLogic);
+                            errorCode = WelredexRTEX.SafeNativeMethods.DiGetLogic(deviceID, axisID, channel, ref diLogic);
                             ucLogView.sLog.Add(name, "DiGetLogic", string.Format("deviceID = {0}. axis = {1}. channel = {2}. logic = {3}", deviceID, axisID, channel, diLogic), errorCode, 3);
                             break;
                         case d.DevType.PCI_Pulse:
@@ -256,7 +256,7 @@ namespace MotionBuilder4
                             ucLogView.sLog.Add(name, "cedioLogicOne_Set", string.Format("channel = {0}. logic = {1}", channel, value ? 1 : 0), errorCode, 1);
                             break;
                         case d.DevType.RTEX:
-                            errorCode = ComiRTEX.SafeNativeMethods.DiSetLogic(deviceID, axisID, channel, value ? 1 : 0);
+                            errorCode = WelredexRTEX.SafeNativeMethods.DiSetLogic(deviceID, axisID, channel, value ? 1 : 0);
                             ucLogView.sLog.Add(name, "DiSetLogic", string.Format("deviceID = {0}. axis = {1}. channel = {2}. logic = {3}", deviceID, axisID, channel, value ? 1 : 0), errorCode, 1);
                             break;
                         case d.DevType.MLink3:
@@ -264,7 +264,7 @@ namespace MotionBuilder4
                             ucLogView.sLog.Add(name, "DiSetLogic", string.Format("deviceID = {0}. axis = {1}. channel = {2}. logic = {3}", deviceID, axisID, channel, value ? 1 : 0), errorCode, 1);
                             break;
                         case d.DevType.MLink2:
-                            errorCode = ComiMLink2.SafeNativeMethods.DiSetLogic(deviceID, axisID, channel, value ? 1 : 0);
+                            errorCode = WelredexMLink2.SafeNativeMethods.DiSetLogic(deviceID, axisID, channel, value ? 1 : 0);
                             ucLogView.sLog.Add(name, "DiSetLogic", string.Format("deviceID = {0}. axis = {1}. channel = {2}. logic = {3}", deviceID, axisID, channel, value ? 1 : 0), errorCode, 1);
                             break;
                         case d.DevType.PCI_Pulse:

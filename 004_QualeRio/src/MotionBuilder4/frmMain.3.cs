@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using static CMDLL.SafeNativeMethods;
 using MotionBuilder4.Properties;
 using WeifenLuo.WinFormsUI.Docking;
+using static MotionBuilder4.d;
 
 namespace MotionBuilder4
 {

@@ -5,13 +5,9 @@ using System.Threading;
 using System.Drawing;
 using System.Linq;
 using System.Runtime.InteropServices;
-using ComiCNET; //Master Device
 using TelmeTro; //Slave Device
 using System.Management;
-using RTMotion.Serial;
-using MotionBuilder4.Helper;
 using MotionBuilder4.Properties;
-using ComiLogger;
 
 namespace MotionBuilder4
 {

@@ -7,14 +7,9 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 
-using WeifenLuo.WinFormsUI;
 using WeifenLuo.WinFormsUI.Docking;
 
-using Func = MotionBuilder4.Function;
-using DevList = MotionBuilder4.Device.DeviceList;
-using Motion = MotionBuilder4.Device.Motion;
 
-using d = MotionBuilder4.Datas;
 
 namespace MotionBuilder4
 {
@@ -259,12 +254,12 @@ namespace MotionBuilder4
             if (List.device[Convert.ToInt32(e.Node.Tag)].motionList.Count != 0)
             {
                 Device.CurrentDevice = List.device[Convert.ToInt32(e.Node.Tag)];
-                DevList.UpdateVersion(Device.CurrentDevice);
+                DeviceList.UpdateVersion(Device.CurrentDevice);
             }
             else
             {
                 ioDevice = List.device[Convert.ToInt32(e.Node.Tag)];
-                DevList.UpdateVersion(ioDevice);
+                DeviceList.UpdateVersion(ioDevice);
                 if (e.Node.Name.Equals("IO")) return;
             }
 
@@ -567,7 +562,7 @@ namespace MotionBuilder4
                         case d.DevType.PCI_Pulse:
                             for (int i = 0; i < Device.CurrentMotion.AxisCount; i++)
                             {
-                                CMDLL.SafeNativeMethods.cmmStReadMotionState(i, out mstate);
+                                CMDLL.SafeNativeMethods.cmmStReadMotionState(i, ref mstate);
                                 // Only a change in motor state is stored, and only a negative one
                                 // is logged, so a steady fault is logged once, not on every 10 ms
                                 // pass.
@@ -622,7 +617,7 @@ namespace MotionBuilder4
                             for (int i = 0; i < Device.CurrentMotion.AxisCount; i++)
                             {
                                 // 서보통신 상태 확인.
-                                ecode = (int)TelmeTro.SafeNativeMethods.ecSlv_GetAlState_A(Device.CurrentMotion.ID, i, out errorCode);
+                                ecode = (int)TelmeTro.SafeNativeMethods.ecSlv_GetAlState_A(Device.CurrentMotion.ID, i, ref errorCode);
                                 // A non-zero error from the call replaces the returned state, so
                                 // it is compared and logged as a negative connection value.
                                 if (errorCode != 0)
@@ -646,7 +641,7 @@ namespace MotionBuilder4
                                 }
 
                                 // 모터 상태 확인.
-                                mstate = TelmeTro.SafeNativeMethods.ecmSxSt_GetMotState(Device.CurrentMotion.ID, Device.CurrentMotion.axisList[i].ID, out ecode);
+                                mstate = TelmeTro.SafeNativeMethods.ecmSxSt_GetMotState(Device.CurrentMotion.ID, Device.CurrentMotion.axisList[i].ID, ref ecode);
 
                                 // 모터 상태 확인 값의 오류 체크.
                                 if (mstate != Device.CurrentMotion[i].motorState)

@@ -350,7 +350,7 @@ namespace MotionBuilder4
        {
          // When CNet is among the installed types after the install dialog closes, CNet loading
          // (index 11) is switched on and its menu tick is set to match.
-         if (installedDevList.Exists(d => d == global::d.DevType.CNet))
+         if (installedDevList.Exists(d => d == global::MotionBuilder4.d.DevType.CNet))
          {
            AppSetup.isDeviceLoad[11] = true;
            ((ToolStripMenuItem)cmsDevFind.Items[11]).Checked = true;

@@ -4,14 +4,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using WeifenLuo.WinFormsUI.Docking;
 
-using ADLINK.DEVICE;
-using ADLINK.MOTION;
-using ADLINK.Device.IO;
-using ADLINK.Device.MIO;
-using ADLINK.NPortDriver;
-using ADLINK.SampleCode.IO;
-using ADLINK.SampleCode.MOTION;
-using ADLINK.SampleCode.DEVICE;
 
 namespace MotionBuilder4
 {

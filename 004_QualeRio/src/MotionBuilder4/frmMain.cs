@@ -6,8 +6,8 @@ using System.Windows.Forms;
 using System.Threading;
 using System.IO;
 using WeifenLuo.WinFormsUI.Docking;
-using d;
-using devLib;
+using static MotionBuilder4.d;
+using MotionBuilder4.Win32;
 
 namespace MotionBuilder4
 {

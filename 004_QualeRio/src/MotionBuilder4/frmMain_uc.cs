@@ -5,10 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using WeifenLuo.WinFormsUI.Docking;
 using System.Linq.Expressions;
-using SIIGIO_Manager4.Adlink;
-using MotionBuilder4.sEcat;
-using MotionBuilder4.frm;
-using page = MotionBuilder4.frmMain_motion.page;
 
 namespace MotionBuilder4
 {
@@ -87,7 +83,7 @@ namespace MotionBuilder4
                         // Handlers look up the button through df.index each time they fire, so
                         // index must stay a valid position in diBtnList. An index out of range
                         // throws, and the rest of this device's DI forms are skipped.
-                        df.FormNameChangeEvent += (s,ex)=>{ diBtnList[df.index].Text = ex.Name; };
+                        df.FormNameChangeEvent += (s,ex)=>{ diBtnList[df.index].Text = ex.name; };
                         df.FormClosing += (s,ex)=>{ diBtnList[df.index].Checked = false; };
                         // Lambdas capture the loop variable. Under C# 5 foreach rules each pass
                         // gets its own df, so each button opens its own form.
@@ -112,7 +108,7 @@ namespace MotionBuilder4
                     foreach (formDIO df in di.doList)
                     {
                         df.UpdateIntervalChangeEvent += (s, ex) => { v.doUpdateInterval = ex.updateInterval; t_DoList.Interval = v.doUpdateInterval; };
-                        df.FormNameChangeEvent += (s, ex) => { doBtnList[df.index].Text = ex.Name; };
+                        df.FormNameChangeEvent += (s, ex) => { doBtnList[df.index].Text = ex.name; };
                         df.FormClosing += (s, ex) => { doBtnList[df.index].Checked = false; };
                         doBtnList[df.index].Click += (s, ex) =>
                         {
@@ -135,7 +131,7 @@ namespace MotionBuilder4
                     foreach (formAI af in di.aiList)
                     {
                         af.UpdateIntervalChangeEvent += (s, ex) => { v.aiUpdateInterval = ex.updateInterval; t_AiList.Interval = v.aiUpdateInterval; };
-                        af.FormNameChangeEvent += (s, ex) => { aiBtnList[af.deviceIndex].Text = ex.Name; };
+                        af.FormNameChangeEvent += (s, ex) => { aiBtnList[af.deviceIndex].Text = ex.name; };
                         af.FormClosing += (s, ex) => { aiBtnList[af.deviceIndex].Checked = false; };
                         aiBtnList[af.deviceIndex].Click += (s, ex) =>
                         {
@@ -157,7 +153,7 @@ namespace MotionBuilder4
                     // AO forms raise no interval event here, so no AO timer is adjusted.
                     foreach (formAO af in di.aoList)
                     {
-                        af.FormNameChangeEvent += (s, ex) => { aoBtnList[af.deviceIndex].Text = ex.Name; };
+                        af.FormNameChangeEvent += (s, ex) => { aoBtnList[af.deviceIndex].Text = ex.name; };
                         af.FormClosing += (s, ex) => { aoBtnList[af.deviceIndex].Checked = false; };
                         aoBtnList[af.deviceIndex].Click += (s, ex) =>
                         {
@@ -199,7 +195,7 @@ namespace MotionBuilder4
                     foreach (formPG cf in di.pgList)
                     {
                         cf.UpdateIntervalChangeEvent += (s, ex) => { v.pgUpdateInterval = ex.updateInterval; t_PgList.Interval = v.pgUpdateInterval; };
-                        cf.FormNameChangeEvent += (s, ex) => { pgBtnList[cf.deviceIndex].Text = ex.Name; };
+                        cf.FormNameChangeEvent += (s, ex) => { pgBtnList[cf.deviceIndex].Text = ex.name; };
                         cf.FormClosing += (s, ex) => { pgBtnList[cf.deviceIndex].Checked = false; };
                         pgBtnList[cf.deviceIndex].Click += (s, ex) =>
                         {

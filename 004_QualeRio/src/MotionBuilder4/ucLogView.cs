@@ -7,7 +7,7 @@ using CMDLL;
 
 namespace MotionBuilder4
 {
-    public class ucLogView : UserControl
+    public partial class ucLogView : UserControl
     {
         private ColumnHeader Time;
         private ColumnHeader Channel;

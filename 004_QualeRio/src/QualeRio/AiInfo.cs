@@ -1,11 +1,11 @@
 using System;
-using ComiMLink2;
+using WelredexMLink2;
 using ZalbeRel;
-using ComiRTEX;
+using WelredexRTEX;
 using CEDLL;
 using ComidasLX;
 using ComiDll;
-using ComiDx;
+using WelredexDx;
 using CNet;
 using TelmeTro;
 
@@ -53,7 +53,7 @@ namespace QualeRio
                     switch (deviceType)
                     {
                         case d.DevType.MLink2:
-                            errorCode = ComiMLink2.SafeNativeMethods.AiGetVoltRangeMode(deviceID, nodeID, channel, ref rangeMode);
+                            errorCode = WelredexMLink2.SafeNativeMethods.AiGetVoltRangeMode(deviceID, nodeID, channel, ref rangeMode);
                             ucLogView.log.Add(name, "AiGetVoltRangeMode", string.Format("deviceID = {0}. axisID = {1}. channel = {2}. aiRangeMode = {3}", deviceID, nodeID, channel, rangeMode), errorCode, 1);
                             break;
                         case d.DevType.MLink3:
@@ -61,7 +61,7 @@ namespace QualeRio
                             ucLogView.log.Add(name, "AiGetVoltRangeMode", string.Format("deviceID = {0}. axisID = {1}. channel = {2}. aiRangeMode = {3}", deviceID, nodeID, channel, rangeMode), errorCode, 1);
                             break;
                         case d.DevType.RTEX:
-                            errorCode = ComiRTEX.SafeNativeMethods.AiGetVoltRangeMode(deviceID, nodeID, channel, ref rangeMode);
+                            errorCode = WelredexRTEX.SafeNativeMethods.AiGetVoltRangeMode(deviceID, nodeID, channel, ref rangeMode);
                             ucLogView.log.Add(name, "AiGetVoltRangeMode", string.Format("deviceID = {0}. axisID = {1}. channel = {2}. aiRangeMode = {3}", deviceID, nodeID, channel, rangeMode), errorCode, 1);
                             break;
                         case d.DevType.cEIP:
@@ -103,7 +103,7 @@ namespace QualeRio
                             }
                             break;
                         case d.DevType.DAQ_DX:
-                            errorCode = ComiDx.SafeNativeMethods.DX_AdGetRange(hDevice, ref rangeMode);
+                            errorCode = WelredexDx.SafeNativeMethods.DX_AdGetRange(hDevice, ref rangeMode);
                             ucLogView.log.Add(name, "DX_AdGetRange", string.Format("aiRangeMode = {0}", rangeMode), errorCode, 1);
                             break;
                         case d.DevType.CNet:
@@ -151,7 +151,7 @@ namespace QualeRio
                     switch (deviceType)
                     {
                         case d.DevType.MLink2:
-                            errorCode = ComiMLink2.SafeNativeMethods.AiSetVoltRangeMode(deviceID, nodeID, channel, value);
+                            errorCode = WelredexMLink2.SafeNativeMethods.AiSetVoltRangeMode(deviceID, nodeID, channel, value);
                             ucLogView.log.Add(name, "AiSetVoltRangeMode", string.Format("deviceID = {0}. axisID = {1}. channel = {2}. aiRangeMode = {3}", deviceID, nodeID, channel, value), errorCode, 1);
                             break;
                         case d.DevType.MLink3:
@@ -159,7 +159,7 @@ namespace QualeRio
                             ucLogView.log.Add(name, "AiSetVoltRangeMode", string.Format("deviceID = {0}. axisID = {1}. channel = {2}. aiRangeMode = {3}", deviceID, nodeID, channel, value), errorCode, 1);
                             break;
                         case d.DevType.RTEX:
-                            errorCode = ComiRTEX.SafeNativeMethods.AiSetVoltRangeMode(deviceID, nodeID, channel, value);
+                            errorCode = WelredexRTEX.SafeNativeMethods.AiSetVoltRangeMode(deviceID, nodeID, channel, value);
                             ucLogView.log.Add(name, "AiSetVoltRangeMode", string.Format("deviceID = {0}. axisID = {1}. channel = {2}. aiRangeMode = {3}", deviceID, nodeID, channel, value), errorCode, 1);
                             break;
                         case d.DevType.cEIP:
@@ -234,7 +234,7 @@ namespace QualeRio
                             errorCode = ComidasLX.SafeNativeMethods.COMILX_AD_SetRange(hDevice, channel, vMin, vMax);
                             break;
                         case d.DevType.DAQ_DX:
-                            errorCode = ComiDx.SafeNativeMethods.DX_AdSetRange(hDevice, value);
+                            errorCode = WelredexDx.SafeNativeMethods.DX_AdSetRange(hDevice, value);
                             // The DX set is logged under the name ceaiVoltRangeMode_Set, so log
                             // searches by call name miss it.
                             ucLogView.log.Add(name, "ceaiVoltRangeMode_Set", string.Format("aiRangeMode = {0}", value), errorCode, 1);
@@ -331,15 +331,15 @@ namespace QualeRio
                             switch (aioMode)
                             {
                                 case Item.AioMode.Volt:
-                                    errorCode = ComiMLink2.SafeNativeMethods.AiGetVolt(deviceID, nodeID, channel, ref aiValue);
+                                    errorCode = WelredexMLink2.SafeNativeMethods.AiGetVolt(deviceID, nodeID, channel, ref aiValue);
                                     ucLogView.log.Add(name, "AiGetVolt", string.Format("deviceID = {0}. axisID = {1}. channel = {2}. value = {3}", deviceID, nodeID, channel, aiValue), errorCode, 3);
                                     break;
                                 case Item.AioMode.Current:
-                                    errorCode = ComiMLink2.SafeNativeMethods.AiGetCurrent(deviceID, nodeID, channel, ref aiValue);
+                                    errorCode = WelredexMLink2.SafeNativeMethods.AiGetCurrent(deviceID, nodeID, channel, ref aiValue);
                                     ucLogView.log.Add(name, "AiGetCurrent", string.Format("deviceID = {0}. axisID = {1}. channel = {2}. value = {3}", deviceID, nodeID, channel, aiValue), errorCode, 3);
                                     break;
                                 case Item.AioMode.Digit:
-                                    errorCode = ComiMLink2.SafeNativeMethods.AiGetDigit(deviceID, nodeID, channel, ref aiDigit);
+                                    errorCode = WelredexMLink2.SafeNativeMethods.AiGetDigit(deviceID, nodeID, channel, ref aiDigit);
                                     aiValue = Convert.ToDouble(aiDigit);
                                     ucLogView.log.Add(name, "AiGetDigit", string.Format("deviceID = {0}. axisID = {1}. channel = {2}. value = {3}", deviceID, nodeID, channel, aiValue), errorCode, 3);
                                     break;
@@ -367,15 +367,15 @@ namespace QualeRio
                             switch (aioMode)
                             {
                                 case Item.AioMode.Volt:
-                                    errorCode = ComiRTEX.SafeNativeMethods.AiGetVolt(deviceID, nodeID, channel, ref aiValue);
+                                    errorCode = WelredexRTEX.SafeNativeMethods.AiGetVolt(deviceID, nodeID, channel, ref aiValue);
                                     ucLogView.log.Add(name, "AiGetVolt", string.Format("deviceID = {0}. axisID = {1}. channel = {2}. value = {3}", deviceID, nodeID, channel, aiValue), errorCode, 3);
                                     break;
                                 case Item.AioMode.Current:
-                                    errorCode = ComiRTEX.SafeNativeMethods.AiGetCurrent(deviceID, nodeID, channel, ref aiValue);
+                                    errorCode = WelredexRTEX.SafeNativeMethods.AiGetCurrent(deviceID, nodeID, channel, ref aiValue);
                                     ucLogView.log.Add(name, "AiGetCurrent", string.Format("deviceID = {0}. axisID = {1}. channel = {2}. value = {3}", deviceID, nodeID, channel, aiValue), errorCode, 3);
                                     break;
                                 case Item.AioMode.Digit:
-                                    errorCode = ComiRTEX.SafeNativeMethods.AiGetDigit(deviceID, nodeID, channel, ref aiDigit);
+                                    errorCode = WelredexRTEX.SafeNativeMethods.AiGetDigit(deviceID, nodeID, channel, ref aiDigit);
                                     aiValue = Convert.ToDouble(aiDigit);
                                     ucLogView.log.Add(name, "AiGetDigit", string.Format("deviceID = {0}. axisID = {1}. channel = {2}. value = {3}", deviceID, nodeID, channel, aiValue), errorCode, 3);
                                     break;
@@ -452,11 +452,11 @@ namespace QualeRio
                             switch (aioMode)
                             {
                                 case Item.AioMode.Volt:
-                                    errorCode = ComiDx.SafeNativeMethods.DX_AdGetVolt(hDevice, channel, ref aiValue);
+                                    errorCode = WelredexDx.SafeNativeMethods.DX_AdGetVolt(hDevice, channel, ref aiValue);
                                     ucLogView.log.Add(name, "DX_AdGetVolt", string.Format("channel = {0}. value = {1}", channel, aiValue), errorCode, 3);
                                     break;
                                 case Item.AioMode.Digit:
-                                    errorCode = ComiDx.SafeNativeMethods.DX_AdGetDigit(hDevice, channel, ref aiDigit);
+                                    errorCode = WelredexDx.SafeNativeMethods.DX_AdGetDigit(hDevice, channel, ref aiDigit);
                                     aiValue = Convert.ToDouble(aiDigit);
                                     ucLogView.log.Add(name, "DX_AdGetDigit", string.Format("channel = {0}. value = {1}", channel, aiValue), errorCode, 3);
                                     break;

@@ -4,12 +4,9 @@ namespace QualeRio
 {
     using CE = WelredexDLL;
     using System.Windows.Forms;
-    using Welredex;
     using static Device;
     using System.Threading;
     using System.Drawing.Drawing2D;
-    using WelredexCommon;
-    using WelredexLab;
 
     /// <summary>
     /// @2023/02/05 从类AioInfo中，分离出AoInfo类

@@ -4,10 +4,7 @@ namespace QualeRio
 {
     using CE = WelredexDLL;
     using System.Windows.Forms.VisualStyles;
-    using WelredexCommon;
-    using Welredex;
     using static Device;
-    using WelredexLab;
 
     /// <summary>
     /// Shared base for analog channels. It holds the device kind, the addressing IDs and the

@@ -1,4 +1,3 @@
-using ComiEc;
 using TelmeTro;
 using System;
 using System.Management;
@@ -40,12 +39,12 @@ namespace QualeRio
                                 ucLogView.log.Add(axisName, "CfgGetRingCntr", String.Format("deviceID = {0}. isEnable = {1}. RinMinCntr = {2} → {3}. RingMaxCntr = {4}", deviceID, ringEnable, ringMin_f, ringMin, ringMax), errorCode, 3);
                             break;
                         case d.DevType.SSCNET3:
-                            errorCode = ComiSSCNET3.SafeNativeMethods.CfgGetRingCntr(this.deviceID, this.axisID, ref ringEnable, ref ringMin, ref ringMax);
+                            errorCode = WelredexSSCNET3.SafeNativeMethods.CfgGetRingCntr(this.deviceID, this.axisID, ref ringEnable, ref ringMin, ref ringMax);
                             if (ringMin_f != ringMin)
                                 ucLogView.log.Add(axisName, "CfgGetRingCntr", String.Format("deviceID = {0}. isEnable = {1}. RinMinCntr = {2} → {3}. RingMaxCntr = {4}", deviceID, ringEnable, ringMin_f, ringMin, ringMax), errorCode, 3);
                             break;
                         case d.DevType.MLink2:
-                            errorCode = ComiMLink2.SafeNativeMethods.CfgGetRingCntr(this.deviceID, this.axisID, ref ringEnable, ref ringMin, ref ringMax);
+                            errorCode = WelredexMLink2.SafeNativeMethods.CfgGetRingCntr(this.deviceID, this.axisID, ref ringEnable, ref ringMin, ref ringMax);
                             if (ringMin_f != ringMin)
                                 ucLogView.log.Add(axisName, "CfgGetRingCntr", String.Format("deviceID = {0}. isEnable = {1}. RinMinCntr = {2} → {3}. RingMaxCntr = {4}", deviceID, ringEnable, ringMin_f, ringMin, ringMax), errorCode, 3);
                             break;
@@ -81,11 +80,11 @@ namespace QualeRio
                             ucLogView.log.Add(axisName, "CfgSetRingCntr", String.Format("deviceID = {0}. isEnable = {1}. RinMinCntr = {2}. RingMaxCntr = {3}", deviceID, ringEnable, value, ringMax), errorCode, 2);
                             break;
                         case d.DevType.SSCNET3:
-                            errorCode = ComiSSCNET3.SafeNativeMethods.CfgSetRingCntr(this.deviceID, this.axisID, ringEnable, value, ringMax);
+                            errorCode = WelredexSSCNET3.SafeNativeMethods.CfgSetRingCntr(this.deviceID, this.axisID, ringEnable, value, ringMax);
                             ucLogView.log.Add(axisName, "CfgSetRingCntr", String.Format("deviceID = {0}. isEnable = {1}. RinMinCntr = {2}. RingMaxCntr = {3}", deviceID, ringEnable, value, ringMax), errorCode, 2);
                             break;
                         case d.DevType.MLink2:
-                            errorCode = ComiMLink2.SafeNativeMethods.CfgSetRingCntr(this.deviceID, this.axisID, ringEnable, value, ringMax);
+                            errorCode = WelredexMLink2.SafeNativeMethods.CfgSetRingCntr(this.deviceID, this.axisID, ringEnable, value, ringMax);
                             ucLogView.log.Add(axisName, "CfgSetRingCntr", String.Format("deviceID = {0}. isEnable = {1}. RinMinCntr = {2}. RingMaxCntr = {3}", deviceID, ringEnable, value, ringMax), errorCode, 2);
                             break;
                         case d.DevType.EtherCAT:
@@ -133,7 +132,7 @@ namespace QualeRio
                                 ucLogView.log.Add(axisName, "cemCfgCtrlMode_Get", String.Format("controlMode = {0} → {1}", controlMode_f, controlMode), errorCode, 3);
                             break;
                         case d.DevType.RTEX:
-                            errorCode = ComiRTEX.SafeNativeMethods.GnGetControlMode(deviceID, axisID, ref controlMode);
+                            errorCode = WelredexRTEX.SafeNativeMethods.GnGetControlMode(deviceID, axisID, ref controlMode);
                             if (controlMode_f != controlMode)
                                 ucLogView.log.Add(axisName, "GnGetControlMode", String.Format("deviceID = {0}. controlMode = {1} → {2}", deviceID, controlMode_f, controlMode), errorCode, 3);
                             break;
@@ -143,7 +142,7 @@ namespace QualeRio
                                 ucLogView.log.Add(axisName, "GnGetControlMode", String.Format("deviceID = {0}. controlMode = {1} → {2}", deviceID, controlMode_f, controlMode), errorCode, 3);
                             break;
                         case d.DevType.SSCNET3:
-                            errorCode = ComiSSCNET3.SafeNativeMethods.GnGetControlMode(deviceID, axisID, ref controlMode);
+                            errorCode = WelredexSSCNET3.SafeNativeMethods.GnGetControlMode(deviceID, axisID, ref controlMode);
                             if (controlMode_f != controlMode)
                                 ucLogView.log.Add(axisName, "GnGetControlMode", String.Format("deviceID = {0}. controlMode = {1} → {2}", deviceID, controlMode_f, controlMode), errorCode, 3);
                             break;
@@ -167,7 +166,7 @@ namespace QualeRio
                             }
                             break;
                         case d.DevType.ML2_Pulse:
-                            errorCode = ComiMLink2.SafeNativeMethods.PmCfgGetCtrlMode(deviceID, nodeID, axisID, ref controlMode);
+                            errorCode = WelredexMLink2.SafeNativeMethods.PmCfgGetCtrlMode(deviceID, nodeID, axisID, ref controlMode);
                             if (controlMode_f != controlMode)
                                 ucLogView.log.Add(axisName, "PmCfgGetCtrlMode", String.Format("deviceID = {0}. nodeID = {1}. controlMode = {2} → {3}", deviceID, nodeID, controlMode_f, controlMode), errorCode, 3);
                             break;
@@ -177,7 +176,7 @@ namespace QualeRio
                                 ucLogView.log.Add(axisName, "PmCfgGetCtrlMode", String.Format("deviceID = {0}. nodeID = {1}. controlMode = {2} → {3}", deviceID, nodeID, controlMode_f, controlMode), errorCode, 3);
                             break;
                         case d.DevType.RTEX_Pulse:
-                            errorCode = ComiRTEX.SafeNativeMethods.PmCfgGetCtrlMode(deviceID, nodeID, axisID, ref controlMode);
+                            errorCode = WelredexRTEX.SafeNativeMethods.PmCfgGetCtrlMode(deviceID, nodeID, axisID, ref controlMode);
                             if (controlMode_f != controlMode)
                                 ucLogView.log.Add(axisName, "PmCfgGetCtrlMode", String.Format("deviceID = {0}. nodeID = {1}. controlMode = {2} → {3}", deviceID, nodeID, controlMode_f, controlMode), errorCode, 3);
                             break;
@@ -201,7 +200,7 @@ namespace QualeRio
                             ucLogView.log.Add(axisName, "cemCfgCtrlMode_Set", String.Format("controlMode = {0}", value), errorCode, 2);
                             break;
                         case d.DevType.RTEX:
-                            errorCode = ComiRTEX.SafeNativeMethods.GnSetControlMode(deviceID, axisID, value);
+                            errorCode = WelredexRTEX.SafeNativeMethods.GnSetControlMode(deviceID, axisID, value);
                             ucLogView.log.Add(axisName, "GnSetControlMode", String.Format("deviceID = {0}. controlMode = {1}", deviceID, value), errorCode, 2);
                             break;
                         case d.DevType.MLink3:
@@ -209,7 +208,7 @@ namespace QualeRio
                             ucLogView.log.Add(axisName, "GnSetControlMode", String.Format("deviceID = {0}. controlMode = {1}", deviceID, value), errorCode, 2);
                             break;
                         case d.DevType.SSCNET3:
-                            errorCode = ComiSSCNET3.SafeNativeMethods.GnSetControlMode(deviceID, axisID, value);
+                            errorCode = WelredexSSCNET3.SafeNativeMethods.GnSetControlMode(deviceID, axisID, value);
                             ucLogView.log.Add(axisName, "GnSetControlMode", String.Format("deviceID = {0}. controlMode = {1}", deviceID, value), errorCode, 2);
                             break;
                         case d.DevType.MLink2:
@@ -228,7 +227,7 @@ namespace QualeRio
                             }
                             break;
                         case d.DevType.ML2_Pulse:
-                            errorCode = ComiMLink2.SafeNativeMethods.PmCfgSetCtrlMode(deviceID, nodeID, axisID, value);
+                            errorCode = WelredexMLink2.SafeNativeMethods.PmCfgSetCtrlMode(deviceID, nodeID, axisID, value);
                             ucLogView.log.Add(axisName, "PmCfgSetCtrlMode", String.Format("deviceID = {0}. nodeID = {1}. controlMode = {2}", deviceID, nodeID, value), errorCode, 2);
                             break;
                         case d.DevType.ML3_Pulse:
@@ -236,7 +235,7 @@ namespace QualeRio
                             ucLogView.log.Add(axisName, "PmCfgSetCtrlMode", String.Format("deviceID = {0}. nodeID = {1}. controlMode = {2}", deviceID, nodeID, value), errorCode, 2);
                             break;
                         case d.DevType.RTEX_Pulse:
-                            errorCode = ComiRTEX.SafeNativeMethods.PmCfgSetCtrlMode(deviceID, nodeID, axisID, value);
+                            errorCode = WelredexRTEX.SafeNativeMethods.PmCfgSetCtrlMode(deviceID, nodeID, axisID, value);
                             ucLogView.log.Add(axisName, "PmCfgSetCtrlMode", String.Format("deviceID = {0}. nodeID = {1}. controlMode = {2}", deviceID, nodeID, value), errorCode, 2);
                             break;
                     }
@@ -282,7 +281,7 @@ namespace QualeRio
                         // last phase's error code stays in errorCode.
                         for (int i = 0; i < 3; i++)
                         {
-                            errorCode = ComiRTEX.SafeNativeMethods.HomeGetSpeedPattern(deviceID, axisID, i, ref axisHomeSpeedMode[i], ref axisHomeWorkSpeed[i], ref axisHomeAccSpeed[i], ref axisHomeDecSpeed[i]);
+                            errorCode = WelredexRTEX.SafeNativeMethods.HomeGetSpeedPattern(deviceID, axisID, i, ref axisHomeSpeedMode[i], ref axisHomeWorkSpeed[i], ref axisHomeAccSpeed[i], ref axisHomeDecSpeed[i]);
                             ucLogView.log.Add(axisName, "HomeGetSpeedPattern", String.Format("deviceID = {0}. phaseID = {1}. speedMode = {2}. workSpeed = {3}. accel = {4}. decel = {5}", deviceID, i, axisHomeSpeedMode[i], axisHomeWorkSpeed[i], axisHomeAccSpeed[i], axisHomeDecSpeed[i]), errorCode, 4);
                         }
                         break;
@@ -296,14 +295,14 @@ namespace QualeRio
                     case d.DevType.SSCNET3:
                         for (int i = 0; i < 3; i++)
                         {
-                            errorCode = ComiSSCNET3.SafeNativeMethods.HomeGetSpeedPattern(deviceID, axisID, i, ref axisHomeSpeedMode[i], ref axisHomeWorkSpeed[i], ref axisHomeAccSpeed[i], ref axisHomeDecSpeed[i]);
+                            errorCode = WelredexSSCNET3.SafeNativeMethods.HomeGetSpeedPattern(deviceID, axisID, i, ref axisHomeSpeedMode[i], ref axisHomeWorkSpeed[i], ref axisHomeAccSpeed[i], ref axisHomeDecSpeed[i]);
                             ucLogView.log.Add(axisName, "HomeGetSpeedPattern", String.Format("deviceID = {0}. phaseID = {1}. speedMode = {2}. workSpeed = {3}. accel = {4}. decel = {5}", deviceID, i, axisHomeSpeedMode[i], axisHomeWorkSpeed[i], axisHomeAccSpeed[i], axisHomeDecSpeed[i]), errorCode, 4);
                         }
                         break;
                     case d.DevType.MLink2:
                         for (int i = 0; i < 3; i++)
                         {
-                            errorCode = ComiMLink2.SafeNativeMethods.HomeGetSpeedPattern(deviceID, axisID, i, ref axisHomeSpeedMode[i], ref axisHomeWorkSpeed[i], ref axisHomeAccSpeed[i], ref axisHomeDecSpeed[i]);
+                            errorCode = WelredexMLink2.SafeNativeMethods.HomeGetSpeedPattern(deviceID, axisID, i, ref axisHomeSpeedMode[i], ref axisHomeWorkSpeed[i], ref axisHomeAccSpeed[i], ref axisHomeDecSpeed[i]);
                             ucLogView.log.Add(axisName, "HomeGetSpeedPattern", String.Format("deviceID = {0}. phaseID = {1}. speedMode = {2}. workSpeed = {3}. accel = {4}. decel = {5}", deviceID, i, axisHomeSpeedMode[i], axisHomeWorkSpeed[i], axisHomeAccSpeed[i], axisHomeDecSpeed[i]), errorCode, 4);
                         }
                         break;
@@ -347,7 +346,7 @@ namespace QualeRio
                         }
                         break;
                     case d.DevType.ML2_Pulse:
-                        errorCode = ComiMLink2.SafeNativeMethods.PmHomeGetSpeedPattern(deviceID, nodeID, axisID, ref axisHomeSpeedMode[0], ref axisHomeWorkSpeed[0], ref axisHomeAccSpeed[0], ref axisHomeDecSpeed[0], ref axisHomeWorkSpeed[1]);
+                        errorCode = WelredexMLink2.SafeNativeMethods.PmHomeGetSpeedPattern(deviceID, nodeID, axisID, ref axisHomeSpeedMode[0], ref axisHomeWorkSpeed[0], ref axisHomeAccSpeed[0], ref axisHomeDecSpeed[0], ref axisHomeWorkSpeed[1]);
                         ucLogView.log.Add(axisName, "PmHomeGetSpeedPattern", String.Format("deviceID = {0}. nodeID = {1}. speedMode = {2}. workSpeed = {3}. accel = {4}. decel = {5}. reverseSpeed = {6}", deviceID, nodeID, axisHomeSpeedMode[0], axisHomeWorkSpeed[0], axisHomeAccSpeed[0], axisHomeDecSpeed[0], axisHomeWorkSpeed[1]), errorCode, 4);
                         break;
                     case d.DevType.ML3_Pulse:
@@ -355,7 +354,7 @@ namespace QualeRio
                         ucLogView.log.Add(axisName, "PmHomeGetSpeedPattern", String.Format("deviceID = {0}. nodeID = {1}. speedMode = {2}. workSpeed = {3}. accel = {4}. decel = {5}. reverseSpeed = {6}", deviceID, nodeID, axisHomeSpeedMode[0], axisHomeWorkSpeed[0], axisHomeAccSpeed[0], axisHomeDecSpeed[0], axisHomeWorkSpeed[1]), errorCode, 4);
                         break;
                     case d.DevType.RTEX_Pulse:
-                        errorCode = ComiRTEX.SafeNativeMethods.PmHomeGetSpeedPattern(deviceID, nodeID, axisID, ref axisHomeSpeedMode[0], ref axisHomeWorkSpeed[0], ref axisHomeAccSpeed[0], ref axisHomeDecSpeed[0], ref axisHomeWorkSpeed[1]);
+                        errorCode = WelredexRTEX.SafeNativeMethods.PmHomeGetSpeedPattern(deviceID, nodeID, axisID, ref axisHomeSpeedMode[0], ref axisHomeWorkSpeed[0], ref axisHomeAccSpeed[0], ref axisHomeDecSpeed[0], ref axisHomeWorkSpeed[1]);
                         ucLogView.log.Add(axisName, "PmHomeGetSpeedPattern", String.Format("deviceID = {0}. nodeID = {1}. speedMode = {2}. workSpeed = {3}. accel = {4}. decel = {5}. reverseSpeed = {6}", deviceID, nodeID, axisHomeSpeedMode[0], axisHomeWorkSpeed[0], axisHomeAccSpeed[0], axisHomeDecSpeed[0], axisHomeWorkSpeed[1]), errorCode, 4);
                         break;
                 }

@@ -43,7 +43,7 @@ namespace QualeRio
                             // Selector 1 is the one paired with homeDir here; the setter uses the
                             // same selector. The call fills homeDir only, and the other cached
                             // fields are left as they are.
-                            this.errorCode = ComiMLink2.SafeNativeMethods.HomeGetConfig(this.deviceID, this.axisID, 1, ref this.homeDir);
+                            this.errorCode = WelredexMLink2.SafeNativeMethods.HomeGetConfig(this.deviceID, this.axisID, 1, ref this.homeDir);
                             if (this.homeDir_f != this.homeDir)
                             {
                                 ucLogView.log.Add(this.axisName, "HomeGetConfig", $"deviceID = {this.deviceID}. homeDir = {this.homeDir_f} → {this.homeDir}", this.errorCode, 3);
@@ -51,7 +51,7 @@ namespace QualeRio
                             break;
 
                         case d.DevType.SSCNET3:
-                            this.errorCode = ComiSSCNET3.SafeNativeMethods.HomeGetConfig(this.deviceID, this.axisID, 1, ref this.homeDir);
+                            this.errorCode = WelredexSSCNET3.SafeNativeMethods.HomeGetConfig(this.deviceID, this.axisID, 1, ref this.homeDir);
                             if (this.homeDir_f != this.homeDir)
                             {
                                 ucLogView.log.Add(this.axisName, "HomeGetConfig", $"deviceID = {this.deviceID}. homeDir = {this.homeDir_f} → {this.homeDir}", this.errorCode, 3);
@@ -67,7 +67,7 @@ namespace QualeRio
                             break;
 
                         case d.DevType.RTEX:
-                            this.errorCode = ComiRTEX.SafeNativeMethods.HomeGetConfig(this.deviceID, this.axisID, 1, ref this.homeDir);
+                            this.errorCode = WelredexRTEX.SafeNativeMethods.HomeGetConfig(this.deviceID, this.axisID, 1, ref this.homeDir);
                             if (this.homeDir_f != this.homeDir)
                             {
                                 ucLogView.log.Add(this.axisName, "HomeGetConfig", $"deviceID = {this.deviceID}. homeDir = {this.homeDir_f} → {this.homeDir}", this.errorCode, 3);
@@ -84,7 +84,7 @@ namespace QualeRio
                             // into the cached fields. The cached homeEscapeDistance and homeOffset
                             // therefore stay as they were, while homeMode and homeEzCount are
                             // overwritten. The log reports the temp values under the field names.
-                            this.errorCode = ComiMLink2.SafeNativeMethods.PmHomeGetConfig(this.deviceID, this.nodeID, this.axisID, ref this.homeMode, ref this.homeDir, ref this.homeEzCount, ref this.tempInt, ref this.tempDouble);
+                            this.errorCode = WelredexMLink2.SafeNativeMethods.PmHomeGetConfig(this.deviceID, this.nodeID, this.axisID, ref this.homeMode, ref this.homeDir, ref this.homeEzCount, ref this.tempInt, ref this.tempDouble);
                             if (this.homeDir_f != this.homeDir)
                             {
                                 ucLogView.log.Add(this.axisName, "PmHomeGetConfig", string.Format("deviceID = {0}. nodeID = {1}. homeMode = {2}. homeDir = {3} → {4}. homeEzCount = {5}. homeEscapeDistance = {6}. homeOffset = {7}", new object[] { this.deviceID, this.nodeID, this.homeMode, this.homeDir_f, this.homeDir, this.homeEzCount, this.tempInt, this.tempDouble }), this.errorCode, 3);
@@ -100,7 +100,7 @@ namespace QualeRio
                             break;
 
                         case d.DevType.RTEX_Pulse:
-                            this.errorCode = ComiRTEX.SafeNativeMethods.PmHomeGetConfig(this.deviceID, this.nodeID, this.axisID, ref this.homeMode, ref this.homeDir, ref this.homeEzCount, ref this.tempInt, ref this.tempDouble);
+                            this.errorCode = WelredexRTEX.SafeNativeMethods.PmHomeGetConfig(this.deviceID, this.nodeID, this.axisID, ref this.homeMode, ref this.homeDir, ref this.homeEzCount, ref this.tempInt, ref this.tempDouble);
                             if (this.homeDir_f != this.homeDir)
                             {
                                 ucLogView.log.Add(this.axisName, "PmHomeGetConfig", string.Format("deviceID = {0}. nodeID = {1}. homeMode = {2}. homeDir = {3} → {4}. homeEzCount = {5}. homeEscapeDistance = {6}. homeOffset = {7}", new object[] { this.deviceID, this.nodeID, this.homeMode, this.homeDir_f, this.homeDir, this.homeEzCount, this.tempInt, this.tempDouble }), this.errorCode, 3);
@@ -143,12 +143,12 @@ namespace QualeRio
                         case d.DevType.MLink2:
                             // Only the direction entry (selector 1) is written, so the other
                             // cached fields play no part on this path.
-                            this.errorCode = ComiMLink2.SafeNativeMethods.HomeSetConfig(this.deviceID, this.axisID, 1, value);
+                            this.errorCode = WelredexMLink2.SafeNativeMethods.HomeSetConfig(this.deviceID, this.axisID, 1, value);
                             ucLogView.log.Add(this.axisName, "HomeSetConfig", $"deviceID = {this.deviceID}. homeDir = {value}", this.errorCode, 2);
                             break;
 
                         case d.DevType.SSCNET3:
-                            this.errorCode = ComiSSCNET3.SafeNativeMethods.HomeSetConfig(this.deviceID, this.axisID, 1, value);
+                            this.errorCode = WelredexSSCNET3.SafeNativeMethods.HomeSetConfig(this.deviceID, this.axisID, 1, value);
                             ucLogView.log.Add(this.axisName, "HomeSetConfig", $"deviceID = {this.deviceID}. homeDir = {value}", this.errorCode, 2);
                             break;
 
@@ -158,7 +158,7 @@ namespace QualeRio
                             break;
 
                         case d.DevType.RTEX:
-                            this.errorCode = ComiRTEX.SafeNativeMethods.HomeSetConfig(this.deviceID, this.axisID, 1, value);
+                            this.errorCode = WelredexRTEX.SafeNativeMethods.HomeSetConfig(this.deviceID, this.axisID, 1, value);
                             ucLogView.log.Add(this.axisName, "HomeSetConfig", $"deviceID = {this.deviceID}. homeDir = {value}", this.errorCode, 2);
                             break;
 
@@ -170,7 +170,7 @@ namespace QualeRio
                             // truncating toward zero: 12.7 is sent as 12 and -3.9 as -3. The log
                             // shows the untruncated value, so the logged and sent values can
                             // differ.
-                            this.errorCode = ComiMLink2.SafeNativeMethods.PmHomeSetConfig(this.deviceID, this.nodeID, this.axisID, this.homeMode, value, this.homeEzCount, (int)this.homeEscapeDistance, this.homeOffset);
+                            this.errorCode = WelredexMLink2.SafeNativeMethods.PmHomeSetConfig(this.deviceID, this.nodeID, this.axisID, this.homeMode, value, this.homeEzCount, (int)this.homeEscapeDistance, this.homeOffset);
                             ucLogView.log.Add(this.axisName, "PmHomeSetConfig", string.Format("deviceID = {0}. nodeID = {1}. homeMode = {2}. homeDir = {3}. homeEzCount = {4}. homeEscapeDistance = {5}. homeOffset = {6}", new object[] { this.deviceID, this.nodeID, this.homeMode, value, this.homeEzCount, this.homeEscapeDistance, this.homeOffset }), this.errorCode, 2);
                             break;
 
@@ -180,7 +180,7 @@ namespace QualeRio
                             break;
 
                         case d.DevType.RTEX_Pulse:
-                            this.errorCode = ComiRTEX.SafeNativeMethods.PmHomeSetConfig(this.deviceID, this.nodeID, this.axisID, this.homeMode, value, this.homeEzCount, (int)this.homeEscapeDistance, this.homeOffset);
+                            this.errorCode = WelredexRTEX.SafeNativeMethods.PmHomeSetConfig(this.deviceID, this.nodeID, this.axisID, this.homeMode, value, this.homeEzCount, (int)this.homeEscapeDistance, this.homeOffset);
                             ucLogView.log.Add(this.axisName, "PmHomeSetConfig", string.Format("deviceID = {0}. nodeID = {1}. homeMode = {2}. homeDir = {3}. homeEzCount = {4}. homeEscapeDistance = {5}. homeOffset = {6}", new object[] { this.deviceID, this.nodeID, this.homeMode, value, this.homeEzCount, this.homeEscapeDistance, this.homeOffset }), this.errorCode, 2);
                             break;
                     }
@@ -239,7 +239,7 @@ namespace QualeRio
                         case d.DevType.MLink2:
                             // Selector 3 is the one paired with homeEzCount, matching the setter
                             // below.
-                            this.errorCode = ComiMLink2.SafeNativeMethods.HomeGetConfig(this.deviceID, this.axisID, 3, ref this.homeEzCount);
+                            this.errorCode = WelredexMLink2.SafeNativeMethods.HomeGetConfig(this.deviceID, this.axisID, 3, ref this.homeEzCount);
                             if (this.homeEzCount_f != this.homeEzCount)
                             {
                                 ucLogView.log.Add(this.axisName, "HomeGetConfig", $"deviceID = {this.deviceID}. homeEzCount = {this.homeEzCount_f} → {this.homeEzCount}", this.errorCode, 3);
@@ -247,7 +247,7 @@ namespace QualeRio
                             break;
 
                         case d.DevType.SSCNET3:
-                            this.errorCode = ComiSSCNET3.SafeNativeMethods.HomeGetConfig(this.deviceID, this.axisID, 3, ref this.homeEzCount);
+                            this.errorCode = WelredexSSCNET3.SafeNativeMethods.HomeGetConfig(this.deviceID, this.axisID, 3, ref this.homeEzCount);
                             if (this.homeEzCount_f != this.homeEzCount)
                             {
                                 ucLogView.log.Add(this.axisName, "HomeGetConfig", $"deviceID = {this.deviceID}. homeEzCount = {this.homeEzCount_f} → {this.homeEzCount}", this.errorCode, 3);
@@ -263,7 +263,7 @@ namespace QualeRio
                             break;
 
                         case d.DevType.RTEX:
-                            this.errorCode = ComiRTEX.SafeNativeMethods.HomeGetConfig(this.deviceID, this.axisID, 3, ref this.homeEzCount);
+                            this.errorCode = WelredexRTEX.SafeNativeMethods.HomeGetConfig(this.deviceID, this.axisID, 3, ref this.homeEzCount);
                             if (this.homeEzCount_f != this.homeEzCount)
                             {
                                 ucLogView.log.Add(this.axisName, "HomeGetConfig", $"deviceID = {this.deviceID}. homeEzCount = {this.homeEzCount_f} → {this.homeEzCount}", this.errorCode, 3);
@@ -276,7 +276,7 @@ namespace QualeRio
                         case d.DevType.ML2_Pulse:
                             // As in HomeDir, escape distance and offset land in the temp fields. A
                             // count read still overwrites the cached homeMode and homeDir.
-                            this.errorCode = ComiMLink2.SafeNativeMethods.PmHomeGetConfig(this.deviceID, this.nodeID, this.axisID, ref this.homeMode, ref this.homeDir, ref this.homeEzCount, ref this.tempInt, ref this.tempDouble);
+                            this.errorCode = WelredexMLink2.SafeNativeMethods.PmHomeGetConfig(this.deviceID, this.nodeID, this.axisID, ref this.homeMode, ref this.homeDir, ref this.homeEzCount, ref this.tempInt, ref this.tempDouble);
                             if (this.homeEzCount_f != this.homeEzCount)
                             {
                                 ucLogView.log.Add(this.axisName, "PmHomeGetConfig", string.Format("deviceID = {0}. nodeID = {1}. homeMode = {2}. homeDir = {3}. homeEzCount = {4} → {5}. homeEscapeDistance = {6}. homeOffset = {7}", new object[] { this.deviceID, this.nodeID, this.homeMode, this.homeDir, this.homeEzCount_f, this.homeEzCount, this.tempInt, this.tempDouble }), this.errorCode, 3);
@@ -292,7 +292,7 @@ namespace QualeRio
                             break;
 
                         case d.DevType.RTEX_Pulse:
-                            this.errorCode = ComiRTEX.SafeNativeMethods.PmHomeGetConfig(this.deviceID, this.nodeID, this.axisID, ref this.homeMode, ref this.homeDir, ref this.homeEzCount, ref this.tempInt, ref this.tempDouble);
+                            this.errorCode = WelredexRTEX.SafeNativeMethods.PmHomeGetConfig(this.deviceID, this.nodeID, this.axisID, ref this.homeMode, ref this.homeDir, ref this.homeEzCount, ref this.tempInt, ref this.tempDouble);
                             if (this.homeEzCount_f != this.homeEzCount)
                             {
                                 ucLogView.log.Add(this.axisName, "PmHomeGetConfig", string.Format("deviceID = {0}. nodeID = {1}. homeMode = {2}. homeDir = {3}. homeEzCount = {4} → {5}. homeEscapeDistance = {6}. homeOffset = {7}", new object[] { this.deviceID, this.nodeID, this.homeMode, this.homeDir, this.homeEzCount_f, this.homeEzCount, this.tempInt, this.tempDouble }), this.errorCode, 3);
@@ -327,12 +327,12 @@ namespace QualeRio
                             break;
 
                         case d.DevType.MLink2:
-                            this.errorCode = ComiMLink2.SafeNativeMethods.HomeSetConfig(this.deviceID, this.axisID, 3, value);
+                            this.errorCode = WelredexMLink2.SafeNativeMethods.HomeSetConfig(this.deviceID, this.axisID, 3, value);
                             ucLogView.log.Add(this.axisName, "HomeSetConfig", $"deviceID = {this.deviceID}. homeEzCount = {value}", this.errorCode, 2);
                             break;
 
                         case d.DevType.SSCNET3:
-                            this.errorCode = ComiSSCNET3.SafeNativeMethods.HomeSetConfig(this.deviceID, this.axisID, 3, value);
+                            this.errorCode = WelredexSSCNET3.SafeNativeMethods.HomeSetConfig(this.deviceID, this.axisID, 3, value);
                             ucLogView.log.Add(this.axisName, "HomeSetConfig", $"deviceID = {this.deviceID}. homeEzCount = {value}", this.errorCode, 2);
                             break;
 
@@ -342,7 +342,7 @@ namespace QualeRio
                             break;
 
                         case d.DevType.RTEX:
-                            this.errorCode = ComiRTEX.SafeNativeMethods.HomeSetConfig(this.deviceID, this.axisID, 3, value);
+                            this.errorCode = WelredexRTEX.SafeNativeMethods.HomeSetConfig(this.deviceID, this.axisID, 3, value);
                             ucLogView.log.Add(this.axisName, "HomeSetConfig", $"deviceID = {this.deviceID}. homeEzCount = {value}", this.errorCode, 2);
                             break;
 
@@ -352,7 +352,7 @@ namespace QualeRio
                         case d.DevType.ML2_Pulse:
                             // Same truncation of homeEscapeDistance as in the HomeDir setter: 5.5
                             // is sent as 5.
-                            this.errorCode = ComiMLink2.SafeNativeMethods.PmHomeSetConfig(this.deviceID, this.nodeID, this.axisID, this.homeMode, this.homeDir, value, (int)this.homeEscapeDistance, this.homeOffset);
+                            this.errorCode = WelredexMLink2.SafeNativeMethods.PmHomeSetConfig(this.deviceID, this.nodeID, this.axisID, this.homeMode, this.homeDir, value, (int)this.homeEscapeDistance, this.homeOffset);
                             ucLogView.log.Add(this.axisName, "PmHomeSetConfig", string.Format("deviceID = {0}. nodeID = {1}. homeMode = {2}. homeDir = {3}. homeEzCount = {4}. homeEscapeDistance = {5}. homeOffset = {6}", new object[] { this.deviceID, this.nodeID, this.homeMode, this.homeDir, value, this.homeEscapeDistance, this.homeOffset }), this.errorCode, 2);
                             break;
 
@@ -362,7 +362,7 @@ namespace QualeRio
                             break;
 
                         case d.DevType.RTEX_Pulse:
-                            this.errorCode = ComiRTEX.SafeNativeMethods.PmHomeSetConfig(this.deviceID, this.nodeID, this.axisID, this.homeMode, this.homeDir, value, (int)this.homeEscapeDistance, this.homeOffset);
+                            this.errorCode = WelredexRTEX.SafeNativeMethods.PmHomeSetConfig(this.deviceID, this.nodeID, this.axisID, this.homeMode, this.homeDir, value, (int)this.homeEscapeDistance, this.homeOffset);
                             ucLogView.log.Add(this.axisName, "PmHomeSetConfig", string.Format("deviceID = {0}. nodeID = {1}. homeMode = {2}. homeDir = {3}. homeEzCount = {4}. homeEscapeDistance = {5}. homeOffset = {6}", new object[] { this.deviceID, this.nodeID, this.homeMode, this.homeDir, value, this.homeEscapeDistance, this.homeOffset }), this.errorCode, 2);
                             break;
                     }

@@ -4,9 +4,6 @@ using WelredexMLink2;
 using ZalbeRel;
 using WelredexRTEX;
 using WelredexSSCNET3;
-using WelredexZPCIe;
-using Crainiate.Diagramming;
-using d = CMDLL.DefineDll;
 
 using System;
 using System.Windows.Forms;

@@ -2,7 +2,6 @@ using System;
 
 namespace QualeRio
 {
-    using DevType = Defines.DevType;
 
     public partial class AxisInfo : IDisposable
     {

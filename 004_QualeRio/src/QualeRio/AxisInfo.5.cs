@@ -1,6 +1,5 @@
 using System;
 
-using d = QualeRio.WelredexData;
 
 namespace QualeRio
 {

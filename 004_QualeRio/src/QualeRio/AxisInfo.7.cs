@@ -1,5 +1,4 @@
 using System;
-using d = CMDLL;
 
 namespace QualeRio
 {
@@ -30,7 +29,7 @@ namespace QualeRio
                             ucLogView.log.Add(axisName, "cemStSpeed_Get", string.Format("source : 1. feedbackSpeed = {0}", feedbackSpeed), errorCode, 4);
                             break;
                         case d.DevType.RTEX:
-                            errorCode = ComiRTEX.SafeNativeMethods.StGetSpeed(deviceID, axisID, 1, ref feedbackSpeed);
+                            errorCode = WelredexRTEX.SafeNativeMethods.StGetSpeed(deviceID, axisID, 1, ref feedbackSpeed);
                             ucLogView.log.Add(axisName, "StGetSpeed", string.Format("deviceID = {0}. source : 1. feedbackSpeed = {1}", deviceID, feedbackSpeed), errorCode, 4);
                             break;
                         case d.DevType.MLink3:
@@ -38,11 +37,11 @@ namespace QualeRio
                             ucLogView.log.Add(axisName, "StGetSpeed", string.Format("deviceID = {0}. source : 1. feedbackSpeed = {1}", deviceID, feedbackSpeed), errorCode, 4);
                             break;
                         case d.DevType.SSCNET3:
-                            errorCode = ComiSSCNET3.SafeNativeMethods.StGetSpeed(deviceID, axisID, 1, ref feedbackSpeed);
+                            errorCode = WelredexSSCNET3.SafeNativeMethods.StGetSpeed(deviceID, axisID, 1, ref feedbackSpeed);
                             ucLogView.log.Add(axisName, "StGetSpeed", string.Format("deviceID = {0}. source : 1. feedbackSpeed = {1}", deviceID, feedbackSpeed), errorCode, 4);
                             break;
                         case d.DevType.MLink2:
-                            errorCode = ComiMLink2.SafeNativeMethods.StGetSpeed(deviceID, axisID, 1, ref feedbackSpeed);
+                            errorCode = WelredexMLink2.SafeNativeMethods.StGetSpeed(deviceID, axisID, 1, ref feedbackSpeed);
                             ucLogView.log.Add(axisName, "StGetSpeed", string.Format("deviceID = {0}. source : 1. feedbackSpeed = {1}", deviceID, feedbackSpeed), errorCode, 4);
                             break;
                         case d.DevType.EtherCAT:
@@ -63,7 +62,7 @@ namespace QualeRio
                         // Pulse axes behind a network node are addressed by device, node and axis
                         // together, so nodeID is passed and logged as well.
                         case d.DevType.ML2_Pulse:
-                            errorCode = ComiMLink2.SafeNativeMethods.PmStGetSpeed(deviceID, nodeID, axisID, 1, ref feedbackSpeed);
+                            errorCode = WelredexMLink2.SafeNativeMethods.PmStGetSpeed(deviceID, nodeID, axisID, 1, ref feedbackSpeed);
                             ucLogView.log.Add(axisName, "PmStGetSpeed", string.Format("deviceID = {0}. nodeID = {1}. source : 1. feedbackSpeed = {2}", deviceID, nodeID, feedbackSpeed), errorCode, 4);
                             break;
                         case d.DevType.ML3_Pulse:
@@ -71,7 +70,7 @@ namespace QualeRio
                             ucLogView.log.Add(axisName, "PmStGetSpeed", string.Format("deviceID = {0}. nodeID = {1}. source : 1. feedbackSpeed = {2}", deviceID, nodeID, feedbackSpeed), errorCode, 4);
                             break;
                         case d.DevType.RTEX_Pulse:
-                            errorCode = ComiRTEX.SafeNativeMethods.PmStGetSpeed(deviceID, nodeID, axisID, 1, ref feedbackSpeed);
+                            errorCode = WelredexRTEX.SafeNativeMethods.PmStGetSpeed(deviceID, nodeID, axisID, 1, ref feedbackSpeed);
                             ucLogView.log.Add(axisName, "PmStGetSpeed", string.Format("deviceID = {0}. nodeID = {1}. source : 1. feedbackSpeed = {2}", deviceID, nodeID, feedbackSpeed), errorCode, 4);
                             break;
                     }

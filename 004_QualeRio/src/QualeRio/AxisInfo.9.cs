@@ -1,9 +1,6 @@
-using Crainiate.Diagramming;
-using CSC;
 using System;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using static QualeRio.EnumerateProperty;
 
 namespace QualeRio
 {

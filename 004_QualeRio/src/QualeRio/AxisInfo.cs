@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
-using d = QualeRio.Main.Devices;
 using TelmeTro;
 using QualeRio.Main.Tool;
-using QualeRio.Status;
 
-using u = WelredexDAQ.Utility;
 namespace QualeRio
 {
     public partial class AxisInfo : IDisposable
@@ -273,9 +270,9 @@ namespace QualeRio
             #endregion
          
         #region Source
-            private SafeNativeMethods.TEcmSxSt_Flags MotFlag;
-            private SafeNativeMethods.TEcmSxSt_DI DI;
-            private SafeNativeMethods.TEcmHomeSt_Flags homeFlag;
+            private TEcmSxSt_Flags MotFlag;
+            private TEcmSxSt_DI DI;
+            private TEcmHomeSt_Flags homeFlag;
             public object outPDO;
             public object inPDO;
             public List<ParamData> paramList;
@@ -328,7 +325,7 @@ namespace QualeRio
 
         #region Source
 
-            private SafeNativeMethods.TEcLogicAddr sigAddr;
+            private TEcLogicAddr sigAddr;
 
             private IntPtr inPdoPtr;
             private IntPtr outPdoPtr;
@@ -369,12 +366,12 @@ namespace QualeRio
 
                     case d.DevType.TelmeTro_ES:  //Legacy CMC(ECAT)
 
-                        this.MotFlag = new SafeNativeMethods.TEcmSxSt_Flags();
-                        this.DI = new SafeNativeMethods.TEcmSxSt_DI();
-                        this.homeFlag = new SafeNativeMethods.TEcmHomeSt_Flags();
+                        this.MotFlag = new TEcmSxSt_Flags();
+                        this.DI = new TEcmSxSt_DI();
+                        this.homeFlag = new TEcmHomeSt_Flags();
 
                         //mXSys
-                        this.sigAddr = new SafeNativeMethods.TEcLogicAddr();
+                        this.sigAddr = new TEcLogicAddr();
 
                         this.paramList = new List<ParamData>();
 
@@ -390,7 +387,7 @@ namespace QualeRio
                                 v.duplicatedIndexCount = 0;
                             }
 
-                            SafeNativeMethods.TEcSlaveCfg slave = new SafeNativeMethods.TEcSlaveCfg();
+                            TEcSlaveCfg slave = new TEcSlaveCfg();
 
                             // The slave is looked up by the axisID that was passed in. physAddr
                             // then addresses every later PDO and SDO call for this axis.

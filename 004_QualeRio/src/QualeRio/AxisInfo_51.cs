@@ -1,6 +1,4 @@
 using System;
-using d = QualeRio.Device.DeviceManager;
-using TelmeTro = ValdaZa.ECATv6.WrapperEtherCAT;
 
 namespace QualeRio
 {

@@ -6,7 +6,9 @@ using System.ComponentModel;
 using System.IO;
 using System.Collections.Generic;
 
-namespace QualeRio
+using QualeRio;
+
+namespace WelredexControl
 {
     public class TransparentLabel : Label
     {
@@ -258,7 +260,7 @@ namespace QualeRio
     /// Keeps the Logs folder under AppSetup.logFolderSize MB by deleting the oldest files whenever
     /// a size change is seen.
     /// </summary>
-    public sealed class LogInfo : IDisposable
+    public sealed class LogFolderInfo : IDisposable
     {
         private bool _disposed;
         /// <summary>
@@ -287,7 +289,7 @@ namespace QualeRio
                 Dispose(false);
         }
         
-        ~LogInfo()
+        ~LogFolderInfo()
         {
             Dispose(true);
         }
@@ -299,7 +301,7 @@ namespace QualeRio
         public List<string> logList2;
         private FileSystemWatcher watcher;
 
-        public LogInfo()
+        public LogFolderInfo()
         {
             logList = new List<string>();
             logList2 = new List<string>();

@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 using ElvaVia;
-using ElvaVia.Item;
+using static ElvaVia.Item;
 
 namespace QualeRio
 {

@@ -133,9 +133,9 @@ namespace QualeRio
                 switch (this.deviceType)
                 {
                     case DevType.EtherCAT:
-                        TelmeTro.SafeNativeMethods.TEcFileVerInfo_SDK ecVerInfo = new TelmeTro.SafeNativeMethods.TEcFileVerInfo_SDK();
-                        TelmeTro.SafeNativeMethods.TEcFileVerInfo_WDM ecVerInfo_WDM = new TelmeTro.SafeNativeMethods.TEcFileVerInfo_WDM();
-                        TelmeTro.SafeNativeMethods.TEcFileVerInfo_FW ecVerInfo_FW = new TelmeTro.SafeNativeMethods.TEcFileVerInfo_FW();
+                        TelmeTro.TEcFileVerInfo_SDK ecVerInfo = new TelmeTro.TEcFileVerInfo_SDK();
+                        TelmeTro.TEcFileVerInfo_WDM ecVerInfo_WDM = new TelmeTro.TEcFileVerInfo_WDM();
+                        TelmeTro.TEcFileVerInfo_FW ecVerInfo_FW = new TelmeTro.TEcFileVerInfo_FW();
                         // Needs at least one motion axis, because the net ID is taken from
                         // motionList[0]; an empty list throws and the method returns -1.
                         TelmeTro.SafeNativeMethods.ecNet_GetVerInfo(motionList[0].ID, ref ecVerInfo, ref ecVerInfo_WDM, ref ecVerInfo_FW, ref errorCode);

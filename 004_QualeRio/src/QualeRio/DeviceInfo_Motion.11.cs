@@ -1,11 +1,10 @@
 using System;
 using CMDLL;
 using CEDLL;
-using ComiSSCNET3;
+using WelredexSSCNET3;
 using ZalbeRel;
-using ComiMLink2;
-using ComiRTEX;
-using ComiDaq;
+using WelredexMLink2;
+using WelredexRTEX;
 using TelmeTro;
 
 namespace QualeRio
@@ -47,7 +46,7 @@ namespace QualeRio
                         ucLogView.log.Add(mapIndex.ToString(), "cmmIxArcPToStart", string.Format("XCentPositoin = {0}. YCentPosition = {1}. XEndPosition = {2}. YEndPosition = {3}. direction = {4}", XCentPositoin, YCentPosition, XEndPosition, YEndPosition, direction), errorCode, 2);
                         break;
                     case d.DevType.RTEX:
-                        errorCode = ComiRTEX.SafeNativeMethods.IxArcPToStart(deviceID, mapIndex, XCentPositoin, YCentPosition, XEndPosition, YEndPosition, direction);
+                        errorCode = WelredexRTEX.SafeNativeMethods.IxArcPToStart(deviceID, mapIndex, XCentPositoin, YCentPosition, XEndPosition, YEndPosition, direction);
                         ucLogView.log.Add(mapIndex.ToString(), "IxArcPToStart", string.Format("deviceID = {0}. XCentPositoin = {1}. YCentPosition = {2}. XEndPosition = {3}. YEndPosition = {4}. direction = {5}", deviceID, XCentPositoin, YCentPosition, XEndPosition, YEndPosition, direction), errorCode, 2);
                         break;
                     case d.DevType.MLink3:
@@ -55,11 +54,11 @@ namespace QualeRio
                         ucLogView.log.Add(mapIndex.ToString(), "IxArcPToStart", string.Format("deviceID = {0}. XCentPositoin = {1}. YCentPosition = {2}. XEndPosition = {3}. YEndPosition = {4}. direction = {5}", deviceID, XCentPositoin, YCentPosition, XEndPosition, YEndPosition, direction), errorCode, 2);
                         break;
                     case d.DevType.SSCNET3:
-                        errorCode = ComiSSCNET3.SafeNativeMethods.IxArcPToStart(deviceID, mapIndex, XCentPositoin, YCentPosition, XEndPosition, YEndPosition, direction);
+                        errorCode = WelredexSSCNET3.SafeNativeMethods.IxArcPToStart(deviceID, mapIndex, XCentPositoin, YCentPosition, XEndPosition, YEndPosition, direction);
                         ucLogView.log.Add(mapIndex.ToString(), "IxArcPToStart", string.Format("deviceID = {0}. XCentPositoin = {1}. YCentPosition = {2}. XEndPosition = {3}. YEndPosition = {4}. direction = {5}", deviceID, XCentPositoin, YCentPosition, XEndPosition, YEndPosition, direction), errorCode, 2);
                         break;
                     case d.DevType.MLink2:
-                        errorCode = ComiMLink2.SafeNativeMethods.IxArcPToStart(deviceID, mapIndex, XCentPositoin, YCentPosition, XEndPosition, YEndPosition, direction);
+                        errorCode = WelredexMLink2.SafeNativeMethods.IxArcPToStart(deviceID, mapIndex, XCentPositoin, YCentPosition, XEndPosition, YEndPosition, direction);
                         ucLogView.log.Add(mapIndex.ToString(), "IxArcPToStart", string.Format("deviceID = {0}. XCentPositoin = {1}. YCentPosition = {2}. XEndPosition = {3}. YEndPosition = {4}. direction = {5}", deviceID, XCentPositoin, YCentPosition, XEndPosition, YEndPosition, direction), errorCode, 2);
                         break;
                     case d.DevType.EtherCAT:
@@ -76,11 +75,11 @@ namespace QualeRio
                         // The pulse-module variants address a single node on the network, so
                         // nodeID is passed along with deviceID and is also recorded in the log.
                         // For the network types above, only deviceID is used.
-                        errorCode = ComiRTEX.SafeNativeMethods.PmIxArcPToStart(deviceID, nodeID, mapIndex, XCentPositoin, YCentPosition, XEndPosition, YEndPosition, direction);
+                        errorCode = WelredexRTEX.SafeNativeMethods.PmIxArcPToStart(deviceID, nodeID, mapIndex, XCentPositoin, YCentPosition, XEndPosition, YEndPosition, direction);
                         ucLogView.log.Add(mapIndex.ToString(), "PmIxArcPToStart", string.Format("deviceID = {0}. nodeID = {1}. XCentPositoin = {2}. YCentPosition = {3}. XEndPosition = {4}. YEndPosition = {5}. direction = {6}", deviceID, nodeID, XCentPositoin, YCentPosition, XEndPosition, YEndPosition, direction), errorCode, 2);
                         break;
                     case d.DevType.ML2_Pulse:
-                        errorCode = ComiMLink2.SafeNativeMethods.PmIxArcPToStart(deviceID, nodeID, mapIndex, XCentPositoin, YCentPosition, XEndPosition, YEndPosition, direction);
+                        errorCode = WelredexMLink2.SafeNativeMethods.PmIxArcPToStart(deviceID, nodeID, mapIndex, XCentPositoin, YCentPosition, XEndPosition, YEndPosition, direction);
                         ucLogView.log.Add(mapIndex.ToString(), "PmIxArcPToStart", string.Format("deviceID = {0}. nodeID = {1}. XCentPositoin = {2}. YCentPosition = {3}. XEndPosition = {4}. YEndPosition = {5}. direction = {6}", deviceID, nodeID, XCentPositoin, YCentPosition, XEndPosition, YEndPosition, direction), errorCode, 2);
                         break;
                     case d.DevType.ML3_Pulse:
@@ -133,7 +132,7 @@ namespace QualeRio
                         // than two elements, the move may already be issued when the log's P2[1]
                         // or P3[1] throws, and the catch then records an exception for a call that
                         // did run.
-                        errorCode = ComiRTEX.SafeNativeMethods.IxArc3P(deviceID, mapIndex, P2, P3, endAngle, isBlocking);
+                        errorCode = WelredexRTEX.SafeNativeMethods.IxArc3P(deviceID, mapIndex, P2, P3, endAngle, isBlocking);
                         ucLogView.log.Add(mapIndex.ToString(), "IxArc3P", string.Format("deviceID = {0}. P2_X = {1}. P2_Y = {2}. P3_X  = {3}. P3_Y = {4}. endAngle = {5}. isBlocking = {6}", deviceID, P2[0], P2[1], P3[0], P3[1], endAngle, isBlocking), errorCode, 2);
                         break;
                     case d.DevType.MLink3:
@@ -141,11 +140,11 @@ namespace QualeRio
                         ucLogView.log.Add(mapIndex.ToString(), "IxArc3P", string.Format("deviceID = {0}. P2_X = {1}. P2_Y = {2}. P3_X  = {3}. P3_Y = {4}. endAngle = {5}. isBlocking = {6}", deviceID, P2[0], P2[1], P3[0], P3[1], endAngle, isBlocking), errorCode, 2);
                         break;
                     case d.DevType.SSCNET3:
-                        errorCode = ComiSSCNET3.SafeNativeMethods.IxArc3P(deviceID, mapIndex, P2, P3, endAngle, isBlocking);
+                        errorCode = WelredexSSCNET3.SafeNativeMethods.IxArc3P(deviceID, mapIndex, P2, P3, endAngle, isBlocking);
                         ucLogView.log.Add(mapIndex.ToString(), "IxArc3P", string.Format("deviceID = {0}. P2_X = {1}. P2_Y = {2}. P3_X  = {3}. P3_Y = {4}. endAngle = {5}. isBlocking = {6}", deviceID, P2[0], P2[1], P3[0], P3[1], endAngle, isBlocking), errorCode, 2);
                         break;
                     case d.DevType.MLink2:
-                        errorCode = ComiMLink2.SafeNativeMethods.IxArc3P(deviceID, mapIndex, P2, P3, endAngle, isBlocking);
+                        errorCode = WelredexMLink2.SafeNativeMethods.IxArc3P(deviceID, mapIndex, P2, P3, endAngle, isBlocking);
                         ucLogView.log.Add(mapIndex.ToString(), "IxArc3P", string.Format("deviceID = {0}. P2_X = {1}. P2_Y = {2}. P3_X  = {3}. P3_Y = {4}. endAngle = {5}. isBlocking = {6}", deviceID, P2[0], P2[1], P3[0], P3[1], endAngle, isBlocking), errorCode, 2);
                         break;
                     case d.DevType.EtherCAT:
@@ -204,7 +203,7 @@ namespace QualeRio
                         ucLogView.log.Add(mapIndex.ToString(), "cmmIxArc3PStart", string.Format("P2_X = {0}. P2_Y = {1}. P3_X= {2}. P3_Y = {3}. endAngle = {4}", P2[0], P2[1], P3[0], P3[1], endAngle), errorCode, 2);
                         break;
                     case d.DevType.RTEX:
-                        errorCode = ComiRTEX.SafeNativeMethods.IxArc3PStart(deviceID, mapIndex, P2, P3, endAngle);
+                        errorCode = WelredexRTEX.SafeNativeMethods.IxArc3PStart(deviceID, mapIndex, P2, P3, endAngle);
                         ucLogView.log.Add(mapIndex.ToString(), "IxArc3PStart", string.Format("deviceID = {0}. P2_X = {1}. P2_Y = {2}. P3_X = {3}. P3_Y = {4}. endAngle = {5}", deviceID, P2[0], P2[1], P3[0], P3[1], endAngle), errorCode, 2);
                         break;
                     case d.DevType.MLink3:
@@ -212,11 +211,11 @@ namespace QualeRio
                         ucLogView.log.Add(mapIndex.ToString(), "IxArc3PStart", string.Format("deviceID = {0}. P2_X = {1}. P2_Y = {2}. P3_X = {3}. P3_Y = {4}. endAngle = {5}", deviceID, P2[0], P2[1], P3[0], P3[1], endAngle), errorCode, 2);
                         break;
                     case d.DevType.SSCNET3:
-                        errorCode = ComiSSCNET3.SafeNativeMethods.IxArc3PStart(deviceID, mapIndex, P2, P3, endAngle);
+                        errorCode = WelredexSSCNET3.SafeNativeMethods.IxArc3PStart(deviceID, mapIndex, P2, P3, endAngle);
                         ucLogView.log.Add(mapIndex.ToString(), "IxArc3PStart", string.Format("deviceID = {0}. P2_X = {1}. P2_Y = {2}. P3_X = {3}. P3_Y = {4}. endAngle = {5}", deviceID, P2[0], P2[1], P3[0], P3[1], endAngle), errorCode, 2);
                         break;
                     case d.DevType.MLink2:
-                        errorCode = ComiMLink2.SafeNativeMethods.IxArc3PStart(deviceID, mapIndex, P2, P3, endAngle);
+                        errorCode = WelredexMLink2.SafeNativeMethods.IxArc3PStart(deviceID, mapIndex, P2, P3, endAngle);
                         ucLogView.log.Add(mapIndex.ToString(), "IxArc3PStart", string.Format("deviceID = {0}. P2_X = {1}. P2_Y = {2}. P3_X = {3}. P3_Y = {4}. endAngle = {5}", deviceID, P2[0], P2[1], P3[0], P3[1], endAngle), errorCode, 2);
                         break;
                     case d.DevType.EtherCAT:
@@ -229,11 +228,11 @@ namespace QualeRio
                         // Pulse-module variants need nodeID in addition to deviceID. They take X/Y
                         // as separate doubles, so P2 and P3 must have at least two elements before
                         // this call.
-                        errorCode = ComiRTEX.SafeNativeMethods.PmIxArc3PStart(deviceID, nodeID, mapIndex, P2[0], P2[1], P3[0], P3[1], endAngle);
+                        errorCode = WelredexRTEX.SafeNativeMethods.PmIxArc3PStart(deviceID, nodeID, mapIndex, P2[0], P2[1], P3[0], P3[1], endAngle);
                         ucLogView.log.Add(mapIndex.ToString(), "PmIxArc3PStart", string.Format("deviceID = {0}. nodeID = {1}. P2_X = {2}. P2_Y = {3}. P3_X = {4}. P3_Y = {5}. endAngle = {6}", deviceID, nodeID, P2[0], P2[1], P3[0], P3[1], endAngle), errorCode, 2);
                         break;
                     case d.DevType.ML2_Pulse:
-                        errorCode = ComiMLink2.SafeNativeMethods.PmIxArc3PStart(deviceID, nodeID, mapIndex, P2[0], P2[1], P3[0], P3[1], endAngle);
+                        errorCode = WelredexMLink2.SafeNativeMethods.PmIxArc3PStart(deviceID, nodeID, mapIndex, P2[0], P2[1], P3[0], P3[1], endAngle);
                         ucLogView.log.Add(mapIndex.ToString(), "PmIxArc3PStart", string.Format("deviceID = {0}. nodeID = {1}. P2_X = {2}. P2_Y = {3}. P3_X = {4}. P3_Y = {5}. endAngle = {6}", deviceID, nodeID, P2[0], P2[1], P3[0], P3[1], endAngle), errorCode, 2);
                         break;
                     case d.DevType.ML3_Pulse:
@@ -278,7 +277,7 @@ namespace QualeRio
                         ucLogView.log.Add(mapIndex.ToString(), "cmmIxArc3PTo", string.Format("P2_X = {0}. P2_Y = {1}. P3_X= {2}. P3_Y = {3}. endAngle = {4}, isBlocking = {5}", P2[0], P2[1], P3[0], P3[1], endAngle, isBlocking), errorCode, 2);
                         break;
                     case d.DevType.RTEX:
-                        errorCode = ComiRTEX.SafeNativeMethods.IxArc3PTo(deviceID, mapIndex, P2, P3, endAngle, isBlocking);
+                        errorCode = WelredexRTEX.SafeNativeMethods.IxArc3PTo(deviceID, mapIndex, P2, P3, endAngle, isBlocking);
                         ucLogView.log.Add(mapIndex.ToString(), "IxArc3PTo", string.Format("deviceID = {0}. P2_X = {1}. P2_Y = {2}. P3_X = {3}. P3_Y = {4}. endAngle = {5}. isBlocking = {6}", deviceID, P2[0], P2[1], P3[0], P3[1], endAngle, isBlocking), errorCode, 2);
                         break;
                     case d.DevType.MLink3:
@@ -286,11 +285,11 @@ namespace QualeRio
                         ucLogView.log.Add(mapIndex.ToString(), "IxArc3PTo", string.Format("deviceID = {0}. P2_X = {1}. P2_Y = {2}. P3_X = {3}. P3_Y = {4}. endAngle = {5}. isBlocking = {6}", deviceID, P2[0], P2[1], P3[0], P3[1], endAngle, isBlocking), errorCode, 2);
                         break;
                     case d.DevType.SSCNET3:
-                        errorCode = ComiSSCNET3.SafeNativeMethods.IxArc3PTo(deviceID, mapIndex, P2, P3, endAngle, isBlocking);
+                        errorCode = WelredexSSCNET3.SafeNativeMethods.IxArc3PTo(deviceID, mapIndex, P2, P3, endAngle, isBlocking);
                         ucLogView.log.Add(mapIndex.ToString(), "IxArc3PTo", string.Format("deviceID = {0}. P2_X = {1}. P2_Y = {2}. P3_X = {3}. P3_Y = {4}. endAngle = {5}. isBlocking = {6}", deviceID, P2[0], P2[1], P3[0], P3[1], endAngle, isBlocking), errorCode, 2);
                         break;
                     case d.DevType.MLink2:
-                        errorCode = ComiMLink2.SafeNativeMethods.IxArc3PTo(deviceID, mapIndex, P2, P3, endAngle, isBlocking);
+                        errorCode = WelredexMLink2.SafeNativeMethods.IxArc3PTo(deviceID, mapIndex, P2, P3, endAngle, isBlocking);
                         ucLogView.log.Add(mapIndex.ToString(), "IxArc3PTo", string.Format("deviceID = {0}. P2_X = {1}. P2_Y = {2}. P3_X = {3}. P3_Y = {4}. endAngle = {5}. isBlocking = {6}", deviceID, P2[0], P2[1], P3[0], P3[1], endAngle, isBlocking), errorCode, 2);
                         break;
                     case d.DevType.EtherCAT:

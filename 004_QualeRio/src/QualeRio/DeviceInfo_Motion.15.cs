@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using d = WelredexSIM.Delegate;
-using WelredexSIM.Class;
 using TelmeTro;
 using ZalbeRel;
 using WelredexSSCNET3;

@@ -1,4 +1,3 @@
-using WELREDEX;
 using System;
 using System.Threading;
 
@@ -28,22 +27,22 @@ namespace QualeRio
                         break;
 
                     case d.DevType.RTEX:
-                        errorCode = WELREDEX.WelredexRTEX.SafeNativeMethods.SxMoveTo(deviceID, axisList[axisNumber].ID, position, isBlocking);
+                        errorCode = WelredexRTEX.SafeNativeMethods.SxMoveTo(deviceID, axisList[axisNumber].ID, position, isBlocking);
                         ucLogView.log.Add(axisList[axisNumber].AxisName, "SxMoveTo", string.Format("deviceID = {0}. position = {1}. isBlocking : {2}", deviceID, position, isBlocking), errorCode);
                         break;
 
                     case d.DevType.MLink3:
-                        errorCode = WELREDEX.ZalbeRel.SafeNativeMethods.SxMoveTo(deviceID, axisList[axisNumber].ID, position, isBlocking);
+                        errorCode = ZalbeRel.SafeNativeMethods.SxMoveTo(deviceID, axisList[axisNumber].ID, position, isBlocking);
                         ucLogView.log.Add(axisList[axisNumber].AxisName, "SxMoveTo", string.Format("deviceID = {0}. position = {1}. isBlocking : {2}", deviceID, position, isBlocking), errorCode);
                         break;
 
                     case d.DevType.SSCNET3:
-                        errorCode = WELREDEX.WelredexSSCNET3.SafeNativeMethods.SxMoveTo(deviceID, axisList[axisNumber].ID, position, isBlocking);
+                        errorCode = WelredexSSCNET3.SafeNativeMethods.SxMoveTo(deviceID, axisList[axisNumber].ID, position, isBlocking);
                         ucLogView.log.Add(axisList[axisNumber].AxisName, "SxMoveTo", string.Format("deviceID = {0}. position = {1}. isBlocking : {2}", deviceID, position, isBlocking), errorCode);
                         break;
 
                     case d.DevType.MLink2:
-                        errorCode = WELREDEX.WelredexMLink2.SafeNativeMethods.SxMoveTo(deviceID, axisList[axisNumber].ID, position, isBlocking);
+                        errorCode = WelredexMLink2.SafeNativeMethods.SxMoveTo(deviceID, axisList[axisNumber].ID, position, isBlocking);
                         ucLogView.log.Add(axisList[axisNumber].AxisName, "SxMoveTo", string.Format("deviceID = {0}. position = {1}. isBlocking : {2}", deviceID, position, isBlocking), errorCode);
                         break;
 
@@ -56,12 +55,12 @@ namespace QualeRio
                             // non-blocking one.
                             if (isBlocking == 1)
                             {
-                                WELREDEX.TelmeTro.SafeNativeMethods.ecmSxMot_MoveTo(deviceID, axisList[axisNumber].ID, position, ref errorCode);
+                                TelmeTro.SafeNativeMethods.ecmSxMot_MoveTo(deviceID, axisList[axisNumber].ID, position, ref errorCode);
                                 ucLogView.log.Add(axisList[axisNumber].AxisName, "ecmSxMot_MoveTo", string.Format("netID = {0}. position = {1}", deviceID, position), errorCode);
                             }
                             else
                             {
-                                WELREDEX.TelmeTro.SafeNativeMethods.ecmSxMot_MoveTo_NB(deviceID, axisList[axisNumber].ID, position, ref errorCode);
+                                TelmeTro.SafeNativeMethods.ecmSxMot_MoveTo_NB(deviceID, axisList[axisNumber].ID, position, ref errorCode);
                                 ucLogView.log.Add(axisList[axisNumber].AxisName, "ecmSxMot_MoveTo_NB", string.Format("netID = {0}. position = {1}", deviceID, position), errorCode);
                             }
                         }
@@ -104,19 +103,19 @@ namespace QualeRio
                         break;
 
                     case d.DevType.RTEX_Pulse:
-                        errorCode = WELREDEX.WelredexRTEX.SafeNativeMethods.SxMoveTo(deviceID, axisList[axisNumber].ID, position, isBlocking);
+                        errorCode = WelredexRTEX.SafeNativeMethods.SxMoveTo(deviceID, axisList[axisNumber].ID, position, isBlocking);
                         ucLogView.log.Add(axisList[axisNumber].AxisName, "SxMoveTo", string.Format("deviceID = {0}. position = {1}. isBlocking : {2}", deviceID, position, isBlocking), errorCode);
                         break;
 
                     case d.DevType.ML2_Pulse:
                         // The pulse variants of these fieldbuses also need nodeID to address the
                         // pulse module.
-                        errorCode = WELREDEX.WelredexMLink2.SafeNativeMethods.PmSxMoveTo(deviceID, nodeID, axisList[axisNumber].ID, position, isBlocking);
+                        errorCode = WelredexMLink2.SafeNativeMethods.PmSxMoveTo(deviceID, nodeID, axisList[axisNumber].ID, position, isBlocking);
                         ucLogView.log.Add(axisList[axisNumber].AxisName, "PmSxMoveTo", string.Format("deviceID = {0}. nodeID = {1}. position = {2}. isBlocking : {3}", deviceID, nodeID, position, isBlocking), errorCode);
                         break;
 
                     case d.DevType.ML3_Pulse:
-                        errorCode = WELREDEX.ZalbeRel.SafeNativeMethods.PmSxMoveTo(deviceID, nodeID, axisList[axisNumber].ID, position, isBlocking);
+                        errorCode = ZalbeRel.SafeNativeMethods.PmSxMoveTo(deviceID, nodeID, axisList[axisNumber].ID, position, isBlocking);
                         ucLogView.log.Add(axisList[axisNumber].AxisName, "PmSxMoveTo", string.Format("deviceID = {0}. nodeID = {1}. position = {2}. isBlocking : {3}", deviceID, nodeID, position, isBlocking), errorCode);
                         break;
 

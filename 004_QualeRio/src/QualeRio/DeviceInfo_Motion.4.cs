@@ -8,7 +8,6 @@ using CMDLL;
 using CEDLL;
 using dvc = QualeRio.d;
 using cEtherR7 = CEDLL.SafeNativeMethods;
-using CPciR7 = CMDLL.SafeNativeMethods;
 using rtexR7 = WelredexRTEX.SafeNativeMethods;
 using ml3SSCNET3 = ZalbeRel.SafeNativeMethods;
 using SSCNet3R7 = WelredexSSCNET3.SafeNativeMethods;

@@ -1,5 +1,3 @@
-using WelredexCC;
-using WelredexCE;
 using TelmeTro;
 using WelredexMLink2;
 using ZalbeRel;

@@ -1,14 +1,14 @@
 using CEDLL;
 using CMDLL;
 using TelmeTro;
-using ComiMLink2;
+using WelredexMLink2;
 using ZalbeRel;
-using ComiRTEX;
-using ComiSSCNET3;
+using WelredexRTEX;
+using WelredexSSCNET3;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using static QualeRio.d;
+using QualeRio.d;
 
 namespace QualeRio
 {
@@ -50,7 +50,7 @@ namespace QualeRio
                         ucLogView.log.Add(axisList[axisNumber].AxisName, "cmmSxStop", string.Format("waitCompt = {0}. isBlocking = {1}", isWaitComplete, isBlocking), errorCode);
                         break;
                     case DevType.RTEX:
-                        errorCode = ComiRTEX.SafeNativeMethods.SxStop(deviceID, axisList[axisNumber].ID);
+                        errorCode = WelredexRTEX.SafeNativeMethods.SxStop(deviceID, axisList[axisNumber].ID);
                         ucLogView.log.Add(axisList[axisNumber].AxisName, "SxStop", string.Format("deviceID = {0}", deviceID), errorCode);
                         break;
                     case DevType.MLink3:
@@ -58,11 +58,11 @@ namespace QualeRio
                         ucLogView.log.Add(axisList[axisNumber].AxisName, "SxStop", string.Format("deviceID = {0}", deviceID), errorCode);
                         break;
                     case DevType.SSCNET3:
-                        errorCode = ComiSSCNET3.SafeNativeMethods.SxStop(deviceID, axisList[axisNumber].ID);
+                        errorCode = WelredexSSCNET3.SafeNativeMethods.SxStop(deviceID, axisList[axisNumber].ID);
                         ucLogView.log.Add(axisList[axisNumber].AxisName, "SxStop", string.Format("deviceID = {0}", deviceID), errorCode);
                         break;
                     case DevType.MLink2:
-                        errorCode = ComiMLink2.SafeNativeMethods.SxStop(deviceID, axisList[axisNumber].ID);
+                        errorCode = WelredexMLink2.SafeNativeMethods.SxStop(deviceID, axisList[axisNumber].ID);
                         ucLogView.log.Add(axisList[axisNumber].AxisName, "SxStop", string.Format("deviceID = {0}", deviceID), errorCode);
                         break;
                     // EtherCAT master axes go through the library's motion API. Slave axes are
@@ -101,11 +101,11 @@ namespace QualeRio
                         }
                         break;
                     case DevType.RTEX_Pulse:
-                        errorCode = ComiRTEX.SafeNativeMethods.PmSxStop(deviceID, nodeID, axisList[axisNumber].ID, isWaitComplete);
+                        errorCode = WelredexRTEX.SafeNativeMethods.PmSxStop(deviceID, nodeID, axisList[axisNumber].ID, isWaitComplete);
                         ucLogView.log.Add(axisList[axisNumber].AxisName, "PmSxStop", string.Format("deviceID = {0}. nodeID = {1}. isWaitComplete = {2}", deviceID, nodeID, isWaitComplete), errorCode);
                         break;
                     case DevType.ML2_Pulse:
-                        errorCode = ComiMLink2.SafeNativeMethods.PmSxStop(deviceID, nodeID, axisList[axisNumber].ID, isWaitComplete);
+                        errorCode = WelredexMLink2.SafeNativeMethods.PmSxStop(deviceID, nodeID, axisList[axisNumber].ID, isWaitComplete);
                         ucLogView.log.Add(axisList[axisNumber].AxisName, "PmSxStop", string.Format("deviceID = {0}. nodeID = {1}. isWaitComplete = {2}", deviceID, nodeID, isWaitComplete), errorCode);
                         break;
                     case DevType.ML3_Pulse:
@@ -145,7 +145,7 @@ namespace QualeRio
                         ucLogView.log.Add(axisList[axisNumber].AxisName, "cmmSxStopEmg", errorCode);
                         break;
                     case DevType.RTEX:
-                        errorCode = ComiRTEX.SafeNativeMethods.SxStopEmg(deviceID, axisList[axisNumber].ID);
+                        errorCode = WelredexRTEX.SafeNativeMethods.SxStopEmg(deviceID, axisList[axisNumber].ID);
                         ucLogView.log.Add(axisList[axisNumber].AxisName, "SxStopEmg", string.Format("deviceID = {0}", deviceID), errorCode);
                         break;
                     case DevType.MLink3:
@@ -153,11 +153,11 @@ namespace QualeRio
                         ucLogView.log.Add(axisList[axisNumber].AxisName, "SxStopEmg", string.Format("deviceID = {0}", deviceID), errorCode);
                         break;
                     case DevType.SSCNET3:
-                        errorCode = ComiSSCNET3.SafeNativeMethods.SxStopEmg(deviceID, axisList[axisNumber].ID);
+                        errorCode = WelredexSSCNET3.SafeNativeMethods.SxStopEmg(deviceID, axisList[axisNumber].ID);
                         ucLogView.log.Add(axisList[axisNumber].AxisName, "SxStopEmg", string.Format("deviceID = {0}", deviceID), errorCode);
                         break;
                     case DevType.MLink2:
-                        errorCode = ComiMLink2.SafeNativeMethods.SxStopEmg(deviceID, axisList[axisNumber].ID);
+                        errorCode = WelredexMLink2.SafeNativeMethods.SxStopEmg(deviceID, axisList[axisNumber].ID);
                         ucLogView.log.Add(axisList[axisNumber].AxisName, "SxStopEmg", string.Format("deviceID = {0}", deviceID), errorCode);
                         break;
                     case DevType.EtherCAT:
@@ -198,11 +198,11 @@ namespace QualeRio
                         }
                         break;
                     case DevType.RTEX_Pulse:
-                        errorCode = ComiRTEX.SafeNativeMethods.PmSxStopEmg(deviceID, nodeID, axisList[axisNumber].ID);
+                        errorCode = WelredexRTEX.SafeNativeMethods.PmSxStopEmg(deviceID, nodeID, axisList[axisNumber].ID);
                         ucLogView.log.Add(axisList[axisNumber].AxisName, "PmSxStopEmg", string.Format("deviceID = {0}. nodeID = {1}", deviceID, nodeID), errorCode);
                         break;
                     case DevType.ML2_Pulse:
-                        errorCode = ComiMLink2.SafeNativeMethods.PmSxStopEmg(deviceID, nodeID, axisList[axisNumber].ID);
+                        errorCode = WelredexMLink2.SafeNativeMethods.PmSxStopEmg(deviceID, nodeID, axisList[axisNumber].ID);
                         ucLogView.log.Add(axisList[axisNumber].AxisName, "PmSxStopEmg", string.Format("deviceID = {0}. nodeID = {1}", deviceID, nodeID), errorCode);
                         break;
                     case DevType.ML3_Pulse:

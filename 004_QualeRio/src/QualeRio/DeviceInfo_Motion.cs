@@ -1,4 +1,3 @@
-using WelredexEIP;
 using TelmeTro;
 using WelredexMLink2;
 using ZalbeRel;
@@ -6,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
-using d = WelredexCommon.Definition;
 
 namespace QualeRio
 {
@@ -512,7 +510,7 @@ namespace QualeRio
                     try
                     {
                         int slaveIndex = 0;
-                        TelmeTro.SafeNativeMethods.TEcSlaveCfg tslaveCfg = new TelmeTro.SafeNativeMethods.TEcSlaveCfg();
+                        TelmeTro.TEcSlaveCfg tslaveCfg = new TelmeTro.TEcSlaveCfg();
                         // When the driver agrees with the expected count, each reported axis ID is
                         // mapped straight to its slave; otherwise the slaves are scanned one by
                         // one and the count is rebuilt.
@@ -538,7 +536,7 @@ namespace QualeRio
                             // Scanning starts at slave index 1, so slave 0 is never examined.
                             for (slaveIndex = 1; slaveIndex < totalSlaveNum; slaveIndex++)
                             {
-                                tslaveCfg = new TelmeTro.SafeNativeMethods.TEcSlaveCfg();
+                                tslaveCfg = new TelmeTro.TEcSlaveCfg();
                                 TelmeTro.SafeNativeMethods.ecCfg_GetSlaveConfig(deviceID, slaveIndex, ref tslaveCfg, ref errorCode);
                                 if (tslaveCfg.AxisType == 1)
                                 {

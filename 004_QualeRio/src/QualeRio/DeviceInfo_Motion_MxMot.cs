@@ -2,14 +2,12 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 
-using WelredexLogSystem;
 using WelredexSSCNET3;
 using WelredexRTEX;
 using WelredexMLink2;
 using ZalbeRel;
 using TelmeTro;
 
-using d = QualeRio.Define;
 
 namespace QualeRio
 {

@@ -1,10 +1,10 @@
 using System;
 using ComiDll;
 using CEDLL;
-using ComiMLink2;
+using WelredexMLink2;
 using ZalbeRel;
 using CMDLL;
-using ComiRTEX;
+using WelredexRTEX;
 using TelmeTro;
 using SoftECAT;
 using ComidasLX;
@@ -107,7 +107,7 @@ namespace QualeRio
                             log.Add(name, "ecdiGetMulti", string.Format("netID = {0}. iniChannel = {1}. numChannel = 1. state = {2}", deviceID, channel, diState), errorCode, 3);
                             break;
                         case DevType.MLink2:
-                            errorCode = ComiMLink2.SafeNativeMethods.DiGetOne(deviceID, axisID, channel, ref diState);
+                            errorCode = WelredexMLink2.SafeNativeMethods.DiGetOne(deviceID, axisID, channel, ref diState);
                             log.Add(name, "DiGetOne", string.Format("deviceID = {0}. axis = {1}. channel = {2}. state = {3}", deviceID, axisID, channel, diState), errorCode, 3);
                             break;
                         case DevType.MLink3:
@@ -115,7 +115,7 @@ namespace QualeRio
                             log.Add(name, "DiGetOne", string.Format("deviceID = {0}. axis = {1}. channel = {2}. state = {3}", deviceID, axisID, channel, diState), errorCode, 3);
                             break;
                         case DevType.RTEX:
-                            errorCode = ComiRTEX.SafeNativeMethods.DiGetOne(deviceID, axisID, channel, ref diState);
+                            errorCode = WelredexRTEX.SafeNativeMethods.DiGetOne(deviceID, axisID, channel, ref diState);
                             log.Add(name, "DiGetOne", string.Format("deviceID = {0}. axis = {1}. channel = {2}. state = {3}", deviceID, axisID, channel, diState), errorCode, 3);
                             break;
                         case DevType.PCI_Pulse:
@@ -151,7 +151,7 @@ namespace QualeRio
                             break;
                         case DevType.DAQ_DX:
                             {
-                                errorCode = ComiDx.SafeNativeMethods.DX_DiGetOne(hDevice, channel, ref diState);
+                                errorCode = WelredexDx.SafeNativeMethods.DX_DiGetOne(hDevice, channel, ref diState);
                                 log.Add(name, "DX_DiGetOne", string.Format("channel = {0}. state = {1}", channel, diState), errorCode, 3);
                                 break;
                             }
@@ -183,7 +183,7 @@ namespace QualeRio
                             log.Add(name, "cedioLogicOne_Get", string.Format("channel = {0}. logic = {1}", channel, diLogic), errorCode, 3);
                             break;
                         case DevType.MLink2:
-                            errorCode = ComiMLink2.SafeNativeMethods.DiGetLogic(deviceID, axisID, channel, ref diLogic);
+                            errorCode = WelredexMLink2.SafeNativeMethods.DiGetLogic(deviceID, axisID, channel, ref diLogic);
                             log.Add(name, "DiGetLogic", string.Format("deviceID = {0}. axis = {1}. channel = {2}. logic = {3}", deviceID, axisID, channel, diLogic), errorCode, 3);
                             break;
                         case DevType.MLink3:
@@ -191,7 +191,7 @@ namespace QualeRio
                             log.Add(name, "DiGetLogic", string.Format("deviceID = {0}. axis = {1}. channel = {2}. logic = {3}", deviceID, axisID, channel, diLogic), errorCode, 3);
                             break;
                         case DevType.RTEX:
-                            errorCode = ComiRTEX.SafeNativeMethods.DiGetLogic(deviceID, axisID, channel, ref diLogic);
+                            errorCode = WelredexRTEX.SafeNativeMethods.DiGetLogic(deviceID, axisID, channel, ref diLogic);
                             log.Add(name, "DiGetLogic", string.Format("deviceID = {0}. axis = {1}. channel = {2}. logic = {3}", deviceID, axisID, channel, diLogic), errorCode, 3);
                             break;
                         case DevType.PCI_Pulse:
@@ -231,7 +231,7 @@ namespace QualeRio
                             log.Add(name, "cedioLogicOne_Set", string.Format("channel = {0}. logic = {1}", channel, value ? 1 : 0), errorCode, 1);
                             break;
                         case DevType.RTEX:
-                            errorCode = ComiRTEX.SafeNativeMethods.DiSetLogic(deviceID, axisID, channel, value ? 1 : 0);
+                            errorCode = WelredexRTEX.SafeNativeMethods.DiSetLogic(deviceID, axisID, channel, value ? 1 : 0);
                             log.Add(name, "DiSetLogic", string.Format("deviceID = {0}. axis = {1}. channel = {2}. logic = {3}", deviceID, axisID, channel, value ? 1 : 0), errorCode, 1);
                             break;
                         case DevType.MLink3:
@@ -239,7 +239,7 @@ namespace QualeRio
                             log.Add(name, "DiSetLogic", string.Format("deviceID = {0}. axis = {1}. channel = {2}. logic = {3}", deviceID, axisID, channel, value ? 1 : 0), errorCode, 1);
                             break;
                         case DevType.MLink2:
-                            errorCode = ComiMLink2.SafeNativeMethods.DiSetLogic(deviceID, axisID, channel, value ? 1 : 0);
+                            errorCode = WelredexMLink2.SafeNativeMethods.DiSetLogic(deviceID, axisID, channel, value ? 1 : 0);
                             log.Add(name, "DiSetLogic", string.Format("deviceID = {0}. axis = {1}. channel = {2}. logic = {3}", deviceID, axisID, channel, value ? 1 : 0), errorCode, 1);
                             break;
                         case DevType.PCI_Pulse:

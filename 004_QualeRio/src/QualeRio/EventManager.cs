@@ -74,8 +74,8 @@ namespace QualeRio
                         // device with motion is present; other values still raise the event.
                         if ((int)currentFormType > -1 && (int)currentFormType < 10)
                         {
-                            if (ElvaVia.ComiSys.Device != null && ElvaVia.ComiSys.Device.HasMotion)
-                                ElvaVia.ComiSys.Motion.IxMapIndex = (int)currentFormType;
+                            if (ElvaVia.WelredexSys.Device != null && ElvaVia.WelredexSys.Device.HasMotion)
+                                ElvaVia.WelredexSys.Motion.IxMapIndex = (int)currentFormType;
                         }
                         formTypeChangeEvent(null, new FormTypeChangeEventArgs(currentFormType));
                         System.Diagnostics.Debug.WriteLine($"FormTypeCheangeEvent : {currentFormType.ToString()}");

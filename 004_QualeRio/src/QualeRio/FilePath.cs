@@ -1,4 +1,3 @@
-using ElvaVia.Item.Common;
 using System.Windows.Forms;
 
 namespace QualeRio

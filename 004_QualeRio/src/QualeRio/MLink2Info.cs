@@ -1,4 +1,3 @@
-using ElvaVia.Enum;
 using System.Xml;
 using System.Xml.Serialization;
 

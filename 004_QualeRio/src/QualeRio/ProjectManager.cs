@@ -4,7 +4,7 @@ using System.Xml;
 using QualeRio.IO;
 using ElvaVia;
 using ElvaVia.IO;
-using ElvaVia.Item;
+using static ElvaVia.Item;
 
 namespace QualeRio
 {

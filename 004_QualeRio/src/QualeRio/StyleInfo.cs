@@ -3,8 +3,7 @@ using System.IO;
 using System.Xml.Serialization;
 using ElvaVia;
 using System.Windows.Forms;
-using ElvaVia.Item;
-using System.Windows.Forms.Theme;
+using static ElvaVia.Item;
 
 namespace QualeRio
 {

@@ -1,5 +1,4 @@
 using System;
-using DevType = QualeRio.Device.DevType;
 
 namespace QualeRio
 {

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using System.Threading;
 using System.Diagnostics;
-using ElvaVia.Item;
+using static ElvaVia.Item;
 using QualeRio.IO;
 using QualeRio.MotionControl;
 using ElvaVia;

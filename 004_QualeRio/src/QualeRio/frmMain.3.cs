@@ -9,12 +9,9 @@ using System.IO;
 using System.Threading;
 using System.Xml;
 using log4net;
-using Crainiate.Diagramming;
 
 using System.Linq;
 
-using ElvaVia.MotionControl;
-using ElvaVia.DeviceControl;
 using System.Xml.Serialization;
 using System.Runtime.InteropServices;
 using ElvaVia;

@@ -1,12 +1,5 @@
 using ElvaVia;
-using ElvaVia.Ode.Groups;
 using WelredexControl;
-using WelredexControl.DigitalControl;
-using WelredexControl.Ctrl_Graph;
-using WelredexControl.Ctrl_Grouping;
-using WelredexControl.Ctrl_IndexerTable;
-using WelredexControl.Ctrl_MotorList;
-using WelredexControl.Ctrl_PatternDiagram;
 using log4net;
 using System;
 using System.Drawing;
@@ -18,10 +11,8 @@ using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using System.Diagnostics;
 using QualeRio.EtherCAT;
-using QualeRio.Main.License;
 using ElvaVia.EtherCAT;
 using AutoUpdaterDotNET;
-using WelredexControl.Ctrl_IndexerData;
 
 namespace QualeRio
 {

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using ElvaVia;
-using QualeRio.Ex;
 using ElvaVia.EtherCAT;
 using QualeRio.Tool;
 

@@ -17,7 +17,7 @@ namespace QualeRio
         {
             this.components = new System.ComponentModel.Container();
             this.Info = new System.Windows.Forms.ColumnHeader();
-            this.lvLogView = new ComiControl.MyListView();
+            this.lvLogView = new WelredexControl.MyListView();
             this.Time = new System.Windows.Forms.ColumnHeader();
             this.Channel = new System.Windows.Forms.ColumnHeader();
             this.Code = new System.Windows.Forms.ColumnHeader();
@@ -237,7 +237,7 @@ namespace QualeRio
         private System.Windows.Forms.SplitContainer scLogView;
         private System.Windows.Forms.Button btnClear;
         private System.Windows.Forms.Label lblLogLevel;
-        public ComiControl.MyListView lvLogView;
+        public WelredexControl.MyListView lvLogView;
         private System.Windows.Forms.Button btnErrorFind;
         private System.Windows.Forms.TextBox tbxErrorCode;
         private System.Windows.Forms.ColumnHeader Cmd;

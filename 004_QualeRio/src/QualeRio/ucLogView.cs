@@ -171,7 +171,7 @@ namespace QualeRio
                 // If parsing fails, errorCode becomes 0 and the lookup runs with that value.
                 Int32.TryParse(this.tbxErrorCode.Text, out errorCode);
                 short axis = 0, reason = 0;
-                switch (ComiSys.Device.DeviceType)
+                switch (WelredexSys.Device.DeviceType)
                 {
                     case DevType.PCI_Pulse:
                         // For PCI_Pulse a positive code holds an axis and a reason, which are
@@ -197,10 +197,10 @@ namespace QualeRio
             }
             catch (Exception ex)
             {
-                if (ComiSys.Device == null)
+                if (WelredexSys.Device == null)
                     ElvaVia.Log.Add(new LogInfo("Device", "Nothing", ex));
                 else
-                    ElvaVia.Log.Add(new LogInfo(ComiSys.Device.Name, "GetErrorCode", ex));
+                    ElvaVia.Log.Add(new LogInfo(WelredexSys.Device.Name, "GetErrorCode", ex));
             }
         }
 

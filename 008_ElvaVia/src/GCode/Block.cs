@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 
@@ -63,33 +64,36 @@ namespace ElvaVia.GCode
             string[] codeParams = Regexs.Code.Split(temp_source);
             codeParams = codeParams.Where(v => !string.IsNullOrEmpty(v)).ToArray();
 
+            // A leading N (sequence number, e.g. N10 in "N10G1X5") is not turned into a word.
+            int first = codes.Count > 0 && codes[0].Value == "N" ? 1 : 0;
+
             // A letter count that differs from the value count means some letter has no value, for
             // example "G1X".
             if (!(codes.Count == codeParams.Length))
                 errorList.Add(ErrorCode.INVALID_PARAM);
-            else if (codes.Count < 2)
+            else if (codes.Count < first + 1)
                 errorList.Add(ErrorCode.WORDS_COUNT_NOT_MATCH);
 
-            // Starts at 1, so the first letter/value pair (e.g. N10 in "N10G1X5") is not turned
-            // into a word.
-            for (int i = 1; i < codes.Count; i++)
+            for (int i = first; i < codes.Count && i < codeParams.Length; i++)
             {
                 Word word = new Word();
 
                 if (!Enum.TryParse(codes[i].Value, out word.codeType))
                     errorList.Add(ErrorCode.PARSING_FAILED_TO_CODE);
 
-                if (!float.TryParse(codeParams[i], out word.code))
+                if (!float.TryParse(codeParams[i], NumberStyles.Float, CultureInfo.InvariantCulture, out word.code))
                     errorList.Add(ErrorCode.PARSING_FAILED_TO_WORD_VALUE);
 
                 words.Add(word);
             }
 
-            // An axis-only line reuses the last G word, so "X5" after G1 acts as G1 X5.
-            if (words.Count > 0 && Regexs.Axis.IsMatch(words[0].codeType.ToString()))
+            // An axis-only line reuses the last G word read, so "X5" after G1 acts as G1 X5.
+            if (words.Count > 0 && Regexs.Axis.IsMatch(words[0].codeType.ToString()) && AppData.lastWord_G != null)
             {
                 words.Insert(0, new Word() { codeType = AppData.lastWord_G.codeType, code = AppData.lastWord_G.code });
             }
+            else if (words.Count > 0 && words[0].codeType == Code.G)
+                AppData.lastWord_G = words[0];
 
             // Links to the block added before this one; this must run before the constructor
             // appends this block.

@@ -37,8 +37,8 @@ namespace ElvaVia.GCode
 
         private List<string> GetBlockSource(string source)
         {
-            // Only CRLF separates lines; a file with bare LF line endings stays one block.
-            return new List<string>(source.Split(new string[] { "\r\n" }, StringSplitOptions.None));
+            // CRLF or bare LF separates lines.
+            return new List<string>(source.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None));
         }
 
 

@@ -679,7 +679,7 @@ namespace Logging
         {
             double cmd_pos = 0.0;
             double cur_pos = 0.0;
-            String errString = "";
+            StringBuilder errString = new StringBuilder(ERR_BUF_SIZE);
 
             // Each pass moves g_fDist with a sign that flips on odd run counts, so with 10000 and
             // positive direction the commands are +10000, -10000, +10000 and so on.
@@ -695,7 +695,7 @@ namespace Logging
                 }
 
                 // 축 단속이송
-                CMDLL.cmmSxMove(g_nAxis, cmd_pos, 1);
+                int nErrCode = CMDLL.cmmSxMove(g_nAxis, cmd_pos, 1);
 
                 // Together with the sleep at the end of the loop, one pass waits twice the
                 // interval, so 500 ms gives about one second between moves.
@@ -732,8 +732,8 @@ namespace Logging
 
                     if (this.chkErrLogging.Checked)
                     {
-                        // Error code to string
-                        CMDLL.cmmErrGetString(g_nAxis, errString, this.ERR_BUF_SIZE);
+                        // Error code (of the move above) to string
+                        CMDLL.cmmErrGetString(nErrCode, errString, this.ERR_BUF_SIZE);
                         g_sLogMsg1 = "Axis" + g_nAxis + " 에러스트링 : " + errString;
 
                         // Reading to the end moves the shared FileStream past the existing text,
@@ -798,9 +798,10 @@ namespace Logging
         // 프로그램 종료
         private void Logging_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The timer is stopped before unloading so no tick queries a position after the device
-            // is gone.
+            // The timer is stopped and the move thread told to end before unloading, so no tick
+            // queries a position after the device is gone and the thread ends after its pass.
             this.timer1.Stop();
+            g_bThreadStop = true;
 
             CMDLL.cmmGnDeviceUnload();
         }

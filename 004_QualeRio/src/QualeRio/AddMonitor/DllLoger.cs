@@ -1,5 +1,4 @@
 using ElvaVia;
-using ElvaVia.Log;
 
 namespace QualeRio.AddMonitor
 {

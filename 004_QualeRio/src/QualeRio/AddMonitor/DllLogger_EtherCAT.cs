@@ -92,7 +92,7 @@ namespace QualeRio.AddMonitor
             get
             {
                 var logLevel = 0;
-                CMM.SafeNativeMethods.cmmDlogGetCurLevel(ref logLevel);
+                ElvaVia.CMM.SafeNativeMethods.cmmDlogGetCurLevel(ref logLevel);
                 return logLevel;
             }
             set
@@ -102,7 +102,7 @@ namespace QualeRio.AddMonitor
                 if (string.IsNullOrEmpty(pf.logInfo.filePath))
                     pf.logInfo.filePath = GetFilePath;
 
-                CMM.SafeNativeMethods.cmmDlogSetup(value, pf.logInfo.filePath);
+                ElvaVia.CMM.SafeNativeMethods.cmmDlogSetup(value, pf.logInfo.filePath);
                 pf.SetLevelButton();
             }
         }
@@ -121,7 +121,7 @@ namespace QualeRio.AddMonitor
                 if (logType == 0) //file
                 {
                     pf.logInfo.filePath = GetFilePath;
-                    errorCode = CMM.SafeNativeMethods.cmmDlogSetup(LogLevel, pf.logInfo.filePath);
+                    errorCode = ElvaVia.CMM.SafeNativeMethods.cmmDlogSetup(LogLevel, pf.logInfo.filePath);
                     Log.Add(new LogInfo("LogType", "cmmDlogSetup",
                         string.Format("LogLevel : {0}. FilePath : {1}", pf.LogLevel, pf.logInfo.filePath), errorCode,
                         ElvaVia.LogLevel.CMD));
@@ -150,7 +150,7 @@ namespace QualeRio.AddMonitor
         private void WatcherStart()
         {
             pf.logInfo.filePath = GetFilePath;
-            errorCode = CMM.SafeNativeMethods.cmmDlogSetup(LogLevel, pf.logInfo.filePath);
+            errorCode = ElvaVia.CMM.SafeNativeMethods.cmmDlogSetup(LogLevel, pf.logInfo.filePath);
 
             // For a base path "dir\log_143005.txt" this gives "dir\log_143005_" plus the yyMMdd
             // date plus ".txt". Replace removes every ".txt" in the path, not only the trailing
@@ -202,7 +202,7 @@ namespace QualeRio.AddMonitor
             var curLevel = 0;
 
             pf.logInfo.filePath = GetFilePath;
-            CMM.SafeNativeMethods.cmmDlogGetCurLevel(ref curLevel);
+            ElvaVia.CMM.SafeNativeMethods.cmmDlogGetCurLevel(ref curLevel);
 
             pf.LogLevel = curLevel;
 
@@ -425,7 +425,7 @@ namespace QualeRio.AddMonitor
             if (!File.Exists(appFilePath)) MakeNewLib(appFilePath);
 
 
-            IsMemoryLogSupport = ComiSys.Device.supportDevFunction.HasFlag(SupportDevFunction.MemoryLog);
+            IsMemoryLogSupport = WelredexSys.Device.supportDevFunction.HasFlag(SupportDevFunction.MemoryLog);
 
             Init();
 

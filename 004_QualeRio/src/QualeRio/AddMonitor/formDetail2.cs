@@ -1,4 +1,3 @@
-using WelredexControl.Container;
 using ElvaVia;
 
 using System;

@@ -1,4 +1,3 @@
-using QualeRio.StaticClass;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -8,9 +8,7 @@ using System.Runtime.InteropServices;
 using WelredexControl;
 using ElvaVia;
 using ElvaVia.CMM;
-using ElvaVia.Axes;
 
-using f = QualeRio.Functions;
 using System.Collections.Generic;
 
 namespace QualeRio.AddMonitor

@@ -1,7 +1,6 @@
 using WelredexControl;
 using ElvaVia;
 using ElvaVia.EtherCAT;
-using ElvaVia.Log;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

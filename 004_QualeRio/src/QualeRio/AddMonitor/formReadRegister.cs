@@ -1,6 +1,5 @@
 using WelredexControl;
 using ElvaVia;
-using ElvaVia.Axes;
 using SafeNativeMethods = ElvaVia.CMM.SafeNativeMethods;
 using static ElvaVia.CMM.SafeNativeMethods;
 using System;

@@ -9,20 +9,11 @@ using System.Threading;
 using System.IO;
 
 using WeifenLuo.WinFormsUI.Docking;
-using System.Windows.Forms.Ribbon;
 using ElvaVia;
 using ElvaVia.EtherCAT;
-using ElvaVia.Func;
-using ElvaVia.Lang;
-using ElvaVia.MyControl;
-using ElvaVia.IOControl.MotionControl;
+using WelredexControl;
 
 using CM = ElvaVia.EtherCAT.SafeNativeMethods;
-using EC = ElvaVia.EtherCAT.EtherCAT_ref;
-using mc = ElvaVia.IOControl.MotionControl;
-using BL = ElvaVia.IOControl.BaseLib;
-using form = ElvaVia.IOControl.MotionControl.MotionDlg;
-using MF = ElvaVia.IOControl.MotionControl.MotionFunc;
 
 namespace QualeRio.Config
 {

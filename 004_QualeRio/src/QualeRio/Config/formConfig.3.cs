@@ -8,14 +8,11 @@ using WeifenLuo.WinFormsUI.Docking;
 using System.Runtime.InteropServices.ComTypes;
 using ElvaVia;
 using ElvaVia.EtherCAT;
-using ElvaVia.EtherCatMaster;
 
-using Crainiate.Diagramming;
 #endregion Using
 
 namespace QualeRio.Config
 {
-    using Data;
 
     public partial class formConfig : DockContent
     {

@@ -6,15 +6,11 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
-using QualeRio.EEPR;
 using System.IO;
 using ElvaVia;
 using System.Xml.XPath;
 using WelredexEditor;
 using ElvaVia.EtherCAT;
-using ElvaVia.Func;
-using static ElvaVia.EtherCAT.EtherCAT_ref;
-using static ElvaVia.Func.HexToDecInt32;
 using static ElvaVia.EtherCAT.SafeNativeMethods;
 
 namespace QualeRio.Config

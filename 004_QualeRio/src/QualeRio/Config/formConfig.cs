@@ -9,10 +9,8 @@ using WeifenLuo.WinFormsUI.Docking;
 using ElvaVia;
 using ElvaVia.EtherCAT;
 using static ElvaVia.EtherCAT.SafeNativeMethods;
-using ElvaVia.MyControl;
+using WelredexControl;
 
-using QualeRio.LaunchSetup;
-using QualeRio.Devices;
 
 
 namespace QualeRio.Config
@@ -131,9 +129,9 @@ namespace QualeRio.Config
                 if (net == 0)
                     header.info.DevIdx = 0;
                 else if (net == 1)
-                    header.info.DevIdx = (ushort)(ComiSys.Device.Name.Contains("554") ? 0 : 1);
+                    header.info.DevIdx = (ushort)(WelredexSys.Device.Name.Contains("554") ? 0 : 1);
                 else if (net == 2)
-                    header.info.DevIdx = (ushort)(ComiSys.Devices.Find(x => x.DeviceType == DevType.EtherCAT).Name.Contains("554") ? 1 : 2);
+                    header.info.DevIdx = (ushort)(WelredexSys.Devices.Find(x => x.DeviceType == DevType.EtherCAT).Name.Contains("554") ? 1 : 2);
 
                 header.info.LcaNetIdx = (ushort)(net);
                 #endregion

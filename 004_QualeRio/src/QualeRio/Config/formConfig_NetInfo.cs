@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using ElvaVia;
 using ElvaVia.EtherCAT;
-using ElvaVia.Controller;
 using static ElvaVia.EtherCAT.SafeNativeMethods;
 
 namespace QualeRio.Config
@@ -36,7 +35,7 @@ namespace QualeRio.Config
         private Label lblCycleTime;
 
         private TabPage tabLogicOut;
-        private ElvaVia.MyControl.MyListView lvwLogicOut;
+        private WelredexControl.MyListView lvwLogicOut;
         private ColumnHeader chIndex_Out;
         private ColumnHeader chStartAddr_Out;
         private ColumnHeader chLength_Out;
@@ -46,7 +45,7 @@ namespace QualeRio.Config
         private ColumnHeader chNo_Out;
 
         private TabPage tabLogicIn;
-        private ElvaVia.MyControl.MyListView lvwLogicIn;
+        private WelredexControl.MyListView lvwLogicIn;
         private ColumnHeader chIndex_In;
         private ColumnHeader chStartAddr;
         private ColumnHeader chLength_In;
@@ -56,7 +55,7 @@ namespace QualeRio.Config
         private ColumnHeader chNo_In;
 
         private TabPage tabDio;
-        private ElvaVia.MyControl.MyListView lvwDio;
+        private WelredexControl.MyListView lvwDio;
         private ColumnHeader chIndex_Dio;
         private ColumnHeader chStartCh;
         private ColumnHeader chChCount;
@@ -79,7 +78,7 @@ namespace QualeRio.Config
         private ColumnHeader chAlias_Aio;
 
         public System.Windows.Forms.Timer t_Config;
-        private ElvaVia.MyControl.MyListView lvwAio;
+        private WelredexControl.MyListView lvwAio;
         private int errorCode = 0;
         private UInt32 time = 0;
 
@@ -112,7 +111,7 @@ namespace QualeRio.Config
             this.lblCycleTimeValue = new System.Windows.Forms.Label();
             this.lblCycleTime = new System.Windows.Forms.Label();
             this.tabLogicOut = new System.Windows.Forms.TabPage();
-            this.lvwLogicOut = new ElvaVia.MyControl.MyListView();
+            this.lvwLogicOut = new WelredexControl.MyListView();
             this.chIndex_Out = new System.Windows.Forms.ColumnHeader();
             this.chStartAddr_Out = new System.Windows.Forms.ColumnHeader();
             this.chLength_Out = new System.Windows.Forms.ColumnHeader();
@@ -121,7 +120,7 @@ namespace QualeRio.Config
             this.chNo_Out = new System.Windows.Forms.ColumnHeader();
             this.chAlias_Out = new System.Windows.Forms.ColumnHeader();
             this.tabLogicIn = new System.Windows.Forms.TabPage();
-            this.lvwLogicIn = new ElvaVia.MyControl.MyListView();
+            this.lvwLogicIn = new WelredexControl.MyListView();
             this.chIndex_In = new System.Windows.Forms.ColumnHeader();
             this.chStartAddr = new System.Windows.Forms.ColumnHeader();
             this.chLength_In = new System.Windows.Forms.ColumnHeader();
@@ -130,7 +129,7 @@ namespace QualeRio.Config
             this.chNo_In = new System.Windows.Forms.ColumnHeader();
             this.chAlias_In = new System.Windows.Forms.ColumnHeader();
             this.tabDio = new System.Windows.Forms.TabPage();
-            this.lvwDio = new ElvaVia.MyControl.MyListView();
+            this.lvwDio = new WelredexControl.MyListView();
             this.chIndex_Dio = new System.Windows.Forms.ColumnHeader();
             this.chStartCh = new System.Windows.Forms.ColumnHeader();
             this.chChCount = new System.Windows.Forms.ColumnHeader();
@@ -140,7 +139,7 @@ namespace QualeRio.Config
             this.chNo_Dio = new System.Windows.Forms.ColumnHeader();
             this.chAlias_Dio = new System.Windows.Forms.ColumnHeader();
             this.tabAio = new System.Windows.Forms.TabPage();
-            this.lvwAio = new ElvaVia.MyControl.MyListView();
+            this.lvwAio = new WelredexControl.MyListView();
             this.chIndex_Aio = new System.Windows.Forms.ColumnHeader();
             this.chSlAddr = new System.Windows.Forms.ColumnHeader();
             this.chSlBit = new System.Windows.Forms.ColumnHeader();

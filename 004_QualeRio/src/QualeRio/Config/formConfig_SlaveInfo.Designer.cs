@@ -31,12 +31,12 @@ namespace QualeRio.Config
             this.components = new System.ComponentModel.Container();
             this.tabSlaveInfo = new System.Windows.Forms.TabControl();
             this.tabProperty = new System.Windows.Forms.TabPage();
-            this.pgItem = new ElvaVia.MyControl.MyPropertyGrid();
+            this.pgItem = new WelredexControl.MyPropertyGrid();
             this.tabFmmu = new System.Windows.Forms.TabPage();
             this.tlpFmmuSm = new System.Windows.Forms.TableLayoutPanel();
             this.lblFmmu = new System.Windows.Forms.Label();
             this.lblSM = new System.Windows.Forms.Label();
-            this.lvwFMMU = new ElvaVia.MyControl.MyListView();
+            this.lvwFMMU = new WelredexControl.MyListView();
             this.columnHeader29 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader30 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader31 = new System.Windows.Forms.ColumnHeader();
@@ -45,7 +45,7 @@ namespace QualeRio.Config
             this.columnHeader34 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader35 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader40 = new System.Windows.Forms.ColumnHeader();
-            this.lvwSM = new ElvaVia.MyControl.MyListView();
+            this.lvwSM = new WelredexControl.MyListView();
             this.columnHeader36 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader37 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader38 = new System.Windows.Forms.ColumnHeader();
@@ -315,12 +315,12 @@ namespace QualeRio.Config
 
         private System.Windows.Forms.TabControl tabSlaveInfo;
         private System.Windows.Forms.TabPage tabProperty;
-        private ElvaVia.MyControl.MyPropertyGrid pgItem;
+        private WelredexControl.MyPropertyGrid pgItem;
         private System.Windows.Forms.TabPage tabFmmu;
         private System.Windows.Forms.TableLayoutPanel tlpFmmuSm;
         private System.Windows.Forms.Label lblFmmu;
         private System.Windows.Forms.Label lblSM;
-        private ElvaVia.MyControl.MyListView lvwFMMU;
+        private WelredexControl.MyListView lvwFMMU;
         private System.Windows.Forms.ColumnHeader columnHeader29;
         private System.Windows.Forms.ColumnHeader columnHeader30;
         private System.Windows.Forms.ColumnHeader columnHeader31;
@@ -329,7 +329,7 @@ namespace QualeRio.Config
         private System.Windows.Forms.ColumnHeader columnHeader34;
         private System.Windows.Forms.ColumnHeader columnHeader35;
         private System.Windows.Forms.ColumnHeader columnHeader40;
-        private ElvaVia.MyControl.MyListView lvwSM;
+        private WelredexControl.MyListView lvwSM;
         private System.Windows.Forms.ColumnHeader columnHeader36;
         private System.Windows.Forms.ColumnHeader columnHeader37;
         private System.Windows.Forms.ColumnHeader columnHeader38;

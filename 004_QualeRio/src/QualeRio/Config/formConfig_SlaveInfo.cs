@@ -3,8 +3,8 @@ using System.Windows.Forms;
 
 using ElvaVia;
 using ElvaVia.EtherCAT;
-using ElvaVia.EtherCAT.SafeNativeMethods;
-using ElvaVia.MyControl;
+using static ElvaVia.EtherCAT.SafeNativeMethods;
+using WelredexControl;
 
 namespace QualeRio.Config
 {

@@ -9,7 +9,7 @@ using System.Threading;
 using System.Windows.Forms;
 using ElvaVia;
 using ElvaVia.EtherCAT;
-using ElvaVia.MyControl;
+using WelredexControl;
 using static ElvaVia.EtherCAT.SafeNativeMethods;
 
 namespace QualeRio.Config
@@ -634,10 +634,10 @@ namespace QualeRio.Config
 			this.tlpMain = new System.Windows.Forms.TableLayoutPanel();
 			this.btnAdd = new System.Windows.Forms.Button();
 			this.btnRemove = new System.Windows.Forms.Button();
-			this.tvwSlot = new ElvaVia.MyControl.MyTreeView();
+			this.tvwSlot = new WelredexControl.MyTreeView();
 			this.label1 = new System.Windows.Forms.Label();
 			this.label2 = new System.Windows.Forms.Label();
-			this.tvwModule = new ElvaVia.MyControl.MyTreeView();
+			this.tvwModule = new WelredexControl.MyTreeView();
 			this.tlpMain.SuspendLayout();
 			this.SuspendLayout();
 			// 

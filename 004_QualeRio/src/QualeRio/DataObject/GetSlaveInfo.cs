@@ -196,9 +196,9 @@ namespace QualeRio.DataObject
         {
             try
             {
-                int ax = ElvaVia.ComiSys.Device.ID;
+                int ax = ElvaVia.WelredexSys.Device.ID;
                 int axis = SafeNativeMethods.ecmGn_SlaveIndexToAxis(ax, slave, ref errorCode);
-                slaveInfo_simple.axisInPDOType = SafeNativeMethods.ecmSxCfg_GetMioProp(ElvaVia.ComiSys.Motion.ID, axis, SafeNativeMethods.EEcmMioPropId.ecmMPID_INPUTPDO_TYPE, ref errorCode);
+                slaveInfo_simple.axisInPDOType = SafeNativeMethods.ecmSxCfg_GetMioProp(ElvaVia.WelredexSys.Motion.ID, axis, SafeNativeMethods.EEcmMioPropId.ecmMPID_INPUTPDO_TYPE, ref errorCode);
                 FieldInfo[] fieldInfo = null;
                 PropertyInfo[] propertyInfo = null;
                 int size;
@@ -257,7 +257,7 @@ namespace QualeRio.DataObject
                     // because the first axis was handled above.
                     for (int i = 1; i < subAxisCount; i++)
                     {
-                        int axisInPDOType = SafeNativeMethods.ecmSxCfg_GetMioProp(ElvaVia.ComiSys.Motion.ID, axis + i, SafeNativeMethods.EEcmMioPropId.ecmMPID_INPUTPDO_TYPE, ref errorCode);
+                        int axisInPDOType = SafeNativeMethods.ecmSxCfg_GetMioProp(ElvaVia.WelredexSys.Motion.ID, axis + i, SafeNativeMethods.EEcmMioPropId.ecmMPID_INPUTPDO_TYPE, ref errorCode);
                         // The struct types are chosen again only when this sub-axis's PDO type
                         // differs from the first axis's type. Otherwise the arrays from the
                         // previous pass are reused.

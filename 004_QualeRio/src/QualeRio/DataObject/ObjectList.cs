@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.XPath;
 using System.Windows.Forms;
-using ElvaVia.MyControl;
+using WelredexControl;
 using System.ComponentModel;
 
 namespace QualeRio.DataObject {

@@ -1,4 +1,3 @@
-using ComiEditor;
 using System.Collections.Generic;
 using System.ComponentModel;
 

@@ -7,8 +7,7 @@ using System.Xml.XPath;
 using QualeRio.DataObject;
 using ElvaVia.EtherCAT;
 using System.Drawing;
-using ElvaVia.MyControl;
-using ElvaVia.MyControl.NodeControls;
+using WelredexControl;
 using System.ComponentModel;
 using ElvaVia;
 
@@ -126,14 +125,14 @@ namespace QualeRio.DataObject
             TreeColumn treeColumn7 = new TreeColumn();
             this.tlpMain = new TableLayoutPanel();
             this.btnUpdate = new Button();
-            this.tgvObject = new ElvaVia.MyControl.TreeGridView();
-            this._index = new ElvaVia.MyControl.NodeControls.NodeTextBox();
-            this._name = new ElvaVia.MyControl.NodeControls.NodeTextBox();
-            this._type = new ElvaVia.MyControl.NodeControls.NodeTextBox();
-            this._size = new ElvaVia.MyControl.NodeControls.NodeTextBox();
-            this._value = new ElvaVia.MyControl.NodeControls.NodeTextBox();
-            this._value_Hex = new ElvaVia.MyControl.NodeControls.NodeTextBox();
-            this._flags = new ElvaVia.MyControl.NodeControls.NodeTextBox();
+            this.tgvObject = new WelredexControl.TreeGridView();
+            this._index = new WelredexControl.NodeControls.NodeTextBox();
+            this._name = new WelredexControl.NodeControls.NodeTextBox();
+            this._type = new WelredexControl.NodeControls.NodeTextBox();
+            this._size = new WelredexControl.NodeControls.NodeTextBox();
+            this._value = new WelredexControl.NodeControls.NodeTextBox();
+            this._value_Hex = new WelredexControl.NodeControls.NodeTextBox();
+            this._flags = new WelredexControl.NodeControls.NodeTextBox();
             this.tlpMain.SuspendLayout();
             SuspendLayout();
             // 

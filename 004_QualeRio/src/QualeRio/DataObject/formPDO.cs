@@ -374,7 +374,7 @@ namespace QualeRio.DataObject
             this.components = new System.ComponentModel.Container();
             this.scPdo = new System.Windows.Forms.SplitContainer();
             this.tlpTxPDO = new System.Windows.Forms.TableLayoutPanel();
-            this.lvwTxPdo = new ElvaVia.MyControl.MyListView();
+            this.lvwTxPdo = new WelredexControl.MyListView();
             this.chInPdoNo = new System.Windows.Forms.ColumnHeader();
             this.chInPdoIndex = new System.Windows.Forms.ColumnHeader();
             this.chInPdoSubIndex = new System.Windows.Forms.ColumnHeader();
@@ -386,7 +386,7 @@ namespace QualeRio.DataObject
             this.chInPdoValue_Hex = new System.Windows.Forms.ColumnHeader();
             this.lblTxPdo = new System.Windows.Forms.Label();
             this.tlpRxPDO = new System.Windows.Forms.TableLayoutPanel();
-            this.lvwRxPdo = new ElvaVia.MyControl.MyListView();
+            this.lvwRxPdo = new WelredexControl.MyListView();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader3 = new System.Windows.Forms.ColumnHeader();

@@ -1496,7 +1496,7 @@ namespace QualeRio.EtherCAT
 
                             // The sync enables take the cycle factors only when the device
                             // supports DC sync. The last OpMode read wins.
-                            if (((Enum)ComiSys.Device.supportDevFunction).HasFlag(SupportDevFunction.DcSyncEnable))
+                            if (((Enum)WelredexSys.Device.supportDevFunction).HasFlag(SupportDevFunction.DcSyncEnable))
                             {
                                 slaveInfo.slaveCfg.DcSync0Enable = slaveInfo.DcInfo.Info[iDc].CylTmSync0Factor;
                                 slaveInfo.slaveCfg.DcSync1Enable = slaveInfo.DcInfo.Info[iDc].CylTmSync1Factor;
@@ -1508,7 +1508,7 @@ namespace QualeRio.EtherCAT
                         if (slaveInfo.Is402Profile && 
                             slaveInfo.DcInfo.Info.ToList().Exists(x => x.Name.Equals(SafeNativeMethods.EEcPdoSyncMode.DC.ToString())))
                         {
-                            if (((Enum)ComiSys.Device.supportDevFunction).HasFlag(SupportDevFunction.DcSyncEnable))
+                            if (((Enum)WelredexSys.Device.supportDevFunction).HasFlag(SupportDevFunction.DcSyncEnable))
                                 slaveInfo.slaveCfg.DcSync0Enable = 1; //Dc
                             slaveInfo.slaveCfg.SmSyncMode = 2;
                         }

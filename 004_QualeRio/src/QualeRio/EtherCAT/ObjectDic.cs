@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ElvaVia.Util;
-using ElvaVia.Ethercat;
 
 
 

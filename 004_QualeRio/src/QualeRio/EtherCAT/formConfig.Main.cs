@@ -1,7 +1,6 @@
 using WelredexControl;
 using ElvaVia;
 using ElvaVia.EtherCAT;
-using ElvaVia.EtherCAT.ManagersXML;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

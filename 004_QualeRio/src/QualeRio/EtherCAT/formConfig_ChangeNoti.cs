@@ -8,7 +8,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
-using ComiControl;
+using WelredexControl;
 using QualeRio.Properties;
 using ElvaVia.EtherCAT;
 using WeifenLuo.WinFormsUI.Docking;

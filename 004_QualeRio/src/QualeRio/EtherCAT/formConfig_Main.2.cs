@@ -2,14 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using ElvaVia.Common;
 using ElvaVia.EtherCAT;
-using ElvaVia.Func;
 using WeifenLuo.WinFormsUI.Docking;
 using static System.BitConverter;
-using static ElvaVia.Func.EC.SetDataTypeTable;
-using static ElvaVia.Func.EC.SetDataTypeTable.TPE;
-using static ElvaVia.Func.EC.PrivFunc;
 
 namespace QualeRio.EtherCAT
 {

@@ -1,9 +1,6 @@
 using WelredexControl;
-using WelredexDoc;
 using ElvaVia;
-using ElvaVia.BCL;
 using ElvaVia.EtherCAT;
-using WelredexNetConfig.Ethernet;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -7,8 +7,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
-using Crainiate.Diagramming;
-using Crainiate.Diagramming.Forms;
 using ElvaVia;
 using ElvaVia.EtherCAT;
 using WeifenLuo.WinFormsUI.Docking;

@@ -1,8 +1,5 @@
 using ElvaVia;
 using ElvaVia.EtherCAT;
-using ElvaVia.EtherCAT.Diagnostics;
-using ElvaVia.Loader;
-using ElvaVia.UIControl;
 using log4net;
 using System;
 using System.Collections.Generic;

@@ -6,9 +6,7 @@ using System.Management;
 using System.Threading;
 using System.Windows.Forms;
 using ElvaVia.EtherCAT;
-using QualeRio.EtherCAT.Properties;
 using WeifenLuo.WinFormsUI.Docking;
-using ElvaVia.Func;
 using static ElvaVia.EtherCAT.SafeNativeMethods;
 
 namespace QualeRio.EtherCAT

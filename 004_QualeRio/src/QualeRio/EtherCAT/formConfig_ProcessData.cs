@@ -625,7 +625,7 @@ namespace QualeRio.EtherCAT
                 // Applies the same array position to every device on this network with the same
                 // DeviceType and VendorID. This relies on those devices having their PDOs in the
                 // same order.
-                foreach (SlaveInfo s in LazySingleTone<SlaveManager>.Handle[pf.net])
+                foreach (SlaveInfo s in LazySingleTone<SlaveManager>.t[pf.net])
                 {
                     if (s.DeviceType != curSlave.DeviceType) continue;
                     if (s.VendorID != curSlave.VendorID) continue;
@@ -812,7 +812,7 @@ namespace QualeRio.EtherCAT
                 {
                     if (smType == (int)TS.Outputs)
                     {
-                        foreach (SlaveInfo s in LazySingleTone<SlaveManager>.Handle[pf.net])
+                        foreach (SlaveInfo s in LazySingleTone<SlaveManager>.t[pf.net])
                         {
                             if (s.DeviceType != curSlave.DeviceType) continue;
                             if (s.VendorID != curSlave.VendorID) continue;
@@ -828,7 +828,7 @@ namespace QualeRio.EtherCAT
                     }
                     else if (smType == (int)TS.Inputs)
                     {
-                        foreach (SlaveInfo s in LazySingleTone<SlaveManager>.Handle[pf.net])
+                        foreach (SlaveInfo s in LazySingleTone<SlaveManager>.t[pf.net])
                         {
                             if (s.DeviceType != curSlave.DeviceType) continue;
                             if (s.VendorID != curSlave.VendorID) continue;

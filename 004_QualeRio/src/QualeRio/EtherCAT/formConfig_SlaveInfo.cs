@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using ElvaVia;
 using ElvaVia.EtherCAT;
-using Eng.Math;
 using System.Linq;
 using WelredexControl;
 using static ElvaVia.EtherCAT.SafeNativeMethods;

@@ -1,6 +1,4 @@
 using TelmeTro;
-using CeddLib;
-using CeddLib.Data;
 
 namespace QualeRio.IO
 {

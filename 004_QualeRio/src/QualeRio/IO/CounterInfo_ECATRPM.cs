@@ -1,6 +1,4 @@
 using TelmeTro;
-using CeddLib;
-using CeddLib.Data;
 using static TelmeTro.SafeNativeMethods;
 using System.Runtime.InteropServices;
 

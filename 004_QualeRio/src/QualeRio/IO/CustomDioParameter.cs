@@ -1,5 +1,5 @@
 using WelredexControl;
-using ElvaVia.Item;
+using static ElvaVia.Item;
 using System.ComponentModel;
 
 namespace QualeRio.IO

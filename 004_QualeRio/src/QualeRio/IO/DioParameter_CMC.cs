@@ -1,9 +1,7 @@
 using ElvaVia;
 using ElvaVia.EtherCAT;
-using ElvaVia.EtherCAT.IO;
-using ElvaVia.EtherCAT.IO32;
 using ElvaVia.IO;
-using ElvaVia.Item;
+using static ElvaVia.Item;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

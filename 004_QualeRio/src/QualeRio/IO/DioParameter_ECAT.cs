@@ -1,6 +1,6 @@
 using ElvaVia;
 using ElvaVia.IO;
-using ElvaVia.MyControl;
+using WelredexControl;
 using System;
 using System.ComponentModel;
 
@@ -41,19 +41,19 @@ namespace QualeRio.IO
                 {
                     // The device channel is the device offset plus the local channel, e.g.
                     // chOffset 16 and channel 3 address channel 19, narrowed to ushort.
-                    EtherCAT.SafeNativeMethods.ecdiLtc_AddChannel(info.devInfo.ID, (ushort)(info.chOffset + channelNumber), ref errorCode);
-                    Log.Add(new LogInfo(info.name, nameof(EtherCAT.SafeNativeMethods.ecdiLtc_AddChannel), $"netID = {info.devInfo.ID}. diChannel = {info.chOffset + channelNumber}. ", errorCode, LogLevel.CMD));
+                    ElvaVia.EtherCAT.SafeNativeMethods.ecdiLtc_AddChannel(info.devInfo.ID, (ushort)(info.chOffset + channelNumber), ref errorCode);
+                    Log.Add(new LogInfo(info.name, nameof(ElvaVia.EtherCAT.SafeNativeMethods.ecdiLtc_AddChannel), $"netID = {info.devInfo.ID}. diChannel = {info.chOffset + channelNumber}. ", errorCode, LogLevel.CMD));
                 }
                 else
                 {
-                    EtherCAT.SafeNativeMethods.ecdiLtc_DelChannel(info.devInfo.ID, (ushort)(info.chOffset + channelNumber), ref errorCode);
-                    Log.Add(new LogInfo(info.name, nameof(EtherCAT.SafeNativeMethods.ecdiLtc_DelChannel), $"netID = {info.devInfo.ID}. diChannel = {info.chOffset + channelNumber}. ", errorCode, LogLevel.CMD));
+                    ElvaVia.EtherCAT.SafeNativeMethods.ecdiLtc_DelChannel(info.devInfo.ID, (ushort)(info.chOffset + channelNumber), ref errorCode);
+                    Log.Add(new LogInfo(info.name, nameof(ElvaVia.EtherCAT.SafeNativeMethods.ecdiLtc_DelChannel), $"netID = {info.devInfo.ID}. diChannel = {info.chOffset + channelNumber}. ", errorCode, LogLevel.CMD));
                 }
             }
         }
 
         [Category("Latch"), DisplayName("Latch Count"), Description("Channel의 입력 신호가 OFF 에서 ON 으로 변경된 회수를 반환합니다."), ReadOnly(true)]
-        public string LatchCount => (latchCount = EtherCAT.SafeNativeMethods.ecdiLtc_GetOnCount(info.devInfo.ID, (ushort)(info.chOffset + channelNumber), false, ref errorCode)).ToString();
+        public string LatchCount => (latchCount = ElvaVia.EtherCAT.SafeNativeMethods.ecdiLtc_GetOnCount(info.devInfo.ID, (ushort)(info.chOffset + channelNumber), false, ref errorCode)).ToString();
 
         /// <summary>
         /// The unit is EtherCAT communication cycles; a signal held for that many cycles or fewer
@@ -64,12 +64,12 @@ namespace QualeRio.IO
         {
             // Read from the device on each access rather than cached, so the panel shows what the
             // device holds.
-            get => EtherCAT.SafeNativeMethods.ecdiLtc_GetFilter(info.devInfo.ID, (ushort)(info.chOffset + channelNumber), ref errorCode).ToString();
+            get => ElvaVia.EtherCAT.SafeNativeMethods.ecdiLtc_GetFilter(info.devInfo.ID, (ushort)(info.chOffset + channelNumber), ref errorCode).ToString();
             set
             {
                 if (!int.TryParse(value, out int result))
                     LatchFilterCount = result.ToString();
-                EtherCAT.SafeNativeMethods.ecdiLtc_SetFilter(info.devInfo.ID, (ushort)(info.chOffset + channelNumber), result, ref errorCode);
+                ElvaVia.EtherCAT.SafeNativeMethods.ecdiLtc_SetFilter(info.devInfo.ID, (ushort)(info.chOffset + channelNumber), result, ref errorCode);
                 Log.Add(new LogInfo(info.name, nameof(ElvaVia.EtherCAT.SafeNativeMethods.ecdiLtc_SetFilter), $"netID = {info.devInfo.ID}. diChannel = {info.chOffset + channelNumber}. filterCount = {result}", errorCode, LogLevel.CMD));
             }
         }
@@ -78,17 +78,17 @@ namespace QualeRio.IO
         public Item.Enable LatchLogicInvert
         {
             // The device's bool maps to Enable when true and Disable when false.
-            get => EtherCAT.SafeNativeMethods.ecdiLtc_GetLogicInvert(info.devInfo.ID, (ushort)(info.chOffset + channelNumber), ref errorCode) ? Item.Enable.Enable : Item.Enable.Disable;
+            get => ElvaVia.EtherCAT.SafeNativeMethods.ecdiLtc_GetLogicInvert(info.devInfo.ID, (ushort)(info.chOffset + channelNumber), ref errorCode) ? Item.Enable.Enable : Item.Enable.Disable;
             set
             {
                 bool isInvert = value.Equals(Item.Enable.Enable);
-                EtherCAT.SafeNativeMethods.ecdiLtc_SetLogicInvert(info.devInfo.ID, (ushort)(info.chOffset + channelNumber), isInvert, ref errorCode);
-                Log.Add(new LogInfo(info.name, nameof(EtherCAT.SafeNativeMethods.ecdiLtc_SetLogicInvert), $"netID = {info.devInfo.ID}. diChannel = {info.chOffset + channelNumber}. isInvert = {isInvert}", errorCode, LogLevel.CMD));
+                ElvaVia.EtherCAT.SafeNativeMethods.ecdiLtc_SetLogicInvert(info.devInfo.ID, (ushort)(info.chOffset + channelNumber), isInvert, ref errorCode);
+                Log.Add(new LogInfo(info.name, nameof(ElvaVia.EtherCAT.SafeNativeMethods.ecdiLtc_SetLogicInvert), $"netID = {info.devInfo.ID}. diChannel = {info.chOffset + channelNumber}. isInvert = {isInvert}", errorCode, LogLevel.CMD));
 
                 // The on-count is cleared after the logic sense changes, so the count only holds
                 // edges seen under the new setting.
-                EtherCAT.SafeNativeMethods.ecdiLtc_ResetOnCount(info.devInfo.ID, (ushort)(info.chOffset + channelNumber), ref errorCode);
-                Log.Add(new LogInfo(info.name, nameof(EtherCAT.SafeNativeMethods.ecdiLtc_ResetOnCount), $"netID = {info.devInfo.ID}. diChannel = {info.chOffset + channelNumber}.", errorCode, LogLevel.CMD));
+                ElvaVia.EtherCAT.SafeNativeMethods.ecdiLtc_ResetOnCount(info.devInfo.ID, (ushort)(info.chOffset + channelNumber), ref errorCode);
+                Log.Add(new LogInfo(info.name, nameof(ElvaVia.EtherCAT.SafeNativeMethods.ecdiLtc_ResetOnCount), $"netID = {info.devInfo.ID}. diChannel = {info.chOffset + channelNumber}.", errorCode, LogLevel.CMD));
             }
         }
 

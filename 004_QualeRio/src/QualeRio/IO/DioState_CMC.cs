@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using ElvaVia.Util;
 
 namespace QualeRio.IO
 {

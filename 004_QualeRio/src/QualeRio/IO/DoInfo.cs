@@ -1,5 +1,4 @@
 using System;
-using DevType = QualeRio.Define.DevType;
 
 namespace QualeRio.IO
 {

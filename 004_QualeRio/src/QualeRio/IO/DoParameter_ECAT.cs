@@ -1,10 +1,8 @@
 using WelredexControl;
 using ElvaVia;
 using ElvaVia.EtherCAT;
-using ElvaVia.EtherCAT.IO;
-using ElvaVia.EtherCAT.IO32;
 using ElvaVia.IO;
-using ElvaVia.Item;
+using static ElvaVia.Item;
 using System;
 using System.ComponentModel;
 

@@ -1,6 +1,6 @@
 using WelredexControl;
 using ElvaVia;
-using ElvaVia.Item;
+using static ElvaVia.Item;
 using System.ComponentModel;
 
 namespace QualeRio.IO

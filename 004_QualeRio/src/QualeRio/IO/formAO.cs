@@ -7,7 +7,7 @@ using System.Drawing;
 using WeifenLuo.WinFormsUI.Docking;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
-using ElvaVia.Item;
+using static ElvaVia.Item;
 using QualeRio.IO;
 
 namespace QualeRio.IO

@@ -2,15 +2,12 @@ using System;
 using System.Windows.Forms;
 using WelredexControl;
 using ElvaVia;
-using ElvaVia.Central;
 using ElvaVia.IO;
-using ElvaVia.DX;
-using ElvaVia.Item;
+using WelredexDx;
+using static ElvaVia.Item;
 
 namespace QualeRio.IO
 {
-    using d = QualeRio.RN.d;
-    using v = QualeRio.RN.v;
 
     [System.Runtime.InteropServices.ComVisible(false)]
     public partial class formPG : WeifenLuo.WinFormsUI.Docking.DockContent
@@ -228,7 +225,7 @@ namespace QualeRio.IO
                     switch (info.devType)
                     {
                         case DevType.DAQ_DX:
-                            errorCode = ElvaVia.DX.SafeNativeMethods.DX_PgStop(
+                            errorCode = WelredexDx.SafeNativeMethods.DX_PgStop(
                                 info.hDevice,
                                 e.Item.Index);
                             // SubItems[3] is the fourth cell, under the State column, so a stopped

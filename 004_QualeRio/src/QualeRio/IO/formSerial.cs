@@ -304,7 +304,7 @@ namespace QualeRio.IO
 
 
                 case SerialDeviceType.cEIP:
-                    errorCode = ElvaVia.cEIP.SafeNativeMethods.cesOpenPort(node, ch, serialType, (int)baudRate, (int)dataBit, (int)stopBit, (int)parityBit);
+                    errorCode = CEDLL.SafeNativeMethods.cesOpenPort(node, ch, serialType, (int)baudRate, (int)dataBit, (int)stopBit, (int)parityBit);
                     Log.Add(new LogInfo(pgParam.ComPort, "cesOpenPort", String.Format("node : {0}. ch : {1}, serialType : {2}, baudRate : {3}, dataBit : {4}, stopBit : {5}, parityBit : {6}", node, ch, serialType, baudRate, dataBit, stopBit, parityBit), errorCode, LogLevel.CMD));
                     // On a nonzero error code the form stays in setup and no reader thread is
                     // started.
@@ -353,14 +353,14 @@ namespace QualeRio.IO
                     break;
                 }
 
-                ElvaVia.cEIP.SafeNativeMethods.cesIsDataReady(node, ch, ref getData);
+                CEDLL.SafeNativeMethods.cesIsDataReady(node, ch, ref getData);
 
                 if (getData == 1)
                 {
-                    ElvaVia.cEIP.SafeNativeMethods.cesGetUnreadDataSize(node, ch, ref dataSize);
+                    CEDLL.SafeNativeMethods.cesGetUnreadDataSize(node, ch, ref dataSize);
                     buf.Clear();
 
-                    ElvaVia.cEIP.SafeNativeMethods.cesReadString(node, ch, (int)dataSize, buf, ref readSize);
+                    CEDLL.SafeNativeMethods.cesReadString(node, ch, (int)dataSize, buf, ref readSize);
                     tempStr = buf.ToString();
 
                     // The buffer can hold more than was read, so the text is cut to readSize
@@ -391,7 +391,7 @@ namespace QualeRio.IO
                     break;
 
                 case SerialDeviceType.cEIP:
-                    errorCode = ElvaVia.cEIP.SafeNativeMethods.cesClosePort(node, ch);
+                    errorCode = CEDLL.SafeNativeMethods.cesClosePort(node, ch);
                     Log.Add(new LogInfo(pgParam.ComPort, "cesClosePort", String.Format("node : {0}. ch : {1}", node, ch), errorCode, LogLevel.CMD));
 
                     // The port is treated as still open only when closing failed, which keeps the
@@ -425,13 +425,13 @@ namespace QualeRio.IO
 
 
                 case SerialDeviceType.cEIP:
-                    errorCode = ElvaVia.cEIP.SafeNativeMethods.cesWriteString(node, ch, sendData.Length, sendData.ToCharArray(), ref writeSize);
+                    errorCode = CEDLL.SafeNativeMethods.cesWriteString(node, ch, sendData.Length, sendData.ToCharArray(), ref writeSize);
                     Log.Add(new LogInfo(pgParam.ComPort, "cesWriteString", String.Format("node : {0}, ch : {1}, numBytes : {2}, writeSize : {3}", node, ch, sendData.Length, writeSize), errorCode, LogLevel.CMD));
                     if (errorCode != 0) break;
 
                     // The written string is only buffered until commit; sendSize reports what the
                     // commit pushed out.
-                    errorCode = ElvaVia.cEIP.SafeNativeMethods.cesCommCommit(node, ch, ref sendSize);
+                    errorCode = CEDLL.SafeNativeMethods.cesCommCommit(node, ch, ref sendSize);
                     Log.Add(new LogInfo(pgParam.ComPort, "cesCommCommit", String.Format("node : {0}, ch : {1}, sendSize : {2}", node, ch, sendSize), errorCode, LogLevel.CMD));
                     if (errorCode != 0) break;
                     // A size mismatch is only logged, not treated as an error.
@@ -451,8 +451,8 @@ namespace QualeRio.IO
             switch (deviceType)
             {
                 case SerialDeviceType.cEIP:
-                    ElvaVia.cEIP.SafeNativeMethods.cesTxReset(node, ch);
-                    ElvaVia.cEIP.SafeNativeMethods.cesRxReset(node, ch);
+                    CEDLL.SafeNativeMethods.cesTxReset(node, ch);
+                    CEDLL.SafeNativeMethods.cesRxReset(node, ch);
                     break;
             }
         }

@@ -7,7 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using WelredexControl;
 using ElvaVia;
-using ElvaVia.Item;
+using static ElvaVia.Item;
 using ElvaVia.IO;
 using QualeRio.d;
 using System.Xml.Linq;

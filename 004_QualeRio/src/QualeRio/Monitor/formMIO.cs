@@ -189,11 +189,11 @@ namespace QualeRio.Monitor
                     if (WelredexSys.Device.DeviceType == DevType.PCI_Pulse)
                         mioStateItems = Enum.GetNames(typeof(ElvaVia.CMM.SafeNativeMethods.TCmMioState));
                     else
-                        mioStateItems = Enum.GetNames(typeof(ElvaVia.cEIP.SafeNativeMethods.MioState));
+                        mioStateItems = Enum.GetNames(typeof(CEDLL.SafeNativeMethods.MioState));
                     break;
                 case DeviceProperty.NEMO:
                     alarmNumber = 5;
-                    mioStateItems = Enum.GetNames(typeof(ElvaVia.NEMO_Def.SafeNativeMethods.IoST_S));
+                    mioStateItems = Enum.GetNames(typeof(WelredexNEMO_Def.SafeNativeMethods.IoST_S));
 
                     break;
                 case DeviceProperty.ETHERCAT:
@@ -204,7 +204,7 @@ namespace QualeRio.Monitor
                 case DeviceProperty.NODE:
                     alarmNumber = 1;
 
-                    mioStateItems = Enum.GetNames(typeof(ElvaVia.NEMO_Def.SafeNativeMethods.PmMioState));
+                    mioStateItems = Enum.GetNames(typeof(WelredexNEMO_Def.SafeNativeMethods.PmMioState));
 
                     break;
                 case DeviceProperty.PULSE | DeviceProperty.NEMO:
@@ -230,22 +230,22 @@ namespace QualeRio.Monitor
                     switch (WelredexSys.Device.DeviceType)
                     {
                         case DevType.PCI_Pulse:
-                            tsmi.Text = ((CMM.SafeNativeMethods.TCmMioState)i).ToString();
+                            tsmi.Text = ((ElvaVia.CMM.SafeNativeMethods.TCmMioState)i).ToString();
                             break;
                         case DevType.cEIP:
-                            tsmi.Text = ((cEIP.SafeNativeMethods.MioState)i).ToString();
+                            tsmi.Text = ((CEDLL.SafeNativeMethods.MioState)i).ToString();
                             break;
                         case DevType.RTEX:
                         case DevType.MLink2:
                         case DevType.MLink3:
                         case DevType.SSCNET3:
-                            tsmi.Text = ((NEMO_Def.SafeNativeMethods.IoST)i).ToString();
+                            tsmi.Text = ((WelredexNEMO_Def.SafeNativeMethods.IoST)i).ToString();
                             break;
                         case DevType.EtherCAT:
                             tsmi.Text = ((Item.MioState_Ecat)i).ToString();
                             break;
                         default:
-                            tsmi.Text = ((NEMO_Def.SafeNativeMethods.PmMioState)i).ToString();
+                            tsmi.Text = ((WelredexNEMO_Def.SafeNativeMethods.PmMioState)i).ToString();
                             break;
                     }
                     tsmi.Checked = WelredexSys.Motion.mioItem[i];

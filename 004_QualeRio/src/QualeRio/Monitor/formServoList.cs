@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Threading;
 
 using TelmeTro;
-using WelredexNEMO;
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace QualeRio.Monitor

@@ -4,12 +4,9 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
-using QualeRio.Common;
 using System.Runtime.InteropServices;
-using CM = CMDLL.SafeNativeMethods;
 using CE = CEDLL.SafeNativeMethods;
 using NM = WelredexNEMO_Def.SafeNativeMethods;
-using d = QualeRio.Define;
 
 namespace QualeRio.Monitor
 {

@@ -4,8 +4,8 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 
 using ElvaVia;
-using static ElvaVia.Item;
 using ElvaVia.EtherCAT;
+using static ElvaVia.Item;
 
 namespace QualeRio.MotionControl
 {
@@ -101,19 +101,19 @@ namespace QualeRio.MotionControl
             // Without a motion device, every control is disabled and setup stops here. The
             // device-change handler is then never added, and the later removal in FormClosing does
             // nothing.
-            if (ComiSys.Device == null || !ComiSys.Device.HasMotion)
+            if (WelredexSys.Device == null || !WelredexSys.Device.HasMotion)
             {
                 ControlEnable.Enable(this.Controls, false);
                 return;
             }
 
             // Decides whether the override button and the Over_X and Over_Y fields are shown.
-            canOverride = ComiSys.Device.supportMotionFunction.HasFlag(SupportMotionFunction.IxSpeedOverride);
+            canOverride = WelredexSys.Device.supportMotionFunction.HasFlag(SupportMotionFunction.IxSpeedOverride);
 
             InitForm();
             ModeChange(btnSetup, null);
 
-            ComiSys.deviceNumberChangeEvent += DeviceIndexChangeEvent;
+            WelredexSys.deviceNumberChangeEvent += DeviceIndexChangeEvent;
         }
 
         private void DeviceIndexChangeEvent(object sender, EventArgs e)
@@ -127,7 +127,7 @@ namespace QualeRio.MotionControl
 
             // With fewer than two axes, the method returns before the list columns are added and
             // before RegisterMode is set to INIT.
-            if (ComiSys.Motion.AxisCount < 2)
+            if (WelredexSys.Motion.AxisCount < 2)
             {
                 Log.Add(new LogInfo(this.Text, "InitForm", "IxVia required 2 axis"));
                 return;
@@ -169,10 +169,10 @@ namespace QualeRio.MotionControl
 
                 lvwItem.Items.Clear();
                 // One bit per axis ID. IDs 0 and 1 give 1 + 2 = 3.
-                axisMask += 1 << ComiSys.Motion[0].ID;
-                axisMask += 1 << ComiSys.Motion[1].ID;
+                axisMask += 1 << WelredexSys.Motion[0].ID;
+                axisMask += 1 << WelredexSys.Motion[1].ID;
 
-                switch (ComiSys.Device.DeviceType)
+                switch (WelredexSys.Device.DeviceType)
                 {
                     case DevType.EtherCAT :
                         // The shared axis mask is only set for EtherCAT devices; other device
@@ -221,7 +221,7 @@ namespace QualeRio.MotionControl
             // Closing the form sends a decelerating stop on the current map first. It does not
             // wait for the stop to finish.
             btnStop.PerformClick();
-            ComiSys.deviceNumberChangeEvent -= DeviceIndexChangeEvent;
+            WelredexSys.deviceNumberChangeEvent -= DeviceIndexChangeEvent;
         }
 
         protected override void Register_Setup()
@@ -319,7 +319,7 @@ namespace QualeRio.MotionControl
 
             // Each list row has its own Ix map index, offset by 5: row 0 uses map 5, and the row
             // at index 2 uses map 7. Start, Stop and Override all act on this map.
-            ComiSys.Motion.IxMapIndex = lvwItem.FocusedItem.Index + 5;
+            WelredexSys.Motion.IxMapIndex = lvwItem.FocusedItem.Index + 5;
 
             string axis = lvwItem.FocusedItem.SubItems[1].Text;
             // The Axes column holds "i_j", positions in axisIndex rather than axis IDs. It is
@@ -408,11 +408,11 @@ namespace QualeRio.MotionControl
 
             // Turns the grid's axisIndex positions back into the controller axis IDs that MapAxes
             // expects.
-            Axes[0] = ComiSys.Motion[Array.FindIndex(axisIndex, a => a.Equals(pgSetup.Axis0))].ID;
-            Axes[1] = ComiSys.Motion[Array.FindIndex(axisIndex, a => a.Equals(pgSetup.Axis1))].ID;
+            Axes[0] = WelredexSys.Motion[Array.FindIndex(axisIndex, a => a.Equals(pgSetup.Axis0))].ID;
+            Axes[1] = WelredexSys.Motion[Array.FindIndex(axisIndex, a => a.Equals(pgSetup.Axis1))].ID;
 
-            SafeNativeMethods.ecmIxCfg_MapAxes(ComiSys.Motion.ID, ComiSys.Motion.IxMapIndex, 2, Axes, ref errorCode);
-            Log.Add(new LogInfo("0", "ecmIxCfg_MapAxes", string.Format("netID = {0}. numAxes = 2", ComiSys.Motion.ID), errorCode, LogLevel.CMD));
+            SafeNativeMethods.ecmIxCfg_MapAxes(WelredexSys.Motion.ID, WelredexSys.Motion.IxMapIndex, 2, Axes, ref errorCode);
+            Log.Add(new LogInfo("0", "ecmIxCfg_MapAxes", string.Format("netID = {0}. numAxes = 2", WelredexSys.Motion.ID), errorCode, LogLevel.CMD));
 
             P0[0] = Convert.ToDouble(pgSetup.P0_X);
             P0[1] = Convert.ToDouble(pgSetup.P0_Y);
@@ -428,19 +428,19 @@ namespace QualeRio.MotionControl
 
             // P0 is the via point and P1 the target. Both are arrays of X then Y, in the order the
             // axes were mapped.
-            SafeNativeMethods.ecmIxMot_MoveVia2X_Start(ComiSys.Motion.ID, (ushort)ComiSys.Motion.IxMapIndex, P0, P1, isAbsPosMode, (int)roundPosType, normalRadius, minRadius, ref errorCode);
-            Log.Add(new LogInfo("0", "ecmIxMot_MoveVia2X_Start", string.Format("netID = {0}. isAbsPosMode = {1}. roundPosType = {2}. normalRadius = {3}. minRadius = {4}", ComiSys.Motion.ID, isAbsPosMode, roundPosType, normalRadius, minRadius), errorCode, LogLevel.CMD));
+            SafeNativeMethods.ecmIxMot_MoveVia2X_Start(WelredexSys.Motion.ID, (ushort)WelredexSys.Motion.IxMapIndex, P0, P1, isAbsPosMode, (int)roundPosType, normalRadius, minRadius, ref errorCode);
+            Log.Add(new LogInfo("0", "ecmIxMot_MoveVia2X_Start", string.Format("netID = {0}. isAbsPosMode = {1}. roundPosType = {2}. normalRadius = {3}. minRadius = {4}", WelredexSys.Motion.ID, isAbsPosMode, roundPosType, normalRadius, minRadius), errorCode, LogLevel.CMD));
         }
 
         protected override void btnStop_Click(object sender, EventArgs e)
         {
-            switch (ComiSys.Device.DeviceType)
+            switch (WelredexSys.Device.DeviceType)
             {
                 case DevType.EtherCAT :
                     // As logged, isDecelStop = 1 and isWaitCompt = 0: the axes decelerate, and the
                     // call returns without waiting for completion.
-                    SafeNativeMethods.ecmIxMot_Stop(ComiSys.Motion.ID, ComiSys.Motion.IxMapIndex, 1, 0, ref errorCode);
-                    Log.Add(new LogInfo(ComiSys.Motion.IxMapIndex.ToString(), "ecmIxMot_Stop", string.Format("netID = {0}. isDecelStop = 1. isWaitCompt = 0", ComiSys.Motion.ID), errorCode, LogLevel.CMD));
+                    SafeNativeMethods.ecmIxMot_Stop(WelredexSys.Motion.ID, WelredexSys.Motion.IxMapIndex, 1, 0, ref errorCode);
+                    Log.Add(new LogInfo(WelredexSys.Motion.IxMapIndex.ToString(), "ecmIxMot_Stop", string.Format("netID = {0}. isDecelStop = 1. isWaitCompt = 0", WelredexSys.Motion.ID), errorCode, LogLevel.CMD));
                     break;
                 // Other device types send no stop.
                 default : return;
@@ -453,7 +453,7 @@ namespace QualeRio.MotionControl
 
             // Re-applies this form's axis mask whenever the form is entered, and only when a
             // motion device is present.
-            if (ComiSys.Device != null && ComiSys.Device.HasMotion)
+            if (WelredexSys.Device != null && WelredexSys.Device.HasMotion)
                 AxisMask.CurrentAxisMask = axisMask;
         }
 
@@ -463,7 +463,7 @@ namespace QualeRio.MotionControl
         /// </summary>
         protected override void btnFunc1_Click(object sender, EventArgs e)
         {
-            if (ComiSys.Device.DeviceType == DevType.EtherCAT)
+            if (WelredexSys.Device.DeviceType == DevType.EtherCAT)
             {
                 double[] newPosition = new double[2];
 
@@ -474,8 +474,8 @@ namespace QualeRio.MotionControl
 
                 // Set by the device to report whether the override was ignored. It is only logged.
                 bool isIgnored = false;
-                SafeNativeMethods.ecmIxMot_MoveVia2X_OverrideTP(ComiSys.Device.ID, (ushort)ComiSys.Motion.IxMapIndex, newPosition, normalRadius, ref isIgnored, ref errorCode);
-                Log.Add(new LogInfo(this.Text, "ecmIxMot_MoveVia2X_OverrideTP", string.Format("NetID : {0}. MapIndex : {1}. newPosition_X : {2}. newPosition_Y : {3}. newRadius {4}. isIgnored : {5}", ComiSys.Device.ID, ComiSys.Motion.IxMapIndex, newPosition[0], newPosition[1], normalRadius, isIgnored)));
+                SafeNativeMethods.ecmIxMot_MoveVia2X_OverrideTP(WelredexSys.Device.ID, (ushort)WelredexSys.Motion.IxMapIndex, newPosition, normalRadius, ref isIgnored, ref errorCode);
+                Log.Add(new LogInfo(this.Text, "ecmIxMot_MoveVia2X_OverrideTP", string.Format("NetID : {0}. MapIndex : {1}. newPosition_X : {2}. newPosition_Y : {3}. newRadius {4}. isIgnored : {5}", WelredexSys.Device.ID, WelredexSys.Motion.IxMapIndex, newPosition[0], newPosition[1], normalRadius, isIgnored)));
             }
         }
         #endregion Event

@@ -1,4 +1,4 @@
-using ElvaVia.Item;
+using static ElvaVia.Item;
 using System.ComponentModel;
 
 namespace QualeRio.MotionControl

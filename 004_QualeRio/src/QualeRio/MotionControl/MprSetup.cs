@@ -1,5 +1,5 @@
 using ElvaVia;
-using ElvaVia.Item;
+using static ElvaVia.Item;
 using System.ComponentModel;
 
 namespace QualeRio.MotionControl

@@ -1,4 +1,3 @@
-using ElvaVia.Axes;
 using System;
 using System.ComponentModel;
 

@@ -1,4 +1,3 @@
-using ElvaVia.Axes;
 
 namespace QualeRio.MotionControl
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using Welredex;
 using WelredexControl;
 using ElvaVia;
 using ElvaVia.EtherCAT;

@@ -7,11 +7,10 @@ using System.Runtime.InteropServices;
 using ElvaVia;
 using SafeNativeMethods = ElvaVia.EtherCAT.SafeNativeMethods;
 using CMM = ElvaVia.CMM;
-using DX = ElvaVia.DX;
+using DX = WelredexDx;
 
 namespace QualeRio.MotionControl
 {
-	using d = WelredexDef;
 
 	[ComVisible(false)]
 	public partial class formCMP : formBase_Adv
@@ -436,7 +435,7 @@ namespace QualeRio.MotionControl
 			cmpSource = cmpSetup.CmpSource.ToEnumInt<Item.CmpSource>();
 			(WelredexSys.Motion[CmpAxisIndex] as ElvaVia.iPulseMio).CMP_Logic
 				= cmpSetup.CmpLogic.ToEnumInt<Item.Logic>();
-			errorCode = CMM.SafeNativeMethods.cmmCmpTrgSetConfig(CmpAxisIndex, cmpSource, cmpMethod);
+			errorCode = ElvaVia.CMM.SafeNativeMethods.cmmCmpTrgSetConfig(CmpAxisIndex, cmpSource, cmpMethod);
 
 			Log.Add(new LogInfo(Text, "cmmCmpTrgSetConfig",
 				$"Axis : {WelredexSys.Motion[CmpAxisIndex].AxisName}. Source : {(Item.CmpSource)cmpSource}. Method : {CmpMethodItemList.item[cmpMethod]}",
@@ -776,19 +775,19 @@ namespace QualeRio.MotionControl
 					case DevType.PCI_Pulse:
 						// The queue size is set to the number of points before enqueueing, and the
 						// queue is enabled only after all points are in.
-						errorCode = CMM.SafeNativeMethods.cmmCmpQue_SetQueSize(AxisList[i].axisID, AxisList[i].itemCount);
+						errorCode = ElvaVia.CMM.SafeNativeMethods.cmmCmpQue_SetQueSize(AxisList[i].axisID, AxisList[i].itemCount);
 						Log.Add(new LogInfo(Text, "cmmCmpQue_SetQueSize", $"Axis : {WelredexSys.Motion[AxisList[i].axisIndex].AxisName}. QueSize : {AxisList[i].itemCount}", errorCode, LogLevel.CMD));
 						isError = (errorCode != 0);
 
 						for (int j = 0; j < pos.Count(); j++)
 						{
 							pos[j] = Convert.ToDouble(lvwItem.Items[j].SubItems[i + 1].Text);
-							errorCode = CMM.SafeNativeMethods.cmmCmpQue_Enque(AxisList[i].axisID, AxisList[i].source, AxisList[i].method, (int)pos[j]);
+							errorCode = ElvaVia.CMM.SafeNativeMethods.cmmCmpQue_Enque(AxisList[i].axisID, AxisList[i].source, AxisList[i].method, (int)pos[j]);
 							Log.Add(new LogInfo(Text, "cmmCmpQue_Enque", $"Axis : {WelredexSys.Motion[AxisList[i].axisIndex].AxisName}. Source : {AxisList[i].source}. Method : {AxisList[i].method}. CmpData : {pos[j]}", errorCode, LogLevel.CMD));
 							isError = (errorCode != 0);
 						}
 
-						errorCode = CMM.SafeNativeMethods.cmmCmpQue_SetEnable(AxisList[i].axisID, 1);
+						errorCode = ElvaVia.CMM.SafeNativeMethods.cmmCmpQue_SetEnable(AxisList[i].axisID, 1);
 						Log.Add(new LogInfo(Text, "cmmCmpQue_SetEnable", $"Axis : {WelredexSys.Motion[AxisList[i].axisIndex].AxisName}. Enable : true", errorCode, LogLevel.CMD));
 						isError = (errorCode != 0);
 						break;
@@ -936,7 +935,7 @@ namespace QualeRio.MotionControl
 				switch (WelredexSys.Device.DeviceType)
 				{
 					case DevType.PCI_Pulse:
-						CMM.SafeNativeMethods.cmmCmpQue_GetOutCnt(AxisList[0].axisID, ref seqID);
+						ElvaVia.CMM.SafeNativeMethods.cmmCmpQue_GetOutCnt(AxisList[0].axisID, ref seqID);
 						// This runs on the worker thread, so the label is updated through
 						// BeginInvoke. The lambda captures seqID itself, so it may show a value
 						// the loop has already moved past.
@@ -1008,7 +1007,7 @@ namespace QualeRio.MotionControl
 				case DevType.PCI_Pulse:
 					for (int i = 0; i < AxisList.Count; i++)
 					{
-						errorCode = CMM.SafeNativeMethods.cmmCmpQue_SetOutCnt(AxisList[i].axisID, 0);
+						errorCode = ElvaVia.CMM.SafeNativeMethods.cmmCmpQue_SetOutCnt(AxisList[i].axisID, 0);
 						Log.Add(new LogInfo(Text, "cmmCmpQue_SetOutCnt", $"Axis : {AxisList[i].axisID}. OutCount : 0", errorCode, LogLevel.CMD));
 					}
 					break;
@@ -1194,10 +1193,10 @@ namespace QualeRio.MotionControl
 				switch (deviceType)
 				{
 					case DevType.PCI_Pulse:
-						errorCode = CMM.SafeNativeMethods.cmmCmpQue_SetEnable(AxisList[i].axisID, 0);
+						errorCode = ElvaVia.CMM.SafeNativeMethods.cmmCmpQue_SetEnable(AxisList[i].axisID, 0);
 						Log.Add(new LogInfo(Text, "cmmCmpQue_SetEnable", $"Axis : {AxisList[i].axisID}. Enable : 0", errorCode, LogLevel.CMD));
 
-						errorCode = CMM.SafeNativeMethods.cmmCmpQue_SetOutCnt(AxisList[i].axisID, 0);
+						errorCode = ElvaVia.CMM.SafeNativeMethods.cmmCmpQue_SetOutCnt(AxisList[i].axisID, 0);
 						Log.Add(new LogInfo(Text, "cmmCmpQue_SetOutCnt", $"Axis : {AxisList[i].axisID}. OutCount : 0", errorCode, LogLevel.CMD));
 						break;
 					case DevType.EtherCAT:

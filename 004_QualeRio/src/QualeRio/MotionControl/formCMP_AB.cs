@@ -6,11 +6,9 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 
 using ElvaVia;
-using d = ElvaVia.Define;
 using ElvaVia.EtherCAT;
-using ElvaVia.Item;
+using static ElvaVia.Item;
 
-using v = WelredexControl.SharedResource;
 
 namespace QualeRio.MotionControl
 {

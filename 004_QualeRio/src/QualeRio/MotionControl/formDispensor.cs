@@ -1,4 +1,3 @@
-using QualeRio.MotionControl.Move;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -8,10 +7,8 @@ using System.Text;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
-using CUI;
 using ElvaVia;
 using ElvaVia.CMM;
-using ElvaVia.ADLib;
 using ElvaVia.EtherCAT;
 
 namespace QualeRio.MotionControl
@@ -159,7 +156,7 @@ namespace QualeRio.MotionControl
                 AxisMask.axisMaskChangeEvent += AxisMaskChangeEvent;
                 // These static events hold this form. They are removed in form_FormClosing so a
                 // closed form is not called.
-                ComiSys.deviceNumberChangeEvent += DeviceIndexChangeEvent;
+                WelredexSys.deviceNumberChangeEvent += DeviceIndexChangeEvent;
             }
             catch (DllNotFoundException)
             {
@@ -257,7 +254,7 @@ namespace QualeRio.MotionControl
 
             // Without a motion device, Setup and the other mode handlers have no adlSetup, and
             // Mode_Setup returns early.
-            if (ComiSys.Device == null || !ComiSys.Device.HasMotion)
+            if (WelredexSys.Device == null || !WelredexSys.Device.HasMotion)
             {
                 QualeRio.ControlEnable.Enable(this.Controls, false);
             }
@@ -291,14 +288,14 @@ namespace QualeRio.MotionControl
 
                 // Spline motion here needs two axes, so with fewer the form stays in INIT and
                 // Start and Stop are not disabled.
-                if (ComiSys.Motion.AxisCount < 2)
+                if (WelredexSys.Motion.AxisCount < 2)
                     return;
 
                 // Setting CurrentAxisMask raises axisMaskChangeEvent. That handler fills axisMask,
                 // axisList and the axis columns before the check below. For axis IDs 0 and 1 the
                 // mask is 3.
-                AxisMask.CurrentAxisMask = (1 << ComiSys.Motion[0].ID) + (1 << ComiSys.Motion[1].ID);
-                axisListforPG = string.Format("{0}, {1}", ComiSys.Motion[0].ID, ComiSys.Motion[1].ID);
+                AxisMask.CurrentAxisMask = (1 << WelredexSys.Motion[0].ID) + (1 << WelredexSys.Motion[1].ID);
+                axisListforPG = string.Format("{0}, {1}", WelredexSys.Motion[0].ID, WelredexSys.Motion[1].ID);
 
                 // If the handler has already added axis columns, the count is at least 2 and this
                 // fallback does not add them again.
@@ -370,11 +367,11 @@ namespace QualeRio.MotionControl
         {
             // The move is stopped before the handlers are removed, so no motion is left running
             // after the form closes.
-            if (ComiSys.Motion != null)
+            if (WelredexSys.Motion != null)
                 btnStop.PerformClick();
 
             AxisMask.axisMaskChangeEvent -= AxisMaskChangeEvent;
-            ComiSys.deviceNumberChangeEvent -= DeviceIndexChangeEvent;
+            WelredexSys.deviceNumberChangeEvent -= DeviceIndexChangeEvent;
 
             PointList.pointListExportEvent -= ExportPointList;
             PointList.pointListImportEvent -= ImportPointList;
@@ -579,7 +576,7 @@ namespace QualeRio.MotionControl
 
         protected override void Register_Setup()
         {
-            int id = ComiSys.Motion.ID;
+            int id = WelredexSys.Motion.ID;
             // The network is selected by motion ID before any Spl_ call, so the settings below go
             // to that board.
             adLib.SetEcatNet(id);
@@ -857,7 +854,7 @@ namespace QualeRio.MotionControl
             if (worker != null)
                 worker.CancelAsync();
 
-            switch (ComiSys.Device.DeviceType)
+            switch (WelredexSys.Device.DeviceType)
             {
                 case DevType.PCI_Pulse:
                     // On pulse boards the list motion and the interpolation motion are both
@@ -874,7 +871,7 @@ namespace QualeRio.MotionControl
                     // isDecelStop : true(1) & false(0)
                     // isWaitCompt : true(1) & false(0).
                     // 해당 인자가 false일 경우 결과를 확인하지 않는다.
-                    ElvaVia.EtherCAT.SafeNativeMethods.ecmIxMot_Stop(ComiSys.Motion.ID, ixIndex, 1, 0, ref errorCode);
+                    ElvaVia.EtherCAT.SafeNativeMethods.ecmIxMot_Stop(WelredexSys.Motion.ID, ixIndex, 1, 0, ref errorCode);
                     Log.Add(new LogInfo(ixIndex.ToString(), "ecmIxMot_Stop", string.Format("isDecelStop = 1. isWaitCompt = 1"), errorCode, LogLevel.CMD));
                     break;
             }
@@ -887,7 +884,7 @@ namespace QualeRio.MotionControl
             {
                 // A single-axis device cannot form a two-axis spiral. The mode stays unchanged
                 // while the box stays checked.
-                if (ComiSys.Motion.AxisCount == 1)
+                if (WelredexSys.Motion.AxisCount == 1)
                 {
                     Log.Add(new LogInfo("IxSpline", "chkSpiral_CheckedChanged", "More axis Required"));
                     return;
@@ -934,7 +931,7 @@ namespace QualeRio.MotionControl
             base.form_Enter(sender, e);
 
             // This restores the shared mask selector to this form's axes when it is focused again.
-            if (ComiSys.Device != null && ComiSys.Device.HasMotion)
+            if (WelredexSys.Device != null && WelredexSys.Device.HasMotion)
             {
                 AxisMask.CurrentAxisMask = axisMask;
             }

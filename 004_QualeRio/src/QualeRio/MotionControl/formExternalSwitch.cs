@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using WelredexControl;
 using ElvaVia;
 using ElvaVia.CMM;
-using ElvaVia.Item;
-using ElvaVia.Utility;
-using d = QualeRio.MotionControl.Define;
+using static ElvaVia.Item;
 
 #endregion
 

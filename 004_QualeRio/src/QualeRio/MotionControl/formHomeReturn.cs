@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
-using QualeRio.MtrSettings;
-using QualeRio.MotionControl.Navigation;
 using static ElvaVia.Item;
 
 namespace QualeRio.MotionControl

@@ -9,7 +9,7 @@ using WeifenLuo.WinFormsUI.Docking;
 
 using WelredexControl;
 using ElvaVia;
-using ElvaVia.Item;
+using static ElvaVia.Item;
 using static ElvaVia.Axes;
 
 namespace QualeRio.MotionControl {

@@ -11,19 +11,18 @@ using WelredexControl;
 using ElvaVia;
 using ElvaVia.CMM;
 using ElvaVia.EtherCAT;
-using ElvaVia.MLink2;
-using ElvaVia.RTEX;
-using ElvaVia.Item;
+using WelredexMLink2;
+using WelredexRTEX;
+using static ElvaVia.Item;
 
-using ElvaVia.MLink3;
+using ZalbeRel;
 
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Threading;
 using WeifenLuo.WinFormsUI.Docking;
 
-using ElvaVia.SSCNET3;
-using ElvaVia.cMT;
+using WelredexSSCNET3;
 
 #endregion
 
@@ -480,7 +479,7 @@ namespace QualeRio.MotionControl
                         WelredexSys.Motion.IxMapAxes(mapIndex, this.mapMask, 2, ref errorCode);
                         // The angle is cast to int for these drivers, so fractions are dropped:
                         // 90.7 becomes 90.
-                        errorCode = ElvaVia.RTEX.SafeNativeMethods.IxHelOnceStart(WelredexSys.Motion.ID, this.mapIndex, this.helicarlPosList, (int)angle);
+                        errorCode = WelredexRTEX.SafeNativeMethods.IxHelOnceStart(WelredexSys.Motion.ID, this.mapIndex, this.helicarlPosList, (int)angle);
                         Log.Add(new LogInfo(this.mapIndex.ToString(), "IxHelOnceStart", string.Format("arcAngle = {0}", angle), errorCode, LogLevel.CMD));
                     }
                     break;
@@ -490,7 +489,7 @@ namespace QualeRio.MotionControl
                         this.helicarlPosList[1] = Convert.ToInt32(tbxPosY0.Text);
                         this.helicarlPosList[2] = Convert.ToInt32(tbxPosX1.Text);
                         WelredexSys.Motion.IxMapAxes(mapIndex, this.mapMask, 2, ref errorCode);
-                        errorCode = ElvaVia.MLink3.SafeNativeMethods.IxHelOnceStart(WelredexSys.Motion.ID, this.mapIndex, this.helicarlPosList, (int)angle);
+                        errorCode = ZalbeRel.SafeNativeMethods.IxHelOnceStart(WelredexSys.Motion.ID, this.mapIndex, this.helicarlPosList, (int)angle);
                         Log.Add(new LogInfo(this.mapIndex.ToString(), "IxHelOnceStart", string.Format("arcAngle = {0}", angle), errorCode, LogLevel.CMD));
                     }
                     break;
@@ -500,7 +499,7 @@ namespace QualeRio.MotionControl
                         this.helicarlPosList[1] = Convert.ToInt32(tbxPosY0.Text);
                         this.helicarlPosList[2] = Convert.ToInt32(tbxPosX1.Text);
                         WelredexSys.Motion.IxMapAxes(mapIndex, this.mapMask, 2, ref errorCode);
-                        errorCode = ElvaVia.SSCNET3.SafeNativeMethods.IxHelOnceStart(WelredexSys.Motion.ID, this.mapIndex, this.helicarlPosList, (int)angle);
+                        errorCode = WelredexSSCNET3.SafeNativeMethods.IxHelOnceStart(WelredexSys.Motion.ID, this.mapIndex, this.helicarlPosList, (int)angle);
                         Log.Add(new LogInfo(this.mapIndex.ToString(), "IxHelOnceStart", string.Format("arcAngle = {0}", angle), errorCode, LogLevel.CMD));
                     }
                     break;
@@ -510,7 +509,7 @@ namespace QualeRio.MotionControl
                         this.helicarlPosList[1] = Convert.ToInt32(tbxPosY0.Text);
                         this.helicarlPosList[2] = Convert.ToInt32(tbxPosX1.Text);
                         WelredexSys.Motion.IxMapAxes(mapIndex, this.mapMask, 2, ref errorCode);
-                        errorCode = ElvaVia.MLink2.SafeNativeMethods.IxHelOnceStart(WelredexSys.Motion.ID, this.mapIndex, this.helicarlPosList, (int)angle);
+                        errorCode = WelredexMLink2.SafeNativeMethods.IxHelOnceStart(WelredexSys.Motion.ID, this.mapIndex, this.helicarlPosList, (int)angle);
                         Log.Add(new LogInfo(this.mapIndex.ToString(), "IxHelOnceStart", string.Format("arcAngle = {0}", angle), errorCode, LogLevel.CMD));
                     }
                     break;

@@ -7,8 +7,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using ElvaVia;
-using ElvaVia.Axes;
-using ElvaVia.Item;
+using static ElvaVia.Item;
 using QualeRio.d;
 
 namespace QualeRio.MotionControl

@@ -265,13 +265,13 @@ namespace QualeRio.MotionControl
                     //branch_JSType 현재 디바이스 IxSpline 설정이 CMM에 로딩된 경우 Setup 데이터를 그대로 불러옵니다.
                     if (obj != IntPtr.Zero)
                     {
-                        jerkSmoothingType = (Item.JerkSmoothingType)EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_GetJsType(WelredexSys.Motion.ID, ixIndex, obj, ref errorCode);
-                        decelTime = EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_GetJsProp_F(WelredexSys.Motion.ID, ixIndex, obj, EEcmSplJsPropId.ecmJSPROP_DEC_TIME_ms, ref errorCode);
-                        duration = EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_GetJsProp_F(WelredexSys.Motion.ID, ixIndex, obj, EEcmSplJsPropId.ecmJSPROP_LOWVEL_DUR_ms, ref errorCode);
-                        lowVelRatio = EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_GetJsProp_F(WelredexSys.Motion.ID, ixIndex, obj, EEcmSplJsPropId.ecmJSPROP_LOWVEL_RATIO, ref errorCode);
+                        jerkSmoothingType = (Item.JerkSmoothingType)ElvaVia.EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_GetJsType(WelredexSys.Motion.ID, ixIndex, obj, ref errorCode);
+                        decelTime = ElvaVia.EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_GetJsProp_F(WelredexSys.Motion.ID, ixIndex, obj, EEcmSplJsPropId.ecmJSPROP_DEC_TIME_ms, ref errorCode);
+                        duration = ElvaVia.EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_GetJsProp_F(WelredexSys.Motion.ID, ixIndex, obj, EEcmSplJsPropId.ecmJSPROP_LOWVEL_DUR_ms, ref errorCode);
+                        lowVelRatio = ElvaVia.EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_GetJsProp_F(WelredexSys.Motion.ID, ixIndex, obj, EEcmSplJsPropId.ecmJSPROP_LOWVEL_RATIO, ref errorCode);
                         // The jerk threshold is read for the first axis only and shown as one
                         // value for all axes; Setup writes that single value to every axis.
-                        jsThreshHold = EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_GetJerkThresh(WelredexSys.Motion.ID, ixIndex, obj, axisList[0], ref errorCode);
+                        jsThreshHold = ElvaVia.EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_GetJerkThresh(WelredexSys.Motion.ID, ixIndex, obj, axisList[0], ref errorCode);
                     }
 
                     splineSetup_ECAT.AxisMask = axisMask.ToString();
@@ -390,14 +390,14 @@ namespace QualeRio.MotionControl
                     }
 
                     //계산원리는 Ixx_SplineExample에 설명
-                    errorCode = CMM.SafeNativeMethods.cmmIxxSplineBuild(positionXList, itemCount, splineOutPosXList, splineOutPosXList.Count());
+                    errorCode = ElvaVia.CMM.SafeNativeMethods.cmmIxxSplineBuild(positionXList, itemCount, splineOutPosXList, splineOutPosXList.Count());
                     Log.Add(new LogInfo(Text, "cmmIxxSplineBuild", string.Format("numInArray = {0}. numOutArray = {1}", itemCount, splineOutPosXList.Count()),
                                         errorCode, LogLevel.CMD));
                     // Each step overwrites isError, so only the result of the last call in the
                     // sequence decides whether Start and Stop are enabled.
                     isError = errorCode != 0;
 
-                    errorCode = CMM.SafeNativeMethods.cmmIxxSplineBuild(positionYList, itemCount, splineOutPosYList, splineOutPosYList.Count());
+                    errorCode = ElvaVia.CMM.SafeNativeMethods.cmmIxxSplineBuild(positionYList, itemCount, splineOutPosYList, splineOutPosYList.Count());
                     Log.Add(new LogInfo(Text, "cmmIxxSplineBuild", string.Format("numInArray = {0}. numOutArray = {1}", itemCount, splineOutPosYList.Count()),
                                         errorCode, LogLevel.CMD));
                     isError = errorCode != 0;
@@ -417,17 +417,17 @@ namespace QualeRio.MotionControl
                     // Line motions issued between cmmLmBeginList and cmmLmEndList are recorded
                     // into list lmIndex and run later by cmmLmStartMotion in StateMonitor, not at
                     // once.
-                    errorCode = CMM.SafeNativeMethods.cmmLmMapAxes(lmIndex, axisMask, 0);
+                    errorCode = ElvaVia.CMM.SafeNativeMethods.cmmLmMapAxes(lmIndex, axisMask, 0);
                     Log.Add(new LogInfo(Text, "cmmLmMapAxes", string.Format("lmIndex = {0}. axisMapMask1 = {1}, axisMapMask2 = 0", lmIndex, axisMask),
                                         errorCode, LogLevel.CMD));
                     isError = errorCode != 0;
 
-                    errorCode = CMM.SafeNativeMethods.cmmLmBeginList(lmIndex);
+                    errorCode = ElvaVia.CMM.SafeNativeMethods.cmmLmBeginList(lmIndex);
                     Log.Add(new LogInfo(Text, "cmmLmBeginList", string.Format("lmIndex = {0}", lmIndex),
                                         errorCode, LogLevel.CMD));
                     isError = errorCode != 0;
 
-                    errorCode = CMM.SafeNativeMethods.cmmIxMapAxes(ixIndex, axisMask, 0);
+                    errorCode = ElvaVia.CMM.SafeNativeMethods.cmmIxMapAxes(ixIndex, axisMask, 0);
                     Log.Add(new LogInfo(Text, "cmmIxMapAxes", string.Format("ixIndex = {0}. axisMapMask1 = {1}, axisMapMask2 = 0", ixIndex, axisMask),
                                         errorCode, LogLevel.CMD));
                     isError = errorCode != 0;
@@ -441,7 +441,7 @@ namespace QualeRio.MotionControl
                     targetPosition[1] = splineOutPosYList[0];
                     // The first list entry is a straight move to the first spline point, so the
                     // path starts from there and not from wherever the axes are.
-                    errorCode = CMM.SafeNativeMethods.cmmIxLineTo(ixIndex, targetPosition, 0);
+                    errorCode = ElvaVia.CMM.SafeNativeMethods.cmmIxLineTo(ixIndex, targetPosition, 0);
                     Log.Add(new LogInfo(Text, "cmmIxLineTo", string.Format("ixIndex = {0}. targetPosition = {1}, isBlocking = 0", ixIndex, targetPosition),
                                         errorCode, LogLevel.CMD));
                     isError = errorCode != 0;
@@ -455,7 +455,7 @@ namespace QualeRio.MotionControl
                     {
                         targetPosition[0] = splineOutPosXList[i];
                         targetPosition[1] = splineOutPosYList[i];
-                        errorCode = CMM.SafeNativeMethods.cmmIxLineTo(ixIndex, targetPosition, 0);
+                        errorCode = ElvaVia.CMM.SafeNativeMethods.cmmIxLineTo(ixIndex, targetPosition, 0);
                         Log.Add(new LogInfo(Text, "cmmIxLineTo", string.Format("ixIndex = {0}. targetPosition = {1}, isBlocking = 0", ixIndex, targetPosition),
                                             errorCode, LogLevel.CMD));
                         isError = errorCode != 0;
@@ -467,7 +467,7 @@ namespace QualeRio.MotionControl
                     //Line을 이용해 Axis를 Spline 경로의 마지막점으로 이동
                     targetPosition[0] = splineOutPosXList[splineOutPosXList.Count() - 1];
                     targetPosition[1] = splineOutPosYList[splineOutPosXList.Count() - 1];
-                    errorCode = CMM.SafeNativeMethods.cmmIxLineTo(ixIndex, targetPosition, 0);
+                    errorCode = ElvaVia.CMM.SafeNativeMethods.cmmIxLineTo(ixIndex, targetPosition, 0);
                     Log.Add(new LogInfo(Text, "cmmIxLineTo", string.Format("ixIndex = {0}. targetPosition = {1}, isBlocking = 0", ixIndex, targetPosition),
                                         errorCode, LogLevel.CMD));
                     isError = errorCode != 0;
@@ -477,7 +477,7 @@ namespace QualeRio.MotionControl
                     WelredexSys.Motion.IxSpeed[ixIndex][1] = Decel;
                     WelredexSys.Motion.IxSetSpeedPattern(ixIndex);
                     //들어온 Sequences를 이용해 모션별칭 이용 끝
-                    errorCode = CMM.SafeNativeMethods.cmmLmEndList(lmIndex);
+                    errorCode = ElvaVia.CMM.SafeNativeMethods.cmmLmEndList(lmIndex);
                     Log.Add(new LogInfo(Text, "cmmLmEndList", string.Format("lmIndex = {0}", lmIndex),
                                         errorCode, LogLevel.CMD));
                     isError = errorCode != 0;
@@ -486,12 +486,12 @@ namespace QualeRio.MotionControl
 
                 case DevType.EtherCAT:
                     int[] axes = axisList.ToArray();
-                    EtherCAT.SafeNativeMethods.ecmIxCfg_MapAxes(WelredexSys.Motion.ID, ixIndex, axisList.Count, axes, ref errorCode);
+                    ElvaVia.EtherCAT.SafeNativeMethods.ecmIxCfg_MapAxes(WelredexSys.Motion.ID, ixIndex, axisList.Count, axes, ref errorCode);
                     Log.Add(new LogInfo(Text, "ecmIxCfg_MapAxes", string.Format("netID = {0}. axisCount = {1}", WelredexSys.Motion.ID, axisList.Count),
                                         errorCode, LogLevel.CMD));
                     isError = errorCode != 0;
 
-                    EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_ClearPool(WelredexSys.Motion.ID, ixIndex, ref errorCode);
+                    ElvaVia.EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_ClearPool(WelredexSys.Motion.ID, ixIndex, ref errorCode);
                     Log.Add(new LogInfo(Text, "ecmIxCfg_Spline_ClearPool", string.Format("netID = {0}", WelredexSys.Motion.ID),
                                         errorCode, LogLevel.CMD));
                     isError = errorCode != 0;
@@ -499,14 +499,14 @@ namespace QualeRio.MotionControl
                     // Each build creates a new spline object in the cleared pool; obj keeps it for
                     // Setup, Start, and the reads in Mode_Setup. coordinateType 1 selects absolute
                     // mode, though the log text always says false.
-                    obj = EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_AddNewObj(WelredexSys.Motion.ID, ixIndex, (uint)itemCount,
+                    obj = ElvaVia.EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_AddNewObj(WelredexSys.Motion.ID, ixIndex, (uint)itemCount,
                                                                                coordinateType == 1, ref errorCode);
                     Log.Add(new LogInfo(Text, "ecmIxCfg_Spline_AddNewObj", string.Format("netID = {0}. numRefPoint = {1}. isAbsPosMode = false" , 
                                         WelredexSys.Motion.ID, itemCount),
                                         errorCode, LogLevel.CMD));
                     isError = errorCode != 0;
 
-                    EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_BuildObj(WelredexSys.Motion.ID, ixIndex, obj, ref errorCode);
+                    ElvaVia.EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_BuildObj(WelredexSys.Motion.ID, ixIndex, obj, ref errorCode);
                     Log.Add(new LogInfo(Text, "ecmIxCfg_Spline_BuildObj", string.Format("netID = {0}", WelredexSys.Motion.ID),
                                         errorCode, LogLevel.CMD));
                     isError = errorCode != 0;
@@ -523,7 +523,7 @@ namespace QualeRio.MotionControl
                         // reads the current row and column.
                         for (int j = 0; j < axisList.Count; j++) lvwItem.Invoke(new Action(() => splinePoint[j] = Convert.ToDouble(lvwItem.Items[i].SubItems[j+1].Text)));
                         posList.Add(splinePoint);
-                        EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_SetRefPoint(WelredexSys.Motion.ID, ixIndex, obj, i, splinePoint, axisList.Count, ref errorCode);
+                        ElvaVia.EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_SetRefPoint(WelredexSys.Motion.ID, ixIndex, obj, i, splinePoint, axisList.Count, ref errorCode);
                         Log.Add(new LogInfo(Text, "ecmIxCfg_Spline_SetRefPoint", string.Format("netID = {0}. pointIndex = {1}. numPointData = {2}", 
                                                                                 WelredexSys.Motion.ID, i, axisList.Count), errorCode, LogLevel.CMD));
                         isError = errorCode != 0;
@@ -570,14 +570,14 @@ namespace QualeRio.MotionControl
         /// </summary>
         private bool Setup()
         {
-            EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_SetJsType(WelredexSys.Motion.ID, ixIndex, obj, (int)jerkSmoothingType, ref errorCode);
+            ElvaVia.EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_SetJsType(WelredexSys.Motion.ID, ixIndex, obj, (int)jerkSmoothingType, ref errorCode);
             Log.Add(new LogInfo(this.Text, "ecmIxCfg_Spline_SetJsType",
             string.Format("netID : {0}, IxIndex = {1}, object = {2}, jerkSmoothingType = {3}", WelredexSys.Motion.ID, ixIndex, obj, jerkSmoothingType),
                                         errorCode, LogLevel.CMD));
             if (errorCode != 0) return false;
 
             //branch_JF 저크 스무딩 타이밍 구간의 감속 시간 설정
-            EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_SetJsProp_F(WelredexSys.Motion.ID, ixIndex, obj,
+            ElvaVia.EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_SetJsProp_F(WelredexSys.Motion.ID, ixIndex, obj,
                         EEcmSplJsPropId.ecmJSPROP_DEC_TIME_ms, decelTime, ref errorCode);
             Log.Add(new LogInfo(this.Text, "ecmIxCfg_Spline_SetJsProp_F", string.Format("netID : {0}, IxIndex = {1}, object = {2}, " +
                 "PropId = EEcmSplJsPropId.ecmJSPROP_DEC_TIME_ms, value = {3}", WelredexSys.Motion.ID, ixIndex, obj, decelTime),
@@ -585,14 +585,14 @@ namespace QualeRio.MotionControl
             if (errorCode != 0) return false;
 
             //branch_JF 저크 스무딩 타이밍 구간의 저속 유지 시간 설정
-            EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_SetJsProp_F(WelredexSys.Motion.ID, ixIndex, obj,
+            ElvaVia.EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_SetJsProp_F(WelredexSys.Motion.ID, ixIndex, obj,
                                                                         EEcmSplJsPropId.ecmJSPROP_LOWVEL_DUR_ms, duration, ref errorCode);
             Log.Add(new LogInfo(this.Text, "ecmIxCfg_Spline_SetJsProp_F", string.Format("netID : {0}, IxIndex = {1}, object = {2}, " +
                 "PropId = EEcmSplJsPropId.ecmJSPROP_LOWVEL_DUR_ms, value = {3}", WelredexSys.Motion.ID, ixIndex, obj, duration),
                                         errorCode, LogLevel.CMD));
             if (errorCode != 0) return false;
 
-            EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_SetJsProp_F(WelredexSys.Motion.ID, ixIndex, obj,
+            ElvaVia.EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_SetJsProp_F(WelredexSys.Motion.ID, ixIndex, obj,
                                         EEcmSplJsPropId.ecmJSPROP_LOWVEL_RATIO, lowVelRatio, ref errorCode);
             Log.Add(new LogInfo(this.Text, "ecmIxCfg_Spline_SetJsProp_F", string.Format("netID : {0}, IxIndex = {1}, object = {2}, " +
                 "PropId = EEcmSplJsPropId.ecmJSPROP_LOWVEL_RATIO, value = {3}", WelredexSys.Motion.ID, ixIndex, obj, lowVelRatio),
@@ -603,7 +603,7 @@ namespace QualeRio.MotionControl
             {
                 // The threshold is applied to the first axisList.Count motion axes by position,
                 // WelredexSys.Motion[i], not to the ids in axisList.
-                EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_SetJerkThresh(WelredexSys.Motion.ID, ixIndex, obj, WelredexSys.Motion[i].ID, jsThreshHold, ref errorCode);
+                ElvaVia.EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_SetJerkThresh(WelredexSys.Motion.ID, ixIndex, obj, WelredexSys.Motion[i].ID, jsThreshHold, ref errorCode);
                 Log.Add(new LogInfo(this.Text, "ecmIxCfg_Spline_SetJerkThresh", string.Format("netID : {0}, IxIndex = {1}, object = {2}, AxisOrder = {3}, value = {4}",
                                   WelredexSys.Motion.ID, ixIndex, obj, i, jsThreshHold), errorCode, LogLevel.CMD));
                 if (errorCode != 0) return false;
@@ -801,7 +801,7 @@ namespace QualeRio.MotionControl
             switch (WelredexSys.Device.DeviceType)
             {
                 case DevType.PCI_Pulse:
-                    errorCode = CMM.SafeNativeMethods.cmmLmStartMotion(lmIndex);
+                    errorCode = ElvaVia.CMM.SafeNativeMethods.cmmLmStartMotion(lmIndex);
                     sw.Restart();
                     Thread.Sleep(10);
                     int seq_pre = 0;
@@ -815,7 +815,7 @@ namespace QualeRio.MotionControl
                             e.Cancel = true;
                             break;
                         }
-                        CMM.SafeNativeMethods.cmmLmCurSequence(lmIndex, ref seqID);
+                        ElvaVia.CMM.SafeNativeMethods.cmmLmCurSequence(lmIndex, ref seqID);
                         // Progress is reported only when the sequence moves on and is a multiple
                         // of 10, as seqID / 10.
                         if (seq_pre != seqID) if (seqID % 10 == 0) worker.ReportProgress(seqID / 10);
@@ -825,7 +825,7 @@ namespace QualeRio.MotionControl
                     break;
 
                 case DevType.EtherCAT:
-                    EtherCAT.SafeNativeMethods.ecmIxMot_Spline_Start(WelredexSys.Motion.ID, ixIndex, obj,
+                    ElvaVia.EtherCAT.SafeNativeMethods.ecmIxMot_Spline_Start(WelredexSys.Motion.ID, ixIndex, obj,
                                                                     isReverse == EnableItem.Enable, ref errorCode);
                     // A short wait before polling so the busy state is seen after Start.
                     Thread.Sleep(100);
@@ -833,7 +833,7 @@ namespace QualeRio.MotionControl
                     while (isBusy)
                     {
                         if (worker.CancellationPending) { e.Cancel = true; break; }
-                        isBusy = EtherCAT.SafeNativeMethods.ecmIxSt_IsBusy(WelredexSys.Motion.ID, ixIndex, ref errorCode);
+                        isBusy = ElvaVia.EtherCAT.SafeNativeMethods.ecmIxSt_IsBusy(WelredexSys.Motion.ID, ixIndex, ref errorCode);
                         // Negative error codes from polling are logged but do not end the loop;
                         // only busy going false or a cancel does.
                         if (errorCode < 0) Log.Add(new LogInfo(this.Text, "ecmIxSt_IsBusy", string.Format("netID : {0}, IxIndex = {1}",
@@ -913,10 +913,10 @@ namespace QualeRio.MotionControl
             switch (WelredexSys.Device.DeviceType)
             {
                 case DevType.PCI_Pulse:
-                    errorCode = CMM.SafeNativeMethods.cmmLmAbortMotion(lmIndex);
+                    errorCode = ElvaVia.CMM.SafeNativeMethods.cmmLmAbortMotion(lmIndex);
                     Log.Add(new LogInfo(this.Text, "cmmLmAbortMotion", "", errorCode, LogLevel.CMD));
 
-                    errorCode = CMM.SafeNativeMethods.cmmIxStop(ixIndex, 0, 1);
+                    errorCode = ElvaVia.CMM.SafeNativeMethods.cmmIxStop(ixIndex, 0, 1);
                     Log.Add(new LogInfo(this.Text, "cmmIxStop",
                         string.Format("isWaitCompt = 0. isBlocking = 1"), errorCode, LogLevel.CMD));
 
@@ -924,7 +924,7 @@ namespace QualeRio.MotionControl
 
                 case DevType.EtherCAT:
                     // EtherCAT stops with deceleration and waits until complete.
-                    EtherCAT.SafeNativeMethods.ecmIxMot_Stop(WelredexSys.Motion.ID, ixIndex, 1, 0, ref errorCode);
+                    ElvaVia.EtherCAT.SafeNativeMethods.ecmIxMot_Stop(WelredexSys.Motion.ID, ixIndex, 1, 0, ref errorCode);
                     Log.Add(new LogInfo(this.Text, "ecmIxMot_Stop",
                         string.Format("isDecelStop = 1. isWaitCompt = 1"), errorCode, LogLevel.CMD));
 

@@ -224,7 +224,7 @@ namespace QualeRio.MotionControl
             int item = 0;
             bool get_latched = false;
 
-            CMM.SafeNativeMethods.cmmIntReadFlag(ref flag1, ref flag2);
+            ElvaVia.CMM.SafeNativeMethods.cmmIntReadFlag(ref flag1, ref flag2);
             Log.Add(new LogInfo("-", "cmmIntReadEventStatus", string.Format("flag1 = {0}. flag2 = {1}", flag1, flag2), errorCode, LogLevel.ALL));
             for (int i = 0; i < latchAxisList.Count; i++)
             {
@@ -233,7 +233,7 @@ namespace QualeRio.MotionControl
                 if (((flag1 >> latchAxisList[i]) & 0x01) != 0x01)
                     continue;
 
-                errorCode = CMM.SafeNativeMethods.cmmIntReadEventStatus(latchAxisList[i], ref WelredexSys.Motion[latchAxisList[i]].interruptMask);
+                errorCode = ElvaVia.CMM.SafeNativeMethods.cmmIntReadEventStatus(latchAxisList[i], ref WelredexSys.Motion[latchAxisList[i]].interruptMask);
                 Log.Add(new LogInfo(WelredexSys.Motion[latchAxisList[i]].AxisName, "cmmIntReadEventStatus", string.Format("eventState = {0}", WelredexSys.Motion[latchAxisList[i]].interruptMask), errorCode, LogLevel.ALL));
                 if (errorCode != 0)
                     continue;
@@ -259,7 +259,7 @@ namespace QualeRio.MotionControl
 
             // queCountList holds, for each latch axis, the queue index of the next unread entry.
             // It is advanced only after the read.
-            errorCode = CMM.SafeNativeMethods.cmmLtcQue_PeekAt(latchAxisList[item], queCountList[item], ref latchValue);
+            errorCode = ElvaVia.CMM.SafeNativeMethods.cmmLtcQue_PeekAt(latchAxisList[item], queCountList[item], ref latchValue);
             Log.Add(new LogInfo(WelredexSys.Motion[latchAxisList[item]].AxisName, "cmmLtcQue_PeekAt",
                         string.Format("index = {0}. ltcData = {1}", queCountList[item], latchValue),
                         errorCode,
@@ -291,7 +291,7 @@ namespace QualeRio.MotionControl
                         // after No and Time.
                         if(lvItem.Columns.Count > 2)
                         {
-                            errorCode = CMM.SafeNativeMethods.cmmIntHandlerSetup_MSG(0, Handle, (uint)WMU_MotInterrupt, Handle);
+                            errorCode = ElvaVia.CMM.SafeNativeMethods.cmmIntHandlerSetup_MSG(0, Handle, (uint)WMU_MotInterrupt, Handle);
                             Log.Add(new LogInfo(WelredexSys.Device.Name, "cmmIntHandlerSetup_MSG",
                                 string.Format("handleType = cmIHT_MESSAGE. handle = {0}. message = {1}", Handle, WMU_MotInterrupt),
                                 errorCode,
@@ -302,7 +302,7 @@ namespace QualeRio.MotionControl
                                 // Only bit 0x4000 (the latch event) is added. Other mask bits the
                                 // axis already has are kept.
                                 WelredexSys.Motion[latchAxisList[i]].interruptMaskSetup |= 0x4000;
-                                errorCode = CMM.SafeNativeMethods.cmmIntSetMask(latchAxisList[i], WelredexSys.Motion[latchAxisList[i]].interruptMaskSetup);
+                                errorCode = ElvaVia.CMM.SafeNativeMethods.cmmIntSetMask(latchAxisList[i], WelredexSys.Motion[latchAxisList[i]].interruptMaskSetup);
                                 Log.Add(new LogInfo(WelredexSys.Motion[latchAxisList[i]].AxisName, "cmmIntSetMask SetMask",
                                     string.Format("mask = {0}", WelredexSys.Motion[latchAxisList[i]].interruptMaskSetup),
                                     errorCode,
@@ -315,7 +315,7 @@ namespace QualeRio.MotionControl
                                     break;
                                 }
 
-                                errorCode = CMM.SafeNativeMethods.cmmLtcQue_SetEnable(latchAxisList[i], 1);
+                                errorCode = ElvaVia.CMM.SafeNativeMethods.cmmLtcQue_SetEnable(latchAxisList[i], 1);
                                 Log.Add(new LogInfo(WelredexSys.Motion[latchAxisList[i]].AxisName, "cmmLtcQue_SetEnable",
                                     "Enable = true",
                                     errorCode, LogLevel.CMD));
@@ -338,10 +338,10 @@ namespace QualeRio.MotionControl
 
                         foreach (int axis in latchAxisList)
                         {
-                            errorCode = ElvaVia.DX.SafeNativeMethods.DX_LtcSetMode(deviceHandle, axis, 1);
+                            errorCode = WelredexDx.SafeNativeMethods.DX_LtcSetMode(deviceHandle, axis, 1);
                             Log.Add(new LogInfo(axis.ToString(), "DX_LtcSetMode", "ltcMode = 1", errorCode, LogLevel.CMD));
 
-                            errorCode = ElvaVia.DX.SafeNativeMethods.DX_LtcStart(deviceHandle, axis);
+                            errorCode = WelredexDx.SafeNativeMethods.DX_LtcStart(deviceHandle, axis);
                             Log.Add(new LogInfo(axis.ToString(), "DX_LtcStart", "", errorCode, LogLevel.CMD));
                         }
 
@@ -560,29 +560,29 @@ namespace QualeRio.MotionControl
                     case DevType.PCI_Pulse:
                         // The message handler is disabled before the mask bits are cleared, so no
                         // further latch messages reach WndProc while they are being removed.
-                        errorCode = CMM.SafeNativeMethods.cmmIntHandlerEnable(0);
+                        errorCode = ElvaVia.CMM.SafeNativeMethods.cmmIntHandlerEnable(0);
                         Log.Add(new LogInfo(WelredexSys.Device.Name, "cmmIntHandlerEnable", "Enable = false", errorCode, LogLevel.CMD));
                         foreach (int axis in latchAxisList)
                         {
                             // Only the latch bit 0x4000 is cleared. Other interrupt mask bits are
                             // left as they are.
                             WelredexSys.Motion[axis].interruptMaskSetup &= ~0x4000;
-                            errorCode = CMM.SafeNativeMethods.cmmIntSetMask(axis, WelredexSys.Motion[axis].interruptMaskSetup);
+                            errorCode = ElvaVia.CMM.SafeNativeMethods.cmmIntSetMask(axis, WelredexSys.Motion[axis].interruptMaskSetup);
                             Log.Add(new LogInfo(WelredexSys.Motion[axis].AxisName, "cmmIntSetMask",
                                 string.Format("mask = {0}", WelredexSys.Motion[axis].interruptMaskSetup),
                                 errorCode,
                                 LogLevel.CMD));
 
-                            errorCode = CMM.SafeNativeMethods.cmmLtcQue_SetEnable(axis, 0);
+                            errorCode = ElvaVia.CMM.SafeNativeMethods.cmmLtcQue_SetEnable(axis, 0);
                             Log.Add(new LogInfo(WelredexSys.Motion[axis].AxisName, "cmmLtcQue_SetEnable", "Enable = 0", errorCode, LogLevel.CMD));
                         }
                         break;
                     case DevType.DAQ_DX:
                         foreach (int axis in latchAxisList)
                         {
-                            errorCode = ElvaVia.DX.SafeNativeMethods.DX_LtcStop(deviceHandle, axis);
+                            errorCode = WelredexDx.SafeNativeMethods.DX_LtcStop(deviceHandle, axis);
                             Log.Add(new LogInfo(axis.ToString(), "DX_LtcStop", "", errorCode, LogLevel.CMD));
-                            errorCode = ElvaVia.DX.SafeNativeMethods.DX_LtcClear(deviceHandle, axis);
+                            errorCode = WelredexDx.SafeNativeMethods.DX_LtcClear(deviceHandle, axis);
                             Log.Add(new LogInfo(axis.ToString(), "DX_LtcClear", "", errorCode, LogLevel.CMD));
                         }
 
@@ -655,7 +655,7 @@ namespace QualeRio.MotionControl
             switch(deviceType)
             {
                 case DevType.PCI_Pulse:
-                    CMM.SafeNativeMethods.cmmLtcQue_GetCfg(axis, ref queSize, ref targetSource);
+                    ElvaVia.CMM.SafeNativeMethods.cmmLtcQue_GetCfg(axis, ref queSize, ref targetSource);
                     Log.Add(new LogInfo(WelredexSys.Motion[axis].AxisName, "cmmLtcQue_GetCfg", string.Format("queSize = {0}. ltcTargCntr = {1}", queSize, targetSource), errorCode, LogLevel.CMD));
                     // A queue size of 0 read from the board is shown as 1024.
                     latch_Pulse.QueSize = queSize == 0 ? "1024" : queSize.ToString();
@@ -663,7 +663,7 @@ namespace QualeRio.MotionControl
                     break;
                 case DevType.DAQ_DX:
                     int get_ltcmode = 0;
-                    errorCode = ElvaVia.DX.SafeNativeMethods.DX_LtcGetMode(deviceHandle, axis, ref get_ltcmode);
+                    errorCode = WelredexDx.SafeNativeMethods.DX_LtcGetMode(deviceHandle, axis, ref get_ltcmode);
                     Log.Add(new LogInfo(axis.ToString(), "DX_LtcGetMode", string.Format("ltcMode = {0}", get_ltcmode), errorCode, LogLevel.CMD));
                     latch_Dx.LtcMode = (Item.LatchMode)get_ltcmode;
                     break;
@@ -717,7 +717,7 @@ namespace QualeRio.MotionControl
                         }
                     }
                     targetSource = (int)latch_Pulse.Source;
-                    errorCode = CMM.SafeNativeMethods.cmmLtcQue_SetCfg(LatchAxis,
+                    errorCode = ElvaVia.CMM.SafeNativeMethods.cmmLtcQue_SetCfg(LatchAxis,
                                        queSize, targetSource);
                     Log.Add(new LogInfo(WelredexSys.Motion[LatchAxis].AxisName, "cmmLtcQue_GetCfg", string.Format("queSize = {0}. ltcTargCntr = {1}", queSize, targetSource), errorCode, LogLevel.CMD));
 
@@ -769,7 +769,7 @@ namespace QualeRio.MotionControl
                     }
 
                     ltcMode = (int)latch_Dx.LtcMode;
-                    errorCode = ElvaVia.DX.SafeNativeMethods.DX_LtcSetMode(deviceHandle, LatchAxis, ltcMode);
+                    errorCode = WelredexDx.SafeNativeMethods.DX_LtcSetMode(deviceHandle, LatchAxis, ltcMode);
                     Log.Add(new LogInfo(LatchAxis.ToString(), "DX_LtcSetMode", string.Format("ltcMode = {0}", ltcMode), errorCode, LogLevel.CMD));
                     break;
                 case DevType.EtherCAT:
@@ -832,7 +832,7 @@ namespace QualeRio.MotionControl
             
             for (int i = 0; i < latchAxisList.Count; i++)
             {
-                ElvaVia.DX.SafeNativeMethods.DX_LtcGetDataCount(deviceHandle, latchAxisList[i], ref dataCount[i]);
+                WelredexDx.SafeNativeMethods.DX_LtcGetDataCount(deviceHandle, latchAxisList[i], ref dataCount[i]);
                 Log.Add(new LogInfo(latchAxisList[i].ToString(), "DX_LtcGetDataCount", string.Format("dataCount = {0}", dataCount[i]),
                     errorCode, LogLevel.ALL));
 
@@ -840,7 +840,7 @@ namespace QualeRio.MotionControl
                 {
                     int getLtcdataCount = dataCount[i] - prvDataCount[i];
                     int[] ltcData = new int[getLtcdataCount];
-                    ElvaVia.DX.SafeNativeMethods.DX_LtcReadAllLatch(deviceHandle, latchAxisList[i], prvDataCount[i], getLtcdataCount, ref ltcData);
+                    WelredexDx.SafeNativeMethods.DX_LtcReadAllLatch(deviceHandle, latchAxisList[i], prvDataCount[i], getLtcdataCount, ref ltcData);
                     Log.Add(new LogInfo(latchAxisList[i].ToString(), "DX_LtcReadAllLatch", string.Format("startCount = {0}. dataCount = {1}", prvDataCount[i], getLtcdataCount), errorCode, LogLevel.ALL));
 
                     for (int j = 0; j < getLtcdataCount; j++)
@@ -871,13 +871,13 @@ namespace QualeRio.MotionControl
                         // from the end so the remaining indexes do not shift.
                         for (int i = lvItem.Columns.Count - 1; i > 1; i--)
                             lvItem.Columns.RemoveAt(i);
-                        errorCode = CMM.SafeNativeMethods.cmmLtcQue_ResetItemCount(axis);
+                        errorCode = ElvaVia.CMM.SafeNativeMethods.cmmLtcQue_ResetItemCount(axis);
                         Log.Add(new LogInfo(WelredexSys.Motion[axis].AxisName, "cmmLtcQue_ResetItemCount", "", errorCode, LogLevel.CMD));
                         break;
                     case DevType.DAQ_DX:
                         for (int i = lvItem.Columns.Count - 1; i > 1; i--)
                             lvItem.Columns.RemoveAt(i);
-                        ElvaVia.DX.SafeNativeMethods.DX_LtcClear(deviceHandle, axis);
+                        WelredexDx.SafeNativeMethods.DX_LtcClear(deviceHandle, axis);
                         Log.Add(new LogInfo(axis.ToString(), "DX_LtcClear", "", errorCode, LogLevel.CMD));
                         break;
                     case DevType.EtherCAT:

@@ -12,7 +12,7 @@ using WeifenLuo.WinFormsUI.Docking;
 using ElvaVia;
 using CMM = ElvaVia.CMM.SafeNativeMethods;
 using ECAT = ElvaVia.EtherCAT.SafeNativeMethods;
-using CEM = ElvaVia.cEIP.SafeNativeMethods;
+using CEM = CEDLL.SafeNativeMethods;
 using Item =  ElvaVia.Item;
 using QualeRio;
 
@@ -65,22 +65,22 @@ namespace QualeRio.MotionControl
         private double[] posList;
 
         private ProgressBar pgb;
-        private ComiControl.MyButton btnStart;
-        private ComiControl.MyListView lvwItem;
-        private ComiControl.MyButton btnRegister;
+        private WelredexControl.MyButton btnStart;
+        private WelredexControl.MyListView lvwItem;
+        private WelredexControl.MyButton btnRegister;
         private ColumnHeader Function;
         private ColumnHeader Axis;
         private ColumnHeader Param0;
-        private ComiControl.MyPropertyGrid pgItem;
+        private WelredexControl.MyPropertyGrid pgItem;
         private Button btnUp;
         private Button btnDown;
-        private ComiControl.MyButton btnDelete;
-        private ComiControl.MyButton btnClear;
+        private WelredexControl.MyButton btnDelete;
+        private WelredexControl.MyButton btnClear;
         private ComboBox cbxLmItemFunction;
         private Label label1;
-        private ComiControl.MyButton btnStop;
+        private WelredexControl.MyButton btnStop;
         private ColumnHeader No;
-        private ComiControl.MyButton btnModify;
+        private WelredexControl.MyButton btnModify;
         private Button btnLmSave;
         private Button btnLoad;
         private OpenFileDialog dlgOpenFile;
@@ -92,10 +92,10 @@ namespace QualeRio.MotionControl
         private SplitContainer scMain;
         private TableLayoutPanel tlpControl;
         private ToolTip ttInfo;
-        private ComiControl.MyButton btnPause;
+        private WelredexControl.MyButton btnPause;
         private ProgressBar pgbUpdate;
         private TableLayoutPanel tlpSetup;
-        private ComiControl.MyCheckBox chkRepeat;
+        private WelredexControl.MyCheckBox chkRepeat;
         private Label lblInterval;
         private TextBox tbxRepeat;
         private TabControl tabMenu;
@@ -114,7 +114,7 @@ namespace QualeRio.MotionControl
         /// <summary>
         /// Builds the form and embeds the speed-pattern drawing form in its tab. If there is no
         /// device with motion, all controls are disabled and the constructor returns before any
-        /// field that depends on ComiSys.Motion is set.
+        /// field that depends on WelredexSys.Motion is set.
         /// </summary>
         public formListedMotion()
         {
@@ -123,27 +123,27 @@ namespace QualeRio.MotionControl
             drawForm.Show();
             tabDraw.Controls.Add(drawForm);
 
-            if (ComiSys.Device == null || !ComiSys.Device.HasMotion) {
+            if (WelredexSys.Device == null || !WelredexSys.Device.HasMotion) {
                 this.Controls.Enable(false);
                 return;
             }
 
             // posList has one slot per axis on the card. IxLineTo and the arc "To" items write
             // target positions into it by mapped-axis index.
-            posList = new double[ComiSys.Motion.AxisCount];
+            posList = new double[WelredexSys.Motion.AxisCount];
 
-            lmIndex = ComiSys.Motion.lmIndex;
+            lmIndex = WelredexSys.Motion.lmIndex;
             // The default map mask covers the first two axes. For example, axis IDs 0 and 1 give
             // (1<<0)+(1<<1) = 3, which matches the field initialiser.
-            if(ComiSys.Motion.AxisCount >= 2)
-                ixMapMask0 = (1 << ComiSys.Motion[0].ID) + (1 << ComiSys.Motion[1].ID);
+            if(WelredexSys.Motion.AxisCount >= 2)
+                ixMapMask0 = (1 << WelredexSys.Motion[0].ID) + (1 << WelredexSys.Motion[1].ID);
 
             UpdateForm();
             f.SetMouseHoverEvent(this, this.Name);
             pgItem.SetParent(this);
             // Changing the device closes this form, because the list rows refer to axes of the old
             // device. FormClosing removes this handler.
-            ComiSys.deviceNumberChangeEvent += DeviceIndexChangeEvent;
+            WelredexSys.deviceNumberChangeEvent += DeviceIndexChangeEvent;
 
             if (AppSetup.t.style.StyleMode == d.StyleMode.Expert)
                 this.DockAreas = DockAreas.Float;
@@ -198,7 +198,7 @@ namespace QualeRio.MotionControl
                         // other types store them after. btnStart_Click, lvwItem_Click and
                         // btnModify_Click read back with the same offsets, so all four places must
                         // change together.
-                        switch (ComiSys.Device.DeviceType)
+                        switch (WelredexSys.Device.DeviceType)
                         {
                             case DevType.cEIP:
                             case DevType.PCI_Pulse:
@@ -267,11 +267,11 @@ namespace QualeRio.MotionControl
                         // Only an index inside the card's axis range marks the axis and adds the
                         // row.
                         axis = Array.FindIndex(Item.axisIndex, a => a.Equals(sxMove.AxisIndex));
-                        if (axis >= 0 && axis < ComiSys.Motion.AxisCount)
+                        if (axis >= 0 && axis < WelredexSys.Motion.AxisCount)
                         {
                             // Marking the axis puts its ID bit into lmMapMask0 when the list is
                             // built at start.
-                            ComiSys.Motion[axis].isLmInclude = true;
+                            WelredexSys.Motion[axis].isLmInclude = true;
                             lvwItem.Items.Add(itemIndex.ToString());
                             lvwItem.Items[itemIndex].SubItems.Add("SxMove");
                             lvwItem.Items[itemIndex].SubItems.Add(sxMove.AxisIndex.ToString());
@@ -283,7 +283,7 @@ namespace QualeRio.MotionControl
                         if (!Double.TryParse(sxMoveTo.Position.ToString(), out temp)) { sxMoveTo.Position = ""; pgItem.Refresh(); return; }
                         axis = Array.FindIndex(Item.axisIndex, a => a.Equals(sxMoveTo.AxisIndex));
                         // Marks the target axis so its bit is part of the list mask at start.
-                        ComiSys.Motion[axis].isLmInclude = true;
+                        WelredexSys.Motion[axis].isLmInclude = true;
                         lvwItem.Items.Add(itemIndex.ToString());
                         lvwItem.Items[itemIndex].SubItems.Add("SxMoveTo");
                         lvwItem.Items[itemIndex].SubItems.Add(sxMoveTo.AxisIndex.ToString());
@@ -305,14 +305,14 @@ namespace QualeRio.MotionControl
                         AxisMask.CurrentAxisMask = ixMapMask0;
                         // Every axis whose ID bit is set in the mask joins the list. For example,
                         // mask 5 selects the axes with IDs 0 and 2.
-                        for (int i = 0; i < ComiSys.Motion.AxisCount; i++)
+                        for (int i = 0; i < WelredexSys.Motion.AxisCount; i++)
                         {
-                            if (((ixMapMask0 >> ComiSys.Motion[i].ID) & 1) == 1)
-                                ComiSys.Motion[i].isLmInclude = true;
+                            if (((ixMapMask0 >> WelredexSys.Motion[i].ID) & 1) == 1)
+                                WelredexSys.Motion[i].isLmInclude = true;
                         }
                         break;
                     case "IxSetSpeedPattern":
-                        switch (ComiSys.Device.DeviceType)
+                        switch (WelredexSys.Device.DeviceType)
                         {
                             case DevType.cEIP:
                             case DevType.PCI_Pulse:
@@ -536,7 +536,7 @@ namespace QualeRio.MotionControl
         {
             if (isPause == true)
             {
-                (ComiSys.Device as iListMotionItem).LmResume(lmIndex);
+                (WelredexSys.Device as iListMotionItem).LmResume(lmIndex);
                 isPause = false;
                 return;
             }
@@ -556,16 +556,16 @@ namespace QualeRio.MotionControl
                 // The list mask is the sum of the ID bits of all marked axes. For example, marked
                 // axes with IDs 0 and 1 give 3.
                 lmMapMask0 = 0;
-                for (int i = 0; i < ComiSys.Motion.AxisCount; i++)
+                for (int i = 0; i < WelredexSys.Motion.AxisCount; i++)
                 {
-                    if (ComiSys.Motion[i].isLmInclude)
-                        lmMapMask0 += 1 << ComiSys.Motion[i].ID;
+                    if (WelredexSys.Motion[i].isLmInclude)
+                        lmMapMask0 += 1 << WelredexSys.Motion[i].ID;
                 }
 
                 // Devices implementing iListMotion begin a list, and devices implementing
                 // iListMotionEx start one. Both receive the same index and mask.
-                if (ComiSys.Device is iListMotion) (ComiSys.Device as iListMotion).LmBeginList(lmIndex, lmMapMask0);
-                else if (ComiSys.Device is iListMotionEx) (ComiSys.Device as iListMotionEx).LmxStart(lmIndex, lmMapMask0);
+                if (WelredexSys.Device is iListMotion) (WelredexSys.Device as iListMotion).LmBeginList(lmIndex, lmMapMask0);
+                else if (WelredexSys.Device is iListMotionEx) (WelredexSys.Device as iListMotionEx).LmxStart(lmIndex, lmMapMask0);
 
             }
             catch (Exception ex) { Log.Add(new LogInfo("ListMotion", "btnStart_Click", ex)); }
@@ -578,7 +578,7 @@ namespace QualeRio.MotionControl
                 {
                     // On iListMotionItem devices the next item ID is set to the row index, so step
                     // IDs read back from the card can be matched to rows.
-                    if (ComiSys.Device is iListMotionItem)        (ComiSys.Device as iListMotionItem).LmxSetNextItemId(lmIndex, i);
+                    if (WelredexSys.Device is iListMotionItem)        (WelredexSys.Device as iListMotionItem).LmxSetNextItemId(lmIndex, i);
                     switch (lvwItem.Items[i].SubItems[1].Text)
                     {
                     #region SxSetSpeedPattern
@@ -586,10 +586,10 @@ namespace QualeRio.MotionControl
                             tempAxis = lvwItem.Items[i].SubItems[2].Text;
                             // The axis is looked up by the text shown in column 2, compared with
                             // each axis's ToString().
-                            axisID = ComiSys.Motion.axisList.Find(x => x.ToString().Equals(tempAxis)).ID;
-                            var axis = ComiSys.Motion.axisList.Find(x => x.ID == axisID) as Info_Axis;
+                            axisID = WelredexSys.Motion.axisList.Find(x => x.ToString().Equals(tempAxis)).ID;
+                            var axis = WelredexSys.Motion.axisList.Find(x => x.ID == axisID) as Info_Axis;
                             axis.axisSpeedMode = EnumHelper.ToEnumInt<Item.SpeedMode>(lvwItem.Items[i].SubItems[3].Text);
-                            if (ComiSys.Device.DeviceType == DevType.EtherCAT)
+                            if (WelredexSys.Device.DeviceType == DevType.EtherCAT)
                             {
                                 axis.InitSpeed = Convert.ToDouble(lvwItem.Items[i].SubItems[4].Text);
                                 axis.End = Convert.ToDouble(lvwItem.Items[i].SubItems[5].Text);
@@ -618,13 +618,13 @@ namespace QualeRio.MotionControl
                     #region SxOptSetIniSpeed
                         case "SxOptSetIniSpeed":
                             tempAxis = lvwItem.Items[i].SubItems[2].Text;
-                            axisID = ComiSys.Motion.axisList.Find(x => x.ToString().Equals(tempAxis)).ID;
+                            axisID = WelredexSys.Motion.axisList.Find(x => x.ToString().Equals(tempAxis)).ID;
                             // Only PCI_Pulse and cEIP have a call here. On other device types this
                             // row sends nothing.
-                            if (ComiSys.Device.DeviceType == DevType.PCI_Pulse)
+                            if (WelredexSys.Device.DeviceType == DevType.PCI_Pulse)
                                 CMM.cmmSxOptSetIniSpeed(axisID,
                                     (double)Convert.ToInt32(lvwItem.Items[i].SubItems[3].Text));
-                            else if (ComiSys.Device.DeviceType == DevType.cEIP)
+                            else if (WelredexSys.Device.DeviceType == DevType.cEIP)
                                 CEM.cemSxOptIniSpeed_Set(axisID,
                                     (double)Convert.ToInt32(lvwItem.Items[i].SubItems[3].Text));
                             break;
@@ -632,10 +632,10 @@ namespace QualeRio.MotionControl
                     #region SxMove
                         case "SxMove":
                             tempAxis = lvwItem.Items[i].SubItems[2].Text;
-                            axisID = ComiSys.Motion.axisList.Find(x => x.ToString().Equals(tempAxis)).ID;
+                            axisID = WelredexSys.Motion.axisList.Find(x => x.ToString().Equals(tempAxis)).ID;
                             // An empty distance is sent as 0.
                             var distance = lvwItem.Items[i].SubItems[3].Text.Length == 0? 0: Convert.ToDouble(lvwItem.Items[i].SubItems[3].Text);
-                            ComiSys.Motion[axisID].SxMove(distance,
+                            WelredexSys.Motion[axisID].SxMove(distance,
                                 lvwItem.Items[i].SubItems[4].Text.Equals(EnableItem.Enable.ToString()) ? 1 : 0);
                             // dicSeqID maps the step counter to the row index. Only rows that
                             // move, switch an output or wait are counted; speed and mapping rows
@@ -647,9 +647,9 @@ namespace QualeRio.MotionControl
                     #region SxMoveTo
                         case "SxMoveTo":
                             tempAxis = lvwItem.Items[i].SubItems[2].Text;
-                            axisID = ComiSys.Motion.axisList.Find(x => x.ToString().Equals(tempAxis)).ID;
+                            axisID = WelredexSys.Motion.axisList.Find(x => x.ToString().Equals(tempAxis)).ID;
                             var pos = lvwItem.Items[i].SubItems[3].Text.Length == 0 ? 0 : Convert.ToDouble(lvwItem.Items[i].SubItems[3].Text);
-                            ComiSys.Motion[axisID].SxMoveTo(pos,
+                            WelredexSys.Motion[axisID].SxMoveTo(pos,
                                 lvwItem.Items[i].SubItems[4].Text.Equals(EnableItem.Enable.ToString()) ? 1 : 0)
                             ;
                             dicSeqID.Add(itemCount++, i);
@@ -660,18 +660,18 @@ namespace QualeRio.MotionControl
                         case "IxMapAxes":
                             // On EtherCAT the third argument is always 0, because its "MapMask 1"
                             // field is read-only and holds "0".
-                            ComiSys.Motion.IxMapAxes(Convert.ToInt32(lvwItem.Items[i].SubItems[2].Text),
+                            WelredexSys.Motion.IxMapAxes(Convert.ToInt32(lvwItem.Items[i].SubItems[2].Text),
                                  Convert.ToInt32(lvwItem.Items[i].SubItems[3].Text),
-                                ComiSys.Device.DeviceType == DevType.EtherCAT? 0: Convert.ToInt32(lvwItem.Items[i].SubItems[4].Text),
+                                WelredexSys.Device.DeviceType == DevType.EtherCAT? 0: Convert.ToInt32(lvwItem.Items[i].SubItems[4].Text),
                                 ref errorCode);
                             // If mapping fails, the map is released and the same mapping is tried
                             // once more. errorCode is left holding the result of that retry.
                             if (errorCode != 0) // mapping 실패시 
                             {
-                                ComiSys.Motion.IxUnMapAxes(Convert.ToInt32(lvwItem.Items[i].SubItems[2].Text), ref errorCode);
-                                ComiSys.Motion.IxMapAxes(Convert.ToInt32(lvwItem.Items[i].SubItems[2].Text),
+                                WelredexSys.Motion.IxUnMapAxes(Convert.ToInt32(lvwItem.Items[i].SubItems[2].Text), ref errorCode);
+                                WelredexSys.Motion.IxMapAxes(Convert.ToInt32(lvwItem.Items[i].SubItems[2].Text),
                                                          Convert.ToInt32(lvwItem.Items[i].SubItems[3].Text),
-                                                        ComiSys.Device.DeviceType == DevType.EtherCAT ? 0 : Convert.ToInt32(lvwItem.Items[i].SubItems[4].Text),
+                                                        WelredexSys.Device.DeviceType == DevType.EtherCAT ? 0 : Convert.ToInt32(lvwItem.Items[i].SubItems[4].Text),
                                                         ref errorCode);
                             }
                             break;
@@ -693,7 +693,7 @@ namespace QualeRio.MotionControl
                             // The column offsets follow the per-device layout written by
                             // btnRegister_Click. EtherCAT reads InitSpeed and EndSpeed from
                             // columns 5 and 6.
-                            switch (ComiSys.Device.DeviceType)
+                            switch (WelredexSys.Device.DeviceType)
                             {
                                 case DevType.cEIP:
                                 case DevType.PCI_Pulse:
@@ -708,7 +708,7 @@ namespace QualeRio.MotionControl
 
                                     // Pulse devices pass 0.0 for init and end speed, because their
                                     // rows carry no such columns.
-                                    ComiSys.Motion.IxSetSpeedPattern(ixMapIndex, vectorMode, speedMode,
+                                    WelredexSys.Motion.IxSetSpeedPattern(ixMapIndex, vectorMode, speedMode,
                                         workSpeed, accel, decel, 0.0, 0.0, ref errorCode);
                                     break;
                                 case DevType.RTEX:
@@ -722,7 +722,7 @@ namespace QualeRio.MotionControl
                                     decel = Convert.ToDouble(lvwItem.Items[i].SubItems[7].Text);
                                     iniSpeed = Convert.ToDouble(lvwItem.Items[i].SubItems[8].Text);
                                     endSpeed = Convert.ToDouble(lvwItem.Items[i].SubItems[9].Text);
-                                    ComiSys.Motion.IxSetSpeedPattern(ixMapIndex, vectorMode, speedMode,
+                                    WelredexSys.Motion.IxSetSpeedPattern(ixMapIndex, vectorMode, speedMode,
                                         workSpeed, accel, decel, iniSpeed, endSpeed, ref errorCode);
                                     break;
                                 case DevType.EtherCAT:
@@ -734,7 +734,7 @@ namespace QualeRio.MotionControl
                                     accel = Convert.ToDouble(lvwItem.Items[i].SubItems[8].Text);
                                     decel = Convert.ToDouble(lvwItem.Items[i].SubItems[9].Text);
 
-                                    ComiSys.Motion.IxSetSpeedPattern(ixMapIndex, vectorMode, speedMode,
+                                    WelredexSys.Motion.IxSetSpeedPattern(ixMapIndex, vectorMode, speedMode,
                                         workSpeed, accel, decel,iniSpeed, endSpeed, ref errorCode);
                                     break;
                             }
@@ -753,7 +753,7 @@ namespace QualeRio.MotionControl
                                             : Convert.ToDouble(lvwItem.Items[i].SubItems[j + 3].Text);
                             }
                             isBlocking = lvwItem.Items[i].SubItems[ixAxesCount + 3].Text.Equals(EnableItem.Enable.ToString()) ? 1 : 0;
-                            ComiSys.Motion.IxLine(ixMapIndex, distList, ref errorCode);
+                            WelredexSys.Motion.IxLine(ixMapIndex, distList, ref errorCode);
                             dicSeqID.Add(itemCount++, i);
                             break;
 #endregion
@@ -767,7 +767,7 @@ namespace QualeRio.MotionControl
                                             : Convert.ToDouble(lvwItem.Items[i].SubItems[j + 3].Text);
                             }
                             isBlocking = lvwItem.Items[i].SubItems[ixAxesCount + 3].Text.Equals(EnableItem.Enable.ToString()) ? 1 : 0;
-                            ComiSys.Motion.IxLineTo(ixMapIndex, posList, ref errorCode);
+                            WelredexSys.Motion.IxLineTo(ixMapIndex, posList, ref errorCode);
                             dicSeqID.Add(itemCount++, i);
                             break;
                     #endregion
@@ -782,7 +782,7 @@ namespace QualeRio.MotionControl
                                             : Convert.ToDouble(lvwItem.Items[i].SubItems[j + 3].Text);
                             }
                             isBlocking = lvwItem.Items[i].SubItems[6].Text.Equals(EnableItem.Enable.ToString()) ? 1 : 0;
-                            ComiSys.Motion.IxArcA(ixMapIndex, distList[0], distList[1],
+                            WelredexSys.Motion.IxArcA(ixMapIndex, distList[0], distList[1],
                                 Convert.ToDouble(lvwItem.Items[i].SubItems[5].Text), ref errorCode); // MapIndex, Length for x , Length for y,  EndAngle
                             dicSeqID.Add(itemCount++, i);
                             break;
@@ -797,7 +797,7 @@ namespace QualeRio.MotionControl
                                              : Convert.ToDouble(lvwItem.Items[i].SubItems[j + 3].Text);
                             }
                             isBlocking = lvwItem.Items[i].SubItems[6].Text.Equals(EnableItem.Enable.ToString()) ? 1 : 0;
-                            ComiSys.Motion.IxArcATo(ixMapIndex, posList[0], posList[1],
+                            WelredexSys.Motion.IxArcATo(ixMapIndex, posList[0], posList[1],
                                     Convert.ToDouble(lvwItem.Items[i].SubItems[5].Text), ref errorCode); // MapIndex, Center X, Center Y, EndAngle
                             dicSeqID.Add(itemCount++, i);
                             break;
@@ -806,7 +806,7 @@ namespace QualeRio.MotionControl
                         case "IxArcP":
                             ixMapIndex = Convert.ToInt32(lvwItem.Items[i].SubItems[2].Text);
                             isBlocking = lvwItem.Items[i].SubItems[8].Text.Equals(EnableItem.Enable.ToString()) ? 1 : 0;
-                            ComiSys.Motion.IxArcP(ixMapIndex,
+                            WelredexSys.Motion.IxArcP(ixMapIndex,
                                 Convert.ToDouble(lvwItem.Items[i].SubItems[3].Text),
                                 Convert.ToDouble(lvwItem.Items[i].SubItems[4].Text),
                                 Convert.ToDouble(lvwItem.Items[i].SubItems[5].Text),
@@ -821,7 +821,7 @@ namespace QualeRio.MotionControl
                         case "IxArcPTo":
                             ixMapIndex = Convert.ToInt32(lvwItem.Items[i].SubItems[2].Text);
                             isBlocking = lvwItem.Items[i].SubItems[8].Text.Equals(EnableItem.Enable.ToString()) ? 1 : 0;
-                            ComiSys.Motion.IxArcP(ixMapIndex,
+                            WelredexSys.Motion.IxArcP(ixMapIndex,
                                 Convert.ToDouble(lvwItem.Items[i].SubItems[3].Text),
                                 Convert.ToDouble(lvwItem.Items[i].SubItems[4].Text),
                                 Convert.ToDouble(lvwItem.Items[i].SubItems[5].Text),
@@ -841,7 +841,7 @@ namespace QualeRio.MotionControl
                             posList[0] = Convert.ToDouble(lvwItem.Items[i].SubItems[5].Text);
                             posList[1] = Convert.ToDouble(lvwItem.Items[i].SubItems[6].Text);
                             isBlocking = lvwItem.Items[i].SubItems[8].Text.Equals(EnableItem.Enable.ToString()) ? 1 : 0;
-                            ComiSys.Motion.IxArc3P(ixMapIndex,
+                            WelredexSys.Motion.IxArc3P(ixMapIndex,
                                 distList, posList, Convert.ToDouble(lvwItem.Items[i].SubItems[7].Text),
                                 ref errorCode
                             );
@@ -856,7 +856,7 @@ namespace QualeRio.MotionControl
                             posList[0] = Convert.ToDouble(lvwItem.Items[i].SubItems[5].Text);
                             posList[1] = Convert.ToDouble(lvwItem.Items[i].SubItems[6].Text);
                             isBlocking = lvwItem.Items[i].SubItems[8].Text.Equals(EnableItem.Enable.ToString()) ? 1 : 0;
-                            ComiSys.Motion.IxArc3PTo(ixMapIndex,
+                            WelredexSys.Motion.IxArc3PTo(ixMapIndex,
                                 distList, posList, Convert.ToDouble(lvwItem.Items[i].SubItems[7].Text),
                                 ref errorCode
                             );
@@ -881,7 +881,7 @@ namespace QualeRio.MotionControl
                         case "DelayTime":
                             // The delay is queued through the EtherCAT call with the motion ID and
                             // list index.
-                            ECAT.ecmLmCmd_Delay(ComiSys.Motion.ID, lmIndex, Convert.ToInt32(lvwItem.Items[i].SubItems[3].Text), ref errorCode);
+                            ECAT.ecmLmCmd_Delay(WelredexSys.Motion.ID, lmIndex, Convert.ToInt32(lvwItem.Items[i].SubItems[3].Text), ref errorCode);
                             dicSeqID.Add(itemCount++, i);
                             break;
 #endregion
@@ -889,10 +889,10 @@ namespace QualeRio.MotionControl
                 }
                 catch (Exception ex) { Log.Add(new LogInfo("ListMotion", "Start", ex)); }
                 // On RTEX the loop waits 50 ms after each row before sending the next.
-                if (ComiSys.Device.DeviceType == DevType.RTEX) System.Threading.Thread.Sleep(50);
+                if (WelredexSys.Device.DeviceType == DevType.RTEX) System.Threading.Thread.Sleep(50);
             }
             // Devices with the PULSE property close the list here, before it is started.
-            if (ComiSys.Device.DeviceProperty.HasFlag(DeviceProperty.PULSE)) (ComiSys.Device as iListMotion).LmEndList(lmIndex);
+            if (WelredexSys.Device.DeviceProperty.HasFlag(DeviceProperty.PULSE)) (WelredexSys.Device as iListMotion).LmEndList(lmIndex);
             ListMotionStart(pgbUpdate);
         }
 
@@ -902,7 +902,7 @@ namespace QualeRio.MotionControl
         /// </summary>
         internal bool ListMotionStart(ProgressBar progressBar)
         {
-            if (ComiSys.Device is iListMotion) (ComiSys.Device as iListMotion).LmStart(lmIndex);
+            if (WelredexSys.Device is iListMotion) (WelredexSys.Device as iListMotion).LmStart(lmIndex);
             pgb = progressBar;
             // Clears any selection, so the progress highlight starts from a clean list.
             for (int i = 0; i < lvwItem.Items.Count; i++) lvwItem.Items[i].Selected = false;
@@ -939,7 +939,7 @@ namespace QualeRio.MotionControl
             switch (cbxLmItemFunction.SelectedItem.ToString())
             {
                 case "SxSetSpeedPattern":
-                    switch (ComiSys.Device.DeviceType)
+                    switch (WelredexSys.Device.DeviceType)
                     {
                         case DevType.cEIP:
                         case DevType.PCI_Pulse:
@@ -947,11 +947,11 @@ namespace QualeRio.MotionControl
                             // work, accel and decel, plus init and end for the other device types.
                             sxSetSpeed_Pulse = new LmSxSetSpeedPattern_Pulse
                             {
-                                AxisIndex = ComiSys.Motion[0].ID,
-                                SpeedMode = (Item.SpeedMode)ComiSys.Motion[0].axisSpeedMode,
-                                WorkSpeed = ComiSys.Motion[0].axisSpeed[0].ToString(),
-                                Accel = ComiSys.Motion[0].axisSpeed[1].ToString(),
-                                Decel = ComiSys.Motion[0].axisSpeed[2].ToString()
+                                AxisIndex = WelredexSys.Motion[0].ID,
+                                SpeedMode = (Item.SpeedMode)WelredexSys.Motion[0].axisSpeedMode,
+                                WorkSpeed = WelredexSys.Motion[0].axisSpeed[0].ToString(),
+                                Accel = WelredexSys.Motion[0].axisSpeed[1].ToString(),
+                                Decel = WelredexSys.Motion[0].axisSpeed[2].ToString()
                             };
                             pgItem.SelectedObject = sxSetSpeed_Pulse;
                             break;
@@ -961,26 +961,26 @@ namespace QualeRio.MotionControl
                         case DevType.SSCNET3:
                             sxSetSpeed_NEMO = new LmSxSetSpeedPattern_NEMO
                             {
-                                AxisIndex = ComiSys.Motion[0].ID,
-                                SpeedMode = (Item.SpeedMode)ComiSys.Motion[0].axisSpeedMode,
-                                WorkSpeed = ComiSys.Motion[0].axisSpeed[0].ToString(),
-                                Accel = ComiSys.Motion[0].axisSpeed[1].ToString(),
-                                Decel = ComiSys.Motion[0].axisSpeed[2].ToString(),
-                                InitSpeed = ComiSys.Motion[0].axisSpeed[3].ToString(),
-                                EndSpeed = ComiSys.Motion[0].axisSpeed[4].ToString()
+                                AxisIndex = WelredexSys.Motion[0].ID,
+                                SpeedMode = (Item.SpeedMode)WelredexSys.Motion[0].axisSpeedMode,
+                                WorkSpeed = WelredexSys.Motion[0].axisSpeed[0].ToString(),
+                                Accel = WelredexSys.Motion[0].axisSpeed[1].ToString(),
+                                Decel = WelredexSys.Motion[0].axisSpeed[2].ToString(),
+                                InitSpeed = WelredexSys.Motion[0].axisSpeed[3].ToString(),
+                                EndSpeed = WelredexSys.Motion[0].axisSpeed[4].ToString()
                             };
                             pgItem.SelectedObject = sxSetSpeed_NEMO;
                             break;
                         case DevType.EtherCAT:
                             sxSetSpeed_NEMO = new LmSxSetSpeedPattern_NEMO
                             {
-                                AxisIndex = ComiSys.Motion[0].ID,
-                                SpeedMode = (Item.SpeedMode)ComiSys.Motion[0].axisSpeedMode,
-                                WorkSpeed = ComiSys.Motion[0].axisSpeed[0].ToString(),
-                                Accel = ComiSys.Motion[0].axisSpeed[1].ToString(),
-                                Decel = ComiSys.Motion[0].axisSpeed[2].ToString(),
-                                InitSpeed = ComiSys.Motion[0].axisSpeed[3].ToString(),
-                                EndSpeed = ComiSys.Motion[0].axisSpeed[4].ToString()
+                                AxisIndex = WelredexSys.Motion[0].ID,
+                                SpeedMode = (Item.SpeedMode)WelredexSys.Motion[0].axisSpeedMode,
+                                WorkSpeed = WelredexSys.Motion[0].axisSpeed[0].ToString(),
+                                Accel = WelredexSys.Motion[0].axisSpeed[1].ToString(),
+                                Decel = WelredexSys.Motion[0].axisSpeed[2].ToString(),
+                                InitSpeed = WelredexSys.Motion[0].axisSpeed[3].ToString(),
+                                EndSpeed = WelredexSys.Motion[0].axisSpeed[4].ToString()
                             };
                             pgItem.SelectedObject = sxSetSpeed_NEMO;
                             break;
@@ -989,16 +989,16 @@ namespace QualeRio.MotionControl
                 case "SxOptSetIniSpeed":
                     sxOptSetIniSpeed = new LmSxOptSetIniSpeed
                     {
-                        AxisIndex = ComiSys.Motion[0].ID,
-                        IniSpeed = ComiSys.Motion[0].axisSpeed[3].ToString()
+                        AxisIndex = WelredexSys.Motion[0].ID,
+                        IniSpeed = WelredexSys.Motion[0].axisSpeed[3].ToString()
                     };
                     pgItem.SelectedObject = sxOptSetIniSpeed;
                     break;
                 case "SxMove":
                     sxMove = new LmSxMove
                     {
-                        AxisIndex = ComiSys.Motion[0].ID,
-                        Distance = ComiSys.Motion[0].Distance1.ToString(),
+                        AxisIndex = WelredexSys.Motion[0].ID,
+                        Distance = WelredexSys.Motion[0].Distance1.ToString(),
                         IsBlocking = EnableItem.Enable
                     };
                     pgItem.SelectedObject = sxMove;
@@ -1006,8 +1006,8 @@ namespace QualeRio.MotionControl
                 case "SxMoveTo":
                     sxMoveTo = new LmSxMoveTo
                     {
-                        AxisIndex = ComiSys.Motion[0].ID,
-                        Position = ComiSys.Motion[0].Position1.ToString(),
+                        AxisIndex = WelredexSys.Motion[0].ID,
+                        Position = WelredexSys.Motion[0].Position1.ToString(),
                         IsBlocking = EnableItem.Enable
                     };
                     pgItem.SelectedObject = sxMoveTo;
@@ -1020,7 +1020,7 @@ namespace QualeRio.MotionControl
                     ixMapAxes.Clear();
                     ixMapAxesPropertyList.Add(new CustomProperty("MapIndex", ixMapIndex.ToString()));
                     ixMapAxes.Add(ixMapAxesPropertyList[0]);
-                    switch (ComiSys.Device.DeviceType)
+                    switch (WelredexSys.Device.DeviceType)
                     {
                         case DevType.cEIP:
                         case DevType.PCI_Pulse:
@@ -1035,9 +1035,9 @@ namespace QualeRio.MotionControl
                         case DevType.SSCNET3:
                             // With fewer than two axes no mask fields are added, and the
                             // "Selected" entries then land at indices 1 and 2.
-                            if (ComiSys.Motion.AxisCount >= 2)
+                            if (WelredexSys.Motion.AxisCount >= 2)
                             {
-                                ixMapMask0 = (1 << ComiSys.Motion[0].ID) + (1 << ComiSys.Motion[1].ID);
+                                ixMapMask0 = (1 << WelredexSys.Motion[0].ID) + (1 << WelredexSys.Motion[1].ID);
                                 ixMapAxesPropertyList.Add(new CustomProperty("MapMask 0", ixMapMask0));
                                 ixMapAxes.Add(ixMapAxesPropertyList[1]);
                                 ixMapAxesPropertyList.Add(new CustomProperty("Ix Mode", ixMapMask1));
@@ -1045,9 +1045,9 @@ namespace QualeRio.MotionControl
                             }
                             break;
                         case DevType.EtherCAT:
-                            if (ComiSys.Motion.AxisCount >= 2)
+                            if (WelredexSys.Motion.AxisCount >= 2)
                             {
-                                ixMapMask0 = (1 << ComiSys.Motion[0].ID) + (1 << ComiSys.Motion[1].ID);
+                                ixMapMask0 = (1 << WelredexSys.Motion[0].ID) + (1 << WelredexSys.Motion[1].ID);
                                 ixMapAxesPropertyList.Add(new CustomProperty("MapMask 0", ixMapMask0));
                                 ixMapAxes.Add(ixMapAxesPropertyList[1]);
                                 ixMapAxesPropertyList.Add(new CustomProperty("MapMask 1", "0", true));
@@ -1057,9 +1057,9 @@ namespace QualeRio.MotionControl
                     }
                     // The two "Selected" entries are always axis 0 and axis 1, so this path
                     // assumes at least two axes.
-                    ixMapAxesPropertyList.Add(new CustomProperty("Selected 0", ComiSys.Motion[0].AxisName, true));
+                    ixMapAxesPropertyList.Add(new CustomProperty("Selected 0", WelredexSys.Motion[0].AxisName, true));
                     ixMapAxes.Add(ixMapAxesPropertyList[3]);
-                    ixMapAxesPropertyList.Add(new CustomProperty("Selected 1", ComiSys.Motion[1].AxisName, true));
+                    ixMapAxesPropertyList.Add(new CustomProperty("Selected 1", WelredexSys.Motion[1].AxisName, true));
                     ixMapAxes.Add(ixMapAxesPropertyList[4]);
                     // A fresh mapping editor resets the interpolation width to two axes. IxLine
                     // editors built afterwards show two value fields.
@@ -1067,7 +1067,7 @@ namespace QualeRio.MotionControl
                     pgItem.SelectedObject = ixMapAxes;
                     break;
                 case "IxSetSpeedPattern":
-                    switch (ComiSys.Device.DeviceType)
+                    switch (WelredexSys.Device.DeviceType)
                     {
                         case DevType.cEIP:
                         case DevType.PCI_Pulse:
@@ -1250,7 +1250,7 @@ namespace QualeRio.MotionControl
         private void UpdateForm()
         {
             cbxLmItemFunction.Items.Clear();
-            switch (ComiSys.Device.DeviceType)
+            switch (WelredexSys.Device.DeviceType)
             {
                 case DevType.cEIP:
                 case DevType.PCI_Pulse:
@@ -1298,11 +1298,11 @@ namespace QualeRio.MotionControl
         private void btnClear_Click(object sender, EventArgs e)
         {
             // Clearing the list also drops every axis from the list mask used at the next start.
-            ComiSys.Motion.axisList.ForEach(x => ComiSys.Motion[x.info.axisIndex].isLmInclude = false);
+            WelredexSys.Motion.axisList.ForEach(x => WelredexSys.Motion[x.info.axisIndex].isLmInclude = false);
             lvwItem.Items.Clear();
             // On EtherCAT the card's queue is cleared as well as the view.
-            if (ComiSys.Device.DeviceType == DevType.EtherCAT)
-                ECAT.ecmLmCtl_ClearQue(ComiSys.Motion.ID, lmIndex, ref errorCode);
+            if (WelredexSys.Device.DeviceType == DevType.EtherCAT)
+                ECAT.ecmLmCtl_ClearQue(WelredexSys.Motion.ID, lmIndex, ref errorCode);
         }
 
         /// <summary>
@@ -1316,7 +1316,7 @@ namespace QualeRio.MotionControl
             switch (lvwItem.FocusedItem.SubItems[1].Text)
             {
                 case "SxSetSpeedPattern":
-                    switch (ComiSys.Device.DeviceType)
+                    switch (WelredexSys.Device.DeviceType)
                     {
                         case DevType.cEIP:
                         case DevType.PCI_Pulse:
@@ -1394,7 +1394,7 @@ namespace QualeRio.MotionControl
                     ixMapAxes.Clear();
                     ixMapAxesPropertyList.Add(new CustomProperty("MapIndex", lvwItem.FocusedItem.SubItems[2].Text));
                     ixMapAxes.Add(ixMapAxesPropertyList[0]);
-                    switch (ComiSys.Device.DeviceType)
+                    switch (WelredexSys.Device.DeviceType)
                     {
                         case DevType.cEIP:
                         case DevType.PCI_Pulse:
@@ -1407,7 +1407,7 @@ namespace QualeRio.MotionControl
                         case DevType.MLink2:
                         case DevType.MLink3:
                         case DevType.SSCNET3:
-                            if (ComiSys.Motion.AxisCount >= 2)
+                            if (WelredexSys.Motion.AxisCount >= 2)
                             {
                                 // The mask is taken from the row so that the "Selected" entries
                                 // below list the axes of that row.
@@ -1419,7 +1419,7 @@ namespace QualeRio.MotionControl
                             }
                             break;
                         case DevType.EtherCAT:
-                            if (ComiSys.Motion.AxisCount >= 2)
+                            if (WelredexSys.Motion.AxisCount >= 2)
                             {
                                 ixMapMask0 = Convert.ToInt32(lvwItem.FocusedItem.SubItems[3].Text);
                                 ixMapAxesPropertyList.Add(new CustomProperty("MapMask 0", lvwItem.FocusedItem.SubItems[3].Text));
@@ -1431,18 +1431,18 @@ namespace QualeRio.MotionControl
                     }
                     // "Selected" entries are rebuilt from the mask bits. For example, mask 6 lists
                     // the axes with IDs 1 and 2.
-                    for (int i = 0; i < ComiSys.Motion.AxisCount; i++)
+                    for (int i = 0; i < WelredexSys.Motion.AxisCount; i++)
                     {
-                        if (((ixMapMask0 >> ComiSys.Motion[i].ID) & 1) == 1)
+                        if (((ixMapMask0 >> WelredexSys.Motion[i].ID) & 1) == 1)
                         {
-                            ixMapAxesPropertyList.Add(new CustomProperty(String.Format("Selected {0}", i), ComiSys.Motion[i].AxisName, true));
+                            ixMapAxesPropertyList.Add(new CustomProperty(String.Format("Selected {0}", i), WelredexSys.Motion[i].AxisName, true));
                             ixMapAxes.Add(ixMapAxesPropertyList[ixMapAxesPropertyList.Count - 1]);
                         }
                     }
                     pgItem.SelectedObject = ixMapAxes;
                     break;
                 case "IxSetSpeedPattern":
-                    switch (ComiSys.Device.DeviceType)
+                    switch (WelredexSys.Device.DeviceType)
                     {
                         case DevType.cEIP:
                         case DevType.PCI_Pulse:
@@ -1664,7 +1664,7 @@ namespace QualeRio.MotionControl
             switch (lvwItem.FocusedItem.SubItems[1].Text)
             {
                 case "SxSetSpeedPattern":
-                    switch (ComiSys.Device.DeviceType)
+                    switch (WelredexSys.Device.DeviceType)
                     {
                         case DevType.cEIP:
                         case DevType.PCI_Pulse:
@@ -1714,7 +1714,7 @@ namespace QualeRio.MotionControl
                     lvwItem.FocusedItem.SubItems[4].Text = sxMove.IsBlocking.ToString();
                     axis = Array.FindIndex(Item.axisIndex, a => a.Equals(sxMove.AxisIndex));
                     // Editing a move row marks its axis for the list mask, as registering does.
-                    ComiSys.Motion[axis].isLmInclude = true;
+                    WelredexSys.Motion[axis].isLmInclude = true;
                     break;
                 case "SxMoveTo":
                     if (!CheckDouble(sxMoveTo.Position)) return;
@@ -1722,7 +1722,7 @@ namespace QualeRio.MotionControl
                     lvwItem.FocusedItem.SubItems[3].Text = sxMoveTo.Position;
                     lvwItem.FocusedItem.SubItems[4].Text = sxMoveTo.IsBlocking.ToString();
                     axis = Array.FindIndex(Item.axisIndex, a => a.Equals(sxMoveTo.AxisIndex));
-                    ComiSys.Motion[axis].isLmInclude = true;
+                    WelredexSys.Motion[axis].isLmInclude = true;
                     break;
 
                 case "IxMapAxes":
@@ -1739,14 +1739,14 @@ namespace QualeRio.MotionControl
                     ixMapMask0 = Convert.ToInt32(ixMapAxesPropertyList[1].Value);
                     ixMapMask1 = Convert.ToInt32(ixMapAxesPropertyList[2].Value);
                     AxisMask.CurrentAxisMask = ixMapMask0;
-                    for (int i = 0; i < ComiSys.Motion.AxisCount; i++)
+                    for (int i = 0; i < WelredexSys.Motion.AxisCount; i++)
                     {
-                        if (((ixMapMask0 >> ComiSys.Motion[i].ID) & 1) == 1)
-                            ComiSys.Motion[i].isLmInclude = true;
+                        if (((ixMapMask0 >> WelredexSys.Motion[i].ID) & 1) == 1)
+                            WelredexSys.Motion[i].isLmInclude = true;
                     }
                     break;
                 case "IxSetSpeedPattern":
-                    switch (ComiSys.Device.DeviceType)
+                    switch (WelredexSys.Device.DeviceType)
                     {
                         case DevType.cEIP:
                         case DevType.PCI_Pulse:
@@ -1877,10 +1877,10 @@ namespace QualeRio.MotionControl
         {
             if (worker != null) worker.CancelAsync();
 
-            if (ComiSys.Device == null || !ComiSys.Device.HasMotion) return;
+            if (WelredexSys.Device == null || !WelredexSys.Device.HasMotion) return;
 
-            if (ComiSys.Device is iListMotion) (ComiSys.Device as iListMotion).LmStop(lmIndex);
-            else if (ComiSys.Device is iListMotionEx) (ComiSys.Device as iListMotionEx).LmxEnd(lmIndex);
+            if (WelredexSys.Device is iListMotion) (WelredexSys.Device as iListMotion).LmStop(lmIndex);
+            else if (WelredexSys.Device is iListMotionEx) (WelredexSys.Device as iListMotionEx).LmxEnd(lmIndex);
        }
 
         /// <summary>
@@ -1905,7 +1905,7 @@ namespace QualeRio.MotionControl
 
                 // btnLoad_Click refuses a file whose DeviceType or Function does not match these
                 // values.
-                ini.SetIniValue("Summary", "DeviceType", ComiSys.Device.DeviceType.ToString());
+                ini.SetIniValue("Summary", "DeviceType", WelredexSys.Device.DeviceType.ToString());
                 ini.SetIniValue("Summary", "Function", "ListMotion");
                 ini.SetIniValue("Summary", "Item Count", lvwItem.Items.Count.ToString());
                 // This is the mask from the last start. It is 0 if the list has never been
@@ -1945,7 +1945,7 @@ namespace QualeRio.MotionControl
                 return;
             }
 
-            if (!ini.GetIniValue("Summary", "DeviceType").ToString().Equals(ComiSys.Device.DeviceType.ToString()))
+            if (!ini.GetIniValue("Summary", "DeviceType").ToString().Equals(WelredexSys.Device.DeviceType.ToString()))
             {
                 Log.Add(new LogInfo("ListMotion", "btnLoad_Click", "This is not matched device type between current type and loaded type"));
                 return;
@@ -1963,9 +1963,9 @@ namespace QualeRio.MotionControl
                 int.TryParse(ini.GetIniValue("Summary", "Item Count"), out count);
                 // The saved list mask marks its axes again, so the next start includes them.
                 int.TryParse(ini.GetIniValue("Summary", "ListMotion MapMask"), out lmMapMask0);
-                for (int i = 0; i < ComiSys.Motion.AxisCount; i++)
+                for (int i = 0; i < WelredexSys.Motion.AxisCount; i++)
                 {
-                    if (((lmMapMask0 >> ComiSys.Motion[i].ID) & 1) == 1) ComiSys.Motion[i].isLmInclude = true;
+                    if (((lmMapMask0 >> WelredexSys.Motion[i].ID) & 1) == 1) WelredexSys.Motion[i].isLmInclude = true;
                 }
                 lvwItem.Items.Clear();
                 for (int i = 0; i < count; i++)
@@ -1982,10 +1982,10 @@ namespace QualeRio.MotionControl
                     {
                         ixMapIndex = Convert.ToInt32(lvwItem.Items[i].SubItems[2].Text);
                         ixMapMask0 = Convert.ToInt32(lvwItem.Items[i].SubItems[3].Text);
-                        for (int j = 0; j < ComiSys.Motion.AxisCount; j++)
+                        for (int j = 0; j < WelredexSys.Motion.AxisCount; j++)
                         {
-                            if (((ixMapMask0 >> ComiSys.Motion[j].ID) & 1) == 1)
-                                ComiSys.Motion[j].isLmInclude = true;
+                            if (((ixMapMask0 >> WelredexSys.Motion[j].ID) & 1) == 1)
+                                WelredexSys.Motion[j].isLmInclude = true;
                         }
                     }
                 }
@@ -2018,15 +2018,15 @@ namespace QualeRio.MotionControl
                     ixMapAxesPropertyList.Add(new CustomProperty("MapMask 1", 0)); // 2
                     ixMapAxes.Add(ixMapAxesPropertyList[ixMapAxesPropertyList.Count - 1]);
                     ixAxesCount = 0;
-                    for (int i = 0; i < ComiSys.Motion.AxisCount; i++)
+                    for (int i = 0; i < WelredexSys.Motion.AxisCount; i++)
                     {
-                        if (((mapMask >> ComiSys.Motion[i].ID) & 1) == 1)
+                        if (((mapMask >> WelredexSys.Motion[i].ID) & 1) == 1)
                         {// 3+
                             // "Selected n" is numbered from 0, counting from the fourth entry
                             // onward.
                             ixMapAxesPropertyList.Add(
                                 new CustomProperty(String.Format("Selected {0}", ixMapAxesPropertyList.Count - 3)
-                                , ComiSys.Motion[i].AxisName, true));
+                                , WelredexSys.Motion[i].AxisName, true));
                             ixMapAxes.Add(ixMapAxesPropertyList[ixMapAxesPropertyList.Count - 1]);
                             ixAxesCount++;
                         }
@@ -2042,7 +2042,7 @@ namespace QualeRio.MotionControl
         private void formListedMotion_FormClosing(object sender, FormClosingEventArgs e)
         {
             btnStop.PerformClick();
-            ComiSys.deviceNumberChangeEvent -= DeviceIndexChangeEvent;
+            WelredexSys.deviceNumberChangeEvent -= DeviceIndexChangeEvent;
 
             if (ixMapAxesPropertyList != null) ixMapAxesPropertyList = null;
             if (ixLinePropertyList != null) ixLinePropertyList = null;
@@ -2064,7 +2064,7 @@ namespace QualeRio.MotionControl
             int itemDone = 0;
             int stepState = 0;
             int lmDone = 0;
-            switch (ComiSys.Device.DeviceType)
+            switch (WelredexSys.Device.DeviceType)
             {
                 #region Case : RTEX || MLink2 || MLink3 || SSCNET3
                 case DevType.RTEX:
@@ -2084,7 +2084,7 @@ namespace QualeRio.MotionControl
                             return;
                         }
 
-                        (ComiSys.Device as iListMotionEx).LmxGetStates(lmIndex, 2, ref lmCurStep);
+                        (WelredexSys.Device as iListMotionEx).LmxGetStates(lmIndex, 2, ref lmCurStep);
                         if (lmCurStep != seq)
                         {
                             worker.ReportProgress(lmCurStep);
@@ -2094,7 +2094,7 @@ namespace QualeRio.MotionControl
                     // Polls every 50 ms while the card reports 1, and stops at any other value.
                     while (!isListCheckDone)
                     {
-                        (ComiSys.Device as iListMotionEx).LmxGetStates(lmIndex, 1, ref lmDone);
+                        (WelredexSys.Device as iListMotionEx).LmxGetStates(lmIndex, 1, ref lmDone);
                         if (lmDone == 1) System.Threading.Thread.Sleep(50);
                         else isListCheckDone = true;
                     }
@@ -2107,7 +2107,7 @@ namespace QualeRio.MotionControl
                         if (worker.CancellationPending) { e.Cancel = true; return; }
                         // The card overwrites i with the current step, so the loop advances only
                         // as the card moves.
-                        ECAT.ecmLmSt_GetRunStepInfo(ComiSys.Motion.ID, lmIndex, ref i, ref itemDone, ref stepState, ref errorCode);
+                        ECAT.ecmLmSt_GetRunStepInfo(WelredexSys.Motion.ID, lmIndex, ref i, ref itemDone, ref stepState, ref errorCode);
                         if (i != seq)
                         {
                             worker.ReportProgress(dicSeqID[i]);
@@ -2129,7 +2129,7 @@ namespace QualeRio.MotionControl
                             Log.Add(new LogInfo("ListMotion", "EndCheck", "TimeOut"));
                             break;
                         }
-                        ECAT.ecmLmSt_GetRunStepInfo(ComiSys.Motion.ID, lmIndex, ref itemIndex, ref itemDone, ref stepState, ref errorCode);
+                        ECAT.ecmLmSt_GetRunStepInfo(WelredexSys.Motion.ID, lmIndex, ref itemIndex, ref itemDone, ref stepState, ref errorCode);
                         // State 1 waits 50 ms before the next poll, and state 3 ends the wait. Any
                         // other state is polled again at once.
                         switch (stepState)
@@ -2142,7 +2142,7 @@ namespace QualeRio.MotionControl
                                 break;
                         }
                     }
-                    (ComiSys.Device as iListMotion).LmEndList(lmIndex);
+                    (WelredexSys.Device as iListMotion).LmEndList(lmIndex);
                     
                     break;
                 #endregion
@@ -2243,8 +2243,8 @@ namespace QualeRio.MotionControl
                 pgb.Visible = false;
             }
 
-            if (ComiSys.Device is iListMotion) (ComiSys.Device as iListMotion).LmEndList(lmIndex);
-            else if (ComiSys.Device is iListMotionEx) (ComiSys.Device as iListMotionEx).LmxEnd(lmIndex);
+            if (WelredexSys.Device is iListMotion) (WelredexSys.Device as iListMotion).LmEndList(lmIndex);
+            else if (WelredexSys.Device is iListMotionEx) (WelredexSys.Device as iListMotionEx).LmxEnd(lmIndex);
             v.runningState &= ~d.RunningState.LISTMOTION;
             v.isRun &= ~d.RunningState.LISTMOTION;
 
@@ -2279,8 +2279,8 @@ namespace QualeRio.MotionControl
         private void btnPause_Click(object sender, EventArgs e)
         {
             isPause = true;
-            if (ComiSys.Device is iListMotionItem)
-                (ComiSys.Device as iListMotionItem).LmPause(lmIndex);
+            if (WelredexSys.Device is iListMotionItem)
+                (WelredexSys.Device as iListMotionItem).LmPause(lmIndex);
         }
         private void formListedMotion_MouseEnter(object sender, EventArgs e)
         {
@@ -2302,18 +2302,18 @@ namespace QualeRio.MotionControl
             this.components = new System.ComponentModel.Container();
             this.dlgOpenFile = new System.Windows.Forms.OpenFileDialog();
             this.ttInfo = new System.Windows.Forms.ToolTip(this.components);
-            this.btnDelete = new ComiControl.MyButton();
+            this.btnDelete = new WelredexControl.MyButton();
             this.tabMenu = new System.Windows.Forms.TabControl();
             this.tabCustom = new System.Windows.Forms.TabPage();
             this.scMain = new System.Windows.Forms.SplitContainer();
             this.tlpControl = new System.Windows.Forms.TableLayoutPanel();
             this.pgbUpdate = new System.Windows.Forms.ProgressBar();
-            this.btnStart = new ComiControl.MyButton();
+            this.btnStart = new WelredexControl.MyButton();
             this.btnDown = new System.Windows.Forms.Button();
             this.btnLoad = new System.Windows.Forms.Button();
             this.btnUp = new System.Windows.Forms.Button();
             this.btnLmSave = new System.Windows.Forms.Button();
-            this.lvwItem = new ComiControl.MyListView();
+            this.lvwItem = new WelredexControl.MyListView();
             this.No = new System.Windows.Forms.ColumnHeader();
             this.Function = new System.Windows.Forms.ColumnHeader();
             this.Axis = new System.Windows.Forms.ColumnHeader();
@@ -2323,18 +2323,18 @@ namespace QualeRio.MotionControl
             this.Param3 = new System.Windows.Forms.ColumnHeader();
             this.Param4 = new System.Windows.Forms.ColumnHeader();
             this.Param5 = new System.Windows.Forms.ColumnHeader();
-            this.btnStop = new ComiControl.MyButton();
-            this.btnPause = new ComiControl.MyButton();
-            this.btnClear = new ComiControl.MyButton();
-            this.chkRepeat = new ComiControl.MyCheckBox();
+            this.btnStop = new WelredexControl.MyButton();
+            this.btnPause = new WelredexControl.MyButton();
+            this.btnClear = new WelredexControl.MyButton();
+            this.chkRepeat = new WelredexControl.MyCheckBox();
             this.lblInterval = new System.Windows.Forms.Label();
             this.tbxRepeat = new System.Windows.Forms.TextBox();
             this.tlpSetup = new System.Windows.Forms.TableLayoutPanel();
             this.cbxLmItemFunction = new System.Windows.Forms.ComboBox();
-            this.pgItem = new ComiControl.MyPropertyGrid();
+            this.pgItem = new WelredexControl.MyPropertyGrid();
             this.label1 = new System.Windows.Forms.Label();
-            this.btnModify = new ComiControl.MyButton();
-            this.btnRegister = new ComiControl.MyButton();
+            this.btnModify = new WelredexControl.MyButton();
+            this.btnRegister = new WelredexControl.MyButton();
             this.tabDraw = new System.Windows.Forms.TabPage();
             this.tabCode = new System.Windows.Forms.TabPage();
             this.tabCodeView = new System.Windows.Forms.TabControl();

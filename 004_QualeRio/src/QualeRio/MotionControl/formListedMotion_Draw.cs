@@ -6,8 +6,6 @@ using System.Threading.Tasks;
 using ElvaVia;
 using ElvaVia.EtherCAT;
 
-using WelredexControl.Draw;
-using QualeRio.Tool.MotionPath;
 using System.Text;
 using System.Collections.Generic;
 

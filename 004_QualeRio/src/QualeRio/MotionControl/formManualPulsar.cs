@@ -2,7 +2,6 @@ using System;
 using ElvaVia;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
-using d = QualeRio.Definition;
 using EventManager = QualeRio.EventManager;
 using System.Runtime.InteropServices;
 namespace QualeRio.MotionControl
@@ -106,11 +105,11 @@ namespace QualeRio.MotionControl
             switch (WelredexSys.Device.DeviceType)
             {
                 case DevType.PCI_Pulse:
-                    errorCode = CMM.SafeNativeMethods.cmmPlsrSetInMode(Axes.Axis.ID, iPlsrInputMode, iReverse);
+                    errorCode = ElvaVia.CMM.SafeNativeMethods.cmmPlsrSetInMode(Axes.Axis.ID, iPlsrInputMode, iReverse);
                     Log.Add(new LogInfo(Axes.Axis.AxisName, "cmmPlsrSetInMode", $"inputMode = {iPlsrInputMode}. isReverseDir = {iReverse}", errorCode, LogLevel.CMD));
                     break;
                 case DevType.cEIP:
-                    errorCode = cEIP.SafeNativeMethods.cemPlsrInMode_Set(Axes.Axis.ID, iPlsrInputMode, iReverse);
+                    errorCode = CEDLL.SafeNativeMethods.cemPlsrInMode_Set(Axes.Axis.ID, iPlsrInputMode, iReverse);
                     Log.Add(new LogInfo(Axes.Axis.AxisName, "cemPlsrInMode_Set", $"inputMode = {iPlsrInputMode}. isReverseDir = {iReverse}", errorCode, LogLevel.CMD));
                     break;
             }
@@ -128,11 +127,11 @@ namespace QualeRio.MotionControl
             switch (WelredexSys.Device.DeviceType)
             {
                 case DevType.PCI_Pulse:
-                    errorCode = CMM.SafeNativeMethods.cmmPlsrSetGain(Axes.Axis.ID, plsrGainFactor, plsrDivisionFactor);
+                    errorCode = ElvaVia.CMM.SafeNativeMethods.cmmPlsrSetGain(Axes.Axis.ID, plsrGainFactor, plsrDivisionFactor);
                     Log.Add(new LogInfo(Axes.Axis.AxisName, "cmmPlsrSetGain", $"plsrGainFactor = {plsrGainFactor}. plsrDivisionFactor = {plsrDivisionFactor}", errorCode, LogLevel.CMD));
                     break;
                 case DevType.cEIP:
-                    errorCode = cEIP.SafeNativeMethods.cemPlsrGain_Set(Axes.Axis.ID, plsrGainFactor, plsrDivisionFactor);
+                    errorCode = CEDLL.SafeNativeMethods.cemPlsrGain_Set(Axes.Axis.ID, plsrGainFactor, plsrDivisionFactor);
                     Log.Add(new LogInfo(Axes.Axis.AxisName, "cemPlsrGain_Set", $"plsrGainFactor = {plsrGainFactor}. plsrDivisionFactor = {plsrDivisionFactor}", errorCode, LogLevel.CMD));
                     break;
             }
@@ -148,11 +147,11 @@ namespace QualeRio.MotionControl
 			switch (WelredexSys.Device.DeviceType)
 			{
 				case DevType.PCI_Pulse:
-					errorCode = CMM.SafeNativeMethods.cmmPlsrSetGain(Axes.Axis.ID, plsrGainFactor, plsrDivisionFactor);
+					errorCode = ElvaVia.CMM.SafeNativeMethods.cmmPlsrSetGain(Axes.Axis.ID, plsrGainFactor, plsrDivisionFactor);
 					Log.Add(new LogInfo(Axes.Axis.AxisName, "cmmPlsrSetGain", $"plsrGainFactor = {plsrGainFactor}. plsrDivisionFactor = {plsrDivisionFactor}", errorCode, LogLevel.CMD));
 					break;
 				case DevType.cEIP:
-					errorCode = cEIP.SafeNativeMethods.cemPlsrGain_Set(Axes.Axis.ID, plsrGainFactor, plsrDivisionFactor);
+					errorCode = CEDLL.SafeNativeMethods.cemPlsrGain_Set(Axes.Axis.ID, plsrGainFactor, plsrDivisionFactor);
 					Log.Add(new LogInfo(Axes.Axis.AxisName, "cemPlsrGain_Set", $"plsrGainFactor = {plsrGainFactor}. plsrDivisionFactor = {plsrDivisionFactor}", errorCode, LogLevel.CMD));
 					break;
 			}
@@ -168,11 +167,11 @@ namespace QualeRio.MotionControl
 					switch (WelredexSys.Device.DeviceType)
 					{
 						case DevType.PCI_Pulse:
-							errorCode = CMM.SafeNativeMethods.cmmPlsrHomeMoveStart(Axes.Axis.ID, iHomeMode);
+							errorCode = ElvaVia.CMM.SafeNativeMethods.cmmPlsrHomeMoveStart(Axes.Axis.ID, iHomeMode);
 							Log.Add(new LogInfo(Axes.Axis.AxisName, "cmmPlsrHomeMoveStart", $"homeMode = {iHomeMode}", errorCode, LogLevel.CMD));
 							break;
 						case DevType.cEIP:
-							errorCode = cEIP.SafeNativeMethods.cemPlsrHomeMoveStart(Axes.Axis.ID, iHomeMode);
+							errorCode = CEDLL.SafeNativeMethods.cemPlsrHomeMoveStart(Axes.Axis.ID, iHomeMode);
 							Log.Add(new LogInfo(Axes.Axis.AxisName, "cemPlsrHomeMoveStart", $"homeMode = {iHomeMode}", errorCode, LogLevel.CMD));
 							break;
 					}
@@ -183,11 +182,11 @@ namespace QualeRio.MotionControl
 						case DevType.PCI_Pulse:
 							// Relative moves use the distance held on the axis, which
 							// tbxPos_TextChanged keeps in step with the text box.
-							errorCode = CMM.SafeNativeMethods.cmmPlsrMoveStart(Axes.Axis.ID, Axes.Axis.Distance1);
+							errorCode = ElvaVia.CMM.SafeNativeMethods.cmmPlsrMoveStart(Axes.Axis.ID, Axes.Axis.Distance1);
 							Log.Add(new LogInfo(Axes.Axis.AxisName, "cmmPlsrMoveStart", $"plsrDistance = {Axes.Axis.Distance1}", errorCode, LogLevel.CMD));
 							break;
 						case DevType.cEIP:
-							errorCode = cEIP.SafeNativeMethods.cemPlsrMoveStart(Axes.Axis.ID, Axes.Axis.Distance1);
+							errorCode = CEDLL.SafeNativeMethods.cemPlsrMoveStart(Axes.Axis.ID, Axes.Axis.Distance1);
 							Log.Add(new LogInfo(Axes.Axis.AxisName, "cemPlsrMoveStart", $"plsrDistance = {Axes.Axis.Distance1}", errorCode, LogLevel.CMD));
 							break;
 					}
@@ -197,11 +196,11 @@ namespace QualeRio.MotionControl
 					{
 						case DevType.PCI_Pulse:
 							// Absolute moves use the target position held on the axis.
-							errorCode = CMM.SafeNativeMethods.cmmPlsrMoveToStart(Axes.Axis.ID, Axes.Axis.Position1);
+							errorCode = ElvaVia.CMM.SafeNativeMethods.cmmPlsrMoveToStart(Axes.Axis.ID, Axes.Axis.Position1);
 							Log.Add(new LogInfo(Axes.Axis.AxisName, "cmmPlsrMoveToStart", $"plsrPosition = {Axes.Axis.Position1}", errorCode, LogLevel.CMD));
 							break;
 						case DevType.cEIP:
-							errorCode = cEIP.SafeNativeMethods.cemPlsrMoveToStart(Axes.Axis.ID, Axes.Axis.Position1);
+							errorCode = CEDLL.SafeNativeMethods.cemPlsrMoveToStart(Axes.Axis.ID, Axes.Axis.Position1);
 							Log.Add(new LogInfo(Axes.Axis.AxisName, "cemPlsrMoveToStart", $"plsrPosition = {Axes.Axis.Position1}", errorCode, LogLevel.CMD));
 							break;
 					}
@@ -210,11 +209,11 @@ namespace QualeRio.MotionControl
 					switch (WelredexSys.Device.DeviceType)
 					{
 						case DevType.PCI_Pulse:
-							errorCode = CMM.SafeNativeMethods.cmmPlsrVMoveStart(Axes.Axis.ID);
+							errorCode = ElvaVia.CMM.SafeNativeMethods.cmmPlsrVMoveStart(Axes.Axis.ID);
 							Log.Add(new LogInfo(Axes.Axis.AxisName, "cmmPlsrVMoveStart", errorCode, LogLevel.CMD));
 							break;
 						case DevType.cEIP:
-							errorCode = cEIP.SafeNativeMethods.cemPlsrVMoveStart(Axes.Axis.ID);
+							errorCode = CEDLL.SafeNativeMethods.cemPlsrVMoveStart(Axes.Axis.ID);
 							Log.Add(new LogInfo(Axes.Axis.AxisName, "cemPlsrVMoveStart", errorCode, LogLevel.CMD));
 							break;
 					}
@@ -274,15 +273,15 @@ namespace QualeRio.MotionControl
 					case DevType.PCI_Pulse:
 						// The mode and direction are read before the gain, and both are read
 						// before any control is updated.
-						errorCode = CMM.SafeNativeMethods.cmmPlsrGetInMode(Axes.Axis.ID, ref plsrInputMode, ref iPlsrReverseDir);
+						errorCode = ElvaVia.CMM.SafeNativeMethods.cmmPlsrGetInMode(Axes.Axis.ID, ref plsrInputMode, ref iPlsrReverseDir);
 						Log.Add(new LogInfo(Axes.Axis.AxisName, "cmmPlsrGetInMode", $"inputMode = {plsrInputMode}, isReverseDir = {iPlsrReverseDir}", errorCode, LogLevel.CMD));
-						errorCode = CMM.SafeNativeMethods.cmmPlsrGetGain(Axes.Axis.ID, ref plsrGainFactor, ref plsrDivisionFactor);
+						errorCode = ElvaVia.CMM.SafeNativeMethods.cmmPlsrGetGain(Axes.Axis.ID, ref plsrGainFactor, ref plsrDivisionFactor);
 						Log.Add(new LogInfo(Axes.Axis.AxisName, "cmmPlsrGetGain", $"plsrGainFactor = {plsrGainFactor}, plsrDivisionFactor = {plsrDivisionFactor}", errorCode, LogLevel.CMD));
 						break;
 					case DevType.cEIP:
-						errorCode = cEIP.SafeNativeMethods.cemPlsrInMode_Get(Axes.Axis.ID, ref plsrInputMode, ref iPlsrReverseDir);
+						errorCode = CEDLL.SafeNativeMethods.cemPlsrInMode_Get(Axes.Axis.ID, ref plsrInputMode, ref iPlsrReverseDir);
 						Log.Add(new LogInfo(Axes.Axis.AxisName, "cemPlsrInMode_Get", $"inputMode = {plsrInputMode}, isReverseDir = {iPlsrReverseDir}", errorCode, LogLevel.CMD));
-						errorCode = cEIP.SafeNativeMethods.cemPlsrGain_Get(Axes.Axis.ID, ref plsrGainFactor, ref plsrDivisionFactor);
+						errorCode = CEDLL.SafeNativeMethods.cemPlsrGain_Get(Axes.Axis.ID, ref plsrGainFactor, ref plsrDivisionFactor);
 						Log.Add(new LogInfo(Axes.Axis.AxisName, "cemPlsrGain_Get", $"plsrGainFactor = {plsrGainFactor}, plsrDivisionFactor = {plsrDivisionFactor}", errorCode, LogLevel.CMD));
 						break;
 				}

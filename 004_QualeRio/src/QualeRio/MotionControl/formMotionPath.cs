@@ -1,5 +1,5 @@
 using ElvaVia;
-using ElvaVia.MyControl;
+using WelredexControl;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;

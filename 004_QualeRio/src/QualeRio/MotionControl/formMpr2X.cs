@@ -33,7 +33,7 @@ namespace QualeRio.MotionControl
             this.InitForm();
             this.ModeChange(this.btnSetup, null);
             AxisMask.axisMaskChangeEvent += AxisMaskChangeEvent;
-            ComiSys.deviceNumberChangeEvent += DeviceIndexChangeEvent;
+            WelredexSys.deviceNumberChangeEvent += DeviceIndexChangeEvent;
         }
 
         /// <summary>
@@ -61,7 +61,7 @@ namespace QualeRio.MotionControl
                 // count advances for every axis in the list, selected or not, so the X and Y slots
                 // are filled only when the first two list entries are the selected ones.
                 int count = 0 ;
-                foreach ( var i in ComiSys.Motion.axisList )
+                foreach ( var i in WelredexSys.Motion.axisList )
                 {
                     if ( i.isSelected )
                     {
@@ -90,7 +90,7 @@ namespace QualeRio.MotionControl
         private void InitForm()
         {
             // Without a motion device every control is disabled and the mode stays unset.
-            if ( ComiSys.Device == null || !ComiSys.Device.HasMotion )
+            if ( WelredexSys.Device == null || !WelredexSys.Device.HasMotion )
             {
                 ControlEnable.Enable(this.Controls, false);
                 return;
@@ -98,7 +98,7 @@ namespace QualeRio.MotionControl
             
             // With fewer than two axes the form stays open but never enters INIT, because
             // Mode_Init indexes axes 0 and 1.
-            if ( ComiSys.Motion.AxisCount < 2 )
+            if ( WelredexSys.Motion.AxisCount < 2 )
             {
                 Log.Add(new LogInfo("IxMprLin2X", "InitForm", "MPR2X required 2 axis"));            
                 return ;
@@ -122,20 +122,20 @@ namespace QualeRio.MotionControl
             {
                 // By default, the first two axes in the list become X and Y, and all others are
                 // deselected.
-                ComiSys.Motion.axisList.ForEach(x => x.isSelected = false);
-                ComiSys.Motion[0].isSelected = true;
-                ComiSys.Motion[1].isSelected = true;
+                WelredexSys.Motion.axisList.ForEach(x => x.isSelected = false);
+                WelredexSys.Motion[0].isSelected = true;
+                WelredexSys.Motion[1].isSelected = true;
 
-                this.selAxisIndex[0] = ComiSys.Motion[0].info.axisIndex;
-                this.selAxisIndex[1] = ComiSys.Motion[1].info.axisIndex;
+                this.selAxisIndex[0] = WelredexSys.Motion[0].info.axisIndex;
+                this.selAxisIndex[1] = WelredexSys.Motion[1].info.axisIndex;
 
                 // The mask has one bit per selected axis ID. For example, IDs 0 and 1 give 1 + 2 =
                 // 3. Adding the bits equals OR-ing them only while the two IDs differ; the same ID
                 // twice carries into the next bit.
-                this.axisMask  = (1 << ComiSys.Motion[0].ID) + (1 << ComiSys.Motion[1].ID);
+                this.axisMask  = (1 << WelredexSys.Motion[0].ID) + (1 << WelredexSys.Motion[1].ID);
 
                 // This tells the shared axis selector that this form works with two axes.
-                ComiSys.Motion.MxAxesCount =  2 ;
+                WelredexSys.Motion.MxAxesCount =  2 ;
                 AxisMask.CurrentAxisMask = this.axisMask;
                 this.RegisterMode     = Item.RunMode.Setup;
 
@@ -155,7 +155,7 @@ namespace QualeRio.MotionControl
 
             // The property grid is filled from the speed pattern already stored on the controller
             // for this interpolation index.
-            ComiSys.Motion.IxGetSpeedPattern(this.ixIndex, 
+            WelredexSys.Motion.IxGetSpeedPattern(this.ixIndex, 
                                      ref this.pgSetup.speedMode, 
                                      ref this.pgSetup.speedType, 
                                      ref this.pgSetup.work,
@@ -187,7 +187,7 @@ namespace QualeRio.MotionControl
             // form.
             this.btnStop.PerformClick();
             AxisMask.axisMaskChangeEvent   -= AxisMaskChangeEvent;
-            ComiSys.deviceNumberChangeEvent -= DeviceIndexChangeEvent;
+            WelredexSys.deviceNumberChangeEvent -= DeviceIndexChangeEvent;
         }
 
         protected override void Register_Setup()
@@ -197,7 +197,7 @@ namespace QualeRio.MotionControl
             this.isReverseDir      = this.pgSetup.IsReverseDirection.Equals(EnableItem.Enable) ;
             this.isAbsPosMode      = this.pgSetup.IsAbsPosMode.Equals(Item.CoordinateType.Absolute) ;
             
-            ComiSys.Motion.IxSetSpeedPattern(this.ixIndex,
+            WelredexSys.Motion.IxSetSpeedPattern(this.ixIndex,
                                      this.pgSetup.speedMode,
                                      this.pgSetup.speedType,
                                      this.pgSetup.work,
@@ -281,25 +281,25 @@ namespace QualeRio.MotionControl
             // clear the pool, add a new object, set every reference point, build it, then start
             // it. Each step stops at the first non-zero error code, so a failed step leaves the
             // later ones unsent.
-            ElvaVia.EtherCAT.SafeNativeMethods.ecmIxCfg_MapAxes(ComiSys.Motion.ID,
+            ElvaVia.EtherCAT.SafeNativeMethods.ecmIxCfg_MapAxes(WelredexSys.Motion.ID,
                                                                 this.ixIndex,
                                                                 2,
                                                                 new int[] { this.selAxisIndex[0], this.selAxisIndex[1] }, ref errorCode );
             Log.Add(new LogInfo(this.ixIndex.ToString(), "ecmIxCfg_MapAxes", string.Format("netID = {0}. Axis_X = {1}. Axis_Y = {2}",
-                                                                                                                        ComiSys.Motion.ID, 
-                                                                                                                        ComiSys.Motion[this.selAxisIndex[0]].ID, 
-                                                                                                                        ComiSys.Motion[this.selAxisIndex[1]].ID), errorCode, LogLevel.CMD));
+                                                                                                                        WelredexSys.Motion.ID, 
+                                                                                                                        WelredexSys.Motion[this.selAxisIndex[0]].ID, 
+                                                                                                                        WelredexSys.Motion[this.selAxisIndex[1]].ID), errorCode, LogLevel.CMD));
 
             if ( this.errorCode != 0 ) return ; 
-            ElvaVia.EtherCAT.SafeNativeMethods.ecmIxCfg_MPRLin2X_ClearPool(ComiSys.Motion.ID, this.ixIndex, ref errorCode);
+            ElvaVia.EtherCAT.SafeNativeMethods.ecmIxCfg_MPRLin2X_ClearPool(WelredexSys.Motion.ID, this.ixIndex, ref errorCode);
             Log.Add(new LogInfo(this.ixIndex.ToString(), "MPRLin2X_ClearPool", "", errorCode, LogLevel.CMD));
             if ( this.errorCode != 0 ) return ; 
 
             // The reference-point count passed here is the list's row count, so it must match the
             // number of SetRefPoint calls below, which index the points 0 to count minus one.
-            this.obj = ElvaVia.EtherCAT.SafeNativeMethods.ecmIxCfg_MPRLin2X_AddNewObj(ComiSys.Motion.ID, this.ixIndex, (uint)this.lvwItem.Items.Count, this.isAbsPosMode, ref errorCode);
+            this.obj = ElvaVia.EtherCAT.SafeNativeMethods.ecmIxCfg_MPRLin2X_AddNewObj(WelredexSys.Motion.ID, this.ixIndex, (uint)this.lvwItem.Items.Count, this.isAbsPosMode, ref errorCode);
             Log.Add(new LogInfo(this.ixIndex.ToString(), "ecmIxCfg_MPRLin2X_AddNewObj", string.Format("netID = {0}. numRefPoint = {1}. isAbsMode = {2}", 
-                                                                                                                        ComiSys.Motion.ID, 
+                                                                                                                        WelredexSys.Motion.ID, 
                                                                                                                         this.lvwItem.Items.Count, 
                                                                                                                         this.isAbsPosMode), errorCode, LogLevel.CMD));
             if ( this.errorCode != 0 ) return ;
@@ -310,8 +310,8 @@ namespace QualeRio.MotionControl
                 refPos[1]      = Convert.ToDouble(this.lvwItem.Items[i].SubItems[2].Text);
                 roundTypeInt   = EnumHelper.ToEnumInt<Item.RoundDataType>(this.lvwItem.Items[i].SubItems[3].Text);
                 roundData      = Convert.ToDouble(this.lvwItem.Items[i].SubItems[4].Text);
-                ElvaVia.EtherCAT.SafeNativeMethods.ecmIxCfg_MPRLin2X_SetRefPoint(ComiSys.Motion.ID, this.ixIndex, this.obj, i, refPos, roundData, roundTypeInt, ref errorCode);
-                Log.Add(new LogInfo(this.ixIndex.ToString(), "ecmIxCfg_MPRLin2X_SetRefPoint", string.Format("netID = {0}. pointIndex = {1}. roundData = {2}. roundType = {3}", ComiSys.Motion.ID, i, roundData, roundTypeInt), errorCode, LogLevel.CMD));
+                ElvaVia.EtherCAT.SafeNativeMethods.ecmIxCfg_MPRLin2X_SetRefPoint(WelredexSys.Motion.ID, this.ixIndex, this.obj, i, refPos, roundData, roundTypeInt, ref errorCode);
+                Log.Add(new LogInfo(this.ixIndex.ToString(), "ecmIxCfg_MPRLin2X_SetRefPoint", string.Format("netID = {0}. pointIndex = {1}. roundData = {2}. roundType = {3}", WelredexSys.Motion.ID, i, roundData, roundTypeInt), errorCode, LogLevel.CMD));
                 if ( this.errorCode != 0 ) return ;
             }
 
@@ -319,19 +319,19 @@ namespace QualeRio.MotionControl
             // after BuildObj is logged but not checked, so Start is sent even when the build
             // reports an error.
             double[] startOffsetPosition = new double[this.lvwItem.Items.Count];
-            ElvaVia.EtherCAT.SafeNativeMethods.ecmIxCfg_MPRLin2X_BuildObj(ComiSys.Motion.ID, this.ixIndex, this.obj, startOffsetPosition, ref errorCode);
-            Log.Add(new LogInfo(this.ixIndex.ToString(), "ecmIxCfg_MPRLin2X_BuildObj", string.Format("netID = {0}", ComiSys.Motion.ID ), errorCode, LogLevel.CMD));
+            ElvaVia.EtherCAT.SafeNativeMethods.ecmIxCfg_MPRLin2X_BuildObj(WelredexSys.Motion.ID, this.ixIndex, this.obj, startOffsetPosition, ref errorCode);
+            Log.Add(new LogInfo(this.ixIndex.ToString(), "ecmIxCfg_MPRLin2X_BuildObj", string.Format("netID = {0}", WelredexSys.Motion.ID ), errorCode, LogLevel.CMD));
 
-            ElvaVia.EtherCAT.SafeNativeMethods.ecmIxMot_MPRLin2X_Start(ComiSys.Motion.ID, this.ixIndex, this.obj, this.isReverseDir, ref errorCode);
-            Log.Add(new LogInfo(this.ixIndex.ToString(), "ecmIxMot_MPRLin2X_Start", string.Format("netID = {0}. isReverse = {1}", ComiSys.Motion.ID, this.isReverseDir), errorCode, LogLevel.CMD));
+            ElvaVia.EtherCAT.SafeNativeMethods.ecmIxMot_MPRLin2X_Start(WelredexSys.Motion.ID, this.ixIndex, this.obj, this.isReverseDir, ref errorCode);
+            Log.Add(new LogInfo(this.ixIndex.ToString(), "ecmIxMot_MPRLin2X_Start", string.Format("netID = {0}. isReverse = {1}", WelredexSys.Motion.ID, this.isReverseDir), errorCode, LogLevel.CMD));
         }
 
         protected override void btnStop_Click(object sender, EventArgs e)
         {
             // This is a decelerating stop that does not wait for completion, so the UI thread is
             // not blocked.
-            ElvaVia.EtherCAT.SafeNativeMethods.ecmIxMot_Stop(ComiSys.Motion.ID, this.ixIndex, 1, 0, ref errorCode);
-            Log.Add(new LogInfo(this.ixIndex.ToString(), "ecmIxMot_Stop", string.Format("netID = {0}. isDecelStop = 1. isWaitCompt = 0", ComiSys.Motion.ID), errorCode, LogLevel.CMD));
+            ElvaVia.EtherCAT.SafeNativeMethods.ecmIxMot_Stop(WelredexSys.Motion.ID, this.ixIndex, 1, 0, ref errorCode);
+            Log.Add(new LogInfo(this.ixIndex.ToString(), "ecmIxMot_Stop", string.Format("netID = {0}. isDecelStop = 1. isWaitCompt = 0", WelredexSys.Motion.ID), errorCode, LogLevel.CMD));
         }
 
         protected override void form_Enter(object sender, EventArgs e)
@@ -339,7 +339,7 @@ namespace QualeRio.MotionControl
             base.form_Enter(sender, e);
 
             // Returning to this window restores its own mask as the shared current mask.
-            if ( ComiSys.Device != null && ComiSys.Device.HasMotion ) 
+            if ( WelredexSys.Device != null && WelredexSys.Device.HasMotion ) 
                 AxisMask.CurrentAxisMask = this.axisMask ;
         }
 

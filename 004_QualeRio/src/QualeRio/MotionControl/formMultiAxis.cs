@@ -8,8 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using WelredexControl;
 using ElvaVia;
-using ElvaVia.Axes;
-using ElvaVia.Item;
+using static ElvaVia.Item;
 using QualeRio.d;
 
 namespace QualeRio.MotionControl

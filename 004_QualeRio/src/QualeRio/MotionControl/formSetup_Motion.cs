@@ -1,6 +1,6 @@
 using WelredexControl;
 using ElvaVia;
-using ElvaVia.SSCNET3;
+using WelredexSSCNET3;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -387,14 +387,14 @@ namespace QualeRio.MotionControl
                         break;
 
                     case DevType.MLink2:                        
-                        errorCode = ElvaVia.MLink2.SafeNativeMethods.GnInitFromFile(WelredexSys.Motion.ID, dlgOpenFile.FileName.ToCharArray());                        
+                        errorCode = WelredexMLink2.SafeNativeMethods.GnInitFromFile(WelredexSys.Motion.ID, dlgOpenFile.FileName.ToCharArray());                        
                         break;
 
                     case DevType.MLink3:
                         break;
 
                     case DevType.SSCNET3:                        
-                        errorCode = ElvaVia.SSCNET3.SafeNativeMethods.GnInitFromFile(WelredexSys.Motion.ID, dlgOpenFile.FileName.ToCharArray());                        
+                        errorCode = WelredexSSCNET3.SafeNativeMethods.GnInitFromFile(WelredexSys.Motion.ID, dlgOpenFile.FileName.ToCharArray());                        
                         break;
 
                     case DevType.EtherCAT:

@@ -6,11 +6,10 @@ using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using ComiControl;
+using WelredexControl;
 using ElvaVia;
 using static ElvaVia.Axes;
-using ElvaVia.Item;
-using ElvaVia.Panel;
+using static ElvaVia.Item;
 using System.Diagnostics;
 using log4net;
 using WeifenLuo.WinFormsUI.Docking;
@@ -54,7 +53,7 @@ namespace QualeRio.MotionControl
             // These are static or shared events, so each subscription here needs its matching
             // removal in FormClosing, or the closed form stays reachable and its handlers keep
             // running.
-            ComiSys.deviceNumberChangeEvent += new EventHandler(DeviceTypeChangeEvent);
+            WelredexSys.deviceNumberChangeEvent += new EventHandler(DeviceTypeChangeEvent);
             Axes.axisIndexChangeEvent += new EventHandler(UpdateForm);
             Axes.AxisSpeedChangeEvent += UpdateForm;
             EventManager.T.ApplySxSpeedEvent += ApplySpeed;
@@ -95,7 +94,7 @@ namespace QualeRio.MotionControl
             // the one added in the constructor.
             this.Resize -= new EventHandler(formSxSetSpeed_Resize);
 
-            ComiSys.deviceNumberChangeEvent -= new EventHandler(DeviceTypeChangeEvent);
+            WelredexSys.deviceNumberChangeEvent -= new EventHandler(DeviceTypeChangeEvent);
             Axes.axisIndexChangeEvent -= new EventHandler(UpdateForm);
             Axes.AxisSpeedChangeEvent -= UpdateForm;
             EventManager.T.ApplySxSpeedEvent -= ApplySpeed;
@@ -122,8 +121,8 @@ namespace QualeRio.MotionControl
         {
             try
             {
-                if (ComiSys.Device == null) return;
-                if (ComiSys.Device.HasMotion == false || ComiSys.Device.Motion == null || ComiSys.Motion.AxisCount == 0) return;
+                if (WelredexSys.Device == null) return;
+                if (WelredexSys.Device.HasMotion == false || WelredexSys.Device.Motion == null || WelredexSys.Motion.AxisCount == 0) return;
 
                 if(v.speedChangeItem == SpeedPatternFlag.NONE) return;
 
@@ -144,7 +143,7 @@ namespace QualeRio.MotionControl
                 for (int i = 0; i < 6; i++)
                     tbxSpeed[i].Text = Axis.appSpeed[i].ToString();
 
-                if (ComiSys.Device.DeviceType != DevType.EtherCAT)
+                if (WelredexSys.Device.DeviceType != DevType.EtherCAT)
                 {
                     // Keeps the unscaled base for work, accel and decel. For example, 1000 shown
                     // at ratio 0.5 stores 2000, and SpeedRatio later rescales from this base.
@@ -249,18 +248,18 @@ namespace QualeRio.MotionControl
         {
             // prvDeviceType is recorded here but the null branch inside can't be reached, because
             // of the outer check.
-            if (ComiSys.Device != null)
+            if (WelredexSys.Device != null)
             {
-                prvDeviceType = ComiSys.Device == null ? DevType.NONE : ComiSys.Device.DeviceType;
+                prvDeviceType = WelredexSys.Device == null ? DevType.NONE : WelredexSys.Device.DeviceType;
 
-                bool isEnabled = ComiSys.Device != null && ComiSys.Device.HasMotion;
+                bool isEnabled = WelredexSys.Device != null && WelredexSys.Device.HasMotion;
 
                 ControlEnable.Enable(this.Controls, isEnabled);
 
                 // The speed-ratio controls are shown only on EtherCAT.
-                trbRatio.Visible = ComiSys.Device?.DeviceType == DevType.EtherCAT;
-                tbxRatio.Visible = ComiSys.Device?.DeviceType == DevType.EtherCAT;
-                label1.Visible = ComiSys.Device.DeviceType == DevType.EtherCAT;
+                trbRatio.Visible = WelredexSys.Device?.DeviceType == DevType.EtherCAT;
+                tbxRatio.Visible = WelredexSys.Device?.DeviceType == DevType.EtherCAT;
+                label1.Visible = WelredexSys.Device.DeviceType == DevType.EtherCAT;
 
                 UpdateText();
                 UpdateForm(null, null);
@@ -273,10 +272,10 @@ namespace QualeRio.MotionControl
             lblWorkSpeed.Text = isSmall ? "Work" : "Work Speed";
             lblInitSpeed.Text = isSmall ? "Init" : "Initial Speed";
 
-            if (ComiSys.Device == null) return;
+            if (WelredexSys.Device == null) return;
             // On these device types the last two rows are relabelled Max and Min speed and the
             // sixth box is made read-only. Types not listed keep their previous labels.
-            switch (ComiSys.Device.DeviceType)
+            switch (WelredexSys.Device.DeviceType)
             {
                 case DevType.cEIP:
                 case DevType.PCI_Pulse:
@@ -306,7 +305,7 @@ namespace QualeRio.MotionControl
                     tbxJerkRatio.ReadOnly = false;
                     break;
             }
-            if (ComiSys.Device.HasMotion == false || ComiSys.Device.Motion == null || ComiSys.Motion.AxisCount == 0) return;
+            if (WelredexSys.Device.HasMotion == false || WelredexSys.Device.Motion == null || WelredexSys.Motion.AxisCount == 0) return;
             if (Axis == null) return;
             if (Axis.isTimeMode)
             {
@@ -395,7 +394,7 @@ namespace QualeRio.MotionControl
         {
             if (!Visible) return;
             if (AppState.IsLoading) return;
-            if (ComiSys.Device == null) return;
+            if (WelredexSys.Device == null) return;
 
             try
             {
@@ -492,50 +491,50 @@ namespace QualeRio.MotionControl
                     return;
                 }
             }
-            for(int i = 0; i < ComiSys.Motion.AxisCount; i++)
+            for(int i = 0; i < WelredexSys.Motion.AxisCount; i++)
             {
                 // Marks the ratio as applied and saves it, so UpdateForm keeps this ratio instead
                 // of restoring an older one.
-                ComiSys.Motion[i].isApplyRatioChange = true;
-                ComiSys.Motion[i].speedRatio[1] = ComiSys.Motion[i].speedRatio[0];
+                WelredexSys.Motion[i].isApplyRatioChange = true;
+                WelredexSys.Motion[i].speedRatio[1] = WelredexSys.Motion[i].speedRatio[0];
 
 
-                if (ComiSys.Motion[i].axisSpeedMode != speedMode)
+                if (WelredexSys.Motion[i].axisSpeedMode != speedMode)
                 {
-                    Log.Add(new LogInfo(Text, "btnSpeedSetupAll_Click", string.Format("Axis : {0}. SpeedMode Changed : {1}  →  {2}", ComiSys.Motion[i].AxisName, (SpeedMode)ComiSys.Motion[i].axisSpeedMode, (SpeedMode)speedMode), 110, LogLevel.SETUPCHANGE));
-                    ComiSys.Motion[i].axisSpeedMode = speedMode;
+                    Log.Add(new LogInfo(Text, "btnSpeedSetupAll_Click", string.Format("Axis : {0}. SpeedMode Changed : {1}  →  {2}", WelredexSys.Motion[i].AxisName, (SpeedMode)WelredexSys.Motion[i].axisSpeedMode, (SpeedMode)speedMode), 110, LogLevel.SETUPCHANGE));
+                    WelredexSys.Motion[i].axisSpeedMode = speedMode;
                 }
                 for (int j = 0; j < 5; j++)
                 {
-                    if (ComiSys.Motion[i].axisSpeed[j] != Convert.ToDouble(tbxSpeed[j].Text))
+                    if (WelredexSys.Motion[i].axisSpeed[j] != Convert.ToDouble(tbxSpeed[j].Text))
                     {
-                        Log.Add(new LogInfo(Text, "btnSpeedSetupAll_Click", string.Format("Axis : {0}. {1} Changed : {2:### ### ### ###}  →  {3:### ### ### ###}", ComiSys.Motion[i].AxisName, (SpeedPattern)j, ComiSys.Motion[i].appSpeed[j], Convert.ToDouble(tbxSpeed[j].Text)), 110, LogLevel.SETUPCHANGE));
-                        ComiSys.Motion[i].axisSpeed[j] = Convert.ToDouble(tbxSpeed[j].Text);
+                        Log.Add(new LogInfo(Text, "btnSpeedSetupAll_Click", string.Format("Axis : {0}. {1} Changed : {2:### ### ### ###}  →  {3:### ### ### ###}", WelredexSys.Motion[i].AxisName, (SpeedPattern)j, WelredexSys.Motion[i].appSpeed[j], Convert.ToDouble(tbxSpeed[j].Text)), 110, LogLevel.SETUPCHANGE));
+                        WelredexSys.Motion[i].axisSpeed[j] = Convert.ToDouble(tbxSpeed[j].Text);
                     }
                 }
-                if(ComiSys.Device.DeviceType == DevType.EtherCAT)
+                if(WelredexSys.Device.DeviceType == DevType.EtherCAT)
                 {
-                    if (ComiSys.Motion[i].axisSpeed[5] != Convert.ToDouble(tbxSpeed[5].Text))
+                    if (WelredexSys.Motion[i].axisSpeed[5] != Convert.ToDouble(tbxSpeed[5].Text))
                     {
-                        Log.Add(new LogInfo(Text, "btnSpeedSetupAll_Click", string.Format("Axis : {0}. {1} Changed : {2}  →  {3}", ComiSys.Motion[i].AxisName, (SpeedMode)5, ComiSys.Motion[i].appSpeed[5], Convert.ToDouble(tbxSpeed[5].Text)), 110, LogLevel.SETUPCHANGE));
-                        ComiSys.Motion[i].axisSpeed[5] = Convert.ToDouble(tbxSpeed[5].Text);
+                        Log.Add(new LogInfo(Text, "btnSpeedSetupAll_Click", string.Format("Axis : {0}. {1} Changed : {2}  →  {3}", WelredexSys.Motion[i].AxisName, (SpeedMode)5, WelredexSys.Motion[i].appSpeed[5], Convert.ToDouble(tbxSpeed[5].Text)), 110, LogLevel.SETUPCHANGE));
+                        WelredexSys.Motion[i].axisSpeed[5] = Convert.ToDouble(tbxSpeed[5].Text);
                     }
                 }
 
                 // The pattern is written with the call matching the axis's own time or rate mode.
-                if (ComiSys.Motion[i].isTimeMode)
-                    ComiSys.Motion[i].SetSpeedPattern_T();
+                if (WelredexSys.Motion[i].isTimeMode)
+                    WelredexSys.Motion[i].SetSpeedPattern_T();
                 else
-                    ComiSys.Motion[i].SetSpeedPattern();
+                    WelredexSys.Motion[i].SetSpeedPattern();
 
                 // A running speed override is done only when enabled and when motorState[0] is
                 // nonzero.
                 if(AppSetup.t.motion.SpeedOverrideEnable)
-                    if (ComiSys.Motion[i].motorState[0] != 0)
-                        ComiSys.Motion[i].OverrideSpeed();
+                    if (WelredexSys.Motion[i].motorState[0] != 0)
+                        WelredexSys.Motion[i].OverrideSpeed();
 
                 // After each axis is written, every axis's live ratio is reset to 1.0.
-                ComiSys.Motion.axisList.ForEach(x =>
+                WelredexSys.Motion.axisList.ForEach(x =>
                 {
                     x.speedRatio[0] = 1.0;
                 });
@@ -603,7 +602,7 @@ namespace QualeRio.MotionControl
                 }
                 // The jerk value, index 5, is sent only on EtherCAT. On other devices box 5 is
                 // read-only and shows min speed.
-                if (ComiSys.Device.DeviceType == DevType.EtherCAT)
+                if (WelredexSys.Device.DeviceType == DevType.EtherCAT)
                 {
                     if (Axis.axisSpeed[5] != Convert.ToDouble(tbxSpeed[5].Text))
                     {
@@ -623,7 +622,7 @@ namespace QualeRio.MotionControl
 
                 // Re-derives the unscaled base from the new values at the current ratio, the same
                 // as in UpdateForm.
-                if (ComiSys.Device.DeviceType != DevType.EtherCAT)
+                if (WelredexSys.Device.DeviceType != DevType.EtherCAT)
                 {
                     for (int i = 0; i < 3; i++)
                         Axis.originSpeed[i] = (int)(Axis.axisSpeed[i] / Axis.speedRatio[0]);
@@ -699,7 +698,7 @@ namespace QualeRio.MotionControl
                 tbxRatio.Text = trbRatio.Value.ToString();
                 canTextChange = true;
 
-                if (ComiSys.Device.DeviceType != DevType.EtherCAT)
+                if (WelredexSys.Device.DeviceType != DevType.EtherCAT)
                 {
                     // For example, a base of 2000 at 0.5 shows 1000. Accel and decel are rescaled
                     // only when they are set to follow work speed.
@@ -770,7 +769,7 @@ namespace QualeRio.MotionControl
             this.lblWorkSpeed = new System.Windows.Forms.Label();
             this.lblAcc = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.btnSetup = new ComiControl.MyButton();
+            this.btnSetup = new WelredexControl.MyButton();
             this.lblInitSpeed = new System.Windows.Forms.Label();
             this.tbxEnd = new System.Windows.Forms.TextBox();
             this.tbxDec = new System.Windows.Forms.TextBox();
@@ -1175,7 +1174,7 @@ namespace QualeRio.MotionControl
         internal System.Windows.Forms.TextBox tbxAcc;
         internal System.Windows.Forms.Label lblWorkSpeed;
         internal System.Windows.Forms.Label lblAcc;
-        internal ComiControl.MyButton btnSetup;
+        internal WelredexControl.MyButton btnSetup;
         internal System.Windows.Forms.Label lblInitSpeed;
         internal System.Windows.Forms.TextBox tbxDec;
         internal System.Windows.Forms.TextBox tbxWorkSpeed;

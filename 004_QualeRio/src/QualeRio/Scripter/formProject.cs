@@ -1,7 +1,6 @@
 using QualeRio.Scripter;
 
 using ElvaVia.GCode;
-using ElvaVia.Enums;
 
 using WelredexControl;
 

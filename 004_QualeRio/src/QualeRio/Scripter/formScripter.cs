@@ -2,7 +2,6 @@ using WelredexControl;
 using ElvaVia;
 using ElvaVia.GCode;
 using ElvaVia.GCode.GCodeViewer;
-using ElvaVia.WinAPI;
 using QualeRio.Scripter.GCode;
 using QualeRio.Properties;
 using System;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ElvaVia;
 using ElvaVia.EtherCAT;
-using QualeRio.Ex;
 
 namespace QualeRio.Tool
 {

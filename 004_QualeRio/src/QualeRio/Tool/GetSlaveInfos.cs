@@ -10,7 +10,6 @@ namespace QualeRio.Tool
     using System.Xml;
     using System.Xml.XPath;
 
-    using QualeRio.networkDiagram;
     using ElvaVia;
     using ElvaVia.EtherCAT;
 

@@ -4,8 +4,8 @@ using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Threading;
 
-using ComiControl;
-using ElvaVia.Item;
+using WelredexControl;
+using static ElvaVia.Item;
 
 namespace QualeRio.Tool
 {

@@ -17,7 +17,7 @@ namespace QualeRio.Tool
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			this.lvwItem = new ComiControl.MyListView();
+			this.lvwItem = new WelredexControl.MyListView();
 			this.chIndex = new System.Windows.Forms.ColumnHeader();
 			this.chNo = new System.Windows.Forms.ColumnHeader();
 			this.chAlarmCode = new System.Windows.Forms.ColumnHeader();
@@ -97,7 +97,7 @@ namespace QualeRio.Tool
 		}
 		#endregion
 
-		private ComiControl.MyListView lvwItem;
+		private WelredexControl.MyListView lvwItem;
 		private System.Windows.Forms.ColumnHeader chIndex;
 		private System.Windows.Forms.ColumnHeader chNo;
 		private System.Windows.Forms.ColumnHeader chAlarmCode;

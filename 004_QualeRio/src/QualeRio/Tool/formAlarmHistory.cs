@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 
 using ElvaVia;
-using ElvaVia.Item;
+using static ElvaVia.Item;
 using ElvaVia.EtherCAT;
 using WeifenLuo.WinFormsUI.Docking;
 using static ElvaVia.Axes;
@@ -37,11 +37,11 @@ namespace QualeRio.Tool
 
 			// Without a device the form stays empty and never subscribes, so later device changes
 			// do not reach it.
-			if (ComiSys.Device == null) return;
+			if (WelredexSys.Device == null) return;
 
-			net = ComiSys.Device.ID;
+			net = WelredexSys.Device.ID;
 			
-			ComiSys.deviceNumberChangeEvent += new EventHandler(DeviceTypeChangeEvent);
+			WelredexSys.deviceNumberChangeEvent += new EventHandler(DeviceTypeChangeEvent);
 			Axes.axisIndexChangeEvent += new EventHandler(UpdateForm);
 
 			// When initialisation fails, isInit stays false and UpdateForm retries it on every
@@ -57,7 +57,7 @@ namespace QualeRio.Tool
 		{
 			try
 			{
-				if (ComiSys.Device.HasMotion == false) return false;
+				if (WelredexSys.Device.HasMotion == false) return false;
 				int slaveIndex = SafeNativeMethods.ecmGn_AxisToSlaveIndex(net, Axis.ID, ref errorCode);
 				Log.Add(new LogInfo(Text, nameof(SafeNativeMethods.ecmGn_AxisToSlaveIndex), string.Format("NetID : {0}. AxisID : {1}. SlaveIndex : {2}", net, Axis.ID, slaveIndex), errorCode, LogLevel.ERROR));
 
@@ -128,7 +128,7 @@ namespace QualeRio.Tool
 
 		private void DeviceTypeChangeEvent(object sender, EventArgs e)
 		{
-			net = ComiSys.Device.ID;
+			net = WelredexSys.Device.ID;
 			UpdateForm(null, null);
 		}
 
@@ -255,7 +255,7 @@ namespace QualeRio.Tool
 		{
 			// Removal matches on target and method, so a new delegate instance removes the handler
 			// added in the constructor.
-			ComiSys.deviceNumberChangeEvent -= new EventHandler(DeviceTypeChangeEvent);
+			WelredexSys.deviceNumberChangeEvent -= new EventHandler(DeviceTypeChangeEvent);
 			Axes.axisIndexChangeEvent -= new EventHandler(UpdateForm);
 		}
 

@@ -1,16 +1,10 @@
 using System;
 using System.Windows.Forms;
 using ElvaVia;
-using ElvaVia.Port;
 using ElvaVia.EtherCAT;
-using QualeRio.Tool.DiffMergeStuffs;
-using ElvaVia.CMap;
-using ElvaVia.AMC;
 using System.Drawing;
-using QualeRio.Data;
 using System.IO.Compression;
 using WelredexControl;
-using ElvaVia.ECI;
 
 namespace QualeRio.Tool
 {

@@ -5,17 +5,11 @@ using System.Windows.Forms;
 using System.IO;
 using System.Runtime.InteropServices;
 using ElvaVia;
-using ElvaVia.Port;
 using ElvaVia.EtherCAT;
-using QualeRio.Tool.DiffMergeStuffs;
-using ElvaVia.CMap;
-using ElvaVia.AMC;
 using System.Drawing;
-using QualeRio.Data;
 using System.Diagnostics;
 using System.IO.Compression;
 using WelredexControl;
-using ElvaVia.ECI;
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace QualeRio.Tool

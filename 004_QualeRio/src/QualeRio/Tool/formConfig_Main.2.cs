@@ -8,13 +8,11 @@ using System.Runtime.InteropServices;
 using System.Threading;
 
 using WeifenLuo.WinFormsUI.Docking;
-using WeifenLuo.WinFormsUI.ThemeVS2015;
 
 
 using System.Diagnostics;
 using ElvaVia;
 using ElvaVia.EtherCAT;
-using XGCSlvInfo;
 using System.Xml.Serialization;
 using System.Xml.XPath;
 using static ElvaVia.EtherCAT.SafeNativeMethods;

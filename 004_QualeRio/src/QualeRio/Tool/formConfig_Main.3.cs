@@ -7,14 +7,10 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using WelredexControl;
-using WelredexControl.Topology;
 using QualeRio.Properties;
 using ElvaVia;
 using ElvaVia.EtherCAT;
 using WeifenLuo.WinFormsUI.Docking;
-using static WelredexControl.Topology.TopologyBase;
-using static QualeRio.Tool.formConfig_SlaveList;
-using static ElvaVia.EtherCAT.EtherCAT_ref;
 
 namespace QualeRio.Tool
 {

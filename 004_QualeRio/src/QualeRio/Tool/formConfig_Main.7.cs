@@ -1,10 +1,8 @@
-using QualeRio.Tool.Remote;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using System.IO;
-using ElvaVia.FingerPrint;
 using ElvaVia;
 
 namespace QualeRio.Tool
@@ -607,7 +605,7 @@ namespace QualeRio.Tool
                                 else
     slaveInfo.slaveCfg.SmSyncMode = 1;
 
-                                slaveInfo.DcInfo.Info[index].Name = ((EtherCAT.SafeNativeMethods.EEcPdoSyncMode)slaveInfo.slaveCfg.SmSyncMode).ToString();
+                                slaveInfo.DcInfo.Info[index].Name = ((ElvaVia.EtherCAT.SafeNativeMethods.EEcPdoSyncMode)slaveInfo.slaveCfg.SmSyncMode).ToString();
                             }
 
 
@@ -651,7 +649,7 @@ namespace QualeRio.Tool
                         {
                             break;
                         }
-                        else if(dcInfo.Name.Equals(EtherCAT.SafeNativeMethods.EEcPdoSyncMode.DC.ToString()))
+                        else if(dcInfo.Name.Equals(ElvaVia.EtherCAT.SafeNativeMethods.EEcPdoSyncMode.DC.ToString()))
                         {
                             slaveInfo.slaveCfg.SmSyncMode = 2;
                             break;

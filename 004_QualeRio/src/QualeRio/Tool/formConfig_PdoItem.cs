@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using ElvaVia;
 using ElvaVia.EtherCAT;
-using ElvaVia.EtherCAT.Slave;
 
 using WelredexControl;
 

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using WelredexControl;
 using ElvaVia;
 using ElvaVia.EtherCAT;
-using ElvaVia.EtherCAT.SafeNativeMethods;
+using static ElvaVia.EtherCAT.SafeNativeMethods;
 
 namespace QualeRio.Tool
 {

@@ -19,11 +19,11 @@ namespace QualeRio.Tool
             this.tlpMain = new System.Windows.Forms.TableLayoutPanel();
             this.btnAdd = new System.Windows.Forms.Button();
             this.btnRemove = new System.Windows.Forms.Button();
-            this.tvwSlot = new ComiControl.MyTreeView();
+            this.tvwSlot = new WelredexControl.MyTreeView();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this.tvwModule = new ComiControl.MyTreeView();
-            this.chkApplyAll = new ComiControl.MyCheckBox();
+            this.tvwModule = new WelredexControl.MyTreeView();
+            this.chkApplyAll = new WelredexControl.MyCheckBox();
             this.tlpMain.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -172,10 +172,10 @@ namespace QualeRio.Tool
         private System.Windows.Forms.TableLayoutPanel tlpMain;
         private System.Windows.Forms.Button btnAdd;
         private System.Windows.Forms.Button btnRemove;
-        private ComiControl.MyTreeView tvwSlot;
+        private WelredexControl.MyTreeView tvwSlot;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
-        private ComiControl.MyTreeView tvwModule;
-        private ComiControl.MyCheckBox chkApplyAll;
+        private WelredexControl.MyTreeView tvwModule;
+        private WelredexControl.MyCheckBox chkApplyAll;
     }
 }

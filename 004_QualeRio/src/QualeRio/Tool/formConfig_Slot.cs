@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ElvaVia;
 using ElvaVia.EtherCAT;
-using ElvaVia.Extension;
 using System.Threading;
 
 namespace QualeRio.Tool

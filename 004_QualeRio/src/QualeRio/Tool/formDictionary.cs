@@ -9,7 +9,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
-using WelredexControl.NodeControls;
 using WeifenLuo.WinFormsUI.Docking;
 using System.Threading;
 using System.Threading.Tasks;

@@ -3,15 +3,11 @@ using System.Windows.Forms;
 using WelredexControl;
 using ElvaVia;
 using ElvaVia.EtherCAT;
-using QualeRio.Ecat;
 using QualeRio.Config.Ecat;
 using System.Collections.Generic;
-using QualeRio.NewConfig;
 using System.Drawing;
 using System.Threading;
 using WeifenLuo.WinFormsUI.Docking;
-using QualeRio.Ecat.Config;
-using QualeRio.Functions;
 
 namespace QualeRio.Tool
 {

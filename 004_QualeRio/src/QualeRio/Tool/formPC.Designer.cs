@@ -22,7 +22,7 @@ namespace QualeRio.Tool
             this.t_Usage = new System.Windows.Forms.Timer(this.components);
             this.scMain = new System.Windows.Forms.SplitContainer();
             this.tlpTrace = new System.Windows.Forms.TableLayoutPanel();
-            this.lvwItem = new ComiControl.MyListView();
+            this.lvwItem = new WelredexControl.MyListView();
             this.chNo = new System.Windows.Forms.ColumnHeader();
             this.chName = new System.Windows.Forms.ColumnHeader();
             this.chStart = new System.Windows.Forms.ColumnHeader();
@@ -35,9 +35,9 @@ namespace QualeRio.Tool
             this.lblElapsedTime = new System.Windows.Forms.Label();
             this.pgbUpdate = new System.Windows.Forms.ProgressBar();
             this.scSetupLog = new System.Windows.Forms.SplitContainer();
-            this.pgSetup = new ComiControl.MyPropertyGrid();
+            this.pgSetup = new WelredexControl.MyPropertyGrid();
             this.tlpLog = new System.Windows.Forms.TableLayoutPanel();
-            this.lvwLog = new ComiControl.MyListView();
+            this.lvwLog = new WelredexControl.MyListView();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
@@ -479,7 +479,7 @@ namespace QualeRio.Tool
 
         #endregion
 
-        private ComiControl.MyListView lvwItem;
+        private WelredexControl.MyListView lvwItem;
         private System.Windows.Forms.ColumnHeader chNo;
         private System.Windows.Forms.ColumnHeader chUsage;
         private System.Windows.Forms.Timer t_Usage;
@@ -492,7 +492,7 @@ namespace QualeRio.Tool
         private System.Windows.Forms.Button btnLog;
         private System.Windows.Forms.Button btnSetup;
         private System.Windows.Forms.SplitContainer scSetupLog;
-        private ComiControl.MyListView lvwLog;
+        private WelredexControl.MyListView lvwLog;
         private System.Windows.Forms.ColumnHeader chThreshCount;
         private System.Windows.Forms.TableLayoutPanel tlpTrace;
         private System.Windows.Forms.Button btnClear;
@@ -501,7 +501,7 @@ namespace QualeRio.Tool
         private System.Windows.Forms.ColumnHeader columnHeader1;
         private System.Windows.Forms.ColumnHeader columnHeader2;
         private System.Windows.Forms.ColumnHeader columnHeader3;
-        private ComiControl.MyPropertyGrid pgSetup;
+        private WelredexControl.MyPropertyGrid pgSetup;
         private System.Windows.Forms.ColumnHeader chAvg;
         private System.Windows.Forms.TableLayoutPanel tlpLog;
         private System.Windows.Forms.Button btnLogClear;

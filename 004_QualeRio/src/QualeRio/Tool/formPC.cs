@@ -370,7 +370,7 @@ namespace QualeRio.Tool
 
             // Driver DLL names are upper-cased and de-duplicated, so each name is checked once per
             // process.
-            foreach (var dev in ComiSys.Devices)
+            foreach (var dev in WelredexSys.Devices)
                 if (!dllList.Contains(dev.platform.DLL.ToUpper()))
                     dllList.Add(dev.platform.DLL.ToUpper());
 

@@ -12,10 +12,10 @@ using static System.Text.Encoding;
 using WelredexControl;
 
 using ElvaVia;
-using ElvaVia.Item;
-using ElvaVia.MLink2;
+using static ElvaVia.Item;
+using WelredexMLink2;
 using ElvaVia.EtherCAT;
-using ElvaVia.SSCNET3;
+using WelredexSSCNET3;
 
 namespace QualeRio.Tool
 {
@@ -1515,7 +1515,7 @@ namespace QualeRio.Tool
                                 ElvaVia.EtherCAT.EtherCAT_ref.ecSlv_ReadCoeSdo_A(WelredexSys.Motion.ID, slaveIndex, param.mainIndex, param.subIndex, AppState.isComptAccess, param.dataSize, ref pData, ref errorCode);
                                 break;
                             case DevType.MLink2:
-                                errorCode = ElvaVia.MLink2.SafeNativeMethods.ServoParamRead(WelredexSys.Motion.ID, Axes.Axis.ID, param.mainIndex, param.dataSize, ref pData);
+                                errorCode = WelredexMLink2.SafeNativeMethods.ServoParamRead(WelredexSys.Motion.ID, Axes.Axis.ID, param.mainIndex, param.dataSize, ref pData);
                                 Log.Add(new LogInfo(this.Text, "ServoParamRead", $"Axis : {Axes.Axis.AxisName}. ParamNo = {param.mainIndex}. DataSize = {param.dataSize}. pBuf = {pData}", errorCode, LogLevel.CMD));
                                 System.Threading.Thread.Sleep(1);
                                 
@@ -1733,7 +1733,7 @@ namespace QualeRio.Tool
                                     ElvaVia.EtherCAT.EtherCAT_ref.ecSlv_ReadCoeSdo_A(WelredexSys.Motion.ID, slaveIndex, param.mainIndex, param.subIndex, AppState.isComptAccess, param.dataSize, ref pData, ref errorCode);
                                     break;
                                 case DevType.MLink2:
-                                    errorCode = ElvaVia.MLink2.SafeNativeMethods.ServoParamRead(WelredexSys.Motion.ID, axis.ID, param.mainIndex, param.dataSize, ref pData);
+                                    errorCode = WelredexMLink2.SafeNativeMethods.ServoParamRead(WelredexSys.Motion.ID, axis.ID, param.mainIndex, param.dataSize, ref pData);
                                     Log.Add(new LogInfo(this.Text, "ServoParamRead", $"Axis : {axis.AxisName}. ParamNo = {param.mainIndex}. DataSize = {param.dataSize}. pBuf = {pData}", errorCode, LogLevel.CMD));
                                     break;
                                 case DevType.RTEX:
@@ -2035,7 +2035,7 @@ namespace QualeRio.Tool
                                 // 2번 재시도
                                 for (int i = 0; i < 3; i++)
                                 {
-                                    errorCode = ElvaVia.MLink2.SafeNativeMethods.ServoParamSet(WelredexSys.Motion.ID, Axes.Axis.ID, param.mainIndex, param.dataSize, ref fData);
+                                    errorCode = WelredexMLink2.SafeNativeMethods.ServoParamSet(WelredexSys.Motion.ID, Axes.Axis.ID, param.mainIndex, param.dataSize, ref fData);
                                     Log.Add(new LogInfo(this.Text, "ServoParamSet", $"Device : {WelredexSys.Motion.ID}. Axis : {Axes.Axis.ID}. ParamNo = {param.mainIndex}. DataSize = {param.dataSize}. pBuf = {fData}", errorCode, LogLevel.CMD));
 
                                     if (errorCode == 0)
@@ -2473,7 +2473,7 @@ namespace QualeRio.Tool
                                 // 2번 재시도
                                 for (int j = 0; j < 3; j++)
                                 {
-                                    errorCode = ElvaVia.MLink2.SafeNativeMethods.ServoParamSet(WelredexSys.Motion.ID, WelredexSys.Motion[axisNo].ID, param.mainIndex, param.dataSize, ref fData);
+                                    errorCode = WelredexMLink2.SafeNativeMethods.ServoParamSet(WelredexSys.Motion.ID, WelredexSys.Motion[axisNo].ID, param.mainIndex, param.dataSize, ref fData);
                                     Log.Add(new LogInfo(this.Text, "ServoParamSet", $"Device : {WelredexSys.Motion.ID}. Axis : {Axes.Axis.ID}. ParamNo = {param.mainIndex}. DataSize = {param.dataSize}. pBuf = {fData}", errorCode, LogLevel.CMD));
 
                                     if (errorCode == 0)
@@ -2615,7 +2615,7 @@ namespace QualeRio.Tool
                                 // 2번 재시도
                                 for (int j = 0; j < 3; j++)
                                 {
-                                    errorCode = ElvaVia.MLink2.SafeNativeMethods.ServoParamSet(WelredexSys.Motion.ID, WelredexSys.Motion[axisNo].ID, param.mainIndex, param.dataSize, ref fData);
+                                    errorCode = WelredexMLink2.SafeNativeMethods.ServoParamSet(WelredexSys.Motion.ID, WelredexSys.Motion[axisNo].ID, param.mainIndex, param.dataSize, ref fData);
                                     Log.Add(new LogInfo(this.Text, "ServoParamSet", $"Device : {WelredexSys.Motion.ID}. Axis : {Axes.Axis.ID}. ParamNo = {param.mainIndex}. pBuf = {fData}", errorCode, LogLevel.CMD));
 
                                     if (errorCode == 0)
@@ -3222,14 +3222,14 @@ namespace QualeRio.Tool
                         break;
 
                     case DevType.MLink2:
-                        ElvaVia.MLink2.SafeNativeMethods.ServoParamValidate(WelredexSys.Motion.ID, Axes.Axis.ID, 1);
+                        WelredexMLink2.SafeNativeMethods.ServoParamValidate(WelredexSys.Motion.ID, Axes.Axis.ID, 1);
 
                         Log.Add(new LogInfo(this.Text, "ServoParamValidate", $"Device : {WelredexSys.Motion.ID}. Axis : {Axes.Axis.AxisName}. IsWaitCompt = 1", errorCode, LogLevel.CMD));
 
                         break;
 
                     case DevType.SSCNET3:
-                        ElvaVia.SSCNET3.SafeNativeMethods.GnResetComm(WelredexSys.Device.ID);
+                        WelredexSSCNET3.SafeNativeMethods.GnResetComm(WelredexSys.Device.ID);
 
                         Log.Add(new LogInfo(this.Text, "GnResetComm", $"Device : {WelredexSys.Motion.ID}", errorCode, LogLevel.CMD));
 
@@ -3372,14 +3372,14 @@ namespace QualeRio.Tool
                             if (!this.tvwAxisList.Nodes[0].Nodes[axisNo].Checked)
                                 continue;
 
-                            ElvaVia.MLink2.SafeNativeMethods.ServoParamValidate(WelredexSys.Motion.ID, WelredexSys.Motion[axisNo].ID, 1);
+                            WelredexMLink2.SafeNativeMethods.ServoParamValidate(WelredexSys.Motion.ID, WelredexSys.Motion[axisNo].ID, 1);
 
                             Log.Add(new LogInfo(this.Text, "ServoParamValidate", $"Device : {WelredexSys.Motion.ID}. Axis : {WelredexSys.Motion[axisNo].ID}. IsWaitCompt = 1", errorCode, LogLevel.CMD));
                         }
                         break;
 
                     case DevType.SSCNET3:
-                        ElvaVia.SSCNET3.SafeNativeMethods.GnResetComm(WelredexSys.Motion.ID);
+                        WelredexSSCNET3.SafeNativeMethods.GnResetComm(WelredexSys.Motion.ID);
 
                         Log.Add(new LogInfo(this.Text, "GnResetComm", $"Device : {WelredexSys.Motion.ID}", errorCode, LogLevel.CMD));
 

@@ -1857,19 +1857,19 @@ namespace QualeRio.Tool
                     case DevType.PCI_Pulse:
                         return typeof(ElvaVia.CMM.SafeNativeMethods).GetMethod(_funcName);
                     case DevType.MLink2:
-                        return typeof(ElvaVia.MLink2.SafeNativeMethods).GetMethod(_funcName);
+                        return typeof(WelredexMLink2.SafeNativeMethods).GetMethod(_funcName);
                     case DevType.MLink3:
-                        return typeof(ElvaVia.MLink3.SafeNativeMethods).GetMethod(_funcName);
+                        return typeof(ZalbeRel.SafeNativeMethods).GetMethod(_funcName);
                     case DevType.SSCNET3:
-                        return typeof(ElvaVia.SSCNET3.SafeNativeMethods).GetMethod(_funcName);
+                        return typeof(WelredexSSCNET3.SafeNativeMethods).GetMethod(_funcName);
                     case DevType.RTEX:
-                        return typeof(ElvaVia.RTEX.SafeNativeMethods).GetMethod(_funcName);
+                        return typeof(WelredexRTEX.SafeNativeMethods).GetMethod(_funcName);
                     case DevType.cEIP:
-                        return typeof(ElvaVia.cEIP.SafeNativeMethods).GetMethod(_funcName);
+                        return typeof(CEDLL.SafeNativeMethods).GetMethod(_funcName);
                     case DevType.CNet:
-                        return typeof(ElvaVia.CNet.SafeNativeMethods).GetMethod(_funcName);
+                        return typeof(CNet.SafeNativeMethods).GetMethod(_funcName);
                     case DevType.DAQ_DX:
-                        return typeof(ElvaVia.DX.SafeNativeMethods).GetMethod(_funcName);
+                        return typeof(WelredexDx.SafeNativeMethods).GetMethod(_funcName);
                     case DevType.DAQ_LX1:
                     case DevType.DAQ_LX2:
                         return typeof(ElvaVia.LX.SafeNativeMethods).GetMethod(_funcName);
@@ -1908,22 +1908,22 @@ namespace QualeRio.Tool
                 // Slave variants share their master's library here. GetMethod has no slave cases,
                 // so calls on those types resolve to null.
                 case DevType.MLink2_Slave:
-                    return typeof(ElvaVia.MLink2.SafeNativeMethods).GetMethods();
+                    return typeof(WelredexMLink2.SafeNativeMethods).GetMethods();
                 case DevType.MLink3:
                 case DevType.MLink3_Slave:
-                    return typeof(ElvaVia.MLink3.SafeNativeMethods).GetMethods();
+                    return typeof(ZalbeRel.SafeNativeMethods).GetMethods();
                 case DevType.SSCNET3:
                 case DevType.SSCNET3_Slave:
-                    return typeof(ElvaVia.SSCNET3.SafeNativeMethods).GetMethods();
+                    return typeof(WelredexSSCNET3.SafeNativeMethods).GetMethods();
                 case DevType.RTEX:
                 case DevType.RTEX_Slave:
-                    return typeof(ElvaVia.RTEX.SafeNativeMethods).GetMethods();
+                    return typeof(WelredexRTEX.SafeNativeMethods).GetMethods();
                 case DevType.cEIP:
-                    return typeof(ElvaVia.cEIP.SafeNativeMethods).GetMethods();
+                    return typeof(CEDLL.SafeNativeMethods).GetMethods();
                 case DevType.CNet:
-                    return typeof(ElvaVia.CNet.SafeNativeMethods).GetMethods();
+                    return typeof(CNet.SafeNativeMethods).GetMethods();
                 case DevType.DAQ_DX:
-                    return typeof(ElvaVia.DX.SafeNativeMethods).GetMethods();
+                    return typeof(WelredexDx.SafeNativeMethods).GetMethods();
                 case DevType.DAQ_LX1:
                 case DevType.DAQ_LX2:
                     return typeof(ElvaVia.LX.SafeNativeMethods).GetMethods();

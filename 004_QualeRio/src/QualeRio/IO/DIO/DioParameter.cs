@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using QualeRio.Item;
 
 namespace QualeRio.IO.DIO
 {

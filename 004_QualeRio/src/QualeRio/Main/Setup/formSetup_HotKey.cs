@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using QualeRio.Main.Item;
-using ElvaVia.Global;
 
 namespace QualeRio.Main.Setup {
     public partial class formSetup_HotKey : Form, iSetup {

@@ -1,4 +1,3 @@
-using WelredexXmlLibrary;
 using QualeRio.MotionControl;
 using ElvaVia;
 

@@ -12,9 +12,8 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using TimerResolution;
 using WeifenLuo.WinFormsUI.Docking;
-using static QualeRio.d;
+using QualeRio.d;
 
 namespace QualeRio.Main.Tool
 {
@@ -116,7 +115,7 @@ namespace QualeRio.Main.Tool
         /// <summary> 실시간 로그 파일 사이즈 </summary>
         int logFileSize = 1024000 * AppSetup.logFileSize;
 
-        LogInfo logInfo;
+        LogFolderInfo logInfo;
 
         string cmd;
 
@@ -133,7 +132,7 @@ namespace QualeRio.Main.Tool
         {
             InitializeComponent();
 
-            logInfo = new LogInfo();
+            logInfo = new LogFolderInfo();
 
             CmdMode = mode.NORMAL;
 

@@ -12,9 +12,7 @@ using System.Xml;
 using System.Xml.XPath;
 using TelmeTro;
 using QualeRio.Properties;
-using TimeBeam;
 using WeifenLuo.WinFormsUI.Docking;
-using QualeRio.FunctionCollection;
 using static TelmeTro.SafeNativeMethods;
 
 namespace QualeRio.Main.Tool
@@ -366,7 +364,7 @@ namespace QualeRio.Main.Tool
 
         private void btnLoad_Click(object sender, EventArgs e)
         {
-            SafeNativeMethods.TEcSlaveCfg arrsc = new SafeNativeMethods.TEcSlaveCfg();
+            TEcSlaveCfg arrsc = new TEcSlaveCfg();
             SafeNativeMethods.ecCfg_GetSlaveConfig(net, slaveIndex, ref arrsc, ref errorCode);
             OpenFileDialog of = new OpenFileDialog()
             {
@@ -785,7 +783,7 @@ namespace QualeRio.Main.Tool
         {
             try
             {
-                SafeNativeMethods.TEcPdoAssObj pdoAssObj = new SafeNativeMethods.TEcPdoAssObj();
+                TEcPdoAssObj pdoAssObj = new TEcPdoAssObj();
                 // AssVal must be 255 elements to match the marshalled struct size. Marshal.SizeOf
                 // depends on it.
                 pdoAssObj.AssVal = new ushort[255];
@@ -3316,8 +3314,8 @@ namespace QualeRio.Main.Tool
             }
             // Trims the channel maps to their used counts. CfgDownload writes every element of
             // these arrays, so the length sets how many maps go into the file.
-            Array.Resize<SafeNativeMethods.TEcDiChanMap>(ref netInfo.chInfo.DiChanMap, netInfo.chInfo.DiChanMapCnt);
-            Array.Resize<SafeNativeMethods.TEcDoChanMap>(ref netInfo.chInfo.DoChanMap, netInfo.chInfo.DoChanMapCnt);
+            Array.Resize<TEcDiChanMap>(ref netInfo.chInfo.DiChanMap, netInfo.chInfo.DiChanMapCnt);
+            Array.Resize<TEcDoChanMap>(ref netInfo.chInfo.DoChanMap, netInfo.chInfo.DoChanMapCnt);
             Array.Resize<SafeNativeMethods.TEcAioChanMap>(ref netInfo.chInfo.AiChanMap, netInfo.chInfo.AiChanMapCnt);
             Array.Resize<SafeNativeMethods.TEcAioChanMap>(ref netInfo.chInfo.AoChanMap, netInfo.chInfo.AoChanMapCnt);
         }

@@ -12,7 +12,7 @@ using System.Management;
 using WeifenLuo.WinFormsUI.Docking;
 
 using ElvaVia;
-using ElvaVia.MyControl;
+using WelredexControl;
 using ElvaVia.EtherCAT;
 using System.Xml.XPath;
 using QualeRio.Properties;

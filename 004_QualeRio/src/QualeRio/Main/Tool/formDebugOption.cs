@@ -1,8 +1,6 @@
 using ElvaVia;
-using ElvaVia.Enums;
-using ElvaVia.Helpers;
 using ElvaVia.IO;
-using ElvaVia.MyControl;
+using WelredexControl;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -40,7 +40,7 @@ namespace QualeRio.Main.Tool
             this.dlgOpenFile = new System.Windows.Forms.OpenFileDialog();
             this.btnLoad = new System.Windows.Forms.Button();
             this.scMain = new System.Windows.Forms.SplitContainer();
-            this.lvwItem = new ElvaVia.MyControl.MyListView();
+            this.lvwItem = new WelredexControl.MyListView();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.chItem = new System.Windows.Forms.ColumnHeader();
             this.chVal = new System.Windows.Forms.ColumnHeader();
@@ -356,7 +356,7 @@ namespace QualeRio.Main.Tool
 
         private System.Windows.Forms.OpenFileDialog dlgOpenFile;
         private System.Windows.Forms.Button btnLoad;
-        private ElvaVia.MyControl.MyListView lvwItem;
+        private WelredexControl.MyListView lvwItem;
         private System.Windows.Forms.SplitContainer scMain;
         private System.Windows.Forms.ColumnHeader columnHeader1;
         private System.Windows.Forms.ColumnHeader chItem;

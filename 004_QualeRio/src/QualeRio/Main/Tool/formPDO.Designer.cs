@@ -20,7 +20,7 @@ namespace QualeRio.Main.Tool
             this.components = new System.ComponentModel.Container();
             this.scPdo = new System.Windows.Forms.SplitContainer();
             this.tlpTxPDO = new System.Windows.Forms.TableLayoutPanel();
-            this.lvwTxPdo = new ElvaVia.MyControl.MyListView();
+            this.lvwTxPdo = new WelredexControl.MyListView();
             this.chInPdoNo = new System.Windows.Forms.ColumnHeader();
             this.chInPdoIndex = new System.Windows.Forms.ColumnHeader();
             this.chInPdoSubIndex = new System.Windows.Forms.ColumnHeader();
@@ -33,7 +33,7 @@ namespace QualeRio.Main.Tool
             this.chInPdoRepeat = new System.Windows.Forms.ColumnHeader();
             this.lblTxPdo = new System.Windows.Forms.Label();
             this.tlpRxPDO = new System.Windows.Forms.TableLayoutPanel();
-            this.lvwRxPdo = new ElvaVia.MyControl.MyListView();
+            this.lvwRxPdo = new WelredexControl.MyListView();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
@@ -382,8 +382,8 @@ namespace QualeRio.Main.Tool
         private System.Windows.Forms.Timer t_PDO;
         private System.Windows.Forms.ColumnHeader columnHeader10;
         private System.Windows.Forms.ColumnHeader chInPdoRepeat;
-        public ElvaVia.MyControl.MyListView lvwTxPdo;
-        public ElvaVia.MyControl.MyListView lvwRxPdo;
+        public WelredexControl.MyListView lvwTxPdo;
+        public WelredexControl.MyListView lvwRxPdo;
         private System.Windows.Forms.SplitContainer scMain;
     }
 }

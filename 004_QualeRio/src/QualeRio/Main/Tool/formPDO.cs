@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using ElvaVia;
 using ElvaVia.EtherCAT;
-using ElvaVia.MyControl;
+using WelredexControl;
 
 namespace QualeRio.Main.Tool
 {
@@ -43,7 +43,7 @@ namespace QualeRio.Main.Tool
 
             // Without a device, slaveList stays null and UpdateForm never runs. The timer keeps
             // returning early.
-            if (ComiSys.Device == null)
+            if (WelredexSys.Device == null)
             {
                 ControlEnable.Enable(this.Controls, false);
                 return;

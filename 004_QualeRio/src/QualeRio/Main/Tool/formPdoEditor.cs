@@ -25,7 +25,7 @@ namespace QualeRio.Main.Tool
         public class SlaveInfo
         {
             public string name;
-            public SafeNativeMethods.TEcSlaveCfg slaveCfg;
+            public TEcSlaveCfg slaveCfg;
 
             public string rxPdoIndex;
             public string rxPdoName;

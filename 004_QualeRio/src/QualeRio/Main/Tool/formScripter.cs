@@ -9,7 +9,6 @@ using System.CodeDom.Compiler;
 using System.Linq;
 using Microsoft.CSharp;
 using WeifenLuo.WinFormsUI.Docking;
-using WelredexEditorNS;
 using ElvaVia;
 using ElvaVia.GCode;
 using ElvaVia.GCode.GCodeViewer;

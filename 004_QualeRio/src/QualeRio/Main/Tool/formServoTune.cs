@@ -1,8 +1,8 @@
 using QualeRio.Main;
 using ElvaVia;
 using ElvaVia.EtherCAT;
-using ElvaVia.Item;
-using ElvaVia.MyControl;
+using static ElvaVia.Item;
+using WelredexControl;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -14,8 +14,8 @@ using System.Windows.Forms;
 using System.Xml;
 using WeifenLuo.WinFormsUI.Docking;
 using EcatNative = ElvaVia.EtherCAT.SafeNativeMethods;
-using MLink2Native = ElvaVia.MLink2.SafeNativeMethods;
-using Sscnet3Native = ElvaVia.SSCNET3.SafeNativeMethods;
+using MLink2Native = WelredexMLink2.SafeNativeMethods;
+using Sscnet3Native = WelredexSSCNET3.SafeNativeMethods;
 
 namespace QualeRio.Main.Tool
 {
@@ -3519,7 +3519,7 @@ namespace QualeRio.Main.Tool
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(formServoTune));
 			this.scMain = new System.Windows.Forms.SplitContainer();
 			this.tlpAxis = new System.Windows.Forms.TableLayoutPanel();
-			this.tvwAxisList = new ElvaVia.MyControl.MyTreeView();
+			this.tvwAxisList = new WelredexControl.MyTreeView();
 			this.btnDown = new System.Windows.Forms.Button();
 			this.tbxSearch = new System.Windows.Forms.TextBox();
 			this.btnUp = new System.Windows.Forms.Button();
@@ -3550,11 +3550,11 @@ namespace QualeRio.Main.Tool
 			this.btnCompareToAxis = new System.Windows.Forms.Button();
 			this.lblCategory = new System.Windows.Forms.Label();
 			this.cbxCategory = new System.Windows.Forms.ComboBox();
-			this.rdoDecHex = new ElvaVia.MyControl.MyRadioButton();
-			this.rdoHex = new ElvaVia.MyControl.MyRadioButton();
-			this.rdoDec = new ElvaVia.MyControl.MyRadioButton();
+			this.rdoDecHex = new WelredexControl.MyRadioButton();
+			this.rdoHex = new WelredexControl.MyRadioButton();
+			this.rdoDec = new WelredexControl.MyRadioButton();
 			this.scParam = new System.Windows.Forms.SplitContainer();
-			this.lvwParam = new ElvaVia.MyControl.MyListView();
+			this.lvwParam = new WelredexControl.MyListView();
 			this.chAxis = new System.Windows.Forms.ColumnHeader();
 			this.chCategory = new System.Windows.Forms.ColumnHeader();
 			this.chItem = new System.Windows.Forms.ColumnHeader();

@@ -7,7 +7,6 @@ using WeifenLuo.WinFormsUI.Docking;
 using System.Resources;
 using QualeRio.Properties;
 
-using ElvaVia.Diagramming;
 using ElvaVia.GCode;
 
 namespace QualeRio.Scripter.GCode

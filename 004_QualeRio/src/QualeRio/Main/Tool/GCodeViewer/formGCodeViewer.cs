@@ -9,10 +9,7 @@ using ElvaVia;
 using ElvaVia.GCode.GCodeViewer;
 using WeifenLuo.WinFormsUI.Docking;
 using ElvaVia.GCode;
-using QualeRio.Data.Setting;
-using QualeRio.Main.FileType.GCode;
-using ElvaVia.GCode.GKernel;
-using ElvaVia.MyControl;
+using WelredexControl;
 
 namespace QualeRio.Main.Tool.GCodeViewer
 {

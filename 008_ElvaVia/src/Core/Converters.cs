@@ -1,0 +1,103 @@
+using System;
+using System.ComponentModel;
+using System.Globalization;
+using System.Reflection;
+
+namespace ElvaVia
+{
+    /// <summary>
+    /// Property-grid converter of an int setting whose values are the indexes of Items: shows the
+    /// name, takes the name (or the number) back, and offers the names as a drop-down.
+    /// </summary>
+    public abstract class ItemConverter : Int32Converter
+    {
+        protected abstract string[] Items { get; }
+
+        public override bool GetStandardValuesSupported(ITypeDescriptorContext context) { return true; }
+
+        public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
+        {
+            int[] values = new int[Items.Length];
+            for (int i = 0; i < values.Length; i++) values[i] = i;
+            return new StandardValuesCollection(values);
+        }
+
+        public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
+        {
+            if (destinationType == typeof(string) && value is int && (int)value >= 0 && (int)value < Items.Length)
+                return Items[(int)value];
+            return base.ConvertTo(context, culture, value, destinationType);
+        }
+
+        public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
+        {
+            int index = value is string ? Array.IndexOf(Items, (string)value) : -1;
+            return index >= 0 ? index : base.ConvertFrom(context, culture, value);
+        }
+    }
+
+    public class EnableConverter : ItemConverter
+    {
+        protected override string[] Items { get { return Enum.GetNames(typeof(EnableItem)); } }
+    }
+
+    public class LogicConverter : ItemConverter
+    {
+        protected override string[] Items { get { return new[] { "Logic_A", "Logic_B" }; } }
+    }
+
+    public class PulseControlModeConverter : ItemConverter
+    {
+        protected override string[] Items { get { return new[] { "Open", "SemiClose" }; } }
+    }
+
+    public class ExtStopSourceTypeConverter : ItemConverter
+    {
+        protected override string[] Items { get { return new[] { "ExternalDI", "TouchProbe" }; } }
+    }
+
+    public class ExtStopOffsetTypeConverter : ItemConverter
+    {
+        protected override string[] Items { get { return new[] { "Time", "Distance" }; } }
+    }
+
+    public class ExtStopOffsetModeConverter : ItemConverter
+    {
+        protected override string[] Items { get { return Enum.GetNames(typeof(Item.ExtStopOffsetMode)); } }
+    }
+
+    // Settings whose value names the code does not give: shown and entered as numbers.
+    public class StopModeConverter : Int32Converter { }
+    public class StpModeConverter : Int32Converter { }
+    public class StaTriggerConverter : Int32Converter { }
+    public class CmpSourceConverter : Int32Converter { }
+    public class ClearSignalConverter : Int32Converter { }
+    public class LTC2SourceConverter : Int32Converter { }
+    public class InputModeConverter : Int32Converter { }
+    public class OutputModeConverter : Int32Converter { }
+    public class PulseHomeModeConverter : Int32Converter { }
+    public class NemoHomeModeConverter : Int32Converter { }
+    public class EcatHomeModeConverter : Int32Converter { }
+    public class EcatSyncTypeConverter : Int32Converter { }
+    public class EcatSyncMethodConverter : Int32Converter { }
+    public class PulseSyncTypeConverter : Int32Converter { }
+    public class PulseSyncMethodConverter : Int32Converter { }
+    public class AxisIndexConverter : Int32Converter { }
+    public class EdgeConverter : Int32Converter { }
+    public class SdOffsetTypeConverter : Int32Converter { }
+    public class NelSigTypeConverter : Int32Converter { }
+    public class PelSigTypeConverter : Int32Converter { }
+
+    /// <summary>
+    /// Shows or hides a property of an object in the property grid.
+    /// </summary>
+    public static class PropertyControl
+    {
+        public static void IsVisible(object target, string propertyName, bool isVisible)
+        {
+            PropertyDescriptor descriptor = TypeDescriptor.GetProperties(target.GetType())[propertyName];
+            BrowsableAttribute attribute = (BrowsableAttribute)descriptor.Attributes[typeof(BrowsableAttribute)];
+            typeof(BrowsableAttribute).GetField("browsable", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(attribute, isVisible);
+        }
+    }
+}

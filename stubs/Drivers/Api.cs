@@ -1,0 +1,416 @@
+// Stand-in for the driver DLLs of the field-bus boards (devices): the plain behaviour behind every wrapper function.
+// Each wrapper function passes its name and arguments here; the name says what the call does to the simulated
+// machine (Machine.cs): load and scan, servo, moves, stops, state, positions and speeds, digital and analog I/O,
+// interpolation maps, emergency, versions; every other setting is kept per board and read back by its getter.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+
+namespace Drivers
+{
+    public static class Api
+    {
+        static readonly object sync = new object();
+
+        // ---------------------------------------------------------------- helpers the wrappers use
+        /// <summary>An output argument converted to the parameter's type.</summary>
+        public static T Out<T>(object v)
+        {
+            if (v is T t) return t;
+            var tt = typeof(T);
+            if (v == null) return default(T);
+            try
+            {
+                if (tt.IsEnum) return (T)Enum.ToObject(tt, Convert.ToInt64(v));
+                if (tt == typeof(bool)) return (T)(object)(Convert.ToDouble(v) != 0);
+                if (tt == typeof(IntPtr)) return (T)(object)new IntPtr(Convert.ToInt64(v));
+                if (v is bool bv) v = bv ? 1 : 0;
+                if (v is IntPtr ip) v = ip.ToInt64();
+                if (v is Enum) v = Convert.ToInt64(v);
+                if (tt.IsPrimitive || tt == typeof(decimal) || tt == typeof(string)) return (T)Convert.ChangeType(v, tt);
+            }
+            catch (Exception) { }
+            return default(T);
+        }
+        /// <summary>The return value: the error code for functions that return one, else the value read.</summary>
+        public static T Ret<T>(object v, int err, bool codeStyle)
+        {
+            if (typeof(T) == typeof(bool)) return (T)(object)(v != null && !codeStyle ? err == 0 && L(v) != 0 : err == 0);
+            if (codeStyle || v == null) return Out<T>(err);
+            return Out<T>(v);
+        }
+        static long L(object o)
+        {
+            if (o == null) return 0;
+            if (o is IntPtr p) return p.ToInt64();
+            if (o is bool b) return b ? 1 : 0;
+            if (o is Enum) return Convert.ToInt64(o);
+            try { return Convert.ToInt64(o); } catch { return 0; }
+        }
+        static double D(object o)
+        {
+            if (o is IntPtr p) return p.ToInt64();
+            if (o is bool b) return b ? 1 : 0;
+            try { return Convert.ToDouble(o); } catch { return 0; }
+        }
+        static bool IsNum(object o) => o is int || o is uint || o is short || o is ushort || o is byte || o is sbyte || o is long || o is ulong || o is double || o is float || o is bool || o is Enum || o is IntPtr;
+        static bool IsInt(object o) => IsNum(o) && !(o is double) && !(o is float);
+
+        /// <summary>Copies named values into the fields of a boxed struct (by name, case ignored).</summary>
+        public static object Fill(object box, IDictionary<string, object> values)
+        {
+            if (box == null) return null;
+            foreach (var f in box.GetType().GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance))
+            {
+                foreach (var kv in values)
+                {
+                    if (!string.Equals(f.Name, kv.Key, StringComparison.OrdinalIgnoreCase)) continue;
+                    try
+                    {
+                        var ft = f.FieldType;
+                        object v = kv.Value;
+                        if (ft == typeof(string)) v = Convert.ToString(v);
+                        else if (ft.IsArray && v is string s && ft.GetElementType() == typeof(char)) v = Pad(s.ToCharArray(), f, typeof(char));
+                        else if (ft.IsArray && v is string s2 && ft.GetElementType() == typeof(byte)) v = Pad(System.Text.Encoding.ASCII.GetBytes(s2), f, typeof(byte));
+                        else if (ft.IsEnum) v = Enum.ToObject(ft, L(v));
+                        else if (ft.IsPrimitive) v = Convert.ChangeType(v is bool bb ? (bb ? 1 : 0) : v, ft);
+                        f.SetValue(box, v);
+                    }
+                    catch (Exception) { }
+                }
+            }
+            return box;
+        }
+        static Array Pad(Array src, FieldInfo f, Type et)
+        {
+            var ma = f.GetCustomAttributes(typeof(System.Runtime.InteropServices.MarshalAsAttribute), false).Cast<System.Runtime.InteropServices.MarshalAsAttribute>().FirstOrDefault();
+            int n = ma != null && ma.SizeConst > 0 ? ma.SizeConst : src.Length;
+            var a = Array.CreateInstance(et, n);
+            Array.Copy(src, a, Math.Min(n, src.Length));
+            return a;
+        }
+
+        // ---------------------------------------------------------------- the call
+        static readonly string[] prefixes = { "COMILX_", "WELREDEX_", "COMI_", "DX_", "cecnet", "cedio", "cemAdv", "cem", "ceai", "ceao", "ces", "cec", "ce", "cmn", "ecm", "ec" };
+
+        /// <summary>
+        /// Runs one wrapper call. a holds the arguments (the error-code argument left out); refMask marks the ones the
+        /// caller reads back (bit i = a[i]); nIdx is the number of leading arguments that name what a setter writes
+        /// (its getter's inputs), or -1. Returns the value read (or null) and the error code.
+        /// </summary>
+        public static object Call(string bus, string name, object[] a, int refMask, int nIdx, out int err)
+        {
+            lock (sync)
+            {
+                err = Machine.OK;
+                object r = null;
+                try { r = Run(bus, name, a, refMask, nIdx, ref err); }
+                catch (IndexOutOfRangeException) { err = Machine.ERR_CHANNEL; }
+                catch (ArgumentOutOfRangeException) { err = Machine.ERR_CHANNEL; }
+                Machine.LastError = err;
+                return r;
+            }
+        }
+
+        static bool Nemo(string bus) => bus == "MLink2" || bus == "RTEX" || bus == "SSCNET3" || bus == "MLink3";
+
+        static object Run(string bus, string name, object[] a, int refMask, int nIdx, ref int err)
+        {
+            if (Special.Try(bus, name, a, ref err, out var found)) return found;
+            string n = name;
+            string pre = prefixes.FirstOrDefault(p => n.StartsWith(p) && n.Length > p.Length) ?? "";
+            n = n.Substring(pre.Length);
+            bool pm = Nemo(bus) && n.StartsWith("Pm");
+            if (pm) n = n.Substring(2);
+            string lo = n.ToLowerInvariant();
+            bool getter = Regex.IsMatch(lo, "get|read|^is|_is|isbusy|isdone|isconnected") && !Regex.IsMatch(lo, "^set");
+            bool setter = !getter && Regex.IsMatch(lo, "set|put|write|out|_clear|clear");
+
+            // the board the call addresses, and where its own arguments start
+            Board b; int at;
+            if (bus == "cEIP" || bus == "CNet") { b = Machine.First(bus, out err); at = 0; }
+            else { b = a.Length > 0 ? Machine.Find(bus, L(a[0]), out err) : Machine.First(bus, out err); at = 1; }
+            if (b == null) return null;
+
+            // which kind of call by its name
+            string kind = Kind(bus, pre, n, lo);
+            int ax = at + (pm ? 1 : 0);
+            Axis axis = null;
+            if (kind == "axis")
+            {
+                int i = (int)L(ax < a.Length ? a[ax] : -1);
+                if (bus == "EtherCAT" && i >= b.Axes.Length) i = -1;
+                if (i < 0 || i >= b.Axes.Length) { err = Machine.ERR_AXIS; return null; }
+                axis = b.Axes[i];
+                axis.Update();
+            }
+            int first = kind == "axis" ? ax + 1 : at;           // first argument after board and axis
+            var vals = new List<int>();                          // indexes of the inputs after them
+            var outs = new List<int>();                          // indexes of the outputs
+            for (int i = 0; i < a.Length; i++) if ((refMask >> i & 1) != 0) outs.Add(i); else if (i >= first) vals.Add(i);
+            object V(int k) => k < vals.Count ? a[vals[k]] : null;
+            double Dv(int k) => k < vals.Count ? D(a[vals[k]]) : 0;
+            object ret = null;
+            void Put(params object[] v)
+            {
+                int k = 0;
+                foreach (var o in outs) { if (k < v.Length) a[o] = v[k++]; }
+                if (k < v.Length) ret = v[k];
+            }
+
+            if (axis != null)
+            {
+                if (Regex.IsMatch(lo, "servoon|svon"))
+                {
+                    if (getter) Put(axis.Servo ? 1 : 0); else axis.Servo = L(V(0)) != 0;
+                    return ret;
+                }
+                if (Regex.IsMatch(lo, "alarmres|resetalm|alarmreset")) { axis.Alarm = false; return null; }
+                if (Regex.IsMatch(lo, "^home") || lo.StartsWith("sxhome") || lo.StartsWith("plsrhome"))
+                {
+                    if (lo.Contains("move")) { axis.Home(); if (!lo.EndsWith("start")) axis.Wait(); return null; }
+                    if (lo.Contains("isbusy")) { Put(axis.Homing ? 1 : 0); return ret; }
+                    if (lo.Contains("success")) { if (getter) Put(axis.HomeSuccess ? 1 : 0); else axis.HomeSuccess = L(V(0)) != 0; return ret; }
+                    if (lo.Contains("speedpatt") && setter && vals.Count > 1) axis.HomeVel = vals.Select(i => a[i]).Where(o => o is double).Select(D).DefaultIfEmpty(axis.HomeVel).First();
+                    if (lo.Contains("getflags")) { Put(axis.HomeSuccess ? 1 : 0); return ret; }
+                }
+                else if (Regex.IsMatch(lo, "vmove|jog"))
+                {
+                    axis.Jog((int)L(V(0)) == 0 ? -1 : ((int)L(V(0)) < 0 ? -1 : 1)); return null;
+                }
+                else if (Regex.IsMatch(lo, "move"))
+                {
+                    double p = vals.Select(i => a[i]).Where(o => o is double || o is float).Select(D).DefaultIfEmpty(Dv(0)).First();
+                    bool abs = lo.Contains("moveto");
+                    axis.MoveTo(abs ? p : axis.Command + p);
+                    bool wait = !(lo.EndsWith("start") || lo.EndsWith("_nb"));
+                    if (wait && vals.Count > 1 && IsInt(a[vals[vals.Count - 1]])) wait = L(a[vals[vals.Count - 1]]) != 0;
+                    if (wait) axis.Wait();
+                    return null;
+                }
+                else if (Regex.IsMatch(lo, "stop")) { axis.Stop(); return null; }
+                else if (Regex.IsMatch(lo, "isdone|motdone")) { Put(axis.Busy ? 0 : 1); return ret; }
+                else if (Regex.IsMatch(lo, "isbusy")) { Put(axis.Busy ? 1 : 0); return ret; }
+                else if (Regex.IsMatch(lo, "motstate|motionstate")) { Put(axis.Alarm ? 3 : axis.Homing ? 2 : axis.Busy ? 1 : 0); return ret; }
+                else if (Regex.IsMatch(lo, "miostatus|mio_status|readmio|st_getdi|getflags|isconnected"))
+                {
+                    if (lo.Contains("isconnected")) { Put(1); return ret; }
+                    int bits = (axis.Servo ? 1 : 0) | (axis.Alarm ? 2 : 0) | (axis.Busy ? 0 : 1 << 13) | (axis.Direction < 0 ? 1 << 5 : 0);
+                    Put(bits); return ret;
+                }
+                else if (Regex.IsMatch(lo, "position|count|cmdpos|feedpos|touchprobepos"))
+                {
+                    int src = vals.Count > (getter ? 0 : 1) && IsInt(V(0)) ? (int)L(V(0)) : 0;
+                    if (getter) { Put(src == 0 ? axis.Command : axis.Feedback); return ret; }
+                    double p = D(a[vals[vals.Count - 1]]);
+                    if (src == 0) axis.SetCommand(p); else axis.SetFeedback(p);
+                    return null;
+                }
+                else if (Regex.IsMatch(lo, "getspeed|speed_get|curspeed|getvelocity|gettargvel|stspeed") && !Regex.IsMatch(lo, "patt|range|ratio|ini|opt|limit"))
+                {
+                    Put(axis.Speed); return ret;
+                }
+                else if (Regex.IsMatch(lo, "torque") && !lo.Contains("limit") && !lo.Contains("vel") && getter) { Put(axis.Torque); return ret; }
+                else if (lo.Contains("speedpatt") && setter && !lo.Contains("_t") && !lo.Contains("time"))
+                {
+                    var ds = vals.Select(i => a[i]).Where(o => o is double || o is float).Select(D).ToList();
+                    if (ds.Count > 0 && ds[0] > 0) axis.Vel = ds[0];
+                    if (ds.Count > 1) axis.Acc = ds[1];
+                    if (ds.Count > 2) axis.Dec = ds[2];
+                }
+            }
+            else if (kind == "board")
+            {
+                if (Regex.IsMatch(lo, "emergency|emg") && !lo.Contains("stopmode") && !lo.Contains("env") && !lo.Contains("numinput"))
+                {
+                    if (getter) { Put(outs.Count > 1 ? new object[] { 1, b.Emergency ? 1 : 0 } : new object[] { b.Emergency ? 1 : 0 }); return ret; }
+                    if (setter) b.Emergency = L(V(vals.Count - 1)) != 0;
+                    return null;
+                }
+                if (Regex.IsMatch(lo, "version|verinfo") && getter) { Put(b.FwVersionMs, b.FwVersionLs); return ret; }
+                if (lo.Contains("unmap")) { b.Maps.Remove((int)L(V(0))); return null; }
+                if (lo.Contains("mapaxes"))
+                {
+                    int map = (int)L(V(0));
+                    var arr = vals.Select(i => a[i]).OfType<int[]>().FirstOrDefault();
+                    int[] axes = arr != null ? arr.Take(vals.Count > 1 && !(V(1) is int[]) ? (int)L(V(1)) : arr.Length).ToArray()
+                        : Enumerable.Range(0, 31).Where(i => (L(V(1)) >> i & 1) != 0).ToArray();
+                    if (axes.Any(i => i < 0 || i >= b.Axes.Length)) { err = Machine.ERR_AXIS; return null; }
+                    b.Maps[map] = axes; return null;
+                }
+                if (Regex.IsMatch(lo, "^(ix|mx)"))
+                {
+                    int[] axes;
+                    if (lo.StartsWith("ix"))
+                    {
+                        if (!b.Maps.TryGetValue((int)L(V(0)), out axes)) { err = Machine.ERR_MAP; return null; }
+                    }
+                    else
+                    {
+                        axes = vals.Select(i => a[i]).OfType<int[]>().FirstOrDefault() ?? vals.Select(i => a[i]).OfType<byte[]>().Select(x => x.Select(y => (int)y).ToArray()).FirstOrDefault() ?? new int[0];
+                        int cnt = IsInt(V(0)) ? (int)L(V(0)) : axes.Length;
+                        axes = axes.Take(Math.Min(cnt, axes.Length)).ToArray();
+                        if (axes.Any(i => i < 0 || i >= b.Axes.Length)) { err = Machine.ERR_AXIS; return null; }
+                    }
+                    var ax2 = axes.Select(i => b.Axes[i]).ToList();
+                    foreach (var x in ax2) x.Update();
+                    if (lo.Contains("stop")) { ax2.ForEach(x => x.Stop()); return null; }
+                    if (lo.Contains("isdone")) { Put(ax2.Any(x => x.Busy) ? 0 : 1); return ret; }
+                    if (lo.Contains("isbusy")) { Put(ax2.Any(x => x.Busy) ? 1 : 0); return ret; }
+                    if (lo.Contains("vmove"))
+                    {
+                        var dirs = vals.Select(i => a[i]).OfType<int[]>().Skip(1).FirstOrDefault();
+                        for (int i = 0; i < ax2.Count; i++) ax2[i].Jog(dirs != null && i < dirs.Length && dirs[i] == 0 ? -1 : 1);
+                        return null;
+                    }
+                    if (Regex.IsMatch(lo, "line|move"))
+                    {
+                        var pos = vals.Select(i => a[i]).OfType<double[]>().FirstOrDefault();
+                        if (pos == null) return null;
+                        bool abs = lo.Contains("to");
+                        var targets = ax2.Select((x, i) => i < pos.Length ? (abs ? pos[i] : x.Command + pos[i]) : x.Command).ToList();
+                        double len = Math.Sqrt(ax2.Select((x, i) => Math.Pow(targets[i] - x.Command, 2)).Sum());
+                        double vel = ax2.Count > 0 ? ax2[0].Vel : 1;
+                        double time = len / (vel > 0 ? vel : 1);
+                        for (int i = 0; i < ax2.Count; i++) ax2[i].MoveTo(targets[i], time > 0 ? Math.Abs(targets[i] - ax2[i].Command) / time : 0);
+                        bool wait = !(lo.EndsWith("start") || lo.EndsWith("_nb")) && !(vals.Count > 1 && IsInt(a[vals[vals.Count - 1]]) && L(a[vals[vals.Count - 1]]) == 0);
+                        if (wait) ax2.ForEach(x => x.Wait());
+                        return null;
+                    }
+                }
+            }
+            else if (kind == "io")
+            {
+                return Io(b, bus, pre, lo, a, vals, outs, getter, ref err, Put, () => ret);
+            }
+
+            // every other setting: kept per board, read back by its getter
+            string prop = Regex.Replace(lo, "(^|_)(get|set|put|read|write)|(get|set|put)(?=[a-z])|_(get|set)$", "", RegexOptions.None);
+            var keyArgs = new List<object>();
+            if (axis != null) keyArgs.Add(axis.Index);
+            if (getter)
+            {
+                keyArgs.AddRange(vals.Select(i => a[i]).Where(IsNum).Select(o => (object)L(o)));
+                string key = prop + "|" + string.Join(",", keyArgs);
+                if (b.Params.TryGetValue(key, out var stored)) Put(stored);
+                else Put(outs.Select(i => (object)0).Concat(new object[] { 0 }).ToArray());
+                return ret;
+            }
+            if (setter)
+            {
+                int k = nIdx >= 0 ? Math.Max(0, nIdx - first) : Math.Max(0, vals.Count - 1);
+                k = Math.Min(k, vals.Count);
+                keyArgs.AddRange(vals.Take(k).Select(i => a[i]).Where(IsNum).Select(o => (object)L(o)));
+                string key = prop + "|" + string.Join(",", keyArgs);
+                b.Params[key] = vals.Skip(k).Select(i => a[i]).ToArray();
+            }
+            return null;
+        }
+
+        /// <summary>What a call works on: an axis, an I/O channel, or the board.</summary>
+        static string Kind(string bus, string pre, string n, string lo)
+        {
+            switch (pre)
+            {
+                case "cedio": case "ceai": case "ceao": case "cec": case "cecnet": case "COMILX_": case "WELREDEX_": case "COMI_": return "io";
+                case "ces": return "board";
+            }
+            if (Regex.IsMatch(lo, "^(di|do|ai|ao|dio|da_|ad_|daout|di_|do_|dogetone|cnt|counter|pg|ltc|cmp|ad|da)")) return "io";
+            if (bus == "DX" || bus == "DasLX" || bus == "DAQ" || bus == "CNet") return "io";
+            if (Regex.IsMatch(lo, "^(sx|st|cfg|home|ms(?!ctl|cfg|st)|plsr|servoparam|ovr)") || Regex.IsMatch(lo, "^gn(set|get)?(servoon|alarmres|absmode|abshome|nodeinfo)|^gnalarmreset|^gnservoon|^gnsetservoon|^gngetservoon"))
+            {
+                if (bus == "EtherCAT" && lo.StartsWith("st")) return "axis";
+                return "axis";
+            }
+            if (lo.StartsWith("overridespeed") || lo.StartsWith("sxspeedratio")) return "axis";
+            return "board";
+        }
+
+        static object Io(Board b, string bus, string pre, string lo, object[] a, List<int> vals, List<int> outs, bool getter, ref int err, Action<object[]> put, Func<object> ret)
+        {
+            object V(int k) => k < vals.Count ? a[vals[k]] : null;
+            // the family of the channel: what the prefix or the name says
+            string io = pre == "cedio" ? (getter ? "di" : "do") : pre == "ceai" ? "ai" : pre == "ceao" ? "ao" : pre == "cec" ? "cnt" : "";
+            if (io == "")
+            {
+                var m = Regex.Match(lo, "^(?:local)?(dio|di|do|ai|ao|ad|da|cnt|counter)");
+                io = m.Success ? m.Groups[1].Value : "";
+                if (io == "dio") io = getter ? "di" : "do";
+                if (io == "ad") io = "ai";
+                if (io == "da") io = "ao";
+                if (io == "counter") io = "cnt";
+                if (pre == "cecnet" && io == "") io = lo.StartsWith("localai") ? "ai" : lo.StartsWith("localao") ? "ao" : "";
+            }
+            bool logic = lo.Contains("logic");
+            bool multi = lo.Contains("multi");
+            if (Nemo(bus) && vals.Count > 1) vals.RemoveAt(0);       // NEMO: (device, node or axis, channel, ...)
+            int ch = (int)L(V(0));
+            switch (io)
+            {
+                case "di":
+                case "do":
+                    {
+                        var arr = io == "di" ? (logic ? b.DiLogic : b.DI) : (logic ? b.DoLogic : b.DO);
+                        if (lo.Contains("numchannels") || lo.Contains("usage")) { put(new object[] { arr.Length }); return ret(); }
+                        if (multi)
+                        {
+                            int count = vals.Count > 1 && !(getter && outs.Count == 0 && vals.Count == 1) ? (int)L(V(1)) : 32;
+                            if (getter)
+                            {
+                                long bits = 0;
+                                for (int i = 0; i < count && ch + i < arr.Length; i++) if (Bit(b, io, logic, ch + i)) bits |= 1L << i;
+                                put(new object[] { bits }); return ret();
+                            }
+                            long v = L(V(vals.Count - 1));
+                            for (int i = 0; i < count && ch + i < arr.Length; i++) arr[ch + i] = (v >> i & 1) != 0;
+                            return null;
+                        }
+                        if (ch < 0 || ch >= arr.Length) { err = Machine.ERR_CHANNEL; return null; }
+                        if (getter) { put(new object[] { Bit(b, io, logic, ch) ? 1 : 0 }); return ret(); }
+                        arr[ch] = L(V(vals.Count - 1)) != 0;
+                        return null;
+                    }
+                case "ai":
+                    {
+                        if (lo.Contains("numchannels")) { put(new object[] { b.AI.Length }); return ret(); }
+                        if (lo.Contains("range") || lo.Contains("mode")) break;
+                        if (ch < 0 || ch >= b.AI.Length) { err = Machine.ERR_CHANNEL; return null; }
+                        double volt = b.AI[ch];
+                        put(new object[] { lo.Contains("digit") || lo.EndsWith("_i") ? (object)(int)(volt / 10 * 32767) : lo.Contains("current") ? volt * 2 : volt });
+                        return ret();
+                    }
+                case "ao":
+                    {
+                        if (lo.Contains("numchannels")) { put(new object[] { b.AO.Length }); return ret(); }
+                        if (lo.Contains("range") || lo.Contains("mode")) break;
+                        if (ch < 0 || ch >= b.AO.Length) { err = Machine.ERR_CHANNEL; return null; }
+                        if (getter) { double v = b.AO[ch]; put(new object[] { lo.Contains("digit") || lo.EndsWith("_i") ? (object)(int)(v / 10 * 32767) : lo.Contains("current") ? v * 2 : v }); return ret(); }
+                        double w = D(V(vals.Count - 1));
+                        b.AO[ch] = lo.Contains("digit") || lo.EndsWith("_i") ? w * 10 / 32767 : lo.Contains("current") ? w / 2 : w;
+                        return null;
+                    }
+            }
+            // counters, ranges, modes, filters, ...: kept and read back
+            string prop = Regex.Replace(lo, "(^|_)(get|set|put|read|write)|(get|set|put)(?=[a-z])|_(get|set)$", "");
+            if (getter)
+            {
+                string key = prop + "|" + string.Join(",", vals.Select(i => a[i]).Where(IsNum).Select(L));
+                if (b.Params.TryGetValue(key, out var stored)) put(stored); else put(outs.Select(i => (object)0).Concat(new object[] { 0 }).ToArray());
+                return ret();
+            }
+            if (lo.Contains("clear")) { foreach (var k in b.Params.Keys.Where(x => x.StartsWith("cnt") || x.Contains("count")).ToList()) b.Params.Remove(k); return null; }
+            int n = Math.Max(0, vals.Count - 1);
+            string k2 = prop + "|" + string.Join(",", vals.Take(n).Select(i => a[i]).Where(IsNum).Select(L));
+            b.Params[k2] = vals.Skip(n).Select(i => a[i]).ToArray();
+            return null;
+        }
+
+        static bool Bit(Board b, string io, bool logic, int ch)
+        {
+            if (logic) return (io == "di" ? b.DiLogic : b.DoLogic)[ch];
+            return io == "di" ? b.DI[ch] ^ b.DiLogic[ch] : b.DO[ch];
+        }
+    }
+}

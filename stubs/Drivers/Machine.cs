@@ -1,0 +1,219 @@
+// Stand-in for the field-bus boards behind 004's and 008's driver wrappers (devices): one plain simulated machine.
+// Which boards sit on which bus, with how many axes, I/O channels and slaves, is read from the plain settings file
+// machine.txt (shipped beside this file and copied next to the program), or from the file named by DRIVERS_MACHINE.
+// A board is found by a scan (load) of its bus; axes move at their speed (no acceleration), positions follow the
+// clock; what is written reads back. Tests set the machine's inputs with SetInput, SetAnalogInput, SetAlarm,
+// SetEmergency and Reset.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+
+namespace Drivers
+{
+    public class Axis
+    {
+        public int Index;
+        public bool Servo, Alarm, HomeSuccess, Homing;
+        public double FeedOffset;                       // feedback - command
+        public double Vel = 10000, Acc = 100000, Dec = 100000;
+        public int SpeedMode = 1;
+        public double HomeVel = 5000;
+        public double Torque, TorqueLimit = 300;
+        double p0, p1, t0, t1;                          // a move: from p0 at t0 to p1 at t1
+        double jogVel, jogT0, jogP0;                    // a velocity move (jogVel != 0)
+
+        static double Now => DateTime.UtcNow.Ticks / 1e7;
+
+        public double Command
+        {
+            get
+            {
+                double t = Now;
+                if (jogVel != 0) return jogP0 + jogVel * (t - jogT0);
+                if (t >= t1) return p1;
+                return p0 + (p1 - p0) * (t - t0) / (t1 - t0);
+            }
+        }
+        public double Feedback => Command + FeedOffset;
+        public bool Busy => jogVel != 0 || Now < t1;
+        public double Speed => jogVel != 0 ? Math.Abs(jogVel) : (Busy ? Math.Abs(p1 - p0) / (t1 - t0) : 0);
+        public int Direction => jogVel != 0 ? Math.Sign(jogVel) : Math.Sign(p1 - p0);
+
+        /// <summary>Moves to target at vel (its own speed when vel &lt;= 0).</summary>
+        public void MoveTo(double target, double vel = 0)
+        {
+            double from = Command;
+            if (vel <= 0) vel = Vel > 0 ? Vel : 10000;
+            jogVel = 0;
+            p0 = from; p1 = target; t0 = Now; t1 = t0 + Math.Abs(target - from) / vel;
+            HomeSuccess = HomeSuccess && !Homing;
+        }
+        public void Jog(int dir, double vel = 0)
+        {
+            if (vel <= 0) vel = Vel > 0 ? Vel : 10000;
+            jogP0 = Command; jogT0 = Now; jogVel = dir >= 0 ? vel : -vel;
+        }
+        public void Stop()
+        {
+            double p = Command;
+            jogVel = 0; p0 = p1 = p; t0 = t1 = Now;
+            Homing = false;
+        }
+        public void SetCommand(double pos) { Stop(); p0 = p1 = pos; }
+        public void SetFeedback(double pos) => FeedOffset = pos - Command;
+        public void Home()
+        {
+            Homing = true; HomeSuccess = false;
+            MoveTo(0, HomeVel);
+        }
+        /// <summary>Ends a homing run once its move is done.</summary>
+        public void Update()
+        {
+            if (Homing && !Busy) { Homing = false; HomeSuccess = true; SetCommand(0); FeedOffset = 0; }
+        }
+        public void Wait(int timeoutMs = 600000)
+        {
+            var end = DateTime.UtcNow.AddMilliseconds(timeoutMs);
+            while (Busy && DateTime.UtcNow < end) Thread.Sleep(5);
+            Update();
+        }
+    }
+
+    public class Slave
+    {
+        public int Index, Axis = -1;
+        public ushort PhysAddr;
+        public string Name;
+        public uint VendorId = 0x1A05, ProductCode, Revision = 1, Serial;
+        public int AlState = 1;                         // 1 INIT, 2 PRE-OP, 4 SAFE-OP, 8 OP
+        public int DiCount, DoCount, AiCount, AoCount;
+        public readonly Dictionary<long, long> Sdo = new Dictionary<long, long>();
+        public readonly Dictionary<int, int> Reg = new Dictionary<int, int>();
+        public readonly byte[] Eeprom = new byte[2048];
+        public readonly byte[] InPdo = new byte[64], OutPdo = new byte[64];
+        public int ComErrors;
+    }
+
+    public class Board
+    {
+        public string Bus;
+        public int Id, Number;
+        public IntPtr Handle;
+        public bool Loaded, Emergency;
+        public Axis[] Axes;
+        public bool[] DI, DO, DiLogic, DoLogic;
+        public double[] AI, AO;
+        public List<Slave> Slaves = new List<Slave>();
+        public int FwVersionMs = 1, FwVersionLs = 0;
+        /// <summary>Every other setting written to the board, by name and index; read back by its getter.</summary>
+        public readonly Dictionary<string, object[]> Params = new Dictionary<string, object[]>();
+        /// <summary>Interpolation maps: map index to the axes it drives.</summary>
+        public readonly Dictionary<int, int[]> Maps = new Dictionary<int, int[]>();
+        public string Name => Bus + " #" + Id;
+        public int AxisMask => Axes.Length >= 31 ? -1 : (1 << Axes.Length) - 1;
+    }
+
+    public static class Machine
+    {
+        public const int OK = 0, ERR_NOT_LOADED = -1, ERR_HANDLE = -2, ERR_AXIS = -3, ERR_CHANNEL = -4, ERR_SLAVE = -5,
+            ERR_ARGUMENT = -6, ERR_FILE = -7, ERR_MAP = -8;
+        static readonly Dictionary<int, string> texts = new Dictionary<int, string>
+        {
+            { OK, "No error" },
+            { ERR_NOT_LOADED, "The device is not loaded" },
+            { ERR_HANDLE, "Invalid device handle or ID" },
+            { ERR_AXIS, "Invalid axis" },
+            { ERR_CHANNEL, "Invalid channel" },
+            { ERR_SLAVE, "Invalid slave or node" },
+            { ERR_ARGUMENT, "Invalid argument" },
+            { ERR_FILE, "The file was not found" },
+            { ERR_MAP, "Invalid map index or no axes mapped" },
+        };
+        public static string ErrorText(int code) => texts.TryGetValue(code, out var s) ? s : "Unknown error (" + code + ")";
+
+        static readonly object sync = new object();
+        static List<Board> boards;
+        public static int LastError;
+
+        public static string SettingsFile
+        {
+            get
+            {
+                var f = Environment.GetEnvironmentVariable("DRIVERS_MACHINE");
+                if (!string.IsNullOrEmpty(f)) return f;
+                return Path.Combine(Path.GetDirectoryName(typeof(Machine).Assembly.Location), "machine.txt");
+            }
+        }
+
+        public static List<Board> Boards { get { lock (sync) { if (boards == null) boards = Read(SettingsFile); return boards; } } }
+
+        /// <summary>Reads the settings again: every board unloaded, every axis at 0, all written state gone.</summary>
+        public static void Reset(string settingsFile = null) { lock (sync) boards = Read(settingsFile ?? SettingsFile); }
+
+        /// <summary>One line per board: bus, board id, axes, di, do, ai, ao, slaves ('#' starts a comment).</summary>
+        static List<Board> Read(string file)
+        {
+            var list = new List<Board>();
+            if (!File.Exists(file)) return list;
+            foreach (var raw in File.ReadAllLines(file))
+            {
+                var line = raw.Split('#')[0].Trim();
+                if (line.Length == 0) continue;
+                var f = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                int N(int i) => i < f.Length ? int.Parse(f[i]) : 0;
+                var b = new Board { Bus = f[0], Id = N(1) };
+                b.Number = list.Count(x => x.Bus == b.Bus);
+                b.Handle = new IntPtr(0x1000 + list.Count);
+                b.Axes = Enumerable.Range(0, N(2)).Select(i => new Axis { Index = i }).ToArray();
+                b.DI = new bool[N(3)]; b.DiLogic = new bool[N(3)];
+                b.DO = new bool[N(4)]; b.DoLogic = new bool[N(4)];
+                b.AI = new double[N(5)]; b.AO = new double[N(6)];
+                int slaves = N(7);
+                for (int i = 0; i < slaves; i++)
+                {
+                    var s = new Slave { Index = i, PhysAddr = (ushort)(0x1001 + i), Serial = (uint)(1000 + i) };
+                    if (i < b.Axes.Length) { s.Axis = i; s.Name = "Servo drive " + i; s.ProductCode = 0x100; }
+                    else { s.Name = "I/O module " + i; s.ProductCode = 0x200; s.DiCount = 16; s.DoCount = 16; }
+                    b.Slaves.Add(s);
+                }
+                list.Add(b);
+            }
+            return list;
+        }
+
+        public static IEnumerable<Board> OnBus(string bus) => Boards.Where(b => b.Bus == bus);
+
+        /// <summary>The boards of a bus, marked loaded (a scan of the bus); their slaves go to OP.</summary>
+        public static List<Board> LoadBus(string bus)
+        {
+            var l = OnBus(bus).ToList();
+            foreach (var b in l) { b.Loaded = true; foreach (var s in b.Slaves) s.AlState = 8; }
+            return l;
+        }
+        public static void UnloadBus(string bus)
+        {
+            foreach (var b in OnBus(bus)) { b.Loaded = false; foreach (var a in b.Axes) a.Stop(); }
+        }
+
+        /// <summary>A loaded board of the bus by its id (or handle); sets err when there is none.</summary>
+        public static Board Find(string bus, long idOrHandle, out int err)
+        {
+            var all = OnBus(bus).ToList();
+            var b = all.FirstOrDefault(x => x.Id == idOrHandle || (long)x.Handle == idOrHandle);
+            err = b == null ? (all.Any(x => x.Loaded) ? ERR_HANDLE : ERR_NOT_LOADED) : (b.Loaded ? OK : ERR_NOT_LOADED);
+            return err == OK ? b : null;
+        }
+        /// <summary>The first loaded board of a bus that has one board only (no handle in its calls).</summary>
+        public static Board First(string bus, out int err) => Find(bus, OnBus(bus).Select(x => x.Id).DefaultIfEmpty(-1).First(), out err);
+
+        // ---------------------------------------------------------------- inputs of the machine (tests)
+        static Board Get(string bus, int id) => OnBus(bus).First(x => x.Id == id);
+        public static void SetInput(string bus, int id, int channel, bool on) => Get(bus, id).DI[channel] = on;
+        public static void SetAnalogInput(string bus, int id, int channel, double volt) => Get(bus, id).AI[channel] = volt;
+        public static void SetAlarm(string bus, int id, int axis, bool on) => Get(bus, id).Axes[axis].Alarm = on;
+        public static void SetEmergency(string bus, int id, bool on) => Get(bus, id).Emergency = on;
+        public static Board Board(string bus, int id) => Get(bus, id);
+    }
+}

@@ -1,0 +1,296 @@
+// Stand-in for the driver DLLs of the field-bus boards (devices): the calls that load and scan a bus and describe what
+// it found (boards, axes, nodes, slaves, modules), answered from the simulated machine (Machine.cs, machine.txt).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace Drivers
+{
+    public static class Special
+    {
+        static long L(object o) { try { return o is IntPtr p ? p.ToInt64() : o is bool b ? (b ? 1 : 0) : Convert.ToInt64(o); } catch { return 0; } }
+
+        /// <summary>The NEMO boards of a bus: marks them loaded, gives their count, IDs and total axes.</summary>
+        public static int[] NemoLoad(string bus, out int count, out int axes, out int err)
+        {
+            var l = Machine.LoadBus(bus);
+            count = l.Count; axes = l.Sum(b => b.Axes.Length);
+            err = Machine.OK;
+            return l.Select(b => b.Id).ToArray();
+        }
+        public static unsafe int LoadNemo(string bus, ref int count, ref int ids0, ref int axes)
+        {
+            var ids = NemoLoad(bus, out count, out axes, out int err);
+            fixed (int* p = &ids0) for (int i = 0; i < ids.Length; i++) p[i] = ids[i];
+            return err;
+        }
+
+        /// <summary>Sets fields of a boxed struct, creating arrays of structs where a path names an element.</summary>
+        static object Set(object box, string path, object value)
+        {
+            var parts = path.Split('.');
+            return SetPath(box, parts, 0, value);
+        }
+        static object SetPath(object box, string[] parts, int i, object value)
+        {
+            if (box == null) return null;
+            string p = parts[i]; int idx = -1;
+            int br = p.IndexOf('[');
+            if (br >= 0) { idx = int.Parse(p.Substring(br + 1, p.Length - br - 2)); p = p.Substring(0, br); }
+            var f = box.GetType().GetField(p, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.IgnoreCase);
+            if (f == null) return box;
+            if (idx >= 0)
+            {
+                var et = f.FieldType.GetElementType();
+                var arr = (Array)f.GetValue(box);
+                int need = Math.Max(idx + 1, 64);
+                if (arr == null || arr.Length <= idx) { var n = Array.CreateInstance(et, need); if (arr != null) Array.Copy(arr, n, arr.Length); arr = n; f.SetValue(box, arr); }
+                if (i == parts.Length - 1) { arr.SetValue(Conv(value, et), idx); return box; }
+                var el = arr.GetValue(idx) ?? Activator.CreateInstance(et);
+                el = SetPath(el, parts, i + 1, value);
+                arr.SetValue(el, idx);
+                return box;
+            }
+            if (i == parts.Length - 1) { f.SetValue(box, Conv(value, f.FieldType)); return box; }
+            var sub = f.GetValue(box) ?? Activator.CreateInstance(f.FieldType);
+            sub = SetPath(sub, parts, i + 1, value);
+            f.SetValue(box, sub);
+            return box;
+        }
+        static object Conv(object v, Type t)
+        {
+            if (t == typeof(string)) return Convert.ToString(v);
+            if (t.IsArray && v is string s)
+            {
+                var et = t.GetElementType();
+                var a = Array.CreateInstance(et, Math.Max(s.Length + 1, 64));
+                for (int i = 0; i < s.Length; i++) a.SetValue(et == typeof(byte) ? (object)(byte)s[i] : s[i], i);
+                return a;
+            }
+            if (t.IsEnum) return Enum.ToObject(t, L(v));
+            if (t == typeof(bool)) return L(v) != 0;
+            return Convert.ChangeType(v, t);
+        }
+        static object Fill(object box, params (string path, object value)[] values)
+        {
+            if (box == null) return null;
+            foreach (var (p, v) in values) { try { box = Set(box, p, v); } catch (Exception) { } }
+            return box;
+        }
+
+        /// <summary>Calls that answer what a scan found; null when the call is not one of them.</summary>
+        public static bool Try(string bus, string name, object[] a, ref int err, out object ret)
+        {
+            ret = null;
+            bool nemo = bus == "MLink2" || bus == "RTEX" || bus == "SSCNET3" || bus == "MLink3";
+            Board b;
+            switch (name)
+            {
+                // ---------------------------------------------------------------- NEMO
+                case "GnLoadDevice" when nemo:
+                    NemoLoad(bus, out int c, out int ax, out err);
+                    var ids = OnBus(bus);
+                    a[0] = c; if (a.Length > 1) a[1] = ids.Length > 0 ? ids[0] : 0; if (a.Length > 2) a[2] = ax;
+                    return true;
+                case "GnUnloadDevice" when nemo:
+                case "cmnGnUnloadDevice":
+                case "DX_GnUnloadDevice":
+                case "ecGn_UnloadDevices":
+                    Machine.UnloadBus(bus); return true;
+                case "GnGetAxisMap" when nemo:
+                    b = Machine.Find(bus, L(a[0]), out err); if (b != null) a[1] = b.AxisMask; return true;
+                case "GnGetNodeInfo" when nemo:
+                    b = Machine.Find(bus, L(a[0]), out err);
+                    if (b == null) return true;
+                    if (L(a[1]) < 0 || L(a[1]) >= b.Axes.Length) { err = Machine.ERR_AXIS; return true; }
+                    a[2] = Fill(a[2], ("nSlaveType", 1), ("nNumModule", 1), ("ModuleType[0]", 1), ("nVendorID", 0x1A05), ("nProductCode", 0x100));
+                    return true;
+                case "GnGetEmergencyAll" when nemo:
+                    if (!Machine.OnBus(bus).Any(x => x.Loaded)) { err = Machine.ERR_NOT_LOADED; return true; }
+                    a[0] = 1; if (a.Length > 1) a[1] = Machine.OnBus(bus).Any(x => x.Emergency) ? 1 : 0; return true;
+                case "GnSetEmergencyAll" when nemo:
+                    foreach (var x in Machine.OnBus(bus)) x.Emergency = L(a[a.Length - 1]) != 0;
+                    foreach (var x in Machine.OnBus(bus)) if (x.Emergency) foreach (var y in x.Axes) y.Stop();
+                    return true;
+
+                // ---------------------------------------------------------------- cEIP
+                case "ceGnLoad":
+                    err = Machine.LoadBus(bus).Count > 0 ? Machine.OK : Machine.ERR_NOT_LOADED; return true;
+                case "ceGnSearchDevice":
+                case "ceGnReSearchDevice":
+                    b = Machine.First(bus, out err); if (b != null) a[a.Length - 1] = b.Slaves.Count; return true;
+                case "ceGnIsSearchedDevice":
+                    a[0] = Machine.OnBus(bus).Any(x => x.Loaded) ? 1 : 0; return true;
+                case "ceGnNodeIsActive":
+                    b = Machine.First(bus, out err); if (b != null) a[1] = L(a[0]) >= 0 && L(a[0]) < b.Slaves.Count ? 1 : 0; return true;
+                case "ceGnModuleCount_Dio":
+                    b = Machine.First(bus, out err);
+                    if (b != null) a[1] = NodeDio(b, (int)L(a[0])) ? 1 : 0;
+                    return true;
+                case "cemAdvGetAllNodeInformation":
+                    b = Machine.First(bus, out err);
+                    if (b == null) return true;
+                    {
+                        var v = new List<(string, object)> { ("NumNodes", b.Slaves.Count) };
+                        int ch = 0;
+                        for (int i = 0; i < b.Slaves.Count; i++)
+                        {
+                            v.Add(($"Node[{i}].ID", i));
+                            if (i == 0 && b.Axes.Length > 0)
+                            {
+                                v.Add(($"Node[{i}].TotalMotModule", 1));
+                                v.Add(($"Node[{i}].MotModule[0].nModuleNumber", 0));
+                                v.Add(($"Node[{i}].MotModule[0].nMotChannelCount", b.Axes.Length));
+                            }
+                            if (NodeDio(b, i))
+                            {
+                                int n = Math.Min(16, Math.Max(0, b.DI.Length - ch));
+                                v.Add(($"Node[{i}].TotalDIOModule", 1));
+                                v.Add(($"Node[{i}].DIOModule[0].nModuleNumber", i));
+                                v.Add(($"Node[{i}].DIOModule[0].nChannelCount", n));
+                                ch += n;
+                            }
+                            if (i == b.Slaves.Count - 1 && b.AI.Length > 0)
+                            {
+                                v.Add(($"Node[{i}].TotalAIModule", 1)); v.Add(($"Node[{i}].AIModule[0].nChannelCount", b.AI.Length));
+                                v.Add(($"Node[{i}].TotalAOModule", 1)); v.Add(($"Node[{i}].AOModule[0].nChannelCount", b.AO.Length));
+                            }
+                        }
+                        a[0] = Fill(a[0], v.ToArray());
+                    }
+                    return true;
+
+                // ---------------------------------------------------------------- EtherCAT
+                case "ecGn_LoadDevice":
+                case "ecGn_LoadDevices":
+                    err = Machine.LoadBus(bus).Count > 0 ? Machine.OK : Machine.ERR_NOT_LOADED; ret = err == 0; return true;
+                case "ecGn_GetNumDevices":
+                case "ecGn_GetNumNetworks":
+                    ret = Machine.OnBus(bus).Count(x => x.Loaded); return true;
+                case "ecGn_GetDevInfo":
+                    b = Machine.OnBus(bus).Where(x => x.Loaded).Skip((int)L(a[0])).FirstOrDefault();
+                    if (b == null) { err = Machine.ERR_HANDLE; return true; }
+                    a[1] = Fill(a[1], ("ProdId", 0x3000), ("PhysId", b.Number), ("NumNets", 1), ("NetIdx", b.Id), ("FwVerMajor", b.FwVersionMs), ("FwVerMinor", b.FwVersionLs));
+                    return true;
+                case "ecNet_ScanSlaves":
+                case "ecNet_ScanSlaves_ff":
+                case "ecNet_GetCfgSlaveCount":
+                    b = Machine.Find(bus, L(a[0]), out err); ret = b == null ? 0u : (uint)b.Slaves.Count; return true;
+                case "ecSlv_GetTypeInfo_A":
+                    {
+                        var s = Slave(bus, a, ref err, out b); if (s == null) return true;
+                        int di = b.Slaves.Where(x => x.Index < s.Index).Sum(x => x.DiCount), dox = b.Slaves.Where(x => x.Index < s.Index).Sum(x => x.DoCount);
+                        a[2] = Fill(a[2], ("DiInfo.StaGlobChannel", s.DiCount > 0 ? di : -1), ("DiInfo.NumChannels", s.DiCount),
+                            ("DoInfo.StaGlobChannel", s.DoCount > 0 ? dox : -1), ("DoInfo.NumChannels", s.DoCount),
+                            ("aiInfo.StaGlobChannel", -1), ("aoInfo.StaGlobChannel", -1),
+                            ("servoInfo.StaAxisNo", s.Axis), ("servoInfo.NumAxes", s.Axis >= 0 ? 1 : 0));
+                        return true;
+                    }
+                case "ecSlv_GetProdInfo_A":
+                    {
+                        // slaves are numbered from 1 here
+                        var s2 = new object[] { a[0], L(a[1]) - 1 };
+                        var s = Slave(bus, s2, ref err, out b); if (s == null) return true;
+                        a[2] = Fill(a[2], ("eep_id", s.VendorId), ("eep_rev", s.ProductCode), ("eep_sn", s.Serial), ("VendId", s.VendorId), ("ProdCode", s.ProductCode), ("RevNo", s.Revision), ("SerNo", s.Serial));
+                        return true;
+                    }
+                case "ecSlv_GetState_A":
+                    {
+                        var s2 = new object[] { a[0], L(a[1]) - 1 };
+                        var s = Slave(bus, s2, ref err, out b); if (s == null) return true;
+                        a[2] = Fill(a[2], ("state", s.AlState), ("ALstatuscode", 0), ("islost", 0));
+                        return true;
+                    }
+                case "ecSlv_GetAlState":
+                case "ecSlv_GetAlState_A":
+                    { var s = Slave(bus, a, ref err, out b); ret = s == null ? 0 : s.AlState; return true; }
+                case "ecSlv_SetAlState_A":
+                    { var s = Slave(bus, a, ref err, out b); if (s != null) s.AlState = (int)L(a[2]); return true; }
+                case "ecNet_GetAlState":
+                    b = Machine.Find(bus, L(a[0]), out err); ret = b == null || b.Slaves.Count == 0 ? 0 : b.Slaves.Min(x => x.AlState); return true;
+                case "ecNet_SetAlState":
+                    b = Machine.Find(bus, L(a[0]), out err); if (b != null) foreach (var s in b.Slaves) s.AlState = (int)L(a[1]); return true;
+                case "ecSlv_SlvIdx2PhysAddr":
+                    { var s = Slave(bus, a, ref err, out b); ret = s == null ? 0 : (int)s.PhysAddr; return true; }
+                case "ecmGn_GetAxisList":
+                    b = Machine.Find(bus, L(a[0]), out err);
+                    if (b == null) { ret = 0; return true; }
+                    if (a.Length > 1 && a[1] is byte[] list) for (int i = 0; i < b.Axes.Length && i < list.Length; i++) list[i] = (byte)i;
+                    ret = b.Axes.Length; return true;
+                case "ecmGn_AxisToSlaveIndex":
+                    b = Machine.Find(bus, L(a[0]), out err);
+                    if (b != null) { var s = b.Slaves.FirstOrDefault(x => x.Axis == L(a[1])); if (s == null) err = Machine.ERR_AXIS; ret = s?.Index ?? -1; }
+                    return true;
+                case "ecmGn_SlaveIndexToAxis":
+                    { var s = Slave(bus, a, ref err, out b); ret = s?.Axis ?? -1; return true; }
+
+                // ---------------------------------------------------------------- CNet
+                case "cmnGnLoadDevice":
+                case "cmnGnReloadDevice":
+                    a[a.Length - 1] = Machine.LoadBus(bus).Count; return true;
+                case "cmnGnGetSlaveInfoAll":
+                    b = Machine.First(bus, out err);
+                    if (b == null) return true;
+                    {
+                        var v = new List<(string, object)> { ("nTotalDevNumber", b.Slaves.Count) };
+                        for (int i = 0; i < b.Slaves.Count; i++) { v.Add(($"SlaveInfo[{i}].nDevNumber", i)); v.Add(($"SlaveInfo[{i}].nDevInfo", (i % 2 == 0 ? 1 : 2) << 1)); }
+                        a[1] = Fill(a[1], v.ToArray());
+                        if (a.Length > 2) a[2] = b.Slaves.Count;
+                        if (a.Length > 3) a[3] = b.Slaves.Count;
+                    }
+                    return true;
+
+                // ---------------------------------------------------------------- DAQ boards
+                case "DX_GnLoadDevice":
+                    {
+                        var l = Machine.LoadBus(bus);
+                        if (l.Count == 0) { err = Machine.ERR_NOT_LOADED; return true; }
+                        a[0] = l[0].Number; a[1] = l[0].Handle; return true;
+                    }
+                case "DX_GnGetDevInfo":
+                    b = Machine.Find(bus, L(a[0]), out err);
+                    if (b != null) a[1] = Fill(a[1] ?? a[1], ("nNumDiChan", b.DI.Length), ("nNumDoChan", b.DO.Length), ("nNumAdChan", b.AI.Length), ("nNumDaChan", b.AO.Length), ("nNumCntrChan", b.Axes.Length), ("szDeviceName", b.Name));
+                    return true;
+                case "COMILX_GetAvailDevList":
+                case "WELREDEX_GetAvailDevList":
+                    {
+                        var l = Machine.OnBus(bus).ToList();
+                        var v = new List<(string, object)> { ("nNumDev", l.Count) };
+                        for (int i = 0; i < l.Count; i++)
+                        {
+                            var x = l[i];
+                            v.Add(($"DevInfo[{i}].wSubSysID", x.Id)); v.Add(($"DevInfo[{i}].nInstance", x.Number));
+                            v.Add(($"DevInfo[{i}].nNumDiChan", x.DI.Length)); v.Add(($"DevInfo[{i}].nNumDoChan", x.DO.Length));
+                            v.Add(($"DevInfo[{i}].nNumAdChan", x.AI.Length)); v.Add(($"DevInfo[{i}].nNumDaChan", x.AO.Length));
+                            v.Add(($"DevInfo[{i}].nNumCntrChan", 0)); v.Add(($"DevInfo[{i}].szDeviceName", x.Name));
+                        }
+                        a[0] = Fill(a[0], v.ToArray());
+                        return true;
+                    }
+                case "COMILX_LoadDevice":
+                case "WELREDEX_LoadDevice":
+                    {
+                        b = Machine.OnBus(bus).FirstOrDefault(x => x.Id == L(a[0]) && x.Number == L(a[1]));
+                        if (b == null) { err = Machine.ERR_HANDLE; ret = IntPtr.Zero; return true; }
+                        b.Loaded = true; ret = b.Handle; return true;
+                    }
+                case "COMILX_UnloadDevice":
+                case "WELREDEX_UnloadDevice":
+                    b = Machine.Find(bus, L(a[0]), out err); if (b != null) b.Loaded = false; return true;
+            }
+            return false;
+        }
+
+        static int[] OnBus(string bus) => Machine.OnBus(bus).Where(x => x.Loaded).Select(x => x.Id).ToArray();
+        static bool NodeDio(Board b, int node) => node >= 0 && node < b.Slaves.Count && (node > 0 || b.Axes.Length == 0 || b.Slaves.Count == 1);
+        static Slave Slave(string bus, object[] a, ref int err, out Board b)
+        {
+            b = Machine.Find(bus, L(a[0]), out err);
+            if (b == null) return null;
+            int i = (int)L(a[1]);
+            if (i < 0 || i >= b.Slaves.Count) { err = Machine.ERR_SLAVE; return null; }
+            return b.Slaves[i];
+        }
+    }
+}

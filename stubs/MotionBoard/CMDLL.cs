@@ -1,0 +1,871 @@
+// Stand-in for the motion board driver (a device) under 004's name CMDLL.SafeNativeMethods (and CMDLL.DefineDll): the
+// same simulated board as Cmmsdk, Shared.CMDLL and ElvaVia.CMM (Sim.cs, Cmm.cs), with the members 004's callers use.
+// Calls the board core has are passed on to it; settings it does not model are kept by Cmm.Keep and read back by
+// Cmm.Read. Generated from the call sites.
+using System;
+using MotionBoard;
+
+namespace CMDLL
+{
+    /// <summary>MIO property numbers of cmmCfgGetMioProperty/cmmCfgSetMioProperty.</summary>
+    public enum cmmMIO_PROPERTY_ID { cmEL_MODE, cmSD_EN, cmSD_LOGIC, cmSD_LATCH, cmSD_MODE, cmORG_LOGIC, cmEZ_LOGIC, cmERC_LOGIC, cmERC_OUT, cmALM_LOGIC, cmALM_MODE, cmINP_EN, cmINP_LOGIC, cmLTC_LOGIC }
+
+    /// <summary>The MIO property numbers under the name some of 004's callers use.</summary>
+    public class CMMDLL
+    {
+        public enum EMioPropId { cmEL_MODE, cmSD_EN, cmSD_LOGIC, cmSD_LATCH, cmSD_MODE, cmORG_LOGIC, cmEZ_LOGIC, cmERC_LOGIC, cmERC_OUT, cmALM_LOGIC, cmALM_MODE, cmINP_EN, cmINP_LOGIC, cmLTC_LOGIC }
+    }
+
+    /// <summary>The board types 004 names.</summary>
+    public class DefineDll
+    {
+        public enum DevType { PCI_Pulse, cEIP, MLink2, MLink3, RTEX, SSCNET3, EtherCAT, ML2_Pulse, ML3_Pulse, RTEX_Pulse }
+    }
+
+    public partial class SafeNativeMethods
+    {
+        public enum EMioPropID { cmEL_MODE, cmSD_EN, cmSD_LOGIC, cmSD_LATCH, cmSD_MODE, cmORG_LOGIC, cmEZ_LOGIC, cmERC_LOGIC, cmERC_OUT, cmALM_LOGIC, cmALM_MODE, cmINP_EN, cmINP_LOGIC, cmLTC_LOGIC }
+        public enum MIO_PROP_ID { cmEL_MODE, cmSD_EN, cmSD_LOGIC, cmSD_LATCH, cmSD_MODE, cmORG_LOGIC, cmEZ_LOGIC, cmERC_LOGIC, cmERC_OUT, cmALM_LOGIC, cmALM_MODE, cmINP_EN, cmINP_LOGIC, cmLTC_LOGIC }
+        public enum EcmMioPropId { CMMM_EL_LOGIC }
+        /// <summary>The MIO state bits (StReadMioStatuses), in the board's order.</summary>
+        public enum _TCmMioState { RDY, ALM, PEL, NEL, ORG, DIR, EMG, PCS, ERC, EZ, CLR, LTC, SD, INP, SVON, RST, STA }
+        /// <summary>Register numbers of cmmAdvReadRegister.</summary>
+        public enum TMCRegister { COMMAND, FEEDBACK, DEVIATION, GENERAL, SPEED, STATUS }
+        /// <summary>The motion and I/O devices of the board (cmmAdvEnumMotDevices, cmmAdvEnumDioDevices).</summary>
+        public struct TMotDev { public int deviceID, iniAxis, numAxes; }
+        public struct TMotDevEnum { public int numDevs; public TMotDev[] Dev; }
+        public struct TDioDev { public int deviceID, bMotionDevice, diIniChan, diNum, doIniChan, doNum; }
+        public struct TDioDevEnum { public int numDevs; public TDioDev[] Dev; }
+        /// <summary>A position-time (Pt) group: its axes and master.</summary>
+        public struct MOTION_CONFIG
+        {
+            public int groupID, axis_cnt, master_axis_no;
+            public int[] axis_no, motion_ms;
+            public MOTION_CONFIG() { groupID = 0; axis_cnt = 0; master_axis_no = 0; axis_no = new int[64]; motion_ms = new int[12]; }
+        }
+
+        static T To<T>(object v)
+        {
+            if (v is T t) return t;
+            if (v == null) return default(T);
+            var tt = typeof(T);
+            if (v is bool b) v = b ? 1 : 0;
+            if (v is IntPtr p) v = p.ToInt64();
+            if (tt.IsEnum) return (T)Enum.ToObject(tt, Convert.ToInt64(v));
+            if (tt == typeof(bool)) return (T)(object)(Convert.ToDouble(v) != 0);
+            if (tt == typeof(IntPtr)) return (T)(object)new IntPtr(Convert.ToInt64(v));
+            try { return (T)Convert.ChangeType(v, tt); } catch (Exception) { return default(T); }
+        }
+        /// <summary>Runs f for each of the first n axes of a list; the first error stops it.</summary>
+        static int Each(int n, int[] axes, Func<int, int> f)
+        {
+            for (int i = 0; i < n && i < axes.Length; i++) { int r = f(i); if (r != 0) return r; }
+            return 0;
+        }
+
+        public static int cmmAdvEnumDioDevices(ref TDioDevEnum dioDevices)
+        {
+            int n_ = 0; int r_ = Cmm.AdvGetNumAvailDioChan(1, ref n_); dioDevices.numDevs = r_ == 0 ? 1 : 0; dioDevices.Dev = new TDioDev[16]; dioDevices.Dev[0].bMotionDevice = 1; dioDevices.Dev[0].diNum = n_; Cmm.AdvGetNumAvailDioChan(0, ref n_); dioDevices.Dev[0].doNum = n_; return r_;
+        }
+
+        public static int cmmAdvEnumMotDevices(ref TMotDevEnum devices)
+        {
+            int n_ = 0; int r_ = Cmm.AdvGetNumAvailAxes(ref n_); devices.numDevs = r_ == 0 ? 1 : 0; devices.Dev = new TMotDev[16]; devices.Dev[0].numAxes = n_; return r_;
+        }
+
+        public static int cmmAdvReadRegister(int axisList, int registerList, ref int regValue)
+        {
+            var v_ = new double[] { To<double>(regValue) }; int r_ = Cmm.Read(axisList, "AdvReadRegister", v_, To<double>(registerList)); regValue = To<int>(v_[0]); return r_;
+        }
+
+        public static int cmmCfgGetCtrlMode(int axisID, ref int controlMode)
+        {
+            var v_ = new double[] { To<double>(controlMode) }; int r_ = Cmm.Read(axisID, "CfgCtrlMode", v_); controlMode = To<int>(v_[0]); return r_;
+        }
+
+        public static int cmmCfgGetFilter(int axisID, ref int logic_FilterEnable)
+        {
+            var v_ = new double[] { To<double>(logic_FilterEnable) }; int r_ = Cmm.Read(axisID, "CfgFilter", v_); logic_FilterEnable = To<int>(v_[0]); return r_;
+        }
+
+        public static int cmmCfgGetInMode(int axisID, ref int inMode, ref int isReverse)
+        {
+            return Cmm.CfgGetInMode(axisID, ref inMode, ref isReverse);
+        }
+
+        public static int cmmCfgGetInOutRatio(int axisID, ref double inoutRatio)
+        {
+            var v_ = new double[] { To<double>(inoutRatio) }; int r_ = Cmm.Read(axisID, "CfgInOutRatio", v_); inoutRatio = To<double>(v_[0]); return r_;
+        }
+
+        public static int cmmCfgGetMioProperty(int axisID, object cmORG_LOGIC, ref int val)
+        {
+            return Cmm.CfgGetMioProperty(axisID, To<int>(cmORG_LOGIC), ref val);
+        }
+
+        public static int cmmCfgGetOutMode(int axisID, ref int outMode)
+        {
+            return Cmm.CfgGetOutMode(axisID, ref outMode);
+        }
+
+        public static int cmmCfgGetRingCntr(int axisID, int ringTarget, out int ringEnable, out double tempDouble)
+        {
+            var v_ = new double[] { 0, 0 }; int r_ = Cmm.Read(axisID, "CfgRingCntr", v_, To<double>(ringTarget)); ringEnable = To<int>(v_[0]); tempDouble = To<double>(v_[1]); return r_;
+        }
+
+        public static int cmmCfgGetSoftLimit(int axisID, ref int softLimitEnable, ref double softLimitN, ref double softLimitP)
+        {
+            var v_ = new double[] { To<double>(softLimitEnable), To<double>(softLimitN), To<double>(softLimitP) }; int r_ = Cmm.Read(axisID, "CfgSoftLimit", v_); softLimitEnable = To<int>(v_[0]); softLimitN = To<double>(v_[1]); softLimitP = To<double>(v_[2]); return r_;
+        }
+
+        public static int cmmCfgGetSpeedPattern(int axisID, ref int axisSpeedMode, ref double axisSpeed, ref double axisSpeed3, ref double axisSpeed4)
+        {
+            return Cmm.CfgGetSpeedPattern(axisID, ref axisSpeedMode, ref axisSpeed, ref axisSpeed3, ref axisSpeed4);
+        }
+
+        public static int cmmCfgGetSpeedPattern_T(int axisID, ref int axisSpeedMode, ref double axisSpeed, ref double axisSpeed3, ref double axisSpeed4)
+        {
+            var v_ = new double[] { To<double>(axisSpeedMode), To<double>(axisSpeed), To<double>(axisSpeed3), To<double>(axisSpeed4) }; int r_ = Cmm.Read(axisID, "CfgSpeedPattern_T", v_); axisSpeedMode = To<int>(v_[0]); axisSpeed = To<double>(v_[1]); axisSpeed3 = To<double>(v_[2]); axisSpeed4 = To<double>(v_[3]); return r_;
+        }
+
+        public static int cmmCfgGetSpeedRange(int axisID, ref double axisSpeed, ref double axisSpeed2)
+        {
+            return Cmm.CfgGetSpeedRange(axisID, ref axisSpeed, ref axisSpeed2);
+        }
+
+        public static int cmmCfgGetUnitDist(int axisID, ref double unitDistance)
+        {
+            var v_ = new double[] { To<double>(unitDistance) }; int r_ = Cmm.Read(axisID, "CfgUnitDist", v_); unitDistance = To<double>(v_[0]); return r_;
+        }
+
+        public static int cmmCfgGetUnitSpeed(int axisID, ref double unitSpeed)
+        {
+            var v_ = new double[] { To<double>(unitSpeed) }; int r_ = Cmm.Read(axisID, "CfgUnitSpeed", v_); unitSpeed = To<double>(v_[0]); return r_;
+        }
+
+        public static int cmmCfgSetActSpdCheck(int p0, int p1)
+        {
+            int r_ = Cmm.Keep(p0, "CfgActSpdCheck", 0, To<double>(p1)); return r_;
+        }
+
+        public static int cmmCfgSetCtrlMode(int axisID, int value)
+        {
+            int r_ = Cmm.Keep(axisID, "CfgCtrlMode", 0, To<double>(value)); return r_;
+        }
+
+        public static int cmmCfgSetFilter(int axisID, int p1)
+        {
+            int r_ = Cmm.Keep(axisID, "CfgFilter", 0, To<double>(p1)); return r_;
+        }
+
+        public static int cmmCfgSetInMode(int axisID, int inMode, int value)
+        {
+            return Cmm.CfgSetInMode(axisID, inMode, value);
+        }
+
+        public static int cmmCfgSetInOutRatio(int axisID, double value)
+        {
+            int r_ = Cmm.Keep(axisID, "CfgInOutRatio", 0, To<double>(value)); return r_;
+        }
+
+        public static int cmmCfgSetMioProperty(int axisID, object cmORG_LOGIC, int cmpLogic)
+        {
+            return Cmm.CfgSetMioProperty(axisID, To<int>(cmORG_LOGIC), cmpLogic);
+        }
+
+        public static int cmmCfgSetOutMode(int axisID, int value)
+        {
+            return Cmm.CfgSetOutMode(axisID, value);
+        }
+
+        public static int cmmCfgSetRingCntr(int axisID, int ringTarget, int ringEnable, int ringMax)
+        {
+            int r_ = Cmm.Keep(axisID, "CfgRingCntr", 1, To<double>(ringTarget), To<double>(ringEnable), To<double>(ringMax)); return r_;
+        }
+
+        public static int cmmCfgSetSoftLimit(int axisID, int softLimitEnable, double softLimitN, double softLimitP)
+        {
+            int r_ = Cmm.Keep(axisID, "CfgSoftLimit", 0, To<double>(softLimitEnable), To<double>(softLimitN), To<double>(softLimitP)); return r_;
+        }
+
+        public static int cmmCfgSetSpeedPattern(int axisID, int axisSpeedMode, double axisSpeed, double axisSpeed3, double axisSpeed4)
+        {
+            return Cmm.CfgSetSpeedPattern(axisID, axisSpeedMode, axisSpeed, axisSpeed3, axisSpeed4);
+        }
+
+        public static int cmmCfgSetSpeedPattern_T(int axisID, int axisSpeedMode, double axisSpeed, double axisSpeed3, double axisSpeed4)
+        {
+            int r_ = Cmm.Keep(axisID, "CfgSpeedPattern_T", 0, To<double>(axisSpeedMode), To<double>(axisSpeed), To<double>(axisSpeed3), To<double>(axisSpeed4)); return r_;
+        }
+
+        public static int cmmCfgSetSpeedRange(int axisID, double axisSpeed)
+        {
+            return Cmm.CfgSetSpeedRange(axisID, axisSpeed);
+        }
+
+        public static int cmmCfgSetUnitDist(int axisID, double value)
+        {
+            int r_ = Cmm.Keep(axisID, "CfgUnitDist", 0, To<double>(value)); return r_;
+        }
+
+        public static int cmmCfgSetUnitSpeed(int axisID, double value)
+        {
+            int r_ = Cmm.Keep(axisID, "CfgUnitSpeed", 0, To<double>(value)); return r_;
+        }
+
+        public static int cmmCmpQue_Enque(int axisID, int source, int method, int buff)
+        {
+            int r_ = Cmm.Keep(axisID, "CmpQue_Enque", 0, To<double>(source), To<double>(method), To<double>(buff)); return r_;
+        }
+
+        public static int cmmCmpQue_GetOutCnt(int axisID, out int i)
+        {
+            var v_ = new double[] { 0 }; int r_ = Cmm.Read(axisID, "CmpQue_OutCnt", v_); i = To<int>(v_[0]); return r_;
+        }
+
+        public static int cmmCmpQue_SetEnable(int axisID, int p1)
+        {
+            int r_ = Cmm.Keep(axisID, "CmpQue_Enable", 0, To<double>(p1)); return r_;
+        }
+
+        public static int cmmCmpQue_SetOutCnt(int axisID, int p1)
+        {
+            int r_ = Cmm.Keep(axisID, "CmpQue_OutCnt", 0, To<double>(p1)); return r_;
+        }
+
+        public static int cmmCmpQue_SetQueSize(int axisID, int itemCount)
+        {
+            int r_ = Cmm.Keep(axisID, "CmpQue_QueSize", 0, To<double>(itemCount)); return r_;
+        }
+
+        public static int cmmCmpTrgGetConfig(int cmpAxisNumber, ref int cmpSource, ref int cmpMethod)
+        {
+            var v_ = new double[] { To<double>(cmpSource), To<double>(cmpMethod) }; int r_ = Cmm.Read(cmpAxisNumber, "CmpTrgConfig", v_); cmpSource = To<int>(v_[0]); cmpMethod = To<int>(v_[1]); return r_;
+        }
+
+        public static int cmmCmpTrgSetConfig(int cmpAxisNumber, int cmpSource, int cmpMethod)
+        {
+            return Cmm.CmpTrgSetConfig(cmpAxisNumber, cmpSource, cmpMethod);
+        }
+
+        public static int cmmDiGetInputLogic(int channel, ref int diLogic)
+        {
+            var v_ = new double[] { To<double>(diLogic) }; int r_ = Cmm.Read(channel, "DiInputLogic", v_); diLogic = To<int>(v_[0]); return r_;
+        }
+
+        public static int cmmDiGetOne(int channel, ref int diState)
+        {
+            return Cmm.DiGetOne(channel, ref diState);
+        }
+
+        public static int cmmDiSetInputLogic(int channel, int x00)
+        {
+            int r_ = Cmm.Keep(channel, "DiInputLogic", 0, To<double>(x00)); return r_;
+        }
+
+        public static int cmmDlogSetup(int logLevel, string filePath)
+        {
+            int r_ = Cmm.Keep(logLevel, "Dlogup", 0, To<double>(filePath)); return r_;
+        }
+
+        public static int cmmDoGetOne(int channel, ref int doState)
+        {
+            return Cmm.DoGetOne(channel, ref doState);
+        }
+
+        public static int cmmDoGetOutputLogic(int channel, ref int doLogic)
+        {
+            return Cmm.DoGetOutputLogic(channel, ref doLogic);
+        }
+
+        public static int cmmDoPutOne(int channel, int p1)
+        {
+            return Cmm.DoPutOne(channel, p1);
+        }
+
+        public static int cmmDoSetOutputLogic(int channel, int p1)
+        {
+            return Cmm.DoSetOutputLogic(channel, To<int>(p1));
+        }
+
+        public static int cmmErrClearLastCode()
+        {
+            return Cmm.Error(0);
+        }
+
+        public static int cmmErrGetLastCode(out int errorCode)
+        {
+            int t0_ = default; var r_ = Cmm.ErrGetLastCode(ref t0_); errorCode = To<int>(t0_); return r_;
+        }
+
+        public static short cmmErrParseAxis(int errorCode)
+        {
+            return (short)Cmm.ErrAxis(errorCode);
+        }
+
+        public static short cmmErrParseReason(int errorCode)
+        {
+            return (short)Cmm.ErrReason(errorCode);
+        }
+
+        public static int cmmExMoveStart(int axisNumber, double distance1)
+        {
+            return Cmm.SxMoveStart(axisNumber, To<double>(distance1));
+        }
+
+        public static int cmmExMoveToStart(int axisNumber, double position1)
+        {
+            return Cmm.SxMoveToStart(axisNumber, To<double>(position1));
+        }
+
+        public static int cmmExVMoveStart(int axisNumber)
+        {
+            int r_ = Cmm.Keep(axisNumber, "ExVMoveStart", 0); return r_;
+        }
+
+        public static int cmmGnDeviceLoad(int deviceResetOnLoad, ref int axis)
+        {
+            return Cmm.GnDeviceLoad(deviceResetOnLoad, ref axis);
+        }
+
+        public static int cmmGnDeviceReset()
+        {
+            int r_ = Cmm.Keep(-2, "GnDeviceReset", 0); return r_;
+        }
+
+        public static int cmmGnDeviceUnload()
+        {
+            return Cmm.GnDeviceUnload();
+        }
+
+        public static int cmmGnGetEmergency(ref int deviceEmergency)
+        {
+            var v_ = new double[] { To<double>(deviceEmergency) }; int r_ = Cmm.Read(-2, "GnEmergency", v_); deviceEmergency = To<int>(v_[0]); return r_;
+        }
+
+        public static int cmmGnGetServoOn(int axisID, ref int servoOnState)
+        {
+            return Cmm.GnGetServoOn(axisID, ref servoOnState);
+        }
+
+        public static int cmmGnInitFromFile(string fileName)
+        {
+            return Cmm.GnInitFromFile(fileName);
+        }
+
+        public static int cmmGnSetAlarmRes(int id, int p1)
+        {
+            return Cmm.GnSetAlarmRes(id, p1);
+        }
+
+        public static int cmmGnSetEmergency(int value, int isDecelStop)
+        {
+            int r_ = Cmm.Keep(value, "GnEmergency", 0, To<double>(isDecelStop)); return r_;
+        }
+
+        public static int cmmGnSetServoOn(int axisID, int p1)
+        {
+            return Cmm.GnSetServoOn(axisID, p1);
+        }
+
+        public static int cmmHomeGetConfig(int axisID, ref int homeMode, ref int homeEzCount, ref double homeEscapeDistance, ref double homeOffset)
+        {
+            return Cmm.HomeGetConfig(axisID, ref homeMode, ref homeEzCount, ref homeEscapeDistance, ref homeOffset);
+        }
+
+        public static int cmmHomeGetPosClrMode(int axisID, out int homePosClrMode)
+        {
+            int t1_ = default; var r_ = Cmm.HomeGetPosClrMode(axisID, ref t1_); homePosClrMode = To<int>(t1_); return r_;
+        }
+
+        public static int cmmHomeGetSpeedPattern(int axisID, ref int axisHomeSpeedMode, ref double axisHomeWorkSpeed, ref double axisHomeAccSpeed, ref double axisHomeDecSpeed, ref double axisHomeWorkSpeed5)
+        {
+            return Cmm.HomeGetSpeedPattern(axisID, ref axisHomeSpeedMode, ref axisHomeWorkSpeed, ref axisHomeAccSpeed, ref axisHomeDecSpeed, ref axisHomeWorkSpeed5);
+        }
+
+        public static int cmmHomeGetSuccess(int axisID, ref int homeSuccess)
+        {
+            return Cmm.HomeGetSuccess(axisID, ref homeSuccess);
+        }
+
+        public static int cmmHomeIsBusy(int axisID, ref int homeIsBusy)
+        {
+            return Cmm.HomeIsBusy(axisID, ref homeIsBusy);
+        }
+
+        public static int cmmHomeMove(int id, int direction, int isBlocking)
+        {
+            return Cmm.HomeMove(id, direction, isBlocking);
+        }
+
+        public static int cmmHomeMoveStart(int id, int direction)
+        {
+            return Cmm.HomeMoveStart(id, direction);
+        }
+
+        public static int cmmHomeSetConfig(int axisID, int homeMode, int homeEzCount, double homeEscapeDistance, double homeOffset)
+        {
+            return Cmm.HomeSetConfig(axisID, homeMode, homeEzCount, homeEscapeDistance, homeOffset);
+        }
+
+        public static int cmmHomeSetPosClrMode(int axisID, int value)
+        {
+            return Cmm.HomeSetPosClrMode(axisID, value);
+        }
+
+        public static int cmmHomeSetSpeedPattern(int axisID, int axisHomeSpeedMode, double axisHomeWorkSpeed, double axisHomeAccSpeed, double axisHomeDecSpeed, double axisHomeWorkSpeed5)
+        {
+            return Cmm.HomeSetSpeedPattern(axisID, axisHomeSpeedMode, axisHomeWorkSpeed, axisHomeAccSpeed, axisHomeDecSpeed, axisHomeWorkSpeed5);
+        }
+
+        public static int cmmHomeSetSuccess(int axisID, int value)
+        {
+            int r_ = Cmm.Keep(axisID, "HomeSuccess", 0, To<double>(value)); return r_;
+        }
+
+        public static int cmmIntHandlerEnable(int p0)
+        {
+            return Cmm.IntHandlerEnable(p0);
+        }
+
+        public static int cmmIntHandlerSetup_MSG(int p0, IntPtr handle, int wMU_MotInterrupt, IntPtr handle3)
+        {
+            int r_ = Cmm.Keep(p0, "IntHandlerup_MSG", 0, To<double>(handle), To<double>(wMU_MotInterrupt), To<double>(handle3)); return r_;
+        }
+
+        public static int cmmIntReadErrorStatus(int interuptAxis, ref int nErrState)
+        {
+            return Cmm.IntReadErrorStatus(interuptAxis, ref nErrState);
+        }
+
+        public static int cmmIntReadEventStatus(int interuptAxis, ref int interruptMask)
+        {
+            return Cmm.IntReadEventStatus(interuptAxis, ref interruptMask);
+        }
+
+        public static int cmmIntReadFlag(ref int flag1, ref int flag2)
+        {
+            return Cmm.IntReadFlag(ref flag1, ref flag2);
+        }
+
+        public static int cmmIntSetMask(int latchAxisList, int interruptMaskSetup)
+        {
+            return Cmm.IntSetMask(latchAxisList, interruptMaskSetup);
+        }
+
+        public static int cmmIxArc3P(int mapIndex, double p2, double p22, double p3, double p34, double endAngle, int isBlocking)
+        {
+            int r_ = Cmm.IxArc3PStart(mapIndex, p2, p22, p3, p34, endAngle); if (r_ == 0 && To<int>(isBlocking) != 0) r_ = Cmm.IxWaitDone(mapIndex, 0); return r_;
+        }
+
+        public static int cmmIxArc3PStart(int mapIndex, double p2, double p22, double p3, double p34, double endAngle)
+        {
+            return Cmm.IxArc3PStart(mapIndex, p2, p22, p3, p34, endAngle);
+        }
+
+        public static int cmmIxArc3PTo(int mapIndex, double p2, double p22, double p3, double p34, double endAngle, int isBlocking)
+        {
+            int r_ = Cmm.IxArc3PToStart(mapIndex, p2, p22, p3, p34, endAngle); if (r_ == 0 && To<int>(isBlocking) != 0) r_ = Cmm.IxWaitDone(mapIndex, 0); return r_;
+        }
+
+        public static int cmmIxArc3PToStart(int mapIndex, double p2, double p22, double p3, double p34, double endAngle)
+        {
+            return Cmm.IxArc3PToStart(mapIndex, p2, p22, p3, p34, endAngle);
+        }
+
+        public static int cmmIxArcA(int mapIndex, double xCentOffset, double yCentOffset, double endAngle, int isBlocking)
+        {
+            return Cmm.IxArcA(mapIndex, xCentOffset, yCentOffset, endAngle, isBlocking);
+        }
+
+        public static int cmmIxArcAStart(int mapIndex, double xCentOffset, double yCentOffset, double endAngle)
+        {
+            return Cmm.IxArcAStart(mapIndex, xCentOffset, yCentOffset, endAngle);
+        }
+
+        public static int cmmIxArcATo(int mapIndex, double xCentPosition, double yCentPosition, double endAngle, int isBlocking)
+        {
+            return Cmm.IxArcATo(mapIndex, xCentPosition, yCentPosition, endAngle, isBlocking);
+        }
+
+        public static int cmmIxArcAToStart(int mapIndex, double xCentPosition, double yCentPosition, double endAngle)
+        {
+            return Cmm.IxArcAToStart(mapIndex, xCentPosition, yCentPosition, endAngle);
+        }
+
+        public static int cmmIxArcP(int mapIndex, double xCentOffset, double yCentOffset, double xEndPointDist, double yEndPointDist, int direction, int isBlocking)
+        {
+            return Cmm.IxArcP(mapIndex, xCentOffset, yCentOffset, xEndPointDist, yEndPointDist, direction, isBlocking);
+        }
+
+        public static int cmmIxArcPStart(int mapIndex, double xCentOffset, double yCentOffset, double xEndPointDist, double yEndPointDist, int direction)
+        {
+            return Cmm.IxArcPStart(mapIndex, xCentOffset, yCentOffset, xEndPointDist, yEndPointDist, direction);
+        }
+
+        public static int cmmIxArcPTo(int mapIndex, double xCentPositoin, double yCentPosition, double xEndPosition, double yEndPosition, int direction, int isBlocking)
+        {
+            return Cmm.IxArcPTo(mapIndex, xCentPositoin, yCentPosition, xEndPosition, yEndPosition, direction, isBlocking);
+        }
+
+        public static int cmmIxArcPToStart(int mapIndex, double xCentPositoin, double yCentPosition, double xEndPosition, double yEndPosition, int direction)
+        {
+            return Cmm.IxArcPToStart(mapIndex, xCentPositoin, yCentPosition, xEndPosition, yEndPosition, direction);
+        }
+
+        public static int cmmIxGetSpeedPattern(int ixIndex, ref int isIxVectorSpeed, ref int ixSpeedMode, ref double ixSpeed, ref double ixSpeed4, ref double ixSpeed5)
+        {
+            var v_ = new double[] { To<double>(isIxVectorSpeed), To<double>(ixSpeedMode), To<double>(ixSpeed), To<double>(ixSpeed4), To<double>(ixSpeed5) }; int r_ = Cmm.Read(ixIndex, "IxSpeedPattern", v_); isIxVectorSpeed = To<int>(v_[0]); ixSpeedMode = To<int>(v_[1]); ixSpeed = To<double>(v_[2]); ixSpeed4 = To<double>(v_[3]); ixSpeed5 = To<double>(v_[4]); return r_;
+        }
+
+        public static int cmmIxIsDone(int mapIndex, ref int isDone)
+        {
+            return Cmm.IxIsDone(mapIndex, ref isDone);
+        }
+
+        public static int cmmIxLine(int mapIndex, double[] distList, int isBlocking)
+        {
+            return Cmm.IxLine(mapIndex, distList, isBlocking);
+        }
+
+        public static int cmmIxLineStart(int mapIndex, double[] distList)
+        {
+            return Cmm.IxLineStart(mapIndex, distList);
+        }
+
+        public static int cmmIxLineTo(int ixIndex, double[] outPos, int isBlocking)
+        {
+            return Cmm.IxLineTo(ixIndex, outPos, isBlocking);
+        }
+
+        public static int cmmIxLineToStart(int mapIndex, double[] positionList)
+        {
+            return Cmm.IxLineToStart(mapIndex, positionList);
+        }
+
+        public static int cmmIxMapAxes(int mapIndex, int mapMask, int p2)
+        {
+            return Cmm.IxMapAxes(mapIndex, mapMask, p2);
+        }
+
+        public static int cmmIxSetSpeedPattern(int mapIndex, int isIxVectorSpeed, int ixSpeedMode, double ixSpeed, double ixSpeed4, double ixSpeed5)
+        {
+            return Cmm.IxSetSpeedPattern(mapIndex, isIxVectorSpeed, ixSpeedMode, ixSpeed, ixSpeed4, ixSpeed5);
+        }
+
+        public static int cmmIxStop(int mapIndex, int isWaitComplet, int isBlocking)
+        {
+            return Cmm.IxStop(mapIndex, isWaitComplet, isBlocking);
+        }
+
+        public static int cmmIxStopEmg(int mapIndex)
+        {
+            return Cmm.IxStopEmg(mapIndex);
+        }
+
+        public static int cmmIxxHelOnce(int helID, int x04, ref int helAxesList, ref double posList4PulseType, int remainder, ref double distU, int p6)
+        {
+            var v_ = new double[] { To<double>(helAxesList), To<double>(posList4PulseType), To<double>(distU) }; int r_ = Cmm.Read(helID, "IxxHelOnce", v_, To<double>(x04), To<double>(remainder), To<double>(p6)); helAxesList = To<int>(v_[0]); posList4PulseType = To<double>(v_[1]); distU = To<double>(v_[2]); return r_;
+        }
+
+        public static int cmmIxxHelOnceSetSpeed(int helID, int p1, int ixSpeedMode, double ixSpeed, double ixSpeed4, double ixSpeed5)
+        {
+            int r_ = Cmm.Keep(helID, "IxxHelOnceSpeed", 0, To<double>(p1), To<double>(ixSpeedMode), To<double>(ixSpeed), To<double>(ixSpeed4), To<double>(ixSpeed5)); return r_;
+        }
+
+        public static int cmmIxxHelOnceStart(int helID, int x04, ref int helAxesList, ref double posList4PulseType, double angle, ref double distU)
+        {
+            var v_ = new double[] { To<double>(helAxesList), To<double>(posList4PulseType), To<double>(distU) }; int r_ = Cmm.Read(helID, "IxxHelOnceStart", v_, To<double>(x04), To<double>(angle)); helAxesList = To<int>(v_[0]); posList4PulseType = To<double>(v_[1]); distU = To<double>(v_[2]); return r_;
+        }
+
+        public static int cmmIxxSplineBuild(double[] inArrayX, int itemCount, double[] splineOutPosXList, int count)
+        {
+            int r_ = Cmm.Keep(-2, "IxxSplineBuild", 0, To<double>(inArrayX), To<double>(itemCount), To<double>(splineOutPosXList), To<double>(count)); return r_;
+        }
+
+        public static int cmmLmAbortMotion(int lmIndex)
+        {
+            return Cmm.LmAbortMotion(lmIndex);
+        }
+
+        public static int cmmLmBeginList(int lmIndex)
+        {
+            return Cmm.LmBeginList(lmIndex);
+        }
+
+        public static int cmmLmCurSequence(int lmIndex, ref int i)
+        {
+            return Cmm.LmCurSequence(lmIndex, ref i);
+        }
+
+        public static int cmmLmDoPutOne(int lmIndex, IntPtr p1, int toInt32, int toInt323)
+        {
+            int r_ = Cmm.Keep(lmIndex, "LmDoOne", 0, To<double>(p1), To<double>(toInt32), To<double>(toInt323)); return r_;
+        }
+
+        public static int cmmLmEndList(int lmIndex)
+        {
+            return Cmm.LmEndList(lmIndex);
+        }
+
+        public static int cmmLmIsDone(int lmIndex, ref int isChkDone)
+        {
+            return Cmm.LmIsDone(lmIndex, ref isChkDone);
+        }
+
+        public static int cmmLmMapAxes(int lmIndex, int lmAxisMask, int p2)
+        {
+            return Cmm.LmMapAxes(lmIndex, lmAxisMask, p2);
+        }
+
+        public static int cmmLmStartMotion(int lmIndex)
+        {
+            return Cmm.LmStartMotion(lmIndex);
+        }
+
+        public static int cmmLtcQue_GetCfg(int axis, ref int queSize, ref int targetSource)
+        {
+            var v_ = new double[] { To<double>(queSize), To<double>(targetSource) }; int r_ = Cmm.Read(axis, "LtcQue_Cfg", v_); queSize = To<int>(v_[0]); targetSource = To<int>(v_[1]); return r_;
+        }
+
+        public static int cmmLtcQue_PeekAt(int latchAxisList, int queCountList, ref double latchValue)
+        {
+            return Cmm.LtcQuePeekAt(latchAxisList, queCountList, ref latchValue);
+        }
+
+        public static int cmmLtcQue_ResetItemCount(int latchAxisList)
+        {
+            return Cmm.LtcQueResetItemCount(latchAxisList);
+        }
+
+        public static int cmmLtcQue_SetCfg(int latchAxis, int queSize, int targetSource)
+        {
+            return Cmm.LtcQueSetCfg(latchAxis, queSize, targetSource);
+        }
+
+        public static int cmmLtcQue_SetEnable(int latchAxisList, int p1)
+        {
+            return Cmm.LtcQueSetEnable(latchAxisList, p1);
+        }
+
+        public static int cmmMsCheckSlaveState(int axisID, ref int masterSlaveEnable)
+        {
+            return Cmm.MsCheckSlaveState(axisID, ref masterSlaveEnable);
+        }
+
+        public static int cmmMsGetMasterAxis(int axisID, ref int masterAxis)
+        {
+            return Cmm.MsGetMasterAxis(axisID, ref masterAxis);
+        }
+
+        public static int cmmMsRegisterSlave(int axisID, double maxSpeed, int isMasterSlaveInverse)
+        {
+            return Cmm.MsRegisterSlave(axisID, maxSpeed, isMasterSlaveInverse);
+        }
+
+        public static int cmmMsUnregisterSlave(int axisID)
+        {
+            return Cmm.MsUnregisterSlave(axisID);
+        }
+
+        public static int cmmMxIsDone(int numAxes, int[] axesList, ref int isDone)
+        {
+            int all_ = 1; int r_ = Each(numAxes, axesList, i => { int d = 0; int e = Cmm.SxIsDone(axesList[i], ref d); if (d == 0) all_ = 0; return e; }); isDone = To<int>(all_); return r_;
+        }
+
+        public static int cmmMxMoveStart(int numAxes, int[] axesList, double[] distList)
+        {
+            return Each(numAxes, axesList, i => Cmm.SxMoveStart(axesList[i], distList[i]));
+        }
+
+        public static int cmmMxMoveToStart(int numAxes, int[] axesList, double[] posList)
+        {
+            return Each(numAxes, axesList, i => Cmm.SxMoveToStart(axesList[i], posList[i]));
+        }
+
+        public static int cmmMxStop(int numAxes, int[] axesList, int p2, int p3)
+        {
+            return Each(numAxes, axesList, i => Cmm.SxStop(axesList[i], To<int>(p2), To<int>(p3)));
+        }
+
+        public static int cmmMxStopEmg(int numAxes, int[] axesList)
+        {
+            return Each(numAxes, axesList, i => Cmm.SxStopEmg(axesList[i]));
+        }
+
+        public static int cmmMxVMoveStart(int numAxes, int[] axesList, int[] dirList)
+        {
+            return Each(numAxes, axesList, i => Cmm.SxVMoveStart(axesList[i], dirList[i]));
+        }
+
+        public static int cmmOverrideSpeedSet(int id)
+        {
+            return Cmm.Keep(id, "OverrideSpeed", 0);
+        }
+
+        public static int cmmPlsrGetGain(int id, ref int plsrGainFactor, ref int plsrDivisionFactor)
+        {
+            var v_ = new double[] { To<double>(plsrGainFactor), To<double>(plsrDivisionFactor) }; int r_ = Cmm.Read(id, "PlsrGain", v_); plsrGainFactor = To<int>(v_[0]); plsrDivisionFactor = To<int>(v_[1]); return r_;
+        }
+
+        public static int cmmPlsrGetInMode(int id, ref int inputMode, ref int temp_reverse)
+        {
+            var v_ = new double[] { To<double>(inputMode), To<double>(temp_reverse) }; int r_ = Cmm.Read(id, "PlsrInMode", v_); inputMode = To<int>(v_[0]); temp_reverse = To<int>(v_[1]); return r_;
+        }
+
+        public static int cmmPlsrHomeMoveStart(int id, int mode_home)
+        {
+            return Cmm.HomeMoveStart(id, To<int>(mode_home));
+        }
+
+        public static int cmmPlsrMoveStart(int id, double distance1)
+        {
+            return Cmm.SxMoveStart(id, To<double>(distance1));
+        }
+
+        public static int cmmPlsrMoveToStart(int id, double position1)
+        {
+            return Cmm.SxMoveToStart(id, To<double>(position1));
+        }
+
+        public static int cmmPlsrSetGain(int id, int plsrGainFactor, int plsrDivisionFactor)
+        {
+            int r_ = Cmm.Keep(id, "PlsrGain", 0, To<double>(plsrGainFactor), To<double>(plsrDivisionFactor)); return r_;
+        }
+
+        public static int cmmPlsrSetInMode(int id, int inputMode, int isReverseDir)
+        {
+            int r_ = Cmm.Keep(id, "PlsrInMode", 0, To<double>(inputMode), To<double>(isReverseDir)); return r_;
+        }
+
+        public static int cmmPlsrVMoveStart(int id)
+        {
+            int r_ = Cmm.Keep(id, "PlsrVMoveStart", 0); return r_;
+        }
+
+        public static int cmmPtAddItem2(int ptIndex, int count, double[] posData, double[] times, int p4)
+        {
+            int r_ = Cmm.Keep(ptIndex, "PtAddItem2", 0, To<double>(count), To<double>(posData), To<double>(times), To<double>(p4)); return r_;
+        }
+
+        public static int cmmPtMsConfig(ref MOTION_CONFIG ptMotionConfig, int p1)
+        {
+            var v_ = new double[] { To<double>(ptMotionConfig) }; int r_ = Cmm.Read(-2, "PtMsConfig", v_, To<double>(p1)); ptMotionConfig = To<MOTION_CONFIG>(v_[0]); return r_;
+        }
+
+        public static int cmmPtSetHold(int ptIndex, bool @true)
+        {
+            int r_ = Cmm.Keep(ptIndex, "PtHold", 0, To<double>(@true)); return r_;
+        }
+
+        public static int cmmPtStop(int ptIndex)
+        {
+            int r_ = Cmm.Keep(ptIndex, "PtStop", 0); return r_;
+        }
+
+        public static int cmmStGetCount(int axisID, int p1, ref int feedbackCount)
+        {
+            double d_ = 0; int r_ = Cmm.StGetPosition(axisID, To<int>(p1), ref d_); feedbackCount = To<int>(d_); return r_;
+        }
+
+        public static int cmmStGetPosition(int axisID, int p1, ref double commandPosition)
+        {
+            return Cmm.StGetPosition(axisID, p1, ref commandPosition);
+        }
+
+        public static int cmmStGetSpeed(int axisID, int p1, ref double commandSpeed)
+        {
+            return Cmm.StGetSpeed(axisID, p1, ref commandSpeed);
+        }
+
+        public static int cmmStReadMioStatuses(int axisID, ref int mioState)
+        {
+            return Cmm.StReadMioStatuses(axisID, ref mioState);
+        }
+
+        public static int cmmStReadMotionState(int axisID, ref int motorState_f)
+        {
+            return Cmm.StReadMotionState(axisID, ref motorState_f);
+        }
+
+        public static int cmmStSetCount(int axisID, int p1, int value)
+        {
+            return Cmm.StSetPosition(axisID, To<int>(p1), To<double>(value));
+        }
+
+        public static int cmmStSetPosition(int axisID, int p1, double value)
+        {
+            return Cmm.StSetPosition(axisID, p1, value);
+        }
+
+        public static int cmmSxGetCorrection(int id, ref int corrMode, ref double corrAmount, ref double corrVel, ref int controlMask)
+        {
+            var v_ = new double[] { To<double>(corrMode), To<double>(corrAmount), To<double>(corrVel), To<double>(controlMask) }; int r_ = Cmm.Read(id, "SxCorrection", v_); corrMode = To<int>(v_[0]); corrAmount = To<double>(v_[1]); corrVel = To<double>(v_[2]); controlMask = To<int>(v_[3]); return r_;
+        }
+
+        public static int cmmSxIsDone(int id, ref int isDone)
+        {
+            return Cmm.SxIsDone(id, ref isDone);
+        }
+
+        public static int cmmSxMove(int id, double distance, int isBlocking)
+        {
+            return Cmm.SxMove(id, distance, isBlocking);
+        }
+
+        public static int cmmSxMoveStart(int id, double distance)
+        {
+            return Cmm.SxMoveStart(id, distance);
+        }
+
+        public static int cmmSxMoveTo(int id, double position, int isBlocking)
+        {
+            return Cmm.SxMoveTo(id, position, isBlocking);
+        }
+
+        public static int cmmSxMoveToStart(int id, double position)
+        {
+            return Cmm.SxMoveToStart(id, position);
+        }
+
+        public static int cmmSxOptGetIniSpeed(int axisID, ref double axisSpeed)
+        {
+            return Cmm.SxOptGetIniSpeed(axisID, ref axisSpeed);
+        }
+
+        public static int cmmSxOptGetSyncMode(int axisID, ref int syncType, ref int syncAxis, ref int syncMethod)
+        {
+            var v_ = new double[] { To<double>(syncType), To<double>(syncAxis), To<double>(syncMethod) }; int r_ = Cmm.Read(axisID, "SxOptSyncMode", v_); syncType = To<int>(v_[0]); syncAxis = To<int>(v_[1]); syncMethod = To<int>(v_[2]); return r_;
+        }
+
+        public static int cmmSxOptSetIniSpeed(int axisID, double axisSpeed)
+        {
+            return Cmm.SxOptSetIniSpeed(axisID, axisSpeed);
+        }
+
+        public static int cmmSxOptSetSyncMode(int axisID, int syncType, int syncAxis, int syncMethod)
+        {
+            int r_ = Cmm.Keep(axisID, "SxOptSyncMode", 0, To<double>(syncType), To<double>(syncAxis), To<double>(syncMethod)); return r_;
+        }
+
+        public static int cmmSxSetCorrection(int id, int corrMode, double corrAmount, double corrVel, int controlMask)
+        {
+            int r_ = Cmm.Keep(id, "SxCorrection", 0, To<double>(corrMode), To<double>(corrAmount), To<double>(corrVel), To<double>(controlMask)); return r_;
+        }
+
+        public static int cmmSxStop(int id, int isWaitComplete, int isBlocking)
+        {
+            return Cmm.SxStop(id, isWaitComplete, isBlocking);
+        }
+
+        public static int cmmSxStopEmg(int id)
+        {
+            return Cmm.SxStopEmg(id);
+        }
+
+        public static int cmmSxVMoveStart(int id, int direction)
+        {
+            return Cmm.SxVMoveStart(id, direction);
+        }
+    }
+}
