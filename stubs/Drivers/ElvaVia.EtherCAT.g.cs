@@ -300,6 +300,14 @@ namespace ElvaVia.EtherCAT
             return Api.Ret<int>(v_, e_, false);
         }
 
+        public static int ecGn_LoadDevices(ref int errorCode)
+        {
+            var a_ = new object[] {  };
+            var v_ = Api.Call(Bus, "ecGn_LoadDevices", a_, 0, -1, out int e_);
+            errorCode = e_;
+            return Api.Ret<int>(v_, e_, false);
+        }
+
         public static int ecGn_GetNumNetworks(ref int errorCode)
         {
             var a_ = new object[] {  };

@@ -715,9 +715,9 @@ namespace MotionBoard
 
         public static int StartList(Board b, MotionList l)
         {
-            double t = Now();
             var axes = MaskAxes(l.Mask, b.Axes.Length);
-            if (axes.Any(ax => Busy(b.Axes[ax], t))) return ERR_BUSY;
+            // a list started while its axes still move begins when those moves end
+            double t = axes.SelectMany(ax => b.Axes[ax].Segs).Select(s => s.T1).Concat(new[] { Now() }).Max();
             // each item starts from where the axes are when the list starts
             foreach (var ax in axes)
             {

@@ -1,0 +1,115 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using MotionBoard;
+using Xunit;
+using LG = Logging.Logging;
+
+namespace Tests
+{
+    // 019_Logging: the Logging form on the simulated board; its worker thread moves the axis and logs each move
+    // (to the screen and to its day's file "C:\COMILOG_MMdd.txt", here under a temp folder with a "C:" folder).
+    public class LoggingTests : IDisposable
+    {
+        readonly string oldDir = Environment.CurrentDirectory;
+        readonly LG f;
+
+        public LoggingTests()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "logging-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "C:"));
+            Environment.CurrentDirectory = dir;
+            Board.Fresh(2);
+            f = Form.Open(new LG());
+            Form.Get<Timer>(f, "timer1").Stop();
+            Form.Get<TextBox>(f, "txtIntv").Text = "0";
+        }
+
+        public void Dispose()
+        {
+            Form.Set(f, "g_bThreadStop", true);
+            f.Dispose();
+            Environment.CurrentDirectory = oldDir;
+        }
+
+        static double Pos(int axis) { double p = 0; Cmm.StGetPosition(axis, 0, ref p); return p; }
+
+        // Waits for the worker to end its passes (it sets the stop flag when a single pass ends).
+        void WaitStopped() { for (int i = 0; i < 400 && !Form.Get<bool>(f, "g_bThreadStop"); i++) System.Threading.Thread.Sleep(5); }
+
+        ListBox Log => Form.Get<ListBox>(f, "lstScreenLog");
+
+        [Fact]
+        public void MovePlus_OnePass_MovesAndLogsTheErrorTextAndPosition_TimerShowsThem()
+        {
+            Form.Get<CheckBox>(f, "chkRepeat").Checked = false;
+            Form.Call(f, "btnMoveP_Click");
+            Assert.False(Form.Get<Button>(f, "btnMoveP").Enabled);
+            WaitStopped();
+            Form.Call(f, "timer1_Tick");
+            Assert.Equal("10000", Form.Get<TextBox>(f, "txtCurPos").Text);
+            Assert.Equal("Axis0 에러스트링 : No error", Log.Items[0]);
+            Assert.EndsWith("=> Axis0 지령펄스 위치 : 10000", (string)Log.Items[1]);
+            Assert.Contains("지령펄스 위치 : 10000", File.ReadAllText(Directory.GetFiles(".", "*COMILOG_*", SearchOption.AllDirectories)[0]));
+        }
+
+        [Fact]
+        public void MoveMinus_RepeatsBackAndForth_UntilStop()
+        {
+            Form.Get<ComboBox>(f, "cmbAxis").SelectedIndex = 1;
+            Form.Get<TextBox>(f, "txtWork").Text = "1000000";
+            Form.Call(f, "btnMoveN_Click");
+            for (int i = 0; i < 400 && Form.Get<int>(f, "g_nRunCount") < 3; i++) System.Threading.Thread.Sleep(5);
+            Form.Call(f, "btnStop_Click");
+            Assert.True(Form.Get<Button>(f, "btnMoveN").Enabled);
+            System.Threading.Thread.Sleep(200);
+            int runs = Form.Get<int>(f, "g_nRunCount");
+            System.Threading.Thread.Sleep(100);
+            Assert.Equal(runs, Form.Get<int>(f, "g_nRunCount"));
+            Assert.Equal(runs % 2 == 1 ? -10000 : 0, Pos(1));
+            Assert.Equal(0, Pos(0));
+        }
+
+        [Fact]
+        public void Move_OnABusyAxis_LogsTheDriverErrorText()
+        {
+            Form.Get<CheckBox>(f, "chkRepeat").Checked = false;
+            Cmm.SxVMoveStart(0, 1);
+            Form.Call(f, "btnMoveP_Click");
+            WaitStopped();
+            Form.Call(f, "timer1_Tick");
+            Assert.Equal("Axis0 에러스트링 : " + Cmm.ErrText(Sim.ERR_BUSY), Log.Items[0]);
+        }
+
+        [Fact]
+        public void Close_EndsTheMoveThread()
+        {
+            Form.Call(f, "btnMoveP_Click");
+            f.Close();
+            System.Threading.Thread.Sleep(200);
+            int runs = Form.Get<int>(f, "g_nRunCount");
+            System.Threading.Thread.Sleep(100);
+            Assert.Equal(runs, Form.Get<int>(f, "g_nRunCount"));
+        }
+
+        [Fact]
+        public void ResetPos_ZeroesTheCommandPosition()
+        {
+            Cmm.StSetPosition(0, 0, 4321);
+            Form.Call(f, "btnResetPos_Click");
+            Assert.Equal(0, Pos(0));
+        }
+
+        [Fact]
+        public void Clear_EmptiesTheLog_AndTheTimerEmptiesItPast256Runs()
+        {
+            Log.Items.Add("x");
+            Form.Call(f, "btnClear_Click");
+            Assert.Empty(Log.Items);
+            Form.Set(f, "g_nRunCount", 257);
+            Form.Set(f, "g_bNewLog", true);
+            Form.Call(f, "timer1_Tick");
+            Assert.Empty(Log.Items);
+        }
+    }
+}
