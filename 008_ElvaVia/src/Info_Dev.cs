@@ -223,7 +223,7 @@ namespace ElvaVia
             // construction order.
             this.deviceIndex = WelredexSys.Devices.Count;
             // Throws if the platform table has no entry for this device type.
-            this.platform = PlatformInfo.t.dicPlatform[deviceType];
+            this.platform = PlatformInfo.t.Get(deviceType);
         }//constructor
 		
 		public void Dispose()

@@ -314,7 +314,7 @@ namespace ElvaVia
                 {
                     errorCode = ZalbeRel.SafeNativeMethods.GnGetLogLevel(ref libLogLevel);
 
-                    Log.Add(new LogInfo(Name, "GnGetLogLevel", String.Format("LogLevel : {0} ({1})", libLogLevel, (Item.LogLevel)libLogLevel), errorCode, LogLevel.CMD));
+                    Log.Add(new LogInfo(Name, "GnGetLogLevel", String.Format("LogLevel : {0} ({1})", libLogLevel, (Item.LibLogLevel)libLogLevel), errorCode, LogLevel.CMD));
                 }
                 catch (Exception e)
                 {
@@ -332,7 +332,7 @@ namespace ElvaVia
 
                 errorCode = ZalbeRel.SafeNativeMethods.GnSetLogLevel(value);
 
-                Log.Add(new LogInfo(Name, "GnSetLogMode", String.Format("LogLevel : {0} ({1})", value, (Item.LogLevel)value), errorCode, LogLevel.CMD));
+                Log.Add(new LogInfo(Name, "GnSetLogMode", String.Format("LogLevel : {0} ({1})", value, (Item.LibLogLevel)value), errorCode, LogLevel.CMD));
 
                 // The cache is updated only when the driver accepts the new level.
                 if (errorCode == 0)

@@ -24,61 +24,62 @@ namespace ElvaVia.EtherCAT
         public enum RegisterType { ET1100, ET1200 }
 
 #if !TELMETRO
-        public struct TEcFileVersion { public ushort MajorVer, MinorVer, BuildNo, RevNo; }
+        [Serializable] public struct TEcFileVersion { public ushort MajorVer, MinorVer, BuildNo, RevNo; }
 #endif
 #if !TELMETRO
-        public struct TEcFileVerInfo_FW { public TEcFileVersion CurVer, CompSdkVer, CompWdmVer; public int nSdkCompResult, nWdmCompResult; }
+        [Serializable] public struct TEcFileVerInfo_FW { public TEcFileVersion CurVer, CompSdkVer, CompWdmVer; public int nSdkCompResult, nWdmCompResult; }
 #endif
 #if !TELMETRO
-        public struct TEcFileVerInfo_SDK { public TEcFileVersion CurVer, CompWdmVer, CompFwVer; public int nWdmCompResult, nFwCompResult; }
+        [Serializable] public struct TEcFileVerInfo_SDK { public TEcFileVersion CurVer, CompWdmVer, CompFwVer; public int nWdmCompResult, nFwCompResult; }
 #endif
 #if !TELMETRO
-        public struct TEcFileVerInfo_WDM { public TEcFileVersion CurVer, CompSdkVer, CompFwVer; public int nSdkCompResult, nFwCompResult; }
+        [Serializable] public struct TEcFileVerInfo_WDM { public TEcFileVersion CurVer, CompSdkVer, CompFwVer; public int nSdkCompResult, nFwCompResult; }
 #endif
 #if !TELMETRO
-        public struct TEcDateTime { public ushort wYear, wMonth, wDayOfWeek, wDay, wHour, wMinute, wSecond, wMilliseconds; }
+        [Serializable] public struct TEcDateTime { public ushort wYear, wMonth, wDayOfWeek, wDay, wHour, wMinute, wSecond, wMilliseconds; }
 #endif
 #if !TELMETRO
-        public struct TEcFwuFileInfo { public uint Signature, FileSize; public TEcDateTime FileTime, DnldTime; }
+        [Serializable] public struct TEcFwuFileInfo { public uint Signature, FileSize; public TEcDateTime FileTime, DnldTime; }
 #endif
 #if !TELMETRO
-        public struct TEcFwuStatus { public ushort state, iProgress; public uint targSize, doneSize; }
+        [Serializable] public struct TEcFwuStatus { public ushort state, iProgress; public uint targSize, doneSize; }
 #endif
 #if !TELMETRO
-        public struct TEcLogicAddr { public ushort AddrOfs, BitIdx; }
+        [Serializable] public struct TEcLogicAddr { public ushort AddrOfs, BitIdx; }
 #endif
 #if !TELMETRO
-        public struct TEcLogMemSectCfg { public byte Type; public ushort StartAddr, Length; }
+        [Serializable] public struct TEcLogMemSectCfg { public byte Type; public ushort StartAddr, Length; }
 #endif
 #if !TELMETRO
-        public struct TEcPdoAssObj { public byte SmIdx, NumAssVals; public ushort[] AssVal; }
+        [Serializable] public struct TEcPdoAssObj { public byte SmIdx, NumAssVals; public ushort[] AssVal; }
 #endif
 #if !TELMETRO
-        public struct TEcSmCfg { public ushort StaAddr, Len; public byte CtlByte, ActByte; public ushort Resv; }
+        [Serializable] public struct TEcSmCfg { public ushort StaAddr, Len; public byte CtlByte, ActByte; public ushort Resv; }
 #endif
 #if !TELMETRO
-        public struct TEcFmmuCfg { public uint StaLAddr; public ushort Len; public byte LStaBit, LStopBit; public ushort StaPAddr; public byte PStaBit, Type, Activate; }
+        [Serializable] public struct TEcFmmuCfg { public uint StaLAddr; public ushort Len; public byte LStaBit, LStopBit; public ushort StaPAddr; public byte PStaBit, Type, Activate; }
 #endif
 #if !TELMETRO
-        public struct TEcMbxCoE { public byte IsSupport, IsSegmSdoSupp, IsComptAccess, IsPdoUpload, IsPdoAssign, IsPdoConfig; }
+        [Serializable] public struct TEcMbxCoE { public uint IsSupport, IsSegmSdoSupp, IsComptAccess, IsPdoUpload, IsPdoAssign, IsPdoConfig; }
 #endif
 #if !TELMETRO
-        public struct TEcmSxSt_Flags { public ushort word; }
+        [Serializable] public struct TEcmSxSt_Flags { public ushort word; }
 #endif
 #if !TELMETRO
-        public struct TEcmSxSt_DI { public ushort word; }
+        [Serializable] public struct TEcmSxSt_DI { public ushort word; }
 #endif
 #if !TELMETRO
-        public struct TEcmHomeSt_Flags { public ushort word; }
+        [Serializable] public struct TEcmHomeSt_Flags { public ushort word; }
 #endif
 
 #if !TELMETRO
-        public struct TEcSlaveCfg
+        [Serializable] public struct TEcSlaveCfg
         {
             public uint VendId, ProdCode;
             public short AutoAddr;
             public ushort PhysAddr;
-            public uint AxisType, AxisCount, AliasILMode, AliasILSize, AliasILReg, AliasILValue, FPRWAddrMode;
+            public uint AxisType, AxisCount, AliasILMode, AliasILSize, FPRWAddrMode;
+            public ushort AliasILReg, AliasILValue;
             public uint SmSyncMode, SmIdx_InMbx, SmIdx_OutMbx, NumSM, DcSync0Enable, DcSync1Enable, UsingDO, UsingDI;
             public TEcSmCfg[] SM;
             public TEcFmmuCfg[] FMMU;
@@ -89,7 +90,7 @@ namespace ElvaVia.EtherCAT
         }
 #endif
 
-        public struct TEcNetConfig
+        [Serializable] public struct TEcNetConfig
         {
             public uint Version, CycleTime, NumSlaves, NumInpdoLogSects, NumOutpdoLogSects;
             public uint NumDiChanMaps, NumDoChanMaps, NumAiChanMaps, NumAoChanMaps;
@@ -97,18 +98,18 @@ namespace ElvaVia.EtherCAT
         }
 
 #if !TELMETRO
-        public struct TEcDiChanMap { public ushort SlvIdx, StaGlobChan, StaLogAddr; public byte StaLogBit, NumChans; }
+        [Serializable] public struct TEcDiChanMap { public ushort SlvIdx, StaGlobChan, StaLogAddr; public byte StaLogBit, NumChans; }
 #endif
 #if !TELMETRO
-        public struct TEcDoChanMap { public ushort SlvIdx, StaGlobChan, StaLogAddr; public byte StaLogBit, NumChans; }
+        [Serializable] public struct TEcDoChanMap { public ushort SlvIdx, StaGlobChan, StaLogAddr; public byte StaLogBit, NumChans; }
 #endif
-        public struct TEcDioChanMap
+        [Serializable] public struct TEcDioChanMap
         {
             public ushort SlvIdx, StaGlobChan, StaLogAddr; public byte StaLogBit, NumChans;
             public static implicit operator TEcDiChanMap(TEcDioChanMap m) => new TEcDiChanMap { SlvIdx = m.SlvIdx, StaGlobChan = m.StaGlobChan, StaLogAddr = m.StaLogAddr, StaLogBit = m.StaLogBit, NumChans = m.NumChans };
             public static implicit operator TEcDoChanMap(TEcDioChanMap m) => new TEcDoChanMap { SlvIdx = m.SlvIdx, StaGlobChan = m.StaGlobChan, StaLogAddr = m.StaLogAddr, StaLogBit = m.StaLogBit, NumChans = m.NumChans };
         }
-        public struct TEcAioChanMap
+        [Serializable] public struct TEcAioChanMap
         {
             public ushort SlvIdx, StaLogAddr, BitLength;
             public byte StaLogBit, DataType, ScaleType;
@@ -116,36 +117,36 @@ namespace ElvaVia.EtherCAT
             public int SlotIndex, GlobalCh;
             public uint IsSlot;
         }
-        public struct TChanInfo
+        [Serializable] public struct TChanInfo
         {
             public TEcDioChanMap[] DiChanMap, DoChanMap;
             public TEcAioChanMap[] AiChanMap, AoChanMap;
             public ushort DiChanMapCnt, DoChanMapCnt, AiChanMapCnt, AoChanMapCnt;
         }
 
-        public struct TEcDCMeasInfoOfSlv { public int[] PortDelay; public int SlvIdx, PropDelay; }
-        public struct TEcDCNSProgress { public int runStatus, targSlaveCount, checkedSlaveCount, curCheckSlaveIdx, lastValidSlvIdx, troublePortIdx; }
+        [Serializable] public struct TEcDCMeasInfoOfSlv { public int[] PortDelay; public int SlvIdx, PropDelay; }
+        [Serializable] public struct TEcDCNSProgress { public int runStatus, targSlaveCount, checkedSlaveCount, curCheckSlaveIdx, lastValidSlvIdx, troublePortIdx; }
 
 #if !TELMETRO
-        public struct TMPMonSectData
+        [Serializable] public struct TMPMonSectData
         {
-            public struct PosDev { public uint Max, Avg; public ulong ThreshCount; }
-            public struct Torq { public ushort Max, Avg; public uint Dummy; public ulong ThreshCount; }
+            [Serializable] public struct PosDev { public uint Max, Avg; public ulong ThreshCount; }
+            [Serializable] public struct Torq { public ushort Max, Avg; public uint Dummy; public ulong ThreshCount; }
             public Torq torq;
             public PosDev posDev;
             public ulong DataCount;
         }
 #endif
 #if !TELMETRO
-        public struct TMPMonData { public TMPMonSectData[] Section; }
+        [Serializable] public struct TMPMonData { public TMPMonSectData[] Section; }
 #endif
 
-        public struct TAlias { public int ILMode, ILReg, ILSize, Value; }
-        public struct TDcInfo { public string Name, Desc; public uint CylTmSync0Factor, CylTmSync1Factor, AssignActivate; public ushort CylTmSync0, CylTmSync1; public int ShftTmSync0, ShftTmSync1; }
-        public struct TDc { public int NumOpMode; public TDcInfo[] Info; }
+        [Serializable] public struct TAlias { public int ILMode, ILSize; public ushort ILReg, Value; }
+        [Serializable] public struct TDcInfo { public string Name, Desc; public uint CylTmSync0Factor, CylTmSync1Factor, AssignActivate; public ushort CylTmSync0, CylTmSync1; public int ShftTmSync0, ShftTmSync1; }
+        [Serializable] public struct TDc { public int NumOpMode; public TDcInfo[] Info; }
 
-        public struct TPdoEntryAttr { public ushort Index; public byte SubIndex; public int BitLen, DScaleNo; public string DataType, Name; }
-        public struct TPdoAttr
+        [Serializable] public struct TPdoEntryAttr { public ushort Index, SubIndex; public int BitLen, DScaleNo; public string DataType, Name; }
+        [Serializable] public struct TPdoAttr
         {
             public ushort Index;
             public string Name;
@@ -155,23 +156,23 @@ namespace ElvaVia.EtherCAT
             public ushort[] Excludes;
             public TPdoEntryAttr[] Entry;
         }
-        public struct TPdo { public TPdoAttr[] Rx, Tx; public int RxNum, TxNum, RxLength, TxLength, usingEntryType; }
-        public struct TSmAttr { public bool Enable, OpOnly; public int Type; public ushort StaAddr, Len, StartAddress, ControlByte, DefaultSize, MinSize, MaxSize; public byte CtlByte; }
-        public struct TSm { public TSmAttr[] Attr; public int num, numIn, numOut; }
-        public struct TFmmuAttr { public int Type, Sm; }
-        public struct TFmmu { public TFmmuAttr[] Attr; public int num; }
-        public struct TPdoM2Axis { public int MaxMapIdxOfs, Shift, BaseMapIdxOfs, Mask; }
-        public struct TSlvAxisInfo { public byte IsMultiAxes; public TPdoM2Axis pdoM2Axis; public ushort SdoIdxOfs, SlotScanObject; public int AxisCount; }
+        [Serializable] public struct TPdo { public TPdoAttr[] Rx, Tx; public int RxNum, TxNum, RxLength, TxLength, usingEntryType; }
+        [Serializable] public struct TSmAttr { public bool Enable, OpOnly; public int Type; public ushort StaAddr, Len, StartAddress, ControlByte, DefaultSize, MinSize, MaxSize; public byte CtlByte; }
+        [Serializable] public struct TSm { public TSmAttr[] Attr; public int num, numIn, numOut; }
+        [Serializable] public struct TFmmuAttr { public int Type, Sm; }
+        [Serializable] public struct TFmmu { public TFmmuAttr[] Attr; public int num; }
+        [Serializable] public struct TPdoM2Axis { public int MaxMapIdxOfs, Shift, BaseMapIdxOfs, Mask; }
+        [Serializable] public struct TSlvAxisInfo { public byte IsMultiAxes; public TPdoM2Axis pdoM2Axis; public ushort SdoIdxOfs, SlotScanObject; public int AxisCount; }
 
-        public class ModuleInfo
+        [Serializable] public class ModuleInfo
         {
             public string type, name, moduleClass;
             public int moduleIdent;
             public TPdo pdoList;
             public ModuleInfo Clone() => (ModuleInfo)MemberwiseClone();
         }
-        public class ModuleInfos { public int moduleCount; public List<ModuleInfo> moduleList = new List<ModuleInfo>(); }
-        public class SlotInfo
+        [Serializable] public class ModuleInfos { public int moduleCount; public List<ModuleInfo> moduleList = new List<ModuleInfo>(); }
+        [Serializable] public class SlotInfo
         {
             public string name;
             public int minInstances, maxInstances, defaultVal, moduleCount;
@@ -180,33 +181,34 @@ namespace ElvaVia.EtherCAT
             public List<string> moduleClass = new List<string>();
             public int moduleIdent;
 #else
-            public List<string> moduleClass = new List<string>(), moduleIdent = new List<string>();
+            public List<string> moduleClass = new List<string>();
+            public List<int> moduleIdent = new List<int>();
 #endif
             public List<ModuleInfo> installedModule = new List<ModuleInfo>();
         }
-        public class SlotInfos
+        [Serializable] public class SlotInfos
         {
             public List<SlotInfo> slotList = new List<SlotInfo>(), slotInfoList = new List<SlotInfo>();
             public bool isReadInfo, isSlotPdoIncrementExist, IsSlotIndexIncrementExist, isMoudleClassExist;
             public int SlotIndexIncrement, SlotPdoIncrement;
         }
 
-        public struct TCfgFileHeader
+        [Serializable] public struct TCfgFileHeader
         {
-            public struct Version { public int Major, Minor; }
-            public struct Info { public int DevIdx, LcaNetIdx, NetID, IsUseNetID; }
+            [Serializable] public struct Version { public int Major, Minor; }
+            [Serializable] public struct Info { public int DevIdx, LcaNetIdx, NetID, IsUseNetID; }
             public Version version;
             public Info info;
             public long timeStamp;
         }
 
-        public struct TEcEscdHeader { public int ESCDSectSignature, ESCDSectTotSize, NumSlaves, SlaveSectSize; }
-        public struct TEcEscdSlvAxisInfo { public int DataType, DataSize; public TSlvAxisInfo SlvAxisInfo; }
-        public struct TEcEscdMapData { public int MapIndex, NumMapItems; public int[] MapData; public sbyte IsFixedMap; }
-        public struct TEcEscdSlvItem { public int DataType, DataSize; public TEcEscdMapData Data; }
-        public struct TEcEscdSlvHeader { public short SlaveSectSize; public ushort SlvIdx, NumItems, NumSlvCfgItems; }
-        public struct TEcEscdSlv { public TEcEscdSlvHeader Header; public TEcEscdSlvItem[] Item; public int numMappingItems; public TEcEscdSlvAxisInfo SlvAxisInfo; }
-        public struct TEcEscd { public TEcEscdHeader Header; public TEcEscdSlv[] Slave; }
+        [Serializable] public struct TEcEscdHeader { public int ESCDSectSignature, ESCDSectTotSize, NumSlaves, SlaveSectSize; }
+        [Serializable] public struct TEcEscdSlvAxisInfo { public int DataType, DataSize; public TSlvAxisInfo SlvAxisInfo; }
+        [Serializable] public struct TEcEscdMapData { public int MapIndex, NumMapItems; public int[] MapData; public sbyte IsFixedMap; }
+        [Serializable] public struct TEcEscdSlvItem { public int DataType, DataSize; public TEcEscdMapData Data; }
+        [Serializable] public struct TEcEscdSlvHeader { public short SlaveSectSize; public ushort SlvIdx, NumItems, NumSlvCfgItems; }
+        [Serializable] public struct TEcEscdSlv { public TEcEscdSlvHeader Header; public TEcEscdSlvItem[] Item; public int numMappingItems; public TEcEscdSlvAxisInfo SlvAxisInfo; }
+        [Serializable] public struct TEcEscd { public TEcEscdHeader Header; public TEcEscdSlv[] Slave; }
 
         public delegate void CallbackFunc(IntPtr lParam);
     }

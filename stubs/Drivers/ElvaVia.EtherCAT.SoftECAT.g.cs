@@ -57,5 +57,6 @@ namespace ElvaVia.EtherCAT.SoftECAT
             errorCode = e_;
             return Api.Ret<int>(v_, e_, false);
         }
+
     }
 }

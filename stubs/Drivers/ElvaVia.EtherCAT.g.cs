@@ -300,13 +300,6 @@ namespace ElvaVia.EtherCAT
             return Api.Ret<int>(v_, e_, false);
         }
 
-        public static int ecGn_LoadDevices(ref int errorCode)
-        {
-            var a_ = new object[] {  };
-            var v_ = Api.Call(Bus, "ecGn_LoadDevices", a_, 0, -1, out int e_);
-            errorCode = e_;
-            return Api.Ret<int>(v_, e_, false);
-        }
 
         public static int ecGn_GetNumNetworks(ref int errorCode)
         {
@@ -988,12 +981,12 @@ namespace ElvaVia.EtherCAT
             return Api.Ret<int>(v_, e_, false);
         }
 
-        public static int ecmHomeSt_GetFlags(int id, int id1, ref int errorCode)
+        public static ushort ecmHomeSt_GetFlags(int id, int id1, ref int errorCode)
         {
             var a_ = new object[] { id, id1 };
             var v_ = Api.Call(Bus, "ecmHomeSt_GetFlags", a_, 0, -1, out int e_);
             errorCode = e_;
-            return Api.Ret<int>(v_, e_, false);
+            return Api.Ret<ushort>(v_, e_, false);
         }
 
         public static bool ecmHomeSt_IsBusy(int id, int id1, ref int errorCode)
@@ -2289,12 +2282,12 @@ namespace ElvaVia.EtherCAT
             return Api.Ret<double>(v_, e_, false);
         }
 
-        public static int ecmSxSt_GetDI(int id, int id1, ref int errorCode)
+        public static ushort ecmSxSt_GetDI(int id, int id1, ref int errorCode)
         {
             var a_ = new object[] { id, id1 };
             var v_ = Api.Call(Bus, "ecmSxSt_GetDI", a_, 0, -1, out int e_);
             errorCode = e_;
-            return Api.Ret<int>(v_, e_, false);
+            return Api.Ret<ushort>(v_, e_, false);
         }
 
         public static ushort ecmSxSt_GetFlags(int id, int id1, ref int errorCode)
@@ -2378,11 +2371,8 @@ namespace ElvaVia.EtherCAT
             return Api.Ret<int>(v_, e_, false);
         }
 
-        public static int nameof(int setPdoAssData)
-        {
-            var a_ = new object[] { setPdoAssData };
-            var v_ = Api.Call(Bus, "nameof", a_, 0, -1, out int e_);
-            return Api.Ret<int>(v_, e_, true);
-        }
+
+
+
     }
 }

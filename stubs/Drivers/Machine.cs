@@ -143,7 +143,8 @@ namespace Drivers
             {
                 var f = Environment.GetEnvironmentVariable("DRIVERS_MACHINE");
                 if (!string.IsNullOrEmpty(f)) return f;
-                return Path.Combine(Path.GetDirectoryName(typeof(Machine).Assembly.Location), "machine.txt");
+                // CodeBase: the folder the assembly was loaded from, also when the test runner shadow-copies it.
+                return Path.Combine(Path.GetDirectoryName(new Uri(typeof(Machine).Assembly.CodeBase).LocalPath), "machine.txt");
             }
         }
 

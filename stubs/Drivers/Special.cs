@@ -134,6 +134,7 @@ namespace Drivers
                     {
                         var v = new List<(string, object)> { ("NumNodes", b.Slaves.Count) };
                         int ch = 0;
+                        const int AI = 2, AO = 3, MC = 4;   // module types (nModuleType): 0 DI, 1 DO, 2 AI, 3 AO, 4 motion, 5 DIO
                         for (int i = 0; i < b.Slaves.Count; i++)
                         {
                             v.Add(($"Node[{i}].ID", i));
@@ -142,6 +143,7 @@ namespace Drivers
                                 v.Add(($"Node[{i}].TotalMotModule", 1));
                                 v.Add(($"Node[{i}].MotModule[0].nModuleNumber", 0));
                                 v.Add(($"Node[{i}].MotModule[0].nMotChannelCount", b.Axes.Length));
+                                v.Add(($"Node[{i}].MotModule[0].nModuleType", MC));
                             }
                             if (NodeDio(b, i))
                             {
@@ -153,8 +155,8 @@ namespace Drivers
                             }
                             if (i == b.Slaves.Count - 1 && b.AI.Length > 0)
                             {
-                                v.Add(($"Node[{i}].TotalAIModule", 1)); v.Add(($"Node[{i}].AIModule[0].nChannelCount", b.AI.Length));
-                                v.Add(($"Node[{i}].TotalAOModule", 1)); v.Add(($"Node[{i}].AOModule[0].nChannelCount", b.AO.Length));
+                                v.Add(($"Node[{i}].TotalAIModule", 1)); v.Add(($"Node[{i}].AIModule[0].nChannelCount", b.AI.Length)); v.Add(($"Node[{i}].AIModule[0].nModuleType", AI));
+                                v.Add(($"Node[{i}].TotalAOModule", 1)); v.Add(($"Node[{i}].AOModule[0].nChannelCount", b.AO.Length)); v.Add(($"Node[{i}].AOModule[0].nModuleType", AO));
                             }
                         }
                         a[0] = Fill(a[0], v.ToArray());

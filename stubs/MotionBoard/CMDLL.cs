@@ -34,7 +34,7 @@ namespace CMDLL
         /// <summary>The motion and I/O devices of the board (cmmAdvEnumMotDevices, cmmAdvEnumDioDevices).</summary>
         public struct TMotDev { public int deviceID, iniAxis, numAxes; }
         public struct TMotDevEnum { public int numDevs; public TMotDev[] Dev; }
-        public struct TDioDev { public int deviceID, bMotionDevice, diIniChan, diNum, doIniChan, doNum; }
+        public struct TDioDev { public int deviceID; public bool bMotionDevice; public int diIniChan, diNum, doIniChan, doNum; }
         public struct TDioDevEnum { public int numDevs; public TDioDev[] Dev; }
         /// <summary>A position-time (Pt) group: its axes and master.</summary>
         public struct MOTION_CONFIG
@@ -65,7 +65,7 @@ namespace CMDLL
 
         public static int cmmAdvEnumDioDevices(ref TDioDevEnum dioDevices)
         {
-            int n_ = 0; int r_ = Cmm.AdvGetNumAvailDioChan(1, ref n_); dioDevices.numDevs = r_ == 0 ? 1 : 0; dioDevices.Dev = new TDioDev[16]; dioDevices.Dev[0].bMotionDevice = 1; dioDevices.Dev[0].diNum = n_; Cmm.AdvGetNumAvailDioChan(0, ref n_); dioDevices.Dev[0].doNum = n_; return r_;
+            int n_ = 0; int r_ = Cmm.AdvGetNumAvailDioChan(1, ref n_); dioDevices.numDevs = r_ == 0 ? 1 : 0; dioDevices.Dev = new TDioDev[16]; dioDevices.Dev[0].bMotionDevice = true; dioDevices.Dev[0].diNum = n_; Cmm.AdvGetNumAvailDioChan(0, ref n_); dioDevices.Dev[0].doNum = n_; return r_;
         }
 
         public static int cmmAdvEnumMotDevices(ref TMotDevEnum devices)

@@ -729,12 +729,12 @@ namespace TelmeTro
             return Api.Ret<int>(v_, e_, false);
         }
 
-        public static int ecmHomeSt_GetFlags(int deviceID, int axisID, ref int errorCode)
+        public static ushort ecmHomeSt_GetFlags(int deviceID, int axisID, ref int errorCode)
         {
             var a_ = new object[] { deviceID, axisID };
             var v_ = Api.Call(Bus, "ecmHomeSt_GetFlags", a_, 0, -1, out int e_);
             errorCode = e_;
-            return Api.Ret<int>(v_, e_, false);
+            return Api.Ret<ushort>(v_, e_, false);
         }
 
         public static bool ecmHomeSt_IsBusy(int deviceID, int axisID, ref int errorCode)
@@ -2226,20 +2226,20 @@ namespace TelmeTro
             return Api.Ret<double>(v_, e_, false);
         }
 
-        public static int ecmSxSt_GetDI(int deviceID, int axisID, ref int errorCode)
+        public static ushort ecmSxSt_GetDI(int deviceID, int axisID, ref int errorCode)
         {
             var a_ = new object[] { deviceID, axisID };
             var v_ = Api.Call(Bus, "ecmSxSt_GetDI", a_, 0, -1, out int e_);
             errorCode = e_;
-            return Api.Ret<int>(v_, e_, false);
+            return Api.Ret<ushort>(v_, e_, false);
         }
 
-        public static int ecmSxSt_GetFlags(int deviceID, int axisID, ref int errorCode)
+        public static ushort ecmSxSt_GetFlags(int deviceID, int axisID, ref int errorCode)
         {
             var a_ = new object[] { deviceID, axisID };
             var v_ = Api.Call(Bus, "ecmSxSt_GetFlags", a_, 0, -1, out int e_);
             errorCode = e_;
-            return Api.Ret<int>(v_, e_, false);
+            return Api.Ret<ushort>(v_, e_, false);
         }
 
         public static int ecmSxSt_GetLmMapIdx(int id, int id1, ref int errorCode)

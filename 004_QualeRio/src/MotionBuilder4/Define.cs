@@ -79,11 +79,13 @@ namespace MotionBuilder4
 
         public enum aioMode { Volt, Current, Digit, hPa }
 
-        public enum functionType { MC, DI, DO, DIO, AI, AO, CNT, SC }
+        /// <summary>A cEIP module's type (TModule.nModuleType): DIO modules are 0 DI, 1 DO and 5 switchable DIO.</summary>
+        public enum functionType { DI = 0, DO = 1, AI = 2, AO = 3, MC = 4, DIO = 5, CNT = 6, SC = 7 }
 
         public static class MotorState { public const int STOP = 0, RUN = 1; }
 
-        public enum NodeMaster { NONE, aNM_SE, ceNM_SE }
+        /// <summary>A cEIP node's master: by its first DIO module, else the network's (8, or 10 for all-net).</summary>
+        public enum NodeMaster { NONE, aNM_SE, ceNM_SE, ceNM = 8, aNM = 10 }
 
         public enum TypePseudoAxis { Real, Pseudo }
 

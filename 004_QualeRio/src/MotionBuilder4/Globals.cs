@@ -431,31 +431,37 @@ namespace MotionBuilder4
     }
 
     /// <summary>
-    /// The splash screen shown while the program starts: one line of status under the program's name.
+    /// The splash screen shown while the program starts: one line of status under the program's name. It lives on the
+    /// thread that loads (the main form's), from the first status after ShowSplashScreen to CloseSplashScreen, and is
+    /// redrawn at each status: a window run by a second thread would share the display connection with the main
+    /// window's, which stalls the main thread under Mono's X11.
     /// </summary>
     public static class Loading
     {
         static Form splash;
         static Label status;
-        static readonly ManualResetEvent shown = new ManualResetEvent(false);
+        static volatile bool requested;
 
-        /// <summary>Runs the splash on the calling (pool) thread until CloseSplashScreen.</summary>
-        public static void ShowSplashScreen(object state)
-        {
-            splash = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.CenterScreen, Size = new Size(420, 120), BackColor = Color.FromArgb(41, 57, 85), ShowInTaskbar = false, TopMost = true };
-            splash.Controls.Add(new Label { Text = "MotionBuilder4", ForeColor = Color.White, Font = new Font(FontFamily.GenericSansSerif, 16f, FontStyle.Bold), Dock = DockStyle.Top, Height = 60, TextAlign = ContentAlignment.MiddleCenter });
-            status = new Label { ForeColor = Color.White, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter };
-            splash.Controls.Add(status);
-            status.BringToFront();
-            splash.Shown += (s, e) => shown.Set();
-            Application.Run(splash);
-        }
+        /// <summary>Asks for the splash (the start queues this on a pool thread); the next status shows it.</summary>
+        public static void ShowSplashScreen(object state) { requested = true; }
 
         static void Set(string text, Color color)
         {
-            var form = splash;
-            if (form == null || form.IsDisposed || !form.IsHandleCreated) return;
-            try { form.BeginInvoke(new Action(() => { status.Text = text; status.ForeColor = color; })); } catch (InvalidOperationException) { }
+            if (splash == null)
+            {
+                if (!requested) return;
+                requested = false;
+                splash = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.CenterScreen, Size = new Size(420, 120), BackColor = Color.FromArgb(41, 57, 85), ShowInTaskbar = false, TopMost = true };
+                splash.Controls.Add(new Label { Text = "MotionBuilder4", ForeColor = Color.White, Font = new Font(FontFamily.GenericSansSerif, 16f, FontStyle.Bold), Dock = DockStyle.Top, Height = 60, TextAlign = ContentAlignment.MiddleCenter });
+                status = new Label { ForeColor = Color.White, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter };
+                splash.Controls.Add(status);
+                status.BringToFront();
+                splash.Show();
+            }
+            if (splash.InvokeRequired) { splash.BeginInvoke(new Action(() => Set(text, color))); return; }
+            status.Text = text;
+            status.ForeColor = color;
+            splash.Refresh();
         }
 
         public static void UpdateText(string text) { Set(text, Color.White); }
@@ -467,11 +473,11 @@ namespace MotionBuilder4
 
         public static void CloseSplashScreen()
         {
-            shown.WaitOne(3000);
+            requested = false;
             var form = splash;
-            if (form == null || form.IsDisposed) return;
-            try { form.BeginInvoke(new Action(form.Close)); } catch (InvalidOperationException) { }
             splash = null;
+            if (form == null || form.IsDisposed) return;
+            if (form.InvokeRequired) form.BeginInvoke(new Action(form.Close)); else form.Close();
         }
     }
 }

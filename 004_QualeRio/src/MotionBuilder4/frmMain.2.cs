@@ -21,7 +21,9 @@ namespace MotionBuilder4
         /// </summary>
         private void GetDeviceList()
         {
-            ManagementObjectSearcher PCI = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM Win32_PnPEntity");
+            // Made inside the try (after the list is renewed): where WMI is missing the query itself throws, and that
+            // is logged like any failed query.
+            ManagementObjectSearcher PCI = null;
 
             try
             {
@@ -35,6 +37,7 @@ namespace MotionBuilder4
                 string deviceID = string.Empty;
                 string subsys = string.Empty;
 
+                PCI = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM Win32_PnPEntity");
                 foreach (ManagementObject pci in PCI.Get())
                 {
                     deviceID = pci["DeviceID"].ToString();

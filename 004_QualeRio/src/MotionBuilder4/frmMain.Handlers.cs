@@ -54,7 +54,9 @@ namespace MotionBuilder4
             dlgOpenFile.FileName = "Project1.xml";
             dlgOpenFile.InitialDirectory = Path.Combine(Application.StartupPath, "ProjectData");
             dlgOpenFile.Title = "Open The Project Info File";
-            if (dlgOpenFile.ShowDialog() == DialogResult.OK) ProjectManager.LoadFromXml(dlgOpenFile.FileName);
+            // A file that is not a project file throws from LoadFromXml: it is logged, the settings stay as they were.
+            try { if (dlgOpenFile.ShowDialog() == DialogResult.OK) ProjectManager.LoadFromXml(dlgOpenFile.FileName); }
+            catch (Exception ex) { ucLogView.sLog.Add("Main", "rbBtnLoad_Click", ex); }
         }
 
         private void rbBtnFwReset_Click(object sender, EventArgs e)

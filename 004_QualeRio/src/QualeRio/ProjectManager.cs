@@ -10,6 +10,9 @@ namespace QualeRio
 {
     class ProjectManager
     {
+        /// <summary>Layouts of a project file (SaveToXml, LoadFromXml): 1 the older, 0 and 2 the newer.</summary>
+        public enum ProjectType { Normal, Version1, Version2 }
+
         /// <summary>
         /// Only version 1 selects the older layout. 0, 2 and any other value write the newer
         /// layout.

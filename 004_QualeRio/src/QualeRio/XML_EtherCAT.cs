@@ -153,7 +153,7 @@ namespace QualeRio
         }
 
         [XmlElement("Config")]
-        public Config Config
+        public EtherCATConfig Config
         {
             get;
             set;
@@ -166,7 +166,7 @@ namespace QualeRio
         public EtherCATInfo()
         {
             BaseAddress = new BaseAddress();
-            Config = new Config();
+            Config = new EtherCATConfig();
         }
     }
 
@@ -227,7 +227,7 @@ namespace QualeRio
     /// "^" marking a leading anchor.
     /// </summary>
     [XmlRoot("EtherCAT")]
-    public class Config
+    public class EtherCATConfig
     {
         [XmlIgnore]
         public bool SetAsNetID { get; set; } = true;

@@ -28,7 +28,4 @@ namespace QualeRio.d
 
     /// <summary>Who changed a single-axis speed (SxSpeedChangeEventArgs.source).</summary>
     public enum SpeedChageSource { Form, Ribbon }
-
-    /// <summary>Log levels of ucLogView.log.Add.</summary>
-    public enum Log { Error = 0, Set = 1, Get = 2, Change = 3 }
 }

@@ -11,6 +11,7 @@ using QualeRio.IO;
 using QualeRio.MotionControl;
 using ElvaVia;
 using AutoUpdaterDotNET;
+using QualeRio.d;
 
 namespace QualeRio
 {
@@ -53,7 +54,7 @@ namespace QualeRio
             button.Checked = false;
 
             if (rbBtnSingleAxis.Checked)
-                EventManager.T.CurrentFormType = FormType.Single;
+                EventManager.T.CurrentFormType = d.formType.Single;
             else if (rbBtnDeviceInfo.Checked)
                 (rbBtnDeviceInfo.Tag as DockContent).Activate();
         }

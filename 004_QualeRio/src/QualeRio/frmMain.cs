@@ -13,6 +13,7 @@ using System.Diagnostics;
 using QualeRio.EtherCAT;
 using ElvaVia.EtherCAT;
 using AutoUpdaterDotNET;
+using QualeRio.d;
 
 namespace QualeRio
 {
@@ -181,7 +182,7 @@ namespace QualeRio
                 ElvaVia.AppState.isMotionExist = ElvaVia.WelredexSys.Devices.Exists(x => x.HasMotion);
 
                 if (ElvaVia.WelredexSys.Devices.Count > 0) ElvaVia.WelredexSys.Device = ElvaVia.WelredexSys.Devices[0];
-                if (rbBtnDevList.Checked) (rbBtnDevList.Tag as Main.Setup.formDevList).InitTreeView();
+                if (rbBtnDevList.Checked) (rbBtnDevList.Tag as formDevList).InitTreeView();
             }
             catch (Exception ex) { Log.Add(new LogInfo("Main", "rbBtnDeviceLoad_Click", ex)); }
 
@@ -230,19 +231,19 @@ namespace QualeRio
         }
         private void ClearFormList()
         {
-            frmMain.AppList.diFormList.Clear();
+            AppList.diFormList.Clear();
 
-            frmMain.AppList.doFormList.Clear();
+            AppList.doFormList.Clear();
 
-            frmMain.AppList.aiFormList.Clear();
+            AppList.aiFormList.Clear();
 
-            frmMain.AppList.aoFormList.Clear();
+            AppList.aoFormList.Clear();
 
-            frmMain.AppList.cntFormList.Clear();
+            AppList.cntFormList.Clear();
 
-            frmMain.AppList.targetDoModules.Clear();
+            AppList.targetDoModules.Clear();
 
-            frmMain.AppList.targetAoModules.Clear();
+            AppList.targetAoModules.Clear();
 
             ElvaVia.Item.DoSlaves.Clear();
             ElvaVia.Item.AoSlaves.Clear();
@@ -282,7 +283,7 @@ namespace QualeRio
             if (isShow)
             {
                 FormManager.T.SetFormSize(350, 450);
-                if (AppSetup.t.style.StyleMode == ElvaVia.StyleMode.Simple)
+                if (AppSetup.t.style.StyleMode == d.StyleMode.Simple)
                 {
                     form.Dock = DockStyle.Fill;
                     form.Show(FormManager.T.dockPanel);
@@ -460,7 +461,7 @@ namespace QualeRio
                     Log.Add(new LogInfo("Main", "Firmware Reset", "Reset Failed : Unsupported function", LogLevel.CMD));
                     return;
                 }
-                if (ElvaVia.WelredexSys.Device.supportDevFunction.HasFlag(ElvaVia.SupportDevFunction.FwReset)) ElvaVia.WelredexSys.Device.ResetFW();
+                if (ElvaVia.WelredexSys.Device.supportDevFunction.HasFlag(ElvaVia.SupportDevFunction.FWReset)) ElvaVia.WelredexSys.Device.ResetFW();
             }
             catch (Exception ex) { Log.Add(new LogInfo("Main", "rbBtnFwReset_Click", ex)); }
         }
@@ -551,7 +552,7 @@ namespace QualeRio
                     DockContent targetForm = FormManager.T.CreateDockContent(sender);
                     DockContent spForm = GetSpeedForm(targetForm);
                     DockContent refForm = (btn.Value.Contains("Single") ? rbBtnSingleAxis : rbBtnHomeReturn).Tag as DockContent;
-                    if (AppSetup.t.style.StyleMode != ElvaVia.StyleMode.Beginner)
+                    if (AppSetup.t.style.StyleMode != d.StyleMode.Beginner)
                     {
                         if (spForm == null)
                         {

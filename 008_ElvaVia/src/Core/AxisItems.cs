@@ -103,7 +103,21 @@ namespace ElvaVia
     /// </summary>
     public static class Axes
     {
-        public static Info_Axis Axis { get; set; }
+        /// <summary>The axis the screens work on; a change is told to axisIndexChangeEvent (QualeRio's screens follow it).</summary>
+        public static Info_Axis Axis
+        {
+            get { return axis; }
+            set
+            {
+                if (axis == value) return;
+                Axis_prv = axis;
+                axis = value;
+                axisIndexChangeEvent?.Invoke(axis, EventArgs.Empty);
+            }
+        }
+        static Info_Axis axis;
+        public static Info_Axis Axis_prv;
+        public static event EventHandler axisIndexChangeEvent;
 
         public static event EventHandler AxisSpeedChangeEvent;
         public static event EventHandler AxisHomeSpeedChangeEvent;

@@ -99,5 +99,13 @@ namespace ElvaVia
             BrowsableAttribute attribute = (BrowsableAttribute)descriptor.Attributes[typeof(BrowsableAttribute)];
             typeof(BrowsableAttribute).GetField("browsable", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(attribute, isVisible);
         }
+
+        /// <summary>Sets the property's [ReadOnly] (the property must declare one, as the sheets' properties do).</summary>
+        public static void IsReadOnly(object target, string propertyName, bool isReadOnly)
+        {
+            PropertyDescriptor descriptor = TypeDescriptor.GetProperties(target.GetType())[propertyName];
+            ReadOnlyAttribute attribute = (ReadOnlyAttribute)descriptor.Attributes[typeof(ReadOnlyAttribute)];
+            typeof(ReadOnlyAttribute).GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(attribute, isReadOnly);
+        }
     }
 }

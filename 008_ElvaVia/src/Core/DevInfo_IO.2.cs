@@ -29,6 +29,11 @@ namespace ElvaVia.IO
         public bool isDo = false;
         public int axisID = 0;
         public int slaveInfo = 0;
+        /// <summary>The slave's physical address (EtherCAT), the block's index among the slave's blocks of its type, the name the
+        /// scan gave it.</summary>
+        public ushort physAddr;
+        public int indexOnSlaveIoType;
+        public string initName = string.Empty;
 
         public event EventHandler<NameChangeEventArgs> NameChangeEvent;
 
@@ -51,24 +56,33 @@ namespace ElvaVia.IO
                 ChInfo ch;
                 switch (ioType)
                 {
-                    case IoType.AI:
-                    case IoType.AO: ch = new ChInfo_AIO { aioMode = aioMode }; break;
+                    case IoType.AI: ch = new ChInfo_AI { aioMode = aioMode }; break;
+                    case IoType.AO: ch = new ChInfo_AO { aioMode = aioMode }; break;
                     case IoType.COUNTER: ch = new ChInfo_CNT(); break;
                     case IoType.PG: ch = new ChInfo_PG(); break;
                     case IoType.DO: ch = new ChInfo_DO(); break;
                     default: ch = new ChInfo_DIO(); break;
                 }
                 ch.Index = i;
+                ch.Channel = chOffset + i;
                 ch.Name = string.Format("{0} {1}", ioType, chOffset + i);
                 channels.Add(ch);
             }
         }
     }
 
+    /// <summary>A channel as a project file keeps it: its name and its number on the device.</summary>
+    public interface iChInfo
+    {
+        string Name { get; set; }
+        int Channel { get; }
+    }
+
     /// <summary>One channel of an I/O block: its name, whether the screen shows it, and the value last read or written.</summary>
-    public class ChInfo
+    public class ChInfo : iChInfo
     {
         public int Index;
+        public int Channel { get; set; }
         public string Name { get; set; }
         public string name { get { return Name; } set { Name = value; } }
         public bool IsVisible { get; set; } = true;
@@ -77,7 +91,7 @@ namespace ElvaVia.IO
 
     public class ChInfo_DIO : ChInfo
     {
-        public int Logic;
+        public bool Logic;
         public int DioMode;
         public bool State;
     }
@@ -104,19 +118,32 @@ namespace ElvaVia.IO
         public double graphMin_AD = -10, graphMax_AD = 10, graphMin_F = -10, graphMax_F = 10;
         public WaveFormType waveFormType = WaveFormType.NONE;
         public double waveFormAmplitude, waveFormFrequency, waveFormOffset;
-        public System.Drawing.Color color = System.Drawing.Color.Lime;
+        /// <summary>The channel's plot colour (RGB).</summary>
+        public int color = 0x00FF00;
+        /// <summary>Aging: the input's value is written to a channel of the target output block, plus an offset.</summary>
+        public EnableItem agingEnable = EnableItem.Disable;
+        public double agingOffset;
+        public ChInfo_AO agingTargetChannel;
+    }
+
+    public class ChInfo_AI : ChInfo_AIO
+    {
+    }
+
+    public class ChInfo_AO : ChInfo_AIO
+    {
     }
 
     public class ChInfo_CNT : ChInfo
     {
-        public int CntValue;
+        public uint CntValue;
         public int ZValue;
         public Edge EdgeMode;
         public int FilterFreq;
         public int InputMode;
         public int IsResetByZ;
         public bool IsAlarm;
-        public bool OverflowFlag;
+        public int OverflowFlag;
     }
 
     public class ChInfo_PG : ChInfo

@@ -23,6 +23,7 @@ namespace ElvaVia
         Counter = 1 << 13,
         DioLogic = 1 << 14,
         DriverDO = 1 << 15,
+        Counter_Enc = 1 << 16,
     }
 }
 

@@ -8,39 +8,52 @@ namespace ElvaVia
     /// </summary>
     public enum DevType
     {
-        NONE = 0,
+        // 0 to 11 are the scan platforms in the order of QualeRio's scan menu (cmsDevFind), whose item index is the type.
+        cEIP = 0,
         PCI_Pulse = 1,
-        EtherCAT = 2,
-        cEIP = 3,
-        RTEX = 4,
-        MLink2 = 5,
-        MLink3 = 6,
-        SSCNET3 = 7,
-        Soft_EtherCAT = 8,
-        CNet = 9,
-        PCI_R0040 = 10,
-        FIB = 11,
-        VIRTUAL_TIMER = 12,
-        VIRTUAL_MASTER = 13,
-        VIRTUAL_EXT = 14,
-        VIRTUAL_SQUARE = 15,
-        VIRTUAL_CNT = 16,
+        RTEX = 2,
+        MLink2 = 3,
+        MLink3 = 4,
+        SSCNET3 = 5,
+        EtherCAT = 6,
+        Soft_EtherCAT = 7,
+        DAQ_SD = 8,
+        DAQ_LX = 9,
+        DAQ_DX = 10,
+        CNet = 11,
+        NONE = 12,
+        PCI_R0040 = 13,
+        FIB = 14,
+        VIRTUAL_TIMER = 15,
+        VIRTUAL_MASTER = 16,
+        VIRTUAL_EXT = 17,
+        VIRTUAL_SQUARE = 18,
+        VIRTUAL_CNT = 19,
 
         RTEX_Slave = RTEX + 20,
         MLink2_Slave = MLink2 + 20,
         MLink3_Slave = MLink3 + 20,
         SSCNET3_Slave = SSCNET3 + 20,
+
+        DAQ_CP = 30,
+        NetworkAxis = 31,
+        NetworkModule = 32,
+        PCIe_Pulse_Async = 33,
+        Common_IO = 34,
+        lorentz = 35,
     }
 
     /// <summary>
     /// Family of a device class: set by the Info_Dev subclass constructors.
     /// </summary>
+    [Flags]
     public enum DeviceProperty
     {
-        NONE,
-        PULSE,
-        ETHERCAT,
-        NEMO,
+        NONE = 0,
+        PULSE = 1,
+        ETHERCAT = 2,
+        NEMO = 4,
+        NODE = 8,
     }
 
     /// <summary>
@@ -105,6 +118,8 @@ namespace ElvaVia
         ReadSlaveList = 1L << 12,
         ReadSlaveState = 1L << 13,
         MasterSlave_Manual = 1L << 14,
+        GetDlLatch = 1L << 15,
+        DcSyncEnable = 1L << 16,
     }
 
     /// <summary>
@@ -207,6 +222,7 @@ namespace ElvaVia
             CustomDI,
             CustomDO,
             NONE,
+            SDP,
         }
 
         public enum AioMode
@@ -214,6 +230,7 @@ namespace ElvaVia
             Volt,
             Current,
             Digit,
+            Any,
         }
 
         public enum ServoType
@@ -228,9 +245,10 @@ namespace ElvaVia
         }
 
         /// <summary>
-        /// Log level of a servo-network library (GnGetLogLevel).
+        /// Log level of a servo-network library (GnGetLogLevel). Not named LogLevel: QualeRio's files import Item
+        /// statically beside ElvaVia, whose LogLevel they use.
         /// </summary>
-        public enum LogLevel
+        public enum LibLogLevel
         {
             NONE = 0,
             ERROR_ONLY,

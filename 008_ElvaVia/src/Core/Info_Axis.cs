@@ -17,7 +17,7 @@ namespace ElvaVia
 
         // Cached settings and states of the axis: most as [current, old] pairs (OnOff), so that
         // only a change between two reads is logged.
-        protected double[] axisSpeed = new double[6];
+        public double[] axisSpeed = new double[6];
         protected double[] softLimit_P = new double[2];
         protected double[] softLimit_N = new double[2];
         protected int[] softLimit_Enable = new int[2];
@@ -25,7 +25,7 @@ namespace ElvaVia
         protected int[] home_Mode = new int[2];
         protected int[] home_EzCount = new int[2];
         protected int[] home_Direction = new int[2];
-        protected int axisSpeedMode;
+        public int axisSpeedMode;
         protected double[] home_EscapeDistance = new double[2];
         protected int[] logic_PEL = new int[2];
         protected int[] logic_NEL = new int[2];
@@ -34,21 +34,21 @@ namespace ElvaVia
         protected double[] unitSpeed = new double[2];
         protected double[] unitDistance = new double[2];
         protected int[] mode_EL = new int[2];
-        protected int[] masterSlave_MasterAxisID = new int[2];
+        public int[] masterSlave_MasterAxisID = new int[2];
         protected int[] mode_Control = new int[2];
         protected int[] ringCounter_Enable = new int[2];
         protected int[] logic_ORG = new int[2];
         protected int[] enable_INP = new int[2];
-        protected double[] axisHomeWorkSpeed = new double[3];
+        public double[] axisHomeWorkSpeed = new double[3];
         protected int[] masterSlave_Enable = new int[2];
         protected int[] isReverse = new int[2];
         protected int[] mode_Input = new int[2];
         protected int tempInt;
         protected int[] mode_Alarm = new int[2];
         protected int ringCounter_Target;
-        protected int[] axisHomeSpeedMode = new int[3];
-        protected double[] axisHomeDecSpeed = new double[3];
-        protected double[] axisHomeAccSpeed = new double[3];
+        public int[] axisHomeSpeedMode = new int[3];
+        public double[] axisHomeDecSpeed = new double[3];
+        public double[] axisHomeAccSpeed = new double[3];
         protected int[] trigger_STA = new int[2];
         protected int[] source_LTC2 = new int[2];
         protected int[] sigType_CLR = new int[2];
@@ -101,13 +101,13 @@ namespace ElvaVia
         protected double[] sync_Position = new double[2];
         protected int[] softLimit_StopMode = new int[2];
         protected int velocity;
-        protected bool isHomeSpeedChanging;
+        public bool isHomeSpeedChanging;
         protected int[] sd_Mode = new int[2];
         protected int[] sd_Logic = new int[2];
         protected double[] rdpOffset = new double[2];
         protected uint[] extStop_Channel = new uint[2];
-        protected int appSpeedMode;
-        protected double[] appSpeed = new double[6];
+        public int appSpeedMode;
+        public double[] appSpeed = new double[6];
         protected double torque;
         protected double[] masterSlave_Ratio = new double[2];
         protected bool[] sd_InvertLogic = new bool[2];
@@ -120,10 +120,10 @@ namespace ElvaVia
         protected int[] extStop_Enable = new int[2];
         protected double[] sd_Speed = new double[2];
         protected int[] sd_Channel = new int[2];
-        protected double[] appHomeWorkSpeed = new double[3];
-        protected int[] appHomeSpeedMode = new int[3];
-        protected double[] appHomeDecSpeed = new double[3];
-        protected double[] appHomeAccSpeed = new double[3];
+        public double[] appHomeWorkSpeed = new double[3];
+        public int[] appHomeSpeedMode = new int[3];
+        public double[] appHomeDecSpeed = new double[3];
+        public double[] appHomeAccSpeed = new double[3];
         protected int[] type_PEL = new int[2];
         protected int[] type_NEL = new int[2];
         protected int[] touchProbeEdge = new int[2];

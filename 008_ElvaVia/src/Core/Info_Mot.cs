@@ -6,7 +6,7 @@ namespace ElvaVia
     /// The motion part of a device: axisCount axes from axisStart, on one node, one axis object
     /// each (made by the bus variant: servo axes on a board, pulse axes on a node's motion module).
     /// </summary>
-    public abstract class Info_Mot
+    public abstract partial class Info_Mot
     {
         public Info_Dev devInfo;
         public string name;

@@ -10,9 +10,11 @@ namespace ElvaVia
     /// </summary>
     public static partial class Item
     {
-        /// <summary>The digital-output and analog-output slaves a custom screen may target (filled by the I/O screens).</summary>
-        public static List<DevInfo_IO> DoSlaves = new List<DevInfo_IO>();
-        public static List<DevInfo_IO> AoSlaves = new List<DevInfo_IO>();
+        /// <summary>Names of the digital-output and analog-output modules an input's aging may target (filled by the I/O screens).</summary>
+        public static List<string> DoSlaves = new List<string>();
+        public static List<string> AoSlaves = new List<string>();
+        /// <summary>The serial ports the serial screens may open.</summary>
+        public static string[] comPort = new string[0];
 
         public enum SpeedMode { Constant, Trapezoidal, S_Curve }
         public enum MoveMode { None, Init, RELATIVE, ABSOLUTE, VELOCITY, JOG, HOME }
@@ -38,7 +40,8 @@ namespace ElvaVia
         public enum ColorMode { Gray, Blue, Black, Light }
         public enum BaudRate { BaudRate_9600 = 9600, BaudRate_19200 = 19200, BaudRate_38400 = 38400, BaudRate_57600 = 57600, BaudRate_115200 = 115200 }
         public enum DataBit { DataBit_7 = 7, DataBit_8 = 8 }
-        public enum DcMode { Length, Time }
+        /// <summary>Names of the selected slave's DC operating modes (the DC mode drop-down).</summary>
+        public static string[] DcMode = new string[0];
         public enum WaveFormType { NONE, Sine, Square, Triangle, WhiteNoise, DigitalNoise }
         public enum OutChType { Onboard, Local, Global }
         public enum EncInputMode { x1, x2, x4, CW_CCW }
@@ -46,6 +49,7 @@ namespace ElvaVia
         /// <summary>Cut-off frequencies of a counter channel's input filter, by their index.</summary>
         public static readonly string[] filterFreq = { "Bypass", "10MHz", "5MHz", "2.5MHz", "1MHz", "500kHz", "100kHz", "10kHz" };
 
+        public enum AxisNameType { Base_0, Base_1, Custom }
         public enum ArcMode { ARCMODE_CP_A, ARCMODE_CP_EP, ARCMODE_3P }
 
         [Flags]

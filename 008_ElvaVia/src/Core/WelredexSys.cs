@@ -9,7 +9,7 @@ namespace ElvaVia
     /// The system: the loaded devices, the one selected and the load errors. (Files name it
     /// ZalmeRex and ComiSys too; those callers use this class.)
     /// </summary>
-    public static class WelredexSys
+    public static partial class WelredexSys
     {
         public static List<Info_Dev> devices = new List<Info_Dev>();
         public static List<DeviceLoadError> devLoadErrorList = new List<DeviceLoadError>();
@@ -18,9 +18,20 @@ namespace ElvaVia
         public static List<Info_Dev> Devices { get { return devices; } }
 
         /// <summary>
-        /// The device the screens work on.
+        /// The device the screens work on; a change is told to deviceNumberChangeEvent's subscribers.
         /// </summary>
-        public static Info_Dev Device { get; set; }
+        public static Info_Dev Device
+        {
+            get { return device; }
+            set
+            {
+                if (device == value) return;
+                Device_prv = device;
+                device = value;
+                deviceNumberChangeEvent?.Invoke(null, EventArgs.Empty);
+            }
+        }
+        static Info_Dev device;
 
         /// <summary>
         /// The motion of the selected device.
@@ -34,6 +45,15 @@ namespace ElvaVia
         /// Servo-network nodes are all-net (aNM/aNS) rather than ce models.
         /// </summary>
         public bool isAllNet = false;
+        /// <summary>
+        /// QualeRio's scan options: check the drivers first, reset the pulse board on load, and how many cEIP nodes
+        /// to search for how long (ms).
+        /// </summary>
+        public bool driverCheck = true;
+        public int isDeviceReset = 0;
+        public bool isDioDevLoadOnPulse = true;
+        public int nodeCountForScan = 4;
+        public uint nodeScanTimeOut = 4;
     }
 
     public class DeviceLoadError
@@ -51,7 +71,7 @@ namespace ElvaVia
         }
     }
 
-    public static class AppState
+    public static partial class AppState
     {
         /// <summary>
         /// Type of the board (or node) being loaded: tags the load's log entries and errors.
@@ -63,7 +83,7 @@ namespace ElvaVia
     /// <summary>
     /// Library files of one device type (read for the version check).
     /// </summary>
-    public class Platform
+    public partial class Platform
     {
         public DevType Type;
         public string Name;
@@ -83,7 +103,13 @@ namespace ElvaVia
     {
         public static readonly PlatformInfo t = new PlatformInfo();
 
+        /// <summary>
+        /// The scan platforms (cEIP to CNet, the types QualeRio's scan walks) and NONE; every type's platform is in Get.
+        /// </summary>
         public Dictionary<DevType, Platform> dicPlatform = new Dictionary<DevType, Platform>();
+        readonly Dictionary<DevType, Platform> allPlatforms = new Dictionary<DevType, Platform>();
+
+        public Platform Get(DevType type) { return allPlatforms[type]; }
 
         private PlatformInfo()
         {
@@ -97,6 +123,9 @@ namespace ElvaVia
                     case DevType.Soft_EtherCAT: wrapper = typeof(EtherCAT.SoftECAT.SafeNativeMethods); break;
                     case DevType.cEIP: wrapper = typeof(CEDLL.SafeNativeMethods); break;
                     case DevType.CNet: wrapper = typeof(CNet.SafeNativeMethods); break;
+                    case DevType.DAQ_SD: wrapper = typeof(ComiDll.SafeNativeMethods); break;
+                    case DevType.DAQ_LX: wrapper = typeof(ComidasLX.SafeNativeMethods); break;
+                    case DevType.DAQ_DX: wrapper = typeof(WelredexDx.SafeNativeMethods); break;
                     case DevType.RTEX:
                     case DevType.RTEX_Slave: wrapper = typeof(WelredexRTEX.SafeNativeMethods); break;
                     case DevType.MLink2:
@@ -109,7 +138,8 @@ namespace ElvaVia
                 }
                 // The library is the file that holds the type's driver wrapper.
                 string dll = wrapper == null ? string.Empty : Path.GetFileName(wrapper.Assembly.Location);
-                dicPlatform[type] = new Platform(type, type.ToString(), dll, null);
+                allPlatforms[type] = new Platform(type, type.ToString(), dll, null);
+                if (type <= DevType.NONE) dicPlatform[type] = allPlatforms[type];
             }
         }
     }
@@ -122,7 +152,7 @@ namespace ElvaVia
         public static List<string[]> moduleList = new List<string[]>();
     }
 
-    public static class Func
+    public static partial class Func
     {
         public static string fileVersionInfo(string path)
         {

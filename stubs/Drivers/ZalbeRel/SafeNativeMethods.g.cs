@@ -259,9 +259,9 @@ namespace ZalbeRel
             return Api.Ret<int>(v_, e_, true);
         }
 
-        public static int CfgSetSpeedPattern(int id, int axisID, int axisSpeedMode, double axisSpeed, double axisSpeed4, double axisSpeed5, double axisSpeed6, double axisSpeed7)
+        public static int CfgSetSpeedPattern(int index, int Profile, int speedmode, double speed, double accel, double decel, double Initspd, double Endspd)
         {
-            var a_ = new object[] { id, axisID, axisSpeedMode, axisSpeed, axisSpeed4, axisSpeed5, axisSpeed6, axisSpeed7 };
+            var a_ = new object[] { index, Profile, speedmode, speed, accel, decel, Initspd, Endspd };
             var v_ = Api.Call(Bus, "CfgSetSpeedPattern", a_, 0, 2, out int e_);
             return Api.Ret<int>(v_, e_, true);
         }
@@ -759,9 +759,9 @@ namespace ZalbeRel
             return Api.Ret<int>(v_, e_, true);
         }
 
-        public static int IxSetSpeedPattern(int deviceID, int mapIndex, int isIxVectorSpeed, int ixSpeedMode, double ixSpeed, double ixSpeed5, double ixSpeed6, double ixSpeed7, double ixSpeed8)
+        public static int IxSetSpeedPattern(int index, int Sequence, int state, int speedmode, double speed, double accel, double decel, double Initspd, double Endspd)
         {
-            var a_ = new object[] { deviceID, mapIndex, isIxVectorSpeed, ixSpeedMode, ixSpeed, ixSpeed5, ixSpeed6, ixSpeed7, ixSpeed8 };
+            var a_ = new object[] { index, Sequence, state, speedmode, speed, accel, decel, Initspd, Endspd };
             var v_ = Api.Call(Bus, "IxSetSpeedPattern", a_, 0, 2, out int e_);
             return Api.Ret<int>(v_, e_, true);
         }

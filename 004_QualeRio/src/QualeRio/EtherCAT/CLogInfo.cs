@@ -19,5 +19,8 @@ namespace QualeRio.EtherCAT {
         SERVO,
         DIO,
         AIO,
+        NO_IO,
+        INPUT,
+        OUTPUT,
     }
 }

@@ -2,6 +2,8 @@ using ElvaVia.EtherCAT;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using QualeRio.Tool;
+using ElvaVia;
 
 namespace QualeRio.EtherCAT
 {

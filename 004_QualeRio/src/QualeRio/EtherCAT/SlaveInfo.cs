@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using ElvaVia;
 using ElvaVia.EtherCAT;
 using System.Runtime.Serialization.Formatters.Binary;
-using SoftECAT = ElvaVia.EtherCAT.SoftECAT;
+using QualeRio.Tool;
 
 namespace QualeRio.EtherCAT
 {
@@ -60,14 +60,14 @@ namespace QualeRio.EtherCAT
         public SlaveManager()
         {            
             FileLog.proc.Info("SlaveManager() Start");
-            WelredexSys.Rs |= RunningState.IXLINE;
+            v.runningState |= d.RunningState.IXLINE;
 
             if (!Directory.Exists(configLogDir))
                 Directory.CreateDirectory(configLogDir);
 
             Init();
 
-            WelredexSys.Rs &= ~RunningState.IXLINE;
+            v.runningState &= ~d.RunningState.IXLINE;
             FileLog.proc.Info("SlaveManager() End");
         }
 
@@ -418,8 +418,8 @@ namespace QualeRio.EtherCAT
         {
             try
             {
-                SoftECAT.SafeNativeMethods.TEcSlvProdInfoEx slvProdInfo = new SoftECAT.SafeNativeMethods.TEcSlvProdInfoEx();
-                SoftECAT.SafeNativeMethods.ecSlv_GetProdInfo_A(0, slave.Index, ref slvProdInfo, ref slave.errorCode);
+                ElvaVia.EtherCAT.SoftECAT.SafeNativeMethods.TEcSlvProdInfoEx slvProdInfo = new ElvaVia.EtherCAT.SoftECAT.SafeNativeMethods.TEcSlvProdInfoEx();
+                ElvaVia.EtherCAT.SoftECAT.SafeNativeMethods.ecSlv_GetProdInfo_A(0, slave.Index, ref slvProdInfo, ref slave.errorCode);
  
                 slave.VendorID = slvProdInfo.eep_id;
                 slave.ProductCode = slvProdInfo.eep_rev;

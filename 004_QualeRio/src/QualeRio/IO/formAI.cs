@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using d = QualeRio.d;
 using v = QualeRio.v;
+using ComiControl;
 
 
 namespace QualeRio.IO
@@ -58,14 +59,14 @@ namespace QualeRio.IO
                 this.info = info;
                 // The parent name is used as the title unless it is empty or the device type is
                 // NONE.
-                this.Text = (string.IsNullOrEmpty(info.parentName) || info.devType == ElvaVia.Item.IoType.NONE) ? info.Name : info.parentName;
+                this.Text = (string.IsNullOrEmpty(info.parentName) || info.devType == ElvaVia.DevType.NONE) ? info.Name : info.parentName;
                 aiBuffer = new double[info.chCount];
                 pgParam = new AiParameter(info, tvwChList, this);
                 pgSetup.SetParent(this);
                 function = new Function(info.indexOnIoType);
         
 
-                MyRibbonButton btn = new MyRibbonButton(ElvaVia.Item.IoType.AI, (string.IsNullOrEmpty(info.parentName) || info.devInfo.DeviceType == ElvaVia.DeviceType.NONE) ? info.Name : info.parentName, "NULL");
+                MyRibbonButton btn = new MyRibbonButton(ElvaVia.Item.IoType.AI, (string.IsNullOrEmpty(info.parentName) || info.devInfo.DeviceType == ElvaVia.DevType.NONE) ? info.Name : info.parentName, "NULL");
                 AppList.aiBtnList.Add(btn);
                 pf.rbPnlAi.Items.Add(btn);
 

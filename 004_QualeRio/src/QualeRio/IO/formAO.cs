@@ -9,6 +9,7 @@ using System.Diagnostics;
 using System.Runtime.InteropServices;
 using static ElvaVia.Item;
 using QualeRio.IO;
+using ComiControl;
 
 namespace QualeRio.IO
 {

@@ -11,6 +11,7 @@ using static ElvaVia.Item;
 using ElvaVia.IO;
 using QualeRio.d;
 using System.Xml.Linq;
+using ComiControl;
 
 namespace QualeRio.IO
 {

@@ -3,6 +3,7 @@ using ElvaVia;
 using ElvaVia.EtherCAT;
 using System;
 using System.Collections.Generic;
+using QualeRio.EtherCAT;
 
 namespace QualeRio.Tool
 {
@@ -112,6 +113,10 @@ namespace QualeRio.Tool
             }
         }
         public List<RevisionInfo> revisionList = new List<RevisionInfo>();
+        /// <summary>The revision of the slave at hand, its device node in the file, and the file its InfoReference names.</summary>
+        public int revisionIndex = 0;
+        public int nodeIndex { get { return revisionList[revisionIndex].nodeNo; } }
+        public string InfoRefFilePath = string.Empty;
 
         public ProdInfo(VendInfo vendInfo, uint prodID, string prodName)
         {

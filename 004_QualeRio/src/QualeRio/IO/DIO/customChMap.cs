@@ -1,4 +1,4 @@
-namespace QualeRio.IO.DIO
+namespace QualeRio.IO
 {
     /// <summary>
     /// Plain holder; both fields start at their default values.

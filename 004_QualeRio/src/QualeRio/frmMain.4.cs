@@ -1,0 +1,129 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using ElvaVia;
+using QualeRio.d;
+using WeifenLuo.WinFormsUI.Docking;
+using static ElvaVia.Item;
+
+namespace QualeRio
+{
+    /// <summary>
+    /// The handlers the designer wires (frmMain.3.cs) that no file of the tree defines: the start and end of the main
+    /// window, stopping all motion, and the Style tab's dock and colour buttons. The shortest that does what their names
+    /// and callers say.
+    /// </summary>
+    public partial class frmMain
+    {
+        /// <summary>
+        /// The start: the module list, the dock panel with the device list, navigator and log view, a scan of the
+        /// platforms, then the settings of the last session (when kept).
+        /// </summary>
+        private void frmMain_Load(object sender, EventArgs e)
+        {
+            FileLog.sw.Start();
+            DataManager.T.UpdateDeviceList();
+            DataManager.T.LoadMainFormInfo(this);
+            FormManager.T.Init(this);
+            ucLogView = new ucLogView { Dock = DockStyle.Fill };
+
+            Loading.UpdateText("Configuration Dock..");
+            rbBtnDevList.PerformClick();
+            rbBtnNavigator.PerformClick();
+            rbBtnLogView.PerformClick();
+
+            Loading.UpdateText("Device Scan & Load..");
+            rbBtnDeviceLoad.PerformClick();
+
+            Loading.UpdateText("Update settings from file..");
+            DataManager.T.UpdateLastInfo();
+            Log.Add(new LogInfo("Main", "frmMain_Load", string.Format("Complete ({0} ms)", FileLog.sw.ElapsedMilliseconds), LogLevel.CMD));
+        }
+
+        /// <summary>The end: all motion stopped, the devices unloaded and the window's place kept.</summary>
+        private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            try
+            {
+                StopAll();
+                WelredexSys.Devices.ForEach(x => x.UnloadDevice());
+                DataManager.T.SaveMainFormInfo(this);
+            }
+            catch (Exception ex) { Log.Add(new LogInfo("Main", "frmMain_FormClosing", ex)); }
+        }
+
+        /// <summary>Stops the screens' loops and every axis of every device. False when an axis does not stop.</summary>
+        public bool StopAll()
+        {
+            v.isRun = RunningState.NONE;
+            EventManager.T.TimerStop();
+            bool stopped = true;
+            foreach (Info_Dev device in WelredexSys.Devices)
+                foreach (Info_Mot motion in device.motionList)
+                    foreach (Info_Axis axis in motion.axisList)
+                        stopped &= axis.SxStop(0);
+            return stopped;
+        }
+
+        #region Style tab
+        private void rbBtnStyleChange_Click(object sender, EventArgs e)
+        {
+            FormManager.T.dockPanel.AllowEndUserDocking = rbBtnStyleChange.Checked;
+        }
+
+        private void rbBtnStyleSave_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog dialog = new SaveFileDialog
+            {
+                Filter = "Style File|*.config",
+                FileName = "CustomStyle.config",
+                InitialDirectory = Path.Combine(Application.StartupPath, "Style"),
+                Title = "Save The Style File"
+            };
+            if (dialog.ShowDialog() == DialogResult.OK) FormManager.T.dockPanel.SaveAsXml(dialog.FileName);
+        }
+
+        private void rbBtnStyleLoad_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog dialog = new OpenFileDialog
+            {
+                Filter = "Style File|*.config",
+                InitialDirectory = Path.Combine(Application.StartupPath, "Style"),
+                Title = "Open The Style File"
+            };
+            if (dialog.ShowDialog() != DialogResult.OK) return;
+            try
+            {
+                FormManager.T.ResetDockPanel(false);
+                FormManager.T.dockPanel.LoadFromXml(dialog.FileName, persistString => FormManager.T.dockList.Find(x => x.GetType().ToString() == persistString));
+            }
+            catch (Exception ex) { Log.Add(new LogInfo("Main", "rbBtnStyleLoad_Click", ex)); }
+        }
+
+        /// <summary>Beginner, Expert and Simple set the dock style the screens open in; Clear closes the screens.</summary>
+        private void rbBtnStyle_Change(object sender, EventArgs e)
+        {
+            string style = (sender as RibbonButton).Text;
+            if (style == "Clear")
+            {
+                FormManager.T.ResetDockPanel(true);
+                return;
+            }
+            AppSetup.t.style.StyleMode = EnumHelper.ToEnum<StyleMode>(style);
+        }
+
+        private void rbBtnTheme_Click(object sender, EventArgs e)
+        {
+            switch ((sender as RibbonButton).Text)
+            {
+                case "Blue": AppSetup.t.style.ColorMode = ColorMode.Blue; break;
+                case "Black": AppSetup.t.style.ColorMode = ColorMode.Black; break;
+                case "Light": AppSetup.t.style.ColorMode = ColorMode.Light; break;
+                default: AppSetup.t.style.ColorMode = ColorMode.Gray; break;
+            }
+            try { FormManager.T.dockPanel.Theme = FormManager.Theme(AppSetup.t.style.ColorMode); }
+            catch (InvalidOperationException ex) { Log.Add(new LogInfo("Main", "rbBtnTheme_Click", ex)); }
+        }
+        #endregion
+    }
+}

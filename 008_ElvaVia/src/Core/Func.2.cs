@@ -1,0 +1,45 @@
+using System;
+using System.Globalization;
+
+namespace ElvaVia
+{
+    /// <summary>
+    /// The number conversions QualeRio's EtherCAT screens use: hex text to numbers ("1A", "0x1A", "#x1A"), numbers to hex
+    /// text, and bit sizes to byte sizes.
+    /// </summary>
+    public static partial class Func
+    {
+        static string HexDigits(string hex)
+        {
+            hex = (hex ?? string.Empty).Trim();
+            if (hex.StartsWith("#x", StringComparison.OrdinalIgnoreCase) || hex.StartsWith("0x", StringComparison.OrdinalIgnoreCase)) hex = hex.Substring(2);
+            return hex.TrimEnd('h', 'H');
+        }
+
+        public static long HexToDecLong(string hex)
+        {
+            long value;
+            return long.TryParse(HexDigits(hex), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out value) ? value : 0;
+        }
+
+        public static int HexToDecInt(string hex) { return unchecked((int)HexToDecLong(hex)); }
+        public static int HexToDecInt32(string hex) { return HexToDecInt(hex); }
+        public static uint HexToDecUInt(string hex) { return unchecked((uint)HexToDecLong(hex)); }
+        /// <summary>The value of a text typed in hex.</summary>
+        public static int HexToHexInt(string hex) { return HexToDecInt(hex); }
+
+        /// <summary>The value of a text typed in decimal (0 when it is not a number).</summary>
+        public static int DecToHexInt(string dec)
+        {
+            int value;
+            return int.TryParse((dec ?? string.Empty).Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : 0;
+        }
+
+        /// <summary>A number as hex text ("0x1A").</summary>
+        public static string DecIntToHex(long value) { return string.Format("0x{0:X}", value); }
+        public static string DecIntToHex(double value) { return DecIntToHex((long)value); }
+
+        /// <summary>Bytes that hold the given number of bits.</summary>
+        public static ushort GetByteSize(int bits) { return (ushort)((bits + 7) / 8); }
+    }
+}

@@ -1,0 +1,104 @@
+using System;
+using System.Collections;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Threading;
+using ElvaVia;
+using ElvaVia.GCode;
+using Xunit;
+
+namespace Tests
+{
+    public class ElvaViaTests
+    {
+        static string TempFile(string name, string text)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "elvavia_" + name);
+            File.WriteAllText(path, text);
+            return path;
+        }
+
+        // Loading a servo network: the board, one sub-device per I/O node (read through the node's axis),
+        // and the nodes that are no I/O node (SSCNET3 reads none) as the board's axes.
+        [Fact]
+        public void DeviceLoad_Nemo_FillsDevicesNodesAndAxes()
+        {
+            WelredexSys.devices.Clear();
+            List.moduleList.Add(new[] { "ML2", "NMC2", "MLink2" });
+            List.moduleList.Add(new[] { "SS3", "NMC3", "SSCNET3" });
+
+            DeviceLoad_Nemo.T.DeviceLoad(DevType.MLink2);
+            Info_Dev board = WelredexSys.Devices.Single(d => d.DeviceType == DevType.MLink2);
+            Info_Dev[] nodes = WelredexSys.Devices.Where(d => d.parent == board).ToArray();
+            Assert.Equal(4, nodes.Length);
+            Assert.All(nodes, n => Assert.Equal(32, n.diList.Single().chCount));
+            Assert.Equal(new[] { 0, 1, 2, 3 }, nodes.Select(n => n.diList[0].indexOnIoType));
+
+            DeviceLoad_Nemo.T.DeviceLoad(DevType.SSCNET3);
+            Info_Dev sscnet = WelredexSys.Devices.Single(d => d.DeviceType == DevType.SSCNET3);
+            Assert.Equal(4, sscnet.Motion.AxisCount);
+            Assert.IsType<Info_Axis_SSCNET>(sscnet.Motion.axisList[3]);
+        }
+
+        // Loading Soft EtherCAT: one device whose DI/DO blocks follow the scanned modules.
+        [Fact]
+        public void DeviceLoad_SoftECAT_FillsIoBlocks()
+        {
+            WelredexSys.devices.Clear();
+            List.moduleList.Add(new[] { "200", "ETS-D16", "DIO", "16" });
+
+            DeviceLoad_SoftECAT.T.DeviceLoad();
+            Info_Dev dev = WelredexSys.Devices.Single();
+            Assert.Equal(3, dev.slaveCount);
+            Assert.Equal(new[] { 0, 16, 32 }, dev.diList.Select(b => b.chOffset));
+            Assert.Equal(new[] { 16, 16, 16 }, dev.doList.Select(b => b.chCount));
+            Assert.Equal("[02]  ETS-D16", dev.doList[2].Name);
+        }
+
+        // A .g file (LF line ends, lines with and without N, an axis-only line, a comment) compiles to
+        // blocks and loads back the same, whatever the culture.
+        [Fact]
+        public void GCode_CompilesFileToBlocksAndBack()
+        {
+            string src = TempFile("prog.g", "G01 X1.5 Y-2\nN20 X3\n// tool change\nN40 G02 X4 Y5 I0.5 J0");
+            string dat = Path.ChangeExtension(src, ".dat");
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try { Assert.Equal(ErrorCode.ERROR_NONE, new GCodeCompiler().Compile(src, dat)); }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+
+            AppList.blockList = null;
+            new GCodeCompiler().Deserialize(dat, null);
+            Func<Block, string> text = b => string.Join(" ", b.words.Select(w => w.codeType + w.code.ToString(CultureInfo.InvariantCulture)));
+            Assert.Equal(new[] { "G1 X1.5 Y-2", "G1 X3", "G2 X4 Y5 I0.5 J0" }, AppList.blockList.Select(text));
+            Assert.Equal(new[] { 1, 2, 4 }, AppList.blockList.Select(b => b.line));
+            Assert.All(AppList.blockList, b => Assert.Empty(b.errorList));
+            Assert.Same(AppList.blockList[1], AppList.blockList[0].block_next);
+        }
+
+        [Theory]
+        [InlineData("G01 X", ErrorCode.INVALID_PARAM)]
+        [InlineData("N10", ErrorCode.WORDS_COUNT_NOT_MATCH)]
+        [InlineData("g01 X1", ErrorCode.PARSING_FAILED_TO_CODE)]
+        [InlineData("G01 X1.2.3", ErrorCode.PARSING_FAILED_TO_WORD_VALUE)]
+        public void GCode_BadLineIsFlagged(string line, ErrorCode error)
+        {
+            new GCodeParser().GetBlockList(line);
+            Assert.Equal(error, AppList.blockList.Single().errorList.First());
+        }
+
+        [Fact]
+        public void GCode_RefusesOtherFilesAndTypes()
+        {
+            Assert.Throws<Exception>(() => new GCodeParser().Parse(TempFile("prog.txt", "G01 X1")));
+            Assert.Throws<Exception>(() => new GCodeParser().Parse(Path.Combine(Path.GetTempPath(), "elvavia_none.g")));
+
+            string dat = Path.Combine(Path.GetTempPath(), "elvavia_other.dat");
+            using (FileStream f = File.Create(dat)) new BinaryFormatter().Serialize(f, new ArrayList { 1 });
+            Assert.Throws<SerializationException>(() => new GCodeCompiler().Deserialize(dat, null));
+        }
+    }
+}
