@@ -41,6 +41,8 @@ namespace ElvaVia
         //이 디바이스의 드라이버 버전과 코드의 버전이 일치하는 지 여부를 확인
         public string deviceCode = string.Empty;
         public int slaveCount = 0;
+        /// <summary>Axes the device can drive (the EtherCAT configurator checks the scanned 402 slaves against it).</summary>
+        public int MaxAxisCount = 64;
 
         #region Name & Type
 

@@ -236,7 +236,7 @@ namespace Drivers
                     int map = (int)L(V(0));
                     var arr = vals.Select(i => a[i]).OfType<int[]>().FirstOrDefault();
                     int[] axes = arr != null ? arr.Take(vals.Count > 1 && !(V(1) is int[]) ? (int)L(V(1)) : arr.Length).ToArray()
-                        : Enumerable.Range(0, 31).Where(i => (L(V(1)) >> i & 1) != 0).ToArray();
+                        : Enumerable.Range(0, 31).Where(i => (L(V(bus == "cEIP" ? 2 : 1)) >> i & 1) != 0).ToArray();   // cemIxMapAxes(map, device, mask, ...)
                     if (axes.Any(i => i < 0 || i >= b.Axes.Length)) { err = Machine.ERR_AXIS; return null; }
                     b.Maps[map] = axes; return null;
                 }

@@ -111,10 +111,10 @@ namespace ElvaVia.EtherCAT
         }
         [Serializable] public struct TEcAioChanMap
         {
-            public ushort SlvIdx, StaLogAddr, BitLength;
-            public byte StaLogBit, DataType, ScaleType;
+            public ushort SlvIdx, StaLogAddr;
+            public uint StaLogBit, BitLength, DataType, ScaleType;
             public double ScaleMin, ScaleMax;
-            public int SlotIndex, GlobalCh;
+            public uint SlotIndex, GlobalCh;
             public uint IsSlot;
         }
         [Serializable] public struct TChanInfo
@@ -202,11 +202,11 @@ namespace ElvaVia.EtherCAT
             public long timeStamp;
         }
 
-        [Serializable] public struct TEcEscdHeader { public int ESCDSectSignature, ESCDSectTotSize, NumSlaves, SlaveSectSize; }
-        [Serializable] public struct TEcEscdSlvAxisInfo { public int DataType, DataSize; public TSlvAxisInfo SlvAxisInfo; }
+        [Serializable] public struct TEcEscdHeader { public int ESCDSectSignature, ESCDSectTotSize, SlaveSectSize; public uint NumSlaves; }
+        [Serializable] public struct TEcEscdSlvAxisInfo { public int DataType; public short DataSize; public TSlvAxisInfo SlvAxisInfo; }
         [Serializable] public struct TEcEscdMapData { public int MapIndex, NumMapItems; public int[] MapData; public sbyte IsFixedMap; }
-        [Serializable] public struct TEcEscdSlvItem { public int DataType, DataSize; public TEcEscdMapData Data; }
-        [Serializable] public struct TEcEscdSlvHeader { public short SlaveSectSize; public ushort SlvIdx, NumItems, NumSlvCfgItems; }
+        [Serializable] public struct TEcEscdSlvItem { public int DataType; public short DataSize; public TEcEscdMapData Data; }
+        [Serializable] public struct TEcEscdSlvHeader { public short SlaveSectSize, NumSlvCfgItems; public ushort SlvIdx, NumItems; }
         [Serializable] public struct TEcEscdSlv { public TEcEscdSlvHeader Header; public TEcEscdSlvItem[] Item; public int numMappingItems; public TEcEscdSlvAxisInfo SlvAxisInfo; }
         [Serializable] public struct TEcEscd { public TEcEscdHeader Header; public TEcEscdSlv[] Slave; }
 

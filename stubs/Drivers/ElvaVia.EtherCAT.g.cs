@@ -44,11 +44,6 @@ namespace ElvaVia.EtherCAT
             ecmPTM_STS_RUN_COMPT
         }
 
-        public enum EEcmSplJsPropId
-        {
-            
-        }
-
         public struct TEcmInPDO_AxisType0
         {
         }
@@ -1688,12 +1683,12 @@ namespace ElvaVia.EtherCAT
             return Api.Ret<int>(v_, e_, false);
         }
 
-        public static double ecmSxCfg_GetTouchProbeFunc(int id, int id1, byte tpTarget, ref int errorCode)
+        public static int ecmSxCfg_GetTouchProbeFunc(int id, int id1, byte tpTarget, ref int errorCode)
         {
             var a_ = new object[] { id, id1, tpTarget };
             var v_ = Api.Call(Bus, "ecmSxCfg_GetTouchProbeFunc", a_, 0, -1, out int e_);
             errorCode = e_;
-            return Api.Ret<double>(v_, e_, false);
+            return Api.Ret<int>(v_, e_, false);
         }
 
         public static double ecmSxCfg_GetUnitDist(int id, int id1, ref int errorCode)

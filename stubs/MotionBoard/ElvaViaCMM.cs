@@ -420,7 +420,7 @@ namespace ElvaVia.CMM
             var v_ = new double[] { To<double>(helAxesList), To<double>(posList4PulseType), To<double>(travelDist) }; int r_ = Cmm.Read(helID, "IxxHelOnce", v_, To<double>(p1), To<double>(arcAngle), To<double>(p6)); helAxesList = To<int>(v_[0]); posList4PulseType = To<double>(v_[1]); travelDist = To<double>(v_[2]); return r_;
         }
 
-        public static int cmmIxxHelOnceSetSpeed(int helID, int p1, string speedMode, int p3, int p4, int p5)
+        public static int cmmIxxHelOnceSetSpeed(int helID, int p1, int speedMode, double p3, double p4, double p5)
         {
             int r_ = Cmm.Keep(helID, "IxxHelOnceSpeed", 0, To<double>(p1), To<double>(speedMode), To<double>(p3), To<double>(p4), To<double>(p5)); return r_;
         }

@@ -194,7 +194,8 @@ namespace System.Windows.Forms
         public string ToolTip { get; set; }
         public string ToolTipTitle { get; set; }
         public bool CheckOnClick { get; set; }
-        public bool CheckedGroup { get; set; }
+        /// <summary>Items of the ribbon sharing a group name check like radio buttons.</summary>
+        public string CheckedGroup { get; set; }
         public RibbonItemTextAlignment TextAlignment { get; set; }
         public Size MinimumSize { get; set; }
         public Size MaximumSize { get; set; }
@@ -213,9 +214,19 @@ namespace System.Windows.Forms
         // A click toggles Checked first when CheckOnClick is set, then raises Click.
         public void PerformClick()
         {
-            if (CheckOnClick) Checked = !Checked;
+            if (CheckOnClick && !string.IsNullOrEmpty(CheckedGroup))
+            {
+                if (Owner != null)
+                    foreach (var t in Owner.Tabs)
+                        foreach (var p in t.Panels)
+                            foreach (var i in p.Items)
+                                if (i != this && i.CheckedGroup == CheckedGroup) i.Checked = false;
+                Checked = true;
+            }
+            else if (CheckOnClick) Checked = !Checked;
             Click?.Invoke(this, EventArgs.Empty);
         }
+        public virtual void OnClick(EventArgs e) { PerformClick(); }
     }
 
     public class RibbonButton : RibbonItem

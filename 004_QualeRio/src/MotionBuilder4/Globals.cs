@@ -121,8 +121,7 @@ namespace MotionBuilder4
                 if (motion == value) return;
                 if (CurrentDevice.motionList.Count == 0) return;
                 motion = value;
-                Item.axisNumber = new string[motion.AxisCount];
-                motion.axisList.ForEach(x => Item.axisNumber[x.axisNumber] = string.Format("[{0}] {1}", x.axisNumber, x.AxisName));
+                Item.axisNumber = motion.axisList.Select(x => string.Format("[{0}] {1}", x.axisNumber, x.AxisName)).ToArray();
             }
         }
 

@@ -25,9 +25,7 @@ namespace MotionBuilder4
             aNS_D16CM = 12,
             aNS_AI08A = 13,
             aNS_AO04V = 14,
-            aNS_MC02P = 15,
-
-            NMT_UNKNOWN = 0, NMT_SV = 1, NMT_IN = 2, NMT_OUT = 3, NMT_AD16I = 4, NMT_DA04V = 5
+            aNS_MC02P = 15
         }
 
         /// <summary>

@@ -189,7 +189,7 @@ namespace MotionBuilder4
                             {
                                 // Unknown slots leave no tree node and no button, and they do not
                                 // count toward nNumModule.
-                                if (slaveInfo.ModuleType[i0] == (int)d_NEMO.SlaveNodeType.NMT_UNKNOWN) continue;
+                                if (slaveInfo.ModuleType[i0] == (int)d_NEMO.SlaveNodeType.NONE) continue;
 
                                 // title
                                 int nodeValue       = slaveInfo.ModuleType[i0];
@@ -202,7 +202,7 @@ namespace MotionBuilder4
                                 // node type check
                                 switch (slaveInfo.ModuleType[i0])
                                 {
-                                    case (int)d_NEMO.SlaveNodeType.NMT_SV:
+                                    case (int)d_NEMO.SlaveNodeType.ceMC02P:
                                         {
                                             // A servo module switches the loading type to the
                                             // shifted value, and it stays shifted for the rest of
@@ -215,7 +215,7 @@ namespace MotionBuilder4
                                             break;
                                         }
 
-                                    case (int)d_NEMO.SlaveNodeType.NMT_IN:
+                                    case (int)d_NEMO.SlaveNodeType.ceDI32N:
                                         {
                                             treeMotion.Nodes.Add(new System.Windows.Forms.TreeNode() { Name = string.Format("DI_{0:00}", diBtnList.Count), Text = subTitle, Tag = List.device.Count });
                                             deviceInfo.diList.Add(new formDIO(deviceType, d.IoSubType.NONE, false, diBtnList.Count, deviceInfo.diList.Count, deviceNumber[i], 32, preNodeDI, (IntPtr)pos));
@@ -228,7 +228,7 @@ namespace MotionBuilder4
                                             break;
                                         }
 
-                                    case (int)d_NEMO.SlaveNodeType.NMT_OUT:
+                                    case (int)d_NEMO.SlaveNodeType.ceDO32N:
                                         {
                                             treeMotion.Nodes.Add(new System.Windows.Forms.TreeNode() { Name = string.Format("DO_{0:00}", doBtnList.Count), Text = subTitle, Tag = List.device.Count });
                                             deviceInfo.doList.Add(new formDIO(deviceType, d.IoSubType.NONE, true, doBtnList.Count, deviceInfo.doList.Count, deviceNumber[i], 32, reNodeDO, (IntPtr)pos));
@@ -238,7 +238,7 @@ namespace MotionBuilder4
                                             break;
                                         }
 
-                                    case (int)d_NEMO.SlaveNodeType.NMT_AD16I:
+                                    case (int)d_NEMO.SlaveNodeType.ceAI08A:
                                         {
                                             treeMotion.Nodes.Add(new System.Windows.Forms.TreeNode() { Name = string.Format("AI_{0:00}", aiBtnList.Count), Text = subTitle });
                                             deviceInfo.aiList.Add(new formAI(deviceType, pos, aiBtnList.Count, deviceNumber[i], 8, preNodeAI, IntPtr.Zero));
@@ -250,7 +250,7 @@ namespace MotionBuilder4
                                             break;
                                         }
 
-                                    case (int)d_NEMO.SlaveNodeType.NMT_DA04V:
+                                    case (int)d_NEMO.SlaveNodeType.ceAO04V:
                                         {
                                             treeMotion.Nodes.Add(new System.Windows.Forms.TreeNode() { Name = string.Format("AO_{0:00}", aoBtnList.Count), Text = subTitle });
                                             deviceInfo.aoList.Add(new formAO(deviceType, pos, aoBtnList.Count, deviceNumber[i], 4, reNodeAO, IntPtr.Zero));

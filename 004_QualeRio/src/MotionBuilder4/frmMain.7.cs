@@ -524,6 +524,9 @@ namespace MotionBuilder4
             List<int> cEipActiveList = new List<int>();
 
             int e = 0;
+            // A scan that found no board leaves no current device: there is nothing to watch (reading its type
+            // below would end the program).
+            if (Device.CurrentDevice == null) return;
             v.runningState |= d.RunningState.MainState;
             // Take an initial snapshot of each EtherCAT axis's connection state, so the loop
             // reports only changes from here on.

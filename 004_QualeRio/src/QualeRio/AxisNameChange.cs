@@ -1,3 +1,5 @@
+using ElvaVia;
+
 namespace QualeRio
 {
     /// <summary>

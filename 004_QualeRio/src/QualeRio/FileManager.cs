@@ -21,7 +21,7 @@ namespace QualeRio
     /// <summary>Deep copies of serializable objects (the EtherCAT slave lists the configurator backs up).</summary>
     public static class ObjectCopier
     {
-        public static T Clone<T>(T source)
+        public static T Clone<T>(this T source)
         {
             if (ReferenceEquals(source, null)) return default(T);
             var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();

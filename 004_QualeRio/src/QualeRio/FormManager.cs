@@ -51,7 +51,8 @@ namespace QualeRio
         }
 
         /// <summary>
-        /// Makes the screen the button's Value names (its constructor taking the main window if it has one) and keeps it
+        /// Makes the screen the button's Value names (by its constructor taking the main window, or the one whose arguments all
+        /// have defaults) and keeps it
         /// in the button's Tag; closing the screen unchecks the button.
         /// </summary>
         public DockContent CreateDockContent(object sender)
@@ -59,7 +60,9 @@ namespace QualeRio
             RibbonButton btn = (RibbonButton)sender;
             Type type = Type.GetType(btn.Value, true);
             ConstructorInfo withMain = type.GetConstructor(new[] { typeof(frmMain) });
-            DockContent form = (DockContent)(withMain != null ? withMain.Invoke(new object[] { main }) : Activator.CreateInstance(type));
+            ConstructorInfo byDefaults = type.GetConstructors().FirstOrDefault(c => c.GetParameters().All(p => p.IsOptional));
+            DockContent form = (DockContent)(withMain != null ? withMain.Invoke(new object[] { main })
+                : byDefaults.Invoke(byDefaults.GetParameters().Select(p => p.DefaultValue).ToArray()));
             btn.Tag = form;
             form.FormClosing += (s, e) => main.MotionFormClosingEvent(btn, e);
             dockList.Add(form);

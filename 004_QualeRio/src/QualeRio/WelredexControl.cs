@@ -127,7 +127,9 @@ namespace WelredexControl
     /// <summary>A tree view that keeps a list of selected nodes and checks a node when its check box area is clicked.</summary>
     public class MyTreeView : TreeView
     {
-        public List<TreeNode> SelectedNodes { get; set; } = new List<TreeNode>();
+        List<TreeNode> selectedNodes = new List<TreeNode>();
+        /// <summary>The selected nodes (Ctrl+click adds); a designer's null leaves an empty list.</summary>
+        public List<TreeNode> SelectedNodes { get { return selectedNodes; } set { selectedNodes = value ?? new List<TreeNode>(); } }
 
         protected override void OnAfterSelect(TreeViewEventArgs e)
         {
@@ -142,6 +144,52 @@ namespace WelredexControl
             TreeViewHitTestLocations where = HitTest(e.Location).Location;
             if (where == TreeViewHitTestLocations.Image) e.Node.Checked = !e.Node.Checked;
         }
+
+        readonly List<TreeView> linked = new List<TreeView>();
+        bool syncing;
+
+        /// <summary>Links another tree view: expanding or collapsing a node here does the same to the node at the same
+        /// place there (two trees side by side, as the configurator's compare view).</summary>
+        public void AddLinkedTreeView(TreeView other)
+        {
+            if (other == null || other == this || linked.Contains(other)) return;
+            linked.Add(other);
+        }
+
+        static TreeNode Same(TreeView tv, TreeNode node)
+        {
+            var path = new Stack<int>();
+            for (var n = node; n != null; n = n.Parent) path.Push(n.Index);
+            TreeNodeCollection nodes = tv.Nodes;
+            TreeNode found = null;
+            while (path.Count > 0)
+            {
+                int i = path.Pop();
+                if (i >= nodes.Count) return null;
+                found = nodes[i];
+                nodes = found.Nodes;
+            }
+            return found;
+        }
+
+        void Sync(TreeNode node, bool expand)
+        {
+            if (syncing) return;
+            syncing = true;
+            try
+            {
+                foreach (var tv in linked)
+                {
+                    var n = Same(tv, node);
+                    if (n == null) continue;
+                    if (expand) n.Expand(); else n.Collapse();
+                }
+            }
+            finally { syncing = false; }
+        }
+
+        protected override void OnAfterExpand(TreeViewEventArgs e) { base.OnAfterExpand(e); if (e.Node != null) Sync(e.Node, true); }
+        protected override void OnAfterCollapse(TreeViewEventArgs e) { base.OnAfterCollapse(e); if (e.Node != null) Sync(e.Node, false); }
     }
 
     /// <summary>A property grid whose values are edited on behalf of a form (SetParent).</summary>
@@ -174,9 +222,23 @@ namespace WelredexControl
         public Color ThumbOuterColor { get; set; }
         public Color ThumbPenColor { get; set; }
         public Size ThumbRoundRectSize { get; set; }
-        public int ThumbSize { get; set; }
+        public Size ThumbSize { get; set; }
         public float TickAdd { get; set; }
         public Color TickColor { get; set; }
         public float TickDivide { get; set; }
+
+        // The screens give the range and value as decimals and listen to Scroll with scroll arguments.
+        public new decimal Value { get { return base.Value; } set { base.Value = (int)value; } }
+        public new decimal Minimum { get { return base.Minimum; } set { base.Minimum = (int)value; } }
+        public new decimal Maximum { get { return base.Maximum; } set { base.Maximum = (int)value; } }
+        public new decimal LargeChange { get { return base.LargeChange; } set { base.LargeChange = (int)value; } }
+        public new decimal SmallChange { get { return base.SmallChange; } set { base.SmallChange = (int)value; } }
+        public new event ScrollEventHandler Scroll;
+
+        protected override void OnScroll(EventArgs e)
+        {
+            base.OnScroll(e);
+            Scroll?.Invoke(this, new ScrollEventArgs(ScrollEventType.ThumbTrack, base.Value));
+        }
     }
 }

@@ -23,7 +23,7 @@ namespace QualeRio.d
     public enum formType
     {
         NONE, SETUP, HOMERETURN, Single, Multi, IxLine, IxArc, IxHelical, IxVia, List, PtMotion, Torque, AutoTorque, Gantry,
-        Latch, CMP, ExternalSwitch, ManualPulsar, SxSetSpeed
+        Latch, CMP, ExternalSwitch, ManualPulsar, SxSetSpeed, IxSpline, Dispensor
     }
 
     /// <summary>Who changed a single-axis speed (SxSpeedChangeEventArgs.source).</summary>

@@ -470,7 +470,7 @@ namespace QualeRio
             this.rbBtnFwUpdater.Text = "FW";
             this.rbBtnFwUpdater.TextAlignment = System.Windows.Forms.RibbonItem.RibbonItemTextAlignment.Center;
             this.rbBtnFwUpdater.ToolTip = "Firmware Manager";
-            this.rbBtnFwUpdater.Value = "QualeRio.Tool.formFirmUp";
+            this.rbBtnFwUpdater.Value = "QualeRio.Main.Tool.formFirmUp";
             this.rbBtnFwUpdater.Click += new System.EventHandler(this.rbBtnAdv_Click);
             // rbPnlEtherCAT
             this.rbPnlEtherCAT.ButtonMoreEnabled = false;
@@ -522,7 +522,7 @@ namespace QualeRio
             this.rbBtnPdoEditor.SmallImage = ((System.Drawing.Image)(resources.GetObject("rbBtnPdoEditor.SmallImage")));
             this.rbBtnPdoEditor.Text = "PDO";
             this.rbBtnPdoEditor.TextAlignment = System.Windows.Forms.RibbonItem.RibbonItemTextAlignment.Center;
-            this.rbBtnPdoEditor.Value = "QualeRio.EtherCAT.formPDO";
+            this.rbBtnPdoEditor.Value = "QualeRio.Tool.formPDO";
             this.rbBtnPdoEditor.Click += new System.EventHandler(this.rbBtnAdv_Click);
             // rbBtnDictionary
             this.rbBtnDictionary.CheckOnClick = true;
@@ -531,7 +531,7 @@ namespace QualeRio
             this.rbBtnDictionary.SmallImage = global::QualeRio.Properties.Resources.Dictionary;
             this.rbBtnDictionary.Text = "Dictionary";
             this.rbBtnDictionary.TextAlignment = System.Windows.Forms.RibbonItem.RibbonItemTextAlignment.Center;
-            this.rbBtnDictionary.Value = "QualeRio.EtherCAT.formDictionary2";
+            this.rbBtnDictionary.Value = "QualeRio.Tool.formDictionary";
             this.rbBtnDictionary.Click += new System.EventHandler(this.rbBtnAdv_Click);
             // rbBtnESC
             this.rbBtnESC.CheckOnClick = true;
@@ -540,7 +540,7 @@ namespace QualeRio
             this.rbBtnESC.SmallImage = ((System.Drawing.Image)(resources.GetObject("rbBtnESC.SmallImage")));
             this.rbBtnESC.Text = "ESC";
             this.rbBtnESC.TextAlignment = System.Windows.Forms.RibbonItem.RibbonItemTextAlignment.Center;
-            this.rbBtnESC.Value = "QualeRio.EtherCAT.formRegister";
+            this.rbBtnESC.Value = "QualeRio.AddMonitor.formReadRegister";
             this.rbBtnESC.Click += new System.EventHandler(this.rbBtnAdv_Click);
             // rbBtnDSP
             this.rbBtnDSP.CheckOnClick = true;

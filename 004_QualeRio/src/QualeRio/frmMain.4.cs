@@ -52,17 +52,25 @@ namespace QualeRio
             catch (Exception ex) { Log.Add(new LogInfo("Main", "frmMain_FormClosing", ex)); }
         }
 
-        /// <summary>Stops the screens' loops and every axis of every device. False when an axis does not stop.</summary>
+        /// <summary>
+        /// Stops what runs on the devices, as MotionBuilder4's StopAll: the axes' repeats and the screens' loops and
+        /// timers, then waits up to 2 s for every running job to end. False (logged) when one still runs.
+        /// </summary>
         public bool StopAll()
         {
             v.isRun = RunningState.NONE;
-            EventManager.T.TimerStop();
-            bool stopped = true;
             foreach (Info_Dev device in WelredexSys.Devices)
                 foreach (Info_Mot motion in device.motionList)
                     foreach (Info_Axis axis in motion.axisList)
-                        stopped &= axis.SxStop(0);
-            return stopped;
+                        axis.isRepeat = false;
+            EventManager.T.TimerStop();
+            for (int i = 0; i < 200; i++)
+            {
+                if (v.runningState == RunningState.NONE) return true;
+                System.Threading.Thread.Sleep(10);
+            }
+            Log.Add(new LogInfo("Main", "StopAll", string.Format("Still running : {0}", v.runningState), LogLevel.ERROR));
+            return false;
         }
 
         #region Style tab

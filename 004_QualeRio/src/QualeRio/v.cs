@@ -12,6 +12,7 @@ namespace QualeRio
         public static RunningState isRun = RunningState.NONE;
         public static RunningState runningState = RunningState.NONE;
         public static HomeSpeedPatternFlag homeSpeedChangeItem = HomeSpeedPatternFlag.NotSet;
+        public static SpeedPatternFlag speedChangeItem = SpeedPatternFlag.NotSet;
         public static bool isMainStateRun = false;
         public static bool isLoadComplete = false;
         public static int aiUpdateInterval = 50;

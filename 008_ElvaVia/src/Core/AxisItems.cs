@@ -140,5 +140,13 @@ namespace ElvaVia
     /// </summary>
     public class ParamData
     {
+        public int mainIndex = 0;
+        public int subIndex = 0;
+        public int dataSize = 0;
+        public int value_Servo = 0;
+        public int value_Target = 0;
+        public bool isSigned = false;
+        public bool isReadOnly = false;
+        public bool isHexForNEMO = false;
     }
 }

@@ -97,7 +97,7 @@ namespace ElvaVia
         {
             PropertyDescriptor descriptor = TypeDescriptor.GetProperties(target.GetType())[propertyName];
             BrowsableAttribute attribute = (BrowsableAttribute)descriptor.Attributes[typeof(BrowsableAttribute)];
-            typeof(BrowsableAttribute).GetField("browsable", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(attribute, isVisible);
+            Field(typeof(BrowsableAttribute), "browsable", "<Browsable>k__BackingField").SetValue(attribute, isVisible);
         }
 
         /// <summary>Sets the property's [ReadOnly] (the property must declare one, as the sheets' properties do).</summary>
@@ -105,7 +105,13 @@ namespace ElvaVia
         {
             PropertyDescriptor descriptor = TypeDescriptor.GetProperties(target.GetType())[propertyName];
             ReadOnlyAttribute attribute = (ReadOnlyAttribute)descriptor.Attributes[typeof(ReadOnlyAttribute)];
-            typeof(ReadOnlyAttribute).GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(attribute, isReadOnly);
+            Field(typeof(ReadOnlyAttribute), "isReadOnly", "<IsReadOnly>k__BackingField").SetValue(attribute, isReadOnly);
+        }
+
+        /// <summary>The attribute's private field: .NET names it as the first name, Mono as the second.</summary>
+        static FieldInfo Field(Type attribute, string name, string monoName)
+        {
+            return attribute.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance) ?? attribute.GetField(monoName, BindingFlags.NonPublic | BindingFlags.Instance);
         }
     }
 }

@@ -41,6 +41,20 @@ namespace ElvaVia
         PCIe_Pulse_Async = 33,
         Common_IO = 34,
         lorentz = 35,
+
+        // board models the motion screens tell apart (their speed and home settings)
+        None = NONE,
+        Simulation = 40,
+        SXMLink_PMAC1 = 41,
+        SXMLink_PMAC2 = 42,
+        SXMLink_LMC = 43,
+        ES100PCIe = 44,
+        ES100USB = 45,
+        PCIe8m = 46,
+        PCIe6m = 47,
+        SVIe4m = 48,
+        SVIe6m = 49,
+        pSKBm = 50,
     }
 
     /// <summary>
@@ -54,6 +68,9 @@ namespace ElvaVia
         ETHERCAT = 2,
         NEMO = 4,
         NODE = 8,
+        Fun = 16,
+        SOLO = 32,
+        DPM = 64,
     }
 
     /// <summary>
@@ -94,6 +111,7 @@ namespace ElvaVia
         PriorityRestraintSynchronous = 1L << 28,
         RetrainSingleSection = 1L << 29,
         CircMotion = 1L << 30,
+        CmpOne_Handler = 1L << 31,
     }
 
     /// <summary>
@@ -120,6 +138,10 @@ namespace ElvaVia
         MasterSlave_Manual = 1L << 14,
         GetDlLatch = 1L << 15,
         DcSyncEnable = 1L << 16,
+        SlaveReset = 1L << 17,
+        AxisRawPDO = 1L << 18,
+        MisConnectCheck = 1L << 19,
+        DcDelayCheck = 1L << 20,
     }
 
     /// <summary>

@@ -145,6 +145,63 @@ namespace ElvaVia.EtherCAT
             int r = SafeNativeMethods.ecSlv_WriteReg_A(net, slaveIndex, register, size, value, ref errorCode);
             return Logged(r, "ecSlv_WriteReg_A", net, slaveIndex, register, size, value, errorCode, logLevel);
         }
+
+        // The same calls for values longer than an int (long), real values (float) and byte strings, over the int calls.
+        public static int ecSlv_ReadCoeSdo_A(int net, int slaveIndex, int index, int subIndex, int isComptAccess, int size, ref long value, ref int errorCode, LogLevel logLevel = LogLevel.CMD)
+        {
+            int v = unchecked((int)value);
+            int r = ecSlv_ReadCoeSdo_A(net, slaveIndex, index, subIndex, isComptAccess, size, ref v, ref errorCode, logLevel);
+            value = size > 4 ? v : (long)(uint)v;
+            return r;
+        }
+
+        public static int ecSlv_WriteCoeSdo_A(int net, int slaveIndex, int index, int subIndex, int isComptAccess, int size, ref long value, ref int errorCode, LogLevel logLevel = LogLevel.CMD)
+        {
+            int v = unchecked((int)value);
+            return ecSlv_WriteCoeSdo_A(net, slaveIndex, index, subIndex, isComptAccess, size, ref v, ref errorCode, logLevel);
+        }
+
+        public static int ecSlv_ReadCoeSdo_A(int net, int slaveIndex, int index, int subIndex, int isComptAccess, int size, ref float value, ref int errorCode, LogLevel logLevel = LogLevel.CMD)
+        {
+            int v = BitConverter.ToInt32(BitConverter.GetBytes(value), 0);
+            int r = ecSlv_ReadCoeSdo_A(net, slaveIndex, index, subIndex, isComptAccess, size, ref v, ref errorCode, logLevel);
+            value = BitConverter.ToSingle(BitConverter.GetBytes(v), 0);
+            return r;
+        }
+
+        public static int ecSlv_WriteCoeSdo_A(int net, int slaveIndex, int index, int subIndex, int isComptAccess, int size, ref float value, ref int errorCode, LogLevel logLevel = LogLevel.CMD)
+        {
+            int v = BitConverter.ToInt32(BitConverter.GetBytes(value), 0);
+            return ecSlv_WriteCoeSdo_A(net, slaveIndex, index, subIndex, isComptAccess, size, ref v, ref errorCode, logLevel);
+        }
+
+        /// <summary>A byte string read four bytes an SDO call.</summary>
+        public static int ecSlv_ReadCoeSdo_A(int net, int slaveIndex, int index, int subIndex, int isComptAccess, int size, byte[] buffer, ref int errorCode, LogLevel logLevel = LogLevel.CMD)
+        {
+            int r = 0;
+            for (int at = 0; at < size && at < buffer.Length; at += 4)
+            {
+                int v = 0;
+                r = ecSlv_ReadCoeSdo_A(net, slaveIndex, index, subIndex, isComptAccess, Math.Min(4, size - at), ref v, ref errorCode, logLevel);
+                if (errorCode != 0) break;
+                Array.Copy(BitConverter.GetBytes(v), 0, buffer, at, Math.Min(4, Math.Min(size, buffer.Length) - at));
+            }
+            return r;
+        }
+
+        public static int ecSlv_WriteCoeSdo_A(int net, int slaveIndex, int index, int subIndex, int isComptAccess, int size, byte[] buffer, ref int errorCode, LogLevel logLevel = LogLevel.CMD)
+        {
+            int r = 0;
+            for (int at = 0; at < size && at < buffer.Length; at += 4)
+            {
+                byte[] word = new byte[4];
+                Array.Copy(buffer, at, word, 0, Math.Min(4, buffer.Length - at));
+                int v = BitConverter.ToInt32(word, 0);
+                r = ecSlv_WriteCoeSdo_A(net, slaveIndex, index, subIndex, isComptAccess, Math.Min(4, size - at), ref v, ref errorCode, logLevel);
+                if (errorCode != 0) break;
+            }
+            return r;
+        }
     }
 
     /// <summary>The soft master's slave SDO access with a log line per call (QualeRio calls it as SoftEcat_ref).</summary>
@@ -161,6 +218,63 @@ namespace ElvaVia.EtherCAT
         {
             int r = SoftECAT.SafeNativeMethods.ecSlv_WriteCoeSdo_A(net, slaveIndex, index, subIndex, isComptAccess, size, value, ref errorCode);
             Log.Add(new LogInfo("Soft_EtherCAT", "ecSlv_WriteCoeSdo_A", string.Format("netID = {0}. slave = {1}. index = 0x{2:X4}. subIndex = {3}. value = {4}", net, slaveIndex, index, subIndex, value), errorCode, logLevel));
+            return r;
+        }
+
+        // The same calls for values longer than an int (long), real values (float) and byte strings, over the int calls.
+        public static int ecSlv_ReadCoeSdo_A(int net, int slaveIndex, int index, int subIndex, int isComptAccess, int size, ref long value, ref int errorCode, LogLevel logLevel = LogLevel.CMD)
+        {
+            int v = unchecked((int)value);
+            int r = ecSlv_ReadCoeSdo_A(net, slaveIndex, index, subIndex, isComptAccess, size, ref v, ref errorCode, logLevel);
+            value = size > 4 ? v : (long)(uint)v;
+            return r;
+        }
+
+        public static int ecSlv_WriteCoeSdo_A(int net, int slaveIndex, int index, int subIndex, int isComptAccess, int size, ref long value, ref int errorCode, LogLevel logLevel = LogLevel.CMD)
+        {
+            int v = unchecked((int)value);
+            return ecSlv_WriteCoeSdo_A(net, slaveIndex, index, subIndex, isComptAccess, size, ref v, ref errorCode, logLevel);
+        }
+
+        public static int ecSlv_ReadCoeSdo_A(int net, int slaveIndex, int index, int subIndex, int isComptAccess, int size, ref float value, ref int errorCode, LogLevel logLevel = LogLevel.CMD)
+        {
+            int v = BitConverter.ToInt32(BitConverter.GetBytes(value), 0);
+            int r = ecSlv_ReadCoeSdo_A(net, slaveIndex, index, subIndex, isComptAccess, size, ref v, ref errorCode, logLevel);
+            value = BitConverter.ToSingle(BitConverter.GetBytes(v), 0);
+            return r;
+        }
+
+        public static int ecSlv_WriteCoeSdo_A(int net, int slaveIndex, int index, int subIndex, int isComptAccess, int size, ref float value, ref int errorCode, LogLevel logLevel = LogLevel.CMD)
+        {
+            int v = BitConverter.ToInt32(BitConverter.GetBytes(value), 0);
+            return ecSlv_WriteCoeSdo_A(net, slaveIndex, index, subIndex, isComptAccess, size, ref v, ref errorCode, logLevel);
+        }
+
+        /// <summary>A byte string read four bytes an SDO call.</summary>
+        public static int ecSlv_ReadCoeSdo_A(int net, int slaveIndex, int index, int subIndex, int isComptAccess, int size, byte[] buffer, ref int errorCode, LogLevel logLevel = LogLevel.CMD)
+        {
+            int r = 0;
+            for (int at = 0; at < size && at < buffer.Length; at += 4)
+            {
+                int v = 0;
+                r = ecSlv_ReadCoeSdo_A(net, slaveIndex, index, subIndex, isComptAccess, Math.Min(4, size - at), ref v, ref errorCode, logLevel);
+                if (errorCode != 0) break;
+                Array.Copy(BitConverter.GetBytes(v), 0, buffer, at, Math.Min(4, Math.Min(size, buffer.Length) - at));
+            }
+            return r;
+        }
+
+        public static int ecSlv_WriteCoeSdo_A(int net, int slaveIndex, int index, int subIndex, int isComptAccess, int size, byte[] buffer, ref int errorCode, LogLevel logLevel = LogLevel.CMD)
+        {
+            int r = 0;
+            for (int at = 0; at < size && at < buffer.Length; at += 4)
+            {
+                byte[] word = new byte[4];
+                Array.Copy(buffer, at, word, 0, Math.Min(4, buffer.Length - at));
+                int v = BitConverter.ToInt32(word, 0);
+                r = ecSlv_WriteCoeSdo_A(net, slaveIndex, index, subIndex, isComptAccess, Math.Min(4, size - at), ref v, ref errorCode, logLevel);
+                if (errorCode != 0) break;
+            }
             return r;
         }
     }

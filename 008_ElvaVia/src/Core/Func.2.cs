@@ -40,6 +40,6 @@ namespace ElvaVia
         public static string DecIntToHex(double value) { return DecIntToHex((long)value); }
 
         /// <summary>Bytes that hold the given number of bits.</summary>
-        public static ushort GetByteSize(int bits) { return (ushort)((bits + 7) / 8); }
+        public static ushort GetByteSize(this int bits) { return (ushort)((bits + 7) / 8); }
     }
 }

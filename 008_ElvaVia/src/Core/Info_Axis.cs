@@ -8,10 +8,10 @@ namespace ElvaVia
     /// One axis of a device: the settings shown in the property grid and the motion commands; each
     /// bus class forwards them to its driver by device ID (motInfo.ID) and axis ID (ID).
     /// </summary>
-    public abstract class Info_Axis
+    public abstract partial class Info_Axis
     {
         protected Info_Mot motInfo;
-        protected AInfo info;
+        public AInfo info;
         public int errorCode = 0;
         protected string axisName;
 
@@ -74,7 +74,7 @@ namespace ElvaVia
         protected int[] counter_CLR = new int[2];
         protected int[] torque_VelocityLimit = new int[2];
         protected int[] sync_RefAxis = new int[2];
-        protected int[] motorState = new int[2];
+        public int[] motorState = new int[2];
         protected int feedbackCount;
         protected double commandPosition;
         protected int commandCount;
@@ -141,14 +141,14 @@ namespace ElvaVia
         protected int feedbackCount_preCorr;
         protected double commandPosition_preCorr;
         protected int commandCount_preCorr;
-        protected int targetVelocity;
-        protected double targetTorque;
+        public int targetVelocity;
+        public double targetTorque;
         protected double feedbackPosition_Motor;
         protected int feedbackCount_Motor;
         protected double commandPosition_Motor;
         protected int commandCount_Motor;
-        protected List<ParamData> paramList;
-        protected double[] touchProbeValue;
+        public List<ParamData> paramList;
+        public int[] touchProbeValue = new int[2];
         protected int indexOnSlave;
 
         protected Info_Axis(Info_Mot motInfo, AInfo info)
@@ -167,7 +167,7 @@ namespace ElvaVia
         public string AxisName
         {
             get { return axisName; }
-            set { axisName = value; }
+            set { string prv = axisName; axisName = value; if (prv != value) OnNameChange(prv); }
         }
 
         protected abstract void Init();

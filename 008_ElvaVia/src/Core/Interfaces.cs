@@ -5,20 +5,24 @@ namespace ElvaVia
     public interface iListMotionEx { }
     public interface iListMotionItem { }
     public interface iFwControl { }
-    public interface iParamControl { }
+    public interface iParamControl
+    {
+        int GetParam(int axisID, int paramID, ref int paramData);
+        int SetParam(int axisID, int paramID, int paramData);
+    }
     public interface iLibLog { }
-    public interface iSoftLimit { }
-    public interface iRingCounter { }
-    public interface iMasterSlave { }
-    public interface iTorqueLimit { }
-    public interface iAbsMode { }
+    public partial interface iSoftLimit { }
+    public partial interface iRingCounter { }
+    public partial interface iMasterSlave { }
+    public partial interface iTorqueLimit { }
+    public partial interface iAbsMode { }
     public interface iCommState { }
-    public interface iFilter { }
-    public interface iSD { }
-    public interface iPulseMio { }
+    public partial interface iFilter { }
+    public partial interface iSD { }
+    public partial interface iPulseMio { }
     public interface iPulseMode { }
-    public interface iExtStop { }
-    public interface iSyncMotion { }
+    public partial interface iExtStop { }
+    public partial interface iSyncMotion { }
     public interface iPosition_Motor { }
     public interface iPosition_PreCorr { }
     public interface iMasterInp { }

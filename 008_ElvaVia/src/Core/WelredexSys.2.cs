@@ -238,6 +238,10 @@ namespace ElvaVia
         public static bool isDllLoadRequired;
         /// <summary>The CoE complete-access flag passed to the SDO calls (0: single entries).</summary>
         public static int isComptAccess = 0;
+        /// <summary>What a script run does now (QualeRio's scripter; the FW screen stops it before an update).</summary>
+        [Flags]
+        public enum RunningState { NONE = 0, Run = 1, Step = 2, Repeat = 4 }
+        public static RunningState isRun = RunningState.NONE;
         /// <summary>How axes are named: from 0 or 1, or by their own names; in hex or decimal numbers.</summary>
         public static Item.AxisNameType axisNameType = Item.AxisNameType.Custom;
         public static bool isAxisNameHexaID;

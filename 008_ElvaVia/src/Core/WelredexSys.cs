@@ -54,6 +54,8 @@ namespace ElvaVia
         public bool isDioDevLoadOnPulse = true;
         public int nodeCountForScan = 4;
         public uint nodeScanTimeOut = 4;
+        /// <summary>QualeRio's device list shows the motion I/O rows (saved with the main window's layout).</summary>
+        public bool motionIoVisible = false;
     }
 
     public class DeviceLoadError

@@ -10,10 +10,10 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using SoftECAT = ElvaVia.EtherCAT.SoftECAT;
 
 namespace QualeRio.AddMonitor
 {
+    using SoftECAT = ElvaVia.EtherCAT.SoftECAT;
     [System.Runtime.InteropServices.ComVisible(false)]
     public class formAlMonitor : WeifenLuo.WinFormsUI.Docking.DockContent
     {
@@ -376,7 +376,7 @@ namespace QualeRio.AddMonitor
                         if (reg_308_error != 0)//0이 아니면 에러 정보를 출력한다.
                         {
                             errorForm = new AlErrorMessage(LazySingleTone<SlaveManager>.t[netID][rowIndex]);
-                            errorForm.Location = f.GetLocation(errorForm, null);
+                            errorForm.Location = f.GetLocation(errorForm);
                             errorForm.Show();
                         }
 

@@ -64,6 +64,7 @@ namespace QualeRio.EtherCAT
 
             if (!Directory.Exists(configLogDir))
                 Directory.CreateDirectory(configLogDir);
+            Directory.CreateDirectory(appDataConfigLogFile.Substring(0, appDataConfigLogFile.LastIndexOf('\\')));
 
             Init();
 

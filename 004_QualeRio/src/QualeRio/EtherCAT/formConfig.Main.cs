@@ -16,6 +16,7 @@ using System.Xml.XPath;
 using WeifenLuo.WinFormsUI.Docking;
 
 using static ElvaVia.EtherCAT.SafeNativeMethods;
+using QualeRio.d;
 
 namespace QualeRio.EtherCAT
 {

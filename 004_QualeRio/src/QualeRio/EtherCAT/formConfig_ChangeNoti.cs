@@ -12,6 +12,7 @@ using WelredexControl;
 using QualeRio.Properties;
 using ElvaVia.EtherCAT;
 using WeifenLuo.WinFormsUI.Docking;
+using QualeRio.Tool;
 
 namespace QualeRio.EtherCAT
 {
@@ -24,7 +25,7 @@ namespace QualeRio.EtherCAT
 
         private byte[] data;
 
-        private ComiEditor tbxChanges;
+        private WelredexEditor tbxChanges;
 
         private MyTreeView tvwNode;
 
@@ -138,7 +139,7 @@ namespace QualeRio.EtherCAT
             tbxChanges.Text = str.ToString();
             // Four lines means only the headings were written: "Net Info", the blank line, "Slave
             // Info" and the empty line after its line break. Any reported difference adds lines.
-            if (tbxChanges.Lines.Count == 4) tbxChanges.Text = "Not Changed";
+            if (tbxChanges.Lines.Length == 4) tbxChanges.Text = "Not Changed";
         }
 
         private string GetName(SafeNativeMethods.TEcSlaveCfg slaveCfg)
@@ -268,7 +269,7 @@ namespace QualeRio.EtherCAT
             components = new Container();
             var resources = new ComponentResourceManager(typeof(formConfig_ChangeNoti));
             tvwNode = new MyTreeView();
-            tbxChanges = new ComiEditor();
+            tbxChanges = new WelredexEditor();
             tlpMain = new TableLayoutPanel();
             btnOK = new Button();
             btnCancel = new Button();

@@ -144,7 +144,7 @@ namespace QualeRio.EtherCAT
                     }
                 }
                 else
-                    aoSumC += pdo.Size;
+                    aoSumC += (ushort)pdo.Size;
             }
         }
 

@@ -16,6 +16,7 @@ using AutoUpdaterDotNET;
 using Microsoft.CSharp;
 using System.CodeDom.Compiler;
 using WeifenLuo.WinFormsUI.Docking;
+using QualeRio.d;
 
 #pragma warning disable 1591
 namespace QualeRio.EtherCAT
@@ -245,7 +246,7 @@ namespace QualeRio.EtherCAT
                 {
                     // Non-AI TX PDOs only shift the address of later AI channels by their size in
                     // bits.
-                    ChAddrOffset += pdo.Size;
+                    ChAddrOffset += (ushort)pdo.Size;
                 }
             }
         }

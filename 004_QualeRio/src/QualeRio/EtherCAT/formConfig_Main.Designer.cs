@@ -1,6 +1,5 @@
 namespace QualeRio.EtherCAT
 {
-    [global::System.Runtime.InteropServices.ComVisible(false)]
     public partial class formConfig_Main : WeifenLuo.WinFormsUI.Docking.DockContent
     {
         private void InitializeComponent()

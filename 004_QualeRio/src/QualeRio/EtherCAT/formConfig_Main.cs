@@ -8,10 +8,10 @@ using System.Windows.Forms;
 using ElvaVia.EtherCAT;
 using WeifenLuo.WinFormsUI.Docking;
 using static ElvaVia.EtherCAT.SafeNativeMethods;
+using ElvaVia;
 
 namespace QualeRio.EtherCAT
 {
-    [System.Runtime.InteropServices.ComVisible(false)]
     public partial class formConfig_Main : DockContent
     {
         private List<SlaveInfo> SortedSlaveList;

@@ -802,7 +802,7 @@ namespace QualeRio.EtherCAT
 
             formConfig_PdoItem f = new formConfig_PdoItem(this, ObjectItemList);            
 
-            f.Location = Tool.GetLocation(f, null);
+            f.Location = QualeRio.f.GetLocation(f);
 
             DialogResult result = f.ShowDialog();
 

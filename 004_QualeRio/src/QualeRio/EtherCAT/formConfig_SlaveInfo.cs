@@ -127,7 +127,7 @@ namespace QualeRio.EtherCAT
                     newItem.SubItems.Add(cfg.Len.ToString());
                     newItem.SubItems.Add(cfg.LStopBit.ToString());
                     newItem.SubItems.Add(String.Format("0x{0:X4}", cfg.StaPAddr));
-                    newItem.SubItems.Add(((Eng.TF)cfg.Type).ToString());
+                    newItem.SubItems.Add(((TF)cfg.Type).ToString());
                     newItem.SubItems.Add(cfg.Activate.ToString());
                     newItem.SubItems.Add(curSlave.fmmuInfo.Attr[j].Sm.ToString());
 

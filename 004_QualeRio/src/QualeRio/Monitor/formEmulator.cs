@@ -12,6 +12,7 @@ using ElvaVia;
 using WeifenLuo.WinFormsUI.Docking;
 
 using Log = ElvaVia.Log;
+using SafeNativeMethods = ComiControl.SafeNativeMethods;
 
 namespace QualeRio.Monitor
 {
@@ -110,7 +111,7 @@ namespace QualeRio.Monitor
 		{
 			// The native instance is shut down first, then the events are unhooked so no timer
 			// start or device change reaches this form after closing.
-			SafeNativeMethods.WelredexExitInstance();
+			SafeNativeMethods.ComiExitInstance();
 			WelredexSys.deviceNumberChangeEvent -= InitEmulator;
 			EventManager.T.TimerStartEvent -= timer_Start;
 			EventManager.T.TimerStopEvent -= timer_Stop;

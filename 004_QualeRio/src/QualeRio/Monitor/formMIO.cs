@@ -129,7 +129,7 @@ namespace QualeRio.Monitor
         /// </summary>
         private void ChangeForm(object sender, EventArgs e)
         {
-            CloseButtonVisible = AppSetup.t.style.StyleMode != Services.StyleMode.Beginner;
+            CloseButtonVisible = AppSetup.t.style.StyleMode != d.StyleMode.Beginner;
 
             itemList = null;
             if (tlpMenu != null)
@@ -160,7 +160,7 @@ namespace QualeRio.Monitor
 
             // Beginner mode shows exactly one axis. When several are visible, only axis 0 is kept;
             // when none are visible, axis 0 is shown. row is not raised to 1 in the empty case.
-            if (AppSetup.t.style.StyleMode == Services.StyleMode.Beginner && row != 1)
+            if (AppSetup.t.style.StyleMode == d.StyleMode.Beginner && row != 1)
             {
                 if (row > 1)
                 {
@@ -490,7 +490,7 @@ namespace QualeRio.Monitor
         /// </summary>
         private void axisIndexChangeEvent(object sender, EventArgs e)
         {
-            if (AppSetup.t.style.StyleMode != Services.StyleMode.Beginner) return;
+            if (AppSetup.t.style.StyleMode != d.StyleMode.Beginner) return;
             if (itemList.Count == 0) return;
             try
             {
@@ -515,7 +515,7 @@ namespace QualeRio.Monitor
                 int number = 0;
                 // In beginner mode the sender's index is ignored and the last visible axis is
                 // reset.
-                if (AppSetup.t.style.StyleMode != Services.StyleMode.Beginner)
+                if (AppSetup.t.style.StyleMode != d.StyleMode.Beginner)
                     number = (sender as Label).TabIndex;
                 else
                 {
@@ -648,7 +648,7 @@ namespace QualeRio.Monitor
         {
             if (Visible == false) return;
 
-            v.runningState |= Services.RunningState.MIO;
+            v.runningState |= d.RunningState.MIO;
 
             if (WelredexSys.Device != null)
             {
@@ -658,7 +658,7 @@ namespace QualeRio.Monitor
                             UpdateSignal();
             }
 
-            v.runningState &= ~Services.RunningState.MIO;
+            v.runningState &= ~d.RunningState.MIO;
         }
         int width = 0;
         int prvWidth = 0;

@@ -103,7 +103,7 @@ namespace QualeRio.MotionControl
             // nothing.
             if (WelredexSys.Device == null || !WelredexSys.Device.HasMotion)
             {
-                ControlEnable.Enable(this.Controls, false);
+                QualeRio.ControlEnable.Enable(this.Controls, false);
                 return;
             }
 

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using static ElvaVia.Axes;
 
 
 namespace QualeRio.MotionControl

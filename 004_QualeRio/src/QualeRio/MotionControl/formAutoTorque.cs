@@ -33,7 +33,7 @@ namespace QualeRio.MotionControl
             f.SetMouseHoverEvent(this, Name);
             UpdateForm(null, null);
 
-            if (AppSetup.t.style.StyleMode == Welredex.d.StyleMode.Expert)
+            if (AppSetup.t.style.StyleMode == d.StyleMode.Expert)
                 DockAreas = WeifenLuo.WinFormsUI.Docking.DockAreas.Float;
         }
         private void formAutoTorque_FormClosing(object sender, FormClosingEventArgs e)
@@ -225,7 +225,7 @@ namespace QualeRio.MotionControl
         }
         private void formAutoTorque_MouseEnter(object sender, EventArgs e)
         {
-            EventManager.T.CurrentFormType = Welredex.d.formType.AutoTorque;
+            EventManager.T.CurrentFormType = d.formType.AutoTorque;
         }
     }
 }

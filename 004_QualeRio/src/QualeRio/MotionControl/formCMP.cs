@@ -207,7 +207,7 @@ namespace QualeRio.MotionControl
 			// With no motion device, every control is disabled and the method list stays unset.
 			if (WelredexSys.Device == null || WelredexSys.Device.HasMotion == false)
 			{
-				ControlEnable.Enable(Controls, false);
+				QualeRio.ControlEnable.Enable(Controls, false);
 				return;
 			}
 
@@ -431,7 +431,7 @@ namespace QualeRio.MotionControl
 			// matches, Find returns null and the .info access throws.
 			CmpAxisIndex = WelredexSys.Motion.axisList.Find
 				(x => x.ToString().Equals(cmpSetup.AxisIndex.ToString())).info.axisIndex;
-			cmpMethod = GlblFuncs.ArrayFind(CmpMethodItemList.item, cmpSetup.CmpMethod);
+			cmpMethod = f.ArrayFind(CmpMethodItemList.item, cmpSetup.CmpMethod);
 			cmpSource = cmpSetup.CmpSource.ToEnumInt<Item.CmpSource>();
 			(WelredexSys.Motion[CmpAxisIndex] as ElvaVia.iPulseMio).CMP_Logic
 				= cmpSetup.CmpLogic.ToEnumInt<Item.Logic>();
@@ -456,7 +456,7 @@ namespace QualeRio.MotionControl
 		{
 			CmpAxisIndex = WelredexSys.Motion.axisList.Find
 				(x => x.ToString() == cmpSetup.AxisIndex.ToString()).info.axisIndex;
-			cmpMethod = GlblFuncs.ArrayFind(CmpMethodItemList.item, cmpSetup.CmpMethod, true);
+			cmpMethod = f.ArrayFind(CmpMethodItemList.item, cmpSetup.CmpMethod, true);
 			cmpSource = cmpSetup.CmpSource.ToEnumInt<Item.CmpSource>();
 			(WelredexSys.Motion[CmpAxisIndex] as ElvaVia.iPulseMio).CMP_Logic
 				= cmpSetup.CmpLogic.ToEnumInt<Item.Logic>();
@@ -486,7 +486,7 @@ namespace QualeRio.MotionControl
 			int.TryParse(cmpSetup.AxisIndex.Substring(7, 1), out cmpAxisIndex);
 			//* Setup이 변경되었을 수 있기 때문에 다시 select Index로 다시 설정.
 			CmpAxisIndex = AxisList.FindIndex(x => x.axisIndex == CmpAxisIndex);
-			cmpMethod = GlblFuncs.ArrayFind(CmpMethodItemList.item, cmpSetup.CmpMethod);
+			cmpMethod = f.ArrayFind(CmpMethodItemList.item, cmpSetup.CmpMethod);
 			cmpLogic_DX = cmpSetup.CmpEdge.ToEnumInt<Item.Edge>();
 
 			if (!int.TryParse(cmpSetup.PulseWidth, out cmpPulseWidth))
@@ -915,7 +915,7 @@ namespace QualeRio.MotionControl
 		/// </summary>
 		protected override void StateMonitor(object sender, System.ComponentModel.DoWorkEventArgs e)
 		{
-			GlblVars.runningState |= stateFlag;
+			v.runningState |= stateFlag;
 			int iOldSeqID = 0;
 			double lastOutPosition = 0;
 
@@ -926,7 +926,7 @@ namespace QualeRio.MotionControl
 			// about 60 ms.
 			for (int seqID = 0; seqID < AxisList[0].itemCount + 1; seqID++)
 			{
-				if (worker.CancellationPending || !GlblVars.isRun.HasFlag(stateFlag))
+				if (worker.CancellationPending || !v.isRun.HasFlag(stateFlag))
 				{
 					e.Cancel = true;
 					return;

@@ -246,9 +246,9 @@ namespace QualeRio.MotionControl
             PointList.pointListImportEvent += ImportPointList;
 
             // Form 종류
-            formType = FormType.Dispensor;
+            formType = d.formType.Dispensor;
             // 상태 종류
-            stateFlag = RunningState.MX;
+            stateFlag = d.RunningState.MX;
             // State 읽기 가능 확인 변수
             canReadState = true;
 

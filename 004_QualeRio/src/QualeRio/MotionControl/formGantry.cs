@@ -1906,7 +1906,7 @@ namespace QualeRio.MotionControl
             pgTorque.TorqueWarning = rootNode[0].ChildNodes[0].SelectSingleNode("TorqueWarning").InnerText;
             pgTorque.PassCondition = rootNode[0].ChildNodes[0].SelectSingleNode("PassCondition").InnerText;
 
-            pgTorque.SpeedMode = EnumHelper.ToEnum<ElvaVia.Item.SpeedMode>(rootNode[0].ChildNodes[0].SelectSingleNode("SpeedMode").InnerText);
+            pgTorque.SpeedMode = ElvaVia.EnumHelper.ToEnum<ElvaVia.Item.SpeedMode>(rootNode[0].ChildNodes[0].SelectSingleNode("SpeedMode").InnerText);
             pgTorque.WorkSpeed = rootNode[0].ChildNodes[0].SelectSingleNode("WorkSpeed").InnerText;
             pgTorque.Accel = rootNode[0].ChildNodes[0].SelectSingleNode("Accel").InnerText;
             pgTorque.Decel = rootNode[0].ChildNodes[0].SelectSingleNode("Decel").InnerText;

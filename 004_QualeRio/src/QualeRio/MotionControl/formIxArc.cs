@@ -627,7 +627,7 @@ namespace QualeRio.MotionControl
         // TextChange Check
         private void Tbx_Click(object sender, EventArgs e)
         {
-            QualeRio.MotionControl.KeyPad.Show(sender, null);
+            QualeRio.KeyPad.Show(sender, null);
         }
 
         private void Tbx_TextChanged(object sender, EventArgs e)

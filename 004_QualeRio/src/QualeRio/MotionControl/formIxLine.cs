@@ -8,6 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using ElvaVia;
 using static ElvaVia.Item;
+using static ElvaVia.Axes;
 using QualeRio.d;
 
 namespace QualeRio.MotionControl

@@ -163,8 +163,8 @@ namespace QualeRio.MotionControl
             PointList.pointListExportEvent += ExportPointList;
             PointList.pointListImportEvent += ImportPointList;
 
-            formType = Item.FormType.IxSpline;
-            stateFlag = Item.RunningState.SPLINE;
+            formType = d.formType.IxSpline;
+            stateFlag = d.RunningState.SPLINE;
             canReadState = true;
 
             // Without a device that has motion, every control is disabled and neither setup object
@@ -172,7 +172,7 @@ namespace QualeRio.MotionControl
             // branch having run.
             if (WelredexSys.Device == null || !WelredexSys.Device.HasMotion)
             {
-                ControlEnable.Enable(this.Controls, false);
+                QualeRio.ControlEnable.Enable(this.Controls, false);
             }
             else
             {

@@ -92,7 +92,7 @@ namespace QualeRio.MotionControl
             // Without a motion device every control is disabled and the mode stays unset.
             if ( WelredexSys.Device == null || !WelredexSys.Device.HasMotion )
             {
-                ControlEnable.Enable(this.Controls, false);
+                QualeRio.ControlEnable.Enable(this.Controls, false);
                 return;
             }
             

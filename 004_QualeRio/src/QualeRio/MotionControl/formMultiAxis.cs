@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using WelredexControl;
 using ElvaVia;
 using static ElvaVia.Item;
+using static ElvaVia.Axes;
 using QualeRio.d;
 
 namespace QualeRio.MotionControl

@@ -90,11 +90,11 @@ namespace QualeRio.MotionControl
 
         private void InitForm()
         {
-            this.formType = device.formType.PtMotion;
-            this.stateFlag = device.RunningState.PTMOTION;
+            this.formType = d.formType.PtMotion;
+            this.stateFlag = d.RunningState.PTMOTION;
             if (WelredexSys.Device == null || !WelredexSys.Device.HasMotion)
             {
-                ControlEnable.Enable(Controls, false);
+                QualeRio.ControlEnable.Enable(Controls, false);
                 return;
             }
             switch (WelredexSys.Device.DeviceType)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ElvaVia;
 using ElvaVia.EtherCAT;
+using QualeRio.EtherCAT;
 
 namespace QualeRio.Tool
 {

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
+using static ElvaVia.WinAPI;
 
 namespace QualeRio.Tool
 {

@@ -67,6 +67,7 @@ namespace QualeRio.Tool
                 curProd.revisionList.Add(new RevisionInfo(curProd, revisionNo, configData, filePath, nodeNo));
         }
 	}
+    [Serializable]
     public class VendInfo
     {
         public uint vendID = 0;
@@ -79,6 +80,7 @@ namespace QualeRio.Tool
             this.vendName = vendName;
         }
     }
+    [Serializable]
     public class ProdInfo
     {
         public VendInfo vendInfo;
@@ -125,6 +127,7 @@ namespace QualeRio.Tool
             this.prodName = prodName;
         }
     }
+    [Serializable]
     public class RevisionInfo
     {
         public ProdInfo prodInfo;

@@ -16,7 +16,7 @@ namespace QualeRio.Tool
     [Serializable]
     public class PortInfo
     {
-        SlaveInfo si;
+        EtherCAT.SlaveInfo si;
         /// <summary>
         /// Both counts are recomputed only when the matching property value changes.
         /// </summary>
@@ -24,7 +24,7 @@ namespace QualeRio.Tool
         public int portUsingCount = 0;
         public List<PortInfoDetail> portList;
 
-        public PortInfo(SlaveInfo si)
+        public PortInfo(EtherCAT.SlaveInfo si)
         {
             this.si = si;
             portList = new List<PortInfoDetail>();

@@ -8,6 +8,7 @@ using ElvaVia.EtherCAT;
 using ElvaVia;
 using WelredexControl;
 using System.Drawing;
+using QualeRio.EtherCAT;
 
 namespace QualeRio.Tool
 {
@@ -578,7 +579,7 @@ namespace QualeRio.Tool
 
         private string imageData_Prod = string.Empty;
         private UInt32 subProfileNo = 0;
-        private DeviceType_401 deviceType_401 = QualeRio.Tool.DeviceType_401.NONE;
+        private DeviceType_401 deviceType_401 = DeviceType_401.NONE;
     }
 
     [Serializable()]
@@ -625,8 +626,8 @@ namespace QualeRio.Tool
             {
                 AiChanMap = new SafeNativeMethods.TEcAioChanMap[1000],
                 AoChanMap = new SafeNativeMethods.TEcAioChanMap[1000],
-                DiChanMap = new SafeNativeMethods.TEcDiChanMap[1000],
-                DoChanMap = new SafeNativeMethods.TEcDoChanMap[1000],
+                DiChanMap = new SafeNativeMethods.TEcDioChanMap[1000],
+                DoChanMap = new SafeNativeMethods.TEcDioChanMap[1000],
                 DiChanMapCnt = 0,
                 DoChanMapCnt = 0,
                 AiChanMapCnt = 0,
@@ -712,7 +713,7 @@ namespace QualeRio.Tool
                 // the process image.
                 if (si.axisInPDOType == 1)
                 {
-                    SwEtherCAT_ref.ecSlv_WriteCoeSdo_A(
+                    SoftEcat_ref.ecSlv_WriteCoeSdo_A(
                         si.netID,
                         si.Index,
                         this.index,
@@ -762,7 +763,7 @@ namespace QualeRio.Tool
             {
                 if (si.axisInPDOType == 1)
                 {
-                    SwEtherCAT_ref.ecSlv_ReadCoeSdo_A(
+                    SoftEcat_ref.ecSlv_ReadCoeSdo_A(
                         si.netID,
                         si.Index,
                         this.index,

@@ -20,7 +20,9 @@ namespace QualeRio.Tool
         public Button btnClose = new Button { Text = "Close", Dock = DockStyle.Right, Width = 100 };
 
         /// <summary>The folder the newer driver libraries are installed from.</summary>
-        public static string SourcePath { get { return Path.Combine(Application.StartupPath, "Drivers"); } }
+        public static string SourcePath { get { return Path.Combine(ProgramPath, "Drivers"); } }
+        /// <summary>The folder of the program's libraries.</summary>
+        static string ProgramPath { get { return AppDomain.CurrentDomain.BaseDirectory; } }
 
         public formDeviceInstall()
         {
@@ -51,7 +53,7 @@ namespace QualeRio.Tool
             foreach (Platform p in PlatformInfo.t.dicPlatform.Values)
             {
                 if (string.IsNullOrEmpty(p.DLL)) continue;
-                string installed = Version(Path.Combine(Application.StartupPath, p.DLL));
+                string installed = Version(Path.Combine(ProgramPath, p.DLL));
                 string newest = Version(Path.Combine(SourcePath, p.DLL));
                 var item = new ListViewItem(new[] { p.Name, p.DLL, installed == string.Empty ? "None" : installed, newest == string.Empty ? "-" : newest }) { Tag = p };
                 item.Checked = newest != string.Empty && (installed == string.Empty || new Version(newest) > new Version(installed));
@@ -68,7 +70,7 @@ namespace QualeRio.Tool
                 string source = Path.Combine(SourcePath, p.DLL);
                 try
                 {
-                    File.Copy(source, Path.Combine(Application.StartupPath, p.DLL), true);
+                    File.Copy(source, Path.Combine(ProgramPath, p.DLL), true);
                     AppState.isDllLoadRequired = true;
                     Log.Add(new LogInfo("Device Installer", p.Name, string.Format("{0} installed", p.DLL), LogLevel.CMD));
                 }

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using static System.Text.Encoding;
+using Convert = System.Convert;
 
 
 using WelredexControl;

@@ -172,7 +172,7 @@ namespace QualeRio.Tool
                                 {
                                     if (Shell.curDevType == DevType.EtherCAT || Shell.curDevType == DevType.Soft_EtherCAT)
                                     {
-                                        AlStatusErrorInfo alStatusError = AlStatusError.GetError(ret);
+                                        AlStatusErrorInfo alStatusError = new AlStatusErrorInfo(ret);
                                         edtCmd.WriteLine(string.Format("\r\n\tErrorCode 0x{0:X} : {1} \r\n", alStatusError.errorCode, alStatusError.meaning));
                                         edtCmd.WriteLine(string.Format("\tDescription \r\n"));
                                         // Line breaks are removed and the text is split on '.', so
@@ -526,8 +526,7 @@ namespace QualeRio.Tool
                                     case DevType.DAQ_DX:
                                         sb.Append("WelredexDX.");
                                         break;
-                                    case DevType.DAQ_LX1:
-                                    case DevType.DAQ_LX2:
+                                    case DevType.DAQ_LX:
                                         sb.Append("WelredexLX.");
                                         break;
                                     case DevType.DAQ_SD:
@@ -1870,12 +1869,11 @@ namespace QualeRio.Tool
                         return typeof(CNet.SafeNativeMethods).GetMethod(_funcName);
                     case DevType.DAQ_DX:
                         return typeof(WelredexDx.SafeNativeMethods).GetMethod(_funcName);
-                    case DevType.DAQ_LX1:
-                    case DevType.DAQ_LX2:
-                        return typeof(ElvaVia.LX.SafeNativeMethods).GetMethod(_funcName);
+                    case DevType.DAQ_LX:
+                        return typeof(ComidasLX.SafeNativeMethods).GetMethod(_funcName);
                     case DevType.DAQ_SD:
                     case DevType.DAQ_CP:
-                        return typeof(ElvaVia.CPSD.SafeNativeMethods).GetMethod(_funcName);
+                        return typeof(ComiDll.SafeNativeMethods).GetMethod(_funcName);
                 }
                 return null;
             }
@@ -1924,12 +1922,11 @@ namespace QualeRio.Tool
                     return typeof(CNet.SafeNativeMethods).GetMethods();
                 case DevType.DAQ_DX:
                     return typeof(WelredexDx.SafeNativeMethods).GetMethods();
-                case DevType.DAQ_LX1:
-                case DevType.DAQ_LX2:
-                    return typeof(ElvaVia.LX.SafeNativeMethods).GetMethods();
+                case DevType.DAQ_LX:
+                    return typeof(ComidasLX.SafeNativeMethods).GetMethods();
                 case DevType.DAQ_SD:
                 case DevType.DAQ_CP:
-                    return typeof(ElvaVia.CPSD.SafeNativeMethods).GetMethods();
+                    return typeof(ComiDll.SafeNativeMethods).GetMethods();
                 default:
                     return null;
             }

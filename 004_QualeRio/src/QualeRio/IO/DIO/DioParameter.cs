@@ -1,5 +1,6 @@
 using System.ComponentModel;
 
+using static ElvaVia.Item;
 namespace QualeRio.IO.DIO
 {
     /// <summary>

@@ -1,3 +1,5 @@
+using WelredexControl;
+
 namespace QualeRio.Main.Tool
 {
     partial class formPdoEditor

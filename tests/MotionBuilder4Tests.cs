@@ -1,0 +1,213 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using MotionBuilder4;
+using Xunit;
+
+namespace Tests
+{
+    // MotionBuilder4 (004): the main window's Main tab, each job through its ribbon button, on the driver stand-ins'
+    // machine (stubs/Drivers/machine.txt). Under Mono a scan finds the cEIP board only (the PCI boards are listed by
+    // WMI); the NEMO-only jobs load the SSCNET3 board with frmMain's own loader. One main window serves all the tests.
+    public class MotionBuilder4Tests : IClassFixture<MotionBuilder4Tests.MainWindow>
+    {
+        static frmMain main;
+
+        // The main window, opened once with the machine and the program's data files beside the tests (the program
+        // reads its own from its folder). It keeps its state in its start folder (here the runner's): what it wrote
+        // there goes before and after, so each run is a first start.
+        public class MainWindow : IDisposable
+        {
+            public MainWindow()
+            {
+                Clean();
+                string dir = AppDomain.CurrentDomain.BaseDirectory;
+                Environment.SetEnvironmentVariable("DRIVERS_MACHINE", Path.Combine(dir, "machine.txt"));
+                List.infoList.AddRange(File.ReadLines(Path.Combine(dir, "Data", "infoList.csv")).Skip(1).Select(l => l.Split(',')));
+                Drivers.Machine.Reset();
+                main = Form.Open(new frmMain());
+            }
+
+            // Its state threads stop (as on closing) before the window goes; closing itself would save the layout.
+            public void Dispose() { v.isLoadComplete = false; System.Threading.Thread.Sleep(200); main.Dispose(); Clean(); }
+
+            static void Clean()
+            {
+                foreach (string d in new[] { "ProjectData", "Style", "Logs" })
+                    if (Directory.Exists(Path.Combine(Application.StartupPath, d))) Directory.Delete(Path.Combine(Application.StartupPath, d), true);
+            }
+        }
+
+        static frmMain Main() => main;
+
+        static RibbonButton Btn(string name) => Form.Get<RibbonButton>(Main(), name);
+
+        static T Window<T>(string field) => Form.Get<T>(Main(), field);
+
+        static void Scan(string machine = null)
+        {
+            Drivers.Machine.Reset(machine);
+            Btn("rbBtnDeviceLoad").PerformClick();
+        }
+
+        // The log's entries (all levels) while act runs.
+        static List<LogEventArgs> Logged(Action act)
+        {
+            var seen = new List<LogEventArgs>();
+            LogEventHandler h = (s, e) => seen.Add(e);
+            int level = ucLogView.sLog.logLevel;
+            ucLogView.sLog.logLevel = 4;
+            Log.OnOccurredLogHandler += h;
+            try { act(); } finally { Log.OnOccurredLogHandler -= h; ucLogView.sLog.logLevel = level; }
+            return seen;
+        }
+
+        // Runs a Save or Load button: its file dialog gets the path typed in and is confirmed.
+        static void WithFile(string button, string path)
+        {
+            Assert.Equal(1, Form.Modal(() => Btn(button).PerformClick(), dlg =>
+            {
+                for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                dlg.Controls.OfType<ComboBox>().First(c => c.Text.EndsWith(".xml")).Text = path;
+                dlg.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            }));
+        }
+
+        // The SSCNET3 board (its nodes are servo drives: the board's own axes).
+        static DeviceInfo LoadNemo()
+        {
+            Scan();
+            Main().DeviceLoad_NEMO(d.DevType.SSCNET3);
+            Device.CurrentDevice = List.device.Last();
+            return Device.CurrentDevice;
+        }
+
+        [Fact]
+        public void Scan_ListsTheBoardItsNodesAndAxes()
+        {
+            Scan();
+            TreeNode root = Window<formDevList>("DeviceList").tvwDevList.Nodes[0];
+            Assert.Equal("cEIP", root.Text);
+            Assert.Equal(3, root.Nodes.Count);
+            Assert.Equal("[00] ceMC04P", root.Nodes[0].Nodes[0].Text);
+            Assert.Equal(4, List.device[0][0].AxisCount);
+            Assert.Same(List.device[0], Device.CurrentDevice);
+        }
+
+        [Fact]
+        public void ScanWithNoBoard_ListsNothingAndLogsTheFailedLoad()
+        {
+            string empty = Path.GetTempFileName();
+            try
+            {
+                var log = Logged(() => Scan(empty));
+                Assert.Empty(List.device);
+                Assert.Empty(Window<formDevList>("DeviceList").tvwDevList.Nodes);
+                Assert.Contains(log, e => e.Command == "ceGnLoad" && e.ErrorCode == Drivers.Machine.ERR_NOT_LOADED.ToString());
+            }
+            finally { File.Delete(empty); Scan(); }
+        }
+
+        // Save writes the axes' settings to the project file; Load puts them back.
+        [Fact]
+        public void SaveThenLoad_RestoresTheAxisNames()
+        {
+            Scan();
+            string file = Path.Combine(Path.GetTempPath(), "mb4-project-" + Guid.NewGuid().ToString("N") + ".xml");
+            AxisInfo axis = List.device[0][0][1];
+            axis.AxisName = "Lift";
+            WithFile("rbBtnSave", file);
+            Assert.Contains("<AxisName>Lift</AxisName>", File.ReadAllText(file));
+            axis.AxisName = "Other";
+            WithFile("rbBtnLoad", file);
+            Assert.Equal("Lift", axis.AxisName);
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void LoadOfABadFile_IsLoggedAndChangesNothing()
+        {
+            Scan();
+            string file = Path.Combine(Path.GetTempPath(), "mb4-bad-" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(file, "not a project file");
+            AxisInfo axis = List.device[0][0][0];
+            axis.AxisName = "Kept";
+            var log = Logged(() => WithFile("rbBtnLoad", file));
+            Assert.Equal("Kept", axis.AxisName);
+            Assert.Contains(log, e => e.Command == "rbBtnLoad_Click");
+            File.Delete(file);
+        }
+
+        // List and Log close their window when unchecked and open it again, with the scan's tree and the log's entries.
+        [Fact]
+        public void ListAndLog_CloseAndReopenTheirWindows()
+        {
+            Scan();
+            foreach (string b in new[] { "rbBtnDevList", "rbBtnLogView" }) { Btn(b).PerformClick(); Assert.False(Btn(b).Checked); Btn(b).PerformClick(); }
+            Assert.True(Window<formDevList>("DeviceList").Visible);
+            Assert.Equal("cEIP", Window<formDevList>("DeviceList").tvwDevList.Nodes[0].Text);
+            ucLogView.sLog.Add("Main", "Test", "shown", Log.MESSAGE, 0);
+            Application.DoEvents();
+            ListView rows = Window<ucLogView>("ucLogView").lvLogView;
+            Assert.Same(Window<formLogView>("LogView"), rows.FindForm());
+            Assert.Equal("shown", rows.Items[rows.Items.Count - 1].SubItems[4].Text);
+        }
+
+        [Fact]
+        public void Navi_ShowsTheHelpOfTheHoveredMenu()
+        {
+            Scan();
+            if (!Btn("rbBtnNavigator").Checked) Btn("rbBtnNavigator").PerformClick();
+            NaviInfo.InfoUpdate("Project");
+            var texts = Window<formNavigator>("Navigator").tlpNavi.Controls.Cast<Control>().Select(c => c.Text).ToList();
+            Assert.Contains("Menu", texts);
+            Assert.Contains(texts, t => t.Contains("WorkData"));
+        }
+
+        // Dev resets the current board: a cEIP node by ceGnResetNode, a NEMO board by GnResetDevice; FW and Comm are
+        // NEMO's only (their buttons show for NEMO boards).
+        [Fact]
+        public void Resets_CallTheBoardsResetFunctions()
+        {
+            Scan();
+            Assert.Contains(Logged(() => Btn("rbBtnDeviceReset").PerformClick()), e => e.Command == "ceGnResetNode" && e.ErrorCode == "-");
+            LoadNemo();
+            Assert.True(Btn("rbBtnFwReset").Visible && Btn("rbBtnCommReset").Visible);
+            var log = Logged(() => { Btn("rbBtnFwReset").PerformClick(); Btn("rbBtnDeviceReset").PerformClick(); Btn("rbBtnCommReset").PerformClick(); });
+            Assert.Equal(new[] { "AdvFwSystemReset", "GnResetDevice", "GnResetComm" }, log.Where(e => e.ErrorCode == "-").Select(e => e.Command));
+        }
+
+        // CMD runs a driver function of the current board typed on its prompt line.
+        [Fact]
+        public void Cmd_RunsTheTypedDriverFunction()
+        {
+            Scan();
+            Btn("rbBtnCmd").PerformClick();
+            var cmd = Window<formCMD>("CmdControl");
+            var box = Form.Get<RichTextBox>(cmd, "rtbCmd");
+            box.Text = "〉cemSxMoveTo(2, 1500, 1)\n";
+            Form.Call(cmd, "rtbCmd_KeyUp", new KeyEventArgs(Keys.Return));
+            Assert.Equal(1500, Drivers.Machine.Board("cEIP", 0).Axes[2].Command);
+            Btn("rbBtnCmd").PerformClick();
+        }
+
+        // FW shows the NEMO board's firmware version; Servo lists its axes for tuning.
+        [Fact]
+        public void FwAndServo_ShowTheNemoBoard()
+        {
+            DeviceInfo nemo = LoadNemo();
+            Btn("rbBtnFwUpdater").PerformClick();
+            ListView fw = Form.Get<ListView>(Window<formFirmUp>("FwUpdater"), "lvwList");
+            Assert.Equal("SSCNET3", fw.Items[0].SubItems[2].Text);
+            Assert.Equal(nemo.ver_Fw, fw.Items[1].SubItems[2].Text);
+            Assert.NotEqual("", nemo.ver_Fw);
+            Btn("rbBtnServoTune").PerformClick();
+            TreeView axes = Form.Get<TreeView>(Window<formServoTune>("ServoTune"), "tvwAxisList");
+            Assert.Equal(4, axes.Nodes[0].Nodes.Count);
+            Btn("rbBtnFwUpdater").PerformClick();
+            Btn("rbBtnServoTune").PerformClick();
+        }
+    }
+}
