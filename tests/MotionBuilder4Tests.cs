@@ -23,7 +23,7 @@ namespace Tests
             {
                 Clean();
                 Directory.CreateDirectory(Path.Combine(Application.StartupPath, "ProjectData"));   // where Save and Load open (shipped beside the program)
-                string dir = AppDomain.CurrentDomain.BaseDirectory;
+                string dir = Path.GetDirectoryName(typeof(MotionBuilder4Tests).Assembly.Location);
                 Environment.SetEnvironmentVariable("DRIVERS_MACHINE", Path.Combine(dir, "machine.txt"));
                 List.infoList.AddRange(File.ReadLines(Path.Combine(dir, "Data", "infoList.csv")).Skip(1).Select(l => l.Split(',')));
                 Drivers.Machine.Reset();
