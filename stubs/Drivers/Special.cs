@@ -213,6 +213,26 @@ namespace Drivers
                     b = Machine.Find(bus, L(a[0]), out err); ret = b == null || b.Slaves.Count == 0 ? 0 : b.Slaves.Min(x => x.AlState); return true;
                 case "ecNet_SetAlState":
                     b = Machine.Find(bus, L(a[0]), out err); if (b != null) foreach (var s in b.Slaves) s.AlState = (int)L(a[1]); return true;
+                case "ecCfg_GetSlaveConfig":
+                    {
+                        // the configuration the scan gave the slave: identity, address and whether it drives an axis
+                        var s = Slave(bus, a, ref err, out b); if (s == null) return true;
+                        a[2] = Fill(a[2], ("VendId", s.VendorId), ("ProdCode", s.ProductCode), ("PhysAddr", s.PhysAddr), ("AutoAddr", -s.Index),
+                            ("AxisType", s.Axis >= 0 ? 1 : 0), ("AxisCount", s.Axis >= 0 ? 1 : 0));
+                        return true;
+                    }
+                case "ecSlv_ReadReg_A":
+                    {
+                        // ESC registers; the station alias (0x12) and the station address (0x10) are the slave's address
+                        var s = Slave(bus, a, ref err, out b);
+                        if (s != null) { int reg = (int)L(a[2]); a[4] = s.Reg.TryGetValue(reg, out int rv) ? rv : (reg == 0x10 || reg == 0x12 ? s.PhysAddr : 0); }
+                        if (a.Length > 5) a[5] = err;
+                        return true;
+                    }
+                case "ecSlv_WriteReg_A":
+                    { var s = Slave(bus, a, ref err, out b); if (s != null) s.Reg[(int)L(a[2])] = (int)L(a[4]); return true; }
+                case "ecSlv_ReadReg134ID_A":
+                    { var s = Slave(bus, a, ref err, out b); ret = s == null ? (ushort)0 : (ushort)(s.Reg.TryGetValue(0x134, out int rv) ? rv : s.PhysAddr); return true; }
                 case "ecSlv_SlvIdx2PhysAddr":
                     { var s = Slave(bus, a, ref err, out b); ret = s == null ? 0 : (int)s.PhysAddr; return true; }
                 case "ecmGn_GetAxisList":

@@ -3,18 +3,7 @@ using System;
 namespace QualeRio {
     public partial class AxisInfo : IDisposable {
 
-        public d.DevType deviceType;            //轴的设备类型
-        public int nodeID;                      //节点ID
-        readonly int axisID;                    //轴ID
-        public int deviceID;                    //设备ID
-        string axisName;                        //轴名称
-        public int errorCode;                   //操作返回值
-        public ushort physAddr;                 //EtheCAT从站物理地址
-        public int connectState;                //连接状态：0-未连接；1-已连接，默认为0未连接
         //伺服
-        int inMode;                             //输入模式
-        public int isReverse;                   //取反
-        int inMode_f;                           //过渡值
 
         /// <summary>
         /// Index 4 of axisSpeed caches the maximum speed and index 5 the minimum. The getter always

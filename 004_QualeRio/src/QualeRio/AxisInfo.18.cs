@@ -4,52 +4,12 @@ namespace QualeRio
 {
     public partial class AxisInfo : IDisposable
     {
-        public d.DevType deviceType;
-        /// <summary>
-        /// 對於內建脈波軸或類比軸，這裡給的是nodeId==deviceId
-        /// 對於EtherCAT/M3/SSCNET3，這裡給的是軸id
-        /// </summary>
-        public int nodeID;
 
-        private readonly int axisID;    // 對應函式庫中的AxisID
-        /// <summary>
-        /// 對於內建脈波軸，這裡給的是從eeprom讀出來的sn值
-        /// 對於FL300，這裡給的是網卡id
-        /// 對於EtherCAT/M3/SSCNET3，這裡給的是sn值
-        /// </summary>
-        public int deviceID;
-        private string axisName;
-        public int errorCode;
 
-        /// <summary>
-        /// 对于EtherCAT伺服，这里给的是Phys Addr
-        /// 对于其它类型的伺服，这里给的是0
-        /// </summary>
-        public ushort physAddr;
-        /// <summary>
-        /// 从站的连接状态(只适用于EtherCAT伺服系统)
-        /// </summary>
-        public int connectState;
 
-        /// <summary>
-        /// 仅EtherCAT耦合模块可用
-        /// 0:正方向,1:负方向
-        /// </summary>
-        private int homeDir;
-        /// <summary>
-        /// Home完成后，自动运行反向index的长度
-        /// </summary>
-        private int homeEzCount;
-        private double homeOffset;
 
-        private double homeEscapeDistance;
-        private int inMode;
-        public int isReverse;
 
-        private int outMode;
         // disable以改变IsReverse, OutMode数据，回读比较是否一致时需要用
-        public int isReverse_f;
-        private int outMode_f;
 
         public int IsReverse
         {

@@ -12,17 +12,11 @@ namespace QualeRio
     /// the index. Every driver call is logged under the axis name, and its result code is kept in
     /// errorCode.
     /// </summary>
-    public class DeviceInfo_Motion
+    public partial class DeviceInfo_Motion
     {
-        public readonly d.DevType deviceType;
-        private readonly int deviceID;
-        private readonly int nodeID;
 
-        public int errorCode;
 
-        public List<AxisInfo> axisList;
 
-        public int ID { get; }
 
 
         /// <summary>

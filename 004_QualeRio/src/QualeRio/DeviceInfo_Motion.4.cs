@@ -20,14 +20,8 @@ using System.Management;
 
 namespace QualeRio
 {
-    public class DeviceInfo_Motion
+    public partial class DeviceInfo_Motion
     {
-        public readonly dvc.DevType deviceType;   //Type of control card or bus
-        private readonly int deviceID;            //ID of control card or bus
-        private readonly int nodeID;              //ID of slave if there is any. For example: ML2 Pulse, ML3 Pulse...
-        public int ID { get; }                    //This property returns ID of DeviceInfo_Motion
-        public int errorCode;                     //Property which save the last error code
-        public List<AxisInfo> axisList;           //List of AxisInfo
 
         
         /// <summary>

@@ -17,17 +17,10 @@ namespace QualeRio
     /// to the matching native library. errorCode keeps the result of the most recent call made
     /// through this object.
     /// </summary>
-    public class DeviceInfo_Motion
+    public partial class DeviceInfo_Motion
     {
-        public readonly DevType deviceType;
-        private readonly int deviceID;
-        private readonly int nodeID;
 
-        public int isDecelStop;
-        public int errorCode;
-        public List<AxisInfo> axisList;
 
-        public int ID { get; }
 
 
         /// <summary>

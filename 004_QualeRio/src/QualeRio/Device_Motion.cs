@@ -4,7 +4,6 @@ namespace QualeRio {
     public partial class DeviceInfo_Motion {
         #region Variable
 
-        public static int maxAxisCount = 0;
 
         #endregion
         #region property IX-SD

@@ -106,6 +106,16 @@ namespace QualeRio
             }
         }
 
+        /// <summary>Closes the floating windows left without a live screen (a screen that closed itself while it was
+        /// being shown, as the EtherCAT configurator does when the selected device is not EtherCAT).</summary>
+        public void CloseEmptyFloatWindows()
+        {
+            if (dockPanel == null) return;
+            foreach (var fw in dockPanel.FloatWindows.ToList())
+                if (fw.NestedPanes.All(p => p.Contents.All(c => c.DockHandler.Form.IsDisposed)))
+                    fw.Dispose();
+        }
+
         /// <summary>Lists the errors of the last scan in a window of their own, then forgets them.</summary>
         public void ShowErrorForm()
         {

@@ -209,6 +209,7 @@ namespace QualeRio
                 catch (Exception ex)
                 {
                     MotionFormClosingEvent(sender, e);  // Error 발생 시 checked 해제
+                    FormManager.T.CloseEmptyFloatWindows();
                     Log.Add(new LogInfo("Main", button.Text + "_Click", ex));
                     Log.Add(new LogInfo("Main", button.Text + "_Click", ex.StackTrace.ToString()));
                     Log.Add(new LogInfo("Main", button.Text + "_Click", ex.InnerException?.ToString()));

@@ -22,6 +22,8 @@ namespace QualeRio
         private void frmMain_Load(object sender, EventArgs e)
         {
             FileLog.sw.Start();
+            // the project files' folder, where Save and Load open (a file dialog on a missing folder falls back elsewhere)
+            f.GetWorkDataPath();
             DataManager.T.UpdateDeviceList();
             DataManager.T.LoadMainFormInfo(this);
             FormManager.T.Init(this);

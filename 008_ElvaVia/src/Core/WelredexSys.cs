@@ -28,7 +28,17 @@ namespace ElvaVia
                 if (device == value) return;
                 Device_prv = device;
                 device = value;
-                deviceNumberChangeEvent?.Invoke(null, EventArgs.Empty);
+                // The axis the screens work on follows to the selected device (its first axis).
+                if (device != null && device.HasMotion && device.Motion.axisList.Count > 0 && !device.Motion.axisList.Contains(Axes.Axis))
+                    Axes.Axis = device.Motion.axisList[0];
+                // Each screen is told on its own: one that fails (a closed one, or one that needs a device) is logged
+                // and does not keep the others, or the scan that changed the device, from going on.
+                if (deviceNumberChangeEvent != null)
+                    foreach (EventHandler h in deviceNumberChangeEvent.GetInvocationList())
+                    {
+                        try { h(null, EventArgs.Empty); }
+                        catch (Exception ex) { Log.Add(new LogInfo("WelredexSys", "deviceNumberChangeEvent", ex)); }
+                    }
             }
         }
         static Info_Dev device;

@@ -3,6 +3,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Diagnostics.CodeAnalysis;
+using QualeRio.EtherCAT;
+using QualeRio.Tool;
 
 namespace QualeRio.Config
 {

@@ -14,6 +14,7 @@ using ElvaVia.EtherCAT;
 using WelredexControl;
 
 using CM = ElvaVia.EtherCAT.SafeNativeMethods;
+using QualeRio.EtherCAT;
 
 namespace QualeRio.Config
 {
@@ -21,7 +22,6 @@ namespace QualeRio.Config
     {
         #region 멤버변수
 
-        public NetInfo netInfo = null;
         #endregion
 
         

@@ -9,7 +9,6 @@ using WeifenLuo.WinFormsUI.Docking;
 using System.IO;
 using ElvaVia;
 using System.Xml.XPath;
-using WelredexEditor;
 using ElvaVia.EtherCAT;
 using static ElvaVia.EtherCAT.SafeNativeMethods;
 

@@ -10,6 +10,7 @@ using ElvaVia;
 using ElvaVia.EtherCAT;
 using static ElvaVia.EtherCAT.SafeNativeMethods;
 using WelredexControl;
+using QualeRio.EtherCAT;
 
 
 

@@ -79,6 +79,9 @@ namespace QualeRio.EtherCAT
 
         private void InitForm(object sender, EventArgs e)
         {
+            // a configurator that closed itself (in its constructor, on a device that is not EtherCAT) stops listening
+            if (IsDisposed) { WelredexSys.deviceNumberChangeEvent -= InitForm; return; }
+            if (WelredexSys.Device == null) return;
             if (WelredexSys.Device.DeviceType != DevType.EtherCAT) Close();
 
             isSupportMisConnect = WelredexSys.Device.supportDevFunction.HasFlag(SupportDevFunction.MisConnectCheck);
