@@ -40,32 +40,16 @@ namespace ElvaVia.EtherCAT
         }
 
         public static int ecSlv_ReadCoeSdo_A_L(int net, int slaveIndex, int index, int subIndex, int isComptAccess, int size, ref long value, ref int errorCode, LogLevel logLevel = LogLevel.CMD)
-        {
-            int v = (int)value;
-            int r = ecSlv_ReadCoeSdo_A(net, slaveIndex, index, subIndex, isComptAccess, size, ref v, ref errorCode, logLevel);
-            value = size > 4 ? v : (long)(uint)v;
-            return r;
-        }
+            => ecSlv_ReadCoeSdo_A(net, slaveIndex, index, subIndex, isComptAccess, size, ref value, ref errorCode, logLevel);
 
         public static int ecSlv_WriteCoeSdo_A_L(int net, int slaveIndex, int index, int subIndex, int isComptAccess, int size, ref long value, ref int errorCode, LogLevel logLevel = LogLevel.CMD)
-        {
-            int v = unchecked((int)value);
-            return ecSlv_WriteCoeSdo_A(net, slaveIndex, index, subIndex, isComptAccess, size, ref v, ref errorCode, logLevel);
-        }
+            => ecSlv_WriteCoeSdo_A(net, slaveIndex, index, subIndex, isComptAccess, size, ref value, ref errorCode, logLevel);
 
         public static int ecSlv_ReadCoeSdo_A_Float(int net, int slaveIndex, int index, int subIndex, int isComptAccess, int size, ref float value, ref int errorCode, LogLevel logLevel = LogLevel.CMD)
-        {
-            int v = BitConverter.ToInt32(BitConverter.GetBytes(value), 0);
-            int r = ecSlv_ReadCoeSdo_A(net, slaveIndex, index, subIndex, isComptAccess, size, ref v, ref errorCode, logLevel);
-            value = BitConverter.ToSingle(BitConverter.GetBytes(v), 0);
-            return r;
-        }
+            => ecSlv_ReadCoeSdo_A(net, slaveIndex, index, subIndex, isComptAccess, size, ref value, ref errorCode, logLevel);
 
         public static int ecSlv_WriteCoeSdo_A_Float(int net, int slaveIndex, int index, int subIndex, int isComptAccess, int size, ref float value, ref int errorCode, LogLevel logLevel = LogLevel.CMD)
-        {
-            int v = BitConverter.ToInt32(BitConverter.GetBytes(value), 0);
-            return ecSlv_WriteCoeSdo_A(net, slaveIndex, index, subIndex, isComptAccess, size, ref v, ref errorCode, logLevel);
-        }
+            => ecSlv_WriteCoeSdo_A(net, slaveIndex, index, subIndex, isComptAccess, size, ref value, ref errorCode, logLevel);
 
         public static int ecSlv_ReadCoeSdo_Float(int net, ushort physAddr, int index, int subIndex, int isComptAccess, int size, ref float value, ref int errorCode, LogLevel logLevel = LogLevel.CMD)
         {
@@ -83,17 +67,7 @@ namespace ElvaVia.EtherCAT
 
         /// <summary>A byte string read four bytes an SDO call.</summary>
         public static int ecSlv_ReadCoeSdo_A_Array(int net, int slaveIndex, int index, int subIndex, int isComptAccess, int size, byte[] buffer, ref int errorCode, LogLevel logLevel = LogLevel.CMD)
-        {
-            int r = 0;
-            for (int at = 0; at < size && at < buffer.Length; at += 4)
-            {
-                int v = 0;
-                r = ecSlv_ReadCoeSdo_A(net, slaveIndex, index, subIndex, isComptAccess, Math.Min(4, size - at), ref v, ref errorCode, logLevel);
-                if (errorCode != 0) break;
-                Array.Copy(BitConverter.GetBytes(v), 0, buffer, at, Math.Min(4, Math.Min(size, buffer.Length) - at));
-            }
-            return r;
-        }
+            => ecSlv_ReadCoeSdo_A(net, slaveIndex, index, subIndex, isComptAccess, size, buffer, ref errorCode, logLevel);
 
         public static int ecSlv_ReadCoeSdo_Array(int net, ushort physAddr, int index, int subIndex, int isComptAccess, int size, byte[] buffer, ref int errorCode, LogLevel logLevel = LogLevel.CMD)
         {
