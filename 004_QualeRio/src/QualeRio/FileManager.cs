@@ -12,7 +12,7 @@ namespace QualeRio
     {
         public static FileManager T { get { return t; } }
 
-        public string ProjectDir { get { return AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar); } }
+        public string ProjectDir { get { return Path.GetDirectoryName(typeof(FileManager).Assembly.Location); } }
         public string EsiPath { get { return Path.Combine(ProjectDir, "ESI"); } }
         public string MotEnvOnProject { get { return Path.Combine(ProjectDir, "ProjectData", "MotEnv.xml"); } }
         public string MotEnvOnAppData { get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "QualeRio", "MotEnv.xml"); } }

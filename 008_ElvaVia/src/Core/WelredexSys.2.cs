@@ -25,7 +25,7 @@ namespace ElvaVia
         /// </summary>
         public static bool GetInstalledDeviceList()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            string dir = Path.GetDirectoryName(typeof(WelredexSys).Assembly.Location);
             foreach (Platform p in PlatformInfo.t.dicPlatform.Values)
                 p.IsInstalled = !string.IsNullOrEmpty(p.DLL) && File.Exists(Path.Combine(dir, p.DLL));
             return PlatformInfo.t.dicPlatform.Values.Any(p => p.IsInstalled);

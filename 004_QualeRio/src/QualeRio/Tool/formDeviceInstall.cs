@@ -22,7 +22,7 @@ namespace QualeRio.Tool
         /// <summary>The folder the newer driver libraries are installed from.</summary>
         public static string SourcePath { get { return Path.Combine(ProgramPath, "Drivers"); } }
         /// <summary>The folder of the program's libraries.</summary>
-        static string ProgramPath { get { return AppDomain.CurrentDomain.BaseDirectory; } }
+        static string ProgramPath { get { return Path.GetDirectoryName(typeof(PlatformInfo).Assembly.Location); } }
 
         public formDeviceInstall()
         {

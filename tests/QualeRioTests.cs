@@ -1,0 +1,256 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ElvaVia;
+using QualeRio;
+using Xunit;
+
+namespace Tests
+{
+    // QualeRio (004): the main window's Main tab, each job through frmMain's own handlers, on the driver stand-ins'
+    // machine (stubs/Drivers/machine.txt) and the pulse board (stubs/MotionBoard). One main window serves all tests.
+    public class QualeRioTests : IClassFixture<QualeRioTests.Window>
+    {
+        static frmMain main;
+
+        public class Window : IDisposable
+        {
+            public Window()
+            {
+                Board.Fresh(4);
+                string dir = Path.GetDirectoryName(typeof(QualeRioTests).Assembly.Location);
+                // the EtherCAT slaves' last configuration the program keeps (beside it and in the user's data): a scan
+                // of the stand-ins' machine starts without one
+                File.Delete(Path.Combine(Application.StartupPath, "Logs", "Config", "ConfigData.cpf"));
+                File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "DRAMERIX", "QualeRio", "ConfigData.cpf"));
+                Environment.SetEnvironmentVariable("DRIVERS_MACHINE", Path.Combine(dir, "machine.txt"));
+                // the program reads its module list from its own folder (here the runner's); its copy lies in QualeRio/ here,
+                // since MotionBuilder4's Data/DeviceList.csv holds that path
+                ElvaVia.List.moduleList.AddRange(File.ReadLines(Path.Combine(dir, "QualeRio", "DeviceList.csv")).Select(l => l.Split(',')));
+                Drivers.Machine.Reset();
+                main = Form.Open(new frmMain());
+            }
+
+            public void Dispose() { main.Close(); }
+        }
+
+        static RibbonButton Btn(string name) => Form.Get<RibbonButton>(main, name);
+
+        static void Scan(string machine = null)
+        {
+            Drivers.Machine.Reset(machine);
+            Btn("rbBtnDeviceLoad").PerformClick();
+        }
+
+        // The library log's entries while act runs.
+        static List<LogInfo> Logged(Action act)
+        {
+            var seen = new List<LogInfo>();
+            Action<LogInfo> h = seen.Add;
+            ElvaVia.Log.LogAdded += h;
+            try { act(); } finally { ElvaVia.Log.LogAdded -= h; }
+            return seen;
+        }
+
+        // Runs a Save or Load button: its file dialog gets the path typed in and is confirmed.
+        static void WithFile(string button, string path)
+        {
+            Assert.Equal(1, Form.Modal(() => Btn(button).PerformClick(), dlg =>
+            {
+                for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                dlg.Controls.OfType<ComboBox>().First(c => c.Text.EndsWith(".xml")).Text = path;
+                dlg.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            }));
+        }
+
+        // A tool of the Main tab: its button opens the screen its Value names, in the button's Tag.
+        static T Open<T>(string button) where T : class
+        {
+            var btn = Btn(button);
+            if (btn.Checked) btn.PerformClick();
+            btn.PerformClick();
+            Application.DoEvents();
+            Assert.True(btn.Checked);
+            return Assert.IsType<T>(btn.Tag);
+        }
+
+        [Fact]
+        public void Scan_LoadsEveryBoardOfTheMachineIntoTheDeviceList()
+        {
+            Scan();
+            var types = WelredexSys.Devices.Select(x => x.DeviceType).ToList();
+            foreach (var t in new[] { DevType.PCI_Pulse, DevType.cEIP, DevType.RTEX, DevType.MLink2, DevType.MLink3, DevType.SSCNET3, DevType.EtherCAT, DevType.Soft_EtherCAT, DevType.CNet, DevType.DAQ_DX, DevType.DAQ_LX, DevType.DAQ_SD })
+                Assert.Contains(t, types);
+            Info_Dev ecat = WelredexSys.Devices.First(x => x.DeviceType == DevType.EtherCAT);
+            Assert.Equal(6, ecat.slaveCount);
+            Assert.Equal(4, ecat.Motion.AxisCount);
+            var tree = ((formDevList)Btn("rbBtnDevList").Tag).tvwDevList;
+            Assert.Equal(WelredexSys.Devices.Select(x => x.Name), tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Same(WelredexSys.Devices[0], WelredexSys.Device);
+        }
+
+        // The scan menu's platforms: with automatic scan off, only the checked ones load.
+        [Fact]
+        public void ScanOfTheCheckedPlatformsOnly()
+        {
+            var menu = Form.Get<ContextMenuStrip>(main, "cmsDevFind");
+            AppSetup.t.platforms.AutoScan = false;
+            try
+            {
+                foreach (ToolStripMenuItem item in menu.Items) item.Checked = item.Text == "EtherCAT";
+                Form.Call(main, "cmsDevFind_Closed", new ToolStripDropDownClosedEventArgs(ToolStripDropDownCloseReason.CloseCalled));
+                Scan();
+                Assert.Equal(new[] { DevType.EtherCAT }, WelredexSys.Devices.Select(x => x.DeviceType).ToArray());
+            }
+            finally { AppSetup.t.platforms.AutoScan = true; Scan(); }
+        }
+
+        [Fact]
+        public void ScanWithNoBoard_ListsNothing()
+        {
+            string empty = Path.GetTempFileName();
+            try
+            {
+                Board.Fresh(0);
+                Scan(empty);
+                Assert.Empty(WelredexSys.Devices);
+                Assert.Null(WelredexSys.Device);
+                Assert.Empty(((formDevList)Btn("rbBtnDevList").Tag).tvwDevList.Nodes);
+            }
+            finally { File.Delete(empty); Board.Fresh(4); Scan(); }
+        }
+
+        // Save writes the devices' settings to the project file; Load puts them back.
+        [Fact]
+        public void SaveThenLoad_RestoresTheAxisNames()
+        {
+            Scan();
+            string file = Path.Combine(Path.GetTempPath(), "qualerio-project-" + Guid.NewGuid().ToString("N") + ".xml");
+            Info_Axis axis = WelredexSys.Devices.First(x => x.DeviceType == DevType.PCI_Pulse).Motion.axisList[1];
+            axis.AxisName = "Lift";
+            WithFile("rbBtnSave", file);
+            Assert.Contains("Lift", File.ReadAllText(file));
+            axis.AxisName = "Other";
+            WithFile("rbBtnLoad", file);
+            Assert.Equal("Lift", axis.AxisName);
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void Update_ChecksTheUpdateDescriptionIntoTheWorkingFolder()
+        {
+            Form.Call(main, "rbBtnUpdate_Click");
+            Assert.Equal(Environment.CurrentDirectory, AutoUpdaterDotNET.AutoUpdater.DownloadPath);
+            Assert.EndsWith("UpdateInfo.xml", AutoUpdaterDotNET.AutoUpdater.AppCastURL);
+        }
+
+        // FW, Dev and Comm reset the selected device; with none they log that they could not.
+        [Fact]
+        public void Resets_ResetTheSelectedDeviceOrLogTheFailure()
+        {
+            Scan();
+            WelredexSys.Device = WelredexSys.Devices.First(x => x.DeviceType == DevType.RTEX);
+            foreach (string b in new[] { "rbBtnFwReset", "rbBtnDeviceReset", "rbBtnCommReset" })
+                Assert.DoesNotContain(Logged(() => Btn(b).PerformClick()), l => l.errorCode < 0);
+            WelredexSys.Device = null;
+            var log = Logged(() => Btn("rbBtnFwReset").PerformClick());
+            Assert.Contains(log, l => l.details == "Reset Failed : Unsupported function");
+            WelredexSys.Device = WelredexSys.Devices[0];
+        }
+
+        [Fact]
+        public void Install_ListsEachPlatformsLibraryAndInstallsANewerOne()
+        {
+            Btn("rbBtnDeviceInstall").PerformClick();
+            var ins = Application.OpenForms.OfType<QualeRio.Tool.formDeviceInstall>().Single();
+            try
+            {
+                Assert.Contains(ins.lvwDevList.Items.Cast<ListViewItem>(), i => i.Text == "EtherCAT" && i.SubItems[1].Text == "Drivers.dll" && i.SubItems[2].Text != "None");
+                ins.btnInstall.PerformClick();
+                Assert.False(AppState.isDllLoadRequired);
+            }
+            finally { ins.Hide(); ins.Dispose(); foreach (var f in Application.OpenForms.OfType<System.Windows.Forms.Form>().Where(f => f.Opacity < 1).ToList()) f.Close(); }
+        }
+
+        static void Select(DevType type) => WelredexSys.Device = WelredexSys.Devices.First(x => x.DeviceType == type);
+
+        static void Close(string button) { if (Btn(button).Checked) Btn(button).PerformClick(); }
+
+        // Config: the EtherCAT configurator of the selected network, its slaves named from their ESI descriptions.
+        [Fact]
+        public void Config_ListsTheNetworksSlavesByTheirDescriptions()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var cfg = Open<QualeRio.EtherCAT.formConfig_Main>("rbBtnConfig");
+            try
+            {
+                var names = Form.Get<TreeView>(cfg, "tvwSlave").Nodes.Cast<TreeNode>().Select(n => n.Text).ToList();
+                Assert.Equal(6, names.Count);
+                Assert.Equal("#00  [1001h] Servo drive", names[0]);
+                Assert.Equal("#05  [1006h] I/O module 16DI/16DO", names[5]);
+            }
+            finally { Close("rbBtnConfig"); }
+        }
+
+        // The configurator closes itself when the selected device is not EtherCAT: the click is logged, nothing stays open.
+        [Fact]
+        public void Config_OfANonEtherCATDevice_ClosesAndLogs()
+        {
+            Scan();
+            Select(DevType.PCI_Pulse);
+            var log = Logged(() => Btn("rbBtnConfig").PerformClick());
+            Assert.False(Btn("rbBtnConfig").Checked);
+            Assert.Contains(log, l => l.title == "Config_Click");
+            Assert.Empty(QualeRio.FormManager.T.dockPanel.FloatWindows.Where(w => w.Visible));
+        }
+
+        [Fact]
+        public void Slaves_ListsTheEtherCATSlavesToReadAndWrite()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var rw = Open<QualeRio.EtherCAT.formEcatSlaveRW>("rbBtnSlaveRW");
+            try
+            {
+                var tree = Form.Get<TreeView>(rw.slaveList, "tvwAxisList");
+                var net = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First();
+                Assert.Equal(6, net.Nodes.Count);
+            }
+            finally { Close("rbBtnSlaveRW"); }
+        }
+
+        [Fact]
+        public void AlarmH_and_FW_OpenOnTheEtherCATNetwork()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            Assert.DoesNotContain(Logged(() => Open<QualeRio.EtherCAT.formAlarmHistory>("rbBtnAlarmHistory")), l => l.errorCode < 0 && l.title == "InitForm");
+            Close("rbBtnAlarmHistory");
+            var fw = Open<QualeRio.Main.Tool.formFirmUp>("rbBtnFwUpdater");
+            Assert.Contains(Form.Get<TreeView>(fw, "tvwDevice").Nodes.Cast<TreeNode>(), n => n.Text == "EtherCAT");
+            Close("rbBtnFwUpdater");
+        }
+
+        // DSP names a screen (AddMonitor.formDSP) that the source does not hold: the click logs it and unchecks.
+        [Fact]
+        public void Dsp_NamesAMissingScreen_TheClickLogsIt()
+        {
+            var log = Logged(() => Btn("rbBtnDSP").PerformClick());
+            Assert.False(Btn("rbBtnDSP").Checked);
+            Assert.Contains(log, l => l.title == "DSP_Click" && l.errorString.Contains("formDSP"));
+        }
+
+        [Fact]
+        public void Dlls_ListsTheLoadedDriverLibraries()
+        {
+            Scan();
+            var finder = Open<QualeRio.Tool.formDllFinder>("rbBtnDllFinder");
+            finder.btnScan.PerformClick();
+            Assert.Contains(finder.lvwItem.Items.Cast<ListViewItem>(), i => i.Text == "Drivers.dll");
+            Btn("rbBtnDllFinder").PerformClick();
+        }
+    }
+}
