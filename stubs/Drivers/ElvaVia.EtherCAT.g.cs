@@ -44,20 +44,46 @@ namespace ElvaVia.EtherCAT
             ecmPTM_STS_RUN_COMPT
         }
 
+        // an axis's input PDO as the master driver lays it out (the layout 004's TelmeTro/EcDataStruct.cs declares)
         public struct TEcmInPDO_AxisType0
         {
+            public ushort PDOTypeID;
+            public short Mst;
+            public TEcmSxSt_Flags Flags;
+            public TEcmSxSt_DI DI;
+            public int CmdCnt, FeedCnt, CmdVel, FeedVel;
         }
 
+        // an axis's input PDO as the master driver lays it out (the layout 004's TelmeTro/EcDataStruct.cs declares)
         public struct TEcmInPDO_AxisType1
         {
+            public short Mst;
+            public TEcmSxSt_Flags Flags;
+            public TEcmSxSt_DI DI;
+            public int CmdCnt, FeedCnt, CmdVel, FeedVel;
+            public short Torque;
         }
 
+        // an axis's input PDO as the master driver lays it out (the layout 004's TelmeTro/EcDataStruct.cs declares)
         public struct TEcmInPDO_AxisType2
         {
+            public short Mst;
+            public TEcmSxSt_Flags Flags;
+            public TEcmSxSt_DI DI;
+            public int CmdCnt, FeedCnt, CmdVel, FeedVel;
+            public short Torque;
+            public int TouchProbPos1;
         }
 
+        // an axis's input PDO as the master driver lays it out (the layout 004's TelmeTro/EcDataStruct.cs declares)
         public struct TEcmInPDO_AxisType3
         {
+            public short Mst;
+            public TEcmSxSt_Flags Flags;
+            public TEcmSxSt_DI DI;
+            public int CmdCnt, FeedCnt, CmdVel, FeedVel;
+            public short Torque;
+            public int TouchProbPos1;
         }
 
         public static int AddCfgHeader(ref byte[] configData)

@@ -205,6 +205,12 @@ namespace Drivers
                         return true;
                     }
                 case "ecSlv_GetAlState":
+                    {
+                        // this form names the slave by its station address
+                        b = Machine.Find(bus, L(a[0]), out err); if (b == null) { ret = 0; return true; }
+                        var s = b.Slaves.FirstOrDefault(x => x.PhysAddr == L(a[1])); if (s == null) err = Machine.ERR_SLAVE;
+                        ret = s == null ? 0 : s.AlState; return true;
+                    }
                 case "ecSlv_GetAlState_A":
                     { var s = Slave(bus, a, ref err, out b); ret = s == null ? 0 : s.AlState; return true; }
                 case "ecSlv_SetAlState_A":
@@ -246,6 +252,36 @@ namespace Drivers
                     return true;
                 case "ecmGn_SlaveIndexToAxis":
                     { var s = Slave(bus, a, ref err, out b); ret = s?.Axis ?? -1; return true; }
+                case "ecSlv_ReadEEPR_A":
+                    {
+                        // the slave's EEPROM (SII) by word address: vendor ID at 8, product code at 10, revision at 12, serial at 14
+                        var s = Slave(bus, a, ref err, out b); if (s == null) return true;
+                        int w = (int)L(a[2]);
+                        a[4] = w == 8 ? (int)s.VendorId : w == 10 ? (int)s.ProductCode : w == 12 ? (int)s.Revision : w == 14 ? (int)s.Serial
+                            : w >= 0 && w * 2 + 4 <= s.Eeprom.Length ? BitConverter.ToInt32(s.Eeprom, w * 2) : 0;
+                        return true;
+                    }
+                case "ecSlv_ReadCoeSdo":
+                case "ecSlv_ReadCoeSdo_A":
+                    {
+                        // the identity object 0x1018 (vendor ID, product code, revision, serial) answers from the slave; every
+                        // other object reads back what was written (the general path)
+                        if (L(a[2]) != 0x1018 || L(a[3]) < 1 || L(a[3]) > 4) return false;
+                        b = Machine.Find(bus, L(a[0]), out err); if (b == null) return true;
+                        var s = name.EndsWith("_A") ? b.Slaves.ElementAtOrDefault((int)L(a[1])) : b.Slaves.FirstOrDefault(x => x.PhysAddr == L(a[1]));
+                        if (s == null) { err = Machine.ERR_SLAVE; return true; }
+                        a[6] = (int)new[] { s.VendorId, s.ProductCode, s.Revision, s.Serial }[L(a[3]) - 1];
+                        return true;
+                    }
+                case "ecSlv_InPDO_GetBufPtr":
+                case "ecSlv_OutPDO_GetBufPtr":
+                    {
+                        // the slave's process image (found by its station address), pinned so the caller reads and writes it in place
+                        b = Machine.Find(bus, L(a[0]), out err); if (b == null) { ret = IntPtr.Zero; return true; }
+                        var s = b.Slaves.FirstOrDefault(x => x.PhysAddr == L(a[1]));
+                        if (s == null) { err = Machine.ERR_SLAVE; ret = IntPtr.Zero; return true; }
+                        ret = Pinned(name.Contains("InPDO") ? s.InPdo : s.OutPdo); return true;
+                    }
 
                 // ---------------------------------------------------------------- CNet
                 case "cmnGnLoadDevice":
@@ -302,6 +338,13 @@ namespace Drivers
                     b = Machine.Find(bus, L(a[0]), out err); if (b != null) b.Loaded = false; return true;
             }
             return false;
+        }
+
+        static readonly Dictionary<byte[], System.Runtime.InteropServices.GCHandle> pinned = new Dictionary<byte[], System.Runtime.InteropServices.GCHandle>();
+        static IntPtr Pinned(byte[] image)
+        {
+            if (!pinned.TryGetValue(image, out var h)) pinned[image] = h = System.Runtime.InteropServices.GCHandle.Alloc(image, System.Runtime.InteropServices.GCHandleType.Pinned);
+            return h.AddrOfPinnedObject();
         }
 
         static int[] OnBus(string bus) => Machine.OnBus(bus).Where(x => x.Loaded).Select(x => x.Id).ToArray();

@@ -40,6 +40,9 @@ namespace QualeRio
 
         /// <summary>The vendors of the ESI catalogue (ModuleInfoList fills it).</summary>
         public static List<QualeRio.Tool.VendInfo> moduleInfoList = new List<QualeRio.Tool.VendInfo>();
+
+        /// <summary>The slaves of each EtherCAT network as the PDO and Dictionary screens read them (GetSlaveInfos fills it).</summary>
+        public static List<List<QualeRio.Tool.SlaveInfo>> slaveInfoList = new List<List<QualeRio.Tool.SlaveInfo>>();
     }
 
     /// <summary>

@@ -58,6 +58,12 @@ namespace QualeRio
             return p;
         }
 
+        /// <summary>Where a pop-up opens beside a control (its top left corner on the screen), at the pointer without one.</summary>
+        public static Point GetLocation(Control popup, Control near)
+        {
+            return near == null ? GetLocation(popup) : near.PointToScreen(Point.Empty);
+        }
+
         /// <summary>The folder of the program's work files (ProjectData beside the program).</summary>
         public static string GetWorkDataPath()
         {

@@ -38,7 +38,7 @@ namespace QualeRio.Tool
         public bool initInfoCompt = false;
         public GetSlaveInfos()
         {
-            this.dirPath = string.Format("{0}\\Data\\XML", Application.StartupPath);
+            this.dirPath = FileManager.T.EsiPath;
             if (!Directory.Exists(dirPath))
             {
                 Log.Add(
@@ -245,7 +245,7 @@ namespace QualeRio.Tool
 
             string file = string.Empty;
             int nodeNo = 0;
-            if (AppSetup.IsCheckRevisionNoOnInit)
+            if (AppSetup.t.platforms.EtherCAT.Config.IsCheckRevisionNoOnInit)
             {
                 slaveInfo.RevisionNo = this.GetEepr(net, slaveIndex, 12);
                 str = Convert.ToString(slaveInfo.RevisionNo, 16).ToUpper();
@@ -348,7 +348,7 @@ namespace QualeRio.Tool
                         slaveInfo.NodeName = "UNKNOWN";
                 }
 
-                if (AppSetup.isDcMeasureEnable)
+                if (AppSetup.t.platforms.EtherCAT.IsDcMeasureEnable)
                     SafeNativeMethods.ecNet_DCMeas_GetSlaveInfo_A((int)net, (int)slaveIndex, ref slaveInfo.dcDelayTime, ref errorCode);
 
                 Log.Add(new LogInfo("SCAN", "GetSlaveInfo", $"Success | netID : {slaveInfo.netID}, slaveIndex : {slaveInfo.Index}", LogLevel.CMD));

@@ -1,0 +1,82 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using ElvaVia;
+using QualeRio.Tool;
+using Xunit;
+
+namespace Tests
+{
+    // QualeRio's EtherCAT tools PDO and Dictionary: the slaves of the stand-ins' EtherCAT network, described by the ESI file
+    // ESI/Welredex_StandIn.xml (slaves 0-3 servo drives, 4-5 I/O modules).
+    public partial class QualeRioTests
+    {
+        static void Click(formSlaveList list, int slave) => list.SlaveChange(null, new TreeNodeMouseClickEventArgs(
+            Form.Get<TreeView>(list, "tvwAxisList").Nodes[0].Nodes[0].Nodes[slave], MouseButtons.Left, 1, 0, 0));
+
+        static string[] Col(ListView l, int c) => l.Items.Cast<ListViewItem>().Select(i => i.SubItems[c].Text).ToArray();
+
+        // PDO: the selected slave's rx and tx entries from its ESI; its input values are read from the slave's process image.
+        [Fact]
+        public void Pdo_ListsTheSelectedSlavesMappingAndItsInputs()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var pdo = Open<formPDO>("rbBtnPdoEditor");
+            try
+            {
+                Assert.Equal(new[] { "Controlword", "Target position" }, Col(pdo.lvwRxPdo, 5));
+                Assert.Contains("FeedCnt", Col(pdo.lvwTxPdo, 5));
+                Click(pdo.slaveList, 4);
+                Assert.Equal(new[] { "0x6000" }, Col(pdo.lvwTxPdo, 1));
+                Assert.Equal(new[] { "DO 0-15" }, Col(pdo.lvwRxPdo, 5));
+                var image = Drivers.Machine.Board("EtherCAT", 0).Slaves[4].InPdo;
+                image[0] = 0x34; image[1] = 0x12;
+                Form.Call(pdo, "t_Pdo_Tick");
+                Assert.Equal("4660", pdo.lvwTxPdo.Items[0].SubItems[7].Text);
+            }
+            finally { Close("rbBtnPdoEditor"); }
+        }
+
+        // Dictionary: the selected slave's objects; a shown subindex is read from the slave by SDO.
+        [Fact]
+        public void Dictionary_ListsTheSlavesObjectsAndReadsTheShownOnes()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var dic = Open<formDictionary>("rbBtnDictionary");
+            try
+            {
+                var tree = dic.tgvObject;
+                for (int i = 0; i < 200 && tree.VisibleNodes.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                Assert.Equal(new[] { "0x1000", "0x1008", "0x1018", "0x6040", "0x6041", "0x6064", "0x607A" }, tree.VisibleNodes.Select(n => ((BaseItem)n.Tag).Index));
+                tree.Expand(tree.VisibleNodes[2], true);
+                var vendor = (BaseItem)tree.VisibleNodes[4].Tag;
+                Assert.Equal("Vendor ID", vendor.Name);
+                string value = vendor.Value;
+                // the screen reads what it shows every 500 ms on its own thread, logging each read through the log view
+                for (int i = 0; i < 300 && value != "6661"; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); value = vendor.Value; }
+                Assert.Equal("6661", value);
+            }
+            finally { Close("rbBtnDictionary"); }
+        }
+
+        // With no device selected both screens open with their controls off and no slave list.
+        [Fact]
+        public void PdoAndDictionary_WithNoDevice_OpenDisabled()
+        {
+            Scan();
+            WelredexSys.Device = null;
+            try
+            {
+                var pdo = Open<formPDO>("rbBtnPdoEditor");
+                Assert.Null(pdo.slaveList);
+                Assert.False(pdo.lvwRxPdo.Enabled);
+                var dic = Open<formDictionary>("rbBtnDictionary");
+                Assert.Null(dic.slaveList);
+                Assert.False(dic.tgvObject.Enabled);
+            }
+            finally { Close("rbBtnPdoEditor"); Close("rbBtnDictionary"); WelredexSys.Device = WelredexSys.Devices[0]; }
+        }
+    }
+}
