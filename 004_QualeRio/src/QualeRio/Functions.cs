@@ -64,6 +64,12 @@ namespace QualeRio
             return near == null ? GetLocation(popup) : near.PointToScreen(Point.Empty);
         }
 
+        /// <summary>Places a new window where a pop-up opens (at the pointer, all of it on the screen).</summary>
+        public static void SetFormLocation(Form form)
+        {
+            form.Location = GetLocation(form);
+        }
+
         /// <summary>The folder of the program's work files (ProjectData beside the program).</summary>
         public static string GetWorkDataPath()
         {

@@ -132,20 +132,21 @@ namespace QualeRio.Tool
 
     /// <summary>
     /// Repeats one PDO entry: an output entry alternates between two values, an input entry is watched for them, every
-    /// cycle (EntryInfo.IsRepeat does the work); closing the window stops it.
+    /// cycle (EntryInfo.IsRepeat does the work). Closing the window stops it and takes it off its PDO screen's list.
     /// </summary>
     public class formRepeat : DockContent
     {
         public EntryInfo ei;
-        private readonly formPDO pf;
         private readonly TextBox tbxValue, tbxValue2, tbxCycle;
         private readonly CheckBox chkRepeat;
         private readonly Label lblUnMatch;
         private readonly Timer timer = new Timer { Interval = 200 };
 
-        public formRepeat(formPDO pf, EntryInfo ei)
+        public formRepeat(formPDO pf, EntryInfo ei) : this(pf, pf.repeatList, ei) { }
+        public formRepeat(QualeRio.Main.Tool.formPDO pf, EntryInfo ei) : this(pf, pf.repeatList, ei) { }
+
+        private formRepeat(Form pf, List<formRepeat> repeatList, EntryInfo ei)
         {
-            this.pf = pf;
             this.ei = ei;
             Text = string.Format("Repeat 0x{0:X4}:{1:X2} {2}", ei.index, ei.subIndex, ei.name);
             BackColor = Color.White;
@@ -171,11 +172,12 @@ namespace QualeRio.Tool
             };
             timer.Tick += (s, e) => lblUnMatch.Text = ei.unMatchCount.ToString();
             timer.Start();
-            FormClosing += (s, e) =>
+            FormClosed += (s, e) =>
             {
                 timer.Stop();
                 ei.IsRepeat = false;
-                pf.repeatList.Remove(this);
+                // later: the PDO screen closes its repeat windows while it walks its list
+                if (pf.IsHandleCreated && !pf.IsDisposed) pf.BeginInvoke((Action)(() => repeatList.Remove(this)));
             };
         }
     }

@@ -7,6 +7,7 @@ using WeifenLuo.WinFormsUI.Docking;
 using ElvaVia;
 using ElvaVia.EtherCAT;
 using WelredexControl;
+using QualeRio.Tool;
 
 namespace QualeRio.Main.Tool
 {
