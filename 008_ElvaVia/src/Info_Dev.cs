@@ -89,6 +89,11 @@ namespace ElvaVia
             get { return deviceIndex; }
         }
 
+        public int Index
+        {
+            get { return deviceIndex; }
+        }
+
         public DeviceProperty DeviceProperty
         {
             get { return deviceProperty; }

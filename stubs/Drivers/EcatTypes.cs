@@ -21,7 +21,7 @@ namespace ElvaVia.EtherCAT
         public enum EEcFPRWAddrMode { APA, CSA }
         public enum EEcPdoSyncMode { FreeRUN = 0, SM = 1, DC = 2, SyncMode_FreeRun = 0, SyncMode_Sync0 = 2, SyncMode_Sync1 = 3, SyncMode_Unknown = 255 }
         public enum EEcOPDOInitMode { ZERO, KEEPLAST }
-        public enum RegisterType { ET1100, ET1200 }
+        public enum RegisterType { ET1100 = 0x11, ET1200 = 0x12 }
 
 #if !TELMETRO
         [Serializable] public struct TEcFileVersion { public ushort MajorVer, MinorVer, BuildNo, RevNo; }

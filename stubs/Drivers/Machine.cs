@@ -90,7 +90,7 @@ namespace Drivers
         public int AlState = 1;                         // 1 INIT, 2 PRE-OP, 4 SAFE-OP, 8 OP
         public int DiCount, DoCount, AiCount, AoCount;
         public readonly Dictionary<long, long> Sdo = new Dictionary<long, long>();
-        public readonly Dictionary<int, int> Reg = new Dictionary<int, int>();
+        public byte[] Esc;                              // the ESC's register space (Esc.cs), made on first use
         public readonly byte[] Eeprom = new byte[2048];
         public readonly byte[] InPdo = new byte[64], OutPdo = new byte[64];
         public int ComErrors;

@@ -223,16 +223,16 @@ namespace Drivers
                     }
                 case "ecSlv_ReadReg_A":
                     {
-                        // ESC registers; the station alias (0x12) and the station address (0x10) are the slave's address
+                        // ESC registers (Esc.cs)
                         var s = Slave(bus, a, ref err, out b);
-                        if (s != null) { int reg = (int)L(a[2]); a[4] = s.Reg.TryGetValue(reg, out int rv) ? rv : (reg == 0x10 || reg == 0x12 ? s.PhysAddr : 0); }
+                        if (s != null) { if (Esc.Read(b, s, (int)L(a[2]), (int)L(a[3]), out int rv)) a[4] = rv; else err = Machine.ERR_ARGUMENT; }
                         if (a.Length > 5) a[5] = err;
                         return true;
                     }
                 case "ecSlv_WriteReg_A":
-                    { var s = Slave(bus, a, ref err, out b); if (s != null) s.Reg[(int)L(a[2])] = (int)L(a[4]); return true; }
+                    { var s = Slave(bus, a, ref err, out b); if (s != null && !Esc.Write(b, s, (int)L(a[2]), (int)L(a[3]), (int)L(a[4]))) err = Machine.ERR_ARGUMENT; return true; }
                 case "ecSlv_ReadReg134ID_A":
-                    { var s = Slave(bus, a, ref err, out b); ret = s == null ? (ushort)0 : (ushort)(s.Reg.TryGetValue(0x134, out int rv) ? rv : s.PhysAddr); return true; }
+                    { var s = Slave(bus, a, ref err, out b); int rv = 0; ret = s == null ? (ushort)0 : (ushort)(Esc.Read(b, s, Esc.AL_STATUS_CODE, 2, out rv) && rv != 0 ? rv : s.PhysAddr); return true; }
                 case "ecSlv_SlvIdx2PhysAddr":
                     { var s = Slave(bus, a, ref err, out b); ret = s == null ? 0 : (int)s.PhysAddr; return true; }
                 case "ecmGn_GetAxisList":

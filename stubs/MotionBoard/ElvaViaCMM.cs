@@ -55,9 +55,34 @@ namespace ElvaVia.CMM
             return 0;
         }
 
+        /// <summary>Register numbers of cmmAdvReadRegister (the numbers QualeRio's register logger lists under these names).</summary>
+        public enum TMCRegister
+        {
+            PRMV = 0, PRFL, PRFH, PRUR, PRDR, PRMG, PRDP, PRMD, PRIP, PRUS, PRDS, PRCP5, PRCI,
+            RMV = 16, RFL, RFH, RUR, RDR, RMG, RDP, RMD, RIP, RUS, RDS, RFA, RENV1, RENV2, RENV3, RENV4, RENV5, RENV6, RENV7,
+            RCUN1, RCUN2, RCUN3, RCUN4, RCMP1, RCMP2, RCMP3, RCMP4, RCMP5, RIRQ, RLTC1, RLTC2, RLTC3, RLTC4,
+            RSTS, REST, RIST, RPLS, RSPD, PSDC, RCI = 60, RCIC = 61, RIPS = 63
+        }
+
+        /// <summary>The counters read the axis as it is now (RCUN1 command, RCUN2 feedback, RCUN3 their difference, RSPD
+        /// the speed, RLTC1/RLTC2 the latched command/feedback); the other registers read as written (0 when never).</summary>
         public static int cmmAdvReadRegister(int axis, int reg, ref int regValue)
         {
-            var v_ = new double[] { To<double>(regValue) }; int r_ = Cmm.Read(axis, "AdvReadRegister", v_, To<double>(reg)); regValue = To<int>(v_[0]); return r_;
+            double v = 0;
+            int r_;
+            switch ((TMCRegister)reg)
+            {
+                case TMCRegister.RCUN1: r_ = Cmm.StGetPosition(axis, 0, ref v); break;
+                case TMCRegister.RCUN2: r_ = Cmm.StGetPosition(axis, 1, ref v); break;
+                case TMCRegister.RCUN3: r_ = MotionBoard.Sim.Call(axis, false, (b, a) => { v = -a.FbDelta; return 0; }); break;
+                case TMCRegister.RSPD: r_ = Cmm.StGetSpeed(axis, 0, ref v); break;
+                case TMCRegister.RLTC1: r_ = MotionBoard.Sim.Call(axis, false, (b, a) => { v = a.LatchCmd; return 0; }); break;
+                case TMCRegister.RLTC2: r_ = MotionBoard.Sim.Call(axis, false, (b, a) => { v = a.LatchFb; return 0; }); break;
+                default:
+                    var v_ = new double[] { To<double>(regValue) }; r_ = Cmm.Read(axis, "AdvReadRegister", v_, To<double>(reg)); v = v_[0]; break;
+            }
+            if (r_ == 0) regValue = (int)Math.Round(v);
+            return r_;
         }
 
         public static int cmmCfgGetActSpdCheck(ref int isFeedbackSpeedCheck, ref int feedbackSpeedCheckInterval)
@@ -372,7 +397,7 @@ namespace ElvaVia.CMM
 
         public static int cmmIntHandlerSetup_MSG(int p0, IntPtr handle, long wMU_MotInterrupt, IntPtr handle3)
         {
-            int r_ = Cmm.Keep(p0, "IntHandlerup_MSG", 0, To<double>(handle), To<double>(wMU_MotInterrupt), To<double>(handle3)); return r_;
+            return Cmm.IntHandlerSetup(p0, null, handle, (int)wMU_MotInterrupt, handle3);
         }
 
         public static int cmmIntReadErrorStatus(int interruptAxis, ref int errorState)

@@ -8,6 +8,7 @@ using System.Runtime.InteropServices;
 using WelredexControl;
 using ElvaVia;
 using ElvaVia.CMM;
+using static ElvaVia.Axes;
 
 using System.Collections.Generic;
 

@@ -11,6 +11,8 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
+using static ElvaVia.Axes;
+using QualeRio.d;
 namespace QualeRio.AddMonitor {
     [ComVisible(false)]
     public partial class formReadRegister : DockContent {
