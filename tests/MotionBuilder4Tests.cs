@@ -8,10 +8,10 @@ using Xunit;
 
 namespace Tests
 {
-    // MotionBuilder4 (004): the Main tab's jobs through their ribbon buttons, on the driver stand-ins' machine. Under Mono a
-    // scan finds the cEIP board only (PCI boards are listed by WMI); the NEMO jobs load SSCNET3 with frmMain's own loader.
+    // MotionBuilder4 (004): the Main tab's jobs through their ribbon buttons, on the driver stand-ins' machine (the PCI boards
+    // come from the WMI stand-in's Plug-and-Play list). A scan makes the first NEMO board (MLink2) the current one.
     // One main window serves all; documents stay open (under Mono closing an MDI document breaks the log view).
-    public class MotionBuilder4Tests : IClassFixture<MotionBuilder4Tests.MainWindow>
+    public partial class MotionBuilder4Tests : IClassFixture<MotionBuilder4Tests.MainWindow>
     {
         static frmMain main;
 
@@ -26,6 +26,7 @@ namespace Tests
                 string dir = Path.GetDirectoryName(typeof(MotionBuilder4Tests).Assembly.Location);
                 Environment.SetEnvironmentVariable("DRIVERS_MACHINE", Path.Combine(dir, "machine.txt"));
                 List.infoList.AddRange(File.ReadLines(Path.Combine(dir, "Data", "infoList.csv")).Skip(1).Select(l => l.Split(',')));
+                List.moduleList.AddRange(File.ReadLines(Path.Combine(dir, "MotionBuilder4", "DeviceList.csv")).Select(l => l.Split(',')));
                 Drivers.Machine.Reset();
                 main = Form.Open(new frmMain());
             }
@@ -88,24 +89,23 @@ namespace Tests
             try { Btn(button).PerformClick(); } finally { timer.Dispose(); }
         }
 
-        // The SSCNET3 board (its nodes are servo drives: the board's own axes).
-        static DeviceInfo LoadNemo()
+        // After a scan: the board of a bus becomes the current one.
+        static DeviceInfo Select(d.DevType type)
         {
             Scan();
-            main.DeviceLoad_NEMO(d.DevType.SSCNET3);
-            Device.CurrentDevice = List.device.Last();
-            return Device.CurrentDevice;
+            return Device.CurrentDevice = List.device.First(x => x.deviceType == type);
         }
 
         [Fact]
-        public void Scan_ListsTheBoardItsNodesAndAxes()
+        public void Scan_ListsTheBoardsTheirNodesAndAxes()
         {
             Scan();
-            TreeNode root = Window<formDevList>("DeviceList").tvwDevList.Nodes[0];
-            Assert.Equal("cEIP", root.Text);
-            Assert.Equal(3, root.Nodes.Count);
-            Assert.Equal("[00] ceMC04P", root.Nodes[0].Nodes[0].Text);
-            Assert.Equal(4, List.device[0][0].AxisCount);
+            var roots = Window<formDevList>("DeviceList").tvwDevList.Nodes.Cast<TreeNode>().ToList();
+            Assert.Equal(new[] { "cEIP", "C-Net", "DAQ", "Network Motion" }, roots.Select(n => n.Text));
+            Assert.Equal("[00] ceMC04P", roots[0].Nodes[0].Nodes[0].Text);
+            Assert.Equal(new[] { "[0] WELREDEX-LX530S (MLink2)", "[3] WELREDEX-LX530 (MLink3)", "[1] WELREDEX-LX520 (RTEX)",
+                "[2] WELREDEX-LX540 (SSCNET3)", "[0] COMI-LX551 (EtherCAT)" }, roots[3].Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.All(List.device.Where(x => x.deviceType > d.DevType.PCI_Pulse && x.deviceType <= d.DevType.EtherCAT), x => Assert.Equal(4, x[0].AxisCount));
             Assert.Same(List.device[0], Device.CurrentDevice);
         }
 
@@ -162,7 +162,7 @@ namespace Tests
             Assert.False(Btn("rbBtnDevList").Checked);
             Btn("rbBtnDevList").PerformClick();
             Assert.True(Window<formDevList>("DeviceList").Visible);
-            Assert.Equal("cEIP", Window<formDevList>("DeviceList").tvwDevList.Nodes[0].Text);
+            Assert.Equal(4, Window<formDevList>("DeviceList").tvwDevList.Nodes.Count);
             ucLogView.sLog.Add("Main", "Test", "shown", Log.MESSAGE, 0);
             ListView rows = Window<ucLogView>("ucLogView").lvLogView;
             Assert.Same(Window<formLogView>("LogView"), rows.FindForm());
@@ -185,9 +185,9 @@ namespace Tests
         [Fact]
         public void Resets_CallTheBoardsResetFunctions()
         {
-            Scan();
+            Select(d.DevType.cEIP);
             Assert.Contains(Logged(() => Btn("rbBtnDeviceReset").PerformClick()), e => e.Command == "ceGnResetNode" && e.ErrorCode == "-");
-            LoadNemo();
+            Select(d.DevType.SSCNET3);
             Assert.True(Btn("rbBtnFwReset").Visible && Btn("rbBtnCommReset").Visible);
             var log = Logged(() => { Btn("rbBtnFwReset").PerformClick(); Btn("rbBtnDeviceReset").PerformClick(); Btn("rbBtnCommReset").PerformClick(); });
             Assert.Equal(new[] { "AdvFwSystemReset", "GnResetDevice", "GnResetComm" }, log.Select(e => e.Command));
@@ -197,7 +197,7 @@ namespace Tests
         [Fact]
         public void Cmd_RunsTheTypedDriverFunction()
         {
-            Scan();
+            Select(d.DevType.cEIP);
             Btn("rbBtnCmd").PerformClick();
             var cmd = Window<formCMD>("CmdControl");
             var box = Form.Get<RichTextBox>(cmd, "rtbCmd");
@@ -210,7 +210,7 @@ namespace Tests
         [Fact]
         public void Fw_ShowsTheNemoBoardsFirmware()
         {
-            DeviceInfo nemo = LoadNemo();
+            DeviceInfo nemo = Select(d.DevType.SSCNET3);
             Btn("rbBtnFwUpdater").PerformClick();
             ListView fw = Form.Get<ListView>(Window<formFirmUp>("FwUpdater"), "lvwList");
             Assert.Equal("SSCNET3", fw.Items[0].SubItems[2].Text);

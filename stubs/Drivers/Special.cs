@@ -104,7 +104,8 @@ namespace Drivers
                     b = Machine.Find(bus, L(a[0]), out err);
                     if (b == null) return true;
                     if (L(a[1]) < 0 || L(a[1]) >= b.Axes.Length) { err = Machine.ERR_AXIS; return true; }
-                    a[2] = Fill(a[2], ("nSlaveType", 1), ("nNumModule", 1), ("ModuleType[0]", 1), ("nVendorID", 0x1A05), ("nProductCode", 0x100));
+                    // the nodes of the axis map are the board's axes: servo drives (slave type 0; 1 is an I/O node)
+                    a[2] = Fill(a[2], ("nSlaveType", 0), ("nNumModule", 0), ("nVendorID", 0x1A05), ("nProductCode", 0x100));
                     return true;
                 case "GnGetEmergencyAll" when nemo:
                     if (!Machine.OnBus(bus).Any(x => x.Loaded)) { err = Machine.ERR_NOT_LOADED; return true; }
@@ -173,7 +174,8 @@ namespace Drivers
                 case "ecGn_GetDevInfo":
                     b = Machine.OnBus(bus).Where(x => x.Loaded).Skip((int)L(a[0])).FirstOrDefault();
                     if (b == null) { err = Machine.ERR_HANDLE; return true; }
-                    a[1] = Fill(a[1], ("ProdId", 0x3000), ("PhysId", b.Number), ("NumNets", 1), ("NetIdx", b.Id), ("FwVerMajor", b.FwVersionMs), ("FwVerMinor", b.FwVersionLs));
+                    // the product ID of a one-network master board (LX551: 0xA550, as its PCI subsystem ID A5505032 says)
+                    a[1] = Fill(a[1], ("ProdId", 0xA550), ("PhysId", b.Number), ("NumNets", 1), ("NetIdx", b.Id), ("FwVerMajor", b.FwVersionMs), ("FwVerMinor", b.FwVersionLs));
                     return true;
                 case "ecNet_ScanSlaves":
                 case "ecNet_ScanSlaves_ff":

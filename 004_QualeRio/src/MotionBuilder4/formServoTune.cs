@@ -350,6 +350,8 @@ namespace MotionBuilder4
         public void tvwAxisList_BeforeSelect(object sender, TreeViewCancelEventArgs e)
         {
             // The index of the node selected before the change is kept here.
+            // Mono applies the node the constructor selects when the tree's window is made, with no node selected before.
+            if (tvwAxisList.SelectedNode != null)
             prvNodeIndex = tvwAxisList.SelectedNode.Index;     // 선택된 노드의 인덱스를 저장
         }
 

@@ -236,7 +236,8 @@ namespace MotionBuilder4
                 deviceTreeNode.Nodes.Add(treeNode);
                 List.device.Add(currentDevice);
             }
-            if (exist == 0)
+            // exist is 0 also for a "DAQ" root listed before without children: it is listed once.
+            if (exist == 0 && !deviceTreeList.Contains(deviceTreeNode))
                 deviceTreeList.Add(deviceTreeNode); // 0번에 같은 보드 정보가 추가되면, Synchronization 문제가 일어남.
         }
 
