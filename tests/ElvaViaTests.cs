@@ -32,10 +32,8 @@ namespace Tests
 
             DeviceLoad_Nemo.T.DeviceLoad(DevType.MLink2);
             Info_Dev board = WelredexSys.Devices.Single(d => d.DeviceType == DevType.MLink2);
-            Info_Dev[] nodes = WelredexSys.Devices.Where(d => d.parent == board).ToArray();
-            Assert.Equal(4, nodes.Length);
-            Assert.All(nodes, n => Assert.Equal(32, n.diList.Single().chCount));
-            Assert.Equal(new[] { 0, 1, 2, 3 }, nodes.Select(n => n.diList[0].indexOnIoType));
+            Assert.Empty(WelredexSys.Devices.Where(d => d.parent == board));   // its nodes are the axes' servo drives
+            Assert.Equal(4, board.Motion.AxisCount);
 
             DeviceLoad_Nemo.T.DeviceLoad(DevType.SSCNET3);
             Info_Dev sscnet = WelredexSys.Devices.Single(d => d.DeviceType == DevType.SSCNET3);
