@@ -103,6 +103,7 @@ namespace Tests
             var roots = Window<formDevList>("DeviceList").tvwDevList.Nodes.Cast<TreeNode>().ToList();
             Assert.Equal(new[] { "cEIP", "C-Net", "DAQ", "Network Motion" }, roots.Select(n => n.Text));
             Assert.Equal("[00] ceMC04P", roots[0].Nodes[0].Nodes[0].Text);
+            Assert.Equal(new[] { "[0]  DasLX #0", "[0]  DAQ #0", "[0]  DX #0" }, roots[2].Nodes.Cast<TreeNode>().Select(n => n.Text));
             Assert.Equal(new[] { "[0] WELREDEX-LX530S (MLink2)", "[3] WELREDEX-LX530 (MLink3)", "[1] WELREDEX-LX520 (RTEX)",
                 "[2] WELREDEX-LX540 (SSCNET3)", "[0] COMI-LX551 (EtherCAT)" }, roots[3].Nodes.Cast<TreeNode>().Select(n => n.Text));
             Assert.All(List.device.Where(x => x.deviceType > d.DevType.PCI_Pulse && x.deviceType <= d.DevType.EtherCAT), x => Assert.Equal(4, x[0].AxisCount));

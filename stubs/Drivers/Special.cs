@@ -270,7 +270,8 @@ namespace Drivers
                     {
                         var l = Machine.LoadBus(bus);
                         if (l.Count == 0) { err = Machine.ERR_NOT_LOADED; return true; }
-                        a[0] = l[0].Number; a[1] = l[0].Handle; return true;
+                        // the number of DX boards found (MotionBuilder4 reads that many device infos on the handle)
+                        a[0] = l.Count; a[1] = l[0].Handle; return true;
                     }
                 case "DX_GnGetDevInfo":
                     b = Machine.Find(bus, L(a[0]), out err);
