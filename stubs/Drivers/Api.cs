@@ -317,7 +317,7 @@ namespace Drivers
                 case "cedio": case "ceai": case "ceao": case "cec": case "cecnet": case "COMILX_": case "WELREDEX_": case "COMI_": return "io";
                 case "ces": return "board";
             }
-            if (Regex.IsMatch(lo, "^(di|do|ai|ao|dio|da_|ad_|daout|di_|do_|dogetone|cnt|counter|pg|ltc|cmp|ad|da)")) return "io";
+            if (Regex.IsMatch(lo, "^(di|do|ai|ao|dio|da_|ad_|daout|di_|do_|dogetone|cnt|counter|pg|ltc|cmp|ad(?!v)|da)")) return "io";   // Adv...: the board's
             if (bus == "DX" || bus == "DasLX" || bus == "DAQ" || bus == "CNet") return "io";
             if (Regex.IsMatch(lo, "^(sx|st|cfg|home|ms(?!ctl|cfg|st)|plsr|servoparam|ovr)") || Regex.IsMatch(lo, "^gn(set|get)?(servoon|alarmres|absmode|abshome|nodeinfo)|^gnalarmreset|^gnservoon|^gnsetservoon|^gngetservoon"))
             {
