@@ -33,7 +33,9 @@ namespace Tests
                 main = Form.Open(new frmMain());
             }
 
-            public void Dispose() { main.Close(); }
+            // The log view stays subscribed to the library's log (the program closes it only on exit): the next tests' log
+            // entries would go to the closed window; the module list goes with the program.
+            public void Dispose() { main.Close(); Log.LogAdded -= main.ucLogView.AddLibLog; ElvaVia.List.moduleList.Clear(); }
         }
 
         static RibbonButton Btn(string name) => Form.Get<RibbonButton>(main, name);

@@ -204,11 +204,15 @@ namespace ElvaVia
 
         static void LoadDX()
         {
-            int errorCode = WelredexDx.SafeNativeMethods.DX_GnLoadDevice(out int index, out IntPtr handle);
-            Log.Add(new LogInfo(DevType.DAQ_DX, "DX_GnLoadDevice", string.Format("devIndex = {0}", index), errorCode, LogLevel.CMD));
+            // The loader answers the number of DX boards and one handle; each DX_GnGetDevInfo on it fills the next board's entry.
+            int errorCode = WelredexDx.SafeNativeMethods.DX_GnLoadDevice(out int count, out IntPtr handle);
+            Log.Add(new LogInfo(DevType.DAQ_DX, "DX_GnLoadDevice", string.Format("devCount = {0}", count), errorCode, LogLevel.CMD));
             if (errorCode != 0) return;
-            WelredexDx.SafeNativeMethods.DX_GnGetDevInfo(handle, out DaqDevInfo info);
-            AddDaq(new Info_Dev_Default(DevName(index, DevType.DAQ_DX), DevType.DAQ_DX, index), info, handle);
+            for (int index = 0; index < count; index++)
+            {
+                WelredexDx.SafeNativeMethods.DX_GnGetDevInfo(handle, out DaqDevInfo info);
+                AddDaq(new Info_Dev_Default(DevName(index, DevType.DAQ_DX), DevType.DAQ_DX, index), info, handle);
+            }
         }
 
         static void LoadDaq(DevType type)
