@@ -53,7 +53,7 @@ namespace WelredexControl
     }
 
     /// <summary>The text between two places of an editor. The editor's Selection moves the caret when its ends are set.</summary>
-    public class Range
+    public partial class Range
     {
         readonly WelredexEditor tb;
         readonly bool isSelection;
@@ -343,7 +343,7 @@ namespace WelredexControl
     /// change or drop it) before it is put in; AppendText writes in a style's colour; hints show under their range and
     /// ToolTipNeeded is asked for the word under the mouse after ToolTipDelay.
     /// </summary>
-    public class WelredexEditor : RichTextBox, ISupportInitialize
+    public partial class WelredexEditor : RichTextBox, ISupportInitialize
     {
         readonly ToolTip toolTip = new ToolTip();
         readonly Timer toolTipTimer = new Timer();

@@ -58,6 +58,9 @@ namespace QualeRio
             return p;
         }
 
+        /// <summary>Where a pop-up opens (the Scripter's form); the second argument is not used.</summary>
+        public static Point GetLocation<T>(T popup, object at) where T : Control { return GetLocation(popup); }
+
         /// <summary>The folder of the program's work files (ProjectData beside the program).</summary>
         public static string GetWorkDataPath()
         {

@@ -14,7 +14,7 @@ namespace ElvaVia.GCode
     /// One word of a block: its letter and its number (G01 is G and 1).
     /// </summary>
     [Serializable]
-    public class Word
+    public partial class Word
     {
         public Code codeType;
         public float code;

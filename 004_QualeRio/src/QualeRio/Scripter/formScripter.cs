@@ -18,6 +18,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using Microsoft.CSharp;
+using SafeNativeMethods = ElvaVia.WinAPI.SafeNativeMethods;
 
 namespace QualeRio.Scripter
 {
@@ -971,7 +972,7 @@ namespace QualeRio.Scripter
         /// </summary>
         private void Debug_G()
         {
-            interpreter = new GInterpreter(project, ElvaVia.AxisMask.CurrentAxisMask);
+            interpreter = new GInterpreter(project, AxisMask.CurrentAxisMask);
             interpreter.DebugLineChangeEvent += OnDebugLineChange;
 
             if (interpreter.Init())

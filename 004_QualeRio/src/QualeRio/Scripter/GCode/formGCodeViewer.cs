@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using QualeRio.Scripter;
 using ElvaVia.GCode.GCodeViewer;
 using ElvaVia.GCode;
+using ElvaVia;
 
 namespace QualeRio.Scripter.GCode
 {
