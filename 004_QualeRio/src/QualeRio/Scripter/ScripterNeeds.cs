@@ -39,7 +39,8 @@ namespace QualeRio.Scripter
         public formEditor(formScripter pf, string fileName)
         {
             this.pf = pf;
-            filePath = File.Exists(fileName) ? Path.GetFullPath(fileName) : fileName;
+            // kept as given: the project and the interpreter find the document by this same text
+            filePath = fileName;
             this.fileName = Path.GetFileName(fileName);
             Name = Text = this.fileName;
             tbEditor = new WelredexEditor { Dock = DockStyle.Fill, Name = this.fileName, WordWrap = false, AcceptsTab = true, ContextMenuStrip = pf.cmsMain, Font = new Font(FontFamily.GenericMonospace, 10f) };
@@ -53,6 +54,11 @@ namespace QualeRio.Scripter
             Controls.Add(tbEditor);
             formScripter.TbList.Add(this);
             pf.TbCount = formScripter.TbList.Count;
+            // The dock panel makes a shown document the active content inside Show on Windows (formScripter then makes its
+            // editor current); under Mono that waits for the focus, when NewEditorForm has already taken the document as
+            // prvContent and the change is skipped: a document shown the first time makes its editor current.
+            bool shown = false;
+            VisibleChanged += (s, e) => { if (Visible && !shown) { shown = true; pf.CurrentTB = tbEditor; } };
             FormClosed += (s, e) =>
             {
                 formScripter.TbList.Remove(this);

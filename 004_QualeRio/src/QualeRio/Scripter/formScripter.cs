@@ -97,6 +97,8 @@ namespace QualeRio.Scripter
         {
             InitializeComponent();
 
+            // DockPanelSuite shows no window in a dock panel without a theme: the main window's one.
+            dockPanel.Theme = FormManager.Theme(AppSetup.t.style.ColorMode);
             dockPanel.BringToFront();
 
             // Without a saved layout, the dock panel starts empty and the tool windows are opened

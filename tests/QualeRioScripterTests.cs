@@ -1,0 +1,94 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using QualeRio.Scripter;
+using Xunit;
+
+namespace Tests
+{
+    // The Scripter (Main tab): its window from the ribbon; a G-code file loaded into a project, edited, compiled into the
+    // viewer and run on the simulated board; the errors of a bad program.
+    public partial class QualeRioTests
+    {
+        static formScripter OpenScripter()
+        {
+            // the program's Data\Scripter folder (its dock layout), here beside the runner
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Data", "Scripter"));
+            var s = Open<formScripter>("rbBtnScripter");
+            Assert.True(s.Visible);
+            return s;
+        }
+
+        static RibbonButton SBtn(formScripter s, string name) => Form.Get<RibbonButton>(s, name);
+
+        // A project in a new folder (the start page's New G-Code Project) with a new file (the project's New File) that
+        // holds the text typed into its editor.
+        static formEditor Project(formScripter s, string gcode)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "scripter-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            s.MakeGCodeProject(dir, true);
+            Assert.Equal(1, Form.Modal(() => s.formProject.ShowNewForm(), dlg =>
+            {
+                ((formNewFile)dlg).tbxName.Text = "part";
+                ((IButtonControl)dlg.AcceptButton).PerformClick();
+            }));
+            var ed = formScripter.TbList.Last();
+            ed.tbEditor.AppendText(gcode);
+            return ed;
+        }
+
+        static string Output(formScripter s) => s.formOutput.tbxOutput.Text;
+
+        [Fact]
+        public void Scripter_OpensWithItsProjectObjectAndOutputPanesAndTheStartPage()
+        {
+            var s = OpenScripter();
+            Assert.All(new WeifenLuo.WinFormsUI.Docking.DockContent[] { s.formProject, s.formObject, s.formOutput }, f => Assert.True(f.Visible));
+            Assert.Contains(s.dockPanel.Contents, c => c is formStart);
+            Btn("rbBtnScripter").PerformClick();
+            Assert.False(s.Visible);
+        }
+
+        [Fact]
+        public void Scripter_GCodeFileInAProject_EditedCompiledIntoTheViewerAndRunOnTheBoard()
+        {
+            Scan();
+            var s = OpenScripter();
+            var ed = Project(s, "G0 X0 Y0\nG1 X20 Y0 F100\nG1 X20 Y20\nG2 X0 Y20 I-10 J0\n");
+            Assert.Equal(Path.Combine(s.project.ProjectPath, "part.g"), s.project.fileInfoList.Single().filePath);
+            Assert.True(File.Exists(s.project.OutputFilePath));
+            SBtn(s, "rbBtnCompile").PerformClick();
+            Assert.Contains("G2 X0 Y20", File.ReadAllText(ed.filePath));
+            Assert.Contains("Compile Success", Output(s));
+            SBtn(s, "rbBtnSimulator").PerformClick();
+            Assert.Equal(4, s.formGCodeViewer.viewer.displayList.Count);
+            Assert.True(s.formGCodeViewer.viewer.displayList[3].points.Length > 10); // the arc, in segments
+
+            QualeRio.AxisMask.CurrentAxisMask = 3;
+            Assert.Same(ed.tbEditor, s.CurrentTB);
+            SBtn(s, "rbBtnDebug").PerformClick();
+            for (int i = 0; i < 500 && s.interpreter.IsRun; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            double x = -1, y = -1;
+            CMDLL.SafeNativeMethods.cmmStGetPosition(0, 0, ref x);
+            CMDLL.SafeNativeMethods.cmmStGetPosition(1, 0, ref y);
+            Assert.Equal(new[] { 0.0, 20.0 }, new[] { Math.Round(x, 6), Math.Round(y, 6) });
+            Btn("rbBtnScripter").PerformClick();
+        }
+
+        [Fact]
+        public void Scripter_BadWord_CompileReportsIt_AndTheRunIsRefused()
+        {
+            var s = OpenScripter();
+            Project(s, "G1 X\n");
+            SBtn(s, "rbBtnCompile").PerformClick();
+            Assert.Contains("[Error] part.g(1) : INVALID_PARAM", Output(s));
+            Assert.Contains("Compile Failed", Output(s));
+            SBtn(s, "rbBtnDebug").PerformClick();
+            Assert.Contains("Interpreter Init Failed", Output(s));
+            Assert.Contains("No motion block", Output(s));
+            Btn("rbBtnScripter").PerformClick();
+        }
+    }
+}
