@@ -319,7 +319,8 @@ namespace WelredexControl
         {
             using (var f = new Form { Text = "Go to line", Size = new Size(240, 100), FormBorderStyle = FormBorderStyle.FixedToolWindow })
             {
-                var box = new NumericUpDown { Dock = DockStyle.Top, Minimum = 1, Maximum = Math.Max(1, LinesCount), Value = CaretLine + 1 };
+                var box = new NumericUpDown { Dock = DockStyle.Top, Minimum = 1, Maximum = Math.Max(1, LinesCount) };
+                box.Value = Math.Min(box.Maximum, CaretLine + 1);
                 var ok = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
                 f.Controls.Add(box); f.Controls.Add(ok); f.AcceptButton = ok;
                 if (f.ShowDialog(FindForm()) == DialogResult.OK) Navigate((int)box.Value - 1);

@@ -606,6 +606,9 @@ namespace ElvaVia.GCode.GCodeViewer
 
         public void Redraw(bool all) { Invalidate(); }
 
+        /// <summary>The program stays fitted when the viewer changes size (docking, splitting the screen).</summary>
+        protected override void OnResize(EventArgs e) { base.OnResize(e); if (Width > 0 && Height > 0) FindExtents(); }
+
         /// <summary>One layer per tool of the program, each in its own colour.</summary>
         public void GatherTools()
         {

@@ -178,7 +178,7 @@ namespace QualeRio.Scripter
         {
             tvwObject.Nodes.Clear();
             if (editor == null || editor.IsDisposed) return;
-            Regex decl = editor.Language == Language.GCode ? new Regex(@"^\s*(?:N\d+\s*)?([OT]\d+)", RegexOptions.IgnoreCase)
+            Regex decl = editor.Language == Language.GCode ? new Regex(@"^\s*(?:N\d+\s*)?(O\d+)|(T\d+)", RegexOptions.IgnoreCase)
                 : new Regex(@"^\s*(?:(?:public|private|protected|internal|static|partial|abstract|override|virtual)\s+)*(?:class|struct|enum|interface|[\w<>\[\],]+)\s+(\w+)\s*[({]?\s*$|^\s*(?:(?:public|private|protected|internal|static|partial)\s+)*(?:class|struct|enum|interface)\s+(\w+)");
             string[] lines = editor.Lines;
             for (int i = 0; i < lines.Length; i++)

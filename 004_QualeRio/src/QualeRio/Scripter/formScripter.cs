@@ -425,9 +425,9 @@ namespace QualeRio.Scripter
 
             string openFilePath = ofd.FileName;
 
-            if (Path.GetExtension(openFilePath).EqualsEx("gpf"))
+            if (Path.GetExtension(openFilePath).EqualsEx(".gpf"))
             {
-                MakeGCodeProject(openFilePath);
+                MakeGCodeProject(Path.GetDirectoryName(openFilePath));
             }
             else
             {
@@ -1461,7 +1461,7 @@ namespace QualeRio.Scripter
         /// </summary>
         private void rbBtnReadOnly_Click(object sender, EventArgs e)
         {
-            bool isReadOnly = (sender as RibbonButton).Value.Equals("ReadOnly");
+            bool isReadOnly = "ReadOnly".Equals((sender as RibbonButton).Value);
 
             CurrentTB.Selection.ReadOnly = isReadOnly;
         }
