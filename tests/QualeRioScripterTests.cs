@@ -66,6 +66,7 @@ namespace Tests
             Assert.Equal(4, s.formGCodeViewer.viewer.displayList.Count);
             Assert.True(s.formGCodeViewer.viewer.displayList[3].points.Length > 10); // the arc, in segments
 
+            int mask = QualeRio.AxisMask.CurrentAxisMask;
             QualeRio.AxisMask.CurrentAxisMask = 3;
             Assert.Same(ed.tbEditor, s.CurrentTB);
             SBtn(s, "rbBtnDebug").PerformClick();
@@ -73,8 +74,10 @@ namespace Tests
             double x = -1, y = -1;
             CMDLL.SafeNativeMethods.cmmStGetPosition(0, 0, ref x);
             CMDLL.SafeNativeMethods.cmmStGetPosition(1, 0, ref y);
+            QualeRio.AxisMask.CurrentAxisMask = mask;
             Assert.Equal(new[] { 0.0, 20.0 }, new[] { Math.Round(x, 6), Math.Round(y, 6) });
             Btn("rbBtnScripter").PerformClick();
+            Assert.Empty(formScripter.TbList);
         }
 
         [Fact]

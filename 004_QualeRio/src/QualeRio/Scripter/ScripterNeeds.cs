@@ -65,6 +65,8 @@ namespace QualeRio.Scripter
                 pf.TbCount = formScripter.TbList.Count;
                 if (pf.CurrentTB == tbEditor) pf.CurrentTB = null;
             };
+            // closing the Scripter disposes its documents without closing them: they leave the (static) list too
+            Disposed += (s, e) => formScripter.TbList.Remove(this);
         }
 
         /// <summary>Writes the text to the file; a document never saved asks where first.</summary>
