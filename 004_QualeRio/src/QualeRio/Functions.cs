@@ -58,11 +58,8 @@ namespace QualeRio
             return p;
         }
 
-        /// <summary>Where a pop-up opens beside a control (its top left corner on the screen), at the pointer without one.</summary>
-        public static Point GetLocation(Control popup, Control near)
-        {
-            return near == null ? GetLocation(popup) : near.PointToScreen(Point.Empty);
-        }
+        /// <summary>Where a pop-up opens (at the pointer, all of it on the screen); the second argument is not used.</summary>
+        public static Point GetLocation<T>(T popup, object at) where T : Control { return GetLocation(popup); }
 
         /// <summary>Places a new window where a pop-up opens (at the pointer, all of it on the screen).</summary>
         public static void SetFormLocation(Form form)

@@ -18,6 +18,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using Microsoft.CSharp;
+using SafeNativeMethods = ElvaVia.WinAPI.SafeNativeMethods;
 
 namespace QualeRio.Scripter
 {
@@ -96,6 +97,8 @@ namespace QualeRio.Scripter
         {
             InitializeComponent();
 
+            // DockPanelSuite shows no window in a dock panel without a theme: the main window's one.
+            dockPanel.Theme = FormManager.Theme(AppSetup.t.style.ColorMode);
             dockPanel.BringToFront();
 
             // Without a saved layout, the dock panel starts empty and the tool windows are opened
@@ -422,9 +425,9 @@ namespace QualeRio.Scripter
 
             string openFilePath = ofd.FileName;
 
-            if (Path.GetExtension(openFilePath).EqualsEx("gpf"))
+            if (Path.GetExtension(openFilePath).EqualsEx(".gpf"))
             {
-                MakeGCodeProject(openFilePath);
+                MakeGCodeProject(Path.GetDirectoryName(openFilePath));
             }
             else
             {
@@ -971,7 +974,7 @@ namespace QualeRio.Scripter
         /// </summary>
         private void Debug_G()
         {
-            interpreter = new GInterpreter(project, ElvaVia.AxisMask.CurrentAxisMask);
+            interpreter = new GInterpreter(project, AxisMask.CurrentAxisMask);
             interpreter.DebugLineChangeEvent += OnDebugLineChange;
 
             if (interpreter.Init())
@@ -1458,7 +1461,7 @@ namespace QualeRio.Scripter
         /// </summary>
         private void rbBtnReadOnly_Click(object sender, EventArgs e)
         {
-            bool isReadOnly = (sender as RibbonButton).Value.Equals("ReadOnly");
+            bool isReadOnly = "ReadOnly".Equals((sender as RibbonButton).Value);
 
             CurrentTB.Selection.ReadOnly = isReadOnly;
         }
