@@ -11,7 +11,7 @@ namespace Tests
 {
     // QualeRio (004): the main window's Main tab, each job through frmMain's own handlers, on the driver stand-ins'
     // machine (stubs/Drivers/machine.txt) and the pulse board (stubs/MotionBoard). One main window serves all tests.
-    public class QualeRioTests : IClassFixture<QualeRioTests.Window>
+    public partial class QualeRioTests : IClassFixture<QualeRioTests.Window>
     {
         static frmMain main;
 

@@ -55,6 +55,10 @@ namespace ElvaVia
 
         /// <summary>The place of the axis on its slave (a multi-axis drive).</summary>
         public int IndexOnSlave { get { return indexOnSlave; } }
+
+        /// <summary>The axis as the screens show it (Servo's axis label, log senders): its place and name, "[0] Axis0",
+        /// as the older version's AxisInfo.</summary>
+        public override string ToString() { return string.Format("[{0}] {1}", AxisNumber, AxisName); }
     }
 
     public abstract partial class Info_Mot
@@ -104,9 +108,17 @@ namespace ElvaVia
             [return: MarshalAs(UnmanagedType.Bool)]
             public static extern bool GetSystemTimes(out FILETIME lpIdleTime, out FILETIME lpKernelTime, out FILETIME lpUserTime);
 
-            [DllImport("psapi.dll", SetLastError = true)]
+            [DllImport("psapi.dll", EntryPoint = "EnumProcessModulesEx", SetLastError = true)]
             [return: MarshalAs(UnmanagedType.Bool)]
-            public static extern bool EnumProcessModulesEx(IntPtr hProcess, [Out] IntPtr[] lphModule, int cb, [MarshalAs(UnmanagedType.U4)] out int lpcbNeeded, uint dwFilterFlag);
+            static extern bool EnumProcessModulesExWin(IntPtr hProcess, [Out] IntPtr[] lphModule, int cb, [MarshalAs(UnmanagedType.U4)] out int lpcbNeeded, uint dwFilterFlag);
+
+            /// <summary>Where Windows is not there (Mono on another system, no psapi) no module list can be read: false,
+            /// as Windows answers a call it cannot do, and the caller lists no module (as MotionBuilder4's own does).</summary>
+            public static bool EnumProcessModulesEx(IntPtr hProcess, IntPtr[] lphModule, int cb, out int lpcbNeeded, uint dwFilterFlag)
+            {
+                lpcbNeeded = 0;
+                return Environment.OSVersion.Platform == PlatformID.Win32NT && EnumProcessModulesExWin(hProcess, lphModule, cb, out lpcbNeeded, dwFilterFlag);
+            }
 
             [DllImport("psapi.dll", CharSet = CharSet.Unicode)]
             public static extern uint GetModuleFileNameEx(IntPtr hProcess, IntPtr hModule, [Out] StringBuilder lpBaseName, [MarshalAs(UnmanagedType.U4)] uint nSize);

@@ -423,7 +423,9 @@ namespace QualeRio.Tool
 
         public void tvwAxisList_BeforeSelect(object sender, TreeViewCancelEventArgs e)
         {
-            prvNodeIndex = this.tvwAxisList.SelectedNode.Index;
+            // The first selection (the node set in the constructor, applied when the tree's window is made) has no
+            // node before it.
+            prvNodeIndex = this.tvwAxisList.SelectedNode?.Index ?? prvNodeIndex;
         }
 
         /// <summary>

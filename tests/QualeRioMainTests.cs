@@ -1,0 +1,102 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using ElvaVia;
+using QualeRio;
+using WeifenLuo.WinFormsUI.Docking;
+using Xunit;
+
+namespace Tests
+{
+    // The main window's panels and the Main tab's Servo, PCM and Shell, through frmMain's own buttons.
+    public partial class QualeRioTests
+    {
+        static void Pump(Func<bool> done)
+        {
+            for (int i = 0; i < 1500 && !done(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+        }
+
+        // The start docks the device list and navigator on the left and the log view below; the scan is in the log.
+        [Fact]
+        public void MainWindow_DocksItsPanelsAndLogsTheScan()
+        {
+            Assert.Equal(DockState.DockLeft, ((DockContent)Btn("rbBtnDevList").Tag).DockState);
+            Assert.Equal(DockState.DockLeft, ((DockContent)Btn("rbBtnNavigator").Tag).DockState);
+            Assert.Equal(DockState.DockBottom, ((DockContent)Btn("rbBtnLogView").Tag).DockState);
+            Scan();
+            var rows = main.ucLogView.lvLogView.Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToList();
+            Assert.Contains(rows, r => r.Contains("ecNet_ScanSlaves") && r.Contains("numSlaves = 6"));
+        }
+
+        // Servo lists the selected device's axes (the first selection raised a null fault under Mono) and follows a click.
+        [Fact]
+        public void Servo_ListsTheDevicesAxesAndFollowsTheSelection()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var servo = Open<QualeRio.Tool.formServoTune>("rbBtnServoTune");
+            try
+            {
+                Assert.Equal("[0] EtherCAT", servo.tvwAxisList.Nodes[0].Text);
+                Assert.Equal(new[] { "Axis0 (NONE)", "Axis1 (NONE)", "Axis2 (NONE)", "Axis3 (NONE)" }, servo.tvwAxisList.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal("[0] Axis0", Form.Get<Label>(servo, "lblAxis").Text);
+                servo.tvwAxisList.SelectedNode = servo.tvwAxisList.Nodes[0].Nodes[2];
+                Assert.Same(WelredexSys.Device.Motion.axisList[2], Axes.Axis);
+                Assert.Equal("[2] Axis2", Form.Get<Label>(servo, "lblAxis").Text);
+            }
+            finally { Close("rbBtnServoTune"); }
+        }
+
+        [Fact]
+        public void Servo_OfADeviceWithoutAxes_SaysSo()
+        {
+            Scan();
+            Select(DevType.CNet);
+            var servo = Open<QualeRio.Tool.formServoTune>("rbBtnServoTune");
+            Assert.Equal("Axis is Nothing", Form.Get<Label>(servo, "lblAxis").Text);
+            Close("rbBtnServoTune");
+        }
+
+        // PCM: the cores, their total and the memory; the module list of each process (psapi, Windows only) is not
+        // read here, and logs nothing.
+        [Fact]
+        public void Pcm_ShowsTheCoresWithoutLoggingErrors()
+        {
+            Scan();
+            QualeRio.Tool.formPC pc = null;
+            var log = Logged(() =>
+            {
+                pc = Open<QualeRio.Tool.formPC>("rbBtnPcPerformance");
+                Pump(() => Form.Get<bool>(pc, "isLoadComplete"));
+                Application.DoEvents();
+            });
+            try
+            {
+                var names = Form.Get<ListView>(pc, "lvwItem").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToList();
+                Assert.Equal(Environment.ProcessorCount + 2, names.Count);
+                Assert.Equal(new[] { "Core 0", "Total", "Available (MB)" }, new[] { names[0], names[names.Count - 2], names.Last() });
+                Assert.DoesNotContain(log, l => l.errorCode < 0);
+            }
+            finally { Close("rbBtnPcPerformance"); }
+        }
+
+        // Shell calls the selected device's library by name; a wrong parameter count is refused.
+        [Fact]
+        public void Shell_CallsTheDevicesLibrary()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var shell = Open<QualeRio.Tool.formShell>("rbBtnCmd");
+            try
+            {
+                shell.GetParamList("ecNet_ScanSlaves(0,data0)");
+                shell.GetParamList("ecNet_ScanSlaves(0)");
+                string text = Form.Get<WelredexControl.WelredexEditor>(shell, "edtCmd").Text;
+                Assert.Contains("return : 6", text);
+                Assert.Contains("Invalid parameter", text);
+            }
+            // cleared as the shell's own "clear" does: text left after the prompt is run as a command when the shell closes
+            finally { shell.GetParamList("clear"); Close("rbBtnCmd"); }
+        }
+    }
+}
