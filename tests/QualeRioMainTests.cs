@@ -80,23 +80,27 @@ namespace Tests
             finally { Close("rbBtnPcPerformance"); }
         }
 
-        // Shell calls the selected device's library by name; a wrong parameter count is refused.
+        // Shell: a line typed at its prompt calls the selected device's library by name; a wrong parameter count is refused.
         [Fact]
         public void Shell_CallsTheDevicesLibrary()
         {
             Scan();
             Select(DevType.EtherCAT);
             var shell = Open<QualeRio.Tool.formShell>("rbBtnCmd");
+            var edt = Form.Get<QualeRio.Tool.ConsoleEditor>(shell, "edtCmd");
             try
             {
-                shell.GetParamList("ecNet_ScanSlaves(0,data0)");
-                shell.GetParamList("ecNet_ScanSlaves(0)");
-                string text = Form.Get<WelredexControl.WelredexEditor>(shell, "edtCmd").Text;
-                Assert.Contains("return : 6", text);
-                Assert.Contains("Invalid parameter", text);
+                foreach (string line in new[] { "ecNet_ScanSlaves(0,data0)", "ecNet_ScanSlaves(0)" })
+                {
+                    Pump(() => edt.IsReadLineMode);
+                    edt.InsertText(line);
+                    edt.InsertText("\n");
+                    Pump(() => edt.IsReadLineMode);
+                }
+                Assert.Contains("return : 6", edt.Text);
+                Assert.Contains("Invalid parameter", edt.Text);
             }
-            // cleared as the shell's own "clear" does: text left after the prompt is run as a command when the shell closes
-            finally { shell.GetParamList("clear"); Close("rbBtnCmd"); }
+            finally { Close("rbBtnCmd"); }
         }
     }
 }
