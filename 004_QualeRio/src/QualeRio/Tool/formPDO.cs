@@ -350,7 +350,7 @@ namespace QualeRio.Tool
                                     iBuf = (short)iBuf;
                                     break;
                                 default:
-                                    iBuf = (byte)iBuf;
+                                    iBuf = (int)iBuf;
                                     break;
                             }
                             lvwRxPdo.Items[i].SubItems[7].Text = string.Format("{0}", iBuf);
