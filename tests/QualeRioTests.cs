@@ -148,16 +148,21 @@ namespace Tests
             Assert.EndsWith("UpdateInfo.xml", AutoUpdaterDotNET.AutoUpdater.AppCastURL);
         }
 
-        // FW, Dev and Comm reset the selected device; with none they log that they could not.
+        // FW, Dev and Comm reset the selected device where its functions (the program's table by device) hold them: each
+        // call reaches its board, which answers 0; with no device they log that they could not.
         [Fact]
         public void Resets_ResetTheSelectedDeviceOrLogTheFailure()
         {
             Scan();
-            WelredexSys.Device = WelredexSys.Devices.First(x => x.DeviceType == DevType.RTEX);
-            foreach (string b in new[] { "rbBtnFwReset", "rbBtnDeviceReset", "rbBtnCommReset" })
-                Assert.DoesNotContain(Logged(() => Btn(b).PerformClick()), l => l.errorCode < 0);
+            Select(DevType.SSCNET3);
+            // the scan's version check stops at the library, looked for beside the runner here (the program's folder in a
+            // run), before the table: its step runs on its own
+            Form.Call(WelredexSys.Device, "SetSupportedFunction");
+            var log = Logged(() => { foreach (string b in new[] { "rbBtnFwReset", "rbBtnDeviceReset", "rbBtnCommReset" }) Btn(b).PerformClick(); });
+            Assert.Equal(new[] { "AdvFwSystemReset", "AdvFwSystemReset", "GnResetDevice", "GnResetComm" },
+                log.Where(l => l.sender == WelredexSys.Device.Name && l.errorCode == 0).Select(l => l.title));
             WelredexSys.Device = null;
-            var log = Logged(() => Btn("rbBtnFwReset").PerformClick());
+            log = Logged(() => Btn("rbBtnFwReset").PerformClick());
             Assert.Contains(log, l => l.details == "Reset Failed : Unsupported function");
             WelredexSys.Device = WelredexSys.Devices[0];
         }
@@ -231,8 +236,11 @@ namespace Tests
             Select(DevType.EtherCAT);
             Assert.DoesNotContain(Logged(() => Open<QualeRio.EtherCAT.formAlarmHistory>("rbBtnAlarmHistory")), l => l.errorCode < 0 && l.title == "InitForm");
             Close("rbBtnAlarmHistory");
+            Form.Call(WelredexSys.Device, "CompareVersion");   // the scan's version step past the library (see Resets_)
             var fw = Open<QualeRio.Main.Tool.formFirmUp>("rbBtnFwUpdater");
             Assert.Contains(Form.Get<TreeView>(fw, "tvwDevice").Nodes.Cast<TreeNode>(), n => n.Text == "EtherCAT");
+            // the network's board firmware (machine.txt)
+            Assert.Contains(Form.Get<ListView>(fw, "lvwItem").Items.Cast<ListViewItem>(), i => i.SubItems[1].Text == "FW Version" && i.SubItems[2].Text == Drivers.Machine.Board("EtherCAT", 0).Fw.ToString());
             Close("rbBtnFwUpdater");
         }
 

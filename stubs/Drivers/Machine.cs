@@ -106,7 +106,10 @@ namespace Drivers
         public bool[] DI, DO, DiLogic, DoLogic;
         public double[] AI, AO;
         public List<Slave> Slaves = new List<Slave>();
-        public int FwVersionMs = 1, FwVersionLs = 0;
+        /// <summary>The board's firmware version; the NEMO calls give it as two words (major | minor &lt;&lt; 16, build | revision &lt;&lt; 16).</summary>
+        public Version Fw = new Version(1, 0, 0, 0);
+        public int FwVersionMs => Fw.Major | Fw.Minor << 16;
+        public int FwVersionLs => Math.Max(0, Fw.Build) | Math.Max(0, Fw.Revision) << 16;
         /// <summary>Every other setting written to the board, by name and index; read back by its getter.</summary>
         public readonly Dictionary<string, object[]> Params = new Dictionary<string, object[]>();
         /// <summary>Interpolation maps: map index to the axes it drives.</summary>
@@ -153,7 +156,7 @@ namespace Drivers
         /// <summary>Reads the settings again: every board unloaded, every axis at 0, all written state gone.</summary>
         public static void Reset(string settingsFile = null) { lock (sync) boards = Read(settingsFile ?? SettingsFile); }
 
-        /// <summary>One line per board: bus, board id, axes, di, do, ai, ao, slaves ('#' starts a comment).</summary>
+        /// <summary>One line per board: bus, board id, axes, di, do, ai, ao, slaves, firmware version ('#' starts a comment).</summary>
         static List<Board> Read(string file)
         {
             var list = new List<Board>();
@@ -165,6 +168,7 @@ namespace Drivers
                 var f = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
                 int N(int i) => i < f.Length ? int.Parse(f[i]) : 0;
                 var b = new Board { Bus = f[0], Id = N(1) };
+                if (f.Length > 8) b.Fw = new Version(f[8]);
                 b.Number = list.Count(x => x.Bus == b.Bus);
                 b.Handle = new IntPtr(0x1000 + list.Count);
                 b.Axes = Enumerable.Range(0, N(2)).Select(i => new Axis { Index = i }).ToArray();

@@ -175,8 +175,20 @@ namespace Drivers
                     b = Machine.OnBus(bus).Where(x => x.Loaded).Skip((int)L(a[0])).FirstOrDefault();
                     if (b == null) { err = Machine.ERR_HANDLE; return true; }
                     // the product ID of a one-network master board (LX551: 0xA550, as its PCI subsystem ID A5505032 says)
-                    a[1] = Fill(a[1], ("ProdId", 0xA550), ("PhysId", b.Number), ("NumNets", 1), ("NetIdx", b.Id), ("FwVerMajor", b.FwVersionMs), ("FwVerMinor", b.FwVersionLs));
+                    a[1] = Fill(a[1], ("ProdId", 0xA550), ("PhysId", b.Number), ("NumNets", 1), ("NetIdx", b.Id), ("FwVerMajor", b.Fw.Major), ("FwVerMinor", b.Fw.Minor));
                     return true;
+                case "ecNet_GetVerInfo":
+                    {
+                        // the versions of the library and the driver (both this stand-in's own file) and of the network's board
+                        // firmware (machine.txt); each compared with the others: they match (1)
+                        b = Machine.Find(bus, L(a[0]), out err); if (b == null) return true;
+                        var lib = new Version(System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(Special).Assembly.Location).FileVersion);
+                        (string, object)[] Ver(Version v, string c1, string c2) => new (string, object)[] { ("CurVer.MajorVer", v.Major), ("CurVer.MinorVer", v.Minor), ("CurVer.BuildNo", Math.Max(0, v.Build)), ("CurVer.RevNo", Math.Max(0, v.Revision)), (c1, 1), (c2, 1) };
+                        a[1] = Fill(a[1], Ver(lib, "nWdmCompResult", "nFwCompResult"));
+                        a[2] = Fill(a[2], Ver(lib, "nSdkCompResult", "nFwCompResult"));
+                        a[3] = Fill(a[3], Ver(b.Fw, "nSdkCompResult", "nWdmCompResult"));
+                        ret = true; return true;
+                    }
                 case "ecNet_ScanSlaves":
                 case "ecNet_ScanSlaves_ff":
                 case "ecNet_GetCfgSlaveCount":
