@@ -6,6 +6,7 @@ using System.Threading;
 
 using WelredexControl;
 using static ElvaVia.Item;
+using iObjectItem = QualeRio.Main.Tool.iObjectItem;
 
 namespace QualeRio.Tool
 {

@@ -29,16 +29,6 @@ namespace QualeRio.Tool
     // The types the PDO and Dictionary screens (formPDO, formDictionary, ObjectListModel, GetSlaveInfos) name that are
     // missing from the tree: written from their callers, only the members called.
 
-    /// <summary>An entry of the object dictionary: an object or one of its subindexes.</summary>
-    public interface iObjectItem
-    {
-        int Index { get; set; }
-        int SubIndex { get; set; }
-        int BitSize { get; set; }
-        string Name { get; set; }
-        string Type { get; set; }
-    }
-
     /// <summary>A data type of a slave's ESI dictionary: its base type and size, its members (subItems), enum texts and
     /// array bounds.</summary>
     [Serializable()]
