@@ -77,6 +77,15 @@ namespace Tests
             Assert.Same(AppList.blockList[1], AppList.blockList[0].block_next);
         }
 
+        // A block comment that opens and closes on one line ends there: the code beside it and every later line compile.
+        [Fact]
+        public void GCode_OneLineBlockComment_KeepsTheLinesAfterIt()
+        {
+            new GCodeCompiler().Compile(TempFile("note.g", "G01 X1 /* feed */ Y2\nG01 X3\nN30 G02 X4 Y5 I1 J0"), TempFile("note.dat", ""));
+            Func<Block, string> text = b => string.Join(" ", b.words.Select(w => w.codeType + w.code.ToString(CultureInfo.InvariantCulture)));
+            Assert.Equal(new[] { "G1 X1 Y2", "G1 X3", "G2 X4 Y5 I1 J0" }, AppList.blockList.Select(text));
+        }
+
         [Theory]
         [InlineData("G01 X", ErrorCode.INVALID_PARAM)]
         [InlineData("N10", ErrorCode.WORDS_COUNT_NOT_MATCH)]

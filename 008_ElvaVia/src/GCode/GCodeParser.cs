@@ -70,15 +70,16 @@ namespace ElvaVia.GCode
                 }
                 if (temp.Contains("/*"))
                 {
-                    isComment = true;
-                    // Cuts at the first slash, so text before the opening marker is kept as code.
-                    temp = temp.Substring(0, temp.IndexOf("/"));
+                    // Cuts at the first slash, so text before the opening marker is kept as code; a comment
+                    // that closes on the same line ends there, and the text after its closing marker is kept too.
+                    int close = temp.IndexOf("*/", temp.IndexOf("/*") + 2);
+                    isComment = close < 0;
+                    temp = temp.Substring(0, temp.IndexOf("/")) + (isComment ? "" : " " + temp.Substring(close + 2));
                 }
-                if (temp.Contains("*/"))
+                else if (temp.Contains("*/"))
                 {
                     isComment = false;
-                    // Keeps text after the first slash; on a single line with both markers, the
-                    // earlier cut has already removed everything from the opening marker.
+                    // Keeps text after the first slash.
                     temp = temp.Substring(temp.IndexOf("/") + 1, temp.Length - temp.IndexOf("/") - 1);
                 }
 
