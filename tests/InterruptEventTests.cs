@@ -52,9 +52,10 @@ namespace Tests
             }
         }
 
-        // The monitor starts with the callback; a masked-out event does not call it, a let-through one does and is listed.
+        // The monitor starts with the callback; a masked-out event does not call it and is not kept, a let-through one is
+        // listed alone (two masks tried).
         [Fact]
-        public void Enable_ListsEventsOnceTheCallbackCame()
+        public void Enable_ListsOnlyTheEventsTheMaskEnables()
         {
             using (var f = Open())
             {
@@ -68,9 +69,13 @@ namespace Tests
                 Assert.Contains("활성화", f.lblStatus.Text);
                 Raise(f, 1 << 6 | 1);
                 Assert.True(f.g_bIntrCallback);
+                Assert.EndsWith(" Start of deceleration", (string)Assert.Single(f.lstEvent.Items));
+                f._chkMask_4.Checked = false;
+                f._chkMask_0.Checked = true;   // bit 0, normal stop
+                Form.Call(f, "btnApplyMask_Click");
+                Raise(f, 1 << 6 | 1);
                 Assert.Equal(2, f.lstEvent.Items.Count);
-                Assert.EndsWith(" Normal Stop", (string)f.lstEvent.Items[0]);
-                Assert.EndsWith(" Start of deceleration", (string)f.lstEvent.Items[1]);
+                Assert.EndsWith(" Normal Stop", (string)f.lstEvent.Items[1]);
             }
         }
 

@@ -4,7 +4,7 @@ using F = IxArc.frmIxArc;
 
 namespace Tests
 {
-    // 015_IxArc: the real form on the simulated board; each arc is waited for (short arcs at the board's master speed 100).
+    // 015_IxArc: the real form on the simulated board; each arc is waited for (master mode: 100 % of the X axis's speed).
     public class IxArcTests
     {
         static F Open(int axes = 4)
@@ -35,6 +35,18 @@ namespace Tests
                 AxisState a = Sim.Read().Axes[1];
                 Assert.Equal(new[] { 10000.0, 2 }, new[] { a.WorkSpeed, a.SpeedMode });
                 Assert.Equal(new[] { 0.0, 0 }, Move(f, "btnMoveN_Click", 0), new Near());
+            }
+        }
+
+        // The default arc (master mode, 100 %) runs at the master axis's own work speed: 2000 pulses of X at 10000 pps.
+        [Fact]
+        public void DefaultArc_EndsInTheMasterAxissTime()
+        {
+            using (F f = Open())
+            {
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                Assert.Equal(new[] { 2000.0, 2000 }, Move(f, "btnMoveP_Click", 0), new Near());
+                Assert.InRange(watch.Elapsed.TotalSeconds, 0.15, 1.5);
             }
         }
 

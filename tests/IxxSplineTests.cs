@@ -41,10 +41,12 @@ namespace Tests
             Assert.Equal("60000", f.txtPosY.Text);
         }
 
+        // The list runs at 10000 % of the X axis's speed (master mode): 1 s in all at 1000 pps.
         [Fact]
         public void Stop_AbortsList()
         {
             var f = Open();
+            Cmm.CfgSetSpeedPattern(0, 1, 1000, 0, 0);
             Form.Call(f, "btnMoveStart_Click");
             System.Threading.Thread.Sleep(100);
             Form.Call(f, "btnStop_Click");

@@ -242,7 +242,7 @@ namespace MotionBoard
         public static int Error(int code) => Bad(code);
 
         // ---------------------------------------------------------------- interrupts
-        public static int IntSetMask(int axis, int mask) => Sim.Call(axis, true, (b, a) => { a.IntMask = mask; return OK; });
+        public static int IntSetMask(int axis, int mask) => Sim.Call(axis, true, (b, a) => { a.IntMask = mask; a.EventStatus &= mask; return OK; });
         public static int IntGetMask(int axis, ref int mask) { int v = 0; int r = Sim.Call(axis, false, (b, a) => { v = a.IntMask; return OK; }); mask = v; return r; }
         /// <summary>Bit n of low (axes 0-31) or high (axes 32-63) is set while axis n has an interrupt to tell.</summary>
         public static int IntReadFlag(ref int low, ref int high)
@@ -367,7 +367,7 @@ namespace MotionBoard
         });
         /// <summary>Axes mapped to Ix map (0 when the map is empty or bad).</summary>
         public static int IxAxisCount(int map) { int n = 0; if (MapOk(map)) Sim.Call(-2, false, b => { n = Sim.MaskAxes(b.Ix[map].Mask, b.Axes.Length).Length; return OK; }); return n; }
-        /// <summary>isVector 0: vel is the master (first mapped) axis's speed; 1: the speed along the path.</summary>
+        /// <summary>isVector 0: vel, acc and dec are percentages of the master (first mapped) axis's own speed pattern; 1: the speed along the path.</summary>
         public static int IxSetSpeedPattern(int map, int isVector, int mode, double vel, double acc, double dec) => !MapOk(map) ? Bad(Sim.ERR_MAP) : Sim.Call(-2, true, b =>
         {
             if (vel <= 0) return Sim.ERR_PARAM;

@@ -12,7 +12,7 @@
 // read again whenever it changes (each change is applied once):
 //   di=<bits>                 digital inputs (bit n = input channel n; decimal or 0x.. hex)
 //   sensor <axis>=<bits>      MIO sensor bits of an axis: RDY 0, ALM 1, +EL 2, -EL 3, ORG 4, EZ 9, LTC 11, SD 12, INP 13
-//   event <axis>=<bits>       raise interrupt events on an axis (bit 14 = latch done)
+//   event <axis>=<bits>       raise interrupt events on an axis (bit 14 = latch done); those its mask does not enable are dropped
 //   error <axis>=<bits>       raise interrupt error bits on an axis
 //   latch <axis>=<position>   a latch trigger at that position
 // Tests use the same through Sim.Reset, Sim.SetInput, Sim.SetSensor, Sim.RaiseEvent, Sim.Latch and Sim.Read.
@@ -345,7 +345,7 @@ namespace MotionBoard
         static void DoRaise(Board b, int axis, int ev, int err)
         {
             var a = b.Axes[axis];
-            a.EventStatus |= ev;
+            a.EventStatus |= ev & a.IntMask;    // only the events the mask enables are raised and kept
             a.ErrorStatus |= err;
             b.EventSeq++;
         }
@@ -649,7 +649,9 @@ namespace MotionBoard
             var p1 = axes.Select((ax, i) => relative ? p0[i] + end[i] : end[i]).ToArray();
             double len = Math.Sqrt(p0.Select((p, i) => (p1[i] - p) * (p1[i] - p)).Sum());
             double master = Math.Abs(p1[0] - p0[0]);
-            double vel = m.Vel > 0 ? m.Vel : AxisSpeed(b.Axes[axes[0]]);
+            // vector mode: the speed along the path; master mode: a share (%) of the master (first mapped) axis's own speed, within its range
+            var ma = b.Axes[axes[0]];
+            double vel = m.Vel <= 0 ? AxisSpeed(ma) : m.IsVector != 0 ? m.Vel : Math.Min(AxisSpeed(ma) * m.Vel / 100, ma.SpeedRange);
             if (vel <= 0) return ERR_PARAM;
             double dur = (m.IsVector != 0 || master == 0 ? len : master) / vel;
             if (list != null) { Record(b, list, axes, p0, p1, dur); return ERR_NONE; }
