@@ -225,6 +225,25 @@ namespace MotionBuilder4
         private MyButton btnStart;
         private MyButton btnStop;
 
+        public formGantry()
+        {
+            InitializeComponent();
+            targetPosition = new List<double>();
+            itemList = new List<double[]>();
+            positionList = new List<List<double[]>>();
+
+            pgSetup = new GantrySetup
+            {
+                MasterAxis = Item.axisNumber.Length > 0 ? Item.axisNumber[0] : null,
+                SlaveAxis = Item.axisNumber.Length > 1 ? Item.axisNumber[1] : null,
+                StepStartPosition = "0", StepCount = "10", StepInterval = "100000",
+                MicroStepCount = "10", MicroStepInterval = "100", SearchDelay = "500", TorqueLimit = "60"
+            };
+            pgItem.SelectedObject = pgSetup;
+            if (Axis.CurrentAxis != null) UpdatePG(null, null);
+            Axis.axisNumberChangeEvent += new Axis.axisNumberChangeHandler(this.UpdatePG);
+        }
+
         /// <summary>
         /// Copies the current axis speed setup into the grid. This runs whenever the selected axis
         /// changes.

@@ -270,6 +270,15 @@ namespace MotionBuilder4
         private MyButton btnStart;
         private MyButton btnStop;
 
+        public formLatch(int _deviceType_Index, nint hDevice)
+        {
+            this.deviceType = (d.DevType)_deviceType_Index;
+            this.hDevice = hDevice;
+            latchAxisList = new List<int>();
+            queCountList = new List<int>();
+            InitializeComponent();
+        }
+
         #region Detect CMM Interrupt Message
 
         private void OnCmmInterruptMessage(IntPtr lParam)

@@ -30,6 +30,14 @@ namespace MotionBuilder4
 		private d.IxRegisterMode registerMode = d.IxRegisterMode.INIT;
 		#endregion
 
+		public formMprLin2X()
+		{
+			InitializeComponent();
+			selectedAxis = new int[2];
+			InitForm();
+			AxisMask.axisMaskChangeEvent += AxisMaskChangeEvent;
+		}
+
 		#region [Init] Init Function
 		/// <summary>
 		/// 프로그램 초기화
@@ -150,6 +158,7 @@ namespace MotionBuilder4
             // Closing the form always sends a stop, so motion started from this window does not
             // continue after it closes.
             btnStop.PerformClick();
+			AxisMask.axisMaskChangeEvent -= AxisMaskChangeEvent;
 		}
 		#endregion
 

@@ -444,7 +444,7 @@ namespace MotionBuilder4
                         Name = "dockPanel",
                         Parent = this,
                         BorderStyle = BorderStyle.None,
-                        DocumentStyle = WeifenLuo.WinFormsUI.Docking.DocumentStyle.DockingMdi,
+                        DocumentStyle = WeifenLuo.WinFormsUI.Docking.DocumentStyle.DockingWindow,
                         AllowEndUserDocking = false,
                         Location = new Point(0, 138),
                         Size = new Size(1196, 592),
@@ -486,7 +486,7 @@ namespace MotionBuilder4
                 Name = "dockPanel",
                 Parent = this,
                 BorderStyle = BorderStyle.None,
-                DocumentStyle = WeifenLuo.WinFormsUI.Docking.DocumentStyle.DockingMdi,
+                DocumentStyle = WeifenLuo.WinFormsUI.Docking.DocumentStyle.DockingWindow,
                 AllowEndUserDocking = false,
                 Location = new Point(0, 138),
                 DefaultFloatWindowSize = new Size(700, 500)

@@ -144,7 +144,7 @@ namespace MotionBuilder4
                 case "LIST": Toggle(btn, ListedMotion, () => ListedMotion = new formListedMotion(), DockState.Document); break;
                 case "PT": Toggle(btn, PtMotion, () => PtMotion = new formPtMotion(), DockState.Document); break;
                 case "CMP": Toggle(btn, CMP, () => CMP = new formCMP((int)Device.CurrentMotion.deviceType, 0), DockState.Document); break;
-                case "Latch": Toggle(btn, Latch, () => Latch = new formLatch(), DockState.Document); break;
+                case "Latch": Toggle(btn, Latch, () => Latch = new formLatch((int)Device.CurrentMotion.deviceType, 0), DockState.Document); break;
                 case "M_Torq": Toggle(btn, MultiTorque, () => MultiTorque = new formMultiTorque(), DockState.Document); break;
                 case "MPR2X": Toggle(btn, Mpr2X, () => Mpr2X = new formMprLin2X(), DockState.Document); break;
                 case "Via": Toggle(btn, IxVia, () => IxVia = new formIxVia(), DockState.Document); break;

@@ -485,7 +485,7 @@ namespace MotionBuilder4
                     Name = "dockPanel",
                     Parent = this,
                     BorderStyle = BorderStyle.None,
-                    DocumentStyle = DocumentStyle.DockingMdi,
+                    DocumentStyle = DocumentStyle.DockingWindow,
                     AllowEndUserDocking = false,
                     Location = new Point(0, 138),
                     Size = new Size(1196, 592),
