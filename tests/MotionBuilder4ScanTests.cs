@@ -18,7 +18,7 @@ namespace Tests
             {
                 Form.Get<Button>(install, "btnScan").PerformClick();
                 var rows = Form.Get<ListView>(install, "lvwDevList").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text);
-                Assert.Equal(new[] { "WELREDEX-LX530S", "WELREDEX-LX520", "WELREDEX-LX540/H", "WELREDEX-LX530", "WELREDEX-LX551",
+                Assert.Equal(new[] { "WELREDEX-LX508", "WELREDEX-LX530S", "WELREDEX-LX520", "WELREDEX-LX540/H", "WELREDEX-LX530", "WELREDEX-LX551",
                     "WELREDEX-LX412a", "WELREDEX-DX101", "WELREDEX-LX101", "WELREDEX-CP101" }, rows);
             }
             finally { install.Close(); }

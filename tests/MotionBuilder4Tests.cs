@@ -101,7 +101,8 @@ namespace Tests
         {
             Scan();
             var roots = Window<formDevList>("DeviceList").tvwDevList.Nodes.Cast<TreeNode>().ToList();
-            Assert.Equal(new[] { "cEIP", "C-Net", "DAQ", "Network Motion" }, roots.Select(n => n.Text));
+            Assert.Equal(new[] { "cEIP", "C-Net", "DAQ", "Network Motion", "Pulse Motion" }, roots.Select(n => n.Text));
+            Assert.Equal("[0] WELREDEX-LX508", roots[4].Nodes[0].Text);
             Assert.Equal("[00] ceMC04P", roots[0].Nodes[0].Nodes[0].Text);
             Assert.Equal(new[] { "[0]  DasLX #0", "[0]  DAQ #0", "[0]  DX #0" }, roots[2].Nodes.Cast<TreeNode>().Select(n => n.Text));
             Assert.Equal(new[] { "[0] WELREDEX-LX530S (MLink2)", "[3] WELREDEX-LX530 (MLink3)", "[1] WELREDEX-LX520 (RTEX)",
@@ -111,14 +112,14 @@ namespace Tests
         }
 
         [Fact]
-        public void ScanWithNoBoard_ListsNothingAndLogsTheFailedLoad()
+        public void ScanWithNoFieldBusBoard_ListsThePulseBoardOnlyAndLogsTheFailedLoad()
         {
             string empty = Path.GetTempFileName();
             try
             {
                 var log = Logged(() => Scan(empty));
-                Assert.Empty(List.device);
-                Assert.Empty(Window<formDevList>("DeviceList").tvwDevList.Nodes);
+                Assert.All(List.device, x => Assert.Equal(d.DevType.PCI_Pulse, x.deviceType));
+                Assert.Equal("Pulse Motion", Assert.Single(Window<formDevList>("DeviceList").tvwDevList.Nodes.Cast<TreeNode>()).Text);
                 Assert.Contains(log, e => e.Command == "ceGnLoad" && e.ErrorCode == Drivers.Machine.ERR_NOT_LOADED.ToString());
             }
             finally { File.Delete(empty); Scan(); }
@@ -163,7 +164,7 @@ namespace Tests
             Assert.False(Btn("rbBtnDevList").Checked);
             Btn("rbBtnDevList").PerformClick();
             Assert.True(Window<formDevList>("DeviceList").Visible);
-            Assert.Equal(4, Window<formDevList>("DeviceList").tvwDevList.Nodes.Count);
+            Assert.Equal(5, Window<formDevList>("DeviceList").tvwDevList.Nodes.Count);
             ucLogView.sLog.Add("Main", "Test", "shown", Log.MESSAGE, 0);
             ListView rows = Window<ucLogView>("ucLogView").lvLogView;
             Assert.Same(Window<formLogView>("LogView"), rows.FindForm());

@@ -68,9 +68,10 @@ namespace CMDLL
             int n_ = 0; int r_ = Cmm.AdvGetNumAvailDioChan(1, ref n_); dioDevices.numDevs = r_ == 0 ? 1 : 0; dioDevices.Dev = new TDioDev[16]; dioDevices.Dev[0].bMotionDevice = true; dioDevices.Dev[0].diNum = n_; Cmm.AdvGetNumAvailDioChan(0, ref n_); dioDevices.Dev[0].doNum = n_; return r_;
         }
 
+        /// <summary>One motion device: the board, with its PCI device ID (0xA508, as the Plug-and-Play list of stubs/Wmi names it).</summary>
         public static int cmmAdvEnumMotDevices(ref TMotDevEnum devices)
         {
-            int n_ = 0; int r_ = Cmm.AdvGetNumAvailAxes(ref n_); devices.numDevs = r_ == 0 ? 1 : 0; devices.Dev = new TMotDev[16]; devices.Dev[0].numAxes = n_; return r_;
+            int n_ = 0; int r_ = Cmm.AdvGetNumAvailAxes(ref n_); devices.numDevs = r_ == 0 ? 1 : 0; devices.Dev = new TMotDev[16]; devices.Dev[0].numAxes = n_; devices.Dev[0].deviceID = 0xA508; return r_;
         }
 
         public static int cmmAdvReadRegister(int axisList, int registerList, ref int regValue)

@@ -396,9 +396,10 @@ namespace MotionBoard
             return ERR_NONE;
         }
 
+        /// <summary>Unloading a device that is not loaded does nothing (MotionBuilder4 unloads each pulse board entry and
+        /// the entry of all its axes, the same device).</summary>
         public static int DeviceUnload()
         {
-            if (!loaded) return Fail(ERR_NOT_LOADED);
             loaded = false;
             handlerEnabled = false;
             return ERR_NONE;

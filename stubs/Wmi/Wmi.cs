@@ -1,6 +1,7 @@
 // Stand-in for Windows Management Instrumentation (System.Management; Mono does not implement it): a query of
 // Win32_PnPEntity answers the operating system's Plug-and-Play list of the simulated machine, one PCI entry per board of
-// stubs/Drivers/machine.txt that sits in a PCI slot (read by Drivers.Machine, the way the driver stand-ins read it).
+// stubs/Drivers/machine.txt that sits in a PCI slot (read by Drivers.Machine, the way the driver stand-ins read it), after
+// the pulse board of stubs/MotionBoard, which is always in its slot.
 // Each entry's DeviceID carries the board's PCI subsystem ID and its Description the installed driver's name.
 using System.Collections;
 using System.Collections.Generic;
@@ -43,6 +44,7 @@ namespace System.Management
         // The PCI boards of the machine by bus: subsystem ID (device, vendor) and the model its driver names.
         static readonly Dictionary<string, string[]> pci = new Dictionary<string, string[]>
         {
+            { "Pulse", new[] { "A5085032", "WELREDEX-LX508" } },      // the board of stubs/MotionBoard (8 axes unless set otherwise)
             { "MLink2", new[] { "A5305031", "WELREDEX-LX530S" } },
             { "MLink3", new[] { "A5305032", "WELREDEX-LX530" } },
             { "SSCNET3", new[] { "A5405032", "WELREDEX-LX540/H" } },
@@ -66,9 +68,9 @@ namespace System.Management
             if (!m.Success) throw new ManagementException("Invalid query");
             if (!m.Groups[1].Value.Equals("Win32_PnPEntity", StringComparison.OrdinalIgnoreCase)) throw new ManagementException("Invalid class");
             var list = new List<ManagementObject>();
-            foreach (var b in Drivers.Machine.Boards)
+            foreach (var bus in new[] { "Pulse" }.Concat(Drivers.Machine.Boards.Select(b => b.Bus)))
             {
-                if (!pci.TryGetValue(b.Bus, out var p)) continue;       // cEIP and SoftECAT sit on Ethernet, not in a slot
+                if (!pci.TryGetValue(bus, out var p)) continue;       // cEIP and SoftECAT sit on Ethernet, not in a slot
                 var o = new ManagementObject();
                 o.Properties["DeviceID"] = string.Format("PCI\\VEN_{0}&DEV_{1}&SUBSYS_{2}&REV_00\\4&{3:X8}&0&00E0",
                     p[0].Substring(4), p[0].Substring(0, 4), p[0], 0x1000 + list.Count);

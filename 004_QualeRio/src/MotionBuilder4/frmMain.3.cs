@@ -27,28 +27,28 @@ namespace MotionBuilder4
                 // The driver writes the total axis count of all loaded cards into axis; it stays 0
                 // if the call fails or throws, which skips the whole tree build below.
                 errorCode = cmmGnDeviceLoad(AppSetup.deviceResetOnLoad, ref axis);
-                ucLogView.sLog.Add("-", "cmmGnDeviceLoad", String.Format("isResetDevice = true. numAxes = {0}", axis), errorCode, LogView.Notice);
+                ucLogView.sLog.Add("-", "cmmGnDeviceLoad", String.Format("isResetDevice = true. numAxes = {0}", axis), errorCode, Log.logType.Command);
                 if (errorCode == 0)
                 {
                     errorCode = cmmAdvEnumMotDevices(ref devices);
-                    ucLogView.sLog.Add("-", "cmmAdvEnumMotDevices", "", errorCode, LogView.Notice);
+                    ucLogView.sLog.Add("-", "cmmAdvEnumMotDevices", "", errorCode, Log.logType.Command);
 
                     errorCode = cmmAdvEnumDioDevices(ref dioDevices);
-                    ucLogView.sLog.Add("-", "cmmAdvEnumDioDevices", "", errorCode, LogView.Notice);
+                    ucLogView.sLog.Add("-", "cmmAdvEnumDioDevices", "", errorCode, Log.logType.Command);
                 }
             }
             catch (BadImageFormatException)
             {
                 // Raised when the native library's bitness differs from the running process.
-                ucLogView.sLog.Add(DevType.PCI_Pulse.ToString(), "DeviceLoad", "DLL does not match the version of OS", 100, LogView.Error);
+                ucLogView.sLog.Add(DevType.PCI_Pulse.ToString(), "DeviceLoad", "DLL does not match the version of OS", 100, Log.logType.Error);
             }
             catch (DllNotFoundException)
             {
-                ucLogView.sLog.Add(DevType.PCI_Pulse.ToString(), "DeviceLoad", "File not found : Cmmsdk.DLL", 100, LogView.Error);
+                ucLogView.sLog.Add(DevType.PCI_Pulse.ToString(), "DeviceLoad", "File not found : Cmmsdk.DLL", 100, Log.logType.Error);
             }
             catch (Exception ex)
             {
-                ucLogView.sLog.Add(DevType.PCI_Pulse.ToString(), "DeviceLoad", ex.Message.ToString(), 100, LogView.Error);
+                ucLogView.sLog.Add(DevType.PCI_Pulse.ToString(), "DeviceLoad", ex.Message.ToString(), 100, Log.logType.Error);
             }
 
             // Zero axes means no pulse card is usable, so no tree node, ribbon button or device
@@ -169,7 +169,7 @@ namespace MotionBuilder4
                 deviceTreeList.Add(treeNode);
             }
             else
-                ucLogView.sLog.Add(DevType.PCI_Pulse.ToString(), "DeviceLoad", "Axis is nothing", 100, LogView.Error);
+                ucLogView.sLog.Add(DevType.PCI_Pulse.ToString(), "DeviceLoad", "Axis is nothing", 100, Log.logType.Error);
         }
     }
 }
