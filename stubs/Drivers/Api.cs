@@ -240,7 +240,7 @@ namespace Drivers
                     if (axes.Any(i => i < 0 || i >= b.Axes.Length)) { err = Machine.ERR_AXIS; return null; }
                     b.Maps[map] = axes; return null;
                 }
-                if (Regex.IsMatch(lo, "^(ix|mx)"))
+                if (Regex.IsMatch(lo, "^(ix|mx)") && !lo.Contains("speedpattern"))     // a map's speed pattern is kept (below), mapped or not
                 {
                     int[] axes;
                     if (lo.StartsWith("ix"))
@@ -265,16 +265,39 @@ namespace Drivers
                         for (int i = 0; i < ax2.Count; i++) ax2[i].Jog(dirs != null && i < dirs.Length && dirs[i] == 0 ? -1 : 1);
                         return null;
                     }
-                    if (Regex.IsMatch(lo, "line|move"))
+                    if (Regex.IsMatch(lo, "line|move|arc|hel"))
                     {
-                        var pos = vals.Select(i => a[i]).OfType<double[]>().FirstOrDefault();
-                        if (pos == null) return null;
-                        bool abs = lo.Contains("to");
-                        var targets = ax2.Select((x, i) => i < pos.Length ? (abs ? pos[i] : x.Command + pos[i]) : x.Command).ToList();
-                        double len = Math.Sqrt(ax2.Select((x, i) => Math.Pow(targets[i] - x.Command, 2)).Sum());
-                        double vel = ax2.Count > 0 ? ax2[0].Vel : 1;
-                        double time = len / (vel > 0 ? vel : 1);
-                        for (int i = 0; i < ax2.Count; i++) ax2[i].MoveTo(targets[i], time > 0 ? Math.Abs(targets[i] - ax2[i].Command) / time : 0);
+                        bool abs = lo.Contains("to") || Regex.IsMatch(lo, "_a(_|$)");
+                        var start = ax2.Select(x => x.Command).ToArray();
+                        var targets = start.ToArray();
+                        if (Regex.IsMatch(lo, "arc|hel"))
+                        {
+                            // arcs end where the arc ends, the path taken as a straight line (as on the pulse board);
+                            // a helix turns X and Y about its centre (positions) and moves Z by its travel
+                            if (ax2.Count < 2) { err = Machine.ERR_MAP; return null; }
+                            var arr = vals.Select(i => a[i]).OfType<double[]>().ToList();
+                            var hel = vals.Select(i => a[i]).OfType<int[]>().FirstOrDefault();
+                            double[] e = lo.Contains("hel") ? MotionBoard.Cmm.Rotate(start, hel[0], hel[1], Dv(2))
+                                : lo.Contains("arc3p") ? (arr.Count > 1 ? new[] { arr[1][0], arr[1][1] } : new[] { Dv(3), Dv(4) })
+                                : lo.Contains("arcp") ? new[] { Dv(3), Dv(4) }
+                                : MotionBoard.Cmm.Rotate(start, abs ? Dv(1) : start[0] + Dv(1), abs ? Dv(2) : start[1] + Dv(2), Dv(3));
+                            bool rel = !abs && !lo.Contains("hel") && !lo.Contains("arca");
+                            targets[0] = rel ? start[0] + e[0] : e[0];
+                            targets[1] = rel ? start[1] + e[1] : e[1];
+                            if (hel != null && ax2.Count > 2) targets[2] += hel[2];
+                        }
+                        else
+                        {
+                            var pos = vals.Select(i => a[i]).OfType<double[]>().FirstOrDefault();
+                            if (pos == null) return null;
+                            for (int i = 0; i < pos.Length && i < targets.Length; i++) targets[i] = abs ? pos[i] : start[i] + pos[i];
+                        }
+                        // the map's speed pattern (isVector, mode, init, end, work, ...) as the pulse board takes it
+                        object[] pat = null;
+                        if (lo.StartsWith("ix")) b.Params.TryGetValue("ixspeedpattern|" + L(V(0)), out pat);
+                        double time = ax2.Count == 0 ? 0 : MotionBoard.Sim.IxDuration(start, targets, pat != null ? (int)L(pat[0]) : 0,
+                            pat == null || pat.Length < 3 ? 0 : D(pat[pat.Length > 6 ? 4 : 2]), ax2[0].Vel, double.MaxValue);   // NEMO: ..., init, end, work; cEIP: ..., work
+                        for (int i = 0; i < ax2.Count; i++) ax2[i].MoveTo(targets[i], time > 0 ? Math.Abs(targets[i] - start[i]) / time : 0);
                         bool wait = !(lo.EndsWith("start") || lo.EndsWith("_nb")) && !(vals.Count > 1 && IsInt(a[vals[vals.Count - 1]]) && L(a[vals[vals.Count - 1]]) == 0);
                         if (wait) ax2.ForEach(x => x.Wait());
                         return null;

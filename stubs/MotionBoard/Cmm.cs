@@ -401,7 +401,8 @@ namespace MotionBoard
         public static int IxArc3PStart(int map, double p2x, double p2y, double p3x, double p3y, double endAngle) => Arc(map, true, s => new[] { s[0] + p3x, s[1] + p3y });
         public static int IxArc3PToStart(int map, double p2x, double p2y, double p3x, double p3y, double endAngle) => Arc(map, false, s => new[] { p3x, p3y });
 
-        static double[] Rotate(double[] s, double cx, double cy, double deg)
+        /// <summary>Where an angle arc from s about (cx, cy) ends (also for the field-bus boards of stubs/Drivers).</summary>
+        public static double[] Rotate(double[] s, double cx, double cy, double deg)
         {
             double r = deg * Math.PI / 180, dx = s[0] - cx, dy = s[1] - cy;
             return new[] { cx + dx * Math.Cos(r) - dy * Math.Sin(r), cy + dx * Math.Sin(r) + dy * Math.Cos(r) };

@@ -648,18 +648,26 @@ namespace MotionBoard
             var list = OpenList(b, m.Mask);
             var p0 = axes.Select(ax => list != null && list.Plan.TryGetValue(ax, out var pp) ? pp : CmdAt(b, ax, t)).ToArray();
             var p1 = axes.Select((ax, i) => relative ? p0[i] + end[i] : end[i]).ToArray();
-            double len = Math.Sqrt(p0.Select((p, i) => (p1[i] - p) * (p1[i] - p)).Sum());
-            double master = Math.Abs(p1[0] - p0[0]);
-            // vector mode: the speed along the path; master mode: a share (%) of the master (first mapped) axis's own speed, within its range
             var ma = b.Axes[axes[0]];
-            double vel = m.Vel <= 0 ? AxisSpeed(ma) : m.IsVector != 0 ? m.Vel : Math.Min(AxisSpeed(ma) * m.Vel / 100, ma.SpeedRange);
-            if (vel <= 0) return ERR_PARAM;
-            double dur = (m.IsVector != 0 || master == 0 ? len : master) / vel;
+            double dur = IxDuration(p0, p1, m.IsVector, m.Vel, AxisSpeed(ma), ma.SpeedRange);
+            if (dur < 0) return ERR_PARAM;
             if (list != null) { Record(b, list, axes, p0, p1, dur); return ERR_NONE; }
             if (axes.Any(ax => Busy(b.Axes[ax], t))) return ERR_BUSY;
             for (int i = 0; i < axes.Length; i++)
                 b.Axes[axes[i]].Segs.Add(new Seg { T0 = t, T1 = t + dur, P0 = p0[i], P1 = p1[i], Kind = KIND_IX });
             return ERR_NONE;
+        }
+
+        /// <summary>How long an interpolated move from p0 to p1 takes (-1: no speed), also for the field-bus boards of
+        /// stubs/Drivers. Vector mode (isVector 1): the path runs at vel. Master mode: the master (first) axis runs at vel
+        /// percent of its own speed, within its range; with no pattern set (vel 0), at its own speed.</summary>
+        public static double IxDuration(double[] p0, double[] p1, int isVector, double vel, double masterSpeed, double masterRange)
+        {
+            double len = Math.Sqrt(p0.Select((p, i) => (p1[i] - p) * (p1[i] - p)).Sum());
+            double master = Math.Abs(p1[0] - p0[0]);
+            double v = vel <= 0 ? masterSpeed : isVector != 0 ? vel : Math.Min(masterSpeed * vel / 100, masterRange);
+            if (v <= 0) return -1;
+            return (isVector != 0 || master == 0 ? len : master) / v;
         }
 
         /// <summary>Where map ix is now (for arcs computed from the start point).</summary>

@@ -26,10 +26,10 @@ namespace MotionBuilder4
         /// <summary>Move kinds; RELATIVE, ABSOLUTE and VELOCITY are the TabIndex of their radio buttons.</summary>
         public enum moveMode { NONE, RELATIVE, ABSOLUTE, VELOCITY, JOG, HOME }
 
-        /// <summary>Slots of DeviceInfo_Motion.ixSpeed.</summary>
+        /// <summary>Slots of DeviceInfo_Motion.ixSpeed, in the order IxGetSpeedPattern reads them and IxSpeed shows them.</summary>
         public static class IxSpeedTable
         {
-            public const int init = 0, workSpeed = 1, accel = 2, decel = 3, end = 4, count = 5;
+            public const int workSpeed = 0, accel = 1, decel = 2, init = 3, end = 4, count = 5;
         }
 
         /// <summary>Slots of AxisInfo.axisSpeed / appSpeed.</summary>

@@ -1210,7 +1210,7 @@ namespace MotionBuilder4
             this.rdoArcMode1.Name = "rdoArcMode1";
             this.tlpIxArc.SetRowSpan(this.rdoArcMode1, 2);
             this.rdoArcMode1.Size = new System.Drawing.Size(123, 60);
-            this.rdoArcMode1.TabIndex = 5;
+            this.rdoArcMode1.TabIndex = 1;
             this.rdoArcMode1.TabStop = true;
             this.rdoArcMode1.Text = "CenterP EndP";
             this.rdoArcMode1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -1230,7 +1230,7 @@ namespace MotionBuilder4
             this.rdoArcMode2.Name = "rdoArcMode2";
             this.tlpIxArc.SetRowSpan(this.rdoArcMode2, 2);
             this.rdoArcMode2.Size = new System.Drawing.Size(123, 58);
-            this.rdoArcMode2.TabIndex = 6;
+            this.rdoArcMode2.TabIndex = 2;
             this.rdoArcMode2.TabStop = true;
             this.rdoArcMode2.Text = "3P";
             this.rdoArcMode2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -1249,7 +1249,7 @@ namespace MotionBuilder4
             this.rdoArcMode0.Location = new System.Drawing.Point(3, 3);
             this.rdoArcMode0.Name = "rdoArcMode0";
             this.rdoArcMode0.Size = new System.Drawing.Size(123, 60);
-            this.rdoArcMode0.TabIndex = 4;
+            this.rdoArcMode0.TabIndex = 0;
             this.rdoArcMode0.TabStop = true;
             this.rdoArcMode0.Text = "CenterP  Angle";
             this.rdoArcMode0.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
