@@ -1,11 +1,14 @@
+using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using MotionBuilder4;
 using Xunit;
 
 namespace Tests
 {
-    // The stand-in boards under MotionBuilder4: the NEMO boards' interpolation (speed pattern, arcs, helix).
+    // The stand-in boards under MotionBuilder4: the NEMO boards' interpolation (speed pattern, arcs, helix) and the pulse
+    // board's own screens (CMP, Latch, DR, Interrupt, Register).
     public partial class MotionBuilder4Tests
     {
         // The NEMO board of a bus becomes current with its first axes picked for interpolation.
@@ -74,6 +77,118 @@ namespace Tests
                 Assert.Equal(new[] { 100.0, -100, 50 }, board.Axes.Take(3).Select(x => System.Math.Round(x.Command, 6)));
             }
             finally { formAxisList.helAxesList = kept; Btn("rbBtnIxHelical").PerformClick(); }
+        }
+
+        // The pulse board current, with its first axis.
+        static void Pulse()
+        {
+            Select(d.DevType.PCI_Pulse);
+            Device.CurrentMotion = Device.CurrentDevice.motionList[0];
+            Axis.CurrentAxis = Device.CurrentMotion[0];
+        }
+
+        static void Until(System.Func<bool> done) { for (int i = 0; i < 200 && !done(); i++) { Thread.Sleep(10); Application.DoEvents(); } }
+
+        // Latch lists the positions the machine latches on the set-up axis (inputs.txt `latch`).
+        [Fact]
+        public void Latch_OnThePulseBoard_ListsTheLatchedPositions()
+        {
+            Pulse();
+            Btn("rbBtnLatch").PerformClick();
+            var latch = Window<formLatch>("Latch");
+            try
+            {
+                Form.Call(latch, "btnSetup_Click");
+                Form.Call(latch, "btnStart_Click");
+                File.WriteAllText(Path.Combine(MotionBoard.Sim.Dir, "inputs.txt"), "latch 0=1234\n");
+                var rows = Form.Get<ListView>(latch, "lvItem").Items;
+                Until(() => rows.Count > 0);
+                Assert.Equal("1234", rows[0].SubItems[2].Text);
+            }
+            finally { Btn("rbBtnLatch").PerformClick(); }
+        }
+
+        // CMP hands the points registered for an axis to the board's compare queue, which keeps them all.
+        [Fact]
+        public void Cmp_OnThePulseBoard_QueuesItsTable()
+        {
+            Pulse();
+            Btn("rbBtnCmp").PerformClick();
+            var cmp = Window<formCMP>("CMP");
+            try
+            {
+                Form.Call(cmp, "btnRegister_Click");                    // axis 0 set up
+                Form.Get<RadioButton>(cmp, "rdoPoint").Checked = true;
+                object points = Form.Get<object>(cmp, "cmpPoint_Multi");
+                Form.Set(points, "Position", "100");
+                Form.Set(points, "Count", "3");
+                Form.Set(points, "Interval", "50");
+                Form.Call(cmp, "btnRegister_Click");
+                Form.Call(cmp, "btnStart_Click");
+                var axis = MotionBoard.Sim.Read().Axes[0];
+                Assert.Equal(new[] { 100.0, 150, 200 }, axis.CmpTable);
+                Assert.Equal(1, axis.CmpRunning);
+            }
+            finally { Form.Call(cmp, "btnStop_Click"); Btn("rbBtnCmp").PerformClick(); }
+        }
+
+        // Interrupt lists each event of the checked axis that its mask lets through, and only those.
+        [Fact]
+        public void Interrupt_OnThePulseBoard_ListsTheEnabledEvents()
+        {
+            Pulse();
+            Btn("rbBtnInterrupt").PerformClick();
+            var mon = Window<formInterruptMonitor>("InterruptMonitor");
+            var setup = Form.Get<CheckBox>(mon, "chkSetup");
+            try
+            {
+                Form.Get<CheckBox>(mon, "chkMask0").Checked = true;     // normal stop
+                setup.Checked = true;
+                MotionBoard.Sim.RaiseEvent(0, 1 | 1 << 6);
+                var list = Form.Get<System.Collections.Generic.List<ListView>>(mon, "lvInterruptList")[0];
+                Until(() => list.Items.Count > 0);
+                Assert.Single(list.Items);
+            }
+            finally { setup.Checked = false; Btn("rbBtnInterrupt").PerformClick(); }
+        }
+
+        // Register reads the checked registers of the checked axes: RCUN1 is the command counter.
+        [Fact]
+        public void Register_OnThePulseBoard_ReadsTheCommandCounter()
+        {
+            Pulse();
+            MotionBoard.Cmm.StSetPosition(0, 0, 4321);
+            Btn("rbBtnRegister").PerformClick();
+            var reg = Window<formReadRegister>("RegisterMonitor");
+            var start = Form.Get<CheckBox>(reg, "chkStart");
+            try
+            {
+                var counter = Form.Get<TreeView>(reg, "tvwRegister").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == "RCUN1");
+                counter.Checked = true;
+                start.Checked = true;
+                Form.Call(reg, "t_Register_Tick");
+                Assert.Equal("4321", Form.Get<ListView>(reg, "lvwRegister").Items[0].SubItems[1].Text);
+            }
+            finally { start.Checked = false; Btn("rbBtnRegister").PerformClick(); }
+        }
+
+        // DR (external switch) moves the current pulse axis by the typed distance.
+        [Fact]
+        public void Dr_OnThePulseBoard_MovesTheAxisByTheDistance()
+        {
+            Pulse();
+            Btn("rbBtnDr").PerformClick();
+            var dr = Window<formExternalSwitch>("ExternalSwitch");
+            try
+            {
+                Form.Get<RadioButton>(dr, "rdoRel").Checked = true;
+                Form.Get<TextBox>(dr, "edtPos").Text = "500";
+                double from = MotionBoard.Sim.CommandPosition(0);
+                Form.Call(dr, "btnDrMove_Click");
+                MotionBoard.Sim.FinishMotion();
+                Assert.Equal(from + 500, MotionBoard.Sim.CommandPosition(0));
+            }
+            finally { Btn("rbBtnDr").PerformClick(); }
         }
     }
 }

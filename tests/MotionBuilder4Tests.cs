@@ -28,6 +28,7 @@ namespace Tests
                 List.infoList.AddRange(File.ReadLines(Path.Combine(dir, "Data", "infoList.csv")).Skip(1).Select(l => l.Split(',')));
                 List.moduleList.AddRange(File.ReadLines(Path.Combine(dir, "MotionBuilder4", "DeviceList.csv")).Select(l => l.Split(',')));
                 Drivers.Machine.Reset();
+                Board.Fresh();      // the pulse board of this run
                 main = Form.Open(new frmMain());
             }
 

@@ -74,9 +74,23 @@ namespace CMDLL
             int n_ = 0; int r_ = Cmm.AdvGetNumAvailAxes(ref n_); devices.numDevs = r_ == 0 ? 1 : 0; devices.Dev = new TMotDev[16]; devices.Dev[0].numAxes = n_; devices.Dev[0].deviceID = 0xA508; return r_;
         }
 
+        /// <summary>A register of the axis's motion chip, by the numbers the Register logger gives them: the counters RCUN1
+        /// (35, command), RCUN2 (36, feedback) and RCUN3 (37, deviation), the latches RLTC1/RLTC2 (45/46, command/feedback),
+        /// RSTS (49, the MIO state) and RSPD (53, the speed); the others read what is kept for them.</summary>
         public static int cmmAdvReadRegister(int axisList, int registerList, ref int regValue)
         {
-            var v_ = new double[] { To<double>(regValue) }; int r_ = Cmm.Read(axisList, "AdvReadRegister", v_, To<double>(registerList)); regValue = To<int>(v_[0]); return r_;
+            double v = 0; int st = 0, r_;
+            switch (registerList)
+            {
+                case 35: case 36: r_ = Cmm.StGetPosition(axisList, registerList - 35, ref v); break;
+                case 37: double c = 0; r_ = Cmm.StGetPosition(axisList, 0, ref c); if (r_ == 0) r_ = Cmm.StGetPosition(axisList, 1, ref v); v -= c; break;
+                case 45: case 46: r_ = Cmm.LtcReadLatch(axisList, registerList - 45, ref v); break;
+                case 49: r_ = Cmm.StReadMioStatuses(axisList, ref st); v = st; break;
+                case 53: r_ = Cmm.StGetSpeed(axisList, 0, ref v); break;
+                default: var v_ = new double[] { 0 }; r_ = Cmm.Read(axisList, "AdvReadRegister", v_, registerList); v = v_[0]; break;
+            }
+            if (r_ == 0) regValue = To<int>(v);
+            return r_;
         }
 
         public static int cmmCfgGetCtrlMode(int axisID, ref int controlMode)
@@ -216,7 +230,7 @@ namespace CMDLL
 
         public static int cmmCmpQue_Enque(int axisID, int source, int method, int buff)
         {
-            int r_ = Cmm.Keep(axisID, "CmpQue_Enque", 0, To<double>(source), To<double>(method), To<double>(buff)); return r_;
+            return Cmm.CmpQueEnque(axisID, source, method, buff);
         }
 
         public static int cmmCmpQue_GetOutCnt(int axisID, out int i)
@@ -226,7 +240,7 @@ namespace CMDLL
 
         public static int cmmCmpQue_SetEnable(int axisID, int p1)
         {
-            int r_ = Cmm.Keep(axisID, "CmpQue_Enable", 0, To<double>(p1)); return r_;
+            return Cmm.CmpQueSetEnable(axisID, p1);
         }
 
         public static int cmmCmpQue_SetOutCnt(int axisID, int p1)
@@ -236,7 +250,7 @@ namespace CMDLL
 
         public static int cmmCmpQue_SetQueSize(int axisID, int itemCount)
         {
-            int r_ = Cmm.Keep(axisID, "CmpQue_QueSize", 0, To<double>(itemCount)); return r_;
+            return Cmm.CmpQueSetSize(axisID, itemCount);
         }
 
         public static int cmmCmpTrgGetConfig(int cmpAxisNumber, ref int cmpSource, ref int cmpMethod)
@@ -431,7 +445,7 @@ namespace CMDLL
 
         public static int cmmIntHandlerSetup_MSG(int p0, IntPtr handle, int wMU_MotInterrupt, IntPtr handle3)
         {
-            int r_ = Cmm.Keep(p0, "IntHandlerup_MSG", 0, To<double>(handle), To<double>(wMU_MotInterrupt), To<double>(handle3)); return r_;
+            return Cmm.IntHandlerSetup(p0, null, handle, wMU_MotInterrupt, handle3);
         }
 
         public static int cmmIntReadErrorStatus(int interuptAxis, ref int nErrState)

@@ -331,6 +331,10 @@ namespace MotionBoard
             a.CmpTable.AddRange(table.Take(count));
             return OK;
         });
+        /// <summary>The compare queue: setting its size empties it; each item enqueued is added to the axis's compare table.</summary>
+        public static int CmpQueSetSize(int axis, int size) => Sim.Call(axis, true, (b, a) => { if (size <= 0) return Sim.ERR_PARAM; a.CmpTable.Clear(); return OK; });
+        public static int CmpQueEnque(int axis, int source, int method, double data) => Sim.Call(axis, true, (b, a) => { a.CmpSource = source; a.CmpMethod = method; a.CmpTable.Add(data); return OK; });
+        public static int CmpQueSetEnable(int axis, int enable) => Sim.Call(axis, true, (b, a) => { a.CmpRunning = enable != 0 ? 1 : 0; return OK; });
         public static int CmpTrgContStart(int axis) => Sim.Call(axis, true, (b, a) => { a.CmpRunning = 1; return OK; });
         public static int CmpTrgContStop(int axis) => Sim.Call(axis, true, (b, a) => { a.CmpRunning = 0; return OK; });
 

@@ -764,12 +764,13 @@ namespace MotionBoard
         static long seenSeq;
         static System.Threading.Timer poller;
 
-        /// <summary>Sets up where this process is told of interrupts: type 0 posts msg to window w, type 2 calls callback.</summary>
+        /// <summary>Sets up where this process is told of interrupts (type 0 posts msg to window w, type 2 calls callback) and
+        /// turns the handler on (MotionBuilder4's Latch sets it up and only turns it off); HandlerEnable turns it off and on.</summary>
         public static int HandlerSetup(int type, Delegate callback, IntPtr w, int msg, IntPtr lParam)
         {
             if (!loaded) return Fail(ERR_NOT_LOADED);
             handlerType = type; handler = callback; hwnd = w; message = msg; lParamOut = lParam;
-            return ERR_NONE;
+            return HandlerEnable(1);
         }
 
         public static int HandlerEnable(int enable)
