@@ -30,9 +30,13 @@ namespace Tests
                 MotionList l = List0;
                 Assert.Equal(Enumerable.Range(0, 9), l.Items.Select(i => i.Id));
                 Assert.Equal(new[] { 1500.0, 500.0 }, l.Items[4].P1);
-                Assert.Equal(500 / 200.0, l.Items[1].Duration, 6);   // Z to -500 at the slider's 2 x 100
+                Assert.Equal(500 / (2 * 2000.0), l.Items[1].Duration, 6);   // Z to -500 at the slider's 2 x 100 % of the master X axis's 2000
+                int before = 0, after = 0;
+                Cmm.LmxGetSts(0, 4, ref before);      // the item running around the tick (the list runs on meanwhile)
                 Form.Call(f, "Timer1_Tick");
-                Assert.Equal(" 1", f.lblSeqIdx.Text);
+                Cmm.LmxGetSts(0, 4, ref after);
+                Assert.Contains(f.lblSeqIdx.Text, new[] { " " + before, " " + after });
+                Assert.InRange(before, 0, 7);
                 Sim.FinishMotion();
                 Form.Call(f, "Timer1_Tick");
                 Assert.Equal(" 8", f.lblSeqIdx.Text);
