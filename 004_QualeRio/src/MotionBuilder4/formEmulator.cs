@@ -44,10 +44,4 @@ namespace MotionBuilder4
             }
         }
     }
-
-    /// <summary>The automatic torque screen of NEMO boards; this version's ribbon does not open it.</summary>
-    public class formAutoTorque : DockContent { }
-
-    /// <summary>The multi-axis torque screen; this version's ribbon does not open it.</summary>
-    public class formMultiTorque : DockContent { }
 }

@@ -240,9 +240,9 @@ namespace MotionBuilder4
                             btn.Text = string.Format("[{0}]", slaveCfg.PhysAddr.ToString("X4"));
                             btn.ToolTip = v.deviceName;
 
-                            // Only the first nonzero channel group counts, checked in the order
-                            // DI, DO, AI, AO. A slave that has both DI and DO channels is listed
-                            // only as DI.
+                            // A slave with DI and DO channels gets a DI and a DO button; otherwise
+                            // only the first nonzero channel group counts, checked in the order
+                            // DI, DO, AI, AO.
                             if (slvInfo.DiInfo.NumChannels != 0)
                             {
                                 btn.Image = (Image)imgList[rnd.Next(0, 2)];
@@ -266,8 +266,9 @@ namespace MotionBuilder4
                                     deviceNode.Nodes[j].Nodes.Add(thisNode);
                                 ecatDevInfo.diList.Add(new formDIO(d.DevType.EtherCAT, d.IoSubType.NONE, false, diBtnList.Count - 1, ecatDevInfo.diList.Count, netID, slvInfo.DiInfo.NumChannels, slvInfo.DiInfo.StaGlobChannel, new IntPtr(slaveCfg.PhysAddr)));
                             }
-                            else if (slvInfo.DoInfo.NumChannels != 0)
+                            if (slvInfo.DoInfo.NumChannels != 0)
                             {
+                                if (slvInfo.DiInfo.NumChannels != 0) btn = new RibbonButton() { CheckOnClick = true, Text = btn.Text, ToolTip = btn.ToolTip };
                                 btn.Image = (Image)imgList[rnd.Next(3, 5)];
                                 btn.SmallImage = (Image)imgList[rnd.Next(9, 10)];
                                 doBtnList.Add(btn);
@@ -297,6 +298,7 @@ namespace MotionBuilder4
                                     }
                                 }
                             }
+                            else if (slvInfo.DiInfo.NumChannels != 0) { }
                             else if (slvInfo.aiInfo.NumChannels != 0)
                             {
                                 btn.Image = (Image)global::MotionBuilder4.Properties.Resources.AI;

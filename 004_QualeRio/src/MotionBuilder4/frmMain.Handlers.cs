@@ -145,7 +145,11 @@ namespace MotionBuilder4
                 case "PT": Toggle(btn, PtMotion, () => PtMotion = new formPtMotion(), DockState.Document); break;
                 case "CMP": Toggle(btn, CMP, () => CMP = new formCMP((int)Device.CurrentMotion.deviceType, 0), DockState.Document); break;
                 case "Latch": Toggle(btn, Latch, () => Latch = new formLatch((int)Device.CurrentMotion.deviceType, 0), DockState.Document); break;
-                case "M_Torq": Toggle(btn, MultiTorque, () => MultiTorque = new formMultiTorque(), DockState.Document); break;
+                // formMultiTorque is in no file and its help names none of its controls or calls: the click logs that.
+                case "M_Torq":
+                    btn.Checked = false;
+                    ucLogView.sLog.Add("Main", "M_Torq_Click", "formMultiTorque : the screen is not in this program", 100, 0);
+                    break;
                 case "MPR2X": Toggle(btn, Mpr2X, () => Mpr2X = new formMprLin2X(), DockState.Document); break;
                 case "Via": Toggle(btn, IxVia, () => IxVia = new formIxVia(), DockState.Document); break;
                 case "Gantry": Toggle(btn, Gantry, () => Gantry = new formGantry(), DockState.Document); break;

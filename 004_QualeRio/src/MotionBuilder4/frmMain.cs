@@ -54,7 +54,6 @@ namespace MotionBuilder4
         private formAutoTorque AutoTorque;
         private formMprLin2X Mpr2X;
         private formIxVia IxVia;
-        private formMultiTorque MultiTorque;
         private formGantry Gantry;
         private formLatch Latch;
         private formExternalSwitch ExternalSwitch;
