@@ -32,7 +32,7 @@ namespace Tests
             if (!Btn("rbBtnServoTune").Checked) Btn("rbBtnServoTune").PerformClick();
             Assert.True(Btn("rbBtnServoTune").Checked);
             Assert.Equal(4, Form.Get<TreeView>(Window<formServoTune>("ServoTune"), "tvwAxisList").Nodes[0].Nodes.Count);
-            Btn("rbBtnServoTune").Checked = false;   // stays open: a cEIP board chosen later would close it, which breaks under Mono
+            Btn("rbBtnServoTune").Checked = false;   // unchecked, left open: a cEIP board chosen later closes it itself
         }
     }
 }

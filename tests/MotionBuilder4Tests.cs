@@ -10,7 +10,7 @@ namespace Tests
 {
     // MotionBuilder4 (004): the Main tab's jobs through their ribbon buttons, on the driver stand-ins' machine (the PCI boards
     // come from the WMI stand-in's Plug-and-Play list). A scan makes the first NEMO board (MLink2) the current one.
-    // One main window serves all; documents stay open (under Mono closing an MDI document breaks the log view).
+    // One main window serves all.
     public partial class MotionBuilder4Tests : IClassFixture<MotionBuilder4Tests.MainWindow>
     {
         static frmMain main;

@@ -269,7 +269,7 @@ namespace MotionBuilder4
         public static string[] direction = { "CW", "CCW" };
         public static string[] controlMode = { "Position", "Velocity", "Torque" };
         public static string[] absMode = { "Relative", "Absolute" };
-        public static string[] roundData = { "Round Off", "Round Down", "Round Up" };
+        public static string[] roundData = { "NONE", "BLEND", "USER" };
         public static string[] source = { "Command", "Feedback" };
         public static string[] graphSource = { "Raw Value", "Converted Value" };
         public static string[] latchMode = { "Falling Edge", "Rising Edge", "Both Edges" };

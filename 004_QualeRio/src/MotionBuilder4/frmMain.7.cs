@@ -525,9 +525,9 @@ namespace MotionBuilder4
             List<int> cEipActiveList = new List<int>();
 
             int e = 0;
-            // A scan that found no board leaves no current device: there is nothing to watch (reading its type
-            // below would end the program).
-            if (Device.CurrentDevice == null) return;
+            // A scan that found no board leaves no current device, or the one it unloaded: there is nothing to
+            // watch (reading its axes below would end the program).
+            if (Device.CurrentDevice == null || !List.device.Contains(Device.CurrentDevice)) return;
             v.runningState |= d.RunningState.MainState;
             // Take an initial snapshot of each EtherCAT axis's connection state, so the loop
             // reports only changes from here on.

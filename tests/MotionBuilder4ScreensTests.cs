@@ -1,0 +1,112 @@
+using System.Linq;
+using System.Windows.Forms;
+using MotionBuilder4;
+using Xunit;
+
+namespace Tests
+{
+    // MotionBuilder4's document screens opened by their ribbon buttons: shown in the dock panel, closed by the button,
+    // and the screens whose constructors or files were missing (MPR2X, Gantry, AutoTrq, M_Torq), and the
+    // EtherCAT I/O slaves' DO buttons.
+    public partial class MotionBuilder4Tests
+    {
+        static void Open(string button)
+        {
+            if (Btn(button).Checked) Btn(button).PerformClick();
+            Btn(button).PerformClick();
+        }
+
+        // A document is a dock window of its own (not an MDI child, which Mono draws empty), and unchecking closes it.
+        [Fact]
+        public void Single_ShowsItsDocumentAndClosesIt()
+        {
+            Select(d.DevType.EtherCAT);
+            Open("rbBtnSingleAxis");
+            var single = Window<formSingleAxis>("SingleAxis");
+            Assert.False(single.IsMdiChild);
+            Assert.True(single.Visible);
+            Assert.Equal(WeifenLuo.WinFormsUI.Docking.DockState.Document, single.DockState);
+            Btn("rbBtnSingleAxis").PerformClick();
+            Assert.True(single.IsDisposed);
+        }
+
+        // MPR2X: Register confirms the two axes, then adds the typed point.
+        [Fact]
+        public void Mpr2X_RegistersThePoint()
+        {
+            Select(d.DevType.EtherCAT);
+            Open("rbBtnMprLin2X");
+            var mpr = Window<formMprLin2X>("Mpr2X");
+            Form.Call(mpr, "btnRegister_Click");
+            var point = Form.Get<formMprLin2X.MprPoint>(mpr, "pgPoint");
+            point.PositionX = "1500"; point.PositionY = "-700"; point.RoundData = "0";
+            Form.Call(mpr, "btnRegister_Click");
+            var row = Form.Get<ListView>(mpr, "lvwItem").Items.Cast<ListViewItem>().Single();
+            Assert.Equal(new[] { "1500", "-700" }, new[] { row.SubItems[1].Text, row.SubItems[2].Text });
+        }
+
+        // Gantry: Register lists the master's step targets from the setup (start 0, 10 steps of 100000).
+        [Fact]
+        public void Gantry_RegistersTheStepTargets()
+        {
+            Select(d.DevType.EtherCAT);
+            Open("rbBtnGantry");
+            var gantry = Window<formGantry>("Gantry");
+            Form.Call(gantry, "btnRegister_Click");
+            var rows = Form.Get<ListView>(gantry, "lvwItem").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToList();
+            Assert.Equal(11, rows.Count);
+            Assert.Equal("300000", rows[3]);
+        }
+
+        // AutoTrq sends the torque, the limit condition and the enable to the current EtherCAT axis; a bad value sends nothing.
+        [Fact]
+        public void AutoTorque_SendsItsSettingsToTheDrive()
+        {
+            Select(d.DevType.EtherCAT);
+            Open("rbBtnAutoTorque");
+            var form = Window<formAutoTorque>("AutoTorque");
+            var enable = Form.Get<CheckBox>(form, "chkAutoTorqueEnable");
+            Form.Get<TextBox>(form, "tbxTorque1").Text = "120";
+            var log = Logged(() => enable.Checked = true);
+            Assert.Equal(new[] { "ecmSxCfg_AutoTorq_SetValMode", "ecmSxCfg_AutoTorq_SetValue", "ecmSxCfg_AutoTorq_SetLimit", "ecmSxCfg_AutoTorq_SetEnable" },
+                log.Select(e => e.Command));
+            Assert.Contains("OutTorqueVal : 120", log[1].LogMessage);
+            Assert.Contains("LimitMask : 4", log[2].LogMessage);
+            Assert.False(Form.Get<TextBox>(form, "tbxTorque1").Enabled);
+            enable.Checked = false;
+
+            Form.Get<TextBox>(form, "tbxTime").Text = "x";
+            log = Logged(() => enable.Checked = true);
+            Assert.False(enable.Checked);
+            Assert.DoesNotContain(log, e => e.Command.StartsWith("ecmSxCfg_AutoTorq_Set") && e.LogMessage.Contains("Enable : True"));
+            Form.Get<TextBox>(form, "tbxTime").Text = "1000";
+        }
+
+        [Fact]
+        public void MultiTorque_LogsTheMissingScreen()
+        {
+            Select(d.DevType.EtherCAT);
+            var log = Logged(() => Btn("rbBtnMultiTorq").PerformClick());
+            Assert.False(Btn("rbBtnMultiTorq").Checked);
+            Assert.Contains(log, e => e.Command == "M_Torq_Click");
+        }
+
+        // The EtherCAT I/O slaves (16 DI and 16 DO each) get a DO button too; its screen switches the slave's outputs.
+        [Fact]
+        public void EtherCatIoSlave_DoButtonSwitchesItsOutput()
+        {
+            Scan();
+            var buttons = Form.Get<System.Collections.Generic.List<RibbonButton>>(main, "doBtnList");
+            var btn = buttons.First(b => (b.ToolTip ?? "").Contains("I/O module"));
+            btn.PerformClick();
+            var dio = Application.OpenForms.OfType<formDIO>().Single(f => f.isDO && f.deviceType == d.DevType.EtherCAT);
+            var board = Drivers.Machine.Board("EtherCAT", 0);
+            dio.btnList[5].PerformClick();
+            Assert.True(board.DO[dio.channelOffset + 5]);
+            Assert.False(board.DO[dio.channelOffset + 4]);
+            dio.btnList[5].PerformClick();
+            Assert.False(board.DO[dio.channelOffset + 5]);
+            dio.Close();
+        }
+    }
+}
