@@ -108,5 +108,53 @@ namespace Tests
             Assert.False(board.DO[dio.channelOffset + 5]);
             dio.Close();
         }
+
+        // MPG (cEIP): a relative pulser move of the typed distance moves the axis by it.
+        [Fact]
+        public void Mpg_MovesTheAxisByTheDistance()
+        {
+            Select(d.DevType.cEIP);
+            Open("rbBtnMpg");
+            var mpg = Window<formManualPulsar>("ManualPulsar");
+            var axis = Drivers.Machine.Board("cEIP", 0).Axes[Axis.CurrentAxis.ID];
+            double from = axis.Command;
+            Form.Get<TextBox>(mpg, "edtPos").Text = "250";
+            Form.Call(mpg, "btnMove_Click");
+            axis.Wait();
+            Assert.Equal(from + 250, axis.Command);
+        }
+
+        // Torque (EtherCAT): in torque mode the plus button sends the typed torque to the drive.
+        [Fact]
+        public void Torque_SendsTheTypedTorque()
+        {
+            Select(d.DevType.EtherCAT);
+            Open("rbBtnTorque");
+            var torque = Window<formSingleAxis>("Torque");
+            Form.Get<RadioButton>(torque, "rdoAbs").PerformClick();
+            Form.Get<TextBox>(torque, "edtPos1").Text = "35";
+            var btn = Form.Get<Button>(torque, "btnMoveP");
+            var press = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+            var up = typeof(formSingleAxis).GetMethod("btnMove_MouseUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            var log = Logged(() => { torque.btnMove_MouseDown(btn, press); up.Invoke(torque, new object[] { btn, press }); });
+            Assert.Contains(log, e => e.Command == "ecmSxMot_SetTargTorq" && e.LogMessage.EndsWith("torque = 35") && e.ErrorCode == "-");
+            Assert.Equal(35, Axis.CurrentAxis.targetTorque);
+        }
+
+        // Custom DO: a window of every loaded DO channel; a click switches the channel on its board.
+        [Fact]
+        public void CustomDo_SwitchesTheChannelOnItsBoard()
+        {
+            Scan();
+            Btn("rbBtnAddCustomDo").PerformClick();
+            var custom = Application.OpenForms.OfType<formCustomIO>().Last();
+            var lamp = custom.Controls[0].Controls.Cast<Button>().First(b => Form.Get<d.DevType>(b.Tag, "deviceType") == d.DevType.EtherCAT);
+            var ch = (DioInfo)lamp.Tag;
+            lamp.PerformClick();
+            Assert.True(Drivers.Machine.Board("EtherCAT", 0).DO[ch.Channel]);
+            lamp.PerformClick();
+            Assert.False(Drivers.Machine.Board("EtherCAT", 0).DO[ch.Channel]);
+            custom.Close();
+        }
     }
 }
