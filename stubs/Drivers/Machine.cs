@@ -96,6 +96,22 @@ namespace Drivers
         public int ComErrors;
     }
 
+    /// <summary>A pulse generator: from its start it gives Freq pulses a second, Number of them (0: until stopped).</summary>
+    public class PulseGen
+    {
+        public double Freq;
+        public int Duty = 50, Number;
+        double t0 = -1;                                 // start time of the running burst (-1: stopped)
+        long before;                                    // pulses of the bursts that ended
+        static double Now => DateTime.UtcNow.Ticks / 1e7;
+        long Burst => t0 < 0 ? 0 : Math.Min((long)((Now - t0) * Freq), Number > 0 ? Number : long.MaxValue);
+        public bool Active => t0 >= 0 && (Number <= 0 || Burst < Number);
+        /// <summary>Every pulse given since the machine started.</summary>
+        public long Pulses => before + Burst;
+        public void Start() { Stop(); t0 = Now; }
+        public void Stop() { before += Burst; t0 = -1; }
+    }
+
     public class Board
     {
         public string Bus;
@@ -105,6 +121,19 @@ namespace Drivers
         public Axis[] Axes;
         public bool[] DI, DO, DiLogic, DoLogic;
         public double[] AI, AO;
+        /// <summary>Pulse generators, and the counters: counter n counts the pulses of generator n (wired back), from its last clear.</summary>
+        public PulseGen[] Pg = new PulseGen[0];
+        public long[] CntCleared = new long[0];
+        public long Count(int ch) => (ch < Pg.Length ? Pg[ch].Pulses : 0) - CntCleared[ch];
+        /// <summary>Serial ports of the nodes (cEIP serial modules), by node and channel: what was written and not yet
+        /// sent, and what was received and not yet read. Channels 2k and 2k+1 of a node are wired to each other.</summary>
+        public readonly Dictionary<(int, int), System.Text.StringBuilder> SerialTx = new Dictionary<(int, int), System.Text.StringBuilder>(),
+            SerialRx = new Dictionary<(int, int), System.Text.StringBuilder>();
+        public System.Text.StringBuilder Serial(Dictionary<(int, int), System.Text.StringBuilder> side, int node, int ch)
+        {
+            if (!side.TryGetValue((node, ch), out var sb)) side[(node, ch)] = sb = new System.Text.StringBuilder();
+            return sb;
+        }
         public List<Slave> Slaves = new List<Slave>();
         /// <summary>The board's firmware version; the NEMO calls give it as two words (major | minor &lt;&lt; 16, build | revision &lt;&lt; 16).</summary>
         public Version Fw = new Version(1, 0, 0, 0);
@@ -156,7 +185,8 @@ namespace Drivers
         /// <summary>Reads the settings again: every board unloaded, every axis at 0, all written state gone.</summary>
         public static void Reset(string settingsFile = null) { lock (sync) boards = Read(settingsFile ?? SettingsFile); }
 
-        /// <summary>One line per board: bus, board id, axes, di, do, ai, ao, slaves, firmware version ('#' starts a comment).</summary>
+        /// <summary>One line per board: bus, board id, axes, di, do, ai, ao, slaves, firmware version, counters, pulse
+        /// generators ('#' starts a comment).</summary>
         static List<Board> Read(string file)
         {
             var list = new List<Board>();
@@ -169,6 +199,8 @@ namespace Drivers
                 int N(int i) => i < f.Length ? int.Parse(f[i]) : 0;
                 var b = new Board { Bus = f[0], Id = N(1) };
                 if (f.Length > 8) b.Fw = new Version(f[8]);
+                b.CntCleared = new long[N(9)];
+                b.Pg = Enumerable.Range(0, N(10)).Select(i => new PulseGen()).ToArray();
                 b.Number = list.Count(x => x.Bus == b.Bus);
                 b.Handle = new IntPtr(0x1000 + list.Count);
                 b.Axes = Enumerable.Range(0, N(2)).Select(i => new Axis { Index = i }).ToArray();

@@ -313,6 +313,36 @@ namespace Drivers
                     }
                     return true;
 
+                // ---------------------------------------------------------------- cEIP serial ports (node, channel, ...)
+                case "cesOpenPort":
+                case "cesClosePort":
+                case "cesWriteString":
+                case "cesCommCommit":
+                case "cesIsDataReady":
+                case "cesGetUnreadDataSize":
+                case "cesReadString":
+                case "cesTxReset":
+                case "cesRxReset":
+                    {
+                        b = Machine.First(bus, out err);
+                        if (b == null) return true;
+                        int node = (int)L(a[0]), ch = (int)L(a[1]);
+                        if (node < 0 || node >= b.Slaves.Count) { err = Machine.ERR_SLAVE; return true; }
+                        var tx = b.Serial(b.SerialTx, node, ch);
+                        var rx = b.Serial(b.SerialRx, node, ch);
+                        switch (name)
+                        {
+                            case "cesWriteString": { var chars = (char[])a[3]; int n = Math.Min((int)L(a[2]), chars.Length); tx.Append(chars, 0, n); a[4] = n; break; }
+                            case "cesCommCommit": a[2] = tx.Length; b.Serial(b.SerialRx, node, ch ^ 1).Append(tx.ToString()); tx.Clear(); break;
+                            case "cesIsDataReady": a[2] = rx.Length > 0 ? 1 : 0; break;
+                            case "cesGetUnreadDataSize": a[2] = (uint)rx.Length; break;
+                            case "cesReadString": { int n = Math.Min((int)L(a[2]), rx.Length); ((System.Text.StringBuilder)a[3]).Append(rx.ToString(0, n)); rx.Remove(0, n); a[4] = n; break; }
+                            case "cesTxReset": tx.Clear(); break;
+                            case "cesRxReset": rx.Clear(); break;
+                        }
+                        return true;
+                    }
+
                 // ---------------------------------------------------------------- DAQ boards
                 case "DX_GnLoadDevice":
                     {
@@ -323,8 +353,33 @@ namespace Drivers
                     }
                 case "DX_GnGetDevInfo":
                     b = Machine.Find(bus, L(a[0]), out err);
-                    if (b != null) a[1] = Fill(a[1] ?? a[1], ("nNumDiChan", b.DI.Length), ("nNumDoChan", b.DO.Length), ("nNumAdChan", b.AI.Length), ("nNumDaChan", b.AO.Length), ("nNumCntrChan", b.Axes.Length), ("szDeviceName", b.Name));
+                    if (b != null) a[1] = Fill(a[1] ?? a[1], ("nNumDiChan", b.DI.Length), ("nNumDoChan", b.DO.Length), ("nNumAdChan", b.AI.Length), ("nNumDaChan", b.AO.Length), ("nNumCntrChan", b.CntCleared.Length), ("szDeviceName", b.Name));
                     return true;
+                // counters count the pulses of the generator of their number; a generator runs from its start
+                case "DX_CntGetCount":
+                case "DX_CntClear":
+                case "DX_PgSetConfig":
+                case "DX_PgGetConfig":
+                case "DX_PgStart":
+                case "DX_PgStop":
+                case "DX_PgIsActive":
+                    {
+                        b = Machine.Find(bus, L(a[0]), out err);
+                        if (b == null) return true;
+                        int ch = (int)L(a[1]);
+                        if (ch < 0 || ch >= (name.StartsWith("DX_Cnt") ? b.CntCleared.Length : b.Pg.Length)) { err = Machine.ERR_CHANNEL; return true; }
+                        switch (name)
+                        {
+                            case "DX_CntGetCount": a[2] = (int)b.Count(ch); break;
+                            case "DX_CntClear": b.CntCleared[ch] += b.Count(ch); break;
+                            case "DX_PgSetConfig": b.Pg[ch].Freq = Convert.ToDouble(a[2]); b.Pg[ch].Duty = (int)L(a[3]); b.Pg[ch].Number = (int)L(a[4]); break;
+                            case "DX_PgGetConfig": a[2] = b.Pg[ch].Freq; a[3] = b.Pg[ch].Duty; a[4] = b.Pg[ch].Number; break;
+                            case "DX_PgStart": b.Pg[ch].Start(); break;
+                            case "DX_PgStop": b.Pg[ch].Stop(); break;
+                            case "DX_PgIsActive": a[2] = b.Pg[ch].Active ? 1 : 0; break;
+                        }
+                        return true;
+                    }
                 case "COMILX_GetAvailDevList":
                 case "WELREDEX_GetAvailDevList":
                     {

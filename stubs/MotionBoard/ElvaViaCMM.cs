@@ -12,6 +12,7 @@ namespace ElvaVia.CMM
         public static int cmmErrShowLast(IntPtr hWnd) => Cmm.ErrShowLast(hWnd);
         public static int cmmAdvGetNumAvailDioChan(int IsInputChannel, ref int NumChannels) => Cmm.AdvGetNumAvailDioChan(IsInputChannel, ref NumChannels);
         public static int cmmDiGetMulti(int ChannelGroup, int NumChannels, ref uint InputStates) => Cmm.DiGetMulti(ChannelGroup, NumChannels, ref InputStates);
+        public static int cmmDiGetOne(int Channel, ref int InState) => Cmm.DiGetOne(Channel, ref InState);
         public static int cmmDoPutOne(int Channel, int OutState) => Cmm.DoPutOne(Channel, OutState);
         public static int cmmDoGetOne(int Channel, ref int OutState) => Cmm.DoGetOne(Channel, ref OutState);
         public static int cmmDoPutMulti(int ChannelGroup, int NumChannels, int OutStates) => Cmm.DoPutMulti(ChannelGroup, NumChannels, OutStates);

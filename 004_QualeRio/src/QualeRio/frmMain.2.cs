@@ -352,10 +352,11 @@ namespace QualeRio
                 };
                 (AppList.diCustomDevice[deviceNumber] as formCustomIO).FormClosing += (s, ce) =>
                 {
-                    int index = (s as formCustomIO).deviceNumber;
                     // Closing the form clicks its ribbon button so the button's Checked state
-                    // toggles and the panel is hidden through the button's own handler.
-                    AppList.customDiBtnList[index].PerformClick();
+                    // toggles and the panel is hidden through the button's own handler; a form
+                    // that Delete already removed (FormDispose) has no button left.
+                    int index = AppList.diCustomDevice.IndexOf(s as formCustomIO);
+                    if (index >= 0) AppList.customDiBtnList[index].PerformClick();
                 };
                 (AppList.diCustomDevice[deviceNumber] as formCustomIO).FormDisposeEvent += FormDispose;
             }
@@ -409,8 +410,8 @@ namespace QualeRio
                 };
                 (AppList.doCustomDevice[deviceNumber] as formCustomIO).FormClosing += (s, ce) =>
                 {
-                    int index = (s as formCustomIO).deviceNumber;
-                    AppList.customDoBtnList[index].PerformClick();
+                    int index = AppList.doCustomDevice.IndexOf(s as formCustomIO);
+                    if (index >= 0) AppList.customDoBtnList[index].PerformClick();
                 };
                 (AppList.doCustomDevice[deviceNumber] as formCustomIO).FormDisposeEvent += FormDispose;
             }
@@ -423,11 +424,9 @@ namespace QualeRio
         {
             try
             {
-                // The button and form lists are chosen by comparing with IoType.DO, while the
-                // ribbon panel is chosen by comparing with IoType.CustomDO.
                 List<MyRibbonButton> BtnList = e.ioType == IoType.DO ? AppList.customDoBtnList : AppList.customDiBtnList;
                 List<formCustomIO> FormList = e.ioType == IoType.DO ? AppList.doCustomDevice : AppList.diCustomDevice;
-                RibbonPanel pnlCustom = e.ioType == IoType.CustomDO ? rbPnlCustomDo : rbPnlCustomDi;
+                RibbonPanel pnlCustom = e.ioType == IoType.DO ? rbPnlCustomDo : rbPnlCustomDi;
 
                 // An open panel is toggled off through its button before the entries are removed,
                 // so its Hide runs while the index still points at it.

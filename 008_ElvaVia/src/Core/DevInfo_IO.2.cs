@@ -63,11 +63,139 @@ namespace ElvaVia.IO
                     case IoType.DO: ch = new ChInfo_DO(); break;
                     default: ch = new ChInfo_DIO(); break;
                 }
+                ch.io = this;
                 ch.Index = i;
                 ch.Channel = chOffset + i;
                 ch.Name = string.Format("{0} {1}", ioType, chOffset + i);
                 channels.Add(ch);
             }
+        }
+    }
+
+    /// <summary>
+    /// The block's channels read and written through its device's driver calls (by the device type; the channel number is
+    /// the device's). Writes are logged; a read that fails keeps the value last read.
+    /// </summary>
+    public partial class DevInfo_IO
+    {
+        int errorCode;
+
+        void LogCall(string function, string details) { Log.Add(new LogInfo(Name, function, details, errorCode, LogLevel.CMD)); }
+
+        /// <summary>The state of a digital channel: an input, or what an output is set to.</summary>
+        internal bool GetDio(int ch, bool last)
+        {
+            int state = last ? 1 : 0;
+            errorCode = 0;
+            bool isOut = ioType == IoType.DO;
+            switch (devType)
+            {
+                case DevType.PCI_Pulse: errorCode = isOut ? CMM.SafeNativeMethods.cmmDoGetOne(ch, ref state) : CMM.SafeNativeMethods.cmmDiGetOne(ch, ref state); break;
+                case DevType.cEIP: errorCode = global::CEDLL.SafeNativeMethods.cedioOne_Get(ch, ref state); break;
+                case DevType.CNet: errorCode = isOut ? global::CNet.SafeNativeMethods.cmnDoGetOne(ch, ref state) : global::CNet.SafeNativeMethods.cmnDiGetOne(ch, ref state); break;
+                case DevType.MLink2: errorCode = isOut ? global::WelredexMLink2.SafeNativeMethods.DoGetOne(deviceID, axisID, ch, ref state) : global::WelredexMLink2.SafeNativeMethods.DiGetOne(deviceID, axisID, ch, ref state); break;
+                case DevType.RTEX: errorCode = isOut ? global::WelredexRTEX.SafeNativeMethods.DoGetOne(deviceID, axisID, ch, ref state) : global::WelredexRTEX.SafeNativeMethods.DiGetOne(deviceID, axisID, ch, ref state); break;
+                case DevType.MLink3: errorCode = isOut ? global::ZalbeRel.SafeNativeMethods.DoGetOne(deviceID, axisID, ch, ref state) : global::ZalbeRel.SafeNativeMethods.DiGetOne(deviceID, axisID, ch, ref state); break;
+                case DevType.DAQ_DX: errorCode = isOut ? global::WelredexDx.SafeNativeMethods.DX_DoGetOne(hDevice, ch, ref state) : global::WelredexDx.SafeNativeMethods.DX_DiGetOne(hDevice, ch, ref state); break;
+                case DevType.DAQ_LX: state = isOut ? global::ComidasLX.SafeNativeMethods.COMILX_DO_GetOne(hDevice, ch) : global::ComidasLX.SafeNativeMethods.COMILX_DI_GetOne(hDevice, ch); break;
+                case DevType.DAQ_SD: state = isOut ? global::WelredexDll.SafeNativeMethods.WELREDEX_DO_GetOne(hDevice, ch) : global::WelredexDll.SafeNativeMethods.WELREDEX_DI_GetOne(hDevice, ch); break;
+            }
+            return errorCode == 0 ? state == 1 : last;
+        }
+
+        /// <summary>Sets a digital output.</summary>
+        internal void SetDo(int ch, bool on)
+        {
+            int v = on ? 1 : 0;
+            switch (devType)
+            {
+                case DevType.PCI_Pulse: errorCode = CMM.SafeNativeMethods.cmmDoPutOne(ch, v); LogCall("cmmDoPutOne", string.Format("channel = {0}. state = {1}", ch, v)); break;
+                case DevType.cEIP: errorCode = global::CEDLL.SafeNativeMethods.cedioOne_Put(ch, v); LogCall("cedioOne_Put", string.Format("channel = {0}. state = {1}", ch, v)); break;
+                case DevType.CNet: errorCode = global::CNet.SafeNativeMethods.cmnDoPutOne(ch, v); LogCall("cmnDoPutOne", string.Format("channel = {0}. state = {1}", ch, v)); break;
+                case DevType.MLink2: errorCode = global::WelredexMLink2.SafeNativeMethods.DoPutOne(deviceID, axisID, ch, v); LogCall("DoPutOne", string.Format("deviceID = {0}. axis = {1}. channel = {2}. state = {3}", deviceID, axisID, ch, v)); break;
+                case DevType.RTEX: errorCode = global::WelredexRTEX.SafeNativeMethods.DoPutOne(deviceID, axisID, ch, v); LogCall("DoPutOne", string.Format("deviceID = {0}. axis = {1}. channel = {2}. state = {3}", deviceID, axisID, ch, v)); break;
+                case DevType.MLink3: errorCode = global::ZalbeRel.SafeNativeMethods.DoPutOne(deviceID, axisID, ch, v); LogCall("DoPutOne", string.Format("deviceID = {0}. axis = {1}. channel = {2}. state = {3}", deviceID, axisID, ch, v)); break;
+                case DevType.DAQ_DX: errorCode = global::WelredexDx.SafeNativeMethods.DX_DoPutOne(hDevice, ch, v); LogCall("DX_DoPutOne", string.Format("channel = {0}. state = {1}", ch, v)); break;
+                case DevType.DAQ_LX: errorCode = global::ComidasLX.SafeNativeMethods.COMILX_DO_PutOne(hDevice, ch, v); LogCall("COMILX_DO_PutOne", string.Format("channel = {0}. state = {1}", ch, v)); break;
+                case DevType.DAQ_SD: errorCode = global::WelredexDll.SafeNativeMethods.WELREDEX_DO_PutOne(hDevice, ch, v); LogCall("WELREDEX_DO_PutOne", string.Format("channel = {0}. state = {1}", ch, v)); break;
+            }
+        }
+
+        /// <summary>The voltage at an analog input.</summary>
+        internal double GetAi(int ch, double last)
+        {
+            double value = last;
+            errorCode = 0;
+            switch (devType)
+            {
+                case DevType.cEIP: errorCode = global::CEDLL.SafeNativeMethods.ceaiVolt_Get(ch, ref value); break;
+                case DevType.CNet: errorCode = global::CNet.SafeNativeMethods.cmnAiGetVolt(ch, ref value); break;
+                case DevType.DAQ_DX: errorCode = global::WelredexDx.SafeNativeMethods.DX_AdGetVolt(hDevice, ch, ref value); break;
+                case DevType.DAQ_LX: value = global::ComidasLX.SafeNativeMethods.COMILX_AD_GetVolt(hDevice, ch); break;
+                case DevType.DAQ_SD: value = global::WelredexDll.SafeNativeMethods.WELREDEX_AD_GetVolt(hDevice, ch); break;
+            }
+            return errorCode == 0 ? value : last;
+        }
+
+        /// <summary>Puts out a voltage at an analog output; true when the device took it.</summary>
+        internal bool SetAo(int ch, double volt)
+        {
+            switch (devType)
+            {
+                case DevType.cEIP: errorCode = global::CEDLL.SafeNativeMethods.ceaoVolt_Out(ch, volt); LogCall("ceaoVolt_Out", string.Format("channel = {0}. volt = {1}", ch, volt)); break;
+                case DevType.CNet: errorCode = global::CNet.SafeNativeMethods.cmnAoSetVolt(ch, volt); LogCall("cmnAoSetVolt", string.Format("channel = {0}. volt = {1}", ch, volt)); break;
+                case DevType.DAQ_DX: errorCode = global::WelredexDx.SafeNativeMethods.DX_DaOut(hDevice, ch, volt); LogCall("DX_DaOut", string.Format("channel = {0}. volt = {1}", ch, volt)); break;
+                case DevType.DAQ_LX: errorCode = global::ComidasLX.SafeNativeMethods.COMILX_DA_Out(hDevice, ch, (float)volt) ? 0 : -1; LogCall("COMILX_DA_Out", string.Format("channel = {0}. volt = {1}", ch, volt)); break;
+                case DevType.DAQ_SD: errorCode = global::WelredexDll.SafeNativeMethods.WELREDEX_DA_Out(hDevice, ch, (float)volt) ? 0 : -1; LogCall("WELREDEX_DA_Out", string.Format("channel = {0}. volt = {1}", ch, volt)); break;
+                default: return false;
+            }
+            return errorCode == 0;
+        }
+
+        /// <summary>A counter's count.</summary>
+        internal uint GetCount(int ch, uint last)
+        {
+            int count = 0;
+            switch (devType)
+            {
+                case DevType.DAQ_DX: errorCode = global::WelredexDx.SafeNativeMethods.DX_CntGetCount(hDevice, ch, ref count); break;
+                default: return last;
+            }
+            return errorCode == 0 ? (uint)count : last;
+        }
+
+        /// <summary>Clears a counter; true when the device did.</summary>
+        internal bool ClearCount(int ch)
+        {
+            switch (devType)
+            {
+                case DevType.DAQ_DX: errorCode = global::WelredexDx.SafeNativeMethods.DX_CntClear(hDevice, ch); LogCall("DX_CntClear", string.Format("channel = {0}", ch)); break;
+                default: return false;
+            }
+            return errorCode == 0;
+        }
+
+        /// <summary>A pulse generator's frequency as the device has it set, and whether it is giving pulses.</summary>
+        internal double GetPgFrequency(int ch, double last)
+        {
+            double freq = 0; int duty = 0, number = 0;
+            switch (devType)
+            {
+                case DevType.DAQ_DX: errorCode = global::WelredexDx.SafeNativeMethods.DX_PgGetConfig(hDevice, ch, ref freq, ref duty, ref number); break;
+                default: return last;
+            }
+            return errorCode == 0 ? freq : last;
+        }
+
+        internal bool GetPgActive(int ch, bool last)
+        {
+            int active = 0;
+            switch (devType)
+            {
+                case DevType.DAQ_DX: errorCode = global::WelredexDx.SafeNativeMethods.DX_PgIsActive(hDevice, ch, ref active); break;
+                default: return last;
+            }
+            return errorCode == 0 ? active == 1 : last;
         }
     }
 
@@ -81,6 +209,8 @@ namespace ElvaVia.IO
     /// <summary>One channel of an I/O block: its name, whether the screen shows it, and the value last read or written.</summary>
     public class ChInfo : iChInfo
     {
+        /// <summary>The block the channel belongs to (its device and driver).</summary>
+        public DevInfo_IO io;
         public int Index;
         public int Channel { get; set; }
         public string Name { get; set; }
@@ -93,7 +223,17 @@ namespace ElvaVia.IO
     {
         public bool Logic;
         public int DioMode;
-        public bool State;
+        bool state;
+        /// <summary>The channel's state on the device; setting it switches an output.</summary>
+        public bool State
+        {
+            get { return state = io == null ? state : io.GetDio(Channel, state); }
+            set
+            {
+                if (io == null || io.ioType != IoType.DO) return;
+                io.SetDo(Channel, value);
+            }
+        }
     }
 
     public class ChInfo_DO : ChInfo_DIO
@@ -106,8 +246,15 @@ namespace ElvaVia.IO
         public int AiRangeMode;
         public int AoRangeMode;
         public GetValueType valueType = GetValueType.FLOAT;
-        public double AiValue;
-        public double AoVolt;
+        double aiValue, aoVolt;
+        /// <summary>The voltage the device reads at the input.</summary>
+        public double AiValue { get { return aiValue = io == null ? aiValue : io.GetAi(Channel, aiValue); } }
+        /// <summary>The voltage the output is set to; setting it puts it out on the device.</summary>
+        public double AoVolt
+        {
+            get { return aoVolt; }
+            set { if (io != null && io.SetAo(Channel, value)) aoVolt = value; }
+        }
         public double AoCurrent;
         public int AoDigit;
         public double vMin = -10;
@@ -136,7 +283,13 @@ namespace ElvaVia.IO
 
     public class ChInfo_CNT : ChInfo
     {
-        public uint CntValue;
+        uint cntValue;
+        /// <summary>The device's count; setting it clears the counter.</summary>
+        public uint CntValue
+        {
+            get { return cntValue = io == null ? cntValue : io.GetCount(Channel, cntValue); }
+            set { if (io != null && io.ClearCount(Channel)) cntValue = 0; }
+        }
         public int ZValue;
         public Edge EdgeMode;
         public int FilterFreq;
@@ -148,11 +301,15 @@ namespace ElvaVia.IO
 
     public class ChInfo_PG : ChInfo
     {
-        public double SetupFrequency;
-        public double ActualFrequency;
+        /// <summary>What the generator is to give when started (the screen's settings).</summary>
+        public double SetupFrequency = 1000;
         public double Duty = 50;
         public int Number;
         public Edge Inverse;
-        public bool IsActive;
+        double actualFrequency;
+        bool isActive;
+        /// <summary>The frequency the device gives, and whether it is giving pulses now.</summary>
+        public double ActualFrequency { get { return actualFrequency = io == null ? actualFrequency : io.GetPgFrequency(Channel, actualFrequency); } }
+        public bool IsActive { get { return isActive = io != null && io.GetPgActive(Channel, isActive); } }
     }
 }

@@ -88,6 +88,8 @@ namespace ElvaVia
                 case IoType.DO: io.indexOnIoType = devices.Sum(x => x.doList.Count) + dev.doList.Count; io.indexOnDevice = dev.doList.Count; dev.doList.Add(io); break;
                 case IoType.AI: io.indexOnIoType = devices.Sum(x => x.aiList.Count) + dev.aiList.Count; dev.aiList.Add(io); break;
                 case IoType.AO: io.indexOnIoType = devices.Sum(x => x.aoList.Count) + dev.aoList.Count; dev.aoList.Add(io); break;
+                case IoType.COUNTER: io.indexOnIoType = devices.Sum(x => x.cntList.Count) + dev.cntList.Count; dev.cntList.Add(io); break;
+                case IoType.PG: io.indexOnIoType = devices.Sum(x => x.pgList.Count) + dev.pgList.Count; dev.pgList.Add(io); break;
             }
         }
 
@@ -191,14 +193,16 @@ namespace ElvaVia
             public DaqDevInfo[] DevInfo;
         }
 
-        static void AddDaq(Info_Dev dev, DaqDevInfo info, IntPtr handle)
+        static void AddDaq(Info_Dev dev, DaqDevInfo info, IntPtr handle, int pgCount = 0)
         {
             AddIo(dev, IoType.DI, info.nNumDiChan, 0, 0, "DI", IoProperty.NONE);
             AddIo(dev, IoType.DO, info.nNumDoChan, 0, 0, "DO", IoProperty.NONE);
             AddIo(dev, IoType.AI, info.nNumAdChan, 0, 0, "AI", IoProperty.AioRange);
             AddIo(dev, IoType.AO, info.nNumDaChan, 0, 0, "AO", IoProperty.AioRange);
+            AddIo(dev, IoType.COUNTER, info.nNumCntrChan, 0, 0, "Counter", IoProperty.Counter);
+            AddIo(dev, IoType.PG, pgCount, 0, 0, "PG", IoProperty.NONE);
             dev.deviceHandle = handle;
-            foreach (var io in dev.diList.Concat(dev.doList).Concat(dev.aiList).Concat(dev.aoList)) io.hDevice = handle;
+            foreach (var io in dev.diList.Concat(dev.doList).Concat(dev.aiList).Concat(dev.aoList).Concat(dev.cntList).Concat(dev.pgList)) io.hDevice = handle;
             Add(dev);
         }
 
@@ -211,7 +215,11 @@ namespace ElvaVia
             for (int index = 0; index < count; index++)
             {
                 WelredexDx.SafeNativeMethods.DX_GnGetDevInfo(handle, out DaqDevInfo info);
-                AddDaq(new Info_Dev_Default(DevName(index, DevType.DAQ_DX), DevType.DAQ_DX, index), info, handle);
+                // The board's pulse generators: the channels whose configuration the driver answers.
+                int pg = 0, duty = 0, number = 0;
+                double freq = 0;
+                while (WelredexDx.SafeNativeMethods.DX_PgGetConfig(handle, pg, ref freq, ref duty, ref number) == 0) pg++;
+                AddDaq(new Info_Dev_Default(DevName(index, DevType.DAQ_DX), DevType.DAQ_DX, index), info, handle, pg);
             }
         }
 

@@ -19,6 +19,9 @@ namespace QualeRio.IO
             this.tvwChList = tvwChList;
         }
 
+        /// <summary>The channel the sheet shows: its settings are what the start gives.</summary>
+        ElvaVia.IO.ChInfo_PG Channel { get { return info.chList[channelNumber] as ElvaVia.IO.ChInfo_PG; } }
+
         #region <Category -> Channel>
         /// <summary>
         /// Virtual so that device-specific sheets can expose it with their own grid attributes.
@@ -28,17 +31,29 @@ namespace QualeRio.IO
         [Category("Channel")]
         [DisplayName("Frequency")]
         [Description("Channel 의 Frequency(Hz)를 변경합니다.")]
-        public string Frequency { get; set; }
+        public string Frequency
+        {
+            get { return Channel.SetupFrequency.ToString(); }
+            set { if (double.TryParse(value, out double v)) Channel.SetupFrequency = v; }
+        }
 
         [Category("Channel")]
         [DisplayName("Duty")]
         [Description("Channel 의 Duty(%)를 변경합니다.")]
-        public string Duty { get; set; }
+        public string Duty
+        {
+            get { return Channel.Duty.ToString(); }
+            set { if (double.TryParse(value, out double v)) Channel.Duty = v; }
+        }
 
         [Category("Channel")]
         [DisplayName("Number of Pulse")]
         [Description("Channel 의 Pulse 수를 변경합니다.")]
-        public string Number { get; set; }
+        public string Number
+        {
+            get { return Channel.Number.ToString(); }
+            set { if (int.TryParse(value, out int v)) Channel.Number = v; }
+        }
         #endregion
     }
 }

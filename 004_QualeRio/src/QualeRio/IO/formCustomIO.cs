@@ -28,6 +28,7 @@ namespace QualeRio.IO
         readonly MyPropertyGrid pgSetup = new MyPropertyGrid { Dock = DockStyle.Fill, ToolbarVisible = false, Visible = false };
         readonly MyTreeView tvwChList = new MyTreeView { Dock = DockStyle.Left, Width = 200, CheckBoxes = true, Visible = false };
         readonly FlowLayoutPanel pnlChannel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
+        readonly Timer t_IO = new Timer { Interval = 100 };
 
         public formCustomIO(IoType ioType, int deviceNumber)
         {
@@ -58,6 +59,8 @@ namespace QualeRio.IO
                 HideOnClose = false;
                 Close();
             };
+            t_IO.Tick += (s, e) => UpdateState();
+            VisibleChanged += (s, e) => t_IO.Enabled = Visible;
             Controls.Add(pnlChannel);
             Controls.Add(pgSetup);
             Controls.Add(tvwChList);
@@ -74,10 +77,22 @@ namespace QualeRio.IO
                 {
                     if (!node.Checked) continue;
                     ChInfo_DIO ch = (ChInfo_DIO)node.Tag;
-                    CheckBox lamp = new CheckBox { Appearance = Appearance.Button, Text = ch.Name, Size = new Size(72, 28), Checked = ch.State, AutoCheck = ioType == IoType.CustomDO };
+                    CheckBox lamp = new CheckBox { Appearance = Appearance.Button, Text = ch.Name, Size = new Size(72, 28), Checked = ch.State, AutoCheck = ioType == IoType.CustomDO, Tag = ch };
                     lamp.CheckedChanged += (s, e) => ch.State = lamp.Checked;
                     pnlChannel.Controls.Add(lamp);
                 }
+            UpdateState();
+        }
+
+        /// <summary>Shows each channel's state on its device (the lamps of an output follow what it is set to).</summary>
+        void UpdateState()
+        {
+            foreach (CheckBox lamp in pnlChannel.Controls)
+            {
+                bool on = ((ChInfo_DIO)lamp.Tag).State;
+                lamp.BackColor = on ? Color.LimeGreen : SystemColors.Control;
+                if (ioType == IoType.CustomDI) lamp.Checked = on;
+            }
         }
     }
 }

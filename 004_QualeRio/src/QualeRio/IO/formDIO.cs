@@ -81,7 +81,7 @@ namespace QualeRio.IO
             t_DIO.Tick += (s, e) => UpdateState();
         }
 
-        /// <summary>Shows each channel's state (the lamps of an output follow what was written).</summary>
+        /// <summary>Shows each channel's state on its device (the lamps of an output follow what it is set to).</summary>
         void UpdateState()
         {
             for (int i = 0; i < lamps.Count; i++)

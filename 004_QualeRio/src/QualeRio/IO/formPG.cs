@@ -87,6 +87,7 @@ namespace QualeRio.IO
             {
                 for (int i = 0; i < info.chCount; i++)
                 {
+                    tvwChList.Nodes[0].Nodes.Add(info.chList[i].Name);
                     tvwChList.Nodes[0].Nodes[i].Tag = info.chList[i];
                     tvwChList.Nodes[0].Nodes[i].Checked = true;
 
@@ -129,10 +130,15 @@ namespace QualeRio.IO
                 if (!tvwChList.Nodes[0].Nodes[i].Checked)
                     continue;
 
-                // One blank row per checked channel, so row index equals channel index only while
+                // One row per checked channel, so row index equals channel index only while
                 // every channel stays checked; lvwItem_ItemChecked indexes info.chList by row
-                // index.
+                // index. Subitem 3 is the actual frequency and subitem 4 the state.
+                ChInfo_PG ch = info.chList[i] as ChInfo_PG;
                 lvwItem.Items.Add("");
+                lvwItem.Items[monitorCount].SubItems.Add(ch.Name);
+                lvwItem.Items[monitorCount].SubItems.Add(ch.SetupFrequency.ToString());
+                lvwItem.Items[monitorCount].SubItems.Add(ch.ActualFrequency.ToString());
+                lvwItem.Items[monitorCount++].SubItems.Add(ch.IsActive ? "RUN" : "STOP");
             }
             scMain.Panel2Collapsed = true;
             isSetupMode = false;
@@ -214,13 +220,26 @@ namespace QualeRio.IO
         {
             if (e.Item.Checked)
             {
+                ChInfo_PG ch = info.chList[e.Item.Index] as ChInfo_PG;
+                switch (info.devType)
+                {
+                    case DevType.DAQ_DX:
+                        // The channel's settings are written first, so the start gives the frequency, duty and
+                        // count the sheet holds.
+                        errorCode = WelredexDx.SafeNativeMethods.DX_PgSetConfig(info.hDevice, e.Item.Index, ch.SetupFrequency, (int)ch.Duty, ch.Number);
+                        Log.Add(new LogInfo(ch.Name, "DX_PgSetConfig", errorCode, LogLevel.CMD));
+                        errorCode = WelredexDx.SafeNativeMethods.DX_PgStart(info.hDevice, e.Item.Index);
+                        lvwItem.Items[e.Item.Index].SubItems[3].Text = ch.ActualFrequency.ToString();
+                        lvwItem.Items[e.Item.Index].SubItems[4].Text = "RUN";
+                        break;
+                }
                 Log.Add(new LogInfo(info.chList[e.Item.Index].Name, "PG Start", errorCode, LogLevel.CMD));
             }
             else
             {
-                // A stop is sent only for rows that already carry four subitems; a row without
-                // them raises no device call and no log entry.
-                if (lvwItem.Items[e.Item.Index].SubItems.Count == 4)
+                // A stop is sent only for rows that already carry their subitems (the item and four more);
+                // a row without them raises no device call and no log entry.
+                if (lvwItem.Items[e.Item.Index].SubItems.Count == 5)
                 {
                     switch (info.devType)
                     {
@@ -250,16 +269,14 @@ namespace QualeRio.IO
 
         private void formPG_Paint(object sender, PaintEventArgs e)
         {
-            int number = 0;
-
-            // The loop ends only when monitorCount checked nodes are found; if monitorCount ever
-            // exceeds the checked count, the index runs past the node list.
-            for (int i = 0; number < monitorCount; i++)
+            // Row i shows the i-th checked channel's state; unchecked nodes are skipped without
+            // advancing i. The loop ends only when monitorCount checked nodes are found.
+            for (int i = 0, idx = 0; i < monitorCount; idx++)
             {
-                if (tvwChList.Nodes[0].Nodes[i].Checked)
-                {
-                    number++;
-                }
+                if (!tvwChList.Nodes[0].Nodes[idx].Checked)
+                    continue;
+                lvwItem.Items[i].SubItems[4].Text = (info.chList[idx] as ChInfo_PG).IsActive ? "RUN" : "STOP";
+                i++;
             }
         }
 

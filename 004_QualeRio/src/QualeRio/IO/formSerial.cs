@@ -99,8 +99,7 @@ namespace QualeRio.IO
         }
 
         /// <summary>
-        /// Each mode collapses the other panel of scMain; nothing here expands a panel again, so
-        /// the other side stays hidden until it is collapsed in turn.
+        /// Each mode shows its own panel of scMain and collapses the other.
         /// </summary>
         private FormMode Mode
         {
@@ -109,10 +108,12 @@ namespace QualeRio.IO
                 switch (value)
                 {
                     case FormMode.Setup:
+                        scMain.Panel2Collapsed = false;
                         scMain.Panel1Collapsed = true;
                         break;
 
                     case FormMode.State:
+                        scMain.Panel1Collapsed = false;
                         scMain.Panel2Collapsed = true;
                         break;
                 }

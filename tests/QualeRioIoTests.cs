@@ -1,0 +1,264 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ElvaVia;
+using ElvaVia.IO;
+using QualeRio;
+using QualeRio.IO;
+using WeifenLuo.WinFormsUI.Docking;
+using Xunit;
+
+namespace Tests
+{
+    // The IO and Custom IO tabs: each block's screen through its ribbon button as the scan made it, on the pulse board
+    // (stubs/MotionBoard) and on the DX board of the stand-ins' machine, which has every kind of channel.
+    public partial class QualeRioTests
+    {
+        // The screen of a block of the last scan, opened by its button (a panel keeps the buttons of earlier scans first).
+        static T OpenIo<T>(string panel, IList forms, DevType type) where T : DockContent
+        {
+            var list = forms.Cast<T>().ToList();
+            int i = list.FindIndex(f => Form.Get<DevInfo_IO>(f, "info").devType == type);
+            var btns = Form.Get<RibbonPanel>(main, panel).Items.OfType<MyRibbonButton>().ToList();
+            var btn = btns[btns.Count - list.Count + i];
+            if (!btn.Checked) btn.PerformClick();
+            Application.DoEvents();
+            return list[i];
+        }
+
+        static void CloseIo(DockContent form) => form.Close();
+
+        static int inputsStamp;
+        // What only the machine makes: the pulse board's inputs.txt (a new stamp each time, as a hand edit gives).
+        static void Inputs(string line)
+        {
+            string file = Path.Combine(Environment.GetEnvironmentVariable("MOTION_BOARD_DIR"), "inputs.txt");
+            File.WriteAllText(file, line + "\n");
+            File.SetLastWriteTimeUtc(file, new DateTime(2020, 1, 1).AddMinutes(++inputsStamp));
+        }
+
+        static bool[] Lit(List<CheckBox> lamps, int n) => lamps.Take(n).Select(l => l.Checked).ToArray();
+
+        [Fact]
+        public void DiScreen_LampsFollowTheDevicesInputs()
+        {
+            Scan();
+            var di = OpenIo<formDIO>("rbPnlDi", AppList.diFormList, DevType.PCI_Pulse);
+            var dx = OpenIo<formDIO>("rbPnlDi", AppList.diFormList, DevType.DAQ_DX);
+            try
+            {
+                var lamps = Form.Get<List<CheckBox>>(di, "lamps");
+                Inputs("di=5");
+                Pump(() => lamps[2].Checked);
+                Assert.Equal(new[] { true, false, true, false }, Lit(lamps, 4));
+                Inputs("di=0x2");
+                Pump(() => lamps[1].Checked);
+                Assert.Equal(new[] { false, true, false, false }, Lit(lamps, 4));
+
+                Drivers.Machine.SetInput("DX", 0, 3, true);
+                var dxLamps = Form.Get<List<CheckBox>>(dx, "lamps");
+                Pump(() => dxLamps[3].Checked);
+                Assert.Equal(new[] { false, false, false, true }, Lit(dxLamps, 4));
+            }
+            finally { Inputs("di=0"); CloseIo(di); CloseIo(dx); }
+        }
+
+        // The pulse board's outputs as another process reads them through the stand-in.
+        static string OutputsSeenElsewhere()
+        {
+            string dll = typeof(MotionBoard.Sim).Assembly.Location;
+            var psi = new ProcessStartInfo("csharp", string.Format("-r:{0} -e \"print(MotionBoard.Sim.Output(0) + \\\" \\\" + MotionBoard.Sim.Output(3));\"", dll))
+            { UseShellExecute = false, RedirectStandardOutput = true };
+            using (var p = Process.Start(psi))
+            {
+                string s = p.StandardOutput.ReadToEnd().Trim();
+                p.WaitForExit();
+                return s;
+            }
+        }
+
+        [Fact]
+        public void DoScreen_LampsSetTheDevicesOutputs()
+        {
+            Scan();
+            var pulse = OpenIo<formDIO>("rbPnlDo", AppList.doFormList, DevType.PCI_Pulse);
+            var dx = OpenIo<formDIO>("rbPnlDo", AppList.doFormList, DevType.DAQ_DX);
+            try
+            {
+                var lamps = Form.Get<List<CheckBox>>(pulse, "lamps");
+                lamps[3].Checked = true;
+                Assert.Equal("False True", OutputsSeenElsewhere());
+                Pump(() => lamps[3].BackColor == System.Drawing.Color.LimeGreen);
+                Assert.Equal(System.Drawing.Color.LimeGreen, lamps[3].BackColor);
+                lamps[3].Checked = false;
+                Assert.False(MotionBoard.Sim.Output(3));
+
+                Form.Get<List<CheckBox>>(dx, "lamps")[5].Checked = true;
+                Assert.Equal(new[] { 5 }, Enumerable.Range(0, 16).Where(i => Drivers.Machine.Board("DX", 0).DO[i]));
+            }
+            finally { CloseIo(pulse); CloseIo(dx); }
+        }
+
+        [Fact]
+        public void AiScreen_ShowsTheInputVoltages()
+        {
+            Scan();
+            var ai = OpenIo<formAI>("rbPnlAi", AppList.aiFormList, DevType.DAQ_DX);
+            try
+            {
+                Drivers.Machine.SetAnalogInput("DX", 0, 1, 2.5);
+                var rows = Form.Get<ListView>(ai, "lvwItem").Items;
+                Pump(() => rows[1].SubItems[2].Text == "2.5000");
+                Assert.Equal(new[] { "0.0000", "2.5000" }, new[] { rows[0].SubItems[2].Text, rows[1].SubItems[2].Text });
+            }
+            finally { CloseIo(ai); }
+        }
+
+        // A value typed on the number pad for a channel's value cell is put out by the device.
+        [Fact]
+        public void AoScreen_PutsOutTheTypedValue()
+        {
+            Scan();
+            var ao = OpenIo<formAO>("rbPnlAo", AppList.aoFormList, DevType.DAQ_DX);
+            try
+            {
+                var lvw = Form.Get<ListView>(ao, "lvwItem");
+                var cell = lvw.Items[2].SubItems[2].Bounds;
+                var at = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0);
+                var on = BindingFlags.Instance | BindingFlags.NonPublic;
+                typeof(Control).GetMethod("OnMouseDown", on).Invoke(lvw, new object[] { at });
+                Assert.Equal(1, Form.Modal(() => typeof(Control).GetMethod("OnMouseUp", on).Invoke(lvw, new object[] { at }), pad =>
+                {
+                    pad.Controls.OfType<TextBox>().Single().Text = "3.5";
+                    pad.DialogResult = DialogResult.OK;
+                }));
+                Assert.Equal(3.5, Drivers.Machine.Board("DX", 0).AO[2]);
+                Assert.Equal(0, Drivers.Machine.Board("DX", 0).AO[1]);
+            }
+            finally { CloseIo(ao); }
+        }
+
+        // A pulse generator started from its screen gives pulses, and the board's counter (wired to it) counts them.
+        [Fact]
+        public void PulseGenerator_GeneratesAndTheCounterCounts()
+        {
+            Scan();
+            var pg = OpenIo<formPG>("rbPnlPG", AppList.pgFormList, DevType.DAQ_DX);
+            var cnt = OpenIo<formCounter>("rbPnlCounter", AppList.cntFormList, DevType.DAQ_DX);
+            try
+            {
+                var sheet = Form.Get<PgParameter>(pg, "pgParam");
+                sheet.Frequency = "2000";
+                sheet.Number = "300";
+                var rows = Form.Get<ListView>(pg, "lvwItem").Items;
+                rows[0].Checked = true;
+                Assert.Equal(new[] { "2000", "RUN" }, new[] { rows[0].SubItems[3].Text, rows[0].SubItems[4].Text });
+                var counts = Form.Get<ListView>(cnt, "lvwItem").Items;
+                Pump(() => counts[0].SubItems[2].Text == "300");
+                Assert.Equal(new[] { "300", "0" }, new[] { counts[0].SubItems[2].Text, counts[1].SubItems[2].Text });
+                Pump(() => rows[0].SubItems[4].Text == "STOP");
+                Assert.Equal("STOP", rows[0].SubItems[4].Text);
+            }
+            finally { CloseIo(pg); CloseIo(cnt); }
+        }
+
+        [Fact]
+        public void CustomDo_AddMakesAScreenOfThePickedChannels_DeleteRemovesIt()
+        {
+            Scan();
+            int before = AppList.customDoBtnList.Count;
+            Btn("rbBtnAddCustomDo").PerformClick();
+            var custom = AppList.doCustomDevice.Last();
+            var btn = AppList.customDoBtnList.Last();
+            Assert.True(btn.Checked);
+            var tree = Form.Get<TreeView>(custom, "tvwChList");
+            var pulseDo = WelredexSys.Devices.First(x => x.DeviceType == DevType.PCI_Pulse).doList[0];
+            tree.Nodes.Cast<TreeNode>().First(n => n.Text == pulseDo.Name).Nodes[6].Checked = true;
+            var lamp = Form.Get<FlowLayoutPanel>(custom, "pnlChannel").Controls.Cast<CheckBox>().Single();
+            lamp.Checked = true;
+            Assert.True(MotionBoard.Sim.Output(6));
+            ((ChInfo_DIO)pulseDo.chList[6]).State = false;
+            Pump(() => lamp.BackColor != System.Drawing.Color.LimeGreen);
+            Assert.NotEqual(System.Drawing.Color.LimeGreen, lamp.BackColor);
+
+            Form.Get<Button>(custom, "btnDelete").PerformClick();
+            Assert.True(custom.IsDisposed);
+            Assert.Equal(before, AppList.customDoBtnList.Count);
+            Assert.DoesNotContain(btn, Form.Get<RibbonPanel>(main, "rbPnlCustomDo").Items);
+            Assert.DoesNotContain(btn, Form.Get<RibbonPanel>(main, "rbPnlCustomDi").Items);
+        }
+
+        [Fact]
+        public void CustomDi_LampsFollowTheInputs()
+        {
+            Scan();
+            Btn("rbBtnAddCustomDi").PerformClick();
+            var custom = AppList.diCustomDevice.Last();
+            try
+            {
+                var dxDi = WelredexSys.Devices.First(x => x.DeviceType == DevType.DAQ_DX).diList[0];
+                Form.Get<TreeView>(custom, "tvwChList").Nodes.Cast<TreeNode>().First(n => n.Nodes[0].Tag == dxDi.chList[0]).Nodes[2].Checked = true;
+                var lamp = Form.Get<FlowLayoutPanel>(custom, "pnlChannel").Controls.Cast<CheckBox>().Single();
+                Drivers.Machine.SetInput("DX", 0, 2, true);
+                Pump(() => lamp.Checked);
+                Assert.True(lamp.Checked);
+            }
+            finally { Form.Get<Button>(custom, "btnDelete").PerformClick(); }
+        }
+
+        // A grid row as the property sheet hands it to its change handler.
+        class Row : GridItem
+        {
+            readonly string label; readonly object value;
+            public Row(string label, object value) { this.label = label; this.value = value; }
+            public override GridItemCollection GridItems => null;
+            public override GridItemType GridItemType => GridItemType.Property;
+            public override string Label => label;
+            public override GridItem Parent => null;
+            public override System.ComponentModel.PropertyDescriptor PropertyDescriptor => null;
+            public override object Value => value;
+            public override bool Select() => true;
+        }
+
+        static formSerial OpenPort(string port)
+        {
+            Form.Get<RibbonPanel>(main, "rbPnlSerial").Items.Last().PerformClick();
+            var serial = AppList.serialDevice.Last();
+            Assert.Contains(port, Item.comPort);
+            Form.Get<object>(serial, "pgParam").GetType().GetProperty("ComPort").SetValue(Form.Get<object>(serial, "pgParam"), port);
+            Form.Call(serial, "pgSetup_PropertyValueChanged", new PropertyValueChangedEventArgs(new Row("\t\t\tComPort", port), null));
+            Form.Get<Button>(serial, "btnConnect").PerformClick();
+            return serial;
+        }
+
+        // Two ports of the cEIP node's serial module, wired to each other: a line sent on one is read on the other.
+        [Fact]
+        public void Serial_SendsALineThatThePairedPortReads()
+        {
+            AppSetup.t.platforms.cEIP.SerialModuleCount = 1;
+            formSerial a = null, b = null;
+            try
+            {
+                Scan();
+                a = OpenPort("[Node 00] COM02");
+                b = OpenPort("[Node 00] COM03");
+                Form.Get<RichTextBox>(a, "rtbSend").Text = "hello 42";
+                Form.Get<Button>(a, "btnSend").PerformClick();
+                var received = Form.Get<RichTextBox>(b, "rtbReceive");
+                Pump(() => received.Text == "hello 42");
+                Assert.Equal("hello 42", received.Text);
+                Assert.Equal("", Form.Get<RichTextBox>(a, "rtbReceive").Text);
+            }
+            finally
+            {
+                foreach (var s in new[] { a, b }) if (s != null) { Form.Get<Button>(s, "btnDisconnect").PerformClick(); s.Hide(); }
+                AppSetup.t.platforms.cEIP.SerialModuleCount = 0;
+            }
+        }
+    }
+}
