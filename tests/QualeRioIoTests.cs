@@ -138,6 +138,11 @@ namespace Tests
                     pad.DialogResult = DialogResult.OK;
                 }));
                 Assert.Equal(3.5, Drivers.Machine.Board("DX", 0).AO[2]);
+                // a pad left with Cancel on another channel leaves that channel's output as it was
+                cell = lvw.Items[1].SubItems[2].Bounds;
+                at = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0);
+                typeof(Control).GetMethod("OnMouseDown", on).Invoke(lvw, new object[] { at });
+                Assert.Equal(1, Form.Modal(() => typeof(Control).GetMethod("OnMouseUp", on).Invoke(lvw, new object[] { at })));
                 Assert.Equal(0, Drivers.Machine.Board("DX", 0).AO[1]);
             }
             finally { CloseIo(ao); }
@@ -247,6 +252,7 @@ namespace Tests
                 Scan();
                 a = OpenPort("[Node 00] COM02");
                 b = OpenPort("[Node 00] COM03");
+                a.Activate();   // its tab, when both share a window
                 Form.Get<RichTextBox>(a, "rtbSend").Text = "hello 42";
                 Form.Get<Button>(a, "btnSend").PerformClick();
                 var received = Form.Get<RichTextBox>(b, "rtbReceive");

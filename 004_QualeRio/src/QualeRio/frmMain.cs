@@ -241,6 +241,15 @@ namespace QualeRio
 
             AppList.cntFormList.Clear();
 
+            AppList.pgFormList.Clear();
+
+            // the buttons of the screens of the last scan go with them
+            foreach (RibbonPanel panel in new[] { rbPnlDi, rbPnlDo, rbPnlAi, rbPnlAo, rbPnlCounter, rbPnlPG }) panel.Items.Clear();
+            AppList.aiBtnList.Clear();
+            AppList.aoBtnList.Clear();
+            AppList.cntBtnList.Clear();
+            AppList.pgBtnList.Clear();
+
             AppList.targetDoModules.Clear();
 
             AppList.targetAoModules.Clear();
@@ -307,14 +316,14 @@ namespace QualeRio
                 digitalInToolStripMenuItem.Enabled = checkResult;
                 rbPnlDi.Visible = checkResult;
                 rbPnlCustomDi.Visible = checkResult;
-                if (checkResult) rbPnlCustomDi.Items.Add(rbBtnAddCustomDi);
+                if (checkResult && !rbPnlCustomDi.Items.Contains(rbBtnAddCustomDi)) rbPnlCustomDi.Items.Add(rbBtnAddCustomDi);
 
                 checkResult = rbPnlDo.Items.Count != 0;
                 digitalOutToolStripMenuItem.Checked = checkResult;
                 digitalOutToolStripMenuItem.Enabled = checkResult;
                 rbPnlDo.Visible = checkResult;
                 rbPnlCustomDo.Visible = checkResult;
-                if (checkResult) rbPnlCustomDo.Items.Add(rbBtnAddCustomDo);
+                if (checkResult && !rbPnlCustomDo.Items.Contains(rbBtnAddCustomDo)) rbPnlCustomDo.Items.Add(rbBtnAddCustomDo);
 
                 checkResult = rbPnlAi.Items.Count != 0;
                 analogInToolStripMenuItem.Checked = checkResult;

@@ -130,8 +130,9 @@ namespace QualeRio.IO
             isSetupMode = true;
             tvwChList.SelectedNode = tvwChList.Nodes[0].Nodes[0];
             tvwChList.ExpandAll();
-            // A SplitContainer collapses only one panel at a time, so hiding the state panel also
-            // shows the setup panel.
+            // Shows the setup panel and hides the state panel (Mono's SplitContainer does not show
+            // the other panel by itself).
+            scMain.Panel2Collapsed = false;
             scMain.Panel1Collapsed = true;
         }
 
@@ -153,6 +154,7 @@ namespace QualeRio.IO
                 j++;
             }
 
+            scMain.Panel1Collapsed = false;
             scMain.Panel2Collapsed = true;
             
             scState_Main.Panel2Collapsed = !chkGraph.Checked;

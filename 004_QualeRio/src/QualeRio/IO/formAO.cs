@@ -165,6 +165,7 @@ namespace QualeRio.IO
             tvwChList.SelectedNode = tvwChList.Nodes[0].Nodes[0];
             pgSetup.Refresh();
             tvwChList.ExpandAll();
+            scMain.Panel2Collapsed = false;
             scMain.Panel1Collapsed = true;
         }
 
@@ -209,6 +210,7 @@ namespace QualeRio.IO
                 index++;
             }
 
+            scMain.Panel1Collapsed = false;
             scMain.Panel2Collapsed = true;
             scState_Main.Panel2Collapsed = !chkGraph.Checked;
             lvwItem.CheckBoxes = chkGraph.Checked;

@@ -149,6 +149,7 @@ namespace QualeRio.IO
         {
             isSetupMode = true;
             pgSetup.Refresh();
+            scMain.Panel2Collapsed = false;
             scMain.Panel1Collapsed = true;
         }
 
@@ -173,6 +174,7 @@ namespace QualeRio.IO
                     lvwItem.Items[monitorCount++].SubItems.Add("");
                 }
 
+                scMain.Panel1Collapsed = false;
                 scMain.Panel2Collapsed = true;
                 isSetupMode = false;
             }

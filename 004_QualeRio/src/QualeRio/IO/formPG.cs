@@ -115,6 +115,7 @@ namespace QualeRio.IO
         {
             isSetupMode = true;
             pgSetup.Refresh();
+            scMain.Panel2Collapsed = false;
             scMain.Panel1Collapsed = true;
         }
 
@@ -140,6 +141,7 @@ namespace QualeRio.IO
                 lvwItem.Items[monitorCount].SubItems.Add(ch.ActualFrequency.ToString());
                 lvwItem.Items[monitorCount++].SubItems.Add(ch.IsActive ? "RUN" : "STOP");
             }
+            scMain.Panel1Collapsed = false;
             scMain.Panel2Collapsed = true;
             isSetupMode = false;
         }
