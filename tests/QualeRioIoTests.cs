@@ -232,7 +232,9 @@ namespace Tests
 
         static formSerial OpenPort(string port)
         {
+            // Add makes a screen and its button (the first after a scan or a project load is not opened: its button is)
             Form.Get<RibbonPanel>(main, "rbPnlSerial").Items.Last().PerformClick();
+            if (!AppList.serialBtnList.Last().Checked) AppList.serialBtnList.Last().PerformClick();
             var serial = AppList.serialDevice.Last();
             Assert.Contains(port, Item.comPort);
             Form.Get<object>(serial, "pgParam").GetType().GetProperty("ComPort").SetValue(Form.Get<object>(serial, "pgParam"), port);
