@@ -289,9 +289,9 @@ namespace MotionBuilder4
         public static string[] aioMode_Digit = { "Digit" };
         public static string[] aioMode_Volt = { "Volt" };
         public static string[] aioMode_VoltDigit = { "Volt", "Digit" };
-        public static string[] aioRange_cEIP = { "-10V ~ 10V", "0V ~ 10V", "-5V ~ 5V", "0V ~ 5V", "4mA ~ 20mA" };
-        public static string[] aioRange_CPLX2 = { "-10V ~ 10V", "-5V ~ 5V", "0V ~ 10V", "0V ~ 5V" };
-        public static string[] aioRange_SDLX10xDX = { "-10V ~ 10V", "-5V ~ 5V", "-2.5V ~ 2.5V", "-1.25V ~ 1.25V", "0V ~ 10V", "0V ~ 5V" };
+        public static string[] aioRange_cEIP = Shared004.AioRangeConverter_cEIP.aioRange;
+        public static string[] aioRange_CPLX2 = Shared004.AioRangeConverter_CPLX20x.aioRange;
+        public static string[] aioRange_SDLX10xDX = Shared004.AioRangeConverter_SDLX10xDX.aioRange;
         public static string[] waveFormType = { "DC", "Sine", "Square", "Triangle", "Sawtooth" };
         public static string[] filterFreq = { "None", "1MHz", "500kHz", "100kHz", "10kHz", "1kHz" };
         public static string[] ioFormColumn = { "1", "2", "4", "8" };

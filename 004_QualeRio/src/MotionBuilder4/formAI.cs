@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Linq;
 
+using Shared004;
 using SolvoVan;
 using WeifenLuo.WinFormsUI.Docking;
 
@@ -215,27 +216,6 @@ namespace MotionBuilder4
             private string aioRange = "";
 #pragma warning restore 0108
         }
-        /// <summary>
-        /// Exclusive standard values make the grid offer a drop-down limited to this list.
-        /// </summary>
-        [ComVisible(false)]
-        private class AioRangeConverter_cEIP
-            : StringConverter
-        {
-            public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
-            {
-                return true;
-            }
-            public override bool GetStandardValuesExclusive(ITypeDescriptorContext context)
-            {
-                return true;
-            }
-            public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
-            {
-                return new StandardValuesCollection(Item.aioRange_cEIP);
-            }
-        }
-
         [DefaultProperty("channel Name")]
         private class AiParameter_CPLX20x
             : AiParameter
@@ -301,24 +281,6 @@ namespace MotionBuilder4
             private string aioMode = "";
             private string aioRange = "";
         }
-        [ComVisible(false)]
-        private class AioRangeConverter_CPLX20x
-            : StringConverter
-        {
-            public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
-            {
-                return true;
-            }
-            public override bool GetStandardValuesExclusive(ITypeDescriptorContext context)
-            {
-                return true;
-            }
-            public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
-            {
-                return new StandardValuesCollection(Item.aioRange_CPLX2);
-            }
-        }
-
         [DefaultProperty("channel Name")]
         private class AiParameter_SDLX10xDX
             : AiParameter
@@ -384,24 +346,6 @@ namespace MotionBuilder4
             private string aioMode = "";
             private string aioRange = "";
         }
-        [ComVisible(false)]
-        private class AioRangeConverter_SDLX10xDX
-            : StringConverter
-        {
-            public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
-            {
-                return true;
-            }
-            public override bool GetStandardValuesExclusive(ITypeDescriptorContext context)
-            {
-                return true;
-            }
-            public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
-            {
-                return new StandardValuesCollection(Item.aioRange_SDLX10xDX);
-            }
-        }
-
         private class AiParameter_CMEC
             : AiParameter
         {

@@ -5,6 +5,7 @@ namespace MotionBuilder4
     using System.ComponentModel;
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
+    using Shared004;
     using WeifenLuo.WinFormsUI.Docking;
 
     /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using Shared004;
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace MotionBuilder4

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using Shared004;
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace MotionBuilder4

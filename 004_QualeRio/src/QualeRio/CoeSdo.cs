@@ -620,7 +620,7 @@ namespace QualeRio
 			int u32Cntr = 0;
 			int mbxSmStatusReg = 0x805 + MbxSmIdx * SIZE_REG_SPACE_OF_SM;
 
-			TelmeTro_ref.ecSlv_ReadReg_A(Device.CurrentDevice.ID, SlvIdx, mbxSmStatusReg, 1, ref u32Cntr, ref pErrCode, 2);
+			ElvaVia.EtherCAT.EtherCAT_ref.ecSlv_ReadReg_A(NetId, SlvIdx, mbxSmStatusReg, 1, ref u32Cntr, ref pErrCode);
 
 			return ((u32Cntr >> 3) & 0x01);
 		}

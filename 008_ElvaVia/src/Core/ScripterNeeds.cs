@@ -11,8 +11,9 @@ using System.Xml.Serialization;
 
 namespace ElvaVia.Enums
 {
-    /// <summary>Kind of a Scripter project: C# sources built to a program, or G-code run on the board.</summary>
-    public enum ProjectType { cs, G }
+    /// <summary>Kind of a Scripter project: C# sources built to a program, or G-code run on the board (the names and order of
+    /// QualeRio.Main.Tool.ProjectType, to which the debug options cast it).</summary>
+    public enum ProjectType { cs, xml, vb, G, txt }
 }
 
 namespace ElvaVia

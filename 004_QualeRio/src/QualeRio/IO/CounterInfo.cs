@@ -1,4 +1,5 @@
 using System;
+using ElvaVia;
 
 namespace QualeRio.IO
 {

@@ -15,7 +15,7 @@ namespace QualeRio.IO
         {
             get
             {
-                TelmeTro_ref.ecSlv_ReadCoeSdo(              // Send SDO 
+                ElvaVia.EtherCAT.EtherCAT_ref.ecSlv_ReadCoeSdo(              // Send SDO 
                         info.deviceID,                     //_In_    unsigned short  netID,
                         slaveID,                    //_In_    unsigned short  slavePhysAddr,
                         0x2030,                       //_In_    unsigned short   index,
@@ -24,7 +24,7 @@ namespace QualeRio.IO
                         4,                       //_In_    unsigned short  size,
                         ref tempValue,              //_Out_   unsigned long *ptValue,
                         ref errorCode,            //
-                        4); //_In_    long            lTimeOutMs
+                        (ElvaVia.LogLevel)4); //_In_    long            lTimeOutMs
 
                 // On a failed SDO read the previous cntValue is kept and returned.
                 if (errorCode == 0) cntValue = (uint)tempValue;

@@ -1,4 +1,6 @@
 using System;
+using ElvaVia;
+using Shared004;
 
 namespace QualeRio.IO
 {
@@ -79,23 +81,23 @@ namespace QualeRio.IO
         {
             get
             {
-                // channelNumber must be a valid index into pf.chList before the grid reads this
+                // channelNumber must be a valid index into pf.info.chList before the grid reads this
                 // property.
-                return pf.chList[channelNumber].name;
+                return pf.info.chList[channelNumber].name;
             }
             set
             {
-                pf.chList[channelNumber].name = value;
-                // The root node's children are assumed to follow chList order, so channel N's text
+                pf.info.chList[channelNumber].name = value;
+                // The root node's children are assumed to follow pf.info.chList order, so channel N's text
                 // is at Nodes[0].Nodes[N].
-                pf.tvwChList.Nodes[0].Nodes[channelNumber].Text = pf.chList[channelNumber].name;
+                pf.tvwChList.Nodes[0].Nodes[channelNumber].Text = pf.info.chList[channelNumber].name;
             }
         }
     }
 
     public class FormIoInfo
     {
-        public d.DevType devType;
+        public DevType devType;
         public int slaveInfo;
         public int deviceIndex;
         public int deviceID;

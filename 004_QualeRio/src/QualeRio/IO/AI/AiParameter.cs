@@ -1,4 +1,6 @@
 using System.ComponentModel;
+using Shared004;
+using static ElvaVia.Item;
 
 namespace QualeRio.IO.AI
 {

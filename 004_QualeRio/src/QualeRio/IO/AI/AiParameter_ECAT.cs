@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using static ElvaVia.Item;
 
 namespace QualeRio.IO.AI
 {

@@ -1,3 +1,4 @@
+using QualeRio.Scripter;
 using ElvaVia;
 using ElvaVia.IO;
 using WelredexControl;
@@ -37,7 +38,7 @@ namespace QualeRio.Main.Tool
             InitializeComponent();
             pf = parentForm;
             // The first page shown follows the project type.
-            OptionType = pf.project.ProjectType;
+            OptionType = (ProjectType)pf.project.ProjectType;
         }
         #endregion
 
@@ -86,7 +87,7 @@ namespace QualeRio.Main.Tool
             // setter.
             get
             {
-                return pf.project.ProjectType;
+                return (ProjectType)pf.project.ProjectType;
             }
         }
         #endregion
@@ -237,7 +238,7 @@ namespace QualeRio.Main.Tool
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            switch (pf.project.ProjectType)
+            switch ((ProjectType)pf.project.ProjectType)
             {
                 case ProjectType.cs:
                     break;

@@ -1,6 +1,6 @@
 using System;
 
-namespace MotionBuilder4
+namespace Shared004
 {
     /// <summary>
     /// Carries a new update interval value to subscribers.
