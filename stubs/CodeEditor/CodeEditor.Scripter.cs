@@ -1,7 +1,8 @@
 // Stand-in for the code-editor control library (WelredexEditor), the part the Scripter's document windows use: the
-// document's language and changed flag, line visits for back/forward navigation, bookmarks, break points and the running
-// line, line prefixes (comment/uncomment), keyboard macros, hot keys, the find/replace/go-to dialogs and printing. There is
-// no code folding in a plain text box: the folding calls leave the text as it is. Only the members the callers use.
+// document's language and changed flag, line visits for back/forward navigation, bookmarks, break points (told as each is
+// added or removed) and the running line, line prefixes (comment/uncomment), keyboard macros, hot keys, the
+// find/replace/go-to dialogs and printing. There is no code folding in a plain text box: the folding calls leave the text
+// as it is. Only the members the callers use.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -21,6 +22,7 @@ namespace WelredexControl
     }
 
     public delegate void SelectedLineChangedHandler(int line);
+    public delegate void BreakPointChangedHandler(int lineIndex);
 
     public class PrintDialogSettings
     {
@@ -200,6 +202,8 @@ namespace WelredexControl
         public event EventHandler RedoUndoStateChanged;
         public event SelectedLineChangedHandler SelectedLineChanged;
         public event EventHandler<TextChangedEventArgs> TextChangedDelayed;
+        public event BreakPointChangedHandler BreakPointAdded;
+        public event BreakPointChangedHandler BreakPointRemoved;
 
         /// <summary>The text differs from what was last loaded or saved.</summary>
         public bool IsChanged
@@ -265,8 +269,14 @@ namespace WelredexControl
         public void BookmarkLine(int line) { if (!Bookmarks.Exists(x => x.LineIndex == line)) Bookmarks.Add(new Bookmark(this, line)); Invalidate(); }
         public void UnbookmarkLine(int line) { Bookmarks.RemoveAll(x => x.LineIndex == line); Invalidate(); }
 
-        /// <summary>Toggles a break point on the caret line.</summary>
-        public void AddBreakPoint() { int line = CaretLine; if (!BreakPoints.Remove(line)) BreakPoints.Add(line); Invalidate(); }
+        /// <summary>Toggles a break point on the caret line and tells it.</summary>
+        public void AddBreakPoint()
+        {
+            int line = CaretLine;
+            if (BreakPoints.Remove(line)) BreakPointRemoved?.Invoke(line);
+            else { BreakPoints.Add(line); BreakPointAdded?.Invoke(line); }
+            Invalidate();
+        }
 
         // No folding in a plain text box.
         public void CollapseAllFoldingBlocks() { }

@@ -479,6 +479,8 @@ namespace QualeRio.Scripter
             editor.SelectionChanged += (s, e) => SelectionChange(editor);
 
             editor.TextChangedDelayed += Editor_TextChangedDelayed;
+            editor.BreakPointAdded += OnBreakPointAdded;
+            editor.BreakPointRemoved += OnBreakPointRemoved;
         }
 
         /// <summary>
@@ -653,7 +655,7 @@ namespace QualeRio.Scripter
                 btnName = (sender as ToolStripMenuItem).Tag as string;
 
             Type type = CurrentTB.GetType();
-            MethodInfo method = type.GetMethod(btnName);
+            MethodInfo method = type.GetMethod(btnName, Type.EmptyTypes);
             method.Invoke(this.CurrentTB, null);
         }
 

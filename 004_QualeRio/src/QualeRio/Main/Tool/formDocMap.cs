@@ -2,21 +2,21 @@ using System;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 
-namespace QualeRio.Main.Tool
+namespace QualeRio.Scripter
 {
     public class formDocMap: DockContent
     {
         formScripter pf;
-        public WelredexEditorNS.DocumentMap docMap;
+        public WelredexControl.DocumentMap docMap;
         private System.ComponentModel.IContainer components = null;
 
-        public formDocMap(formScripter parentForm)
+        public formDocMap(formScripter pf)
         {
             InitializeComponent();
             // Only the right edge is allowed; floating is excluded too.
             this.DockAreas = DockAreas.DockRight;
 
-            pf = parentForm;
+            this.pf = pf;
         }
         private void formDocMap_Shown(object sender, EventArgs e)
         {
@@ -36,7 +36,7 @@ namespace QualeRio.Main.Tool
 
         private void InitializeComponent()
         {
-            this.docMap = new WelredexEditorNS.DocumentMap();
+            this.docMap = new WelredexControl.DocumentMap();
             this.SuspendLayout();
             // docMap
             this.docMap.Dock = System.Windows.Forms.DockStyle.Fill;
