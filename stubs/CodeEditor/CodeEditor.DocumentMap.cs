@@ -1,6 +1,6 @@
 // Stand-in for the code-editor library's document map (DocumentMap, shown by the Scripter's formDocMap): a miniature of
-// the target editor's lines with the lines the editor shows framed; a click or a drag on the map scrolls the editor to
-// that place. Only the members the callers use.
+// the target editor's lines with the lines the editor shows framed; a click or a drag on the map takes the editor to
+// that line. Only the members the callers use.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -80,13 +80,12 @@ namespace WelredexControl
             if (e.Button == MouseButtons.Left) ScrollTo(e.Y);
         }
 
-        /// <summary>Scrolls the editor so that the line under the map's point is in the middle of what it shows.</summary>
+        /// <summary>Puts the editor's caret on the line under the map's point, which shows it (a rich text box scrolls only to
+        /// its caret).</summary>
         void ScrollTo(int y)
         {
             if (target == null || target.IsDisposed) return;
-            int first, last;
-            ShownLines(out first, out last);
-            target.ScrollToLine(Math.Max(0, startLine + (int)(y / LineHeight) - (last - first) / 2));
+            target.Navigate(Math.Min(target.Lines.Length - 1, startLine + (int)(y / LineHeight)));
             Invalidate();
         }
     }
