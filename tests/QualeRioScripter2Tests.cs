@@ -168,5 +168,19 @@ namespace Tests
             finally { QualeRio.AxisMask.CurrentAxisMask = mask; }
             Btn("rbBtnScripter").PerformClick();
         }
+
+        // M-Code Define names a screen that no file holds: each press logs it and leaves the button unchecked.
+        [Fact]
+        public void Scripter_MCodeDefine_LogsTheMissingScreen_EachPress()
+        {
+            var s = OpenScripter();
+            var btn = SBtn(s, "rbBtnMcodeDefine");
+            for (int i = 0; i < 2; i++)
+            {
+                Assert.Single(Logged(() => btn.PerformClick()), l => l.sender == "Scripter");
+                Assert.False(btn.Checked);
+            }
+            Btn("rbBtnScripter").PerformClick();
+        }
     }
 }

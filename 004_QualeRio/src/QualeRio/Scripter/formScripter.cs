@@ -1007,7 +1007,7 @@ namespace QualeRio.Scripter
 
         /// <summary>
         /// Opens a tool window of the type named in the button Value, or closes the one kept in the
-        /// button Tag. An error while opening is only logged.
+        /// button Tag. An error while opening is logged and unchecks the button.
         /// </summary>
         private void rbBtnForm_Click(object sender, EventArgs e)
         {
@@ -1026,6 +1026,7 @@ namespace QualeRio.Scripter
                 }
                 catch (Exception ex)
                 {
+                    btn.Checked = false;
                     ElvaVia.Log.Add(new ElvaVia.LogInfo("Scripter", btn.Text + "_Click", ex));
                 }
             }
