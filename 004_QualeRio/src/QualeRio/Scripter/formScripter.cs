@@ -1185,7 +1185,7 @@ namespace QualeRio.Scripter
                 case "QualeRio.Scripter.formFindResult":
                     form.Show(dockPanel, DockState.DockBottom);
                     break;
-                case "QualeRio.Scripter.formScripter_Setup":
+                case "QualeRio.Scripter.GCode.formScripter_Setup":
                     form.Show(dockPanel, DockState.Float);
                     break;
                 default:

@@ -22,8 +22,8 @@ namespace QualeRio.Scripter.GCode
         public NumericUpDown nudHomeWorkSpeed = new NumericUpDown { Dock = DockStyle.Fill, Maximum = 100000000, DecimalPlaces = 3 };
         public NumericUpDown nudHomeReverseSpeed = new NumericUpDown { Dock = DockStyle.Fill, Maximum = 100000000, DecimalPlaces = 3 };
         public NumericUpDown nudHomingTimeOut = new NumericUpDown { Dock = DockStyle.Fill, Maximum = int.MaxValue };
-        public Button btnOK = new Button { Text = "OK", Dock = DockStyle.Fill };
-        public Button btnCancel = new Button { Text = "Cancel", Dock = DockStyle.Fill };
+        public Button btnOK = new Button { Text = "OK", Dock = DockStyle.Top, Height = 40 };
+        public Button btnCancel = new Button { Text = "Cancel", Dock = DockStyle.Top, Height = 40 };
 
         public formScripter_Setup(formScripter pf)
         {
