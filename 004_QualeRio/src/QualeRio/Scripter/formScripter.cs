@@ -479,6 +479,8 @@ namespace QualeRio.Scripter
             editor.SelectionChanged += (s, e) => SelectionChange(editor);
 
             editor.TextChangedDelayed += Editor_TextChangedDelayed;
+            editor.BreakPointAdded += OnBreakPointAdded;
+            editor.BreakPointRemoved += OnBreakPointRemoved;
         }
 
         /// <summary>
@@ -653,7 +655,7 @@ namespace QualeRio.Scripter
                 btnName = (sender as ToolStripMenuItem).Tag as string;
 
             Type type = CurrentTB.GetType();
-            MethodInfo method = type.GetMethod(btnName);
+            MethodInfo method = type.GetMethod(btnName, Type.EmptyTypes);
             method.Invoke(this.CurrentTB, null);
         }
 
@@ -1005,7 +1007,7 @@ namespace QualeRio.Scripter
 
         /// <summary>
         /// Opens a tool window of the type named in the button Value, or closes the one kept in the
-        /// button Tag. An error while opening is only logged.
+        /// button Tag. An error while opening is logged and unchecks the button.
         /// </summary>
         private void rbBtnForm_Click(object sender, EventArgs e)
         {
@@ -1024,6 +1026,7 @@ namespace QualeRio.Scripter
                 }
                 catch (Exception ex)
                 {
+                    btn.Checked = false;
                     ElvaVia.Log.Add(new ElvaVia.LogInfo("Scripter", btn.Text + "_Click", ex));
                 }
             }
@@ -1182,7 +1185,7 @@ namespace QualeRio.Scripter
                 case "QualeRio.Scripter.formFindResult":
                     form.Show(dockPanel, DockState.DockBottom);
                     break;
-                case "QualeRio.Scripter.formScripter_Setup":
+                case "QualeRio.Scripter.GCode.formScripter_Setup":
                     form.Show(dockPanel, DockState.Float);
                     break;
                 default:
