@@ -24,6 +24,14 @@ namespace Tests
                 Clean();
                 Directory.CreateDirectory(Path.Combine(Application.StartupPath, "ProjectData"));   // where Save and Load open (shipped beside the program)
                 string dir = Path.GetDirectoryName(typeof(MotionBuilder4Tests).Assembly.Location);
+                // the tables and layouts the program reads beside itself (Data\ServoParam, Data\VersionCompability, Style)
+                foreach (string f in new[] { "ServoParam", "VersionCompability" }.SelectMany(x => Directory.GetFiles(Path.Combine(dir, "Data", x)))
+                    .Concat(Directory.GetFiles(Path.Combine(dir, "Style"))))
+                {
+                    string to = Path.Combine(Application.StartupPath, f.Substring(dir.Length + 1));
+                    Directory.CreateDirectory(Path.GetDirectoryName(to));
+                    File.Copy(f, to, true);
+                }
                 Environment.SetEnvironmentVariable("DRIVERS_MACHINE", Path.Combine(dir, "machine.txt"));
                 List.infoList.AddRange(File.ReadLines(Path.Combine(dir, "Data", "infoList.csv")).Skip(1).Select(l => l.Split(',')));
                 List.moduleList.AddRange(File.ReadLines(Path.Combine(dir, "MotionBuilder4", "DeviceList.csv")).Select(l => l.Split(',')));
@@ -42,7 +50,7 @@ namespace Tests
 
             static void Clean()
             {
-                foreach (string d in new[] { "ProjectData", "Style", "Logs" })
+                foreach (string d in new[] { "ProjectData", "Style", "Logs", @"Data\ServoParam", @"Data\VersionCompability" })
                     if (Directory.Exists(Path.Combine(Application.StartupPath, d))) Directory.Delete(Path.Combine(Application.StartupPath, d), true);
             }
         }

@@ -286,8 +286,8 @@ namespace Drivers
                 return Io(b, bus, pre, lo, a, vals, outs, getter, ref err, Put, () => ret);
             }
 
-            // every other setting: kept per board, read back by its getter
-            string prop = Regex.Replace(lo, "(^|_)(get|set|put|read|write)|(get|set|put)(?=[a-z])|_(get|set)$", "", RegexOptions.None);
+            // every other setting: kept per board, read back by its getter (the verb first, inside or last: ServoParamRead/Set)
+            string prop = Regex.Replace(lo, "(^|_)(get|set|put|read|write)|(get|set|put)(?=[a-z])|_?(get|set|read)$", "", RegexOptions.None);
             var keyArgs = new List<object>();
             if (axis != null) keyArgs.Add(axis.Index);
             if (getter)

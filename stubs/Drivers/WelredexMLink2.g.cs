@@ -1474,7 +1474,7 @@ namespace WelredexMLink2
         public static int ServoParamSet(int id, int id1, int mainIndex, int dataSize, ref int fData)
         {
             var a_ = new object[] { id, id1, mainIndex, dataSize, fData };
-            var v_ = Api.Call(Bus, "ServoParamSet", a_, 16, -1, out int e_);
+            var v_ = Api.Call(Bus, "ServoParamSet", a_, 0, -1, out int e_);      // fData is the value written (by reference)
             fData = Api.Out<int>(a_[4]);
             return Api.Ret<int>(v_, e_, true);
         }

@@ -89,8 +89,8 @@ namespace MotionBuilder4
 
         public enum TypePseudoAxis { Real, Pseudo }
 
-        /// <summary>Servo drives by their EtherCAT vendor ID.</summary>
-        public enum ServoType : uint { NONE = 0 }
+        /// <summary>Servo drives by their vendor ID: a NEMO board's axes carry the board's type as theirs, EtherCAT drives their vendor ID.</summary>
+        public enum ServoType : uint { NONE = 0, RTEX = DevType.RTEX, MLink2 = DevType.MLink2, MLink3 = DevType.MLink3, SSCNET3 = DevType.SSCNET3 }
 
         /// <summary>The "no" value of the drivers' yes/no arguments.</summary>
         public const int No = 0;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Text;
@@ -728,11 +729,16 @@ namespace MotionBuilder4
                     p.X += nOffsetX;
                     p.Y += nOffsetY;
 
-                    CheckBox chkHeader = new CheckBox();
-                    chkHeader.Size = new Size(nWidth, nHeight);
+                    // One box per grid: adding a control repaints the header, which would add another on each paint.
+                    CheckBox chkHeader = ((DataGridView)sender).Controls.OfType<CheckBox>().FirstOrDefault();
+                    if (chkHeader == null)
+                    {
+                        chkHeader = new CheckBox();
+                        chkHeader.Size = new Size(nWidth, nHeight);
+                        chkHeader.CheckedChanged += new System.EventHandler(dgvServoParam_CheckedChanged);
+                        ((DataGridView)sender).Controls.Add(chkHeader);
+                    }
                     chkHeader.Location = p;
-                    chkHeader.CheckedChanged += new System.EventHandler(dgvServoParam_CheckedChanged);
-                    ((DataGridView)sender).Controls.Add(chkHeader);
 
                     // 일반적인 Header Painting
                     e.Handled = true;
