@@ -54,7 +54,6 @@ namespace MotionBuilder4
         private formAutoTorque AutoTorque;
         private formMprLin2X Mpr2X;
         private formIxVia IxVia;
-        private formMultiTorque MultiTorque;
         private formGantry Gantry;
         private formLatch Latch;
         private formExternalSwitch ExternalSwitch;
@@ -485,7 +484,7 @@ namespace MotionBuilder4
                     Name = "dockPanel",
                     Parent = this,
                     BorderStyle = BorderStyle.None,
-                    DocumentStyle = DocumentStyle.DockingMdi,
+                    DocumentStyle = DocumentStyle.DockingWindow,
                     AllowEndUserDocking = false,
                     Location = new Point(0, 138),
                     Size = new Size(1196, 592),
