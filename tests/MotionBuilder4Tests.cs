@@ -90,7 +90,7 @@ namespace Tests
                 var dlg = up.FirstOrDefault(f => f.Controls.OfType<ComboBox>().Any());
                 if (dlg == null || ++ticks < 3) return;
                 timer.Stop();
-                dlg.Controls.OfType<ComboBox>().First(c => c.Text.EndsWith(".xml")).Text = path;
+                dlg.Controls.OfType<ComboBox>().First(c => c.Text.EndsWith(".xml") || c.Text.EndsWith(".config")).Text = path;
                 dlg.Controls.OfType<Button>().First(c => c.Text == "Save" || c.Text == "Open").PerformClick();
             };
             timer.Start();

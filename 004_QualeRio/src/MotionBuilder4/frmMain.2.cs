@@ -473,8 +473,8 @@ namespace MotionBuilder4
 
         /// <summary>
         /// Builds the dock panel, applies the theme, then restores window positions from the given
-        /// layout file relative to the startup folder; a missing file keeps the default empty
-        /// layout.
+        /// layout file (relative to the startup folder, or a full path); a missing file keeps the
+        /// default empty layout.
         /// </summary>
         private void DockPanel_Load(string dockName)
         {
@@ -519,7 +519,8 @@ namespace MotionBuilder4
 
             deserializeDockContent = new DeserializeDockContent(GetContentFromPersistString);
 
-            string path = string.Format("{0}\\{1}", Application.StartupPath, dockName);
+            // a layout named from the start folder (Style\...) or by its full path (Style Load)
+            string path = Path.Combine(Application.StartupPath, dockName);
 
             if (File.Exists(path))
             {
