@@ -38,6 +38,9 @@ namespace Tests
             Assert.NotSame(before, Window<DockPanel>("dockPanel"));
             Assert.IsType<VS2015DarkTheme>(Window<DockPanel>("dockPanel").Theme);
             Assert.Equal(new[] { "formDevList", "formLogView", "formNavigator", "formSignal", "formSingleAxis", "formSxSetSpeed" }, Windows());
+            Btn("rbBtnDefaultTheme").PerformClick();
+            Assert.IsType<VS2005Theme>(Window<DockPanel>("dockPanel").Theme);
+            Assert.Equal(6, Windows().Length);
             Btn("rbBtnBlueTheme").PerformClick();
             Assert.IsType<VS2015BlueTheme>(Window<DockPanel>("dockPanel").Theme);
         }

@@ -1,5 +1,6 @@
-// Stand-in for DockPanelSuite's VS2015 Blue/Dark/Light themes (their packages are not served here): one plain theme on
-// DockPanelSuite's ThemeBase, in three colours, that lets docked windows and documents show: a caption with the
+// Stand-in for DockPanelSuite's VS2015 Blue/Dark/Light themes and its gray VS2005 theme (the library's own before 3.0; their
+// packages are not served here): one plain theme on
+// DockPanelSuite's ThemeBase, in four colours, that lets docked windows and documents show: a caption with the
 // window's title, a strip of tabs, splitters that resize, auto-hide tabs; drag indicators are plain outlines.
 using System;
 using System.Drawing;
@@ -10,6 +11,7 @@ namespace WeifenLuo.WinFormsUI.Docking
 {
     public class VS2015BlueTheme : PlainTheme { public VS2015BlueTheme() : base(Color.FromArgb(41, 57, 85), Color.FromArgb(77, 96, 130), Color.FromArgb(255, 242, 157), Color.White) { } }
     public class VS2015DarkTheme : PlainTheme { public VS2015DarkTheme() : base(Color.FromArgb(45, 45, 48), Color.FromArgb(63, 63, 70), Color.FromArgb(0, 122, 204), Color.Gainsboro) { } }
+    public class VS2005Theme : PlainTheme { public VS2005Theme() : base(SystemColors.Control, Color.FromArgb(204, 204, 204), Color.White, Color.Black) { } }
     public class VS2015LightTheme : PlainTheme { public VS2015LightTheme() : base(Color.FromArgb(238, 238, 242), Color.FromArgb(204, 206, 219), Color.FromArgb(0, 122, 204), Color.Black) { } }
 
     public class PlainTheme : ThemeBase

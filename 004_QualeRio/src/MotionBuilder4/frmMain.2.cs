@@ -497,11 +497,12 @@ namespace MotionBuilder4
 
             Loading.UpdateText(string.Format("Configuration Dock.. (Color Setting)"));
 
-            // DEFAULT keeps the library's own theme. The theme is set before the panel is added to
-            // the form and before the layout is loaded.
+            // DEFAULT takes the library's own gray theme (VS2005; DockPanelSuite 3.x no longer sets one by itself). The theme
+            // is set before the panel is added to the form and before the layout is loaded.
             switch (AppSetup.ColorMode)
             {
                 case d.colorMode.DEFAULT:
+                    dockPanel.Theme = new WeifenLuo.WinFormsUI.Docking.VS2005Theme();
                     break;
                 case d.colorMode.BLACK:
                     dockPanel.Theme = new WeifenLuo.WinFormsUI.Docking.VS2015DarkTheme();
