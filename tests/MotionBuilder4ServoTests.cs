@@ -33,6 +33,7 @@ namespace Tests
             var grid = Form.Get<DataGridView>(servo, "currentView");
             Assert.Equal(6, grid.Rows.Count);
             Assert.Equal("Speed Loop Gain", grid.Rows[0].Cells[3].Value);
+            Assert.False(grid.Columns[10].Visible);     // MainIndex and the columns after it are hidden until View All
             Run(servo, "btnReadOne_Click");
             Assert.True(Axis.CurrentAxis.isParamRead);
             Assert.Equal("0", grid.Rows[0].Cells[7].Value.ToString());

@@ -426,9 +426,8 @@ namespace MotionBuilder4
                     dgvItem.Columns.Insert(0, chkSelect);
 
                     dgvItem.Columns[0].Width = 20;
-                    // The Category column is given no width and is hidden below. It is still used
-                    // for filtering.
-                    dgvItem.Columns[1].Width = 0;
+                    // The Category column is hidden below (a width of 0, under its minimum, threw and left the
+                    // columns below unset). It is still used for filtering.
                     dgvItem.Columns[2].Width = 40;
                     dgvItem.Columns[3].AutoSizeMode = DataGridViewAutoSizeColumnMode.NotSet;
                     dgvItem.Columns[4].Width = 80;
