@@ -1,0 +1,59 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using MotionBuilder4;
+using Xunit;
+
+namespace Tests
+{
+    // Motion View and Motion Control: the moves reach the board's axes where the screens' inputs say.
+    public partial class MotionBuilder4Tests
+    {
+        // Presses a screen's button as the mouse does (down, then up), through the handlers the screen wires.
+        static void Press(object screen, string button, string down, string up)
+        {
+            var b = Form.Get<Button>(screen, button);
+            var e = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+            foreach (string h in new[] { down, up })
+                screen.GetType().GetMethod(h, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(screen, new object[] { b, e });
+        }
+
+        static Drivers.Axis BoardAxis(string bus, int id, int axis) => Drivers.Machine.Board(bus, id).Axes[axis];
+
+        // Waits (pumping the screens) until the board's axis stands at the position.
+        static void Reaches(Drivers.Axis axis, double position)
+        {
+            for (int i = 0; i < 300 && axis.Command != position; i++) { Application.DoEvents(); Thread.Sleep(10); axis.Update(); }
+            Assert.Equal(position, axis.Command);
+        }
+
+        // Single moves the current axis to the absolute position typed for its + button.
+        [Fact]
+        public void Single_MovesTheAxisToTheTypedPosition()
+        {
+            Select(d.DevType.MLink2);
+            Axis.CurrentAxis = Device.CurrentMotion[1];
+            Axis.CurrentAxis.appSpeed[(int)d.SpeedIndex.Velocity] = 100000;
+            if (!Btn("rbBtnSingleAxis").Checked) Btn("rbBtnSingleAxis").PerformClick();
+            var single = Window<formSingleAxis>("SingleAxis");
+            Form.Get<RadioButton>(single, "rdoAbs").PerformClick();
+            Form.Get<TextBox>(single, "edtPos1").Text = "1500";
+            Press(single, "btnMoveP", "btnMove_MouseDown", "btnMove_MouseUp");
+            Reaches(BoardAxis("MLink2", 0, 1), 1500);
+        }
+
+        // Home returns the current axis to its origin.
+        [Fact]
+        public void Home_ReturnsTheAxisToItsOrigin()
+        {
+            Select(d.DevType.RTEX);
+            Axis.CurrentAxis = Device.CurrentMotion[2];
+            var axis = BoardAxis("RTEX", 1, 2);
+            axis.SetCommand(700);
+            if (!Btn("rbBtnHomeReturn").Checked) Btn("rbBtnHomeReturn").PerformClick();
+            Form.Call(Window<formHomeReturn>("HomeReturn"), "btnHomming_Click");
+            Reaches(axis, 0);
+        }
+    }
+}
