@@ -43,6 +43,31 @@ namespace Tests
             Reaches(BoardAxis("MLink2", 0, 1), 1500);
         }
 
+        // IxLine moves the axes picked in the axis list (a second click on the current axis picks it) together, each to
+        // the absolute position typed while it was current.
+        [Fact]
+        public void IxLine_MovesThePickedAxesToTheirTypedPositions()
+        {
+            Select(d.DevType.MLink2);
+            Btn("rbBtnMotionMulti").PerformClick();      // the axis list picks axes in the multi-axis layout
+            if (!Btn("rbBtnIxLine").Checked) Btn("rbBtnIxLine").PerformClick();
+            if (!Btn("rbBtnAxisList").Checked) Btn("rbBtnAxisList").PerformClick();
+            var line = Window<formSingleAxis>("IxLine");
+            var list = Window<formAxisList>("AxisList");
+            FormType.CurrentFormType = d.formType.IxLine;    // the IxLine screen is the active one
+            Form.Get<RadioButton>(line, "rdoAbs").PerformClick();
+            var left = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+            foreach (var (n, pos) in new[] { (2, "300"), (3, "-400") })
+            {
+                Device.CurrentMotion[n].appSpeed[(int)d.SpeedIndex.Velocity] = 100000;
+                for (int k = 0; k < 2; k++) list.btnAxis_MouseUp(list.btnAxesList[n], left);
+                Form.Get<TextBox>(line, "edtPos1").Text = pos;
+            }
+            Press(line, "btnMoveP", "btnMove_MouseDown", "btnMove_MouseUp");
+            Reaches(BoardAxis("MLink2", 0, 2), 300);
+            Reaches(BoardAxis("MLink2", 0, 3), -400);
+        }
+
         // Home returns the current axis to its origin.
         [Fact]
         public void Home_ReturnsTheAxisToItsOrigin()
