@@ -68,6 +68,31 @@ namespace Tests
             Reaches(BoardAxis("MLink2", 0, 3), -400);
         }
 
+        // Multi moves each axis picked in the axis list by the distance typed while it was current.
+        [Fact]
+        public void Multi_MovesEachPickedAxisByItsDistance()
+        {
+            Select(d.DevType.RTEX);
+            Btn("rbBtnMotionMulti").PerformClick();
+            if (!Btn("rbBtnMultiAxes").Checked) Btn("rbBtnMultiAxes").PerformClick();
+            if (!Btn("rbBtnAxisList").Checked) Btn("rbBtnAxisList").PerformClick();
+            var multi = Window<formSingleAxis>("MultiAxes");
+            var list = Window<formAxisList>("AxisList");
+            FormType.CurrentFormType = d.formType.MultiAxes;
+            Form.Get<RadioButton>(multi, "rdoRel").PerformClick();
+            BoardAxis("RTEX", 1, 1).SetCommand(1000);
+            var left = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+            foreach (var (n, distance) in new[] { (1, "250"), (2, "125") })
+            {
+                Device.CurrentMotion[n].appSpeed[(int)d.SpeedIndex.Velocity] = 100000;
+                for (int k = 0; k < 2; k++) list.btnAxis_MouseUp(list.btnAxesList[n], left);
+                Form.Get<TextBox>(multi, "edtPos1").Text = distance;
+            }
+            Press(multi, "btnMoveP", "btnMove_MouseDown", "btnMove_MouseUp");
+            Reaches(BoardAxis("RTEX", 1, 1), 1250);
+            Reaches(BoardAxis("RTEX", 1, 2), 125);
+        }
+
         // Home returns the current axis to its origin.
         [Fact]
         public void Home_ReturnsTheAxisToItsOrigin()
