@@ -23,16 +23,18 @@ namespace Tests
             System.Linq.Enumerable.First(System.Linq.Enumerable.OfType<Button>(pad.Controls[0].Controls), b => b.Text == text);
 
         // The drive's parameters listed by its table are read from it; one typed in on the keypad is written to it and
-        // read back.
-        [Fact]
-        public void Servo_ReadsAndWritesTheDrivesParameters()
+        // read back (MLink2 drives by ServoParamRead/Set, the other NEMO boards' by GnGetParam/GnSetParam).
+        [Theory]
+        [InlineData(d.DevType.MLink2, "Speed Loop Gain")]
+        [InlineData(d.DevType.RTEX, "Position Loop Gain")]
+        public void Servo_ReadsAndWritesTheDrivesParameters(d.DevType board, string first)
         {
-            Select(d.DevType.MLink2);
+            Select(board);
             if (!Btn("rbBtnServoTune").Checked) Btn("rbBtnServoTune").PerformClick();
             var servo = Window<formServoTune>("ServoTune");
             var grid = Form.Get<DataGridView>(servo, "currentView");
             Assert.Equal(6, grid.Rows.Count);
-            Assert.Equal("Speed Loop Gain", grid.Rows[0].Cells[3].Value);
+            Assert.Equal(first, grid.Rows[0].Cells[3].Value);
             Assert.False(grid.Columns[10].Visible);     // MainIndex and the columns after it are hidden until View All
             Run(servo, "btnReadOne_Click");
             Assert.True(Axis.CurrentAxis.isParamRead);

@@ -88,6 +88,17 @@ namespace Drivers
             switch (name)
             {
                 // ---------------------------------------------------------------- NEMO
+                // a drive's parameters by number, two (number, value) pairs a call: what GnSetParam writes GnGetParam reads back
+                case "GnSetParam" when nemo:
+                case "GnGetParam" when nemo:
+                    b = Machine.Find(bus, L(a[0]), out err); if (b == null) return true;
+                    for (int k = 2; k + 1 < a.Length; k += 2)
+                    {
+                        string key = "gnparam|" + L(a[1]) + "," + L(a[k]);
+                        if (name == "GnSetParam") b.Params[key] = new[] { a[k + 1] };
+                        else a[k + 1] = b.Params.TryGetValue(key, out var stored) ? stored[0] : 0;
+                    }
+                    return true;
                 case "GnLoadDevice" when nemo:
                     NemoLoad(bus, out int c, out int ax, out err);
                     var ids = OnBus(bus);
