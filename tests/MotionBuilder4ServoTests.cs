@@ -23,10 +23,12 @@ namespace Tests
             System.Linq.Enumerable.First(System.Linq.Enumerable.OfType<Button>(pad.Controls[0].Controls), b => b.Text == text);
 
         // The drive's parameters listed by its table are read from it; one typed in on the keypad is written to it and
-        // read back (MLink2 drives by ServoParamRead/Set, the other NEMO boards' by GnGetParam/GnSetParam).
+        // read back (MLink2 drives by ServoParamRead/Set, the other NEMO boards' by GnGetParam/GnSetParam, EtherCAT drives'
+        // by their CoE objects).
         [Theory]
         [InlineData(d.DevType.MLink2, "Speed Loop Gain")]
         [InlineData(d.DevType.RTEX, "Position Loop Gain")]
+        [InlineData(d.DevType.EtherCAT, "Profile Velocity")]
         public void Servo_ReadsAndWritesTheDrivesParameters(d.DevType board, string first)
         {
             Select(board);

@@ -384,7 +384,7 @@ namespace TelmeTro
         public static int ecSlv_WriteCoeSdo_A(int id, int slaveIndex, int xF001, int subIndex, int isComptAccess, int dataSize, ref int sendValue, ref int errorCode)
         {
             var a_ = new object[] { id, slaveIndex, xF001, subIndex, isComptAccess, dataSize, sendValue };
-            var v_ = Api.Call(Bus, "ecSlv_WriteCoeSdo_A", a_, 64, 6, out int e_);
+            var v_ = Api.Call(Bus, "ecSlv_WriteCoeSdo_A", a_, 0, 6, out int e_);      // sendValue is the value written (by reference)
             sendValue = Api.Out<int>(a_[6]);
             errorCode = e_;
             return Api.Ret<int>(v_, e_, false);
