@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Text;
@@ -425,9 +426,8 @@ namespace MotionBuilder4
                     dgvItem.Columns.Insert(0, chkSelect);
 
                     dgvItem.Columns[0].Width = 20;
-                    // The Category column is given no width and is hidden below. It is still used
-                    // for filtering.
-                    dgvItem.Columns[1].Width = 0;
+                    // The Category column is hidden below (a width of 0, under its minimum, threw and left the
+                    // columns below unset). It is still used for filtering.
                     dgvItem.Columns[2].Width = 40;
                     dgvItem.Columns[3].AutoSizeMode = DataGridViewAutoSizeColumnMode.NotSet;
                     dgvItem.Columns[4].Width = 80;
@@ -728,11 +728,16 @@ namespace MotionBuilder4
                     p.X += nOffsetX;
                     p.Y += nOffsetY;
 
-                    CheckBox chkHeader = new CheckBox();
-                    chkHeader.Size = new Size(nWidth, nHeight);
+                    // One box per grid: adding a control repaints the header, which would add another on each paint.
+                    CheckBox chkHeader = ((DataGridView)sender).Controls.OfType<CheckBox>().FirstOrDefault();
+                    if (chkHeader == null)
+                    {
+                        chkHeader = new CheckBox();
+                        chkHeader.Size = new Size(nWidth, nHeight);
+                        chkHeader.CheckedChanged += new System.EventHandler(dgvServoParam_CheckedChanged);
+                        ((DataGridView)sender).Controls.Add(chkHeader);
+                    }
                     chkHeader.Location = p;
-                    chkHeader.CheckedChanged += new System.EventHandler(dgvServoParam_CheckedChanged);
-                    ((DataGridView)sender).Controls.Add(chkHeader);
 
                     // 일반적인 Header Painting
                     e.Handled = true;

@@ -473,8 +473,8 @@ namespace MotionBuilder4
 
         /// <summary>
         /// Builds the dock panel, applies the theme, then restores window positions from the given
-        /// layout file relative to the startup folder; a missing file keeps the default empty
-        /// layout.
+        /// layout file (relative to the startup folder, or a full path); a missing file keeps the
+        /// default empty layout.
         /// </summary>
         private void DockPanel_Load(string dockName)
         {
@@ -497,11 +497,12 @@ namespace MotionBuilder4
 
             Loading.UpdateText(string.Format("Configuration Dock.. (Color Setting)"));
 
-            // DEFAULT keeps the library's own theme. The theme is set before the panel is added to
-            // the form and before the layout is loaded.
+            // DEFAULT takes the library's own gray theme (VS2005; DockPanelSuite 3.x no longer sets one by itself). The theme
+            // is set before the panel is added to the form and before the layout is loaded.
             switch (AppSetup.ColorMode)
             {
                 case d.colorMode.DEFAULT:
+                    dockPanel.Theme = new WeifenLuo.WinFormsUI.Docking.VS2005Theme();
                     break;
                 case d.colorMode.BLACK:
                     dockPanel.Theme = new WeifenLuo.WinFormsUI.Docking.VS2015DarkTheme();
@@ -519,7 +520,8 @@ namespace MotionBuilder4
 
             deserializeDockContent = new DeserializeDockContent(GetContentFromPersistString);
 
-            string path = string.Format("{0}\\{1}", Application.StartupPath, dockName);
+            // a layout named from the start folder (Style\...) or by its full path (Style Load)
+            string path = Path.Combine(Application.StartupPath, dockName);
 
             if (File.Exists(path))
             {
