@@ -51,8 +51,8 @@ namespace QualeRio
         }
 
         /// <summary>
-        /// Makes the screen the button's Value names (by its constructor taking the main window, or the one whose arguments all
-        /// have defaults) and keeps it
+        /// Makes the screen the button's Value names (by its constructor taking the main window, the screen type the button's
+        /// text names (IxArc, IxHelical), the current device's type, or the one whose arguments all have defaults) and keeps it
         /// in the button's Tag; closing the screen unchecks the button.
         /// </summary>
         public DockContent CreateDockContent(object sender)
@@ -61,7 +61,10 @@ namespace QualeRio
             Type type = Type.GetType(btn.Value, true);
             ConstructorInfo withMain = type.GetConstructor(new[] { typeof(frmMain) });
             ConstructorInfo byDefaults = type.GetConstructors().FirstOrDefault(c => c.GetParameters().All(p => p.IsOptional));
+            ConstructorInfo byFormType = type.GetConstructor(new[] { typeof(d.formType) }), byDevType = type.GetConstructor(new[] { typeof(DevType) });
             DockContent form = (DockContent)(withMain != null ? withMain.Invoke(new object[] { main })
+                : byFormType != null ? byFormType.Invoke(new object[] { Enum.Parse(typeof(d.formType), btn.Text) })
+                : byDevType != null ? byDevType.Invoke(new object[] { WelredexSys.Device.DeviceType })
                 : byDefaults.Invoke(byDefaults.GetParameters().Select(p => p.DefaultValue).ToArray()));
             btn.Tag = form;
             form.FormClosing += (s, e) => main.MotionFormClosingEvent(btn, e);

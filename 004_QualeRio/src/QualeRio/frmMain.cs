@@ -188,6 +188,7 @@ namespace QualeRio
 
             Log.Add(new LogInfo("Main", "DeviceLoad", "End", LogLevel.CMD));
             ElvaVia.AppState.IsLoading = false;
+            v.isLoadComplete = true;
 
             var etherCatDev = ElvaVia.WelredexSys.Devices.Where(x => x.DeviceProperty == DeviceProperty.ETHERCAT);
             foreach(var dev in etherCatDev)

@@ -17,7 +17,7 @@ namespace ElvaVia
         public static string[] comPort = new string[0];
 
         public enum SpeedMode { Constant, Trapezoidal, S_Curve }
-        public enum MoveMode { None, Init, RELATIVE, ABSOLUTE, VELOCITY, JOG, HOME }
+        public enum MoveMode { JOG, RELATIVE, ABSOLUTE, VELOCITY, HOME, None, Init }
         public enum Logic { LogicA, LogicB }
         public enum Edge { Rising, Falling }
         public enum Edge_TP { Undefined, Rising, Falling }
@@ -31,7 +31,7 @@ namespace ElvaVia
         public enum AiGraphSource { AD, Formula }
         public enum GetValueType { INT, UINT, FLOAT, DOUBLE }
         public enum LogType { LOG_TYPE_NOLOG, ERROR, INFO, DETAIL, Normal, Abort, DO, DO_Put }
-        public enum RunMode { INIT, Idle, Setup, Run, Func, Mode1, Mode2, PointRegister_PG, PointRegister_TB }
+        public enum RunMode { INIT, Setup, PointRegister_PG, PointRegister_TB, Idle, Run, Func, Mode1, Mode2 }
         public enum IoChannelDisplayType { Dec_Local, Hex_Local, Dec_Global, Hex_Global, Dec_CustomCh, Hex_CustomCh, Custom }
         public enum IoFormColumn { One = 1, Two = 2, Four = 4, Eight = 8 }
         public enum CmcChannel { NONE = -1, CH0, CH1, CH2, CH3, CH4, CH5, CH6, CH7 }
