@@ -117,7 +117,7 @@ namespace QualeRio.MotionControl
         /// Reloads the text boxes and ratio from the current Axis. It returns early with no device,
         /// no motion, no axes, or when the change flag is NONE.
         /// </summary>
-        internal void UpdateForm(object sender, EventArgs e)
+        internal virtual void UpdateForm(object sender, EventArgs e)
         {
             try
             {
@@ -266,7 +266,7 @@ namespace QualeRio.MotionControl
             }
         }
 
-        private void UpdateText()
+        protected virtual void UpdateText()
         {
             lblSpeedMode.Text = isSmall ? "S.Mode" : "Speed Mode";
             lblWorkSpeed.Text = isSmall ? "Work" : "Work Speed";
@@ -390,7 +390,7 @@ namespace QualeRio.MotionControl
         /// Polls for values changed outside this window. Each set flag bit i copies axisSpeed[i]
         /// into box i and turns it red. Bit i is 1 &lt;&lt; i, matching the tbxSpeed order.
         /// </summary>
-        private void t_SxSpeed_Tick(object sender, EventArgs e)
+        protected virtual void t_SxSpeed_Tick(object sender, EventArgs e)
         {
             if (!Visible) return;
             if (AppState.IsLoading) return;
@@ -474,7 +474,7 @@ namespace QualeRio.MotionControl
         /// Validates the first five boxes before any axis is touched, so a bad entry changes
         /// nothing. The jerk box is converted later only on EtherCAT.
         /// </summary>
-        private void ChangeSpeedAll(int speedMode)
+        protected virtual void ChangeSpeedAll(int speedMode)
         {
             Debug.WriteLine("task in");
 
@@ -548,7 +548,7 @@ namespace QualeRio.MotionControl
             KeyPad.Show(sender, null);
         }
 
-        private void btnSetup_MouseUp(object sender, MouseEventArgs e)
+        protected virtual void btnSetup_MouseUp(object sender, MouseEventArgs e)
         {
             EventManager.T.SetSxSpeed();
         }
@@ -557,7 +557,7 @@ namespace QualeRio.MotionControl
         /// This is the short-press apply to the current axis only. Colours are reset first, and it
         /// returns without applying when a long press already applied to all axes.
         /// </summary>
-        public void ApplySpeed(object sender, EventArgs e)
+        public virtual void ApplySpeed(object sender, EventArgs e)
         {
             isMouseUp = true;
             try
