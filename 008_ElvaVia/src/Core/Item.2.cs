@@ -50,7 +50,7 @@ namespace ElvaVia
         public static readonly string[] filterFreq = { "Bypass", "10MHz", "5MHz", "2.5MHz", "1MHz", "500kHz", "100kHz", "10kHz" };
 
         public enum AxisNameType { Base_0, Base_1, Custom }
-        public enum ArcMode { ARCMODE_CP_A, ARCMODE_CP_EP, ARCMODE_3P }
+        public enum ArcMode { ARCMODE_CP_A = 4, ARCMODE_CP_EP, ARCMODE_3P }
 
         [Flags]
         public enum HomeSpeedPatternFlag { NONE = 0, SpeedMode = 1, WorkSpeed = 2, Reverse = 4, Acceleration = 8, Deceleration = 16, NotSet = 32 }

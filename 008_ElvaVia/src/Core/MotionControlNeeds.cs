@@ -356,7 +356,9 @@ namespace ElvaVia
                 EtherCAT.SafeNativeMethods.ecmIxCfg_MapAxes(ID, mapIndex, axes.Length, axes, ref errorCode);
             }
             else if (IsCeip) errorCode = CEDLL.SafeNativeMethods.cemIxMapAxes(mapIndex, ID, mapMask, 0);
-            else errorCode = Drv("IxMapAxes", mapIndex, mapMask, ixMode);
+            // ixMode is the servo networks' own: the pulse board's third argument is its second mask, a pulse node takes none
+            else if (devInfo.DeviceProperty.HasFlag(DeviceProperty.NODE)) errorCode = Drv("IxMapAxes", mapIndex, mapMask);
+            else errorCode = Drv("IxMapAxes", mapIndex, mapMask, devInfo.DeviceType == DevType.PCI_Pulse ? 0 : ixMode);
             return Done(mapIndex, "IxMapAxes", string.Format("mapMask = {0}. ixMode = {1}", mapMask, ixMode), ref errorCode);
         }
 
