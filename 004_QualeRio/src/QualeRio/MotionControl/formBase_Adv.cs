@@ -467,7 +467,7 @@ namespace QualeRio.MotionControl
                     lvwItem.Items[pgbUpdate.Value - 1].Selected = false;
                     // The index is clamped to the last row when the bar value exceeds the row
                     // count.
-                    lvwItem.Items[pgbUpdate.Value > lvwItem.Items.Count ? lvwItem.Items.Count - 1 : pgbUpdate.Value].Selected = true;
+                    lvwItem.Items[pgbUpdate.Value >= lvwItem.Items.Count ? lvwItem.Items.Count - 1 : pgbUpdate.Value].Selected = true;
                 }
             }
             catch (Exception ex) { Log.Add(new LogInfo(this.Text, "StateComplete", ex)); }

@@ -221,6 +221,7 @@ namespace QualeRio.MotionControl
                 AxisMask.CurrentAxisMask = (1 << WelredexSys.Motion[0].ID) + (1 << WelredexSys.Motion[1].ID);
                 if (lvwItem.Columns.Count < 2)
                 {
+                    axisMask = AxisMask.CurrentAxisMask;
                     // Same bit walk as in AxisMaskChangeEvent: it stops once the summed bits equal
                     // axisMask.
                     for (int i = 0, axisCount = 0; axisCount < axisMask; i++)

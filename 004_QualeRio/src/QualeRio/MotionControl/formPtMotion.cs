@@ -138,6 +138,7 @@ namespace QualeRio.MotionControl
 
                 if (lvwItem.Columns.Count < 3)
                 {
+                    axisMask = AxisMask.CurrentAxisMask;
                     int total = 0;
                     for (int i = 0; total < axisMask; i++)
                     {
