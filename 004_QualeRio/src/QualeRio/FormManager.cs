@@ -61,7 +61,7 @@ namespace QualeRio
             Type type = Type.GetType(btn.Value, true);
             ConstructorInfo withMain = type.GetConstructor(new[] { typeof(frmMain) });
             ConstructorInfo byDefaults = type.GetConstructors().FirstOrDefault(c => c.GetParameters().All(p => p.IsOptional));
-            ConstructorInfo byFormType = type.GetConstructor(new[] { typeof(d.formType) }), byDevType = type.GetConstructor(new[] { typeof(DevType) });
+            ConstructorInfo byFormType = TakingOnly(type, typeof(d.formType)), byDevType = TakingOnly(type, typeof(DevType));
             DockContent form = (DockContent)(withMain != null ? withMain.Invoke(new object[] { main })
                 : byFormType != null ? byFormType.Invoke(new object[] { Enum.Parse(typeof(d.formType), btn.Text) })
                 : byDevType != null ? byDevType.Invoke(new object[] { WelredexSys.Device.DeviceType })
@@ -71,6 +71,9 @@ namespace QualeRio
             dockList.Add(form);
             return form;
         }
+
+        static ConstructorInfo TakingOnly(Type type, Type argument) =>
+            type.GetConstructors().FirstOrDefault(c => c.GetParameters().Select(p => p.ParameterType).SequenceEqual(new[] { argument }));
 
         /// <summary>The size a new floating window gets.</summary>
         public void SetFormSize(int width, int height)

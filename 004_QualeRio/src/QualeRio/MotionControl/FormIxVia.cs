@@ -278,9 +278,8 @@ namespace QualeRio.MotionControl
             int cnt = lvwItem.Items.Count;
             lvwItem.Items.Add(cnt.ToString());
 
-            // Axes are stored as their positions in axisIndex. FindIndex yields -1 when a value is
-            // not in axisIndex.
-            lvwItem.Items[cnt].SubItems.Add(string.Format("{0}_{1}", Array.FindIndex(axisIndex, a => a.Equals(pgSetup.Axis0)), Array.FindIndex(axisIndex, a => a.Equals(pgSetup.Axis1))));
+            // Axes are stored as their positions in axisIndex (the grid's Axis X and Axis Y).
+            lvwItem.Items[cnt].SubItems.Add(string.Format("{0}_{1}", pgSetup.Axis0, pgSetup.Axis1));
 
             lvwItem.Items[cnt].SubItems.Add(pgSetup.P0_X);
             lvwItem.Items[cnt].SubItems.Add(pgSetup.P0_Y);
@@ -389,7 +388,7 @@ namespace QualeRio.MotionControl
                 return;
             }
 
-            lvwItem.FocusedItem.SubItems[1].Text = string.Format("{0}_{1}", Array.FindIndex(axisIndex, a => a.Equals(pgSetup.Axis0)), Array.FindIndex(axisIndex, a => a.Equals(pgSetup.Axis1)));
+            lvwItem.FocusedItem.SubItems[1].Text = string.Format("{0}_{1}", pgSetup.Axis0, pgSetup.Axis1);
 
             lvwItem.FocusedItem.SubItems[2].Text = pgSetup.P0_X;
             lvwItem.FocusedItem.SubItems[3].Text = pgSetup.P0_Y;
@@ -408,8 +407,8 @@ namespace QualeRio.MotionControl
 
             // Turns the grid's axisIndex positions back into the controller axis IDs that MapAxes
             // expects.
-            Axes[0] = WelredexSys.Motion[Array.FindIndex(axisIndex, a => a.Equals(pgSetup.Axis0))].ID;
-            Axes[1] = WelredexSys.Motion[Array.FindIndex(axisIndex, a => a.Equals(pgSetup.Axis1))].ID;
+            Axes[0] = WelredexSys.Motion[pgSetup.Axis0].ID;
+            Axes[1] = WelredexSys.Motion[pgSetup.Axis1].ID;
 
             SafeNativeMethods.ecmIxCfg_MapAxes(WelredexSys.Motion.ID, WelredexSys.Motion.IxMapIndex, 2, Axes, ref errorCode);
             Log.Add(new LogInfo("0", "ecmIxCfg_MapAxes", string.Format("netID = {0}. numAxes = 2", WelredexSys.Motion.ID), errorCode, LogLevel.CMD));
