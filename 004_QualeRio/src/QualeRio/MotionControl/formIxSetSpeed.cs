@@ -32,6 +32,9 @@ namespace QualeRio.MotionControl
                 rdo.TextAlign = ContentAlignment.MiddleCenter;
                 rdo.CheckedChanged += RdoSpeedType_CheckedChanged;
                 pnlSpeedType.Controls.Add(rdo);
+                isLoading = true;
+                RdoSpeedType_CheckedChanged(rdo, EventArgs.Empty);
+                isLoading = false;
             }
             Controls.Add(pnlSpeedType);
             foreach (TextBox tbx in tbxSpeed) tbx.TextChanged += (s, e) => ((TextBox)s).ForeColor = isLoading ? Color.Black : Color.Red;
