@@ -44,168 +44,215 @@ namespace Tests
 
         static Control Ctl(object form, string name) => Form.Get<Control>(form, name);
 
+        // The screens a test opened close as a new scan closes them (their timers would run on into the next tests).
+        static void CloseScreens() { FormManager.T.ResetDockPanel(true); Application.DoEvents(); }
+
         [Fact]
         public void AxisList_SelectsTheMultiAxisScreensAxes_AndSetsTheMask()
         {
-            var multi = OpenOn<formMultiAxis>(DevType.PCI_Pulse, "rbBtnMultiAxes");
-            Assert.True(Btn("rbBtnAxisList").Checked);
-            ClickAxes(0, 2, 2);
-            Assert.Equal(new[] { true, false, true, false }, WelredexSys.Motion.axisList.Select(a => a.isSelected));
-            Assert.Equal(5, AxisMask.CurrentAxisMask);
-            Assert.Equal(2, WelredexSys.Motion.MxAxesCount);
-            ClickAxes(0, 0);
-            Assert.Equal(4, AxisMask.CurrentAxisMask);
+            try
+            {
+                var multi = OpenOn<formMultiAxis>(DevType.PCI_Pulse, "rbBtnMultiAxes");
+                Assert.True(Btn("rbBtnAxisList").Checked);
+                ClickAxes(0, 2, 2);
+                Assert.Equal(new[] { true, false, true, false }, WelredexSys.Motion.axisList.Select(a => a.isSelected));
+                Assert.Equal(5, AxisMask.CurrentAxisMask);
+                Assert.Equal(2, WelredexSys.Motion.MxAxesCount);
+                ClickAxes(0, 0);
+                Assert.Equal(4, AxisMask.CurrentAxisMask);
+            }
+            finally { CloseScreens(); }
         }
 
         // Setup shows the current axis read from the board; a setting changed in its grid goes to the board.
         [Fact]
         public void Setup_ShowsTheAxis_AndWritesAChangedSetting()
         {
-            var setup = OpenOn<formSetup_Motion>(DevType.PCI_Pulse, "rbBtnSetup");
-            var grid = Form.Get<PropertyGrid>(setup, "pgSetup");
-            Assert.Same(WelredexSys.Motion[0], grid.SelectedObject);
-            int now = 0;
-            MotionBoard.Cmm.CfgGetMioProperty(0, 0, ref now);
-            TypeDescriptor.GetProperties(grid.SelectedObject)["Alarm_Logic"].SetValue(grid.SelectedObject, 1 - now);
-            int read = 0;
-            MotionBoard.Cmm.CfgGetMioProperty(0, 0, ref read);
-            Assert.Equal(1 - now, read);
-            Assert.Equal(1 - now, TypeDescriptor.GetProperties(grid.SelectedObject)["Alarm_Logic"].GetValue(grid.SelectedObject));
+            try
+            {
+                var setup = OpenOn<formSetup_Motion>(DevType.PCI_Pulse, "rbBtnSetup");
+                var grid = Form.Get<PropertyGrid>(setup, "pgSetup");
+                Assert.Same(WelredexSys.Motion[0], grid.SelectedObject);
+                int now = 0;
+                MotionBoard.Cmm.CfgGetMioProperty(0, 0, ref now);
+                TypeDescriptor.GetProperties(grid.SelectedObject)["Alarm_Logic"].SetValue(grid.SelectedObject, 1 - now);
+                int read = 0;
+                MotionBoard.Cmm.CfgGetMioProperty(0, 0, ref read);
+                Assert.Equal(1 - now, read);
+                Assert.Equal(1 - now, TypeDescriptor.GetProperties(grid.SelectedObject)["Alarm_Logic"].GetValue(grid.SelectedObject));
+            }
+            finally { CloseScreens(); }
         }
 
         [Fact]
         public void HomeSpeed_ReadsTheBoard_AndWritesTheChangedSpeedBack()
         {
-            var hs = OpenOn<formHomeSetSpeed>(DevType.PCI_Pulse, "rbBtnHomeSetSpeed");
-            Assert.Equal(MotionBoard.Sim.Read().Axes[0].HomeWork.ToString(), hs.tbxWorkSpeed.Text);
-            hs.tbxWorkSpeed.Text = "7100";
-            Press(hs.btnSetup);
-            Assert.Equal(7100, MotionBoard.Sim.Read().Axes[0].HomeWork);
+            try
+            {
+                var hs = OpenOn<formHomeSetSpeed>(DevType.PCI_Pulse, "rbBtnHomeSetSpeed");
+                Assert.Equal(MotionBoard.Sim.Read().Axes[0].HomeWork.ToString(), hs.tbxWorkSpeed.Text);
+                hs.tbxWorkSpeed.Text = "7100";
+                Press(hs.btnSetup);
+                Assert.Equal(7100, MotionBoard.Sim.Read().Axes[0].HomeWork);
+            }
+            finally { CloseScreens(); }
         }
 
         [Fact]
         public void Home_ReturnsTheCurrentAxisToItsOrigin()
         {
-            var home = OpenOn<formHomeReturn>(DevType.PCI_Pulse, "rbBtnHomeReturn");
-            Axes.Axis = WelredexSys.Motion[1];
-            MotionBoard.Cmm.StSetPosition(1, 0, 2500);
-            Press(Ctl(home, "btnStart"));
-            Assert.Equal(0, BoardPos(1));
+            try
+            {
+                var home = OpenOn<formHomeReturn>(DevType.PCI_Pulse, "rbBtnHomeReturn");
+                Axes.Axis = WelredexSys.Motion[1];
+                MotionBoard.Cmm.StSetPosition(1, 0, 2500);
+                Press(Ctl(home, "btnStart"));
+                Assert.Equal(0, BoardPos(1));
+            }
+            finally { CloseScreens(); }
         }
 
         [Fact]
         public void SxSpeed_ReadsTheBoard_AndWritesTheChangedSpeedBack()
         {
-            var sx = OpenOn<formSxSetSpeed>(DevType.PCI_Pulse, "rbBtnSxSetSpeed");
-            string board = MotionBoard.Sim.Read().Axes[0].WorkSpeed.ToString();
-            Pump(() => sx.tbxWorkSpeed.Text == board);
-            Assert.Equal(board, sx.tbxWorkSpeed.Text);
-            sx.tbxWorkSpeed.Text = "23000";
-            Press(sx.btnSetup);
-            Assert.Equal(23000, MotionBoard.Sim.Read().Axes[0].WorkSpeed);
+            try
+            {
+                var sx = OpenOn<formSxSetSpeed>(DevType.PCI_Pulse, "rbBtnSxSetSpeed");
+                string board = MotionBoard.Sim.Read().Axes[0].WorkSpeed.ToString();
+                Pump(() => sx.tbxWorkSpeed.Text == board);
+                Assert.Equal(board, sx.tbxWorkSpeed.Text);
+                sx.tbxWorkSpeed.Text = "23000";
+                Press(sx.btnSetup);
+                Assert.Equal(23000, MotionBoard.Sim.Read().Axes[0].WorkSpeed);
+            }
+            finally { CloseScreens(); }
         }
 
         // Single moves the current axis: Rel by Distance 1 (+), Abs to Position 0 (-).
         [Fact]
         public void Single_MovesTheCurrentAxisRelativeAndAbsolute()
         {
-            var single = OpenOn<formSingleAxis>(DevType.PCI_Pulse, "rbBtnSingleAxis");
-            Axes.Axis = WelredexSys.Motion[2];
-            double start = BoardPos(2);
-            Press(Ctl(single, "btnRel"));
-            Ctl(single, "tbxPos1").Text = "1500";
-            Press(Ctl(single, "btnMoveP"));
-            Assert.Equal(start + 1500, BoardPos(2));
-            Press(Ctl(single, "btnAbs"));
-            Ctl(single, "tbxPos0").Text = "-700";
-            Press(Ctl(single, "btnMoveN"));
-            Assert.Equal(-700, BoardPos(2));
+            try
+            {
+                var single = OpenOn<formSingleAxis>(DevType.PCI_Pulse, "rbBtnSingleAxis");
+                Axes.Axis = WelredexSys.Motion[2];
+                double start = BoardPos(2);
+                Press(Ctl(single, "btnRel"));
+                Ctl(single, "tbxPos1").Text = "1500";
+                Press(Ctl(single, "btnMoveP"));
+                Assert.Equal(start + 1500, BoardPos(2));
+                Press(Ctl(single, "btnAbs"));
+                Ctl(single, "tbxPos0").Text = "-700";
+                Press(Ctl(single, "btnMoveN"));
+                Assert.Equal(-700, BoardPos(2));
+            }
+            finally { CloseScreens(); }
         }
 
         // Multi moves the axes selected in the axis list together; with none selected it says so.
         [Fact]
         public void Multi_MovesTheSelectedAxes_OrSaysNoneIsSelected()
         {
-            var multi = OpenOn<formMultiAxis>(DevType.PCI_Pulse, "rbBtnMultiAxes");
-            WelredexSys.Motion.axisList.ForEach(a => a.isSelected = false);
-            Press(Ctl(multi, "btnAbs"));
-            Assert.Contains(Logged(() => Press(Ctl(multi, "btnMoveP"))), l => l.details == "Axis is not selected");
-            ClickAxes(1, 1, 3, 3);
-            foreach (int i in new[] { 1, 3 }) { Axes.Axis = WelredexSys.Motion[i]; Ctl(multi, "tbxPos1").Text = (i * 100).ToString(); }
-            Press(Ctl(multi, "btnMoveP"));
-            Assert.Equal(new[] { 100.0, 300.0 }, new[] { BoardPos(1), BoardPos(3) });
+            try
+            {
+                var multi = OpenOn<formMultiAxis>(DevType.PCI_Pulse, "rbBtnMultiAxes");
+                WelredexSys.Motion.axisList.ForEach(a => a.isSelected = false);
+                Press(Ctl(multi, "btnAbs"));
+                Assert.Contains(Logged(() => Press(Ctl(multi, "btnMoveP"))), l => l.details == "Axis is not selected");
+                ClickAxes(1, 1, 3, 3);
+                foreach (int i in new[] { 1, 3 }) { Axes.Axis = WelredexSys.Motion[i]; Ctl(multi, "tbxPos1").Text = (i * 100).ToString(); }
+                Press(Ctl(multi, "btnMoveP"));
+                Assert.Equal(new[] { 100.0, 300.0 }, new[] { BoardPos(1), BoardPos(3) });
+            }
+            finally { CloseScreens(); }
         }
 
         // IxSpeed writes the interpolation map's changed speed pattern to the board; Master or Vector is written at once.
         [Fact]
         public void IxSpeed_WritesTheChangedPattern()
         {
-            var ix = OpenOn<formIxSetSpeed>(DevType.PCI_Pulse, "rbBtnIxSetSpeed");
-            int map = WelredexSys.Motion.IxMapIndex;
-            Assert.False(ix.tbxIni.Visible);
-            ix.tbxWorkSpeed.Text = "12345";
-            Press(ix.btnSetup);
-            Assert.Equal(12345, MotionBoard.Sim.Read().Ix[map].Vel);
-            var vector = ix.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<RadioButton>().Single(r => r.Text == "Vector Speed");
-            vector.Checked = !vector.Checked;
-            Assert.Equal(vector.Checked ? 1 : 0, MotionBoard.Sim.Read().Ix[map].IsVector);
+            try
+            {
+                var ix = OpenOn<formIxSetSpeed>(DevType.PCI_Pulse, "rbBtnIxSetSpeed");
+                int map = WelredexSys.Motion.IxMapIndex;
+                Assert.False(ix.tbxIni.Visible);
+                ix.tbxWorkSpeed.Text = "12345";
+                Press(ix.btnSetup);
+                Assert.Equal(12345, MotionBoard.Sim.Read().Ix[map].Vel);
+                var vector = ix.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<RadioButton>().Single(r => r.Text == "Vector Speed");
+                vector.Checked = !vector.Checked;
+                Assert.Equal(vector.Checked ? 1 : 0, MotionBoard.Sim.Read().Ix[map].IsVector);
+            }
+            finally { CloseScreens(); }
         }
 
         [Fact]
         public void IxLine_MovesTheSelectedAxesTogether()
         {
-            Scan();
-            Select(DevType.PCI_Pulse);
-            Open<formAxisList>("rbBtnAxisList");
-            var line = Open<formIxLine>("rbBtnIxLine");
-            WelredexSys.Motion.axisList.ForEach(a => a.isSelected = false);
-            Axes.Axis = WelredexSys.Motion[0];
-            ClickAxes(0, 1, 1);
-            double x = BoardPos(0), y = BoardPos(1);
-            Press(Ctl(line, "btnRel"));
-            Axes.Axis = WelredexSys.Motion[0]; Ctl(line, "tbxPos1").Text = "300";
-            Axes.Axis = WelredexSys.Motion[1]; Ctl(line, "tbxPos1").Text = "400";
-            Press(Ctl(line, "btnMoveP"));
-            Assert.Equal(new[] { x + 300, y + 400 }, new[] { BoardPos(0), BoardPos(1) });
+            try
+            {
+                Scan();
+                Select(DevType.PCI_Pulse);
+                Open<formAxisList>("rbBtnAxisList");
+                var line = Open<formIxLine>("rbBtnIxLine");
+                WelredexSys.Motion.axisList.ForEach(a => a.isSelected = false);
+                Axes.Axis = WelredexSys.Motion[0];
+                ClickAxes(0, 1, 1);
+                double x = BoardPos(0), y = BoardPos(1);
+                Press(Ctl(line, "btnRel"));
+                Axes.Axis = WelredexSys.Motion[0]; Ctl(line, "tbxPos1").Text = "300";
+                Axes.Axis = WelredexSys.Motion[1]; Ctl(line, "tbxPos1").Text = "400";
+                Press(Ctl(line, "btnMoveP"));
+                Assert.Equal(new[] { x + 300, y + 400 }, new[] { BoardPos(0), BoardPos(1) });
+            }
+            finally { CloseScreens(); }
         }
 
         // IxArc: centre (1000, 0) from the start, 90 degrees: the X and Y picked in the axis list end a quarter turn on.
         [Fact]
         public void IxArc_MovesTheTwoPickedAxesAlongTheArc()
         {
-            Scan();
-            Select(DevType.PCI_Pulse);
-            Open<formAxisList>("rbBtnAxisList");
-            var arc = Open<formIxArc>("rbBtnIxArc");
-            MotionBoard.Cmm.StSetPosition(0, 0, 0);
-            MotionBoard.Cmm.StSetPosition(1, 0, 0);
-            Axes.Axis = WelredexSys.Motion[3];
-            Assert.Contains(Logged(() => Press(Ctl(arc, "btnMoveP"))), l => l.details == "Select more Axis");
-            ClickAxes(0, 0, 1, 1);
-            Ctl(arc, "tbxPosX0").Text = "1000";
-            Ctl(arc, "tbxPosY0").Text = "0";
-            Ctl(arc, "tbxAngle").Text = "90";
-            Press(Ctl(arc, "btnMoveP"));
-            Assert.Equal(1000, BoardPos(0), 3);
-            Assert.Equal(1000, Math.Abs(BoardPos(1)), 3);
+            try
+            {
+                Scan();
+                Select(DevType.PCI_Pulse);
+                Open<formAxisList>("rbBtnAxisList");
+                var arc = Open<formIxArc>("rbBtnIxArc");
+                MotionBoard.Cmm.StSetPosition(0, 0, 0);
+                MotionBoard.Cmm.StSetPosition(1, 0, 0);
+                Axes.Axis = WelredexSys.Motion[3];
+                Assert.Contains(Logged(() => Press(Ctl(arc, "btnMoveP"))), l => l.details == "Select more Axis");
+                ClickAxes(0, 0, 1, 1);
+                Ctl(arc, "tbxPosX0").Text = "1000";
+                Ctl(arc, "tbxPosY0").Text = "0";
+                Ctl(arc, "tbxAngle").Text = "90";
+                Press(Ctl(arc, "btnMoveP"));
+                Assert.Equal(1000, BoardPos(0), 3);
+                Assert.Equal(1000, Math.Abs(BoardPos(1)), 3);
+            }
+            finally { CloseScreens(); }
         }
 
         // IxHelical takes X, Y and Z from the axis list and hands the board's helical the four axes of their chip.
         [Fact]
         public void IxHelical_SendsThePickedAxesToTheBoardsHelical()
         {
-            Scan();
-            Select(DevType.PCI_Pulse);
-            Open<formAxisList>("rbBtnAxisList");
-            var hel = Open<formIxArc>("rbBtnIxHelical");
-            WelredexSys.Motion.axisList.ForEach(a => a.isSelected = false);
-            Axes.Axis = WelredexSys.Motion[3];
-            ClickAxes(0, 0, 1, 1, 2, 2);
-            Assert.Equal(new[] { 0, 1, 2 }, formAxisList.helAxesList.Take(3));
-            Ctl(hel, "tbxAngle").Text = "180";
-            var log = Logged(() => Press(Ctl(hel, "btnMoveP")));
-            Assert.Contains(log, l => l.title == "cmmIxxHelOnceStart" && l.errorCode == 0);
-            Assert.Equal(15, Form.Get<int>(hel, "mapMask"));
+            try
+            {
+                Scan();
+                Select(DevType.PCI_Pulse);
+                Open<formAxisList>("rbBtnAxisList");
+                var hel = Open<formIxArc>("rbBtnIxHelical");
+                WelredexSys.Motion.axisList.ForEach(a => a.isSelected = false);
+                Axes.Axis = WelredexSys.Motion[3];
+                ClickAxes(0, 0, 1, 1, 2, 2);
+                Assert.Equal(new[] { 0, 1, 2 }, formAxisList.helAxesList.Take(3));
+                Ctl(hel, "tbxAngle").Text = "180";
+                var log = Logged(() => Press(Ctl(hel, "btnMoveP")));
+                Assert.Contains(log, l => l.title == "cmmIxxHelOnceStart" && l.errorCode == 0);
+                Assert.Equal(15, Form.Get<int>(hel, "mapMask"));
+            }
+            finally { CloseScreens(); }
         }
 
         // Spline: the first two axes become the point columns; the points registered are built into the board's list motion,
@@ -213,71 +260,87 @@ namespace Tests
         [Fact]
         public void Spline_BuildsTheRegisteredPointsIntoTheBoardsListAndRunsIt()
         {
-            var f = OpenOn<formIxSpline>(DevType.PCI_Pulse, "rbBtnIxSpline");
-            Assert.Equal(new[] { "No", "Axis 0", "Axis 1" }, Form.Get<ListView>(f, "lvwItem").Columns.Cast<ColumnHeader>().Select(c => c.Text));
-            Press(Ctl(f, "btnRegister"));
-            var props = Form.Get<List<CustomProperty>>(f, "customPropertyList");
-            foreach (var pt in new[] { new[] { 100, 50 }, new[] { 200, 150 }, new[] { 300, 100 } })
+            try
             {
-                props[0].Value = pt[0].ToString(); props[1].Value = pt[1].ToString();
+                var f = OpenOn<formIxSpline>(DevType.PCI_Pulse, "rbBtnIxSpline");
+                Assert.Equal(new[] { "No", "Axis 0", "Axis 1" }, Form.Get<ListView>(f, "lvwItem").Columns.Cast<ColumnHeader>().Select(c => c.Text));
                 Press(Ctl(f, "btnRegister"));
+                var props = Form.Get<List<CustomProperty>>(f, "customPropertyList");
+                foreach (var pt in new[] { new[] { 100, 50 }, new[] { 200, 150 }, new[] { 300, 100 } })
+                {
+                    props[0].Value = pt[0].ToString(); props[1].Value = pt[1].ToString();
+                    Press(Ctl(f, "btnRegister"));
+                }
+                var start = Ctl(f, "btnStart");
+                Press(Ctl(f, "btnFunc1"));
+                Pump(() => start.Enabled);
+                var log = Logged(() => { Press(start); Pump(() => !v.runningState.HasFlag(QualeRio.d.RunningState.SPLINE)); Application.DoEvents(); });
+                var list = MotionBoard.Sim.Read().Lists[0];
+                Assert.Equal(30, list.Items.Count);
+                Assert.True(list.Items.All(i => i.T0 >= 0));
+                Assert.Contains(log, l => l.title == "StateComplete" && l.details == "Complete");
+                Assert.DoesNotContain(log, l => l.title == "StateComplete" && l.errorCode != 0);
             }
-            var start = Ctl(f, "btnStart");
-            Press(Ctl(f, "btnFunc1"));
-            Pump(() => start.Enabled);
-            var log = Logged(() => { Press(start); Pump(() => !v.runningState.HasFlag(QualeRio.d.RunningState.SPLINE)); Application.DoEvents(); });
-            var list = MotionBoard.Sim.Read().Lists[0];
-            Assert.Equal(30, list.Items.Count);
-            Assert.True(list.Items.All(i => i.T0 >= 0));
-            Assert.Contains(log, l => l.title == "StateComplete" && l.details == "Complete");
-            Assert.DoesNotContain(log, l => l.title == "StateComplete" && l.errorCode != 0);
+            finally { CloseScreens(); }
         }
 
         // PT: time and position points registered for the first two axes go to the board's PT motion on Start.
         [Fact]
         public void PtMotion_SendsTheRegisteredPointsOnStart()
         {
-            var f = OpenOn<formPtMotion>(DevType.PCI_Pulse, "rbBtnPtMotion");
-            Assert.Equal(new[] { "No", "Time", "Axis 0", "Axis 1" }, Form.Get<ListView>(f, "lvwItem").Columns.Cast<ColumnHeader>().Select(c => c.Text));
-            Press(Ctl(f, "btnRegister"));
-            var props = f.customPropertyList;
-            foreach (var pt in new[] { new[] { 1, 100, 50 }, new[] { 2, 200, 150 } })
+            try
             {
-                for (int i = 0; i < 3; i++) props[i].Value = pt[i].ToString();
+                var f = OpenOn<formPtMotion>(DevType.PCI_Pulse, "rbBtnPtMotion");
+                Assert.Equal(new[] { "No", "Time", "Axis 0", "Axis 1" }, Form.Get<ListView>(f, "lvwItem").Columns.Cast<ColumnHeader>().Select(c => c.Text));
                 Press(Ctl(f, "btnRegister"));
+                var props = f.customPropertyList;
+                foreach (var pt in new[] { new[] { 1, 100, 50 }, new[] { 2, 200, 150 } })
+                {
+                    for (int i = 0; i < 3; i++) props[i].Value = pt[i].ToString();
+                    Press(Ctl(f, "btnRegister"));
+                }
+                var log = Logged(() => Press(Ctl(f, "btnStart")));
+                Assert.Contains(log, l => l.title == "cmmPtAddItem2" && l.details == "pointCount = 2. finalFlag = 0" && l.errorCode == 0);
             }
-            var log = Logged(() => Press(Ctl(f, "btnStart")));
-            Assert.Contains(log, l => l.title == "cmmPtAddItem2" && l.details == "pointCount = 2. finalFlag = 0" && l.errorCode == 0);
+            finally { CloseScreens(); }
         }
 
         // MPR2X on the EtherCAT network: the points registered for X and Y become the device's multi-point path, then start.
         [Fact]
         public void Mpr2X_SendsTheRegisteredPathAndStartsIt()
         {
-            var f = OpenOn<formMpr2X>(DevType.EtherCAT, "rbBtnMprLin2X");
-            Assert.True(WelredexSys.Motion[0].isSelected && WelredexSys.Motion[1].isSelected);
-            Press(Ctl(f, "btnRegister"));
-            var pt = Form.Get<object>(f, "pgPoint");
-            foreach (var p in new[] { new[] { "100", "0" }, new[] { "100", "100" } })
+            try
             {
-                Form.Set(pt, "PositionX", p[0]); Form.Set(pt, "PositionY", p[1]); Form.Set(pt, "RoundData", "10");
+                var f = OpenOn<formMpr2X>(DevType.EtherCAT, "rbBtnMprLin2X");
+                Assert.True(WelredexSys.Motion[0].isSelected && WelredexSys.Motion[1].isSelected);
                 Press(Ctl(f, "btnRegister"));
+                var pt = Form.Get<object>(f, "pgPoint");
+                foreach (var p in new[] { new[] { "100", "0" }, new[] { "100", "100" } })
+                {
+                    Form.Set(pt, "PositionX", p[0]); Form.Set(pt, "PositionY", p[1]); Form.Set(pt, "RoundData", "10");
+                    Press(Ctl(f, "btnRegister"));
+                }
+                var log = Logged(() => Press(Ctl(f, "btnStart")));
+                Assert.Equal(2, log.Count(l => l.title == "ecmIxCfg_MPRLin2X_SetRefPoint" && l.errorCode == 0));
+                Assert.Contains(log, l => l.title == "ecmIxMot_MPRLin2X_Start" && l.errorCode == 0);
             }
-            var log = Logged(() => Press(Ctl(f, "btnStart")));
-            Assert.Equal(2, log.Count(l => l.title == "ecmIxCfg_MPRLin2X_SetRefPoint" && l.errorCode == 0));
-            Assert.Contains(log, l => l.title == "ecmIxMot_MPRLin2X_Start" && l.errorCode == 0);
+            finally { CloseScreens(); }
         }
 
         // Via on the EtherCAT network: the via point and target registered in Setup go to the device's via move on Start.
         [Fact]
         public void Via_StartsTheMoveThroughTheViaPoint()
         {
-            var f = OpenOn<formIxVia>(DevType.EtherCAT, "rbBtnIxVia");
-            Press(Ctl(f, "btnRegister"));
-            Assert.Equal(1, Form.Get<ListView>(f, "lvwItem").Items.Count);
-            var log = Logged(() => Press(Ctl(f, "btnStart")));
-            Assert.Contains(log, l => l.title == "ecmIxCfg_MapAxes" && l.errorCode == 0);
-            Assert.Contains(log, l => l.title == "ecmIxMot_MoveVia2X_Start" && l.errorCode == 0);
+            try
+            {
+                var f = OpenOn<formIxVia>(DevType.EtherCAT, "rbBtnIxVia");
+                Press(Ctl(f, "btnRegister"));
+                Assert.Equal(1, Form.Get<ListView>(f, "lvwItem").Items.Count);
+                var log = Logged(() => Press(Ctl(f, "btnStart")));
+                Assert.Contains(log, l => l.title == "ecmIxCfg_MapAxes" && l.errorCode == 0);
+                Assert.Contains(log, l => l.title == "ecmIxMot_MoveVia2X_Start" && l.errorCode == 0);
+            }
+            finally { CloseScreens(); }
         }
     }
 }
