@@ -25,6 +25,32 @@ namespace System.Windows.Forms
     public class RibbonQuickAccessToolbar { public bool DropDownButtonVisible { get; set; } public bool Enabled { get; set; } public bool Visible { get; set; } }
     public class RibbonOrbDropDown : Control { public int BorderRoundness { get; set; } }
 
+    /// <summary>
+    /// The ribbon's colour table: a theme file's Name=R,G,B lines (QualeRio's Style\&lt;mode&gt;.ini). The ribbons paint their
+    /// tab strip with RibbonBackground, their panels with PanelBackground and their texts with Text, when the table holds them.
+    /// </summary>
+    public static class ColorTable
+    {
+        public static readonly Dictionary<string, Color> Colors = new Dictionary<string, Color>();
+        internal static event EventHandler Changed;
+
+        public static void ReadThemeIniFile(string text)
+        {
+            Colors.Clear();
+            foreach (string line in text.Split('\n'))
+            {
+                int eq = line.IndexOf('=');
+                if (eq <= 0) continue;
+                string[] rgb = line.Substring(eq + 1).Trim().Split(',');
+                if (rgb.Length != 3) continue;
+                Colors[line.Substring(0, eq).Trim()] = Color.FromArgb(int.Parse(rgb[0]), int.Parse(rgb[1]), int.Parse(rgb[2]));
+            }
+            Changed?.Invoke(null, EventArgs.Empty);
+        }
+
+        internal static Color Get(string name, Color otherwise) => Colors.TryGetValue(name, out Color c) ? c : otherwise;
+    }
+
     public class Ribbon : Control
     {
         const int TabH = 24, CaptionH = 16;
@@ -50,6 +76,7 @@ namespace System.Windows.Forms
             Tabs.Owner = this;
             Dock = DockStyle.Top;
             DoubleBuffered = true;
+            ColorTable.Changed += (s, e) => Invalidate();
         }
 
         // Lays out the visible tabs along the top and the active tab's visible panels and items below.
@@ -93,17 +120,22 @@ namespace System.Windows.Forms
         {
             var g = e.Graphics;
             Arrange(g);
-            var fore = BackColor.GetBrightness() < 0.5 ? Brushes.White : Brushes.Black;
+            Color back = ColorTable.Get("RibbonBackground", BackColor);
+            var fore = back.GetBrightness() < 0.5 ? Brushes.White : Brushes.Black;
             using (var pen = new Pen(Color.Gray))
+            using (var backBrush = new SolidBrush(back))
+            using (var panelBrush = new SolidBrush(ColorTable.Get("PanelBackground", SystemColors.Control)))
+            using (var textBrush = new SolidBrush(ColorTable.Get("Text", Color.Black)))
             {
+                g.FillRectangle(backBrush, 0, 0, Width, TabH);
                 if (!string.IsNullOrEmpty(OrbText)) g.DrawString(OrbText, RibbonTabFont ?? Font, fore, 8, 5);
                 foreach (var tab in Tabs)
                 {
                     if (!tab.Visible) continue;
-                    if (tab == ActiveTab) { g.FillRectangle(SystemBrushes.Control, tab.Bounds); g.DrawString(tab.Text, RibbonTabFont ?? Font, Brushes.Black, tab.Bounds.X + 8, tab.Bounds.Y + 3); }
+                    if (tab == ActiveTab) { g.FillRectangle(panelBrush, tab.Bounds); g.DrawString(tab.Text, RibbonTabFont ?? Font, textBrush, tab.Bounds.X + 8, tab.Bounds.Y + 3); }
                     else g.DrawString(tab.Text, RibbonTabFont ?? Font, fore, tab.Bounds.X + 8, tab.Bounds.Y + 3);
                 }
-                g.FillRectangle(SystemBrushes.Control, 0, TabH, Width, Height - TabH);
+                g.FillRectangle(panelBrush, 0, TabH, Width, Height - TabH);
                 if (ActiveTab == null) return;
                 var center = new StringFormat { Alignment = StringAlignment.Center };
                 foreach (var pnl in ActiveTab.Panels)
@@ -120,7 +152,7 @@ namespace System.Windows.Forms
                     if (item is RibbonCheckBox cb) g.DrawString(cb.Checked ? "[x]" : "[ ]", Font, Brushes.Black, new RectangleF(r.X, r.Y + 8, r.Width, 16), center);
                     else g.DrawRectangle(Pens.Silver, r);
                     if (item.Image != null) g.DrawImage(item.Image, r.X + (r.Width - 32) / 2, r.Y + 4, 32, 32);
-                    g.DrawString(item.Text, Font, item.Enabled ? Brushes.Black : Brushes.Gray, new RectangleF(r.X, r.Y + 40, r.Width, r.Height - 40), center);
+                    g.DrawString(item.Text, Font, item.Enabled ? textBrush : Brushes.Gray, new RectangleF(r.X, r.Y + 40, r.Width, r.Height - 40), center);
                 }
             }
         }

@@ -55,25 +55,4 @@ namespace QualeRio
             }
         }
     }
-
-    /// <summary>
-    /// The colours of a theme (missing from the tree; StyleInfo reads Style\&lt;mode&gt;.ini): its Name=R,G,B lines.
-    /// </summary>
-    public static class ColorTable
-    {
-        public static readonly System.Collections.Generic.Dictionary<string, Color> Colors = new System.Collections.Generic.Dictionary<string, Color>();
-
-        public static void ReadThemeIniFile(string text)
-        {
-            Colors.Clear();
-            foreach (string line in text.Split('\n'))
-            {
-                int eq = line.IndexOf('=');
-                if (eq <= 0) continue;
-                string[] rgb = line.Substring(eq + 1).Trim().Split(',');
-                if (rgb.Length != 3) continue;
-                Colors[line.Substring(0, eq).Trim()] = Color.FromArgb(int.Parse(rgb[0]), int.Parse(rgb[1]), int.Parse(rgb[2]));
-            }
-        }
-    }
 }

@@ -88,6 +88,8 @@ namespace QualeRio
             Name = "formLogView";
             Text = "Log View";
             Controls.Add(pf.ucLogView);
+            // the log view is the main window's: closing this window hands it back undisposed (Style Load reopens it)
+            FormClosed += (s, e) => Controls.Remove(pf.ucLogView);
         }
     }
 }

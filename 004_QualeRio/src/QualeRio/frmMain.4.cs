@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using ElvaVia;
 using QualeRio.d;
@@ -105,7 +106,14 @@ namespace QualeRio
             try
             {
                 FormManager.T.ResetDockPanel(false);
-                FormManager.T.dockPanel.LoadFromXml(dialog.FileName, persistString => FormManager.T.dockList.Find(x => x.GetType().ToString() == persistString));
+                // the closed screens come back through the buttons naming them (each screen's persist string is its type)
+                FormManager.T.dockPanel.LoadFromXml(dialog.FileName, persistString =>
+                {
+                    RibbonButton button = rbMenu.Tabs.SelectMany(t => t.Panels).SelectMany(p => p.Items).OfType<RibbonButton>().FirstOrDefault(b => b.Value == persistString);
+                    if (button == null) return null;
+                    button.Checked = true;
+                    return FormManager.T.CreateDockContent(button);
+                });
             }
             catch (Exception ex) { Log.Add(new LogInfo("Main", "rbBtnStyleLoad_Click", ex)); }
         }

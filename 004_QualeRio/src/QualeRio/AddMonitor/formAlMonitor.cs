@@ -133,7 +133,7 @@ namespace QualeRio.AddMonitor
                     ListViewItem item = new ListViewItem(s.Index.ToString());
                     item.SubItems.Add(string.Format("{0:X4}", s.PhysAddr));
                     item.SubItems.Add(s.NodeName);
-                    if (WelredexSys.Device.deviceProperty.HasFlag(DeviceProperty.ETHERCAT))
+                    if (WelredexSys.Device.DeviceType != DevType.Soft_EtherCAT)
                     {
                         slaveAlStatus = SafeNativeMethods.ecSlv_GetAlState_A(netID, s.Index, ref errorCode);
                         Log.Add(new LogInfo(this.Text, "ecSlv_GetAlState_A", $"NetID : {netID}. SlaveIndex : {s.Index}. AlState = {netAlStatus}", errorCode, LogLevel.CMD));
