@@ -308,9 +308,10 @@ namespace QualeRio.AddMonitor
 
         private void formEscState_Shown(object sender, EventArgs e)
         {
-            // This docks beside the topology form so the two views stay side by side.
+            // This docks beside the topology form so the two views stay side by side, once the Show that raised Shown has
+            // ended (Mono raises Shown inside it, while the new pane is still being set up).
             if (pf != null && Pane != pf.Pane)
-                DockTo(pf.Pane, DockStyle.Right, 1);
+                BeginInvoke(new Action(() => DockTo(pf.Pane, DockStyle.Right, 1)));
         }
 
         EventHandler timer_Start, timer_Stop;
