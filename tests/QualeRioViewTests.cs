@@ -104,5 +104,56 @@ namespace Tests
             }
             finally { Directory.Delete(style, true); }
         }
+
+        // Motor (the servo list): a click on an axis's button switches its servo on the board; the tick shows its state.
+        [Fact]
+        public void Motor_SwitchesTheAxissServoOnTheBoard()
+        {
+            Scan();
+            Select(DevType.PCI_Pulse);
+            var motor = Open<QualeRio.Monitor.formMotor>("rbBtnMotor");
+            try
+            {
+                var buttons = Form.Get<System.Collections.Generic.List<Button>>(motor, "servoList");
+                int index = WelredexSys.Motion.axisList[1].info.axisIndex;
+                Assert.Equal(0, MotionBoard.Sim.Read().Axes[index].Servo);
+                typeof(QualeRio.Monitor.formMotor).GetMethod("btnAxis_MouseUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(motor, new object[] { buttons[1], new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                Assert.Equal(1, MotionBoard.Sim.Read().Axes[index].Servo);
+                Form.Call(motor, "t_ServoList_Tick");
+                Assert.EndsWith("Stop", buttons[1].Text);
+                Assert.EndsWith("OFF", buttons[0].Text);
+            }
+            finally { WelredexSys.Motion.axisList[1].IsServoOn = false; Close("rbBtnMotor"); }
+        }
+
+        // Position: the axes' positions follow a move made on the board by another program.
+        [Fact]
+        public void Position_FollowsAMoveMadeElsewhere()
+        {
+            Scan();
+            foreach (DevType type in new[] { DevType.PCI_Pulse, DevType.EtherCAT })
+            {
+                Select(type);
+                var pos = Open<QualeRio.Monitor.formPosition>("rbBtnPosition");
+                try
+                {
+                    Info_Axis axis = WelredexSys.Motion.axisList[0];
+                    axis.CommandPosition = 0;
+                    var rows = Form.Get<ListView>(pos, "lvwPosition");
+                    Form.Call(pos, "UpdateForm");
+                    Assert.Equal("0", rows.Items[0].SubItems[1].Text);
+                    // the pulse board moved by another program; the network's axis through the library
+                    if (type == DevType.PCI_Pulse) MotionBoard.Cmm.StSetPosition(axis.info.axisIndex, 0, 250);
+                    else axis.CommandPosition = 250;
+                    Form.Call(pos, "UpdateForm");
+                    Assert.Equal("250", rows.Items[0].SubItems[1].Text);
+                    Form.Get<Button>(pos, "btnReset").PerformClick();
+                    Form.Call(pos, "UpdateForm");
+                    Assert.Equal("0", rows.Items[0].SubItems[1].Text);
+                }
+                finally { Close("rbBtnPosition"); }
+            }
+        }
     }
 }

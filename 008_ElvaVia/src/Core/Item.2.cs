@@ -38,6 +38,8 @@ namespace ElvaVia
         public enum DioUsage { DI, DO }
         public enum DioMode { DI, DO }
         public enum ColorMode { Gray, Blue, Black, Light }
+        /// <summary>A pulse axis's motion state (its MotorState), as the servo list shows it.</summary>
+        public enum MotorState_Pulse { Stop, Run, Homing, WaitInp }
         public enum BaudRate { BaudRate_9600 = 9600, BaudRate_19200 = 19200, BaudRate_38400 = 38400, BaudRate_57600 = 57600, BaudRate_115200 = 115200 }
         public enum DataBit { DataBit_7 = 7, DataBit_8 = 8 }
         /// <summary>Names of the selected slave's DC operating modes (the DC mode drop-down).</summary>

@@ -1,6 +1,6 @@
 namespace QualeRio.Monitor
 {
-    partial class formServoList
+    partial class formMotor
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -129,7 +129,7 @@ namespace QualeRio.Monitor
             this.Controls.Add(this.scMain);
             this.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.SizableToolWindow;
-            this.Name = "formServoList";
+            this.Name = "formMotor";
             this.Padding = new System.Windows.Forms.Padding(6);
             this.Tag = "1";
             this.Text = " Servo List";

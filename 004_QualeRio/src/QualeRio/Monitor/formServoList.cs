@@ -5,13 +5,13 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Threading;
 
-using TelmeTro;
+using ElvaVia;
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace QualeRio.Monitor
 {
     [ComVisible(false)]
-    public partial class formServoList : DockContent
+    public partial class formMotor : DockContent
     {
         private const int maxBtnSize = 200;
         private int errorCode = 0;
@@ -23,12 +23,13 @@ namespace QualeRio.Monitor
         private int isPt = -1;
 
         private List<Button> servoList;
+        private EventHandler timer_Start, timer_Stop;
 
-        public formServoList()
+        public formMotor()
         {
             // Without a current motion there is nothing to show, so the form closes before any
             // controls or handlers are set up.
-            if (Device.CurrentMotion == null)
+            if (WelredexSys.Motion == null)
             {
                 Close();
             }
@@ -45,15 +46,18 @@ namespace QualeRio.Monitor
 
                     // The timer is registered in the shared list so that FormClosing can remove it
                     // again.
-                    List.motionTimer.Add(t_ServoList);
+                    timer_Start = (s, ea) => t_ServoList.Start();
+                    timer_Stop = (s, ea) => t_ServoList.Stop();
+                    EventManager.T.TimerStartEvent += timer_Start;
+                    EventManager.T.TimerStopEvent += timer_Stop;
                     t_ServoList.Start();
                     this.Resize += new System.EventHandler(this.formServoList_Resize);
-                    Device.deviceNumberChangeEvent += new Device.deviceNumberChangeHandler(DeviceNumberChangeEvent);
-                    List.device.ForEach(dev => dev.motionList.ForEach(mot => mot.MonitorAxis.MonitorAxisChangeEvent += new MonitorAxis.MonitorAxisChangeHandler(DeviceNumberChangeEvent)));
+                    WelredexSys.deviceNumberChangeEvent += new EventHandler(DeviceNumberChangeEvent);
+                    WelredexSys.Devices.ForEach(dev => dev.motionList.ForEach(mot => mot.MonitorAxis.MonitorAxisChangeEvent += new EventHandler(DeviceNumberChangeEvent)));
                 }
                 catch (Exception ex)
                 {
-                    ucLogView.log.Add(Text, "formServoList()", ex.ToString());
+                    Log.Add(new LogInfo(Text, "formServoList()", ex));
                 }
             }
         }
@@ -64,7 +68,7 @@ namespace QualeRio.Monitor
 
             // One button is created per possible axis. TabIndex holds the axis index that the
             // mouse handlers use to look up the axis.
-            for (int i = 0; i < DeviceInfo_Motion.maxAxisCount; i++)
+            for (int i = 0; i < WelredexSys.Motion.AxisCount; i++)
             {
                 Button btn = new Button()
                 {
@@ -89,16 +93,16 @@ namespace QualeRio.Monitor
             pnlServoList.Controls.Add(tlpServoList);
 
             // The axis navigation panel is shown only in single-axis mode.
-            scMain.Panel2Collapsed = !AppSetup.isMotionOne;
+            scMain.Panel2Collapsed = !(AppSetup.t.style.StyleMode == d.StyleMode.Beginner);
         }
 
         private void DeviceNumberChangeEvent(object sender, EventArgs e)
         {
             // Creates a new button list when the device has more axes than buttons exist.
-            if (servoList.Count < Device.CurrentMotion.axisList.Count)
+            if (servoList.Count < WelredexSys.Motion.axisList.Count)
                 InitItem();
 
-            int axisCount = Device.CurrentMotion.MonitorAxis.axisCount;
+            int axisCount = WelredexSys.Motion.axisList.Count(x => x.IsVisible);
 
             // The panel is hidden while the grid is rebuilt and shown again at the end.
             pnlServoList.Visible = false;
@@ -108,7 +112,7 @@ namespace QualeRio.Monitor
 
             if (this.Size.Width < 800)
             {
-                tlpServoList.ColumnCount = Device.CurrentMotion.axisList.FindAll(x => x.isVisible).Count() == 1 ? 1 : 4;
+                tlpServoList.ColumnCount = WelredexSys.Motion.axisList.FindAll(x => x.IsVisible).Count() == 1 ? 1 : 4;
                 // Rows are axisCount / 4 rounded up, using a mask and a shift. For 10 axes, 10 & 3
                 // = 2 is not zero, so 10 >> 2 = 2 plus one gives 3 rows. This matches the 4-column
                 // layout; in the one-column case the row count is the same.
@@ -130,14 +134,14 @@ namespace QualeRio.Monitor
 
             // Buttons past the device's axis count stay hidden. Axes inside the count follow their
             // own isVisible flag.
-            for (int i = Device.CurrentMotion.AxisCount; i < servoList.Count; i++)
+            for (int i = WelredexSys.Motion.AxisCount; i < servoList.Count; i++)
             {
                 servoList[i].Visible = false;
             }
 
-            Device.CurrentMotion.axisList.ForEach(x => servoList[x.axisNumber].Visible = x.isVisible);
+            WelredexSys.Motion.axisList.ForEach(x => servoList[WelredexSys.Motion.axisList.IndexOf(x)].Visible = x.IsVisible);
 
-            if (AppSetup.isMotionOne == false)
+            if ((AppSetup.t.style.StyleMode == d.StyleMode.Beginner) == false)
             {
                 // Each row gets 50 px, so the scroll area grows with the row count.
                 tlpServoList.MinimumSize = new System.Drawing.Size(230, tlpServoList.RowCount * 50);
@@ -147,30 +151,25 @@ namespace QualeRio.Monitor
             pnlServoList.Visible = true;
 
             // Selects which MioState bit means alarm on this device type.
-            switch (Device.CurrentMotion.deviceType)
+            switch (WelredexSys.Device.DeviceType)
             {
-                case DevList.DevType.PCI_Pulse:
+                case DevType.PCI_Pulse:
                     alarmNumber = 1; break;
-                case DevList.DevType.cEIP:
+                case DevType.cEIP:
                     alarmNumber = 1; break;
-                case DevList.DevType.RTEX:
-                case DevList.DevType.MLink2:
-                case DevList.DevType.MLink3:
-                case DevList.DevType.SSCNET3:
+                case DevType.RTEX:
+                case DevType.MLink2:
+                case DevType.MLink3:
+                case DevType.SSCNET3:
                     alarmNumber = 5; break;
-                case DevList.DevType.EtherCAT:
+                case DevType.EtherCAT:
                     alarmNumber = 3;
 
                     int gVer = 0;
-                    if (int.TryParse(Device.CurrentDevice.ver_Lib.Replace(".", ""), out gVer))
+                    if (int.TryParse(WelredexSys.Device.ver_Lib.Replace(".", ""), out gVer))
                         canLmCheck = gVer < 1404 ? false : true;
 
                     break;
-                case DevList.DevType.RTEX_Pulse:
-                case DevList.DevType.ML2_Pulse:
-                case DevList.DevType.ML3_Pulse:
-                case DevList.DevType.SS3_Pulse:
-                    alarmNumber = 1; break;
             }
         }
 
@@ -179,10 +178,11 @@ namespace QualeRio.Monitor
             try
             {
                 t_ServoList.Stop();
-                List.motionTimer.Remove(t_ServoList);
+                EventManager.T.TimerStartEvent -= timer_Start;
+                EventManager.T.TimerStopEvent -= timer_Stop;
                 // Each handler attached in the constructor is removed here.
-                Device.deviceNumberChangeEvent -= new Device.deviceNumberChangeHandler(DeviceNumberChangeEvent);
-                List.device.ForEach(dev => dev.motionList.ForEach(mot => mot.MonitorAxis.MonitorAxisChangeEvent -= new MonitorAxis.MonitorAxisChangeHandler(DeviceNumberChangeEvent)));
+                WelredexSys.deviceNumberChangeEvent -= new EventHandler(DeviceNumberChangeEvent);
+                WelredexSys.Devices.ForEach(dev => dev.motionList.ForEach(mot => mot.MonitorAxis.MonitorAxisChangeEvent -= new EventHandler(DeviceNumberChangeEvent)));
                 this.Resize -= new System.EventHandler(this.formServoList_Resize);
                 if (servoList != null)
                     servoList = null;
@@ -191,7 +191,7 @@ namespace QualeRio.Monitor
             }
             catch (Exception ex)
             {
-                ucLogView.log.Add(Text, "formServoList_FormClosing", ex.ToString());
+                Log.Add(new LogInfo(Text, "formServoList_FormClosing", ex));
             }
         }
 
@@ -217,8 +217,8 @@ namespace QualeRio.Monitor
 
                     // TabIndex is the axis index of the pressed button.
                     int tabIndex = ((Button)sender).TabIndex;
-                    bool isChecked = Device.CurrentMotion[tabIndex].IsServoOn;
-                    Device.CurrentMotion.axisList.ForEach(x => x.IsServoOn = !isChecked);
+                    bool isChecked = WelredexSys.Motion[tabIndex].IsServoOn;
+                    WelredexSys.Motion.axisList.ForEach(x => x.IsServoOn = !isChecked);
 
                     // Tells MouseUp that the long press already acted, so the single-axis toggle
                     // is not applied on top of it.
@@ -229,7 +229,7 @@ namespace QualeRio.Monitor
             }
             catch (Exception ex)
             {
-                ucLogView.log.Add(Text, "btnAxis_MouseDown", ex.ToString());
+                Log.Add(new LogInfo(Text, "btnAxis_MouseDown", ex));
             }
             finally
             {
@@ -253,29 +253,29 @@ namespace QualeRio.Monitor
 
                 try
                 {
-                    Axis.CurrentAxis = Device.CurrentMotion[((Button)sender).TabIndex];
+                    Axes.Axis = WelredexSys.Motion[((Button)sender).TabIndex];
 
                     // The alarm flag is the MioState bit chosen per device type in
                     // DeviceNumberChangeEvent. With alarmNumber 3 the test is (MioState >> 3) & 1.
                     // A set alarm is reset instead of toggling the servo.
-                    if ((((Axis.CurrentAxis.MioState >> alarmNumber) & 1) == 1))
+                    if ((((Axes.Axis.MioState >> alarmNumber) & 1) == 1))
                     {
-                        Device.CurrentMotion.AlarmReset(Axis.CurrentAxis.axisNumber);
+                        Axes.Axis.ResetAlarm();
                     }
                     else
                     {
                         // A stop is sent before servo off only when canServoOffOnRun is set;
                         // otherwise the servo is switched off without a stop.
-                        if (Axis.CurrentAxis.IsServoOn)
-                            if (AppSetup.canServoOffOnRun)
-                                Device.CurrentMotion.SxStop(Axis.CurrentAxis.axisNumber);
+                        if (Axes.Axis.IsServoOn)
+                            if (AppSetup.t.motion.CanServoOffOnRun)
+                                Axes.Axis.SxStop(1);
 
-                        Axis.CurrentAxis.IsServoOn = !Axis.CurrentAxis.IsServoOn;
+                        Axes.Axis.IsServoOn = !Axes.Axis.IsServoOn;
                     }
                 }
                 catch (Exception ex)
                 {
-                    ucLogView.log.Add(Text, "btnAxis_MouseUp", ex.ToString());
+                    Log.Add(new LogInfo(Text, "btnAxis_MouseUp", ex));
                 }
                 finally
                 {
@@ -290,20 +290,20 @@ namespace QualeRio.Monitor
             {
                 isLm = -1;
                 isPt = -1;
-                for (int i = 0; i < Device.CurrentMotion.AxisCount; i++)
+                for (int i = 0; i < WelredexSys.Motion.AxisCount; i++)
                 {
-                    if (Device.CurrentMotion[i].isVisible == false)
+                    if (WelredexSys.Motion[i].IsVisible == false)
                         continue;
 
-                    switch(Device.CurrentMotion.deviceProperty)
+                    switch(WelredexSys.Device.DeviceProperty)
                     {
-                        case DevList.DeviceProperty.ETHERCAT:
+                        case DeviceProperty.ETHERCAT:
                             // For EtherCAT, connectState 8 is the only state treated as connected.
                             // Any other value is shown by its EEcAlState name in orange, and
                             // continue skips the emergency, alarm and servo display for that axis.
-                            if (Device.CurrentMotion[i].connectState != 8)
+                            if (WelredexSys.Motion[i].connectState != ConnectState.OP)
                             {
-                                servoList[i].Text = string.Format("{0}\r\n{1}", Device.CurrentMotion[i].AxisName, (TelmeTro.SafeNativeMethods.EEcAlState)Device.CurrentMotion[i].connectState);
+                                servoList[i].Text = string.Format("{0}\r\n{1}", WelredexSys.Motion[i].AxisName, WelredexSys.Motion[i].connectState);
                                 servoList[i].BackColor = System.Drawing.Color.DarkOrange;
                                 servoList[i].ForeColor = System.Drawing.Color.White;
                                 servoList[i].FlatAppearance.BorderSize = 0;
@@ -311,10 +311,10 @@ namespace QualeRio.Monitor
                             }
 
                             break;
-                        case DevList.DeviceProperty.NEMO:
-                            if (Device.CurrentMotion[i].connectState == 0)
+                        case DeviceProperty.NEMO:
+                            if (WelredexSys.Motion[i].connectState == ConnectState.DISCONNECT)
                             {
-                                servoList[i].Text = string.Format("{0}\r\n{1}", Device.CurrentMotion[i].AxisName, "Disconnect");
+                                servoList[i].Text = string.Format("{0}\r\n{1}", WelredexSys.Motion[i].AxisName, "Disconnect");
                                 servoList[i].BackColor = System.Drawing.Color.DarkOrange;
                                 servoList[i].ForeColor = System.Drawing.Color.White;
                                 servoList[i].FlatAppearance.BorderSize = 0;
@@ -327,23 +327,23 @@ namespace QualeRio.Monitor
                     // Display priority is disconnection first, then device emergency, then axis
                     // alarm, then servo off, then motion state. Each earlier branch hides the
                     // later ones.
-                    if (Device.CurrentMotion.DeviceEmergency == 1)
+                    if (WelredexSys.Device.Emergency)
                     {
-                        servoList[i].Text = string.Format("{0}\r\n{1}", Device.CurrentMotion[i].AxisName, "Emergency");
+                        servoList[i].Text = string.Format("{0}\r\n{1}", WelredexSys.Motion[i].AxisName, "Emergency");
                         servoList[i].BackColor = System.Drawing.Color.DarkOrange;
                         servoList[i].ForeColor = System.Drawing.Color.White;
                         servoList[i].FlatAppearance.BorderSize = 0;
                     }
-                    else if ((((Device.CurrentMotion[i].MioState >> alarmNumber) & 1) == 1))
+                    else if ((((WelredexSys.Motion[i].MioState >> alarmNumber) & 1) == 1))
                     {
-                        servoList[i].Text = string.Format("{0}\r\n{1}", Device.CurrentMotion[i].AxisName, "Alarm");
+                        servoList[i].Text = string.Format("{0}\r\n{1}", WelredexSys.Motion[i].AxisName, "Alarm");
                         servoList[i].BackColor = System.Drawing.Color.DarkOrange;
                         servoList[i].ForeColor = System.Drawing.Color.White;
                         servoList[i].FlatAppearance.BorderSize = 0;
                     }
-                    else if (Device.CurrentMotion[i].IsServoOn == false)
+                    else if (WelredexSys.Motion[i].IsServoOn == false)
                     {
-                        servoList[i].Text = string.Format("{0}\r\n{1}", Device.CurrentMotion[i].AxisName, "OFF");
+                        servoList[i].Text = string.Format("{0}\r\n{1}", WelredexSys.Motion[i].AxisName, "OFF");
                         servoList[i].BackColor = System.Drawing.Color.White;
                         servoList[i].ForeColor = System.Drawing.Color.Black;
                         servoList[i].FlatAppearance.BorderSize = 1;
@@ -354,40 +354,40 @@ namespace QualeRio.Monitor
                         servoList[i].ForeColor = System.Drawing.Color.White;
                         servoList[i].FlatAppearance.BorderSize = 0;
 
-                        switch (Device.CurrentMotion.deviceProperty)
+                        switch (WelredexSys.Device.DeviceProperty)
                         {
-                            case DevList.DeviceProperty.PULSE:
-                            case DevList.DeviceProperty.NODE:
-                                servoList[i].Text = string.Format("{0}\r\n{1}", Device.CurrentMotion[i].AxisName, ((Item.MotorState_Pulse)Device.CurrentMotion[i].motorState));
+                            case DeviceProperty.PULSE:
+                            case DeviceProperty.NODE:
+                                servoList[i].Text = string.Format("{0}\r\n{1}", WelredexSys.Motion[i].AxisName, ((Item.MotorState_Pulse)WelredexSys.Motion[i].MotorState));
                                 break;
-                            case DevList.DeviceProperty.NEMO:
-                                servoList[i].Text = string.Format("{0}\r\n{1}", Device.CurrentMotion[i].AxisName, ((WelredexNEMO_Def.SafeNativeMethods.MotorState)Device.CurrentMotion[i].motorState));
+                            case DeviceProperty.NEMO:
+                                servoList[i].Text = string.Format("{0}\r\n{1}", WelredexSys.Motion[i].AxisName, ((WelredexNEMO_Def.SafeNativeMethods.MotorState)WelredexSys.Motion[i].MotorState));
                                 break;
-                            case DevList.DeviceProperty.ETHERCAT:
+                            case DeviceProperty.ETHERCAT:
                                 // Only motorState 0 shows "ON". When the lookup is allowed, the
                                 // label is tagged if the axis appears in an LM or PT map (index >
                                 // -1). LM is checked first, so LM wins when both apply.
-                                if (Device.CurrentMotion[i].motorState == 0)
+                                if (WelredexSys.Motion[i].MotorState == 0)
                                 {
                                     // Slave axes and libraries below 1404 get a plain "ON" without
                                     // the map lookup.
-                                    if (Device.CurrentMotion[i].isSlave == false && canLmCheck)
+                                    if (!(WelredexSys.Motion[i] is Info_Axis_EtherCAT_Slave) && canLmCheck)
                                     {
-                                        isLm = TelmeTro.SafeNativeMethods.ecmSxSt_GetLmMapIdx(Device.CurrentMotion.ID, Device.CurrentMotion[i].ID, ref errorCode);
-                                        isPt = TelmeTro.SafeNativeMethods.ecmSxSt_GetPtmMapIdx(Device.CurrentMotion.ID, Device.CurrentMotion[i].ID, ref errorCode);
+                                        isLm = TelmeTro.SafeNativeMethods.ecmSxSt_GetLmMapIdx(WelredexSys.Motion.ID, WelredexSys.Motion[i].ID, ref errorCode);
+                                        isPt = TelmeTro.SafeNativeMethods.ecmSxSt_GetPtmMapIdx(WelredexSys.Motion.ID, WelredexSys.Motion[i].ID, ref errorCode);
 
                                         if (isLm > -1)
-                                            servoList[i].Text = string.Format("{0}\r\n{1}", Device.CurrentMotion[i].AxisName, "ON (LM Included)");
+                                            servoList[i].Text = string.Format("{0}\r\n{1}", WelredexSys.Motion[i].AxisName, "ON (LM Included)");
                                         else if (isPt > -1)
-                                            servoList[i].Text = string.Format("{0}\r\n{1}", Device.CurrentMotion[i].AxisName, "ON (PT Included)");
+                                            servoList[i].Text = string.Format("{0}\r\n{1}", WelredexSys.Motion[i].AxisName, "ON (PT Included)");
                                         else
-                                            servoList[i].Text = string.Format("{0}\r\n{1}", Device.CurrentMotion[i].AxisName, "ON");
+                                            servoList[i].Text = string.Format("{0}\r\n{1}", WelredexSys.Motion[i].AxisName, "ON");
                                     }
                                     else
-                                        servoList[i].Text = string.Format("{0}\r\n{1}", Device.CurrentMotion[i].AxisName, "ON");
+                                        servoList[i].Text = string.Format("{0}\r\n{1}", WelredexSys.Motion[i].AxisName, "ON");
                                 }
                                 else
-                                    servoList[i].Text = string.Format("{0}\r\n{1}", Device.CurrentMotion[i].AxisName, (TelmeTro.SafeNativeMethods.EEcmMotStateId)Device.CurrentMotion[i].motorState);
+                                    servoList[i].Text = string.Format("{0}\r\n{1}", WelredexSys.Motion[i].AxisName, (TelmeTro.SafeNativeMethods.EEcmMotStateId)WelredexSys.Motion[i].MotorState);
 
                                 break;
                         }
@@ -396,14 +396,14 @@ namespace QualeRio.Monitor
             }
             catch (Exception ex)
             {
-                ucLogView.log.Add(Text, "UpdateForm", ex.ToString());
+                Log.Add(new LogInfo(Text, "UpdateForm", ex));
             }
         }
 
         public void formServoList_Resize(object sender, EventArgs e)
         {
             // After loading, a motion with no axes has no layout to adjust.
-            if (v.isLoadComplete == true && Device.CurrentMotion.AxisCount == 0)
+            if (v.isLoadComplete == true && WelredexSys.Motion.AxisCount == 0)
                 return;
 
             try
@@ -421,7 +421,7 @@ namespace QualeRio.Monitor
                     return;
 
                 // In single-axis mode the layout does not follow the width.
-                if (AppSetup.isMotionOne)
+                if ((AppSetup.t.style.StyleMode == d.StyleMode.Beginner))
                     return;
 
                 if (this.Size.Width / maxBtnSize > prvWidth / maxBtnSize)
@@ -483,7 +483,7 @@ namespace QualeRio.Monitor
             }
             catch (Exception ex)
             {
-                ucLogView.log.Add(Text, "formServoList_Resize", ex.ToString());
+                Log.Add(new LogInfo(Text, "formServoList_Resize", ex));
             }
             finally
             {
@@ -502,18 +502,13 @@ namespace QualeRio.Monitor
         {
             // SERVO is set while this panel updates. The mask below lists every flag except SERVO,
             // so the flag is cleared again after each tick.
-            v.runningState |= DevList.RunningState.SERVO;
+            v.runningState |= d.RunningState.SERVO;
 
             // Skipped when the monitored motion reports no axes.
-            if (Device.CurrentMotion.MonitorAxis.axisCount != 0)
+            if (WelredexSys.Motion.axisList.Count(x => x.IsVisible) != 0)
                 UpdateForm();
 
-            v.runningState &= (DevList.RunningState.MainState | DevList.RunningState.SX | DevList.RunningState.MX | DevList.RunningState.IXLINE | DevList.RunningState.IXARC | 
-                        DevList.RunningState.HELICAL | DevList.RunningState.HOMERETURN | DevList.RunningState.LISTMOTION | DevList.RunningState.PTMOTION | DevList.RunningState.CMP |
-                        DevList.RunningState.SPLINE | DevList.RunningState.LATCH | DevList.RunningState.GANTRY | DevList.RunningState.READONE | DevList.RunningState.READALL |
-                        DevList.RunningState.WRITEONEALL | DevList.RunningState.WRITEALLALL | DevList.RunningState.ALMONITOR | DevList.RunningState.EMULATOR |
-                        DevList.RunningState.GRAPH | DevList.RunningState.POSITION | DevList.RunningState.SIGNAL | DevList.RunningState.REGISTER | DevList.RunningState.DI |
-                        DevList.RunningState.DO | DevList.RunningState.AIGRAPH | DevList.RunningState.AI | DevList.RunningState.AOGRAPH | DevList.RunningState.CNT | DevList.RunningState.PG | DevList.RunningState.NETCFG);
+            v.runningState &= ~d.RunningState.SERVO;
         }
 
         private void btnAxisLeft_Click(object sender, EventArgs e)
@@ -522,40 +517,39 @@ namespace QualeRio.Monitor
             {
                 // Only one axis is visible and selected at a time. The old one is hidden before
                 // moving.
-                Axis.CurrentAxis.isVisible = false;
-                Axis.CurrentAxis.isSelected = false;
+                Axes.Axis.IsVisible = false;
+                Axes.Axis.isSelected = false;
                 // Moves to the previous axis and wraps from axis 0 to the last axis.
-                Axis.CurrentAxis = Axis.CurrentAxis.axisNumber > 0 ? Device.CurrentMotion[Axis.CurrentAxis.axisNumber - 1] : Device.CurrentMotion[Device.CurrentMotion.AxisCount - 1];
-                Axis.CurrentAxis.isVisible = true;
-                Axis.CurrentAxis.isSelected = true;
+                Axes.Axis = WelredexSys.Motion.axisList.IndexOf(Axes.Axis) > 0 ? WelredexSys.Motion[WelredexSys.Motion.axisList.IndexOf(Axes.Axis) - 1] : WelredexSys.Motion[WelredexSys.Motion.AxisCount - 1];
+                Axes.Axis.IsVisible = true;
+                Axes.Axis.isSelected = true;
 
                 // Raises MonitorAxisChangeEvent, which re-runs DeviceNumberChangeEvent to apply
                 // the new visibility.
-                Device.CurrentMotion.MonitorAxis.MonitorAxisUpdate();
+                WelredexSys.Motion.MonitorAxis.Changed();
             }
             catch (Exception ex)
             {
-                ucLogView.log.Add(Text, "btnAxisLeft_Click", ex.ToString());
+                Log.Add(new LogInfo(Text, "btnAxisLeft_Click", ex));
             }
         }
 
-        private static Predicate<AxisInfo> axd;
-        private void btnAxisRight_Click(object sender, EventArgs e)
+                private void btnAxisRight_Click(object sender, EventArgs e)
         {
             try
             {
-                Axis.CurrentAxis.isVisible = false;
-                Axis.CurrentAxis.isSelected = false;
+                Axes.Axis.IsVisible = false;
+                Axes.Axis.isSelected = false;
                 // Moves to the next axis and wraps from the last axis to axis 0.
-                Axis.CurrentAxis = Device.CurrentMotion[Axis.CurrentAxis.axisNumber < Device.CurrentMotion.AxisCount - 1 ? Axis.CurrentAxis.axisNumber + 1 : 0];
-                Axis.CurrentAxis.isVisible = true;
-                Axis.CurrentAxis.isSelected = true;
+                Axes.Axis = WelredexSys.Motion[WelredexSys.Motion.axisList.IndexOf(Axes.Axis) < WelredexSys.Motion.AxisCount - 1 ? WelredexSys.Motion.axisList.IndexOf(Axes.Axis) + 1 : 0];
+                Axes.Axis.IsVisible = true;
+                Axes.Axis.isSelected = true;
 
-                Device.CurrentMotion.MonitorAxis.MonitorAxisUpdate();
+                WelredexSys.Motion.MonitorAxis.Changed();
             }
             catch (Exception ex)
             {
-                ucLogView.log.Add(Text, "btnAxisRight_Click", ex.ToString());
+                Log.Add(new LogInfo(Text, "btnAxisRight_Click", ex));
             }
         }
     }
