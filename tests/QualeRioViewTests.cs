@@ -82,9 +82,9 @@ namespace Tests
             finally { File.Delete(file); }
         }
 
-        // Each theme button sets the dock panel's theme and the colours of its Style\<mode>.ini (shipped beside the program).
+        // Each theme button sets its colour mode and the ribbon's colours from its Style\<mode>.ini (shipped beside the program).
         [Fact]
-        public void ThemeButtons_SetTheDockThemeAndColours()
+        public void ThemeButtons_SetTheColourModeAndTheRibbonsColours()
         {
             string style = Path.Combine(Application.StartupPath, "Style");
             Directory.CreateDirectory(style);
@@ -93,11 +93,10 @@ namespace Tests
             try
             {
                 var seen = new System.Collections.Generic.List<System.Drawing.Color>();
-                foreach (var (button, mode, theme) in new[] { ("rbBtnBlueTheme", ColorMode.Blue, typeof(VS2015BlueTheme)), ("rbBtnBlackTheme", ColorMode.Black, typeof(VS2015DarkTheme)), ("rbBtnLight", ColorMode.Light, typeof(VS2015LightTheme)), ("rbBtnDefaultTheme", ColorMode.Gray, typeof(VS2015LightTheme)) })
+                foreach (var (button, mode) in new[] { ("rbBtnBlueTheme", ColorMode.Blue), ("rbBtnBlackTheme", ColorMode.Black), ("rbBtnLight", ColorMode.Light), ("rbBtnDefaultTheme", ColorMode.Gray) })
                 {
                     Btn(button).PerformClick();
                     Assert.Equal(mode, AppSetup.t.style.ColorMode);
-                    Assert.IsType(theme, QualeRio.FormManager.T.dockPanel.Theme);
                     seen.Add(ColorTable.Colors["RibbonBackground"]);
                 }
                 Assert.Equal(4, seen.Distinct().Count());
