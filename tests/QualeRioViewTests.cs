@@ -154,5 +154,42 @@ namespace Tests
                 finally { Close("rbBtnPosition"); }
             }
         }
+
+        // Performance registers each axis of the EtherCAT network with the driver's monitor and lists it to choose from.
+        [Fact]
+        public void Performance_RegistersTheNetworksAxes()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            formPMonitor mon = null;
+            var log = Logged(() => mon = Open<formPMonitor>("rbBtnPMonitor"));
+            try
+            {
+                Assert.Equal(WelredexSys.Motion.axisList.Select(a => a.AxisName), Form.Get<ComboBox>(mon, "cbxAxis").Items.Cast<string>());
+                Assert.Equal(WelredexSys.Motion.AxisCount, log.Count(l => l.title == "ecmMPMon_AddAxis" && l.errorCode == 0));
+            }
+            finally { Close("rbBtnPMonitor"); }
+        }
+
+        // Graph samples the current axis while Start is down: a move made on the board shows in its last sample.
+        [Fact]
+        public void Graph_PlotsTheCurrentAxissMove()
+        {
+            Scan();
+            Select(DevType.PCI_Pulse);
+            Btn("rbBtnGraph").PerformClick();
+            var graph = QualeRio.FormManager.T.dockPanel.Contents.OfType<QualeRio.Monitor.formGraph>().Last();
+            try
+            {
+                graph.chkStart.Checked = true;
+                Form.Call(graph, "Sample");
+                MotionBoard.Cmm.StSetPosition(Axes.Axis.info.axisIndex, 0, 500);
+                Form.Call(graph, "Sample");
+                var samples = Form.Get<System.Collections.Generic.List<System.Drawing.PointF>>(graph, "samples");
+                Assert.Equal(500f, samples.Last().X);
+                Assert.NotEqual(samples[0].X, samples.Last().X);
+            }
+            finally { graph.chkStart.Checked = false; graph.Close(); }
+        }
     }
 }
