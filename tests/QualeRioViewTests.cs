@@ -110,7 +110,11 @@ namespace Tests
         {
             Scan();
             Select(DevType.PCI_Pulse);
-            var motor = Open<QualeRio.Monitor.formMotor>("rbBtnMotor");
+            Btn("rbBtnMotor").PerformClick();
+            var motor = Assert.IsType<QualeRio.Monitor.formMotor>(Btn("rbBtnMotor").Tag);
+            // its poll logs each axis's reads: once the log view is full, under Mono its layout takes longer than the
+            // poll's interval and pumping the test's messages would never end; the test runs the ticks itself
+            Form.Get<Timer>(motor, "t_ServoList").Stop();
             try
             {
                 var buttons = Form.Get<System.Collections.Generic.List<Button>>(motor, "servoList");
@@ -134,7 +138,9 @@ namespace Tests
             foreach (DevType type in new[] { DevType.PCI_Pulse, DevType.EtherCAT })
             {
                 Select(type);
-                var pos = Open<QualeRio.Monitor.formPosition>("rbBtnPosition");
+                Btn("rbBtnPosition").PerformClick();
+                var pos = Assert.IsType<QualeRio.Monitor.formPosition>(Btn("rbBtnPosition").Tag);
+                Form.Get<Timer>(pos, "t_Position").Stop();     // as Motor's poll
                 try
                 {
                     Info_Axis axis = WelredexSys.Motion.axisList[0];
