@@ -70,16 +70,23 @@ namespace Tests
         {
             string file = Path.Combine(Path.GetTempPath(), "qualerio-style-" + Guid.NewGuid().ToString("N") + ".config");
             string[] buttons = { "rbBtnDevList", "rbBtnNavigator", "rbBtnLogView" };
+            QualeRio.Monitor.formGraph graph = null;
             try
             {
                 var states = buttons.Select(b => ((DockContent)Btn(b).Tag).DockState).ToArray();
+                // a screen opened outside the list stays in the panel hidden (as the I/O panels do)
+                Btn("rbBtnGraph").PerformClick();
+                graph = QualeRio.FormManager.T.dockPanel.Contents.OfType<QualeRio.Monitor.formGraph>().Last();
+                graph.Hide();
                 WithStyleFile("rbBtnStyleSave", file);
-                WithStyleFile("rbBtnStyleLoad", file);
+                var log = Logged(() => WithStyleFile("rbBtnStyleLoad", file));
+                Assert.Null(log.Where(l => l.title == "rbBtnStyleLoad_Click").Select(l => l.errorString + l.details).FirstOrDefault());
                 Assert.All(buttons, b => Assert.True(Btn(b).Checked, b));
                 Assert.Equal(states, buttons.Select(b => ((DockContent)Btn(b).Tag).DockState).ToArray());
                 Assert.All(buttons, b => Assert.False(((DockContent)Btn(b).Tag).IsDisposed));
+                Assert.False(graph.IsDisposed);
             }
-            finally { File.Delete(file); }
+            finally { graph?.Close(); File.Delete(file); }
         }
 
         // Each theme button sets its colour mode and the ribbon's colours from its Style\<mode>.ini (shipped beside the program).

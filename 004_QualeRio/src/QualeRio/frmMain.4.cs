@@ -106,6 +106,9 @@ namespace QualeRio
             try
             {
                 FormManager.T.ResetDockPanel(false);
+                // the panel loads a layout only when empty: the screens kept outside the list (hidden I/O panels, graphs)
+                // leave it undisposed, and their buttons show them again
+                foreach (IDockContent content in FormManager.T.dockPanel.Contents.ToList()) content.DockHandler.DockPanel = null;
                 // the closed screens come back through the buttons naming them (each screen's persist string is its type)
                 FormManager.T.dockPanel.LoadFromXml(dialog.FileName, persistString =>
                 {
