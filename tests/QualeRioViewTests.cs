@@ -84,7 +84,7 @@ namespace Tests
                 Assert.All(buttons, b => Assert.True(Btn(b).Checked, b));
                 Assert.Equal(states, buttons.Select(b => ((DockContent)Btn(b).Tag).DockState).ToArray());
                 Assert.All(buttons, b => Assert.False(((DockContent)Btn(b).Tag).IsDisposed));
-                Assert.False(graph.IsDisposed);
+                Assert.Same(QualeRio.FormManager.T.dockPanel, graph.DockPanel);   // back where the layout holds it
             }
             finally { graph?.Close(); File.Delete(file); }
         }

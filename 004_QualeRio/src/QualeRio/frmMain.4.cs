@@ -107,13 +107,19 @@ namespace QualeRio
             {
                 FormManager.T.ResetDockPanel(false);
                 // the panel loads a layout only when empty: the screens kept outside the list (hidden I/O panels, graphs)
-                // leave it undisposed, and their buttons show them again
-                foreach (IDockContent content in FormManager.T.dockPanel.Contents.ToList()) content.DockHandler.DockPanel = null;
+                // leave it undisposed and come back where the layout holds them
+                var kept = FormManager.T.dockPanel.Contents.ToList();
+                foreach (IDockContent content in kept) content.DockHandler.DockPanel = null;
                 // the closed screens come back through the buttons naming them (each screen's persist string is its type)
                 FormManager.T.dockPanel.LoadFromXml(dialog.FileName, persistString =>
                 {
                     RibbonButton button = rbMenu.Tabs.SelectMany(t => t.Panels).SelectMany(p => p.Items).OfType<RibbonButton>().FirstOrDefault(b => b.Value == persistString);
-                    if (button == null) return null;
+                    if (button == null)
+                    {
+                        IDockContent other = kept.FirstOrDefault(c => c.GetType().ToString() == persistString);
+                        kept.Remove(other);
+                        return other;
+                    }
                     button.Checked = true;
                     return FormManager.T.CreateDockContent(button);
                 });
