@@ -1,9 +1,25 @@
 namespace ElvaVia
 {
     // Feature groups of a device or axis class: what it offers beyond Info_Dev / Info_Axis.
-    public interface iListMotion { }
-    public interface iListMotionEx { }
-    public interface iListMotionItem { }
+    public interface iListMotion
+    {
+        void LmBeginList(int lmIndex, int lmAxisMask);
+        void LmEndList(int lmIndex);
+        void LmStart(int lmIndex);
+        void LmStop(int lmIndex);
+    }
+    public interface iListMotionEx
+    {
+        void LmxStart(int lmIndex, int lmAxisMask);
+        void LmxEnd(int lmIndex);
+        void LmxGetStates(int lmIndex, int lmStatesID, ref int lmStatesVal);
+    }
+    public interface iListMotionItem
+    {
+        void LmPause(int lmIndex);
+        void LmResume(int lmIndex);
+        void LmxSetNextItemId(int lmIndex, int seqID);
+    }
     public interface iFwControl { }
     public interface iParamControl
     {
