@@ -25,7 +25,7 @@ namespace ElvaVia.CMM
 {
     public static partial class SafeNativeMethods
     {
-        public enum LmFunctionList { SxSetSpeedPattern = 1, SxMove, SxMoveTo, IxMapAxes = 6, IxSetSpeedPattern, IxLine, IxLineTo, IxArcA, IxArcATo, IxArcP, IxArcPTo, IxArc3P, IxArc3PTo, DoPutOne }
+        public enum LmFunctionList { SxSetSpeedPattern = 1, SxMove, SxMoveTo, SxOptSetIniSpeed, IxMapAxes = 6, IxSetSpeedPattern, IxLine, IxLineTo, IxArcA, IxArcATo, IxArcP, IxArcPTo, IxArc3P, IxArc3PTo, DoPutOne }
         /// <summary>The MIO state bits (StReadMioStatuses), in the board's order.</summary>
         public enum TCmMioState { RDY, ALM, PEL, NEL, ORG, DIR, EMG, PCS, ERC, EZ, CLR, LTC, SD, INP, SVON, RST, STA }
         /// <summary>A position-time (Pt) group: its axes and master.</summary>

@@ -39,6 +39,7 @@ namespace QualeRio
 
         /// <summary>Size limit of the Logs folder (MB): the log folder watcher trims it to this.</summary>
         public static long logFolderSize { get { return t.Data.Log.FolderSize; } }
+        public static ElvaVia.Item.ColorMode ColorMode { get { return t.style.ColorMode; } }
 
         public static AppSetup Load(string path)
         {

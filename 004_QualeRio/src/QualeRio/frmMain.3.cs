@@ -1079,7 +1079,7 @@ namespace QualeRio
             this.rbBtnMotionPath.MinimumSize = new System.Drawing.Size(65, 0);
             this.rbBtnMotionPath.SmallImage = ((System.Drawing.Image)(resources.GetObject("rbBtnMotionPath.SmallImage")));
             this.rbBtnMotionPath.Text = "Path";
-            this.rbBtnMotionPath.Value = "QualeRio.Tool.MotionPath.formMotionPath";
+            this.rbBtnMotionPath.Value = "QualeRio.MotionControl.MotionPath.formMotionPath";
             this.rbBtnMotionPath.Click += new System.EventHandler(this.rbBtnForm_Click);
             // rbBtnMotion
             this.rbBtnMotion.CheckOnClick = true;

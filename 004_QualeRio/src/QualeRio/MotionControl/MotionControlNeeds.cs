@@ -8,27 +8,6 @@ using ElvaVia;
 
 namespace QualeRio.MotionControl
 {
-    /// <summary>What the drawing surface tells its page when the selection changes: the selected elements and whether redo and undo are possible.</summary>
-    public class PropertyEventArgs : EventArgs
-    {
-        public object[] ele;
-        public bool Redoable;
-        public bool Undoable;
-        public PropertyEventArgs(object[] ele, bool redoable, bool undoable)
-        {
-            this.ele = ele ?? new object[0];
-            Redoable = redoable;
-            Undoable = undoable;
-        }
-    }
-
-    /// <summary>The drawing option (tool) that the surface switched to.</summary>
-    public class OptionEventArgs : EventArgs
-    {
-        public string option;
-        public OptionEventArgs(string option) { this.option = option; }
-    }
-
     /// <summary>The home-return modes the property grid offers (Item.homeMode).</summary>
     [System.Runtime.InteropServices.ComVisible(false)]
     public class HomeMode_Converter : StringConverter
@@ -96,18 +75,6 @@ namespace QualeRio
 
 namespace QualeRio.MotionControl
 {
-    /// <summary>
-    /// The points passed between the drawing screen and the point screens (spline, PT motion, dispensor): the drawing
-    /// screen asks a point screen to export its rows into pointList, or to import pointList as its rows.
-    /// </summary>
-    public static class PointList
-    {
-        public static List<double[]> pointList = new List<double[]>();
-        public static bool isImportComplete = false;
-        public static event EventHandler pointListExportEvent;
-        public static event EventHandler pointListImportEvent;
-    }
-
     /// <summary>Sets up a Graphics the way the drawings of the motion screens use it (smooth lines and text).</summary>
     public class GraphicManager
     {

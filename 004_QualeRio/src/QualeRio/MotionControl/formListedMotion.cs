@@ -263,10 +263,10 @@ namespace QualeRio.MotionControl
                         break;
                     case "SxMove":
                         if (!Double.TryParse(sxMove.Distance.ToString(), out temp)) { sxMove.Distance = ""; pgItem.Refresh(); return; }
-                        // The selected axis ID is turned back into its position in Item.axisIndex.
+                        // The selected axis ID is turned back into its position in the axis list.
                         // Only an index inside the card's axis range marks the axis and adds the
                         // row.
-                        axis = Array.FindIndex(Item.axisIndex, a => a.Equals(sxMove.AxisIndex));
+                        axis = WelredexSys.Motion.axisList.FindIndex(a => a.ID == sxMove.AxisIndex);
                         if (axis >= 0 && axis < WelredexSys.Motion.AxisCount)
                         {
                             // Marking the axis puts its ID bit into lmMapMask0 when the list is
@@ -281,7 +281,7 @@ namespace QualeRio.MotionControl
                         break;
                     case "SxMoveTo":
                         if (!Double.TryParse(sxMoveTo.Position.ToString(), out temp)) { sxMoveTo.Position = ""; pgItem.Refresh(); return; }
-                        axis = Array.FindIndex(Item.axisIndex, a => a.Equals(sxMoveTo.AxisIndex));
+                        axis = WelredexSys.Motion.axisList.FindIndex(a => a.ID == sxMoveTo.AxisIndex);
                         // Marks the target axis so its bit is part of the list mask at start.
                         WelredexSys.Motion[axis].isLmInclude = true;
                         lvwItem.Items.Add(itemIndex.ToString());
@@ -585,8 +585,8 @@ namespace QualeRio.MotionControl
                         case "SxSetSpeedPattern":
                             tempAxis = lvwItem.Items[i].SubItems[2].Text;
                             // The axis is looked up by the text shown in column 2, compared with
-                            // each axis's ToString().
-                            axisID = WelredexSys.Motion.axisList.Find(x => x.ToString().Equals(tempAxis)).ID;
+                            // each axis's ID.
+                            axisID = WelredexSys.Motion.axisList.Find(x => x.ID.ToString().Equals(tempAxis)).ID;
                             var axis = WelredexSys.Motion.axisList.Find(x => x.ID == axisID) as Info_Axis;
                             axis.axisSpeedMode = EnumHelper.ToEnumInt<Item.SpeedMode>(lvwItem.Items[i].SubItems[3].Text);
                             if (WelredexSys.Device.DeviceType == DevType.EtherCAT)
@@ -618,7 +618,7 @@ namespace QualeRio.MotionControl
                     #region SxOptSetIniSpeed
                         case "SxOptSetIniSpeed":
                             tempAxis = lvwItem.Items[i].SubItems[2].Text;
-                            axisID = WelredexSys.Motion.axisList.Find(x => x.ToString().Equals(tempAxis)).ID;
+                            axisID = WelredexSys.Motion.axisList.Find(x => x.ID.ToString().Equals(tempAxis)).ID;
                             // Only PCI_Pulse and cEIP have a call here. On other device types this
                             // row sends nothing.
                             if (WelredexSys.Device.DeviceType == DevType.PCI_Pulse)
@@ -632,7 +632,7 @@ namespace QualeRio.MotionControl
                     #region SxMove
                         case "SxMove":
                             tempAxis = lvwItem.Items[i].SubItems[2].Text;
-                            axisID = WelredexSys.Motion.axisList.Find(x => x.ToString().Equals(tempAxis)).ID;
+                            axisID = WelredexSys.Motion.axisList.Find(x => x.ID.ToString().Equals(tempAxis)).ID;
                             // An empty distance is sent as 0.
                             var distance = lvwItem.Items[i].SubItems[3].Text.Length == 0? 0: Convert.ToDouble(lvwItem.Items[i].SubItems[3].Text);
                             WelredexSys.Motion[axisID].SxMove(distance,
@@ -647,7 +647,7 @@ namespace QualeRio.MotionControl
                     #region SxMoveTo
                         case "SxMoveTo":
                             tempAxis = lvwItem.Items[i].SubItems[2].Text;
-                            axisID = WelredexSys.Motion.axisList.Find(x => x.ToString().Equals(tempAxis)).ID;
+                            axisID = WelredexSys.Motion.axisList.Find(x => x.ID.ToString().Equals(tempAxis)).ID;
                             var pos = lvwItem.Items[i].SubItems[3].Text.Length == 0 ? 0 : Convert.ToDouble(lvwItem.Items[i].SubItems[3].Text);
                             WelredexSys.Motion[axisID].SxMoveTo(pos,
                                 lvwItem.Items[i].SubItems[4].Text.Equals(EnableItem.Enable.ToString()) ? 1 : 0)
@@ -1712,7 +1712,7 @@ namespace QualeRio.MotionControl
                     lvwItem.FocusedItem.SubItems[2].Text = sxMove.AxisIndex.ToString();
                     lvwItem.FocusedItem.SubItems[3].Text = sxMove.Distance;
                     lvwItem.FocusedItem.SubItems[4].Text = sxMove.IsBlocking.ToString();
-                    axis = Array.FindIndex(Item.axisIndex, a => a.Equals(sxMove.AxisIndex));
+                    axis = WelredexSys.Motion.axisList.FindIndex(a => a.ID == sxMove.AxisIndex);
                     // Editing a move row marks its axis for the list mask, as registering does.
                     WelredexSys.Motion[axis].isLmInclude = true;
                     break;
@@ -1721,7 +1721,7 @@ namespace QualeRio.MotionControl
                     lvwItem.FocusedItem.SubItems[2].Text = sxMoveTo.AxisIndex.ToString();
                     lvwItem.FocusedItem.SubItems[3].Text = sxMoveTo.Position;
                     lvwItem.FocusedItem.SubItems[4].Text = sxMoveTo.IsBlocking.ToString();
-                    axis = Array.FindIndex(Item.axisIndex, a => a.Equals(sxMoveTo.AxisIndex));
+                    axis = WelredexSys.Motion.axisList.FindIndex(a => a.ID == sxMoveTo.AxisIndex);
                     WelredexSys.Motion[axis].isLmInclude = true;
                     break;
 

@@ -1,0 +1,44 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ElvaVia;
+using QualeRio;
+using QualeRio.MotionControl;
+using Xunit;
+
+namespace Tests
+{
+    // The Motion Control II tab, each job through frmMain's ribbon buttons, on the pulse board (stubs/MotionBoard).
+    public partial class QualeRioTests
+    {
+        static void Dump2(System.Collections.Generic.List<LogInfo> log) { foreach (var l in log) Console.WriteLine("   " + l.title + " | " + l.details + " | " + l.errorString + " | " + l.errorCode); }
+
+        [Fact]
+        public void Probe_List()
+        {
+            Scan();
+            Select(DevType.PCI_Pulse);
+            var f = Open<formListedMotion>("rbBtnListMotion");
+            var cbx = Form.Get<ComboBox>(f, "cbxLmItemFunction");
+            Console.WriteLine("items: " + string.Join(",", cbx.Items.Cast<object>()));
+            var pg = Form.Get<PropertyGrid>(f, "pgItem");
+            foreach (var row in new[] { new object[] { "SxMove", 0, "1000" }, new object[] { "SxMove", 1, "2000" }, new object[] { "SxMoveTo", 0, "300" } })
+            {
+                cbx.SelectedIndex = cbx.Items.Cast<object>().ToList().FindIndex(x => x.ToString() == (string)row[0]);
+                var o = pg.SelectedObject;
+                Console.WriteLine("obj " + o);
+                o.GetType().GetProperty("AxisIndex").SetValue(o, row[1]);
+                o.GetType().GetProperty(row[0].Equals("SxMove") ? "Distance" : "Position").SetValue(o, row[2]);
+                Form.Get<Control>(f, "btnRegister").GetType().GetMethod("PerformClick")?.Invoke(Form.Get<Control>(f, "btnRegister"), null);
+            }
+            var lvw = Form.Get<ListView>(f, "lvwItem");
+            foreach (ListViewItem i in lvw.Items) Console.WriteLine("row " + string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text)));
+            var btn = Form.Get<Control>(f, "btnStart");
+            Dump2(Logged(() => { btn.GetType().GetMethod("PerformClick").Invoke(btn, null); for (int i = 0; i < 100; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); } }));
+            MotionBoard.Sim.FinishMotion();
+            Console.WriteLine("pos " + MotionBoard.Sim.CommandPosition(0) + " " + MotionBoard.Sim.CommandPosition(1));
+            Close("rbBtnListMotion");
+        }
+    }
+}
