@@ -15,6 +15,45 @@ namespace Tests
         static void Dump2(System.Collections.Generic.List<LogInfo> log) { foreach (var l in log) Console.WriteLine("   " + l.title + " | " + l.details + " | " + l.errorString + " | " + l.errorCode); }
 
         [Fact]
+        public void Probe_Open()
+        {
+            Scan();
+            Select(DevType.PCI_Pulse);
+            foreach (var b in new[] { "rbBtnCmp", "rbBtnLatch", "rbBtnDr", "rbBtnMpg", "rbBtnTorque", "rbBtnAutoTorque", "rbBtnMultiTorq", "rbBtnGantry", "rbBtnPosCorr2D", "rbBtnColla", "rbBtnMotionPath", "rbBtnMotion", "rbBtnCmpAB" })
+            {
+                var btn = Btn(b);
+                var log = Logged(() => { btn.PerformClick(); Application.DoEvents(); });
+                Console.WriteLine(b + " checked=" + btn.Checked + " tag=" + btn.Tag);
+                Dump2(log.Where(l => l.errorCode != 0 || (l.details ?? "").Contains("xception") || (l.errorString ?? "") != "").ToList());
+                try { Close(b); } catch (Exception ex) { Console.WriteLine("close " + ex.Message); }
+            }
+        }
+
+        static void Click2(Control c) { c.GetType().GetMethod("PerformClick").Invoke(c, null); Application.DoEvents(); }
+
+        [Fact]
+        public void Probe_Cmp()
+        {
+            Scan();
+            Select(DevType.PCI_Pulse);
+            var f = Open<formCMP>("rbBtnCmp");
+            var pg = Form.Get<PropertyGrid>(f, "pgItem");
+            Console.WriteLine("obj " + pg.SelectedObject + " mode " + f.RegisterMode);
+            Dump2(Logged(() => Click2(Form.Get<Control>(f, "btnRegister"))));
+            Console.WriteLine("obj " + pg.SelectedObject + " mode " + f.RegisterMode);
+            foreach (var p in new[] { "100", "250", "400" })
+            {
+                var o = pg.SelectedObject;
+                o.GetType().GetProperty("Position").SetValue(o, p);
+                Dump2(Logged(() => Click2(Form.Get<Control>(f, "btnRegister"))));
+            }
+            Dump2(Logged(() => { Click2(Form.Get<Control>(f, "btnStart")); for (int i = 0; i < 50; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); } }));
+            var ax = MotionBoard.Sim.Read().Axes[0];
+            Console.WriteLine("table " + string.Join(",", ax.CmpTable) + " run " + ax.CmpRunning + " src " + ax.CmpSource + " m " + ax.CmpMethod);
+            Close("rbBtnCmp");
+        }
+
+        [Fact]
         public void Probe_List()
         {
             Scan();

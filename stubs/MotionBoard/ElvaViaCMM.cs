@@ -237,7 +237,8 @@ namespace ElvaVia.CMM
 
         public static int cmmCmpQue_Enque(int axisID, int source, int method, int pos)
         {
-            int r_ = Cmm.Keep(axisID, "CmpQue_Enque", 0, To<double>(source), To<double>(method), To<double>(pos)); return r_;
+            // the compare queue is the axis's compare table: each point goes to its end
+            return Sim.Call(axisID, true, (b, a) => { a.CmpSource = source; a.CmpMethod = method; a.CmpTable.Add(pos); return 0; });
         }
 
         public static int cmmCmpQue_GetOutCnt(int axisID, ref int seqID)
@@ -247,7 +248,7 @@ namespace ElvaVia.CMM
 
         public static int cmmCmpQue_SetEnable(int axisID, int p1)
         {
-            int r_ = Cmm.Keep(axisID, "CmpQue_Enable", 0, To<double>(p1)); return r_;
+            return Sim.Call(axisID, true, (b, a) => { a.CmpRunning = p1; return 0; });
         }
 
         public static int cmmCmpQue_SetOutCnt(int axisID, int p1)
@@ -257,7 +258,8 @@ namespace ElvaVia.CMM
 
         public static int cmmCmpQue_SetQueSize(int axisID, int itemCount)
         {
-            int r_ = Cmm.Keep(axisID, "CmpQue_QueSize", 0, To<double>(itemCount)); return r_;
+            // a new queue: the table starts empty
+            return Sim.Call(axisID, true, (b, a) => { if (itemCount <= 0) return Sim.ERR_PARAM; a.CmpTable.Clear(); return 0; });
         }
 
         public static int cmmCmpTrgSetConfig(int cmpAxisIndex, int cmpSource, int cmpMethod)

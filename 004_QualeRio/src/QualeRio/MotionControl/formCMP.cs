@@ -427,14 +427,14 @@ namespace QualeRio.MotionControl
 		/// </summary>
 		private void Setup_Pulse()
 		{
-			// The axis is found by comparing its ToString text with the grid value. If no axis
+			// The axis is found by comparing its name with the grid value. If no axis
 			// matches, Find returns null and the .info access throws.
 			CmpAxisIndex = WelredexSys.Motion.axisList.Find
-				(x => x.ToString().Equals(cmpSetup.AxisIndex.ToString())).info.axisIndex;
+				(x => x.AxisName.Equals(cmpSetup.AxisIndex.ToString())).info.axisIndex;
 			cmpMethod = f.ArrayFind(CmpMethodItemList.item, cmpSetup.CmpMethod);
-			cmpSource = cmpSetup.CmpSource.ToEnumInt<Item.CmpSource>();
+			cmpSource = (int)cmpSetup.CmpSource;
 			(WelredexSys.Motion[CmpAxisIndex] as ElvaVia.iPulseMio).CMP_Logic
-				= cmpSetup.CmpLogic.ToEnumInt<Item.Logic>();
+				= (int)cmpSetup.CmpLogic;
 			errorCode = ElvaVia.CMM.SafeNativeMethods.cmmCmpTrgSetConfig(CmpAxisIndex, cmpSource, cmpMethod);
 
 			Log.Add(new LogInfo(Text, "cmmCmpTrgSetConfig",
@@ -455,12 +455,12 @@ namespace QualeRio.MotionControl
 		private void Setup_EtherCAT()
 		{
 			CmpAxisIndex = WelredexSys.Motion.axisList.Find
-				(x => x.ToString() == cmpSetup.AxisIndex.ToString()).info.axisIndex;
+				(x => x.AxisName == cmpSetup.AxisIndex.ToString()).info.axisIndex;
 			cmpMethod = f.ArrayFind(CmpMethodItemList.item, cmpSetup.CmpMethod, true);
-			cmpSource = cmpSetup.CmpSource.ToEnumInt<Item.CmpSource>();
+			cmpSource = (int)cmpSetup.CmpSource;
 			(WelredexSys.Motion[CmpAxisIndex] as ElvaVia.iPulseMio).CMP_Logic
-				= cmpSetup.CmpLogic.ToEnumInt<Item.Logic>();
-			cmpHandlerType = cmpSetup.CmpHandlerType.ToEnumInt<Item.CmpHandlerType>();
+				= (int)cmpSetup.CmpLogic;
+			cmpHandlerType = (int)cmpSetup.CmpHandlerType;
 			// Text that is not an integer falls back to a duration of 10.
 			if (!int.TryParse(cmpSetup.Duration.ToString(), out cmpDuration))
 				cmpDuration = 10;
@@ -487,7 +487,7 @@ namespace QualeRio.MotionControl
 			//* Setup이 변경되었을 수 있기 때문에 다시 select Index로 다시 설정.
 			CmpAxisIndex = AxisList.FindIndex(x => x.axisIndex == CmpAxisIndex);
 			cmpMethod = f.ArrayFind(CmpMethodItemList.item, cmpSetup.CmpMethod);
-			cmpLogic_DX = cmpSetup.CmpEdge.ToEnumInt<Item.Edge>();
+			cmpLogic_DX = (int)cmpSetup.CmpEdge;
 
 			if (!int.TryParse(cmpSetup.PulseWidth, out cmpPulseWidth))
 				cmpPulseWidth = 10;
@@ -1473,7 +1473,7 @@ namespace QualeRio.MotionControl
 			[System.ComponentModel.DisplayName("Axis")]
 			[Description("CMP를 출력할 Axis를 설정합니다.")]
 			[TypeConverter(typeof(AxisIndexConverter))]
-			public int AxisIndex { get; set; }
+			public string AxisIndex { get; set; }
 
 			[System.ComponentModel.Category("Setup")]
 			[System.ComponentModel.DisplayName("CMP Source")]
@@ -1544,7 +1544,7 @@ namespace QualeRio.MotionControl
 			[System.ComponentModel.DisplayName("Axis")]
 			[Description("CMP를 출력할 Axis를 설정합니다.")]
 			[TypeConverter(typeof(AxisIndexConverter))]
-			public int AxisIndex { get; set; }
+			public string AxisIndex { get; set; }
 
 			[System.ComponentModel.Category("Setup")]
 			[System.ComponentModel.DisplayName("CMP Source")]
@@ -1619,7 +1619,7 @@ namespace QualeRio.MotionControl
 			[System.ComponentModel.DisplayName("Channel")]
 			[Description("CMP를 출력할 Channl을 설정합니다.")]
 			[TypeConverter(typeof(AxisIndexConverter))]
-			public int AxisIndex { get; set; }
+			public string AxisIndex { get; set; }
 
 			[System.ComponentModel.Category("Setup")]
 			[System.ComponentModel.DisplayName("CMP Method")]
