@@ -54,6 +54,23 @@ namespace Tests
         }
 
         [Fact]
+        public void Probe_Latch()
+        {
+            Scan();
+            Select(DevType.PCI_Pulse);
+            var f = Open<formLatch>("rbBtnLatch");
+            var pg = Form.Get<PropertyGrid>(f, "pgSetup");
+            Console.WriteLine("obj " + pg.SelectedObject);
+            Dump2(Logged(() => Click2(Form.Get<Control>(f, "btnSetup"))));
+            Dump2(Logged(() => Click2(Form.Get<Control>(f, "btnStart"))));
+            System.IO.File.WriteAllText(System.IO.Path.Combine(MotionBoard.Sim.Dir, "inputs.txt"), "latch 0=1234.5\n");
+            Dump2(Logged(() => { for (int i = 0; i < 100; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); } }));
+            var lv = Form.Get<ListView>(f, "lvItem");
+            foreach (ListViewItem i in lv.Items) Console.WriteLine("row " + string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text)));
+            Close("rbBtnLatch");
+        }
+
+        [Fact]
         public void Probe_List()
         {
             Scan();

@@ -112,8 +112,6 @@ namespace QualeRio.MotionControl
                     break;
                 case DevType.DAQ_DX:
                     // For DAQ_DX the shared axis-name table is replaced with four channel names.
-                    // The grid converter and the FindIndex lookups in Setup then resolve against
-                    // these names.
                     Item.axisIndex = new string[4];
                     for (int i = 0; i < 4; i++)
                         Item.axisIndex[i] = string.Format("Channel {0}", i);
@@ -296,6 +294,9 @@ namespace QualeRio.MotionControl
                                 string.Format("handleType = cmIHT_MESSAGE. handle = {0}. message = {1}", Handle, WMU_MotInterrupt),
                                 errorCode,
                                 LogLevel.CMD));
+                            // The handler is turned on here; Stop turns it off.
+                            errorCode = ElvaVia.CMM.SafeNativeMethods.cmmIntHandlerEnable(1);
+                            Log.Add(new LogInfo(WelredexSys.Device.Name, "cmmIntHandlerEnable", "Enable = true", errorCode, LogLevel.CMD));
 
                             for (int i = 0; i < latchAxisList.Count; i++)
                             {
@@ -636,7 +637,7 @@ namespace QualeRio.MotionControl
                 case "Axis": // 축 선택 시 queSize, targetSource 정보 읽음
                     // Picking an axis maps its display name back to its index and reloads that
                     // axis's queue size and source from the board.
-                    LatchAxis = Array.FindIndex(Item.axisIndex, name => name.Equals(latch_Pulse.AxisIndex));
+                    LatchAxis = latch_Pulse.AxisIndex;
                     GetAxisInfo(LatchAxis);
                     break;
                 case "Channel":
@@ -706,7 +707,7 @@ namespace QualeRio.MotionControl
 
                     // If the axis is already in the list, LatchAxis is switched from the axis
                     // number to its position in the list, and no column is added.
-                    LatchAxis = Array.FindIndex(Item.axisIndex, s => s.Equals(latch_Pulse.AxisIndex));
+                    LatchAxis = latch_Pulse.AxisIndex;
                     for (int i = 0; i < latchAxisList.Count; i++)
                     {
                         if (LatchAxis == latchAxisList[i])
@@ -741,7 +742,7 @@ namespace QualeRio.MotionControl
                     }
                     break;
                 case DevType.DAQ_DX:
-                    LatchAxis = Array.FindIndex(Item.axisIndex, s => s.Equals(latch_Dx.AxisIndex));
+                    LatchAxis = latch_Dx.AxisIndex;
                     for (int i = 0; i < latchAxisList.Count; i++)
                     {
                         if (LatchAxis == latchAxisList[i])
