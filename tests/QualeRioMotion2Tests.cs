@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -9,92 +11,282 @@ using Xunit;
 
 namespace Tests
 {
-    // The Motion Control II tab, each job through frmMain's ribbon buttons, on the pulse board (stubs/MotionBoard).
+    // The Motion Control II tab, each job through frmMain's ribbon buttons, on the pulse board (stubs/MotionBoard) and the
+    // driver stand-ins' EtherCAT board.
     public partial class QualeRioTests
     {
+        // A button of a screen pressed as the user does: mouse down, up, click.
+        static void Push(Control c)
+        {
+            var e = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+            foreach (string m in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(Control).GetMethod(m, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+        static void Push(System.Windows.Forms.Form f, string name) => Push(Form.Get<Control>(f, name));
+
+        // A mouse gesture on a drawing: down at the first point, moves through the others, up at the last.
+        static void Drag(Control c, params System.Drawing.Point[] points)
+        {
+            MethodInfo M(string n) => typeof(Control).GetMethod(n, BindingFlags.Instance | BindingFlags.NonPublic);
+            MouseEventArgs At(System.Drawing.Point p) => new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0);
+            M("OnMouseDown").Invoke(c, new object[] { At(points[0]) });
+            foreach (var p in points.Skip(1)) M("OnMouseMove").Invoke(c, new object[] { At(p) });
+            M("OnMouseUp").Invoke(c, new object[] { At(points.Last()) });
+        }
+
+        // The value typed into the property grid's field of the object it shows.
+        static void Type(PropertyGrid pg, string property, object value)
+        {
+            var o = pg.SelectedObject;
+            o.GetType().GetProperty(property).SetValue(o, value);
+            pg.Refresh();
+        }
+
+        static void Wait(int ms = 300) { for (int i = 0; i < ms / 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); } }
+
         static void Dump2(System.Collections.Generic.List<LogInfo> log) { foreach (var l in log) Console.WriteLine("   " + l.title + " | " + l.details + " | " + l.errorString + " | " + l.errorCode); }
 
-        [Fact]
-        public void Probe_Open()
+        static T OnPulse<T>(string button) where T : class
         {
             Scan();
             Select(DevType.PCI_Pulse);
-            foreach (var b in new[] { "rbBtnCmp", "rbBtnLatch", "rbBtnDr", "rbBtnMpg", "rbBtnTorque", "rbBtnAutoTorque", "rbBtnMultiTorq", "rbBtnGantry", "rbBtnPosCorr2D", "rbBtnColla", "rbBtnMotionPath", "rbBtnMotion", "rbBtnCmpAB" })
-            {
-                var btn = Btn(b);
-                var log = Logged(() => { btn.PerformClick(); Application.DoEvents(); });
-                Console.WriteLine(b + " checked=" + btn.Checked + " tag=" + btn.Tag);
-                Dump2(log.Where(l => l.errorCode != 0 || (l.details ?? "").Contains("xception") || (l.errorString ?? "") != "").ToList());
-                try { Close(b); } catch (Exception ex) { Console.WriteLine("close " + ex.Message); }
-            }
+            return Open<T>(button);
         }
 
-        static void Click2(Control c) { c.GetType().GetMethod("PerformClick").Invoke(c, null); Application.DoEvents(); }
+        static double At(int axis) { MotionBoard.Sim.FinishMotion(); return MotionBoard.Sim.CommandPosition(axis); }
 
+        static List<string[]> Rows(ListView lv) => lv.Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToList();
+
+        // LIST: three moves registered through its grid run as one list on the board; the axes end where the list says.
         [Fact]
-        public void Probe_Cmp()
+        public void List_RunsItsMovesOnTheBoard()
         {
-            Scan();
-            Select(DevType.PCI_Pulse);
-            var f = Open<formCMP>("rbBtnCmp");
-            var pg = Form.Get<PropertyGrid>(f, "pgItem");
-            Console.WriteLine("obj " + pg.SelectedObject + " mode " + f.RegisterMode);
-            Dump2(Logged(() => Click2(Form.Get<Control>(f, "btnRegister"))));
-            Console.WriteLine("obj " + pg.SelectedObject + " mode " + f.RegisterMode);
-            foreach (var p in new[] { "100", "250", "400" })
+            var f = OnPulse<formListedMotion>("rbBtnListMotion");
+            try
             {
-                var o = pg.SelectedObject;
-                o.GetType().GetProperty("Position").SetValue(o, p);
-                Dump2(Logged(() => Click2(Form.Get<Control>(f, "btnRegister"))));
+                var cbx = Form.Get<ComboBox>(f, "cbxLmItemFunction");
+                var pg = Form.Get<PropertyGrid>(f, "pgItem");
+                foreach (var row in new[] { ("SxMove", 0, "1000"), ("SxMove", 1, "2000"), ("SxMoveTo", 0, "300") })
+                {
+                    cbx.SelectedIndex = cbx.Items.Cast<object>().ToList().FindIndex(x => x.ToString() == row.Item1);
+                    Type(pg, "AxisIndex", row.Item2);
+                    Type(pg, row.Item1 == "SxMove" ? "Distance" : "Position", row.Item3);
+                    Push(f, "btnRegister");
+                }
+                Assert.Equal(3, Form.Get<ListView>(f, "lvwItem").Items.Count);
+                var log = Logged(() => { Push(f, "btnStart"); Wait(); });
+                Assert.Contains(log, l => l.title == "cmmLmStartMotion" && l.errorCode == 0);
+                Assert.Equal(new[] { 300.0, 2000.0 }, new[] { At(0), At(1) });
             }
-            Dump2(Logged(() => { Click2(Form.Get<Control>(f, "btnStart")); for (int i = 0; i < 50; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); } }));
-            var ax = MotionBoard.Sim.Read().Axes[0];
-            Console.WriteLine("table " + string.Join(",", ax.CmpTable) + " run " + ax.CmpRunning + " src " + ax.CmpSource + " m " + ax.CmpMethod);
-            Close("rbBtnCmp");
+            finally { Close("rbBtnListMotion"); }
         }
 
+        // CMP: the setup's axis, then three points; Start loads them into the board's compare table.
         [Fact]
-        public void Probe_Latch()
+        public void Cmp_LoadsItsCompareTableIntoTheBoard()
         {
-            Scan();
-            Select(DevType.PCI_Pulse);
-            var f = Open<formLatch>("rbBtnLatch");
-            var pg = Form.Get<PropertyGrid>(f, "pgSetup");
-            Console.WriteLine("obj " + pg.SelectedObject);
-            Dump2(Logged(() => Click2(Form.Get<Control>(f, "btnSetup"))));
-            Dump2(Logged(() => Click2(Form.Get<Control>(f, "btnStart"))));
-            System.IO.File.WriteAllText(System.IO.Path.Combine(MotionBoard.Sim.Dir, "inputs.txt"), "latch 0=1234.5\n");
-            Dump2(Logged(() => { for (int i = 0; i < 100; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); } }));
-            var lv = Form.Get<ListView>(f, "lvItem");
-            foreach (ListViewItem i in lv.Items) Console.WriteLine("row " + string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text)));
-            Close("rbBtnLatch");
+            var f = OnPulse<formCMP>("rbBtnCmp");
+            try
+            {
+                var pg = Form.Get<PropertyGrid>(f, "pgItem");
+                var log = Logged(() => Push(f, "btnStart"));
+                Assert.Contains(log, l => l.details == "Setup First.");
+                Type(pg, "AxisIndex", "Axis1");
+                Push(f, "btnRegister");
+                foreach (var p in new[] { "100", "250", "400" }) { Type(pg, "Position", p); Push(f, "btnRegister"); }
+                Push(f, "btnStart");
+                Wait();
+                var axis = MotionBoard.Sim.Read().Axes[1];
+                Assert.Equal(new[] { 100.0, 250.0, 400.0 }, axis.CmpTable);
+                Assert.Equal(1, axis.CmpRunning);
+            }
+            finally { Close("rbBtnCmp"); }
         }
 
+        // Latch: Setup and Start on axis 0; a latch the machine makes (inputs.txt) shows as a row with its position.
         [Fact]
-        public void Probe_List()
+        public void Latch_ShowsTheLatchedPositions()
+        {
+            var f = OnPulse<formLatch>("rbBtnLatch");
+            try
+            {
+                Push(f, "btnSetup");
+                Push(f, "btnStart");
+                File.WriteAllText(Path.Combine(MotionBoard.Sim.Dir, "inputs.txt"), "latch 0=1234.5\n");
+                var lv = Form.Get<ListView>(f, "lvItem");
+                for (int i = 0; i < 200 && lv.Items.Count == 0; i++) Wait(10);
+                Assert.Equal("1234.5", Rows(lv).Single()[2]);
+            }
+            finally { File.Delete(Path.Combine(MotionBoard.Sim.Dir, "inputs.txt")); Close("rbBtnLatch"); }
+        }
+
+        // DR: the distance typed in Rel mode is what the external-switch move goes.
+        [Fact]
+        public void Dr_MovesTheDistanceTyped()
+        {
+            var f = OnPulse<formExternalSwitch>("rbBtnDr");
+            try
+            {
+                Axes.Axis = WelredexSys.Motion[2];
+                double from = At(2);
+                Push(f, "btnRel");
+                Form.Get<TextBox>(f, "tbxPos0").Text = "750";
+                Push(f, "btnMoveP");
+                Assert.Equal(from + 750, At(2));
+            }
+            finally { Close("rbBtnDr"); }
+        }
+
+        // MPG: Absolute mode moves the current axis to the position typed.
+        [Fact]
+        public void Mpg_MovesToThePositionTyped()
+        {
+            var f = OnPulse<formManualPulsar>("rbBtnMpg");
+            try
+            {
+                Axes.Axis = WelredexSys.Motion[1];
+                Form.Get<RadioButton>(f, "rdoAbs").Checked = true;
+                Form.Get<TextBox>(f, "tbxPos").Text = "-420";
+                Push(f, "btnMove");
+                Assert.Equal(-420, At(1));
+            }
+            finally { Close("rbBtnMpg"); }
+        }
+
+        // Torque: the Velocity and Torque buttons switch the axis's control mode on the board.
+        [Fact]
+        public void Torque_SwitchesTheControlMode()
+        {
+            var f = OnPulse<formTorque>("rbBtnTorque");
+            try
+            {
+                Axes.Axis = WelredexSys.Motion[0];
+                int mode = -1;
+                Push(f, "btnAbs");
+                ElvaVia.CMM.SafeNativeMethods.cmmCfgGetCtrlMode(0, ref mode);
+                Assert.Equal(2, mode);
+                Push(f, "btnRel");
+                ElvaVia.CMM.SafeNativeMethods.cmmCfgGetCtrlMode(0, ref mode);
+                Assert.Equal(1, mode);
+            }
+            finally { Push((System.Windows.Forms.Form)Btn("rbBtnTorque").Tag, "btnJog"); Close("rbBtnTorque"); }
+        }
+
+        // AutoTrq (an EtherCAT function): with a torque registered, Enable sends the torque, the limits and the enable for the
+        // current axis to the board (the stand-in keeps them; its generic getter cannot answer the enable back).
+        [Fact]
+        public void AutoTorque_TurnsOnOnTheBoard()
         {
             Scan();
-            Select(DevType.PCI_Pulse);
-            var f = Open<formListedMotion>("rbBtnListMotion");
-            var cbx = Form.Get<ComboBox>(f, "cbxLmItemFunction");
-            Console.WriteLine("items: " + string.Join(",", cbx.Items.Cast<object>()));
-            var pg = Form.Get<PropertyGrid>(f, "pgItem");
-            foreach (var row in new[] { new object[] { "SxMove", 0, "1000" }, new object[] { "SxMove", 1, "2000" }, new object[] { "SxMoveTo", 0, "300" } })
+            Select(DevType.EtherCAT);
+            var f = Open<formAutoTorque>("rbBtnAutoTorque");
+            try
             {
-                cbx.SelectedIndex = cbx.Items.Cast<object>().ToList().FindIndex(x => x.ToString() == (string)row[0]);
-                var o = pg.SelectedObject;
-                Console.WriteLine("obj " + o);
-                o.GetType().GetProperty("AxisIndex").SetValue(o, row[1]);
-                o.GetType().GetProperty(row[0].Equals("SxMove") ? "Distance" : "Position").SetValue(o, row[2]);
-                Form.Get<Control>(f, "btnRegister").GetType().GetMethod("PerformClick")?.Invoke(Form.Get<Control>(f, "btnRegister"), null);
+                Axes.Axis = WelredexSys.Motion[1];
+                Push(f, "btnAdd");
+                var log = Logged(() => Form.Get<CheckBox>(f, "chkAutoTorqueEnable").Checked = true);
+                Assert.Equal(new[] { "ecmSxCfg_AutoTorq_SetValMode", "ecmSxCfg_AutoTorq_SetValue", "ecmSxCfg_AutoTorq_SetLimit", "ecmSxCfg_AutoTorq_SetEnable" },
+                    log.Where(l => l.errorCode == 0).Select(l => l.title));
+                Assert.Equal("OutTorqueVal : 100", log[1].details);
             }
-            var lvw = Form.Get<ListView>(f, "lvwItem");
-            foreach (ListViewItem i in lvw.Items) Console.WriteLine("row " + string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text)));
-            var btn = Form.Get<Control>(f, "btnStart");
-            Dump2(Logged(() => { btn.GetType().GetMethod("PerformClick").Invoke(btn, null); for (int i = 0; i < 100; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); } }));
-            MotionBoard.Sim.FinishMotion();
-            Console.WriteLine("pos " + MotionBoard.Sim.CommandPosition(0) + " " + MotionBoard.Sim.CommandPosition(1));
-            Close("rbBtnListMotion");
+            finally { Close("rbBtnAutoTorque"); }
+        }
+
+        // Gantry teaching by position: the lead axis goes through the steps and back, and each row gets the follower's
+        // position read there.
+        [Fact]
+        public void Gantry_MovesThePairThroughItsSteps()
+        {
+            var f = OnPulse<formGantry>("rbBtnGantry");
+            try
+            {
+                WelredexSys.Motion[0].WorkSpeed = 1000000;
+                WelredexSys.Motion[0].SetSpeedPattern();
+                Push(f, "btnByPosition");
+                var pg = Form.Get<PropertyGrid>(f, "pgItem");
+                Type(pg, "StepCount", "2");
+                Type(pg, "StepStartPosition", "0");
+                Push(f, "btnRegister");
+                var lv = Form.Get<ListView>(f, "lvwItem");
+                Assert.Equal(3, lv.Items.Count);
+                var log = Logged(() =>
+                {
+                    Push(f, "btnStart");
+                    var worker = Form.Get<System.ComponentModel.BackgroundWorker>(f, "worker");
+                    for (int i = 0; i < 500 && worker.IsBusy; i++) Wait(10);
+                });
+                Assert.Equal(new[] { 0, 100000, 200000, 100000, 0 }.Select(p => "ID : 0. Position : " + p), log.Where(l => l.title == "cmmSxMoveToStart").Select(l => l.details));
+                Assert.All(Rows(lv), r => Assert.NotEqual("", r[2]));
+            }
+            finally { Close("rbBtnGantry"); }
+        }
+
+        // Colla (an EtherCAT function): Enable writes the pair and turns collision avoidance on in the board.
+        [Fact]
+        public void Colla_TurnsOnOnTheBoard()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var f = Open<formCollA>("rbBtnColla");
+            try
+            {
+                Push(f, "btnEnable");
+                int err = 0;
+                Assert.True(ElvaVia.EtherCAT.SafeNativeMethods.ecmCollA_GetEnable(WelredexSys.Device.ID, 0, ref err));
+            }
+            finally { Close("rbBtnColla"); }
+        }
+
+        // CMP_AB needs the AB trigger module on the EtherCAT network, which the stand-ins' machine does not have: it says so.
+        [Fact]
+        public void CmpAB_WithoutTheTriggerModule_SaysSo()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var log = Logged(() => Open<formCMP_AB>("rbBtnCmpAB"));
+            try { Assert.Contains(log, l => l.details == "Trigger module is nothing."); }
+            finally { Close("rbBtnCmpAB"); }
+        }
+
+    }
+}
+namespace Tests
+{
+    public partial class QualeRioTests
+    {
+        // Path: a line and an arc drawn in a new drawing go to the Spline screen as its points (ToSpline), and Spline's
+        // Build makes them the board's list of moves.
+        [Fact]
+        public void Path_TurnsADrawnLineAndArcIntoMoves()
+        {
+            var spline = OnPulse<formIxSpline>("rbBtnIxSpline");
+            var path = Open<QualeRio.MotionControl.MotionPath.formMotionPath>("rbBtnMotionPath");
+            try
+            {
+                Push(spline, "btnRegister");
+                RibbonButton Rb(string name) => Form.Get<RibbonButton>(path, name);
+                Rb("rbBtnNewPjt").PerformClick();
+                var vs = path.CurContent.vs;
+                Rb("rbBtnLine").PerformClick();
+                Drag(vs, new System.Drawing.Point(10, 100), new System.Drawing.Point(60, 100), new System.Drawing.Point(110, 100));
+                Rb("rbBtnArc").PerformClick();
+                Drag(vs, new System.Drawing.Point(110, 100), new System.Drawing.Point(210, 100));
+                Dump2(Logged(() => Rb("rbBtnOutport_Spline").PerformClick()));
+                Console.WriteLine("items " + vs.r.items.Count + " pts " + PointList.pointList.Count + " mode " + spline.RegisterMode + " opt " + vs.Option);
+                var rows = Rows(Form.Get<ListView>(spline, "lvwItem"));
+                Assert.Equal(new[] { "10", "100" }, rows[0].Skip(1));
+                Assert.Equal(new[] { "110", "100" }, rows[1].Skip(1));
+                Assert.Equal(new[] { "160", "50" }, rows[10].Skip(1));     // the arc's top, half way round
+                Assert.Equal(new[] { "210", "100" }, rows.Last().Skip(1));
+                Assert.Equal(20, rows.Count);
+                var start = Form.Get<Control>(spline, "btnStart");
+                Push(spline, "btnFunc1");
+                Pump(() => start.Enabled);
+                Assert.Equal(200, MotionBoard.Sim.Read().Lists[0].Items.Count);
+            }
+            finally { Close("rbBtnMotionPath"); Close("rbBtnIxSpline"); }
         }
     }
 }

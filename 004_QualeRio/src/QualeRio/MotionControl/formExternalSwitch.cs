@@ -51,7 +51,7 @@ namespace QualeRio.MotionControl
 
             lblPos0.Text = "Distance";
             // The box shows the stored axis value rather than the last typed text.
-            tbxPos0.Text = Axes.Axis.Distance1.ToString();
+            tbxPos0.Text = Axes.Axis.Distance0.ToString();
 		
             ttInfo.SetToolTip(btnMoveN, "Move :\r\nRun up to a target distance.");
 		}
@@ -61,7 +61,7 @@ namespace QualeRio.MotionControl
             tbxPos0.Visible = true;
 
             lblPos0.Text = "Position";
-            tbxPos0.Text = Axes.Axis.Position1.ToString();
+            tbxPos0.Text = Axes.Axis.Position0.ToString();
 
             ttInfo.SetToolTip(btnMoveP, "Move to 'Position'");
         }
@@ -88,14 +88,14 @@ namespace QualeRio.MotionControl
                     Log.Add(new LogInfo(Text, "cmmExVMoveStart", String.Format("Axis : {0}.", Axes.Axis.AxisName), errorCode, LogLevel.CMD));
                     break;
                 case MoveMode.RELATIVE:
-                    // Distance1 and Position1 are read at release time, so they must already hold
+                    // Distance0 and Position0 are read at release time; they hold
                     // the value shown in tbxPos0.
-                    errorCode = SafeNativeMethods.cmmExMoveStart(Axes.Axis.info.axisIndex, Axes.Axis.Distance1);
-                    Log.Add(new LogInfo(Text, "cmmExMoveStart", String.Format("Axis : {0}. Distance : {1}", Axes.Axis.AxisName, Axes.Axis.Distance1), errorCode, LogLevel.CMD));
+                    errorCode = SafeNativeMethods.cmmExMoveStart(Axes.Axis.info.axisIndex, Axes.Axis.Distance0);
+                    Log.Add(new LogInfo(Text, "cmmExMoveStart", String.Format("Axis : {0}. Distance : {1}", Axes.Axis.AxisName, Axes.Axis.Distance0), errorCode, LogLevel.CMD));
                     break;
                 case MoveMode.ABSOLUTE:
-                    errorCode = SafeNativeMethods.cmmExMoveToStart(Axes.Axis.info.axisIndex, Axes.Axis.Position1);
-                    Log.Add(new LogInfo(Text, "cmmExMoveToStart", String.Format("Axis : {0}. Position : {1}", Axes.Axis.AxisName, Axes.Axis.Position1), errorCode, LogLevel.CMD));
+                    errorCode = SafeNativeMethods.cmmExMoveToStart(Axes.Axis.info.axisIndex, Axes.Axis.Position0);
+                    Log.Add(new LogInfo(Text, "cmmExMoveToStart", String.Format("Axis : {0}. Position : {1}", Axes.Axis.AxisName, Axes.Axis.Position0), errorCode, LogLevel.CMD));
                     break;
             }
         }
