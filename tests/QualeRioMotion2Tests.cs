@@ -46,8 +46,6 @@ namespace Tests
 
         static void Wait(int ms = 300) { for (int i = 0; i < ms / 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); } }
 
-        static void Dump2(System.Collections.Generic.List<LogInfo> log) { foreach (var l in log) Console.WriteLine("   " + l.title + " | " + l.details + " | " + l.errorString + " | " + l.errorCode); }
-
         static T OnPulse<T>(string button) where T : class
         {
             Scan();
@@ -194,8 +192,8 @@ namespace Tests
             finally { Close("rbBtnAutoTorque"); }
         }
 
-        // Gantry teaching by position: the lead axis goes through the steps and back, and each row gets the follower's
-        // position read there.
+        // Gantry teaching by position: the lead axis goes through the steps and back (once per repeat), and each row gets
+        // the follower's position read there.
         [Fact]
         public void Gantry_MovesThePairThroughItsSteps()
         {
@@ -215,9 +213,11 @@ namespace Tests
                 {
                     Push(f, "btnStart");
                     var worker = Form.Get<System.ComponentModel.BackgroundWorker>(f, "worker");
-                    for (int i = 0; i < 500 && worker.IsBusy; i++) Wait(10);
+                    for (int i = 0; i < 3000 && worker.IsBusy; i++) Wait(10);
                 });
-                Assert.Equal(new[] { 0, 100000, 200000, 100000, 0 }.Select(p => "ID : 0. Position : " + p), log.Where(l => l.title == "cmmSxMoveToStart").Select(l => l.details));
+                Assert.False(Form.Get<System.ComponentModel.BackgroundWorker>(f, "worker").IsBusy);
+                Assert.Equal(new[] { 0, 100000, 200000, 100000, 0 }.Select(p => "ID : 0. Position : " + p), log.Where(l => l.title == "cmmSxMoveToStart").Select(l => l.details).Take(5));
+                Assert.Equal(0, At(0));
                 Assert.All(Rows(lv), r => Assert.NotEqual("", r[2]));
             }
             finally { Close("rbBtnGantry"); }
@@ -273,8 +273,7 @@ namespace Tests
                 Drag(vs, new System.Drawing.Point(10, 100), new System.Drawing.Point(60, 100), new System.Drawing.Point(110, 100));
                 Rb("rbBtnArc").PerformClick();
                 Drag(vs, new System.Drawing.Point(110, 100), new System.Drawing.Point(210, 100));
-                Dump2(Logged(() => Rb("rbBtnOutport_Spline").PerformClick()));
-                Console.WriteLine("items " + vs.r.items.Count + " pts " + PointList.pointList.Count + " mode " + spline.RegisterMode + " opt " + vs.Option);
+                Rb("rbBtnOutport_Spline").PerformClick();
                 var rows = Rows(Form.Get<ListView>(spline, "lvwItem"));
                 Assert.Equal(new[] { "10", "100" }, rows[0].Skip(1));
                 Assert.Equal(new[] { "110", "100" }, rows[1].Skip(1));
