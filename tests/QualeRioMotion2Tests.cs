@@ -287,5 +287,48 @@ namespace Tests
             }
             finally { Close("rbBtnMotionPath"); Close("rbBtnIxSpline"); }
         }
+
+        // Motion (the dispenser, on EtherCAT): three points registered for the first two axes are built into the motion
+        // table, and Start runs it on the board: both axes end at the last point.
+        [Fact]
+        public void Dispenser_RunsItsPointsOnTheBoard()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var f = Open<formDispensor>("rbBtnMotion");
+            try
+            {
+                Push(f, "btnRegister");
+                var props = Form.Get<List<CustomProperty>>(f, "customPropertyList");
+                foreach (var pt in new[] { new[] { 100, 50 }, new[] { 200, 150 }, new[] { 300, -100 } })
+                {
+                    props[0].Value = pt[0].ToString(); props[1].Value = pt[1].ToString();
+                    Push(f, "btnRegister");
+                }
+                Assert.Equal(3, Form.Get<ListView>(f, "lvwItem").Items.Count);
+                Push(f, "btnFunc1");
+                Push(f, "btnStart");
+                var board = Drivers.Machine.Board("EtherCAT", 0);
+                for (int i = 0; i < 300 && board.Axes.Take(2).Any(a => a.Busy); i++) Wait(10);
+                Assert.Equal(new[] { 300.0, -100.0 }, board.Axes.Take(2).Select(a => a.Command));
+            }
+            finally { Close("rbBtnMotion"); }
+        }
+
+        // M_Torq and Corr2D name screens that no file holds (nothing in the program's model or drivers gives a torque
+        // switched by another axis's position, or a 2D correction map): the click logs the missing screen and unchecks.
+        [Fact]
+        public void MultiTorqueAndCorr2D_LogTheMissingScreen()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            foreach (var b in new[] { "rbBtnMultiTorq", "rbBtnPosCorr2D" })
+            {
+                var log = Logged(() => Btn(b).PerformClick());
+                Assert.False(Btn(b).Checked);
+                Assert.Contains(log, l => (l.errorString ?? "").Contains("Could not load type"));
+            }
+        }
+    
     }
 }

@@ -301,6 +301,7 @@ namespace QualeRio.MotionControl
                 // fallback does not add them again.
                 if (lvwItem.Columns.Count < 2)
                 {
+                    axisMask = AxisMask.CurrentAxisMask;
                     for (int axisID = 0, axisSum = 0; axisSum < axisMask; axisID++)
                         if (((axisMask >> axisID) & 1) == 1)
                         {
