@@ -330,5 +330,33 @@ namespace Tests
             }
         }
     
+        // LIST's Draw tab: a speed profile drawn on the axis (x the time, the height the speed), synced to a distance of
+        // 1000, runs as the board's list: the axis goes 1000.
+        [Fact]
+        public void ListDraw_RunsTheDrawnProfileAsMoves()
+        {
+            var f = OnPulse<formListedMotion>("rbBtnListMotion");
+            try
+            {
+                var draw = (formListedMotion_Draw)Form.Get<TabPage>(f, "tabDraw").Controls[0];
+                var vs = Form.Get<formVectShape>(draw, "f").vs;
+                int b = vs.ClientSize.Height;
+                MethodInfo M(string n) => typeof(Control).GetMethod(n, BindingFlags.Instance | BindingFlags.NonPublic);
+                foreach (var p in new[] { new System.Drawing.Point(0, b), new System.Drawing.Point(100, b - 100), new System.Drawing.Point(200, b - 100), new System.Drawing.Point(300, b) })
+                {
+                    var e = new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0);
+                    M("OnMouseDown").Invoke(vs, new object[] { e });
+                    M("OnMouseUp").Invoke(vs, new object[] { e });
+                }
+                M("OnMouseDoubleClick").Invoke(vs, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 300, b, 0) });
+                double from = At(0);
+                Form.Get<ToolStripTextBox>(draw, "tbxDist").Text = "1000";
+                Form.Get<ToolStripButton>(draw, "btnSyncDist").PerformClick();
+                Form.Get<ToolStripButton>(draw, "btnMove").PerformClick();
+                Wait();
+                Assert.Equal(from + 1000, At(0), 6);
+            }
+            finally { Close("rbBtnListMotion"); }
+        }
     }
 }
