@@ -82,7 +82,23 @@ namespace ElvaVia
     public class EcatSyncMethodConverter : Int32Converter { }
     public class PulseSyncTypeConverter : Int32Converter { }
     public class PulseSyncMethodConverter : Int32Converter { }
-    public class AxisIndexConverter : Int32Converter { }
+    /// <summary>
+    /// An axis setting: an axis index shown and taken as the axis's name (Item.axisIndex); a setting kept as the name
+    /// itself (the compare screen's) takes the name as it is.
+    /// </summary>
+    public class AxisIndexConverter : ItemConverter
+    {
+        protected override string[] Items { get { return Item.axisIndex; } }
+        static bool Named(ITypeDescriptorContext context) { return context?.PropertyDescriptor?.PropertyType == typeof(string); }
+        public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
+        {
+            return Named(context) ? new StandardValuesCollection(Items) : base.GetStandardValues(context);
+        }
+        public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
+        {
+            return Named(context) ? value : base.ConvertFrom(context, culture, value);
+        }
+    }
     public class EdgeConverter : Int32Converter { }
     public class SdOffsetTypeConverter : Int32Converter { }
     public class NelSigTypeConverter : Int32Converter { }
