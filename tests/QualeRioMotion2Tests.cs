@@ -99,6 +99,9 @@ namespace Tests
                 var axis = MotionBoard.Sim.Read().Axes[1];
                 Assert.Equal(new[] { 100.0, 250.0, 400.0 }, axis.CmpTable);
                 Assert.Equal(1, axis.CmpRunning);
+                Push(f, "btnStop");
+                Wait();
+                Assert.Equal(0, MotionBoard.Sim.Read().Axes[1].CmpRunning);
             }
             finally { Close("rbBtnCmp"); }
         }
