@@ -23,7 +23,7 @@ namespace Tests
             Assert.All(Device.CurrentMotion.axisList, a => Assert.True(a.isVisible));
             Btn("rbBtnMotionOne").PerformClick();
             Assert.Equal(new[] { "formDevList", "formLogView", "formNavigator", "formSignal", "formSingleAxis", "formSxSetSpeed" }, Windows());
-            Assert.Equal(new[] { true, false, false, false }, Device.CurrentMotion.axisList.Select(a => a.isVisible));
+            Assert.Equal(Device.CurrentMotion.axisList.Select((a, i) => i == 0), Device.CurrentMotion.axisList.Select(a => a.isVisible));
             Assert.True(Form.Get<DockContent>(main, "SingleAxis").Visible);
         }
 

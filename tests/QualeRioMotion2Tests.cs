@@ -1,0 +1,365 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ElvaVia;
+using QualeRio;
+using QualeRio.MotionControl;
+using Xunit;
+
+namespace Tests
+{
+    // The Motion Control II tab, each job through frmMain's ribbon buttons, on the pulse board (stubs/MotionBoard) and the
+    // driver stand-ins' EtherCAT board.
+    public partial class QualeRioTests
+    {
+        // A button of a screen pressed as the user does: mouse down, up, click.
+        static void Push(Control c)
+        {
+            var e = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+            foreach (string m in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(Control).GetMethod(m, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+        static void Push(System.Windows.Forms.Form f, string name) => Push(Form.Get<Control>(f, name));
+
+        // A mouse gesture on a drawing: down at the first point, moves through the others, up at the last.
+        static void Drag(Control c, params System.Drawing.Point[] points)
+        {
+            MethodInfo M(string n) => typeof(Control).GetMethod(n, BindingFlags.Instance | BindingFlags.NonPublic);
+            MouseEventArgs At(System.Drawing.Point p) => new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0);
+            M("OnMouseDown").Invoke(c, new object[] { At(points[0]) });
+            foreach (var p in points.Skip(1)) M("OnMouseMove").Invoke(c, new object[] { At(p) });
+            M("OnMouseUp").Invoke(c, new object[] { At(points.Last()) });
+        }
+
+        // The value typed into the property grid's field of the object it shows.
+        static void Type(PropertyGrid pg, string property, object value)
+        {
+            var o = pg.SelectedObject;
+            o.GetType().GetProperty(property).SetValue(o, value);
+            pg.Refresh();
+        }
+
+        static void Wait(int ms = 300) { for (int i = 0; i < ms / 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); } }
+
+        static T OnPulse<T>(string button) where T : class
+        {
+            Scan();
+            Select(DevType.PCI_Pulse);
+            return Open<T>(button);
+        }
+
+        static double At(int axis) { MotionBoard.Sim.FinishMotion(); return MotionBoard.Sim.CommandPosition(axis); }
+
+        static List<string[]> Rows(ListView lv) => lv.Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToList();
+
+        // LIST: three moves registered through its grid run as one list on the board; the axes end where the list says.
+        [Fact]
+        public void List_RunsItsMovesOnTheBoard()
+        {
+            var f = OnPulse<formListedMotion>("rbBtnListMotion");
+            try
+            {
+                var cbx = Form.Get<ComboBox>(f, "cbxLmItemFunction");
+                var pg = Form.Get<PropertyGrid>(f, "pgItem");
+                foreach (var row in new[] { ("SxMove", 0, "1000"), ("SxMove", 1, "2000"), ("SxMoveTo", 0, "300") })
+                {
+                    cbx.SelectedIndex = cbx.Items.Cast<object>().ToList().FindIndex(x => x.ToString() == row.Item1);
+                    Type(pg, "AxisIndex", row.Item2);
+                    Type(pg, row.Item1 == "SxMove" ? "Distance" : "Position", row.Item3);
+                    Push(f, "btnRegister");
+                }
+                Assert.Equal(3, Form.Get<ListView>(f, "lvwItem").Items.Count);
+                var log = Logged(() => { Push(f, "btnStart"); Wait(); });
+                Assert.Contains(log, l => l.title == "cmmLmStartMotion" && l.errorCode == 0);
+                Assert.Equal(new[] { 300.0, 2000.0 }, new[] { At(0), At(1) });
+            }
+            finally { Close("rbBtnListMotion"); }
+        }
+
+        // CMP: the setup's axis, then three points; Start loads them into the board's compare table.
+        [Fact]
+        public void Cmp_LoadsItsCompareTableIntoTheBoard()
+        {
+            var f = OnPulse<formCMP>("rbBtnCmp");
+            try
+            {
+                var pg = Form.Get<PropertyGrid>(f, "pgItem");
+                var log = Logged(() => Push(f, "btnStart"));
+                Assert.Contains(log, l => l.details == "Setup First.");
+                Type(pg, "AxisIndex", "Axis1");
+                Push(f, "btnRegister");
+                foreach (var p in new[] { "100", "250", "400" }) { Type(pg, "Position", p); Push(f, "btnRegister"); }
+                Push(f, "btnStart");
+                Wait();
+                var axis = MotionBoard.Sim.Read().Axes[1];
+                Assert.Equal(new[] { 100.0, 250.0, 400.0 }, axis.CmpTable);
+                Assert.Equal(1, axis.CmpRunning);
+                Push(f, "btnStop");
+                Wait();
+                Assert.Equal(0, MotionBoard.Sim.Read().Axes[1].CmpRunning);
+            }
+            finally { Close("rbBtnCmp"); }
+        }
+
+        // Latch: Setup and Start on axis 0; a latch the machine makes (inputs.txt) shows as a row with its position.
+        [Fact]
+        public void Latch_ShowsTheLatchedPositions()
+        {
+            var f = OnPulse<formLatch>("rbBtnLatch");
+            try
+            {
+                Push(f, "btnSetup");
+                Push(f, "btnStart");
+                File.WriteAllText(Path.Combine(MotionBoard.Sim.Dir, "inputs.txt"), "latch 0=1234.5\n");
+                var lv = Form.Get<ListView>(f, "lvItem");
+                for (int i = 0; i < 200 && lv.Items.Count == 0; i++) Wait(10);
+                Assert.Equal("1234.5", Rows(lv).Single()[2]);
+            }
+            finally { File.Delete(Path.Combine(MotionBoard.Sim.Dir, "inputs.txt")); Close("rbBtnLatch"); }
+        }
+
+        // DR: the distance typed in Rel mode is what the external-switch move goes.
+        [Fact]
+        public void Dr_MovesTheDistanceTyped()
+        {
+            var f = OnPulse<formExternalSwitch>("rbBtnDr");
+            try
+            {
+                Axes.Axis = WelredexSys.Motion[2];
+                double from = At(2);
+                Push(f, "btnRel");
+                Form.Get<TextBox>(f, "tbxPos0").Text = "750";
+                Push(f, "btnMoveP");
+                Assert.Equal(from + 750, At(2));
+            }
+            finally { Close("rbBtnDr"); }
+        }
+
+        // MPG: Absolute mode moves the current axis to the position typed.
+        [Fact]
+        public void Mpg_MovesToThePositionTyped()
+        {
+            var f = OnPulse<formManualPulsar>("rbBtnMpg");
+            try
+            {
+                Axes.Axis = WelredexSys.Motion[1];
+                Form.Get<RadioButton>(f, "rdoAbs").Checked = true;
+                Form.Get<TextBox>(f, "tbxPos").Text = "-420";
+                Push(f, "btnMove");
+                Assert.Equal(-420, At(1));
+            }
+            finally { Close("rbBtnMpg"); }
+        }
+
+        // Torque: the Velocity and Torque buttons switch the axis's control mode on the board.
+        [Fact]
+        public void Torque_SwitchesTheControlMode()
+        {
+            var f = OnPulse<formTorque>("rbBtnTorque");
+            try
+            {
+                Axes.Axis = WelredexSys.Motion[0];
+                int mode = -1;
+                Push(f, "btnAbs");
+                ElvaVia.CMM.SafeNativeMethods.cmmCfgGetCtrlMode(0, ref mode);
+                Assert.Equal(2, mode);
+                Push(f, "btnRel");
+                ElvaVia.CMM.SafeNativeMethods.cmmCfgGetCtrlMode(0, ref mode);
+                Assert.Equal(1, mode);
+            }
+            finally { Push((System.Windows.Forms.Form)Btn("rbBtnTorque").Tag, "btnJog"); Close("rbBtnTorque"); }
+        }
+
+        // AutoTrq (an EtherCAT function): with a torque registered, Enable sends the torque, the limits and the enable for the
+        // current axis to the board (the stand-in keeps them; its generic getter cannot answer the enable back).
+        [Fact]
+        public void AutoTorque_TurnsOnOnTheBoard()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var f = Open<formAutoTorque>("rbBtnAutoTorque");
+            try
+            {
+                Axes.Axis = WelredexSys.Motion[1];
+                Push(f, "btnAdd");
+                var log = Logged(() => Form.Get<CheckBox>(f, "chkAutoTorqueEnable").Checked = true);
+                Assert.Equal(new[] { "ecmSxCfg_AutoTorq_SetValMode", "ecmSxCfg_AutoTorq_SetValue", "ecmSxCfg_AutoTorq_SetLimit", "ecmSxCfg_AutoTorq_SetEnable" },
+                    log.Where(l => l.errorCode == 0).Select(l => l.title));
+                Assert.Equal("OutTorqueVal : 100", log[1].details);
+            }
+            finally { Close("rbBtnAutoTorque"); }
+        }
+
+        // Gantry teaching by position: the lead axis goes through the steps and back (once per repeat), and each row gets
+        // the follower's position read there.
+        [Fact]
+        public void Gantry_MovesThePairThroughItsSteps()
+        {
+            var f = OnPulse<formGantry>("rbBtnGantry");
+            try
+            {
+                WelredexSys.Motion[0].WorkSpeed = 1000000;
+                WelredexSys.Motion[0].SetSpeedPattern();
+                Push(f, "btnByPosition");
+                var pg = Form.Get<PropertyGrid>(f, "pgItem");
+                Type(pg, "StepCount", "2");
+                Type(pg, "StepStartPosition", "0");
+                Push(f, "btnRegister");
+                var lv = Form.Get<ListView>(f, "lvwItem");
+                Assert.Equal(3, lv.Items.Count);
+                var log = Logged(() =>
+                {
+                    Push(f, "btnStart");
+                    var worker = Form.Get<System.ComponentModel.BackgroundWorker>(f, "worker");
+                    for (int i = 0; i < 3000 && worker.IsBusy; i++) Wait(10);
+                });
+                Assert.False(Form.Get<System.ComponentModel.BackgroundWorker>(f, "worker").IsBusy);
+                Assert.Equal(new[] { 0, 100000, 200000, 100000, 0 }.Select(p => "ID : 0. Position : " + p), log.Where(l => l.title == "cmmSxMoveToStart").Select(l => l.details).Take(5));
+                Assert.Equal(0, At(0));
+                Assert.All(Rows(lv), r => Assert.NotEqual("", r[2]));
+            }
+            finally { Close("rbBtnGantry"); }
+        }
+
+        // Colla (an EtherCAT function): Enable writes the pair and turns collision avoidance on in the board.
+        [Fact]
+        public void Colla_TurnsOnOnTheBoard()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var f = Open<formCollA>("rbBtnColla");
+            try
+            {
+                Push(f, "btnEnable");
+                int err = 0;
+                Assert.True(ElvaVia.EtherCAT.SafeNativeMethods.ecmCollA_GetEnable(WelredexSys.Device.ID, 0, ref err));
+            }
+            finally { Close("rbBtnColla"); }
+        }
+
+        // CMP_AB needs the AB trigger module on the EtherCAT network, which the stand-ins' machine does not have: it says so.
+        [Fact]
+        public void CmpAB_WithoutTheTriggerModule_SaysSo()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var log = Logged(() => Open<formCMP_AB>("rbBtnCmpAB"));
+            try { Assert.Contains(log, l => l.details == "Trigger module is nothing."); }
+            finally { Close("rbBtnCmpAB"); }
+        }
+
+    }
+}
+namespace Tests
+{
+    public partial class QualeRioTests
+    {
+        // Path: a line and an arc drawn in a new drawing go to the Spline screen as its points (ToSpline), and Spline's
+        // Build makes them the board's list of moves.
+        [Fact]
+        public void Path_TurnsADrawnLineAndArcIntoMoves()
+        {
+            var spline = OnPulse<formIxSpline>("rbBtnIxSpline");
+            var path = Open<QualeRio.MotionControl.MotionPath.formMotionPath>("rbBtnMotionPath");
+            try
+            {
+                Push(spline, "btnRegister");
+                RibbonButton Rb(string name) => Form.Get<RibbonButton>(path, name);
+                Rb("rbBtnNewPjt").PerformClick();
+                var vs = path.CurContent.vs;
+                Rb("rbBtnLine").PerformClick();
+                Drag(vs, new System.Drawing.Point(10, 100), new System.Drawing.Point(60, 100), new System.Drawing.Point(110, 100));
+                Rb("rbBtnArc").PerformClick();
+                Drag(vs, new System.Drawing.Point(110, 100), new System.Drawing.Point(210, 100));
+                Rb("rbBtnOutport_Spline").PerformClick();
+                var rows = Rows(Form.Get<ListView>(spline, "lvwItem"));
+                Assert.Equal(new[] { "10", "100" }, rows[0].Skip(1));
+                Assert.Equal(new[] { "110", "100" }, rows[1].Skip(1));
+                Assert.Equal(new[] { "160", "50" }, rows[10].Skip(1));     // the arc's top, half way round
+                Assert.Equal(new[] { "210", "100" }, rows.Last().Skip(1));
+                Assert.Equal(20, rows.Count);
+                var start = Form.Get<Control>(spline, "btnStart");
+                Push(spline, "btnFunc1");
+                Pump(() => start.Enabled);
+                Assert.Equal(200, MotionBoard.Sim.Read().Lists[0].Items.Count);
+            }
+            finally { Close("rbBtnMotionPath"); Close("rbBtnIxSpline"); }
+        }
+
+        // Motion (the dispenser, on EtherCAT): three points registered for the first two axes are built into the motion
+        // table, and Start runs it on the board: both axes end at the last point.
+        [Fact]
+        public void Dispenser_RunsItsPointsOnTheBoard()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var f = Open<formDispensor>("rbBtnMotion");
+            try
+            {
+                Push(f, "btnRegister");
+                var props = Form.Get<List<CustomProperty>>(f, "customPropertyList");
+                foreach (var pt in new[] { new[] { 100, 50 }, new[] { 200, 150 }, new[] { 300, -100 } })
+                {
+                    props[0].Value = pt[0].ToString(); props[1].Value = pt[1].ToString();
+                    Push(f, "btnRegister");
+                }
+                Assert.Equal(3, Form.Get<ListView>(f, "lvwItem").Items.Count);
+                Push(f, "btnFunc1");
+                Push(f, "btnStart");
+                var board = Drivers.Machine.Board("EtherCAT", 0);
+                for (int i = 0; i < 300 && board.Axes.Take(2).Any(a => a.Busy); i++) Wait(10);
+                Assert.Equal(new[] { 300.0, -100.0 }, board.Axes.Take(2).Select(a => a.Command));
+            }
+            finally { Close("rbBtnMotion"); }
+        }
+
+        // M_Torq and Corr2D name screens that no file holds (nothing in the program's model or drivers gives a torque
+        // switched by another axis's position, or a 2D correction map): the click logs the missing screen and unchecks.
+        [Fact]
+        public void MultiTorqueAndCorr2D_LogTheMissingScreen()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            foreach (var b in new[] { "rbBtnMultiTorq", "rbBtnPosCorr2D" })
+            {
+                var log = Logged(() => Btn(b).PerformClick());
+                Assert.False(Btn(b).Checked);
+                Assert.Contains(log, l => (l.errorString ?? "").Contains("Could not load type"));
+            }
+        }
+    
+        // LIST's Draw tab: a speed profile drawn on the axis (x the time, the height the speed), synced to a distance of
+        // 1000, runs as the board's list: the axis goes 1000.
+        [Fact]
+        public void ListDraw_RunsTheDrawnProfileAsMoves()
+        {
+            var f = OnPulse<formListedMotion>("rbBtnListMotion");
+            try
+            {
+                var draw = (formListedMotion_Draw)Form.Get<TabPage>(f, "tabDraw").Controls[0];
+                var vs = Form.Get<formVectShape>(draw, "f").vs;
+                int b = vs.ClientSize.Height;
+                MethodInfo M(string n) => typeof(Control).GetMethod(n, BindingFlags.Instance | BindingFlags.NonPublic);
+                foreach (var p in new[] { new System.Drawing.Point(0, b), new System.Drawing.Point(100, b - 100), new System.Drawing.Point(200, b - 100), new System.Drawing.Point(300, b) })
+                {
+                    var e = new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0);
+                    M("OnMouseDown").Invoke(vs, new object[] { e });
+                    M("OnMouseUp").Invoke(vs, new object[] { e });
+                }
+                M("OnMouseDoubleClick").Invoke(vs, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 300, b, 0) });
+                double from = At(0);
+                Form.Get<ToolStripTextBox>(draw, "tbxDist").Text = "1000";
+                Form.Get<ToolStripButton>(draw, "btnSyncDist").PerformClick();
+                Form.Get<ToolStripButton>(draw, "btnMove").PerformClick();
+                Wait();
+                Assert.Equal(from + 1000, At(0), 6);
+            }
+            finally { Close("rbBtnListMotion"); }
+        }
+    }
+}
