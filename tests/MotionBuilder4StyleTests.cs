@@ -9,8 +9,16 @@ using Xunit;
 namespace Tests
 {
     // Style: the dock layouts (Style\MotionMulti.config and Style\MotionOne.config beside the program) and the themes.
-    public partial class MotionBuilder4Tests
+    public partial class MotionBuilder4Tests : IDisposable
     {
+        // The layouts open the polling monitors (Position, Signal, Servo list), which log every read: their closing stops them,
+        // so that a later test's pumping is not held up by a full log view.
+        public void Dispose()
+        {
+            foreach (var c in Window<DockPanel>("dockPanel").Contents.OfType<System.Windows.Forms.Form>().Where(c => c is formPosition || c is formSignal || c is formServoList).ToArray())
+                c.Close();
+        }
+
         static string[] Windows() => Window<DockPanel>("dockPanel").Contents.Select(c => c.GetType().Name).OrderBy(n => n).ToArray();
 
         // Multi lays out the multi-axis windows with every axis shown, One the single-axis ones with only the first.

@@ -13,7 +13,7 @@ namespace Tests
 {
     // The Motion Control I tab, each job through frmMain's ribbon buttons, after Scan, on the pulse board (stubs/MotionBoard)
     // or the stand-ins' EtherCAT network.
-    public partial class QualeRioTests
+    public partial class QualeRioTests : IDisposable
     {
         static readonly MouseEventArgs Left = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
 
@@ -45,6 +45,10 @@ namespace Tests
         static Control Ctl(object form, string name) => Form.Get<Control>(form, name);
 
         // The screens a test opened close as a new scan closes them (their timers would run on into the next tests).
+        // Every test closes the screens it opened: a polling screen left open logs on each tick, and a full log view then
+        // holds up the next test's pumping.
+        public void Dispose() => CloseScreens();
+
         static void CloseScreens() { FormManager.T.ResetDockPanel(true); Application.DoEvents(); }
 
         [Fact]
