@@ -43,7 +43,7 @@ namespace Tests
         public void IxArc_OnRtex_EndsWhereTheArcEnds()
         {
             var board = Nemo(d.DevType.RTEX, "RTEX", 2);
-            Btn("rbBtnIxArc").PerformClick();
+            Open("rbBtnIxArc");
             var arc = Window<formIxArc>("IxArc");
             try
             {
@@ -62,7 +62,7 @@ namespace Tests
         public void Helical_OnMLink2_TurnsXYAndMovesZ()
         {
             var board = Nemo(d.DevType.MLink2, "MLink2", 3);
-            Btn("rbBtnIxHelical").PerformClick();
+            Open("rbBtnIxHelical");
             var hel = Window<formIxArc>("IxHelicarl");
             int[] kept = formAxisList.helAxesList.ToArray();
             try

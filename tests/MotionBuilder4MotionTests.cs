@@ -35,7 +35,7 @@ namespace Tests
             Select(d.DevType.MLink2);
             Axis.CurrentAxis = Device.CurrentMotion[1];
             Axis.CurrentAxis.appSpeed[(int)d.SpeedIndex.Velocity] = 100000;
-            if (!Btn("rbBtnSingleAxis").Checked) Btn("rbBtnSingleAxis").PerformClick();
+            Open("rbBtnSingleAxis");
             var single = Window<formSingleAxis>("SingleAxis");
             Form.Get<RadioButton>(single, "rdoAbs").PerformClick();
             Form.Get<TextBox>(single, "edtPos1").Text = "1500";

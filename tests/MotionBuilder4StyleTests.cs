@@ -12,11 +12,13 @@ namespace Tests
     public partial class MotionBuilder4Tests : IDisposable
     {
         // The layouts open the polling monitors (Position, Signal, Servo list), which log every read: their closing stops them,
-        // so that a later test's pumping is not held up by a full log view.
+        // and the log view is emptied, so that a later test's pumping is not held up by a full log view (under Mono it lays out
+        // all its rows on each entry).
         public void Dispose()
         {
             foreach (var c in Window<DockPanel>("dockPanel").Contents.OfType<System.Windows.Forms.Form>().Where(c => c is formPosition || c is formSignal || c is formServoList).ToArray())
                 c.Close();
+            Window<ucLogView>("ucLogView").lvLogView.Items.Clear();
         }
 
         static string[] Windows() => Window<DockPanel>("dockPanel").Contents.Select(c => c.GetType().Name).OrderBy(n => n).ToArray();
