@@ -33,6 +33,7 @@ namespace Tests
         public void Single_MovesTheAxisToTheTypedPosition()
         {
             Select(d.DevType.MLink2);
+            Device.CurrentMotion = Device.CurrentDevice.motionList[0];
             Axis.CurrentAxis = Device.CurrentMotion[1];
             Axis.CurrentAxis.appSpeed[(int)d.SpeedIndex.Velocity] = 100000;
             Open("rbBtnSingleAxis");

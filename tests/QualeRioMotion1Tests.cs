@@ -45,13 +45,9 @@ namespace Tests
         static Control Ctl(object form, string name) => Form.Get<Control>(form, name);
 
         // The screens a test opened close as a new scan closes them (their timers would run on into the next tests).
-        // Every test closes the screens it opened and empties the log view: a polling screen logs on each tick, and under Mono
-        // a full log view lays out all its rows on each entry, which holds up the next test's pumping.
-        public void Dispose()
-        {
-            CloseScreens();
-            Form.Get<ListView>(main.ucLogView, "lvLogView").Items.Clear();
-        }
+        // Every test empties the log view after it: a polling screen logs on each tick, and under Mono a full log view lays out
+        // all its rows on each entry, which holds up the next test's pumping.
+        public void Dispose() => Form.Get<ListView>(main.ucLogView, "lvLogView").Items.Clear();
 
         static void CloseScreens() { FormManager.T.ResetDockPanel(true); Application.DoEvents(); }
 
