@@ -233,9 +233,10 @@ namespace Tests
             finally { CloseScreens(); }
         }
 
-        // IxHelical takes X, Y and Z from the axis list and hands the board's helical the four axes of their chip.
+        // IxHelical takes X, Y and Z from the axis list and hands the board's helical the four axes of their chip: X and Y turn
+        // about the centre, Z moves by its travel.
         [Fact]
-        public void IxHelical_SendsThePickedAxesToTheBoardsHelical()
+        public void IxHelical_TurnsThePickedXYAboutTheCentre_AndMovesZ()
         {
             try
             {
@@ -247,10 +248,18 @@ namespace Tests
                 Axes.Axis = WelredexSys.Motion[3];
                 ClickAxes(0, 0, 1, 1, 2, 2);
                 Assert.Equal(new[] { 0, 1, 2 }, formAxisList.helAxesList.Take(3));
+                foreach (int ax in new[] { 0, 1, 2 }) MotionBoard.Cmm.StSetPosition(ax, 0, 0);
+                Ctl(hel, "tbxPosX0").Text = "1000";
+                Ctl(hel, "tbxPosY0").Text = "0";
+                Ctl(hel, "tbxPosX1").Text = "500";
                 Ctl(hel, "tbxAngle").Text = "180";
                 var log = Logged(() => Press(Ctl(hel, "btnMoveP")));
                 Assert.Contains(log, l => l.title == "cmmIxxHelOnceStart" && l.errorCode == 0);
                 Assert.Equal(15, Form.Get<int>(hel, "mapMask"));
+                // half a turn about (1000, 0) from (0, 0), Z by its travel
+                Assert.Equal(2000, BoardPos(0), 3);
+                Assert.Equal(0, BoardPos(1), 3);
+                Assert.Equal(500, BoardPos(2), 3);
             }
             finally { CloseScreens(); }
         }
@@ -284,9 +293,9 @@ namespace Tests
             finally { CloseScreens(); }
         }
 
-        // PT: time and position points registered for the first two axes go to the board's PT motion on Start.
+        // PT: time and position points registered for the first two axes go to the board's PT motion on Start; the axes end at the last.
         [Fact]
-        public void PtMotion_SendsTheRegisteredPointsOnStart()
+        public void PtMotion_RunsTheRegisteredPointsOnStart()
         {
             try
             {
@@ -301,6 +310,7 @@ namespace Tests
                 }
                 var log = Logged(() => Press(Ctl(f, "btnStart")));
                 Assert.Contains(log, l => l.title == "cmmPtAddItem2" && l.details == "pointCount = 2. finalFlag = 0" && l.errorCode == 0);
+                Assert.Equal(new double[] { 200, 150 }, new[] { BoardPos(0), BoardPos(1) });
             }
             finally { CloseScreens(); }
         }

@@ -3,6 +3,7 @@
 // Calls the board core has are passed on to it; settings it does not model are kept by Cmm.Keep and read back by
 // Cmm.Read. Generated from the call sites.
 using System;
+using System.Linq;
 using MotionBoard;
 
 namespace CMDLL
@@ -43,6 +44,15 @@ namespace CMDLL
             public int[] axis_no, motion_ms;
             public MOTION_CONFIG() { groupID = 0; axis_cnt = 0; master_axis_no = 0; axis_no = new int[64]; motion_ms = new int[12]; }
         }
+
+        /// <summary>A helix (Cmm.IxxHel): the axis list X, Y, Z, U and the positions centre X, centre Y, Z travel, direction
+        /// are arrays the caller hands by their first element.</summary>
+        static unsafe int Hel(int helID, ref int axisList, ref double posList, double angle)
+        {
+            fixed (int* ax = &axisList) fixed (double* p = &posList)
+                return Cmm.IxxHel(helID, new[] { ax[0], ax[1], ax[2], ax[3] }, p[0], p[1], p[2], angle);
+        }
+        static unsafe double Pos(ref double posList, int i) { fixed (double* p = &posList) return p[i]; }
 
         static T To<T>(object v)
         {
@@ -530,7 +540,7 @@ namespace CMDLL
 
         public static int cmmIxGetSpeedPattern(int ixIndex, ref int isIxVectorSpeed, ref int ixSpeedMode, ref double ixSpeed, ref double ixSpeed4, ref double ixSpeed5)
         {
-            var v_ = new double[] { To<double>(isIxVectorSpeed), To<double>(ixSpeedMode), To<double>(ixSpeed), To<double>(ixSpeed4), To<double>(ixSpeed5) }; int r_ = Cmm.Read(ixIndex, "IxSpeedPattern", v_); isIxVectorSpeed = To<int>(v_[0]); ixSpeedMode = To<int>(v_[1]); ixSpeed = To<double>(v_[2]); ixSpeed4 = To<double>(v_[3]); ixSpeed5 = To<double>(v_[4]); return r_;
+            return Cmm.IxGetSpeedPattern(ixIndex, ref isIxVectorSpeed, ref ixSpeedMode, ref ixSpeed, ref ixSpeed4, ref ixSpeed5);
         }
 
         public static int cmmIxIsDone(int mapIndex, ref int isDone)
@@ -580,7 +590,7 @@ namespace CMDLL
 
         public static int cmmIxxHelOnce(int helID, int x04, ref int helAxesList, ref double posList4PulseType, int remainder, ref double distU, int p6)
         {
-            var v_ = new double[] { To<double>(helAxesList), To<double>(posList4PulseType), To<double>(distU) }; int r_ = Cmm.Read(helID, "IxxHelOnce", v_, To<double>(x04), To<double>(remainder), To<double>(p6)); helAxesList = To<int>(v_[0]); posList4PulseType = To<double>(v_[1]); distU = To<double>(v_[2]); return r_;
+            return Hel(helID, ref helAxesList, ref posList4PulseType, (Pos(ref posList4PulseType, 3) == 0 ? -1 : 1) * remainder);
         }
 
         public static int cmmIxxHelOnceSetSpeed(int helID, int p1, int ixSpeedMode, double ixSpeed, double ixSpeed4, double ixSpeed5)
@@ -590,12 +600,12 @@ namespace CMDLL
 
         public static int cmmIxxHelOnceStart(int helID, int x04, ref int helAxesList, ref double posList4PulseType, double angle, ref double distU)
         {
-            var v_ = new double[] { To<double>(helAxesList), To<double>(posList4PulseType), To<double>(distU) }; int r_ = Cmm.Read(helID, "IxxHelOnceStart", v_, To<double>(x04), To<double>(angle)); helAxesList = To<int>(v_[0]); posList4PulseType = To<double>(v_[1]); distU = To<double>(v_[2]); return r_;
+            return Hel(helID, ref helAxesList, ref posList4PulseType, angle);
         }
 
         public static int cmmIxxSplineBuild(double[] inArrayX, int itemCount, double[] splineOutPosXList, int count)
         {
-            int r_ = Cmm.Keep(-2, "IxxSplineBuild", 0, To<double>(inArrayX), To<double>(itemCount), To<double>(splineOutPosXList), To<double>(count)); return r_;
+            return Cmm.IxxSplineBuild(inArrayX, itemCount, splineOutPosXList, count);
         }
 
         public static int cmmLmAbortMotion(int lmIndex)
@@ -760,22 +770,22 @@ namespace CMDLL
 
         public static int cmmPtAddItem2(int ptIndex, int count, double[] posData, double[] times, int p4)
         {
-            int r_ = Cmm.Keep(ptIndex, "PtAddItem2", 0, To<double>(count), To<double>(posData), To<double>(times), To<double>(p4)); return r_;
+            return Cmm.PtAddItem2(ptIndex, count, posData, times);
         }
 
         public static int cmmPtMsConfig(ref MOTION_CONFIG ptMotionConfig, int p1)
         {
-            var v_ = new double[] { To<double>(ptMotionConfig) }; int r_ = Cmm.Read(-2, "PtMsConfig", v_, To<double>(p1)); ptMotionConfig = To<MOTION_CONFIG>(v_[0]); return r_;
+            return Cmm.PtMsConfig(ptMotionConfig.groupID, ptMotionConfig.axis_no.Take(ptMotionConfig.axis_cnt).ToArray());
         }
 
         public static int cmmPtSetHold(int ptIndex, bool @true)
         {
-            int r_ = Cmm.Keep(ptIndex, "PtHold", 0, To<double>(@true)); return r_;
+            return Cmm.PtSetHold(ptIndex, @true);
         }
 
         public static int cmmPtStop(int ptIndex)
         {
-            int r_ = Cmm.Keep(ptIndex, "PtStop", 0); return r_;
+            return Cmm.PtStop(ptIndex);
         }
 
         public static int cmmStGetCount(int axisID, int p1, ref int feedbackCount)

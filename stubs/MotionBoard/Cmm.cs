@@ -379,6 +379,13 @@ namespace MotionBoard
             m.IsVector = isVector; m.SpeedMode = mode; m.Vel = vel; m.Acc = acc; m.Dec = dec;
             return OK;
         });
+        public static int IxGetSpeedPattern(int map, ref int isVector, ref int mode, ref double vel, ref double acc, ref double dec)
+        {
+            IxMap m = null;
+            int r = !MapOk(map) ? Bad(Sim.ERR_MAP) : Sim.Call(-2, false, b => { m = b.Ix[map]; return OK; });
+            if (m != null) { isVector = m.IsVector; mode = m.SpeedMode; vel = m.Vel; acc = m.Acc; dec = m.Dec; }
+            return r;
+        }
         public static int IxLineStart(int map, double[] pos) => IxGo(map, b => pos, true);
         public static int IxLineToStart(int map, double[] pos) => IxGo(map, b => pos, false);
         public static int IxLine(int map, double[] pos, int blocking) => Wait(IxLineStart(map, pos), blocking, () => IxDone(map));
@@ -427,6 +434,59 @@ namespace MotionBoard
         public static int IxWaitDone(int map, int flag) => Wait(MapOk(map) ? Sim.Call(-2, false, b => OK) : Bad(Sim.ERR_MAP), 1, () => IxDone(map));
         public static int IxStop(int map, int waitComplete, int blocking) => !MapOk(map) ? Bad(Sim.ERR_MAP) : Sim.Call(-2, true, b => { Sim.IxFreeze(b, map); return OK; });
         public static int IxStopEmg(int map) => IxStop(map, 0, 0);
+
+        /// <summary>The spline built into out (the first count points) from the first n points of src.</summary>
+        public static int IxxSplineBuild(double[] src, int n, double[] output, int count)
+        {
+            int r = Sim.Call(-2, false, b => src == null || output == null || n < 0 || n > src.Length ? Sim.ERR_PARAM : OK);
+            if (r != OK) return r;
+            var o = SplineBuild(src.Take(n).ToArray(), Math.Min(count, output.Length));
+            Array.Copy(o, output, o.Length);
+            return OK;
+        }
+
+        /// <summary>Helix of helID (axes X, Y, Z first in the list) at the work speed IxxHelOnceSetSpeed kept for it.</summary>
+        public static int IxxHel(int helID, int[] axes, double cx, double cy, double dz, double angle)
+        {
+            var spd = new double[5];
+            Read(helID, "IxxHelOnceSpeed", spd);
+            return Sim.Call(-2, true, b => Sim.HelMove(b, axes, cx, cy, dz, angle, spd[2]));
+        }
+
+        // ---------------------------------------------------------------- position-time (Pt): a group's points, held until released
+        static readonly System.Collections.Generic.Dictionary<int, int[]> ptAxes = new System.Collections.Generic.Dictionary<int, int[]>();
+        static readonly System.Collections.Generic.Dictionary<int, object[]> ptHeld = new System.Collections.Generic.Dictionary<int, object[]>();
+        public static int PtMsConfig(int group, int[] axes)
+        {
+            int r = Sim.Call(-2, false, b => axes.Length == 0 || axes.Any(ax => ax < 0 || ax >= b.Axes.Length) ? Sim.ERR_AXIS : OK);
+            if (r == OK) lock (ptAxes) ptAxes[group] = axes;
+            return r;
+        }
+        /// <summary>Hold on: points added wait; hold off: the points held start.</summary>
+        public static int PtSetHold(int pt, bool hold)
+        {
+            object[] held;
+            lock (ptAxes) { ptHeld.TryGetValue(pt, out held); ptHeld[pt] = hold ? new object[0] : null; }
+            int r = Sim.Call(-2, false, b => OK);
+            if (r != OK || hold || held == null || held.Length == 0) return r;
+            return PtAddItem2(pt, (int)held[0], (double[])held[1], (double[])held[2]);
+        }
+        public static int PtAddItem2(int pt, int count, double[] pos, double[] times)
+        {
+            int[] axes;
+            lock (ptAxes)
+            {
+                if (!ptAxes.TryGetValue(pt, out axes)) return Bad(Sim.ERR_PARAM);
+                if (ptHeld.TryGetValue(pt, out var held) && held != null) { ptHeld[pt] = new object[] { count, pos, times }; return Sim.Call(-2, false, b => OK); }
+            }
+            return Sim.Call(-2, true, b => Sim.PtRun(b, axes, count, pos, times));
+        }
+        public static int PtStop(int pt)
+        {
+            int[] axes;
+            lock (ptAxes) if (!ptAxes.TryGetValue(pt, out axes)) return Bad(Sim.ERR_PARAM);
+            return Sim.Call(-2, true, b => { foreach (var ax in axes) Sim.Freeze(b, ax, T); return OK; });
+        }
 
         /// <summary>Builds nOut points of a smooth curve (Catmull-Rom) through nSrc points, evenly by index.</summary>
         public static double[] SplineBuild(double[] src, int nOut)

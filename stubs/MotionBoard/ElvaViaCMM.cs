@@ -1,6 +1,7 @@
 // Stand-in for the motion board driver (a device) under the name ElvaVia.CMM.SafeNativeMethods: the same simulated
 // board as Cmmsdk and Shared.CMDLL (Sim.cs), with the members its callers use.
 using System;
+using System.Linq;
 using MotionBoard;
 
 namespace ElvaVia.CMM
@@ -36,6 +37,15 @@ namespace ElvaVia.CMM
             public int[] axis_no, motion_ms;
             public MOTION_CONFIG() { groupID = 0; axis_cnt = 0; master_axis_no = 0; axis_no = new int[64]; motion_ms = new int[12]; }
         }
+
+        /// <summary>A helix (Cmm.IxxHel): the axis list X, Y, Z, U and the positions centre X, centre Y, Z travel, direction
+        /// are arrays the caller hands by their first element.</summary>
+        static unsafe int Hel(int helID, ref int axisList, ref double posList, double angle)
+        {
+            fixed (int* ax = &axisList) fixed (double* p = &posList)
+                return Cmm.IxxHel(helID, new[] { ax[0], ax[1], ax[2], ax[3] }, p[0], p[1], p[2], angle);
+        }
+        static unsafe double Pos(ref double posList, int i) { fixed (double* p = &posList) return p[i]; }
 
         static T To<T>(object v)
         {
@@ -443,7 +453,7 @@ namespace ElvaVia.CMM
 
         public static int cmmIxxHelOnce(int helID, int p1, ref int helAxesList, ref double posList4PulseType, int arcAngle, ref double travelDist, int p6)
         {
-            var v_ = new double[] { To<double>(helAxesList), To<double>(posList4PulseType), To<double>(travelDist) }; int r_ = Cmm.Read(helID, "IxxHelOnce", v_, To<double>(p1), To<double>(arcAngle), To<double>(p6)); helAxesList = To<int>(v_[0]); posList4PulseType = To<double>(v_[1]); travelDist = To<double>(v_[2]); return r_;
+            return Hel(helID, ref helAxesList, ref posList4PulseType, (Pos(ref posList4PulseType, 3) == 0 ? -1 : 1) * arcAngle);
         }
 
         public static int cmmIxxHelOnceSetSpeed(int helID, int p1, int speedMode, double p3, double p4, double p5)
@@ -453,12 +463,12 @@ namespace ElvaVia.CMM
 
         public static int cmmIxxHelOnceStart(int helID, int p1, ref int axisList, ref double posList, double angle, ref double travelDist)
         {
-            var v_ = new double[] { To<double>(axisList), To<double>(posList), To<double>(travelDist) }; int r_ = Cmm.Read(helID, "IxxHelOnceStart", v_, To<double>(p1), To<double>(angle)); axisList = To<int>(v_[0]); posList = To<double>(v_[1]); travelDist = To<double>(v_[2]); return r_;
+            return Hel(helID, ref axisList, ref posList, angle);
         }
 
         public static int cmmIxxSplineBuild(double[] positionXList, int itemCount, double[] splineOutPosXList, int count)
         {
-            int r_ = Cmm.Keep(-2, "IxxSplineBuild", 0, To<double>(positionXList), To<double>(itemCount), To<double>(splineOutPosXList), To<double>(count)); return r_;
+            return Cmm.IxxSplineBuild(positionXList, itemCount, splineOutPosXList, count);
         }
 
         public static int cmmLmAbortMotion(int lmIndex)
@@ -613,22 +623,22 @@ namespace ElvaVia.CMM
 
         public static int cmmPtAddItem2(int ptIndex, int count, double[] itemPos, double[] itemTime, int p4)
         {
-            int r_ = Cmm.Keep(ptIndex, "PtAddItem2", 0, To<double>(count), To<double>(itemPos), To<double>(itemTime), To<double>(p4)); return r_;
+            return Cmm.PtAddItem2(ptIndex, count, itemPos, itemTime);
         }
 
         public static int cmmPtMsConfig(ref MOTION_CONFIG ptMotionConfig, int p1)
         {
-            var v_ = new double[] { To<double>(ptMotionConfig) }; int r_ = Cmm.Read(-2, "PtMsConfig", v_, To<double>(p1)); ptMotionConfig = To<MOTION_CONFIG>(v_[0]); return r_;
+            return Cmm.PtMsConfig(ptMotionConfig.groupID, ptMotionConfig.axis_no.Take(ptMotionConfig.axis_cnt).ToArray());
         }
 
         public static int cmmPtSetHold(int ptIndex, bool @true)
         {
-            int r_ = Cmm.Keep(ptIndex, "PtHold", 0, To<double>(@true)); return r_;
+            return Cmm.PtSetHold(ptIndex, @true);
         }
 
         public static int cmmPtStop(int ptIndex)
         {
-            int r_ = Cmm.Keep(ptIndex, "PtStop", 0); return r_;
+            return Cmm.PtStop(ptIndex);
         }
 
         public static int cmmStGetCount(int id, int p1, ref int commandCount)

@@ -651,10 +651,57 @@ namespace MotionBoard
             var ma = b.Axes[axes[0]];
             double dur = IxDuration(p0, p1, m.IsVector, m.Vel, AxisSpeed(ma), ma.SpeedRange);
             if (dur < 0) return ERR_PARAM;
+            return Go(b, list, axes, p0, p1, dur, t);
+        }
+
+        /// <summary>All the axes arrive together at p1 after dur (an item of the open list on them, if one is open).</summary>
+        static int Go(Board b, MotionList list, int[] axes, double[] p0, double[] p1, double dur, double t)
+        {
             if (list != null) { Record(b, list, axes, p0, p1, dur); return ERR_NONE; }
             if (axes.Any(ax => Busy(b.Axes[ax], t))) return ERR_BUSY;
             for (int i = 0; i < axes.Length; i++)
                 b.Axes[axes[i]].Segs.Add(new Seg { T0 = t, T1 = t + dur, P0 = p0[i], P1 = p1[i], Kind = KIND_IX });
+            return ERR_NONE;
+        }
+
+        /// <summary>A helix on axes X, Y, Z: X and Y turn by deg (positive counter-clockwise) about the centre (cx, cy:
+        /// positions), Z moves by dz; the path there is taken as a straight line (as arcs), at vector speed vel (0: the X
+        /// axis's own speed).</summary>
+        public static int HelMove(Board b, int[] axes, double cx, double cy, double dz, double deg, double vel)
+        {
+            if (axes.Length < 3 || axes.Any(ax => ax < 0 || ax >= b.Axes.Length)) return ERR_AXIS;
+            axes = axes.Take(3).ToArray();
+            double t = Now();
+            var list = OpenList(b, axes.Aggregate(0L, (m, ax) => m | 1L << ax));
+            var p0 = axes.Select(ax => list != null && list.Plan.TryGetValue(ax, out var pp) ? pp : CmdAt(b, ax, t)).ToArray();
+            var p1 = p0.ToArray();
+            var e = Cmm.Rotate(p0, cx, cy, deg);
+            p1[0] = e[0]; p1[1] = e[1]; p1[2] += dz;
+            var ma = b.Axes[axes[0]];
+            double dur = IxDuration(p0, p1, 1, vel, AxisSpeed(ma), ma.SpeedRange);
+            return dur < 0 ? ERR_PARAM : Go(b, list, axes, p0, p1, dur, t);
+        }
+
+        /// <summary>Position-time points: the axes reach point k (pos[k * axes + i]) at times[k] (seconds from the start),
+        /// straight from point to point.</summary>
+        public static int PtRun(Board b, int[] axes, int count, double[] pos, double[] times)
+        {
+            if (axes.Length == 0 || axes.Any(ax => ax < 0 || ax >= b.Axes.Length)) return ERR_AXIS;
+            if (count < 0 || pos.Length < count * axes.Length || times.Length < count) return ERR_PARAM;
+            double t = Now();
+            if (axes.Any(ax => Busy(b.Axes[ax], t))) return ERR_BUSY;
+            var p0 = axes.Select(ax => CmdAt(b, ax, t)).ToArray();
+            double prev = 0;
+            for (int k = 0; k < count; k++)
+            {
+                if (times[k] < prev) return ERR_PARAM;
+                for (int i = 0; i < axes.Length; i++)
+                {
+                    b.Axes[axes[i]].Segs.Add(new Seg { T0 = t + prev, T1 = t + times[k], P0 = p0[i], P1 = pos[k * axes.Length + i], Kind = KIND_IX });
+                    p0[i] = pos[k * axes.Length + i];
+                }
+                prev = times[k];
+            }
             return ERR_NONE;
         }
 
