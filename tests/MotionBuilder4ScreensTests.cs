@@ -73,6 +73,10 @@ namespace Tests
             Assert.Contains("OutTorqueVal : 120", log[1].LogMessage);
             Assert.Contains("LimitMask : 4", log[2].LogMessage);
             Assert.False(Form.Get<TextBox>(form, "tbxTorque1").Enabled);
+            // read back from the drive: enabled, not one-shot
+            Form.Call(form, "UpdateForm");
+            Assert.True(enable.Checked);
+            Assert.False(Form.Get<CheckBox>(form, "chkOneShot").Checked);
             enable.Checked = false;
 
             Form.Get<TextBox>(form, "tbxTime").Text = "x";

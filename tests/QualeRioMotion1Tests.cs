@@ -317,7 +317,7 @@ namespace Tests
 
         // MPR2X on the EtherCAT network: the points registered for X and Y become the device's multi-point path, then start.
         [Fact]
-        public void Mpr2X_SendsTheRegisteredPathAndStartsIt()
+        public void Mpr2X_RunsTheRegisteredPathToItsLastPoint()
         {
             try
             {
@@ -330,25 +330,37 @@ namespace Tests
                     Form.Set(pt, "PositionX", p[0]); Form.Set(pt, "PositionY", p[1]); Form.Set(pt, "RoundData", "10");
                     Press(Ctl(f, "btnRegister"));
                 }
+                var axes = Drivers.Machine.Board("EtherCAT", 0).Axes;
+                double x = axes[0].Command, y = axes[1].Command;
                 var log = Logged(() => Press(Ctl(f, "btnStart")));
                 Assert.Equal(2, log.Count(l => l.title == "ecmIxCfg_MPRLin2X_SetRefPoint" && l.errorCode == 0));
                 Assert.Contains(log, l => l.title == "ecmIxMot_MPRLin2X_Start" && l.errorCode == 0);
+                // incremental points: the path ends at its last point from where it started
+                axes[0].Wait(); axes[1].Wait();
+                Assert.Equal(new[] { x + 100, y + 100 }, new[] { axes[0].Command, axes[1].Command });
             }
             finally { CloseScreens(); }
         }
 
         // Via on the EtherCAT network: the via point and target registered in Setup go to the device's via move on Start.
         [Fact]
-        public void Via_StartsTheMoveThroughTheViaPoint()
+        public void Via_MovesThroughTheViaPointToTheTarget()
         {
             try
             {
                 var f = OpenOn<formIxVia>(DevType.EtherCAT, "rbBtnIxVia");
+                var pg = Form.Get<object>(f, "pgSetup");
+                Form.Set(pg, "P0_X", "100"); Form.Set(pg, "P0_Y", "50"); Form.Set(pg, "P1_X", "200"); Form.Set(pg, "P1_Y", "-30");
                 Press(Ctl(f, "btnRegister"));
                 Assert.Equal(1, Form.Get<ListView>(f, "lvwItem").Items.Count);
+                var axes = Drivers.Machine.Board("EtherCAT", 0).Axes;
+                double x = axes[0].Command, y = axes[1].Command;
                 var log = Logged(() => Press(Ctl(f, "btnStart")));
                 Assert.Contains(log, l => l.title == "ecmIxCfg_MapAxes" && l.errorCode == 0);
                 Assert.Contains(log, l => l.title == "ecmIxMot_MoveVia2X_Start" && l.errorCode == 0);
+                // through the via point to the target (incremental): it ends at the target
+                axes[0].Wait(); axes[1].Wait();
+                Assert.Equal(new[] { x + 200, y - 30 }, new[] { axes[0].Command, axes[1].Command });
             }
             finally { CloseScreens(); }
         }

@@ -240,7 +240,7 @@ namespace Drivers
                     if (axes.Any(i => i < 0 || i >= b.Axes.Length)) { err = Machine.ERR_AXIS; return null; }
                     b.Maps[map] = axes; return null;
                 }
-                if (Regex.IsMatch(lo, "^(ix|mx)") && !lo.Contains("speedpattern"))     // a map's speed pattern is kept (below), mapped or not
+                if (Regex.IsMatch(lo, "^(ix|mx)") && !lo.Contains("speedpatt"))     // a map's speed pattern is kept (below), mapped or not
                 {
                     int[] axes;
                     if (lo.StartsWith("ix"))
@@ -265,7 +265,16 @@ namespace Drivers
                         for (int i = 0; i < ax2.Count; i++) ax2[i].Jog(dirs != null && i < dirs.Length && dirs[i] == 0 ? -1 : 1);
                         return null;
                     }
-                    if (Regex.IsMatch(lo, "line|move|arc|hel"))
+                    // a multi-point path (EtherCAT's MPR): its points are kept per map as they are set, the last one ends it
+                    if (lo.StartsWith("ixcfg_mpr"))
+                    {
+                        string mk = "mprpath|" + L(V(0));
+                        if (lo.Contains("clearpool")) b.Params.Remove(mk);
+                        else if (lo.Contains("addnewobj")) { b.Params[mk] = new object[] { V(2), new SortedDictionary<int, double[]>() }; Put(new IntPtr(L(V(0)) + 1)); return ret; }
+                        else if (lo.Contains("setrefpoint") && b.Params.TryGetValue(mk, out var mp)) ((SortedDictionary<int, double[]>)mp[1])[(int)L(V(2))] = ((double[])V(3)).ToArray();
+                        return null;
+                    }
+                    if (Regex.IsMatch(lo, "line|move|arc|hel|mpr"))
                     {
                         bool abs = lo.Contains("to") || Regex.IsMatch(lo, "_a(_|$)");
                         var start = ax2.Select(x => x.Command).ToArray();
@@ -276,7 +285,7 @@ namespace Drivers
                             // a helix turns X and Y about its centre (positions) and moves Z by its travel
                             if (ax2.Count < 2) { err = Machine.ERR_MAP; return null; }
                             var arr = vals.Select(i => a[i]).OfType<double[]>().ToList();
-                            var hel = vals.Select(i => a[i]).OfType<int[]>().FirstOrDefault();
+                            var hel = vals.Select(i => a[i]).OfType<int[]>().Select(x => x.Select(y => (double)y).ToArray()).FirstOrDefault() ?? (lo.Contains("hel") ? arr.FirstOrDefault() : null);
                             double[] e = lo.Contains("hel") ? MotionBoard.Cmm.Rotate(start, hel[0], hel[1], Dv(2))
                                 : lo.Contains("arc3p") ? (arr.Count > 1 ? new[] { arr[1][0], arr[1][1] } : new[] { Dv(3), Dv(4) })
                                 : lo.Contains("arcp") ? new[] { Dv(3), Dv(4) }
@@ -286,15 +295,25 @@ namespace Drivers
                             targets[1] = rel ? start[1] + e[1] : e[1];
                             if (hel != null && ax2.Count > 2) targets[2] += hel[2];
                         }
+                        else if (lo.Contains("mpr"))
+                        {
+                            // the path's points (relative ones from where it starts); reversed, it runs back to the first
+                            if (!b.Params.TryGetValue("mprpath|" + L(V(0)), out var mp) || ((SortedDictionary<int, double[]>)mp[1]).Count == 0) { err = Machine.ERR_ARGUMENT; return null; }
+                            var pts = ((SortedDictionary<int, double[]>)mp[1]).Values;
+                            var end = vals.Select(i => a[i]).OfType<bool>().FirstOrDefault() ? pts.First() : pts.Last();
+                            for (int i = 0; i < end.Length && i < targets.Length; i++) targets[i] = L(mp[0]) != 0 ? end[i] : start[i] + end[i];
+                        }
                         else
                         {
-                            var pos = vals.Select(i => a[i]).OfType<double[]>().FirstOrDefault();
+                            // a move through a via point ends at its target (the last position list), absolute when its flag says so
+                            var pos = lo.Contains("via") ? vals.Select(i => a[i]).OfType<double[]>().LastOrDefault() : vals.Select(i => a[i]).OfType<double[]>().FirstOrDefault();
+                            if (lo.Contains("via")) abs = vals.Select(i => a[i]).OfType<bool>().FirstOrDefault();
                             if (pos == null) return null;
                             for (int i = 0; i < pos.Length && i < targets.Length; i++) targets[i] = abs ? pos[i] : start[i] + pos[i];
                         }
                         // the map's speed pattern (isVector, mode, init, end, work, ...) as the pulse board takes it
                         object[] pat = null;
-                        if (lo.StartsWith("ix")) b.Params.TryGetValue("ixspeedpattern|" + L(V(0)), out pat);
+                        if (lo.StartsWith("ix") && !b.Params.TryGetValue("ixspeedpattern|" + L(V(0)), out pat)) b.Params.TryGetValue("ixcfg_speedpatt|" + L(V(0)), out pat);
                         double time = ax2.Count == 0 ? 0 : MotionBoard.Sim.IxDuration(start, targets, pat != null ? (int)L(pat[0]) : 0,
                             pat == null || pat.Length < 3 ? 0 : D(pat[pat.Length > 6 ? 4 : 2]), ax2[0].Vel, double.MaxValue);   // NEMO: ..., init, end, work; cEIP: ..., work
                         for (int i = 0; i < ax2.Count; i++) ax2[i].MoveTo(targets[i], time > 0 ? Math.Abs(targets[i] - start[i]) / time : 0);

@@ -23,6 +23,7 @@ namespace Drivers
         public double Torque, TorqueLimit = 300;
         double p0, p1, t0, t1;                          // a move: from p0 at t0 to p1 at t1
         double jogVel, jogT0, jogP0;                    // a velocity move (jogVel != 0)
+        readonly Queue<double[]> next = new Queue<double[]>();   // moves {target, seconds} that follow the one running
 
         static double Now => DateTime.UtcNow.Ticks / 1e7;
 
@@ -31,20 +32,37 @@ namespace Drivers
             get
             {
                 double t = Now;
+                Advance(t);
                 if (jogVel != 0) return jogP0 + jogVel * (t - jogT0);
                 if (t >= t1) return p1;
                 return p0 + (p1 - p0) * (t - t0) / (t1 - t0);
             }
         }
         public double Feedback => Command + FeedOffset;
-        public bool Busy => jogVel != 0 || Now < t1;
-        public double Speed => jogVel != 0 ? Math.Abs(jogVel) : (Busy ? Math.Abs(p1 - p0) / (t1 - t0) : 0);
+        public bool Busy => jogVel != 0 || Now < t1 || next.Count > 0;
+        /// <summary>Moves still to run after the one running (position-time points).</summary>
+        public int Queued => next.Count;
+        /// <summary>Where the moves queued end.</summary>
+        public double End => next.Count > 0 ? next.Last()[0] : p1;
+
+        /// <summary>A move to target taking dur seconds, after those queued before it (at once when none runs).</summary>
+        public void Then(double target, double dur)
+        {
+            if (!Busy) { jogVel = 0; p0 = Command; p1 = target; t0 = Now; t1 = t0 + dur; }
+            else next.Enqueue(new[] { target, dur });
+        }
+        void Advance(double t)
+        {
+            while (jogVel == 0 && t >= t1 && next.Count > 0) { var m = next.Dequeue(); p0 = p1; t0 = t1; p1 = m[0]; t1 = t0 + m[1]; }
+        }
+        public double Speed { get { Advance(Now); return jogVel != 0 ? Math.Abs(jogVel) : (Now < t1 ? Math.Abs(p1 - p0) / (t1 - t0) : 0); } }
         public int Direction => jogVel != 0 ? Math.Sign(jogVel) : Math.Sign(p1 - p0);
 
         /// <summary>Moves to target at vel (its own speed when vel &lt;= 0).</summary>
         public void MoveTo(double target, double vel = 0)
         {
             double from = Command;
+            next.Clear();
             if (vel <= 0) vel = Vel > 0 ? Vel : 10000;
             jogVel = 0;
             p0 = from; p1 = target; t0 = Now; t1 = t0 + Math.Abs(target - from) / vel;
@@ -58,6 +76,7 @@ namespace Drivers
         public void Stop()
         {
             double p = Command;
+            next.Clear();
             jogVel = 0; p0 = p1 = p; t0 = t1 = Now;
             Homing = false;
         }

@@ -266,6 +266,54 @@ namespace Drivers
                     { var s = Slave(bus, a, ref err, out b); int rv = 0; ret = s == null ? (ushort)0 : (ushort)(Esc.Read(b, s, Esc.AL_STATUS_CODE, 2, out rv) && rv != 0 ? rv : s.PhysAddr); return true; }
                 case "ecSlv_SlvIdx2PhysAddr":
                     { var s = Slave(bus, a, ref err, out b); ret = s == null ? 0 : (int)s.PhysAddr; return true; }
+                // ---------------------------------------------------------------- EtherCAT position-time (Ptm)
+                // Begin names the axes (a mask); each point added is reached in its time after the one before; the run
+                // is complete when the axes have reached the last
+                case "ecmPtmCtl_Begin":
+                    b = Machine.Find(bus, L(a[0]), out err); if (b == null) return true;
+                    {
+                        var axes = Enumerable.Range(0, Math.Min(32, b.Axes.Length)).Where(i => (L(a[2]) >> i & 1) != 0).ToArray();
+                        if (axes.Length == 0) { err = Machine.ERR_AXIS; return true; }
+                        b.Params["ptm|" + L(a[1])] = new object[] { axes, 0 };
+                        return true;
+                    }
+                case "ecmPtmCmd_AddItem_PT":
+                    b = Machine.Find(bus, L(a[0]), out err); if (b == null) return true;
+                    {
+                        if (!b.Params.TryGetValue("ptm|" + L(a[1]), out var pt)) { err = Machine.ERR_ARGUMENT; return true; }
+                        var axes = (int[])pt[0]; var pos = (double[])a[3];
+                        for (int i = 0; i < axes.Length && i < L(a[4]) && i < pos.Length; i++)
+                            b.Axes[axes[i]].Then(L(a[5]) != 0 ? pos[i] : b.Axes[axes[i]].End + pos[i], Convert.ToDouble(a[2]));
+                        pt[1] = (int)L(pt[1]) + 1;
+                        return true;
+                    }
+                case "ecmPtmSt_GetRunSts":
+                    b = Machine.Find(bus, L(a[0]), out err); if (b == null) return true;
+                    {
+                        // 0: disabled (no Begin), 1: run complete, 2: running; the points run and those left
+                        if (!b.Params.TryGetValue("ptm|" + L(a[1]), out var pt)) { ret = 0; return true; }
+                        var axes = (int[])pt[0];
+                        int left = axes.Max(i => b.Axes[i].Queued + (b.Axes[i].Busy ? 1 : 0));
+                        a[2] = (int)L(pt[1]) - left; a[3] = left;
+                        ret = left == 0 ? 1 : 2;
+                        return true;
+                    }
+                case "ecmPtmCtl_End":
+                    b = Machine.Find(bus, L(a[0]), out err); return true;
+                case "ecmPtmResetAll":
+                    b = Machine.Find(bus, L(a[0]), out err); if (b == null) return true;
+                    foreach (var k in b.Params.Keys.Where(k => k.StartsWith("ptm|")).ToList()) b.Params.Remove(k);
+                    return true;
+                // AutoTorque's enable as SetEnable(enable, one-shot) kept it: the enable returned, the one-shot flag read back
+                case "ecmSxCfg_AutoTorq_GetEnable":
+                    b = Machine.Find(bus, L(a[0]), out err); if (b == null) return true;
+                    if (L(a[1]) < 0 || L(a[1]) >= b.Axes.Length) { err = Machine.ERR_AXIS; return true; }
+                    {
+                        b.Params.TryGetValue("sxcfg_autotorqenable|" + L(a[1]), out var st);
+                        ret = st != null && L(st[0]) != 0 ? 1 : 0;
+                        a[2] = st != null && st.Length > 1 && L(st[1]) != 0;
+                        return true;
+                    }
                 case "ecmGn_GetAxisList":
                     b = Machine.Find(bus, L(a[0]), out err);
                     if (b == null) { ret = 0; return true; }

@@ -57,7 +57,9 @@ namespace TelmeTro
 
         public enum EEcmRoundDataType
         {
-            
+            NONE,
+            BLEND,
+            USER
         }
 
         public static int ecCfgFile_Download(string path, int devIdx, int net, ref int errorCode)
