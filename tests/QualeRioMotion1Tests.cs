@@ -261,7 +261,7 @@ namespace Tests
                 Assert.Equal(0, BoardPos(1), 3);
                 Assert.Equal(500, BoardPos(2), 3);
             }
-            finally { CloseScreens(); }
+            finally { CloseScreens(); foreach (int ax in new[] { 0, 1, 2 }) MotionBoard.Cmm.StSetPosition(ax, 0, 0); }
         }
 
         // Spline: the first two axes become the point columns; the points registered are built into the board's list motion,
@@ -312,7 +312,7 @@ namespace Tests
                 Assert.Contains(log, l => l.title == "cmmPtAddItem2" && l.details == "pointCount = 2. finalFlag = 0" && l.errorCode == 0);
                 Assert.Equal(new double[] { 200, 150 }, new[] { BoardPos(0), BoardPos(1) });
             }
-            finally { CloseScreens(); }
+            finally { CloseScreens(); MotionBoard.Cmm.StSetPosition(0, 0, 0); MotionBoard.Cmm.StSetPosition(1, 0, 0); }
         }
 
         // MPR2X on the EtherCAT network: the points registered for X and Y become the device's multi-point path, then start.

@@ -62,6 +62,55 @@ namespace TelmeTro
             USER
         }
 
+        public static bool ecmSxCfg_AutoTorq_GetEnable(int id, int id1, ref bool isOneShotMode, ref int errorCode)
+        {
+            var a_ = new object[] { id, id1, isOneShotMode };
+            var v_ = Api.Call(Bus, "ecmSxCfg_AutoTorq_GetEnable", a_, 4, -1, out int e_);
+            isOneShotMode = Api.Out<bool>(a_[2]);
+            errorCode = e_;
+            return Api.Ret<bool>(v_, e_, false);
+        }
+
+        public static int ecmSxCfg_AutoTorq_SetEnable(int id, int id1, bool @true, bool isOneShotMode, ref int errorCode)
+        {
+            var a_ = new object[] { id, id1, @true, isOneShotMode };
+            var v_ = Api.Call(Bus, "ecmSxCfg_AutoTorq_SetEnable", a_, 0, 2, out int e_);
+            errorCode = e_;
+            return Api.Ret<int>(v_, e_, false);
+        }
+
+        public static int ecmSxCfg_AutoTorq_SetLimit(int id, int id1, uint limitMask, double highSpeedLimit, double lowSpeedLimit, int timeLimit, ref int errorCode)
+        {
+            var a_ = new object[] { id, id1, limitMask, highSpeedLimit, lowSpeedLimit, timeLimit };
+            var v_ = Api.Call(Bus, "ecmSxCfg_AutoTorq_SetLimit", a_, 0, -1, out int e_);
+            errorCode = e_;
+            return Api.Ret<int>(v_, e_, false);
+        }
+
+        public static int ecmSxCfg_AutoTorq_SetMultiVal(int id, int id1, int i, int torque, int duration, ref int errorCode)
+        {
+            var a_ = new object[] { id, id1, i, torque, duration };
+            var v_ = Api.Call(Bus, "ecmSxCfg_AutoTorq_SetMultiVal", a_, 0, -1, out int e_);
+            errorCode = e_;
+            return Api.Ret<int>(v_, e_, false);
+        }
+
+        public static int ecmSxCfg_AutoTorq_SetValMode(int id, int id1, int p2, int count, ref int errorCode)
+        {
+            var a_ = new object[] { id, id1, p2, count };
+            var v_ = Api.Call(Bus, "ecmSxCfg_AutoTorq_SetValMode", a_, 0, -1, out int e_);
+            errorCode = e_;
+            return Api.Ret<int>(v_, e_, false);
+        }
+
+        public static int ecmSxCfg_AutoTorq_SetValue(int id, int id1, int torque, ref int errorCode)
+        {
+            var a_ = new object[] { id, id1, torque };
+            var v_ = Api.Call(Bus, "ecmSxCfg_AutoTorq_SetValue", a_, 0, -1, out int e_);
+            errorCode = e_;
+            return Api.Ret<int>(v_, e_, false);
+        }
+
         public static int ecCfgFile_Download(string path, int devIdx, int net, ref int errorCode)
         {
             var a_ = new object[] { path, devIdx, net };

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
-using EcDrv = ElvaVia.EtherCAT.SafeNativeMethods;
+using EcDrv = TelmeTro.SafeNativeMethods;
 
 namespace MotionBuilder4
 {
