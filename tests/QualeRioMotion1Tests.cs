@@ -237,9 +237,10 @@ namespace Tests
             finally { CloseScreens(); }
         }
 
-        // IxHelical takes X, Y and Z from the axis list and hands the board's helical the four axes of their chip.
+        // IxHelical takes X, Y and Z from the axis list and hands the board's helical the four axes of their chip: X and Y turn
+        // about the centre, Z moves by its travel.
         [Fact]
-        public void IxHelical_SendsThePickedAxesToTheBoardsHelical()
+        public void IxHelical_TurnsThePickedXYAboutTheCentre_AndMovesZ()
         {
             try
             {
@@ -251,12 +252,20 @@ namespace Tests
                 Axes.Axis = WelredexSys.Motion[3];
                 ClickAxes(0, 0, 1, 1, 2, 2);
                 Assert.Equal(new[] { 0, 1, 2 }, formAxisList.helAxesList.Take(3));
+                foreach (int ax in new[] { 0, 1, 2 }) MotionBoard.Cmm.StSetPosition(ax, 0, 0);
+                Ctl(hel, "tbxPosX0").Text = "1000";
+                Ctl(hel, "tbxPosY0").Text = "0";
+                Ctl(hel, "tbxPosX1").Text = "500";
                 Ctl(hel, "tbxAngle").Text = "180";
                 var log = Logged(() => Press(Ctl(hel, "btnMoveP")));
                 Assert.Contains(log, l => l.title == "cmmIxxHelOnceStart" && l.errorCode == 0);
                 Assert.Equal(15, Form.Get<int>(hel, "mapMask"));
+                // half a turn about (1000, 0) from (0, 0), Z by its travel
+                Assert.Equal(2000, BoardPos(0), 3);
+                Assert.Equal(0, BoardPos(1), 3);
+                Assert.Equal(500, BoardPos(2), 3);
             }
-            finally { CloseScreens(); }
+            finally { CloseScreens(); foreach (int ax in new[] { 0, 1, 2 }) MotionBoard.Cmm.StSetPosition(ax, 0, 0); }
         }
 
         // Spline: the first two axes become the point columns; the points registered are built into the board's list motion,
@@ -288,9 +297,9 @@ namespace Tests
             finally { CloseScreens(); }
         }
 
-        // PT: time and position points registered for the first two axes go to the board's PT motion on Start.
+        // PT: time and position points registered for the first two axes go to the board's PT motion on Start; the axes end at the last.
         [Fact]
-        public void PtMotion_SendsTheRegisteredPointsOnStart()
+        public void PtMotion_RunsTheRegisteredPointsOnStart()
         {
             try
             {
@@ -305,13 +314,14 @@ namespace Tests
                 }
                 var log = Logged(() => Press(Ctl(f, "btnStart")));
                 Assert.Contains(log, l => l.title == "cmmPtAddItem2" && l.details == "pointCount = 2. finalFlag = 0" && l.errorCode == 0);
+                Assert.Equal(new double[] { 200, 150 }, new[] { BoardPos(0), BoardPos(1) });
             }
-            finally { CloseScreens(); }
+            finally { CloseScreens(); MotionBoard.Cmm.StSetPosition(0, 0, 0); MotionBoard.Cmm.StSetPosition(1, 0, 0); }
         }
 
         // MPR2X on the EtherCAT network: the points registered for X and Y become the device's multi-point path, then start.
         [Fact]
-        public void Mpr2X_SendsTheRegisteredPathAndStartsIt()
+        public void Mpr2X_RunsTheRegisteredPathToItsLastPoint()
         {
             try
             {
@@ -324,25 +334,37 @@ namespace Tests
                     Form.Set(pt, "PositionX", p[0]); Form.Set(pt, "PositionY", p[1]); Form.Set(pt, "RoundData", "10");
                     Press(Ctl(f, "btnRegister"));
                 }
+                var axes = Drivers.Machine.Board("EtherCAT", 0).Axes;
+                double x = axes[0].Command, y = axes[1].Command;
                 var log = Logged(() => Press(Ctl(f, "btnStart")));
                 Assert.Equal(2, log.Count(l => l.title == "ecmIxCfg_MPRLin2X_SetRefPoint" && l.errorCode == 0));
                 Assert.Contains(log, l => l.title == "ecmIxMot_MPRLin2X_Start" && l.errorCode == 0);
+                // incremental points: the path ends at its last point from where it started
+                axes[0].Wait(); axes[1].Wait();
+                Assert.Equal(new[] { x + 100, y + 100 }, new[] { axes[0].Command, axes[1].Command });
             }
             finally { CloseScreens(); }
         }
 
         // Via on the EtherCAT network: the via point and target registered in Setup go to the device's via move on Start.
         [Fact]
-        public void Via_StartsTheMoveThroughTheViaPoint()
+        public void Via_MovesThroughTheViaPointToTheTarget()
         {
             try
             {
                 var f = OpenOn<formIxVia>(DevType.EtherCAT, "rbBtnIxVia");
+                var pg = Form.Get<object>(f, "pgSetup");
+                Form.Set(pg, "P0_X", "100"); Form.Set(pg, "P0_Y", "50"); Form.Set(pg, "P1_X", "200"); Form.Set(pg, "P1_Y", "-30");
                 Press(Ctl(f, "btnRegister"));
                 Assert.Equal(1, Form.Get<ListView>(f, "lvwItem").Items.Count);
+                var axes = Drivers.Machine.Board("EtherCAT", 0).Axes;
+                double x = axes[0].Command, y = axes[1].Command;
                 var log = Logged(() => Press(Ctl(f, "btnStart")));
                 Assert.Contains(log, l => l.title == "ecmIxCfg_MapAxes" && l.errorCode == 0);
                 Assert.Contains(log, l => l.title == "ecmIxMot_MoveVia2X_Start" && l.errorCode == 0);
+                // through the via point to the target (incremental): it ends at the target
+                axes[0].Wait(); axes[1].Wait();
+                Assert.Equal(new[] { x + 200, y - 30 }, new[] { axes[0].Command, axes[1].Command });
             }
             finally { CloseScreens(); }
         }
