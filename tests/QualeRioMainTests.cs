@@ -20,9 +20,7 @@ namespace Tests
         [Fact]
         public void MainWindow_DocksItsPanelsAndLogsTheScan()
         {
-            Assert.Equal(DockState.DockLeft, ((DockContent)Btn("rbBtnDevList").Tag).DockState);
-            Assert.Equal(DockState.DockLeft, ((DockContent)Btn("rbBtnNavigator").Tag).DockState);
-            Assert.Equal(DockState.DockBottom, ((DockContent)Btn("rbBtnLogView").Tag).DockState);
+            Assert.Equal(new[] { DockState.DockLeft, DockState.DockLeft, DockState.DockBottom }, Window.StartStates);
             Scan();
             var rows = main.ucLogView.lvLogView.Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToList();
             Assert.Contains(rows, r => r.Contains("ecNet_ScanSlaves") && r.Contains("numSlaves = 6"));

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ElvaVia;
 using QualeRio;
+using WeifenLuo.WinFormsUI.Docking;
 using Xunit;
 
 namespace Tests
@@ -31,7 +32,11 @@ namespace Tests
                 ElvaVia.List.moduleList.AddRange(File.ReadLines(Path.Combine(dir, "QualeRio", "DeviceList.csv")).Select(l => l.Split(',')));
                 Drivers.Machine.Reset();
                 main = Form.Open(new frmMain());
+                StartStates = new[] { "rbBtnDevList", "rbBtnNavigator", "rbBtnLogView" }.Select(b => ((DockContent)Btn(b).Tag).DockState).ToArray();
             }
+
+            // How the start docked the device list, navigator and log view (later tests move and close them).
+            public static DockState[] StartStates;
 
             // The log view stays subscribed to the library's log (the program closes it only on exit): the next tests' log
             // entries would go to the closed window; the module list goes with the program.
