@@ -129,7 +129,12 @@ namespace Tests
                 Assert.Equal(new[] { 100.0, 150, 200 }, axis.CmpTable);
                 Assert.Equal(1, axis.CmpRunning);
             }
-            finally { Form.Call(cmp, "btnStop_Click"); Btn("rbBtnCmp").PerformClick(); }
+            finally
+            {
+                Form.Call(cmp, "btnStop_Click");    // its state worker ends at the next look (CancelAsync)
+                Until(() => !Form.Get<System.ComponentModel.BackgroundWorker>(cmp, "worker").IsBusy);
+                Btn("rbBtnCmp").PerformClick();
+            }
         }
 
         // Interrupt lists each event of the checked axis that its mask lets through, and only those.
