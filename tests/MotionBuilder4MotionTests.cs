@@ -92,6 +92,8 @@ namespace Tests
             Press(multi, "btnMoveP", "btnMove_MouseDown", "btnMove_MouseUp");
             Reaches(BoardAxis("RTEX", 1, 1), 1250);
             Reaches(BoardAxis("RTEX", 1, 2), 125);
+            Btn("rbBtnMultiAxes").PerformClick();       // closed, as a user leaves it
+            Btn("rbBtnAxisList").PerformClick();
         }
 
         // Home returns the current axis to its origin.
