@@ -176,7 +176,7 @@ namespace Tests
         }
 
         // AutoTrq (an EtherCAT function): with a torque registered, Enable sends the torque, the limits and the enable for the
-        // current axis to the board (the stand-in keeps them; its generic getter cannot answer the enable back).
+        // current axis to the board; the next move's end switches the axis to torque control at that torque (read back).
         [Fact]
         public void AutoTorque_TurnsOnOnTheBoard()
         {
@@ -191,8 +191,12 @@ namespace Tests
                 Assert.Equal(new[] { "ecmSxCfg_AutoTorq_SetValMode", "ecmSxCfg_AutoTorq_SetValue", "ecmSxCfg_AutoTorq_SetLimit", "ecmSxCfg_AutoTorq_SetEnable" },
                     log.Where(l => l.errorCode == 0).Select(l => l.title));
                 Assert.Equal("OutTorqueVal : 100", log[1].details);
+                Assert.NotEqual(2, Axes.Axis.Mode_Control);
+                Axes.Axis.SxMove(500, 1);
+                Assert.Equal(2, Axes.Axis.Mode_Control);
+                Assert.Equal(100, Axes.Axis.Torque);
             }
-            finally { Close("rbBtnAutoTorque"); }
+            finally { Form.Get<CheckBox>(f, "chkAutoTorqueEnable").Checked = false; Close("rbBtnAutoTorque"); }
         }
 
         // Gantry teaching by position: the lead axis goes through the steps and back (once per repeat), and each row gets
@@ -242,14 +246,28 @@ namespace Tests
             finally { Close("rbBtnColla"); }
         }
 
-        // CMP_AB needs the AB trigger module on the EtherCAT network, which the stand-ins' machine does not have: it says so.
+        // CMP_AB (EtherCAT, on the network's AB trigger module): Setup, three X/Y points, Start loads them into the module's
+        // compare table on channel 0 and enables it; Stop disables it.
         [Fact]
-        public void CmpAB_WithoutTheTriggerModule_SaysSo()
+        public void CmpAB_LoadsItsCompareTableIntoTheTriggerModule()
         {
             Scan();
             Select(DevType.EtherCAT);
-            var log = Logged(() => Open<formCMP_AB>("rbBtnCmpAB"));
-            try { Assert.Contains(log, l => l.details == "Trigger module is nothing."); }
+            var f = Open<formCMP_AB>("rbBtnCmpAB");
+            try
+            {
+                var pg = Form.Get<PropertyGrid>(f, "pgItem");
+                Push(f, "btnRegister");
+                foreach (var p in new[] { ("100", "10"), ("250", "20"), ("400", "-30") }) { Type(pg, "PositionX", p.Item1); Type(pg, "PositionY", p.Item2); Push(f, "btnRegister"); }
+                Push(f, "btnStart");
+                var ch = Drivers.Machine.Board("EtherCAT", 0).Slaves.Single(s => s.ProductCode == 0x5032DBC2).Trigger[0];
+                Assert.Equal(new[] { "100,10", "250,20", "400,-30" }, ch.Data.OrderBy(d => d.Key).Select(d => string.Join(",", d.Value)));
+                Assert.Equal(3, ch.CmpNum);
+                Assert.Equal(1, ch.CmpEnable);
+                Push(f, "btnStop");
+                Wait();
+                Assert.Equal(0, ch.CmpEnable);
+            }
             finally { Close("rbBtnCmpAB"); }
         }
 

@@ -145,6 +145,8 @@ namespace Drivers
                 if (i < 0 || i >= b.Axes.Length) { err = Machine.ERR_AXIS; return null; }
                 axis = b.Axes[i];
                 axis.Update();
+                AutoTorque(b, axis);
+                if (lo == "sxcfg_autotorq_setenable") axis.Moved = false;     // the moves after the enable count
             }
             int first = kind == "axis" ? ax + 1 : at;           // first argument after board and axis
             var vals = new List<int>();                          // indexes of the inputs after them
@@ -349,6 +351,37 @@ namespace Drivers
                 b.Params[key] = vals.Skip(k).Select(i => a[i]).ToArray();
             }
             return null;
+        }
+
+        /// <summary>
+        /// EtherCAT AutoTorque (ecmSxCfg_AutoTorq_*), as its settings were kept: enabled on an axis, the drive goes to torque
+        /// control (operation mode 10, read by ecmSxCfg_GetOperMode) once a move started after the enable has ended, with the
+        /// torque set (SetValue), or in multi mode (SetValMode 1) each SetMultiVal torque for its duration in ms, the last one
+        /// kept; one-shot turns the enable off after it.
+        /// </summary>
+        static void AutoTorque(Board b, Axis axis)
+        {
+            int i = axis.Index;
+            if (b.Bus != "EtherCAT" || !b.Params.TryGetValue("sxcfg_autotorqenable|" + i, out var en)) return;
+            if (b.Params.TryGetValue("autotorqrun|" + i, out var run))
+            {
+                double t = (DateTime.UtcNow - (DateTime)run[0]).TotalMilliseconds;
+                var steps = (List<object[]>)run[1];
+                int k = 0;
+                for (double end = L(steps[0][1]); k < steps.Count - 1 && t >= end; end += L(steps[++k][1])) { }
+                axis.Torque = D(steps[k][0]);
+            }
+            if (L(en[0]) == 0 || axis.Busy || !axis.Moved) return;
+            axis.Moved = false;
+            b.Params.TryGetValue("sxcfg_autotorqvalmode|" + i, out var mode);
+            var multi = new List<object[]>();
+            if (mode != null && L(mode[0]) != 0)
+                for (int k = 0; k < L(mode[1]) && b.Params.TryGetValue("sxcfg_autotorqmultival|" + i + "," + k, out var v); k++) multi.Add(v);
+            if (multi.Count == 0) multi.Add(new object[] { b.Params.TryGetValue("sxcfg_autotorqvalue|" + i, out var v1) ? v1[0] : 0, 0 });
+            b.Params["sxcfgopermode|" + i] = new object[] { 10 };
+            b.Params["autotorqrun|" + i] = new object[] { DateTime.UtcNow, multi };
+            axis.Torque = D(multi[0][0]);
+            if (en.Length > 1 && L(en[1]) != 0) en[0] = false;
         }
 
         /// <summary>What a call works on: an axis, an I/O channel, or the board.</summary>

@@ -1,7 +1,7 @@
 // Stand-in for the AD library (the spline-dispensing and AB-trigger library, a COM object beside the EtherCAT driver): the
 // members its callers use. The spline part keeps the reference points, builds the motion table plainly (straight segments
 // sampled at the sampling time at the set speed) and runs it on the selected EtherCAT board's axes (Machine.cs); the trigger
-// part keeps each trigger slave's encoder and compare settings and answers its status from them.
+// part keeps each trigger slave's encoder and compare settings (on the machine's slave) and answers its status from them.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,9 +17,6 @@ namespace ElvaVia.ADLib
         double vel = 10000, acc = 100000, dec = 100000;
         readonly List<double[]> refTable = new List<double[]>();
         readonly List<double[]> motTable = new List<double[]>();
-
-        class Channel { public int EncMode, EncInit, EncEnable, CmpMode, Width, Margin, CmpEnable, CmpNum, CmpPos, CmpCnt; public readonly Dictionary<int, int[]> Data = new Dictionary<int, int[]>(); }
-        readonly Dictionary<string, Channel> channels = new Dictionary<string, Channel>();
 
         // ---------------------------------------------------------------- network
         public bool SetEcatNet(int netID) { net = netID; return true; }
@@ -96,10 +93,11 @@ namespace ElvaVia.ADLib
         }
 
         // ---------------------------------------------------------------- AB trigger slave
-        Channel Ch(int netID, int slvPhysAddr, int channel)
+        // the channels are kept on the slave (Machine.cs), so that the board holds what was written
+        TrgChannel Ch(int netID, int slvPhysAddr, int channel)
         {
-            var key = netID + "/" + slvPhysAddr + "/" + channel;
-            if (!channels.TryGetValue(key, out var c)) channels[key] = c = new Channel();
+            var t = Machine.Board("EtherCAT", netID).Slaves.First(s => s.PhysAddr == slvPhysAddr).Trigger;
+            if (!t.TryGetValue(channel, out var c)) t[channel] = c = new TrgChannel();
             return c;
         }
         bool Slave(int netID, int slvPhysAddr, ref int errorCode)
@@ -112,7 +110,7 @@ namespace ElvaVia.ADLib
         public bool Trg_InitCmp(int netID, int slvPhysAddr, ref int errorCode)
         {
             if (!Slave(netID, slvPhysAddr, ref errorCode)) return false;
-            foreach (var k in channels.Keys.Where(k => k.StartsWith(netID + "/" + slvPhysAddr + "/")).ToList()) channels.Remove(k);
+            Machine.Board("EtherCAT", netID).Slaves.First(s => s.PhysAddr == slvPhysAddr).Trigger.Clear();
             return true;
         }
         public bool Trg_SetEnc(int netID, int slvPhysAddr, int channel, int mode, int encInitCnt, ref int errorCode)

@@ -21,6 +21,7 @@ namespace Drivers
         public int SpeedMode = 1;
         public double HomeVel = 5000;
         public double Torque, TorqueLimit = 300;
+        public bool Moved;                              // a move was started (cleared by what acts on its end: AutoTorque)
         double p0, p1, t0, t1;                          // a move: from p0 at t0 to p1 at t1
         double jogVel, jogT0, jogP0;                    // a velocity move (jogVel != 0)
         readonly Queue<double[]> next = new Queue<double[]>();   // moves {target, seconds} that follow the one running
@@ -48,6 +49,7 @@ namespace Drivers
         /// <summary>A move to target taking dur seconds, after those queued before it (at once when none runs).</summary>
         public void Then(double target, double dur)
         {
+            Moved = true;
             if (!Busy) { jogVel = 0; p0 = Command; p1 = target; t0 = Now; t1 = t0 + dur; }
             else next.Enqueue(new[] { target, dur });
         }
@@ -66,6 +68,7 @@ namespace Drivers
             if (vel <= 0) vel = Vel > 0 ? Vel : 10000;
             jogVel = 0;
             p0 = from; p1 = target; t0 = Now; t1 = t0 + Math.Abs(target - from) / vel;
+            Moved = true;
             HomeSuccess = HomeSuccess && !Homing;
         }
         public void Jog(int dir, double vel = 0)
@@ -113,7 +116,11 @@ namespace Drivers
         public readonly byte[] Eeprom = new byte[2048];
         public readonly byte[] InPdo = new byte[64], OutPdo = new byte[64];
         public int ComErrors;
+        /// <summary>An AB trigger module's channels (encoder and compare settings, compare table), as the AD library writes them.</summary>
+        public readonly Dictionary<int, TrgChannel> Trigger = new Dictionary<int, TrgChannel>();
     }
+
+    public class TrgChannel { public int EncMode, EncInit, EncEnable, CmpMode, Width, Margin, CmpEnable, CmpNum, CmpPos, CmpCnt; public readonly Dictionary<int, int[]> Data = new Dictionary<int, int[]>(); }
 
     /// <summary>A pulse generator: from its start it gives Freq pulses a second, Number of them (0: until stopped).</summary>
     public class PulseGen
@@ -205,7 +212,7 @@ namespace Drivers
         public static void Reset(string settingsFile = null) { lock (sync) boards = Read(settingsFile ?? SettingsFile); }
 
         /// <summary>One line per board: bus, board id, axes, di, do, ai, ao, slaves, firmware version, counters, pulse
-        /// generators ('#' starts a comment).</summary>
+        /// generators, trigger modules (the last slaves) ('#' starts a comment).</summary>
         static List<Board> Read(string file)
         {
             var list = new List<Board>();
@@ -226,11 +233,12 @@ namespace Drivers
                 b.DI = new bool[N(3)]; b.DiLogic = new bool[N(3)];
                 b.DO = new bool[N(4)]; b.DoLogic = new bool[N(4)];
                 b.AI = new double[N(5)]; b.AO = new double[N(6)];
-                int slaves = N(7);
+                int slaves = N(7), trg = N(11);
                 for (int i = 0; i < slaves; i++)
                 {
                     var s = new Slave { Index = i, PhysAddr = (ushort)(0x1001 + i), Serial = (uint)(1000 + i) };
                     if (i < b.Axes.Length) { s.Axis = i; s.Name = "Servo drive " + i; s.ProductCode = 0x100; }
+                    else if (i >= slaves - trg) { s.Name = "AB trigger module " + i; s.ProductCode = 0x5032DBC2; }   // the product code CMP_AB looks for
                     else { s.Name = "I/O module " + i; s.ProductCode = 0x200; s.DiCount = 16; s.DoCount = 16; }
                     b.Slaves.Add(s);
                 }

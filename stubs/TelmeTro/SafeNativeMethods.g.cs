@@ -90,7 +90,7 @@ namespace TelmeTro
         public static int ecmSxCfg_AutoTorq_SetMultiVal(int id, int id1, int i, int torque, int duration, ref int errorCode)
         {
             var a_ = new object[] { id, id1, i, torque, duration };
-            var v_ = Api.Call(Bus, "ecmSxCfg_AutoTorq_SetMultiVal", a_, 0, -1, out int e_);
+            var v_ = Api.Call(Bus, "ecmSxCfg_AutoTorq_SetMultiVal", a_, 0, 3, out int e_);
             errorCode = e_;
             return Api.Ret<int>(v_, e_, false);
         }
@@ -98,7 +98,7 @@ namespace TelmeTro
         public static int ecmSxCfg_AutoTorq_SetValMode(int id, int id1, int p2, int count, ref int errorCode)
         {
             var a_ = new object[] { id, id1, p2, count };
-            var v_ = Api.Call(Bus, "ecmSxCfg_AutoTorq_SetValMode", a_, 0, -1, out int e_);
+            var v_ = Api.Call(Bus, "ecmSxCfg_AutoTorq_SetValMode", a_, 0, 2, out int e_);
             errorCode = e_;
             return Api.Ret<int>(v_, e_, false);
         }
