@@ -468,6 +468,23 @@ namespace WelredexControl
             set { SelectPlaces(value.Start, value.End); }
         }
 
+        /// <summary>The text's lines as the editor keeps them; removing a range of them removes those lines from the text.</summary>
+        public LineInfoList LineInfos { get { return new LineInfoList(this); } }
+
+        public class LineInfoList
+        {
+            readonly WelredexEditor tb;
+            internal LineInfoList(WelredexEditor tb) { this.tb = tb; }
+            public int Count { get { return tb.TextLines().Length; } }
+            public void RemoveRange(int index, int count)
+            {
+                var lines = tb.TextLines().ToList();
+                if (index >= lines.Count) return;
+                lines.RemoveRange(index, Math.Min(count, lines.Count - index));
+                tb.Text = string.Join("\n", lines);
+            }
+        }
+
         // --- editing ---
         public void GoEnd()
         {

@@ -106,10 +106,13 @@ namespace Drivers
             {
                 err = Machine.OK;
                 object r = null;
+                if (Dlog.Try(bus, name, a, ref err, out r)) return r;
+                var given = (object[])a.Clone();
                 try { r = Run(bus, name, a, refMask, nIdx, ref err); }
                 catch (IndexOutOfRangeException) { err = Machine.ERR_CHANNEL; }
                 catch (ArgumentOutOfRangeException) { err = Machine.ERR_CHANNEL; }
                 Machine.LastError = err;
+                Dlog.Add(bus, name, given, refMask, err);
                 return r;
             }
         }

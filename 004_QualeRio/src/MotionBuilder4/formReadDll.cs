@@ -19,7 +19,7 @@ namespace MotionBuilder4
     public partial class formReadDll : DockContent
     {
         private LogWatcher logWatcher = null;
-        private PipeServer pipeServer = null;
+        private Shared004.PipeServer pipeServer = null;
         public delegate void NewMessageDelegate(string NewMessage);
         public delegate void SetTextDelegate(string text);
         public ManualResetEvent pauseEvent = new ManualResetEvent(false);
@@ -327,7 +327,7 @@ namespace MotionBuilder4
                     {
                         if (chkStart.Checked)
                         {
-                            pipeServer = new PipeServer();
+                            pipeServer = new Shared004.PipeServer(Device.CurrentMotion.deviceProperty == d.DeviceProperty.ETHERCAT, (where, message) => ucLogView.sLog.Add("DLL Log", where, message, 100, 0));
                             pipeServer.PipeMessage += PipesMessageHandler;
                             pipeServer.Listen();
                         }

@@ -142,6 +142,7 @@ namespace ElvaVia
         AxisRawPDO = 1L << 18,
         MisConnectCheck = 1L << 19,
         DcDelayCheck = 1L << 20,
+        MemoryLog = 1L << 21,
         GetInfo_DcOffset = 1L << 30,
     }
 

@@ -220,7 +220,8 @@ namespace QualeRio.AddMonitor
 
     public class DllLogger_EtherCAT : IDllLogger
     {
-        private string sysFilePath = @"C:\Windows\TelmeTroLibCfg.ini";
+        // the library's settings file in the Windows folder (C:\Windows on Windows)
+        private string sysFilePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Windows), "TelmeTroLibCfg.ini");
 
         private string appFilePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) +
                                      @"\COMIZOA\TelmeTroLibCfg.ini";
@@ -231,7 +232,7 @@ namespace QualeRio.AddMonitor
         private int ErrorLogType = 0;
 
         private readonly formDllLogger pf;
-        private PipeServer pipeServer;
+        private Shared004.PipeServer pipeServer;
 
         public bool IsMemoryLogSupport;
         private ulong memSize;
@@ -348,7 +349,7 @@ namespace QualeRio.AddMonitor
         {
             if (pipeServer == null)
             {
-                pipeServer = new PipeServer();
+                pipeServer = new Shared004.PipeServer(true, (where, message) => Log.Add(new LogInfo("DLL Log", where, message, ElvaVia.LogLevel.ERROR)));
                 DllLogData.t.logList = new MyQueue<string>((int) AppSetup.t.Data.Log.BufferSize);
                 pipeServer.PipeMessage += PipesMessageHandler_Viewer;
                 pipeServer.Listen();
@@ -422,6 +423,7 @@ namespace QualeRio.AddMonitor
             // library state.
             if (!File.Exists(sysFilePath)) MakeNewLib(sysFilePath);
 
+            Directory.CreateDirectory(Path.GetDirectoryName(appFilePath));
             if (!File.Exists(appFilePath)) MakeNewLib(appFilePath);
 
 

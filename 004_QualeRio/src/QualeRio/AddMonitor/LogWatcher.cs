@@ -8,7 +8,7 @@ namespace QualeRio.AddMonitor
     /// Follows one growing file and raises TextChanged with only the text appended since the last
     /// read.
     /// </summary>
-    class LogWatcher : FileSystemWatcher
+    public class LogWatcher : FileSystemWatcher
     {
         /// <summary>
         /// The stream and reader stay open for the watcher's lifetime and share one read position.

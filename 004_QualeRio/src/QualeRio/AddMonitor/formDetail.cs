@@ -94,7 +94,7 @@ namespace QualeRio.AddMonitor
         public void Dumped(object sender, EventArgs e)
         {
             // Only the DETAIL log type reloads this pane.
-            if (pf.logger.LogType != (int)LogType.DETAIL)
+            if (pf.logger.LogType != (int)Item.LogType.DETAIL)
                 return;
 
             // Entries queued by Watcher_Changed already end in "\r\n", so they are joined with no

@@ -257,8 +257,9 @@ namespace QualeRio.AddMonitor
                 dgvList.Invoke((Action)(() => MakeDgv(logList)));
             else
             {
-                // OrderBy is stable, so rows with equal Time keep the order Dump built.
-                source.DataSource = logList.OrderBy(x=>x.Time);
+                // OrderBy is stable, so rows with equal Time keep the order Dump built. A list: Mono's BindingSource
+                // resets an enumerable it is given, which a sorted sequence refuses.
+                source.DataSource = logList.OrderBy(x=>x.Time).ToList();
                 dgvList.DataSource = source;
 
                 // The last column's header is not centered.

@@ -3,18 +3,19 @@ using System.Windows.Forms;
 using System.IO;
 using System.IO.Pipes;
 
-using WelredexRTEX;
-
-namespace MotionBuilder4
+// One copy for both program versions (MotionBuilder4's formReadDll and QualeRio's DLL logger): the device kind and the
+// program's log are handed in by the caller.
+namespace Shared004
 {
     /// <summary>
     /// Named pipe server that takes in driver debug log text and raises PipeMessage for each block
     /// it reads.
     /// </summary>
-    class PipeServer : IDisposable
+    public class PipeServer : IDisposable
     {
         // delegate 생성한 객체 보관
-        public event DelegateMessage PipeMessage;
+        public event Action<string> PipeMessage;
+        readonly Action<string, string> report;    // the program's log: (where, message)
         string pipeName; //파이프 명
         PipeDirection pipeDirection; //파이프 방향
         NamedPipeServerStream pipeServer; // 이름있는파이프
@@ -28,12 +29,12 @@ namespace MotionBuilder4
         /// <summary>
         /// PipeServer 생성자
         /// </summary>
-        public PipeServer()
+        public PipeServer(bool isEtherCAT, Action<string, string> report)
         {
-            d.DeviceProperty p = Device.CurrentMotion.deviceProperty;
+            this.report = report;
             // EtherCAT uses its own two-way pipe because the server writes a one-byte "A" request
             // back after each read; the other buses only send.
-            if (p != d.DeviceProperty.ETHERCAT)
+            if (!isEtherCAT)
             {
                 this.pipeDirection = PipeDirection.In;
                 this.pipeName = "WelredexDebugLoggingPipe";
@@ -86,12 +87,12 @@ namespace MotionBuilder4
                 else
                 {
                     this.isRetry = false;
-                    ucLogView.sLog.Add("DLL Log", "Listen", exception.Message, 100, 0);
+                    report("Listen", exception.Message);
                 }
             }
             catch (Exception exception)
             {
-                ucLogView.sLog.Add("DLL Log", "Listen", exception.Message, 100, 0);
+                report("Listen", exception.Message);
             }
         }
 
@@ -138,7 +139,7 @@ namespace MotionBuilder4
             }
             catch (Exception exp)
             {
-                ucLogView.sLog.Add("DLL Log", "WaitForConnectionCallBack", exp.Message, 100, 0);
+                report("WaitForConnectionCallBack", exp.Message);
             }
         }
     }

@@ -1,0 +1,147 @@
+// Stand-in for the EtherCAT library's debug log (the ecDlog_* calls of its driver DLL): every call the program makes on
+// the EtherCAT bus, with its arguments and its error code, written as an ENTER line and an EXIT line once the level lets
+// it through (0 none, 1 failed calls, 2 commands (no reads) and failed calls, 3 and 4 every call: the library's Exclude
+// list is empty here). The type says where the lines go: 0 the file its settings file (TelmeTroLibCfg.ini in the Windows
+// folder) names as LogFilePath, 2 the log viewer's named pipe (TelmeTro_LogViewer: one line a message, the viewer answers
+// with one byte), 3 memory (at most the memory size in KB), written to a file by ecDlog_DumpMemoryLog2.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.IO.Pipes;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace Drivers
+{
+    public static class Dlog
+    {
+        static int level, type, memSizeKB, cmdNo;
+        static readonly List<string> memory = new List<string>();
+        static long memoryBytes;
+        static NamedPipeClientStream pipe;
+        static bool pipeDown;
+        static string iniPath, filePath;
+        static DateTime iniTime;
+
+        /// <summary>The log's own calls (ecDlog_*): their answer, or false for every other call.</summary>
+        public static bool Try(string bus, string name, object[] a, ref int err, out object r)
+        {
+            r = null;
+            if (bus != "EtherCAT" || !name.StartsWith("ecDlog_")) return false;
+            switch (name)
+            {
+                case "ecDlog_SetLogLevel": level = (int)Convert.ToInt64(a[0]); pipeDown = false; break;
+                case "ecDlog_GetLogLevel": r = level; break;
+                case "ecDlog_SetLogType": type = (int)Convert.ToInt64(a[0]); pipeDown = false; break;
+                case "ecDlog_GetLogType": r = type; break;
+                case "ecDlog_SetLogMemSize": memSizeKB = (int)Convert.ToInt64(a[0]); break;
+                case "ecDlog_GetLogMemSize": r = (uint)memSizeKB; break;
+                case "ecDlog_GetMemoryLogSts": a[0] = (ulong)memoryBytes; a[1] = (ulong)memory.Count; r = 1; break;
+                case "ecDlog_DumpMemoryLog2":
+                    try
+                    {
+                        File.WriteAllLines(new string((char[])a[0]).TrimEnd('\0'), memory);
+                        memory.Clear(); memoryBytes = 0;
+                    }
+                    catch (Exception) { err = Machine.ERR_FILE; }
+                    break;
+                default: return false;
+            }
+            return true;
+        }
+
+        /// <summary>Logs one call made on the bus: a holds its arguments as passed (refMask marks the ones it reads back).</summary>
+        public static void Add(string bus, string name, object[] given, int refMask, int err)
+        {
+            if (bus != "EtherCAT" || level <= 0) return;
+            bool read = Regex.IsMatch(name.ToLowerInvariant(), "get|read|^ec\\w*_is|isbusy|isdone|isconnected");
+            if (level == 1 && err == 0 || level == 2 && read && err == 0) return;
+            int no = ++cmdNo;
+            string time = DateTime.Now.ToString("HH:mm:ss.fff");
+            var args = given.Select((v, i) => (refMask >> i & 1) != 0 ? "&out" : i == 0 && IsInt(v) ? string.Format("0x{0:X}", Convert.ToInt64(v)) : Text(v));
+            string enter = string.Format("[{0}] <{1}> ENTER {2} ({3})", time, no, name, string.Join(", ", args.Concat(new[] { "&ErrCode" })));
+            string exit = string.Format("[{0}] <{1}> EXIT {2} : ErrCode = {3}", time, no, name, err);
+            Write(enter);
+            Write(exit);
+        }
+
+        static bool IsInt(object v) => v is int || v is uint || v is short || v is ushort || v is byte || v is sbyte || v is long || v is ulong;
+
+        static string Text(object v)
+        {
+            if (v == null) return "NULL";
+            if (v is char[] cs) return "\"" + new string(cs).TrimEnd('\0') + "\"";
+            if (v is string s) return "\"" + s + "\"";
+            if (v is bool b) return b ? "1" : "0";
+            if (v is double || v is float) return Convert.ToDouble(v).ToString("0.###", CultureInfo.InvariantCulture);
+            if (v is Enum) return Convert.ToInt64(v).ToString();
+            if (v is Array arr) return "{" + string.Join(" ", arr.Cast<object>().Select(Text)) + "}";
+            if (IsInt(v) || v is IntPtr) return Convert.ToString(v is IntPtr p ? p.ToInt64() : v, CultureInfo.InvariantCulture);
+            return v.GetType().Name;
+        }
+
+        static void Write(string line)
+        {
+            switch (type)
+            {
+                case 0:
+                    string path = FilePath();
+                    if (path != null) try { File.AppendAllText(path, line + "\r\n"); } catch (Exception) { }
+                    break;
+                case 2:
+                    Send(line + "\r\n");
+                    break;
+                case 3:
+                    memory.Add(line);
+                    memoryBytes += line.Length + 2;
+                    while (memSizeKB > 0 && memoryBytes > memSizeKB * 1024L && memory.Count > 0)
+                    {
+                        memoryBytes -= memory[0].Length + 2;
+                        memory.RemoveAt(0);
+                    }
+                    break;
+            }
+        }
+
+        /// <summary>The file log's path: LogFilePath of the library's settings file, read again when the file changes.</summary>
+        static string FilePath()
+        {
+            iniPath = iniPath ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Windows), "TelmeTroLibCfg.ini");
+            if (!File.Exists(iniPath)) return null;
+            DateTime t = File.GetLastWriteTimeUtc(iniPath);
+            if (t != iniTime)
+            {
+                iniTime = t;
+                filePath = File.ReadLines(iniPath).Select(l => l.Trim()).Where(l => l.StartsWith("LogFilePath=")).Select(l => l.Substring(12).Trim()).FirstOrDefault();
+            }
+            return string.IsNullOrEmpty(filePath) ? null : filePath;
+        }
+
+        /// <summary>One message to the log viewer's pipe; with no viewer listening the line is lost (tried again once the
+        /// level or type is set again).</summary>
+        static void Send(string text)
+        {
+            if (pipeDown) return;
+            try
+            {
+                if (pipe == null)
+                {
+                    pipe = new NamedPipeClientStream(".", "TelmeTro_LogViewer", PipeDirection.InOut);
+                    pipe.Connect(200);
+                }
+                byte[] bytes = Encoding.UTF8.GetBytes(text);
+                pipe.Write(bytes, 0, bytes.Length);
+                pipe.Flush();
+                if (pipe.ReadByte() < 0) throw new IOException();
+            }
+            catch (Exception)
+            {
+                pipe?.Dispose();
+                pipe = null;
+                pipeDown = true;
+            }
+        }
+    }
+}

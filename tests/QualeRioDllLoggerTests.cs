@@ -1,0 +1,61 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using ElvaVia;
+using QualeRio.AddMonitor;
+using QualeRio.MotionControl;
+using Xunit;
+
+namespace Tests
+{
+    // Motion View's DLL (the DLL logger, AddMonitor/formDllLogger) through frmMain's ribbon, on the stand-ins' EtherCAT network.
+    public partial class QualeRioTests
+    {
+        static RibbonButton DllButton(formDllLogger f, string text) =>
+            f.rbMenu.Tabs.SelectMany(t => t.Panels).SelectMany(p => p.Items).OfType<RibbonButton>().First(b => b.Text == text);
+
+        // The memory log at level 4: a move made on the Single screen comes back from Dump in the Simple and Detail views.
+        [Fact]
+        public void DllLogger_ListsTheCallsTheProgramMakes()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var dll = Open<formDllLogger>("rbBtnDllLog");
+            try
+            {
+                DllButton(dll, "Memory").PerformClick();
+                DllButton(dll, "4 : All").PerformClick();
+                Assert.Equal(4, dll.LogLevel);
+
+                var single = Open<formSingleAxis>("rbBtnSingleAxis");
+                Info_Axis axis = WelredexSys.Motion[1];
+                Axes.Axis = axis;
+                Press(Ctl(single, "btnRel"));
+                Ctl(single, "tbxPos1").Text = "1500";
+                Press(Ctl(single, "btnMoveP"));
+
+                DllButton(dll, "Dump").PerformClick();
+                var rows = Enumerable.Empty<SimpleLog>();
+                for (int i = 0; i < 300 && !rows.Any(r => r.Func.StartsWith("ecmSxMot_Move")); i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                    rows = dll.simpleViewer.dgvList.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<SimpleLog>().ToList();
+                }
+                var move = rows.First(r => r.Func.StartsWith("ecmSxMot_Move"));
+                Assert.Equal(axis.ID.ToString(), move.AxisID);
+                Assert.Equal(0, move.ErrorCode);
+                Assert.Contains("ENTER " + move.Func + " (", dll.textViewer.rtbLog.Text);
+            }
+            finally
+            {
+                DllButton(dll, "0 : Disable").PerformClick();
+                Close("rbBtnDllLog");
+                CloseScreens();
+                File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Windows), "TelmeTroLibCfg.ini"));
+            }
+        }
+    }
+}
