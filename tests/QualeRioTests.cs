@@ -217,6 +217,8 @@ namespace Tests
             Assert.False(Btn("rbBtnConfig").Checked);
             Assert.Contains(log, l => l.title == "Config_Click");
             Assert.Empty(QualeRio.FormManager.T.dockPanel.FloatWindows.Where(w => w.Visible));
+            // nor in the dock panel: a layout saved with it could not be loaded again
+            Assert.DoesNotContain(QualeRio.FormManager.T.dockPanel.Contents, c => c is QualeRio.EtherCAT.formConfig_Main);
         }
 
         [Fact]

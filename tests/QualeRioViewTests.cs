@@ -65,7 +65,7 @@ namespace Tests
         }
 
         // Style Save keeps the screens' layout; Load closes the screens and opens the saved ones again where they were.
-        [Fact(Skip = "passes alone; after the whole class the Load logs that the previous pane is not in the nested docking (open issue 17)")]
+        [Fact]
         public void StyleSaveThenLoad_BringsTheSameScreensBack()
         {
             string file = Path.Combine(Path.GetTempPath(), "qualerio-style-" + Guid.NewGuid().ToString("N") + ".config");

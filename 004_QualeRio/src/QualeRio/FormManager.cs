@@ -112,11 +112,14 @@ namespace QualeRio
             }
         }
 
-        /// <summary>Closes the floating windows left without a live screen (a screen that closed itself while it was
-        /// being shown, as the EtherCAT configurator does when the selected device is not EtherCAT).</summary>
+        /// <summary>Takes a screen that closed itself while it was being shown (as the EtherCAT configurator does when the
+        /// selected device is not EtherCAT) out of the dock panel, and closes the floating windows left without a live
+        /// screen.</summary>
         public void CloseEmptyFloatWindows()
         {
             if (dockPanel == null) return;
+            foreach (IDockContent closed in dockPanel.Contents.Where(c => c.DockHandler.Form.IsDisposed).ToList())
+                closed.DockHandler.DockPanel = null;
             foreach (var fw in dockPanel.FloatWindows.ToList())
                 if (fw.NestedPanes.All(p => p.Contents.All(c => c.DockHandler.Form.IsDisposed)))
                     fw.Dispose();
