@@ -125,12 +125,19 @@ namespace MotionBuilder4
         private void rbBtnIx_Click(object sender, EventArgs e)
         {
             var btn = (RibbonButton)sender;
+            // A screen makes its form type current as it is built, before it has a pane for its speed window to dock beside
+            // (in the One layout that failed on the pane of the screen closed before): the speed window opens once the
+            // screen is shown, as the shown screen's Enter does where the docking library focuses it (not under Mono).
+            bool initComplete = isMotionInitComplete;
+            isMotionInitComplete = false;
             switch (btn.Text)
             {
                 case "IxLine": Toggle(btn, IxLine, () => IxLine = new formSingleAxis(d.formType.IxLine), DockState.Document); break;
                 case "IxArc": Toggle(btn, IxArc, () => IxArc = new formIxArc(d.formType.IxArc), DockState.Document); break;
                 case "Helical": Toggle(btn, IxHelicarl, () => IxHelicarl = new formIxArc(d.formType.IxHelicarl), DockState.Document); break;
             }
+            isMotionInitComplete = initComplete;
+            if (btn.Checked) FormType.CurrentFormType = FormType.CurrentFormType;
         }
 
         /// <summary>The further screens of the Tool and Additional panels, chosen by the button's text.</summary>
