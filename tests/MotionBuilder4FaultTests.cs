@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using MotionBuilder4;
@@ -28,6 +30,42 @@ namespace Tests
                 Btn(button).PerformClick();
             }
             Btn("rbBtnIxSetSpeed").PerformClick();
+        }
+
+        // The performance monitor stays open on a second EtherCAT network picked in the Device List (its fourth axis picked
+        // before): its timer, started again with the others, reads nothing in the setup view, and the monitor view reads the
+        // new board's first axis.
+        [Fact]
+        public void PMonitor_ReadsOnAfterTheDeviceChanges()
+        {
+            string machine = Path.GetTempFileName();
+            File.WriteAllLines(machine, new[] { "EtherCAT 0 4 16 16 4 4 6 2.20.0.0", "EtherCAT 1 2 16 16 4 4 3 2.20.0.0" });
+            try
+            {
+                Scan(machine);
+                var ecat = List.device.Where(x => x.deviceType == d.DevType.EtherCAT).ToList();
+                Device.CurrentDevice = ecat[0];
+                Btn("rbBtnPMonitor").PerformClick();
+                var pm = Window<formPMonitor>("PMonitor");
+                Form.Get<ComboBox>(pm, "cmbAxis").SelectedIndex = 3;
+                var tree = Window<formDevList>("DeviceList").tvwDevList;
+                var node = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => Convert.ToInt32(n.Tag) == List.device.IndexOf(ecat[1]));
+                main.tvDevList_NodeMouseClick(tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+                Pump(200);
+                Form.Call(pm, "btnMonitor_Click");
+                Drivers.Machine.Board("EtherCAT", 1).Axes[0].Torque = 42;
+                Pump(200);
+                var rows = Form.Get<ListView>(pm, "lvwItem").Items;
+                Assert.Equal("42", rows[0].SubItems[2 + (int)formPMonitor.PMonSectID.Idle].Text);      // the idle axis's maximum torque
+                Assert.NotEqual("0", Form.Get<Label>(pm, "lblDataCount").Text);
+                pm.Close();
+            }
+            finally { File.Delete(machine); Scan(); }
+        }
+
+        static void Pump(int ms)
+        {
+            for (var end = DateTime.Now.AddMilliseconds(ms); DateTime.Now < end;) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
         }
     }
 }

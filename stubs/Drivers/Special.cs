@@ -304,6 +304,61 @@ namespace Drivers
                     b = Machine.Find(bus, L(a[0]), out err); if (b == null) return true;
                     foreach (var k in b.Params.Keys.Where(k => k.StartsWith("ptm|")).ToList()) b.Params.Remove(k);
                     return true;
+                // ---------------------------------------------------------------- EtherCAT performance monitor (MPMon)
+                // an axis added and enabled is sampled on each read: its torque and position deviation (feedback - command)
+                // go into the sections its state names (Acc 0, Dec 1, Const 2, Moving 3, Idle 4, Total 5; the board's moves
+                // run at constant speed, so Acc and Dec get none): per section the maximum, the average, the samples over the
+                // section's threshold and the samples counted
+                case "ecmMPMon_AddAxis":
+                case "ecmMPMon_DelAxis":
+                case "ecmMPMon_SetAxisEnable":
+                case "ecmMPMon_ResetAxisData":
+                case "ecmMPMon_SetTorqThreshVal":
+                case "ecmMPMon_SetDevThreshVal":
+                case "ecmMPMon_ReadAxisData":
+                    b = Machine.Find(bus, L(a[0]), out err); if (b == null) return true;
+                    if (L(a[1]) < 0 || L(a[1]) >= b.Axes.Length) { err = Machine.ERR_AXIS; return true; }
+                    {
+                        var axis = b.Axes[L(a[1])];
+                        string key = "mpmon|" + L(a[1]);
+                        b.Params.TryGetValue(key, out var mon);
+                        if (name == "ecmMPMon_AddAxis") { b.Params[key] = new object[] { true, new double[6, 8], new int[6] }; return true; }
+                        if (mon == null) { err = Machine.ERR_ARGUMENT; return true; }
+                        var st = (double[,])mon[1]; var counts = (int[])mon[2];     // per section: torque max, sum, over, threshold; deviation max, sum, over, threshold
+                        switch (name)
+                        {
+                            case "ecmMPMon_DelAxis": b.Params.Remove(key); return true;
+                            case "ecmMPMon_SetAxisEnable": mon[0] = L(a[2]) != 0; return true;
+                            case "ecmMPMon_ResetAxisData": for (int i = 0; i < 6; i++) { counts[i] = 0; for (int k = 0; k < 3; k++) st[i, k] = st[i, k + 4] = 0; } return true;
+                            case "ecmMPMon_SetTorqThreshVal": st[L(a[2]) % 6, 3] = L(a[3]); return true;
+                            case "ecmMPMon_SetDevThreshVal": st[L(a[2]) % 6, 7] = L(a[3]); return true;
+                        }
+                        if ((bool)mon[0])
+                        {
+                            double torq = Math.Abs(axis.Torque), dev = Math.Abs(axis.FeedOffset);
+                            foreach (int i in axis.Busy ? new[] { 2, 3, 5 } : new[] { 4, 5 })
+                            {
+                                counts[i]++;
+                                st[i, 0] = Math.Max(st[i, 0], torq); st[i, 1] += torq; if (torq > st[i, 3]) st[i, 2]++;
+                                st[i, 4] = Math.Max(st[i, 4], dev); st[i, 5] += dev; if (dev > st[i, 7]) st[i, 6]++;
+                            }
+                        }
+                        var box = a[2];
+                        var f = box.GetType().GetField("Section");
+                        var sections = Array.CreateInstance(f.FieldType.GetElementType(), 6);
+                        for (int i = 0; i < 6; i++)
+                        {
+                            int n = Math.Max(1, counts[i]);
+                            sections.SetValue(Fill(Activator.CreateInstance(sections.GetType().GetElementType()),
+                                ("torq.Max", (ushort)Math.Min(ushort.MaxValue, st[i, 0])), ("torq.Avg", (ushort)Math.Min(ushort.MaxValue, st[i, 1] / n)),
+                                ("torq.ThreshCount", (ulong)st[i, 2]), ("posDev.Max", (uint)Math.Min(uint.MaxValue, st[i, 4])),
+                                ("posDev.Avg", (uint)Math.Min(uint.MaxValue, st[i, 5] / n)), ("posDev.ThreshCount", (ulong)st[i, 6]),
+                                ("DataCount", (ulong)counts[i])), i);
+                        }
+                        f.SetValue(box, sections);
+                        a[2] = box;
+                        return true;
+                    }
                 // AutoTorque's enable as SetEnable(enable, one-shot) kept it: the enable returned, the one-shot flag read back
                 case "ecmSxCfg_AutoTorq_GetEnable":
                     b = Machine.Find(bus, L(a[0]), out err); if (b == null) return true;

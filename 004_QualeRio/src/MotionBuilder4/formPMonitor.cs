@@ -121,6 +121,7 @@ namespace MotionBuilder4
 
             //** ComboBox **
             cmbAxis.Items.Clear();
+            axisNumber = 0;     // the new device's axes: its first, as on opening (the one picked before may be beyond them)
 
             for (int i = 0; i < Device.CurrentMotion.AxisCount; i++)
             {
@@ -218,6 +219,9 @@ namespace MotionBuilder4
         {
             int sectionCount = 0;
             int dataIndex = 0;
+            // The motion timers are started all together (after a device change, an axis change), this one too in the
+            // setup view, whose list is not built: it reads in the monitor view only.
+            if (mode != MonitorMode.MONITOR) return;
 
             // The data is read again on every 50 ms tick for the axis currently selected.
             SafeNativeMethods.ecmMPMon_ReadAxisData(Device.CurrentMotion.ID, Device.CurrentMotion[axisNumber].ID, ref pData, ref errorCode);
