@@ -63,6 +63,23 @@ namespace Tests
             finally { File.Delete(machine); Scan(); }
         }
 
+        // DR's screen drives the PCI pulse board (its external-switch moves): a cEIP board closes and hides it, the pulse
+        // board shows it again.
+        [Fact]
+        public void Dr_IsForThePulseBoardOnly()
+        {
+            Scan();
+            Device.CurrentDevice = List.device.First(x => x.deviceType == d.DevType.PCI_Pulse);
+            Btn("rbBtnDr").PerformClick();
+            var dr = Window<formExternalSwitch>("ExternalSwitch");
+            Device.CurrentDevice = List.device.First(x => x.deviceType == d.DevType.cEIP);
+            Assert.False(Btn("rbBtnDr").Visible);
+            Assert.False(Btn("rbBtnDr").Checked);
+            Assert.True(dr.IsDisposed);
+            Device.CurrentDevice = List.device.First(x => x.deviceType == d.DevType.PCI_Pulse);
+            Assert.True(Btn("rbBtnDr").Visible);
+        }
+
         static void Pump(int ms)
         {
             for (var end = DateTime.Now.AddMilliseconds(ms); DateTime.Now < end;) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }

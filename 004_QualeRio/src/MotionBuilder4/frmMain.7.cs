@@ -352,6 +352,10 @@ namespace MotionBuilder4
                     if (rbBtnRegister.Checked) rbBtnRegister.PerformClick();
                     rbBtnRegister.Visible = false;
 
+                    // DR drives the PCI pulse board's external-switch moves only (its screen calls that board's driver).
+                    if (rbBtnDr.Checked) rbBtnDr.PerformClick();
+                    rbBtnDr.Visible = false;
+
                     if (rbBtnAlMonitor.Checked) rbBtnAlMonitor.PerformClick();
                     rbBtnAlMonitor.Visible = false;
 
@@ -405,6 +409,7 @@ namespace MotionBuilder4
 
                     rbBtnInterrupt.Visible = true;
                     rbBtnRegister.Visible = true;
+                    rbBtnDr.Visible = true;
 
                     rbBtnCommReset.Visible = false;
                     rbBtnFwReset.Visible = false;
