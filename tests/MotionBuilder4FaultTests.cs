@@ -1,0 +1,88 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using MotionBuilder4;
+using WeifenLuo.WinFormsUI.Docking;
+using Xunit;
+
+namespace Tests
+{
+    // MotionBuilder4's faults met by pressing every button: IxLine/IxArc's speed window in the One layout, the position
+    // monitor after the current device changes, DR on the boards it is for.
+    public partial class MotionBuilder4Tests
+    {
+        // In the One layout IxLine and IxArc open the interpolation speed window beside themselves.
+        [Fact]
+        public void IxLineAndIxArcInOne_OpenTheirSpeedWindow()
+        {
+            Select(d.DevType.MLink2);
+            Btn("rbBtnMotionOne").PerformClick();
+            foreach (var (button, field) in new[] { ("rbBtnIxLine", "IxLine"), ("rbBtnIxArc", "IxArc") })
+            {
+                if (Btn("rbBtnIxSetSpeed").Checked) Btn("rbBtnIxSetSpeed").PerformClick();
+                var log = Logged(() => Open(button));
+                Assert.DoesNotContain(log, e => e.Command == "rbBtnIxSetSpeed_Click" || e.Command == "FormTypeChangeEvent");
+                Assert.True(Btn("rbBtnIxSetSpeed").Checked);
+                var speed = Window<formIxSetSpeed>("IxSetSpeed");
+                Assert.True(speed.Visible);
+                Assert.Equal(Window<DockContent>(field).DockState, speed.DockState);
+                Btn(button).PerformClick();
+            }
+            Btn("rbBtnIxSetSpeed").PerformClick();
+        }
+
+        // The performance monitor stays open on a second EtherCAT network picked in the Device List (its fourth axis picked
+        // before): its timer, started again with the others, reads nothing in the setup view, and the monitor view reads the
+        // new board's first axis.
+        [Fact]
+        public void PMonitor_ReadsOnAfterTheDeviceChanges()
+        {
+            string machine = Path.GetTempFileName();
+            File.WriteAllLines(machine, new[] { "EtherCAT 0 4 16 16 4 4 6 2.20.0.0", "EtherCAT 1 2 16 16 4 4 3 2.20.0.0" });
+            try
+            {
+                Scan(machine);
+                var ecat = List.device.Where(x => x.deviceType == d.DevType.EtherCAT).ToList();
+                Device.CurrentDevice = ecat[0];
+                Btn("rbBtnPMonitor").PerformClick();
+                var pm = Window<formPMonitor>("PMonitor");
+                Form.Get<ComboBox>(pm, "cmbAxis").SelectedIndex = 3;
+                var tree = Window<formDevList>("DeviceList").tvwDevList;
+                var node = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => Convert.ToInt32(n.Tag) == List.device.IndexOf(ecat[1]));
+                main.tvDevList_NodeMouseClick(tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+                Pump(200);
+                Form.Call(pm, "btnMonitor_Click");
+                Drivers.Machine.Board("EtherCAT", 1).Axes[0].Torque = 42;
+                Pump(200);
+                var rows = Form.Get<ListView>(pm, "lvwItem").Items;
+                Assert.Equal("42", rows[0].SubItems[2 + (int)formPMonitor.PMonSectID.Idle].Text);      // the idle axis's maximum torque
+                Assert.NotEqual("0", Form.Get<Label>(pm, "lblDataCount").Text);
+                pm.Close();
+            }
+            finally { File.Delete(machine); Scan(); }
+        }
+
+        // DR's screen drives the PCI pulse board (its external-switch moves): a cEIP board closes and hides it, the pulse
+        // board shows it again.
+        [Fact]
+        public void Dr_IsForThePulseBoardOnly()
+        {
+            Scan();
+            Device.CurrentDevice = List.device.First(x => x.deviceType == d.DevType.PCI_Pulse);
+            Btn("rbBtnDr").PerformClick();
+            var dr = Window<formExternalSwitch>("ExternalSwitch");
+            Device.CurrentDevice = List.device.First(x => x.deviceType == d.DevType.cEIP);
+            Assert.False(Btn("rbBtnDr").Visible);
+            Assert.False(Btn("rbBtnDr").Checked);
+            Assert.True(dr.IsDisposed);
+            Device.CurrentDevice = List.device.First(x => x.deviceType == d.DevType.PCI_Pulse);
+            Assert.True(Btn("rbBtnDr").Visible);
+        }
+
+        static void Pump(int ms)
+        {
+            for (var end = DateTime.Now.AddMilliseconds(ms); DateTime.Now < end;) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+        }
+    }
+}
