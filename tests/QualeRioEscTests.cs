@@ -58,12 +58,12 @@ namespace Tests
                 Assert.Equal(Color.DarkOrange, link1.BackColor);    // port 1 goes on to the next slave
                 Form.Call(esc, "btnPrv_Click");
                 Form.Call(esc, "UpdateESC");
-                Assert.Equal("[0x05] I/O module 16DI/16DO", Form.Get<Label>(esc, "lblSlaveName").Text);
+                Assert.Equal("[0x06] Temperature controller", Form.Get<Label>(esc, "lblSlaveName").Text);
                 Assert.Equal("ET1200", chip.Text);
                 Assert.Equal(Color.Gainsboro, link1.BackColor);     // the end of the line
                 // a chip type the program does not know is shown by its number
                 int type = 0x99, err = 0;
-                ElvaVia.EtherCAT.EtherCAT_ref.ecSlv_WriteReg_A(WelredexSys.Device.ID, 5, 0, 1, ref type, ref err);
+                ElvaVia.EtherCAT.EtherCAT_ref.ecSlv_WriteReg_A(WelredexSys.Device.ID, 6, 0, 1, ref type, ref err);
                 Form.Call(esc, "UpdateESC");
                 Assert.Equal("Unknown (0x99)", chip.Text);
             }

@@ -119,6 +119,32 @@ namespace Tests
             finally { CloseIo(ai); }
         }
 
+        // The EtherCAT network's temperature controller (its last slave): its screen, opened from the Temp Controller panel,
+        // shows the channels' temperatures, and a range set on its sheet is set in the slave.
+        [Fact]
+        public void TempScreen_ShowsTheSlavesTemperatures_ARangeSetGoesToTheSlave()
+        {
+            Scan();
+            var temp = OpenIo<formTemp>("rbPnlTemp", AppList.tempFormList, DevType.EtherCAT);
+            var slave = Drivers.Machine.Board("EtherCAT", 0).Slaves.Last();
+            try
+            {
+                Drivers.Machine.SetAnalogInput("EtherCAT", 0, 1, 36.5);
+                var rows = Form.Get<ListView>(temp, "lvwItem").Items;
+                Pump(() => rows[1].SubItems[2].Text == "36.5000");
+                Assert.Equal(new[] { "0.0000", "36.5000" }, new[] { rows[0].SubItems[2].Text, rows[1].SubItems[2].Text });
+
+                Form.Get<Button>(temp, "btnSetup").PerformClick();
+                var tree = Form.Get<TreeView>(temp, "tvwChList");
+                tree.SelectedNode = tree.Nodes[0].Nodes[2];
+                temp.pgParam.AioRange = 3;
+                Assert.Equal(3L, slave.Sdo[(0x8000 + 2 * 16) << 8 | 9]);
+                Assert.Equal(3, temp.pgParam.AioRange);
+                Assert.False(slave.Sdo.ContainsKey(0x8000 << 8 | 9));
+            }
+            finally { Drivers.Machine.SetAnalogInput("EtherCAT", 0, 1, 0); CloseIo(temp); }
+        }
+
         // A value typed on the number pad for a channel's value cell is put out by the device.
         [Fact]
         public void AoScreen_PutsOutTheTypedValue()

@@ -23,7 +23,7 @@ namespace Tests
             Assert.Equal(new[] { DockState.DockLeft, DockState.DockLeft, DockState.DockBottom }, Window.StartStates);
             Scan();
             var rows = main.ucLogView.lvLogView.Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToList();
-            Assert.Contains(rows, r => r.Contains("ecNet_ScanSlaves") && r.Contains("numSlaves = 6"));
+            Assert.Contains(rows, r => r.Contains("ecNet_ScanSlaves") && r.Contains("numSlaves = 7"));
         }
 
         // Servo lists the selected device's axes (the first selection raised a null fault under Mono) and follows a click.
@@ -95,7 +95,7 @@ namespace Tests
                     edt.InsertText("\n");
                     Pump(() => edt.IsReadLineMode);
                 }
-                Assert.Contains("return : 6", edt.Text);
+                Assert.Contains("return : 7", edt.Text);
                 Assert.Contains("Invalid parameter", edt.Text);
             }
             finally { Close("rbBtnCmd"); }

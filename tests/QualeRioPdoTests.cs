@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests
 {
     // QualeRio's EtherCAT tools PDO and Dictionary: the slaves of the stand-ins' EtherCAT network, described by the ESI file
-    // ESI/Welredex_StandIn.xml (slaves 0-3 servo drives, 4-5 I/O modules).
+    // ESI/Welredex_StandIn.xml (slaves 0-3 servo drives, 4-5 I/O modules, 6 a temperature controller).
     public partial class QualeRioTests
     {
         static void Click(formSlaveList list, int slave) => list.SlaveChange(null, new TreeNodeMouseClickEventArgs(

@@ -24,6 +24,11 @@ namespace ElvaVia.EtherCAT
         public enum RegisterType { ET1100 = 0x11, ET1200 = 0x12 }
 
 #if !TELMETRO
+        /// <summary>A slave's I/O channels: where each kind starts among the network's channels and how many it has.</summary>
+        public struct TEcSlvTypeInfo { public TEcIoRange DiInfo, DoInfo, aiInfo, aoInfo; }
+        public struct TEcIoRange { public short StaGlobChannel; public ushort NumChannels; }
+#endif
+#if !TELMETRO
         [Serializable] public struct TEcFileVersion { public ushort MajorVer, MinorVer, BuildNo, RevNo; }
 #endif
 #if !TELMETRO

@@ -610,6 +610,31 @@ namespace ElvaVia.EtherCAT
             return Api.Ret<int>(v_, e_, false);
         }
 
+        public static int ecSlv_WriteCoeSdo(int netID, ushort physAddr, int index, int subIndex, int isComptAccess, int dataSize, ref int pBuf, ref int errorCode)
+        {
+            var a_ = new object[] { netID, physAddr, index, subIndex, isComptAccess, dataSize, pBuf };
+            var v_ = Api.Call(Bus, "ecSlv_WriteCoeSdo", a_, 64, 6, out int e_);
+            errorCode = e_;
+            return Api.Ret<int>(v_, e_, false);
+        }
+
+        public static int ecSlv_GetTypeInfo_A(int netID, ushort slaveIndex, ref TEcSlvTypeInfo slvInfo, ref int errorCode)
+        {
+            var a_ = new object[] { netID, slaveIndex, slvInfo };
+            var v_ = Api.Call(Bus, "ecSlv_GetTypeInfo_A", a_, 4, -1, out int e_);
+            slvInfo = Api.Out<TEcSlvTypeInfo>(a_[2]);
+            errorCode = e_;
+            return Api.Ret<int>(v_, e_, false);
+        }
+
+        public static double ecaiGetChanVal_F(int netID, uint channel, ref int errorCode)
+        {
+            var a_ = new object[] { netID, channel };
+            var v_ = Api.Call(Bus, "ecaiGetChanVal_F", a_, 0, -1, out int e_);
+            errorCode = e_;
+            return Api.Ret<double>(v_, e_, false);
+        }
+
         public static int ecSlv_ReadCoeSdo_A_Ptr(int net, int slaveIndex, int x10F3, int x02, int isComptAccess, int p5, ref IntPtr pBuf, ref int errorCode)
         {
             var a_ = new object[] { net, slaveIndex, x10F3, x02, isComptAccess, p5, pBuf };

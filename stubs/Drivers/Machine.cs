@@ -108,6 +108,7 @@ namespace Drivers
         public uint VendorId = 0x1A05, ProductCode, Revision = 1, Serial;
         public int AlState = 1;                         // 1 INIT, 2 PRE-OP, 4 SAFE-OP, 8 OP
         public int DiCount, DoCount, AiCount, AoCount;
+        /// <summary>CoE objects by index &lt;&lt; 8 | subindex, as written (and a temperature controller's profile objects).</summary>
         public readonly Dictionary<long, long> Sdo = new Dictionary<long, long>();
         public byte[] Esc;                              // the ESC's register space (Esc.cs), made on first use
         public readonly byte[] Eeprom = new byte[2048];
@@ -205,7 +206,7 @@ namespace Drivers
         public static void Reset(string settingsFile = null) { lock (sync) boards = Read(settingsFile ?? SettingsFile); }
 
         /// <summary>One line per board: bus, board id, axes, di, do, ai, ao, slaves, firmware version, counters, pulse
-        /// generators ('#' starts a comment).</summary>
+        /// generators, temperature-controller slaves ('#' starts a comment).</summary>
         static List<Board> Read(string file)
         {
             var list = new List<Board>();
@@ -226,11 +227,18 @@ namespace Drivers
                 b.DI = new bool[N(3)]; b.DiLogic = new bool[N(3)];
                 b.DO = new bool[N(4)]; b.DoLogic = new bool[N(4)];
                 b.AI = new double[N(5)]; b.AO = new double[N(6)];
-                int slaves = N(7);
+                int slaves = N(7), tc = N(11);
                 for (int i = 0; i < slaves; i++)
                 {
                     var s = new Slave { Index = i, PhysAddr = (ushort)(0x1001 + i), Serial = (uint)(1000 + i) };
                     if (i < b.Axes.Length) { s.Axis = i; s.Name = "Servo drive " + i; s.ProductCode = 0x100; }
+                    else if (i >= slaves - tc)
+                    {
+                        // a temperature controller (semiconductor device profile 5003, device type 2060 in 0xF010:1): its
+                        // channels' temperatures are the board's analog inputs
+                        s.Name = "Temperature controller " + i; s.ProductCode = 0x300; s.AiCount = b.AI.Length;
+                        s.Sdo[0x1000 << 8] = 5003; s.Sdo[0xF010 << 8] = s.AiCount; s.Sdo[0xF010 << 8 | 1] = 2060;
+                    }
                     else { s.Name = "I/O module " + i; s.ProductCode = 0x200; s.DiCount = 16; s.DoCount = 16; }
                     b.Slaves.Add(s);
                 }

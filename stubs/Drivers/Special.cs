@@ -210,7 +210,7 @@ namespace Drivers
                         int di = b.Slaves.Where(x => x.Index < s.Index).Sum(x => x.DiCount), dox = b.Slaves.Where(x => x.Index < s.Index).Sum(x => x.DoCount);
                         a[2] = Fill(a[2], ("DiInfo.StaGlobChannel", s.DiCount > 0 ? di : -1), ("DiInfo.NumChannels", s.DiCount),
                             ("DoInfo.StaGlobChannel", s.DoCount > 0 ? dox : -1), ("DoInfo.NumChannels", s.DoCount),
-                            ("aiInfo.StaGlobChannel", -1), ("aoInfo.StaGlobChannel", -1),
+                            ("aiInfo.StaGlobChannel", s.AiCount > 0 ? b.Slaves.Where(x => x.Index < s.Index).Sum(x => x.AiCount) : -1), ("aiInfo.NumChannels", s.AiCount), ("aoInfo.StaGlobChannel", -1),
                             ("servoInfo.StaAxisNo", s.Axis), ("servoInfo.NumAxes", s.Axis >= 0 ? 1 : 0));
                         return true;
                     }
@@ -336,14 +336,20 @@ namespace Drivers
                     }
                 case "ecSlv_ReadCoeSdo":
                 case "ecSlv_ReadCoeSdo_A":
+                case "ecSlv_WriteCoeSdo":
                     {
-                        // the identity object 0x1018 (vendor ID, product code, revision, serial) answers from the slave; every
-                        // other object reads back what was written (the general path)
-                        if (L(a[2]) != 0x1018 || L(a[3]) < 1 || L(a[3]) > 4) return false;
+                        // the identity object 0x1018 (vendor ID, product code, revision, serial) answers from the slave, and the
+                        // objects the slave holds (Slave.Sdo, where this form writes); every other object reads back what was
+                        // written (the general path)
+                        long key = L(a[2]) << 8 | L(a[3]);
+                        bool identity = L(a[2]) == 0x1018 && L(a[3]) >= 1 && L(a[3]) <= 4;
                         b = Machine.Find(bus, L(a[0]), out err); if (b == null) return true;
                         var s = name.EndsWith("_A") ? b.Slaves.ElementAtOrDefault((int)L(a[1])) : b.Slaves.FirstOrDefault(x => x.PhysAddr == L(a[1]));
                         if (s == null) { err = Machine.ERR_SLAVE; return true; }
-                        a[6] = (int)new[] { s.VendorId, s.ProductCode, s.Revision, s.Serial }[L(a[3]) - 1];
+                        if (name.Contains("Write")) s.Sdo[key] = L(a[6]);
+                        else if (identity) a[6] = (int)new[] { s.VendorId, s.ProductCode, s.Revision, s.Serial }[L(a[3]) - 1];
+                        else if (s.Sdo.TryGetValue(key, out long v)) a[6] = (int)v;
+                        else return false;
                         return true;
                     }
                 case "ecSlv_InPDO_GetBufPtr":

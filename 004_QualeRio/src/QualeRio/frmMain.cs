@@ -245,7 +245,9 @@ namespace QualeRio
             AppList.pgFormList.Clear();
 
             // the buttons of the screens of the last scan go with them
-            foreach (RibbonPanel panel in new[] { rbPnlDi, rbPnlDo, rbPnlAi, rbPnlAo, rbPnlCounter, rbPnlPG }) panel.Items.Clear();
+            foreach (RibbonPanel panel in new[] { rbPnlDi, rbPnlDo, rbPnlAi, rbPnlAo, rbPnlCounter, rbPnlPG, rbPnlTemp }) panel.Items.Clear();
+            AppList.tempFormList.Clear();
+            AppList.tempBtnList.Clear();
             AppList.aiBtnList.Clear();
             AppList.aoBtnList.Clear();
             AppList.cntBtnList.Clear();
@@ -286,6 +288,7 @@ namespace QualeRio
                 AppList.aiFormList.ForEach(x => (x as QualeRio.IO.formAI).pgParam.UpdateAoTarget());
                 t.cntList.ForEach(x => { new QualeRio.IO.formCounter(x, this); });
                 t.pgList.ForEach(x => { new QualeRio.IO.formPG(x, this); });
+                t.unKnownList.FindAll(x => x.ioType == ElvaVia.Item.IoType.SDP).ForEach(x => { new QualeRio.IO.formTemp(x, this); });
             }
         }
         public void ShowIoForm(DockContent form, bool isShow)

@@ -56,7 +56,8 @@ namespace ElvaVia.IO
                 ChInfo ch;
                 switch (ioType)
                 {
-                    case IoType.AI: ch = new ChInfo_AI { aioMode = aioMode }; break;
+                    case IoType.AI:
+                    case IoType.SDP: ch = new ChInfo_AI { aioMode = aioMode }; break;
                     case IoType.AO: ch = new ChInfo_AO { aioMode = aioMode }; break;
                     case IoType.COUNTER: ch = new ChInfo_CNT(); break;
                     case IoType.PG: ch = new ChInfo_PG(); break;
@@ -133,8 +134,20 @@ namespace ElvaVia.IO
                 case DevType.DAQ_DX: errorCode = global::WelredexDx.SafeNativeMethods.DX_AdGetVolt(hDevice, ch, ref value); break;
                 case DevType.DAQ_LX: value = global::ComidasLX.SafeNativeMethods.COMILX_AD_GetVolt(hDevice, ch); break;
                 case DevType.DAQ_SD: value = global::WelredexDll.SafeNativeMethods.WELREDEX_AD_GetVolt(hDevice, ch); break;
+                case DevType.EtherCAT: value = global::ElvaVia.EtherCAT.SafeNativeMethods.ecaiGetChanVal_F(deviceID, (uint)ch, ref errorCode); break;
             }
             return errorCode == 0 ? value : last;
+        }
+
+        /// <summary>Sets the range of an analog input (its index in the block); true when the device took it. An EtherCAT
+        /// slave holds it in subindex 9 of the channel's settings object 0x8000 + index * 16; the other devices keep it with
+        /// the screen.</summary>
+        internal bool SetAiRange(int index, int range)
+        {
+            if (devType != DevType.EtherCAT) return true;
+            global::ElvaVia.EtherCAT.SafeNativeMethods.ecSlv_WriteCoeSdo(deviceID, physAddr, 0x8000 + index * 16, 9, AppState.isComptAccess, 1, ref range, ref errorCode);
+            LogCall("ecSlv_WriteCoeSdo", string.Format("slave = {0:X4}. index = 0x{1:X4}. subIndex = 9. range = {2}", physAddr, 0x8000 + index * 16, range));
+            return errorCode == 0;
         }
 
         /// <summary>Puts out a voltage at an analog output; true when the device took it.</summary>
@@ -243,7 +256,13 @@ namespace ElvaVia.IO
     public class ChInfo_AIO : ChInfo
     {
         public AioMode aioMode;
-        public int AiRangeMode;
+        int aiRange;
+        /// <summary>The input's range; setting it sets it on the device.</summary>
+        public int AiRangeMode
+        {
+            get { return aiRange; }
+            set { if (io == null || io.SetAiRange(Index, value)) aiRange = value; }
+        }
         public int AoRangeMode;
         public GetValueType valueType = GetValueType.FLOAT;
         double aiValue, aoVolt;

@@ -78,9 +78,9 @@ namespace ElvaVia
         }
 
         /// <summary>A block of I/O channels of a device, numbered on among the blocks of its type.</summary>
-        static void AddIo(Info_Dev dev, IoType ioType, int count, int offset, int nodeID, string name, IoProperty property)
+        static DevInfo_IO AddIo(Info_Dev dev, IoType ioType, int count, int offset, int nodeID, string name, IoProperty property)
         {
-            if (count <= 0) return;
+            if (count <= 0) return null;
             var io = new DevInfo_IO(dev, count, offset, ioType, nodeID, AioMode.Volt) { name = name, ioProperty = property };
             switch (ioType)
             {
@@ -90,7 +90,9 @@ namespace ElvaVia
                 case IoType.AO: io.indexOnIoType = devices.Sum(x => x.aoList.Count) + dev.aoList.Count; dev.aoList.Add(io); break;
                 case IoType.COUNTER: io.indexOnIoType = devices.Sum(x => x.cntList.Count) + dev.cntList.Count; dev.cntList.Add(io); break;
                 case IoType.PG: io.indexOnIoType = devices.Sum(x => x.pgList.Count) + dev.pgList.Count; dev.pgList.Add(io); break;
+                case IoType.SDP: io.indexOnIoType = devices.Sum(x => x.unKnownList.Count) + dev.unKnownList.Count; dev.unKnownList.Add(io); break;
             }
+            return io;
         }
 
         static void LoadPulse()
@@ -123,6 +125,21 @@ namespace ElvaVia
                 byte[] axisList = new byte[64];
                 int axes = EtherCAT.SafeNativeMethods.ecmGn_GetAxisList(net, axisList, axisList.Length, ref errorCode);
                 if (axes > 0) dev.motionList.Add(new Info_Mot_EtherCAT(dev, axes, 0, "", 0));
+                // the temperature controllers (semiconductor device profile 5003 in 0x1000, device type 2060 in 0xF010:1, as the
+                // configurator reads them): a block of their analog channels each, for the Temp Controller screen
+                for (int s = 0; s < slaves; s++)
+                {
+                    int type = 0, subProfile = 0;
+                    EtherCAT.SafeNativeMethods.ecSlv_ReadCoeSdo_A(net, s, 0x1000, 0, AppState.isComptAccess, 4, ref type, ref errorCode);
+                    if ((type & 0xFFFF) != 5003) continue;
+                    EtherCAT.SafeNativeMethods.ecSlv_ReadCoeSdo_A(net, s, 0xF010, 1, AppState.isComptAccess, 2, ref subProfile, ref errorCode);
+                    if (subProfile != 2060) continue;
+                    var info = new EtherCAT.SafeNativeMethods.TEcSlvTypeInfo();
+                    EtherCAT.SafeNativeMethods.ecSlv_GetTypeInfo_A(net, (ushort)s, ref info, ref errorCode);
+                    ushort addr = EtherCAT.SafeNativeMethods.ecSlv_SlvIdx2PhysAddr(net, (ushort)s, ref errorCode);
+                    var io = AddIo(dev, IoType.SDP, info.aiInfo.NumChannels, info.aiInfo.StaGlobChannel, s, string.Format("[{0:X4}] Temp", addr), IoProperty.AioRange);
+                    if (io != null) io.physAddr = addr;
+                }
                 Add(dev);
             }
         }

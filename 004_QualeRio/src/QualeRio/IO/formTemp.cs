@@ -96,6 +96,7 @@ namespace QualeRio.IO
             // The title falls back to info.Name when parentName is null or empty.
             Text = string.IsNullOrEmpty(info.parentName) ? info.Name : info.parentName;
             yBuffer = new double[info.chCount];
+            pgParam = new AiParameter(info, tvwChList, this);
             pgSetup.SetParent(this);
             function = new Function(info.indexOnIoType);
 
