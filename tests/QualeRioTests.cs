@@ -91,7 +91,7 @@ namespace Tests
             foreach (var t in new[] { DevType.PCI_Pulse, DevType.cEIP, DevType.RTEX, DevType.MLink2, DevType.MLink3, DevType.SSCNET3, DevType.EtherCAT, DevType.Soft_EtherCAT, DevType.CNet, DevType.DAQ_DX, DevType.DAQ_LX, DevType.DAQ_SD })
                 Assert.Contains(t, types);
             Info_Dev ecat = WelredexSys.Devices.First(x => x.DeviceType == DevType.EtherCAT);
-            Assert.Equal(7, ecat.slaveCount);
+            Assert.Equal(8, ecat.slaveCount);
             Assert.Equal(4, ecat.Motion.AxisCount);
             var tree = ((formDevList)Btn("rbBtnDevList").Tag).tvwDevList;
             Assert.Equal(WelredexSys.Devices.Select(x => x.Name), tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
@@ -200,7 +200,7 @@ namespace Tests
             try
             {
                 var names = Form.Get<TreeView>(cfg, "tvwSlave").Nodes.Cast<TreeNode>().Select(n => n.Text).ToList();
-                Assert.Equal(7, names.Count);
+                Assert.Equal(8, names.Count);
                 Assert.Equal("#00  [1001h] Servo drive", names[0]);
                 Assert.Equal("#05  [1006h] I/O module 16DI/16DO", names[5]);
             }
@@ -231,7 +231,7 @@ namespace Tests
             {
                 var tree = Form.Get<TreeView>(rw.slaveList, "tvwAxisList");
                 var net = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First();
-                Assert.Equal(7, net.Nodes.Count);
+                Assert.Equal(8, net.Nodes.Count);
             }
             finally { Close("rbBtnSlaveRW"); }
         }

@@ -30,7 +30,7 @@ namespace Tests
                 Pump(() => Form.Get<bool>(mon, "isInitCompt"));
                 var log = Logged(() => Form.Call(mon, "t_AlState_Tick"));
                 Assert.DoesNotContain(log, l => l.title == "t_AlState_Tick");
-                Assert.Equal(7, mon.lvwAlState.Items.Count);
+                Assert.Equal(8, mon.lvwAlState.Items.Count);
                 Assert.All(mon.lvwAlState.Items.Cast<ListViewItem>(), i => Assert.Equal("OP", i.SubItems[3].Text));
             }
             finally { Close("rbBtnAlMonitor"); }
