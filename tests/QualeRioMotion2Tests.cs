@@ -77,6 +77,35 @@ namespace Tests
                 var log = Logged(() => { Push(f, "btnStart"); Wait(); });
                 Assert.Contains(log, l => l.title == "cmmLmStartMotion" && l.errorCode == 0);
                 Assert.Equal(new[] { 300.0, 2000.0 }, new[] { At(0), At(1) });
+                Pump(() => Form.Get<System.ComponentModel.BackgroundWorker>(f, "worker").IsBusy == false);   // its end clears the running state a scan waits for
+            }
+            finally { Close("rbBtnListMotion"); }
+        }
+
+        // LIST on EtherCAT: the moves go into the network's list motion and run one after another (two relative moves of one
+        // axis add up); the screen sees the list end.
+        [Fact]
+        public void List_OnEtherCAT_RunsItsMovesInTurn()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var f = Open<formListedMotion>("rbBtnListMotion");
+            try
+            {
+                var cbx = Form.Get<ComboBox>(f, "cbxLmItemFunction");
+                var pg = Form.Get<PropertyGrid>(f, "pgItem");
+                foreach (var row in new[] { ("SxMove", 2, "700"), ("SxMove", 2, "300"), ("SxMoveTo", 3, "-250") })
+                {
+                    cbx.SelectedIndex = cbx.Items.Cast<object>().ToList().FindIndex(x => x.ToString() == row.Item1);
+                    Type(pg, "AxisIndex", row.Item2);
+                    Type(pg, row.Item1 == "SxMove" ? "Distance" : "Position", row.Item3);
+                    Push(f, "btnRegister");
+                }
+                var board = Drivers.Machine.Board("EtherCAT", 0);
+                double from = board.Axes[2].Command;
+                var log = Logged(() => { Push(f, "btnStart"); Pump(() => Form.Get<System.ComponentModel.BackgroundWorker>(f, "worker")?.IsBusy == false); });
+                Assert.Contains(log, l => l.details == "ListMotion Complete");
+                Assert.Equal(new[] { from + 1000, -250.0 }, new[] { board.Axes[2].Command, board.Axes[3].Command });
             }
             finally { Close("rbBtnListMotion"); }
         }

@@ -186,6 +186,9 @@ namespace Drivers
                 {
                     double p = vals.Select(i => a[i]).Where(o => o is double || o is float).Select(D).DefaultIfEmpty(Dv(0)).First();
                     bool abs = lo.Contains("moveto");
+                    // a list motion being recorded on this axis keeps the move as its next step
+                    var lm = b.Lists.Values.FirstOrDefault(l => l.Recording && (l.Mask >> axis.Index & 1) != 0);
+                    if (lm != null) { lm.Steps.Add((lm.NextId, axis.Index, p, abs, axis.Vel, 0)); return null; }
                     axis.MoveTo(abs ? p : axis.Command + p);
                     bool wait = !(lo.EndsWith("start") || lo.EndsWith("_nb"));
                     if (wait && vals.Count > 1 && IsInt(a[vals[vals.Count - 1]])) wait = L(a[vals[vals.Count - 1]]) != 0;

@@ -120,6 +120,57 @@ namespace Drivers
         public readonly Dictionary<int, TrgChannel> Trigger = new Dictionary<int, TrgChannel>();
     }
 
+    /// <summary>
+    /// An EtherCAT list motion (ecmLm*): the moves of its axes (Mask) made between Begin and Run are kept as its steps,
+    /// each with the step ID set before it, and delays as steps without an axis; Run plays them one after another (each
+    /// axis holds until the step before has ended), at the speed its axis had when the step was kept.
+    /// </summary>
+    public class LmList
+    {
+        public uint Mask;
+        public bool Recording = true;
+        public int NextId;
+        public readonly List<(int id, int axis, double pos, bool abs, double vel, double delay)> Steps = new List<(int, int, double, bool, double, double)>();
+        double started = -1;
+        double[] ends = new double[0];                 // each step's end, in seconds from Run
+        static double Now => DateTime.UtcNow.Ticks / 1e7;
+
+        public void Run(Board b)
+        {
+            Recording = false;
+            started = Now;
+            ends = new double[Steps.Count];
+            var axisEnd = new Dictionary<int, double>();
+            double t = 0;
+            for (int k = 0; k < Steps.Count; k++)
+            {
+                var s = Steps[k];
+                if (s.axis >= 0)
+                {
+                    var x = b.Axes[s.axis];
+                    double from = x.End;
+                    axisEnd.TryGetValue(s.axis, out double at);
+                    if (t > at) x.Then(from, t - at);
+                    double to = s.abs ? s.pos : from + s.pos;
+                    double dur = Math.Abs(to - from) / (s.vel > 0 ? s.vel : 10000);
+                    x.Then(to, dur);
+                    t += dur;
+                    axisEnd[s.axis] = t;
+                }
+                else t += s.delay;
+                ends[k] = t;
+            }
+        }
+        /// <summary>The steps that have ended (all once stopped).</summary>
+        public int Done => started < 0 ? 0 : ends.Count(e => Now - started >= e);
+        public bool Running => started >= 0 && Done < Steps.Count;
+        public void Stop(Board b)
+        {
+            for (int i = 0; i < b.Axes.Length; i++) if ((Mask >> i & 1) != 0) b.Axes[i].Stop();
+            ends = new double[Steps.Count];
+        }
+    }
+
     public class TrgChannel { public int EncMode, EncInit, EncEnable, CmpMode, Width, Margin, CmpEnable, CmpNum, CmpPos, CmpCnt; public readonly Dictionary<int, int[]> Data = new Dictionary<int, int[]>(); }
 
     /// <summary>A pulse generator: from its start it gives Freq pulses a second, Number of them (0: until stopped).</summary>
@@ -169,6 +220,8 @@ namespace Drivers
         public readonly Dictionary<string, object[]> Params = new Dictionary<string, object[]>();
         /// <summary>Interpolation maps: map index to the axes it drives.</summary>
         public readonly Dictionary<int, int[]> Maps = new Dictionary<int, int[]>();
+        /// <summary>List motions (EtherCAT) by list index.</summary>
+        public readonly Dictionary<int, LmList> Lists = new Dictionary<int, LmList>();
         public string Name => Bus + " #" + Id;
         public int AxisMask => Axes.Length >= 31 ? -1 : (1 << Axes.Length) - 1;
     }

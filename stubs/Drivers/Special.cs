@@ -304,6 +304,39 @@ namespace Drivers
                     b = Machine.Find(bus, L(a[0]), out err); if (b == null) return true;
                     foreach (var k in b.Params.Keys.Where(k => k.StartsWith("ptm|")).ToList()) b.Params.Remove(k);
                     return true;
+                // list motion (Machine.cs LmList): Begin records the moves of the masked axes, Run plays them; the run's step
+                // (the ID of the step running, or of the last once all have ended), the steps done and its state (0 not run,
+                // 1 running, 3 ended)
+                case "ecmLmCtl_Begin":
+                    b = Machine.Find(bus, L(a[0]), out err); if (b != null) b.Lists[(int)L(a[1])] = new LmList { Mask = (uint)L(a[2]) };
+                    return true;
+                case "ecmLmCfg_SetStepId":
+                case "ecmLmCmd_Delay":
+                case "ecmLmCtl_Run":
+                case "ecmLmCtl_End":
+                case "ecmLmCtl_Stop":
+                case "ecmLmCtl_ClearQue":
+                case "ecmLmSt_GetRunStepInfo":
+                    b = Machine.Find(bus, L(a[0]), out err); if (b == null) return true;
+                    if (!b.Lists.TryGetValue((int)L(a[1]), out var lm)) { err = Machine.ERR_ARGUMENT; return true; }
+                    switch (name)
+                    {
+                        case "ecmLmCfg_SetStepId": lm.NextId = (int)L(a[2]); break;
+                        case "ecmLmCmd_Delay": if (lm.Recording) lm.Steps.Add((lm.NextId, -1, 0, false, 0, L(a[2]) / 1000.0)); break;
+                        case "ecmLmCtl_Run": if (lm.Recording) lm.Run(b); break;
+                        case "ecmLmCtl_End": lm.Recording = false; break;
+                        case "ecmLmCtl_Stop": lm.Stop(b); break;
+                        case "ecmLmCtl_ClearQue": lm.Steps.Clear(); break;
+                        default:
+                            int done = lm.Done;
+                            a[2] = lm.Steps.Count == 0 ? 0 : lm.Steps[Math.Min(done, lm.Steps.Count - 1)].id;
+                            a[3] = done;
+                            a[4] = lm.Recording ? 0 : lm.Running ? 1 : 3;
+                            break;
+                    }
+                    return true;
+                case "ecmLmResetAll":
+                    b = Machine.Find(bus, L(a[0]), out err); b?.Lists.Clear(); return true;
                 // AutoTorque's enable as SetEnable(enable, one-shot) kept it: the enable returned, the one-shot flag read back
                 case "ecmSxCfg_AutoTorq_GetEnable":
                     b = Machine.Find(bus, L(a[0]), out err); if (b == null) return true;

@@ -44,9 +44,10 @@ namespace ElvaVia
         public static readonly string[] HomePosClrMode = { "Clear at home", "Clear after offset", "No clear" };
         /// <summary>Absolute-encoder mode of a servo axis (0 incremental, 1 absolute).</summary>
         public enum AbsMode { Incremental, Absolute }
-        /// <summary>Functions a listed-motion item may call, by their number (servo networks and EtherCAT).</summary>
-        public enum LmFunctionList_NEMO { SxMove, SxMoveTo, SxSetSpeedPattern, IxMapAxes, IxLine, IxLineTo, IxArcA, IxArcATo, IxArcP, IxArcPTo, IxArc3P, IxArc3PTo, IxSetSpeedPattern, Dwell, DoPutOne }
-        public enum LmFunctionList_Ecat { SxMove, SxMoveTo, SxSetSpeedPattern, IxMapAxes, IxLine, IxLineTo, IxArcA, IxArcATo, IxArcP, IxArcPTo, IxArc3P, IxArc3PTo, IxSetSpeedPattern, Dwell, DoPutOne }
+        /// <summary>Functions a listed-motion item may call, by their number (servo networks and EtherCAT): LIST offers 1-3
+        /// under [SxMotion] and from 6 under [IxMotion] (to 15 on the servo networks, 16 on EtherCAT), as the pulse board's list.</summary>
+        public enum LmFunctionList_NEMO { SxSetSpeedPattern = 1, SxMove, SxMoveTo, IxMapAxes = 6, IxSetSpeedPattern, IxLine, IxLineTo, IxArcA, IxArcATo, IxArcP, IxArcPTo, IxArc3P, IxArc3PTo }
+        public enum LmFunctionList_Ecat { SxSetSpeedPattern = 1, SxMove, SxMoveTo, IxMapAxes = 6, IxSetSpeedPattern, IxLine, IxLineTo, IxArcA, IxArcATo, IxArcP, IxArcPTo, IxArc3P, IxArc3PTo, DelayTime }
         /// <summary>The signals of an EtherCAT axis's MIO state, by their bit (the MIO monitor's columns and its chooser menu).</summary>
         public enum MioState_Ecat { ALM, WARN, RDY, SVON, EMG, HOME_BUSY, HOME_DONE, INP, ZSPD, SPD_LIMIT, TORQ_LIMIT, FOLLOW_ERR, TP0, TP1, DIR, PEL, NEL, ORG, EZ, SWPEL, SWNEL, ESTOP, BUSY }
         public enum MioState_S_Ecat { ALM, WARN, RDY, SVON, EMG, HOME_BUSY, HOME_DONE, INP, ZSPD, SPD_LIMIT, TORQ_LIMIT, FOLLOW_ERR, TP0, TP1, DIR, PEL, NEL, ORG, EZ, SWPEL, SWNEL, ESTOP, BUSY }
