@@ -146,7 +146,7 @@ namespace Drivers
                 axis = b.Axes[i];
                 axis.Update();
                 AutoTorque(b, axis);
-                if (lo == "sxcfg_autotorq_setenable") axis.Moved = false;     // the moves after the enable count
+                if (lo == "sxcfg_autotorq_setenable") { axis.Moved = false; b.Params.Remove("autotorqrun|" + axis.Index); }   // the moves after the enable count
             }
             int first = kind == "axis" ? ax + 1 : at;           // first argument after board and axis
             var vals = new List<int>();                          // indexes of the inputs after them

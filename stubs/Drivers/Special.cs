@@ -318,7 +318,7 @@ namespace Drivers
                 case "ecmLmCtl_ClearQue":
                 case "ecmLmSt_GetRunStepInfo":
                     b = Machine.Find(bus, L(a[0]), out err); if (b == null) return true;
-                    if (!b.Lists.TryGetValue((int)L(a[1]), out var lm)) { err = Machine.ERR_ARGUMENT; return true; }
+                    if (!b.Lists.TryGetValue((int)L(a[1]), out var lm)) { if (!name.StartsWith("ecmLmCtl_") || name == "ecmLmCtl_Run") err = Machine.ERR_ARGUMENT; return true; }
                     switch (name)
                     {
                         case "ecmLmCfg_SetStepId": lm.NextId = (int)L(a[2]); break;
