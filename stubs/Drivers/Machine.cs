@@ -2,7 +2,8 @@
 // Which boards sit on which bus, with how many axes, I/O channels and slaves, is read from the plain settings file
 // machine.txt (shipped beside this file and copied next to the program), or from the file named by DRIVERS_MACHINE.
 // A board is found by a scan (load) of its bus; axes move at their speed (no acceleration), positions follow the
-// clock; what is written reads back. Tests set the machine's inputs with SetInput, SetAnalogInput, SetAlarm,
+// clock; what is written reads back. An EtherCAT board keeps its list motions (LmList), an AB trigger module slave its
+// encoder and compare channels (TrgChannel). Tests set the machine's inputs with SetInput, SetAnalogInput, SetAlarm,
 // SetEmergency and Reset.
 using System;
 using System.Collections.Generic;
