@@ -135,12 +135,15 @@ namespace Tests
                 Assert.Equal(new[] { "0.0000", "36.5000" }, new[] { rows[0].SubItems[2].Text, rows[1].SubItems[2].Text });
 
                 Form.Get<Button>(temp, "btnSetup").PerformClick();
+                Assert.False(Form.Get<SplitContainer>(temp, "scMain").Panel2Collapsed);
                 var tree = Form.Get<TreeView>(temp, "tvwChList");
                 tree.SelectedNode = tree.Nodes[0].Nodes[2];
                 temp.pgParam.AioRange = 3;
                 Assert.Equal(3L, slave.Sdo[(0x8000 + 2 * 16) << 8 | 9]);
                 Assert.Equal(3, temp.pgParam.AioRange);
                 Assert.False(slave.Sdo.ContainsKey(0x8000 << 8 | 9));
+                Form.Get<Button>(temp, "btnState").PerformClick();
+                Assert.False(Form.Get<SplitContainer>(temp, "scMain").Panel1Collapsed);
             }
             finally { Drivers.Machine.SetAnalogInput("EtherCAT", 0, 1, 0); CloseIo(temp); }
         }

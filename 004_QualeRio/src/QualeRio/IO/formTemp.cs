@@ -159,6 +159,8 @@ namespace QualeRio.IO
             // Assumes the device has at least one channel node.
             tvwChList.SelectedNode = tvwChList.Nodes[0].Nodes[0];
             tvwChList.ExpandAll();
+            // Mono's SplitContainer does not show the other panel by itself.
+            scMain.Panel2Collapsed = false;
             scMain.Panel1Collapsed = true;
         }
 
@@ -185,6 +187,7 @@ namespace QualeRio.IO
                 }
             }
 
+            scMain.Panel1Collapsed = false;
             scMain.Panel2Collapsed = true;
 
             // Checkboxes appear only with the graph, because they choose which channels are
