@@ -148,6 +148,16 @@ namespace Tests
             finally { Drivers.Machine.SetAnalogInput("EtherCAT", 0, 1, 0); CloseIo(temp); }
         }
 
+        // A slave of that profile that is another device (a turbo pump, 2070) gets no Temp Controller screen.
+        [Fact]
+        public void TempPanel_LeavesOutTheProfilesOtherDevices()
+        {
+            Drivers.Machine.Reset();
+            Drivers.Machine.Board("EtherCAT", 0).Slaves.Last().Sdo[0xF010 << 8 | 1] = 2070;
+            Btn("rbBtnDeviceLoad").PerformClick();
+            Assert.Empty(Form.Get<RibbonPanel>(main, "rbPnlTemp").Items);
+        }
+
         // A value typed on the number pad for a channel's value cell is put out by the device.
         [Fact]
         public void AoScreen_PutsOutTheTypedValue()
