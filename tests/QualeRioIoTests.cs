@@ -135,14 +135,27 @@ namespace Tests
                 Assert.Equal(new[] { "0.0000", "36.5000" }, new[] { rows[0].SubItems[2].Text, rows[1].SubItems[2].Text });
 
                 Form.Get<Button>(temp, "btnSetup").PerformClick();
+                Assert.False(Form.Get<SplitContainer>(temp, "scMain").Panel2Collapsed);
                 var tree = Form.Get<TreeView>(temp, "tvwChList");
                 tree.SelectedNode = tree.Nodes[0].Nodes[2];
                 temp.pgParam.AioRange = 3;
                 Assert.Equal(3L, slave.Sdo[(0x8000 + 2 * 16) << 8 | 9]);
                 Assert.Equal(3, temp.pgParam.AioRange);
                 Assert.False(slave.Sdo.ContainsKey(0x8000 << 8 | 9));
+                Form.Get<Button>(temp, "btnState").PerformClick();
+                Assert.False(Form.Get<SplitContainer>(temp, "scMain").Panel1Collapsed);
             }
             finally { Drivers.Machine.SetAnalogInput("EtherCAT", 0, 1, 0); CloseIo(temp); }
+        }
+
+        // A slave of that profile that is another device (a turbo pump, 2070) gets no Temp Controller screen.
+        [Fact]
+        public void TempPanel_LeavesOutTheProfilesOtherDevices()
+        {
+            Drivers.Machine.Reset();
+            Drivers.Machine.Board("EtherCAT", 0).Slaves.Last().Sdo[0xF010 << 8 | 1] = 2070;
+            Btn("rbBtnDeviceLoad").PerformClick();
+            Assert.Empty(Form.Get<RibbonPanel>(main, "rbPnlTemp").Items);
         }
 
         // A value typed on the number pad for a channel's value cell is put out by the device.
