@@ -153,7 +153,7 @@ namespace Tests
         public void TempPanel_LeavesOutTheProfilesOtherDevices()
         {
             Drivers.Machine.Reset();
-            Drivers.Machine.Board("EtherCAT", 0).Slaves.Last().Sdo[0xF010 << 8 | 1] = 2070;
+            Drivers.Machine.Board("EtherCAT", 0).Slaves[6].Sdo[0xF010 << 8 | 1] = 2070;
             Btn("rbBtnDeviceLoad").PerformClick();
             Assert.Empty(Form.Get<RibbonPanel>(main, "rbPnlTemp").Items);
         }
