@@ -129,21 +129,28 @@ namespace Tests
             finally { File.Delete(empty); Board.Fresh(4); Scan(); }
         }
 
-        // Save writes the devices' settings to the project file; Load puts them back.
+        // Save writes the devices' settings to the project file; Load puts them back: the axis names (shown in the device
+        // list) and the axis settings on the board.
         [Fact]
-        public void SaveThenLoad_RestoresTheAxisNames()
+        public void SaveThenLoad_RestoresTheAxisNamesAndSettings()
         {
             Scan();
             string file = Path.Combine(Path.GetTempPath(), "qualerio-project-" + Guid.NewGuid().ToString("N") + ".xml");
-            Info_Axis axis = WelredexSys.Devices.First(x => x.DeviceType == DevType.PCI_Pulse).Motion.axisList[1];
+            var axis = (Info_Axis_Pulse)WelredexSys.Devices.First(x => x.DeviceType == DevType.PCI_Pulse).Motion.axisList[1];
             axis.AxisName = "Lift";
+            axis.Output_Mode = 3;
             WithFile("rbBtnSave", file);
             Assert.Contains("Lift", File.ReadAllText(file));
             axis.AxisName = "Other";
+            axis.Output_Mode = 0;
             WithFile("rbBtnLoad", file);
             Assert.Equal("Lift", axis.AxisName);
+            Assert.Equal(3, axis.Output_Mode);     // read back from the board
+            Assert.Equal("Lift", AllNodes(((formDevList)Btn("rbBtnDevList").Tag).tvwDevList.Nodes).Single(n => n.Tag == axis).Text);
             File.Delete(file);
         }
+
+        static IEnumerable<TreeNode> AllNodes(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(AllNodes(n.Nodes)));
 
         [Fact]
         public void Update_ChecksTheUpdateDescriptionIntoTheWorkingFolder()

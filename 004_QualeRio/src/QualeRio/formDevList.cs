@@ -45,7 +45,13 @@ namespace QualeRio
                 {
                     TreeNode parent = devNode;
                     if (!string.IsNullOrEmpty(motion.name)) (parent = devNode.Nodes.Add(motion.name)).Tag = motion;
-                    foreach (Info_Axis axis in motion.axisList) parent.Nodes.Add(axis.AxisName).Tag = axis;
+                    foreach (Info_Axis axis in motion.axisList)
+                    {
+                        TreeNode axisNode = parent.Nodes.Add(axis.AxisName);
+                        axisNode.Tag = axis;
+                        // a name given elsewhere (Setup, a project loaded) shows here, as the MIO screen follows it
+                        axis.NameChangeEvent += (s, ne) => axisNode.Text = ne.name;
+                    }
                 }
                 for (int i = 0; i < dev.slaveCount; i++) devNode.Nodes.Add(string.Format("Slave {0}", i));
                 foreach (var list in new[] { dev.diList, dev.doList, dev.aiList, dev.aoList, dev.cntList, dev.pgList })
