@@ -64,10 +64,13 @@ namespace Tests
             }));
         }
 
-        // Style Save keeps the screens' layout; Load closes the screens and opens the saved ones again where they were.
+        // Style Save keeps the screens' layout; Load closes the screens and opens the saved ones again where they were,
+        // the current device staying current.
         [Fact]
         public void StyleSaveThenLoad_BringsTheSameScreensBack()
         {
+            Scan();
+            Select(DevType.PCI_Pulse);
             string file = Path.Combine(Path.GetTempPath(), "qualerio-style-" + Guid.NewGuid().ToString("N") + ".config");
             string[] buttons = { "rbBtnDevList", "rbBtnNavigator", "rbBtnLogView" };
             QualeRio.Monitor.formGraph graph = null;
@@ -85,6 +88,7 @@ namespace Tests
                 Assert.Equal(states, buttons.Select(b => ((DockContent)Btn(b).Tag).DockState).ToArray());
                 Assert.All(buttons, b => Assert.False(((DockContent)Btn(b).Tag).IsDisposed));
                 Assert.Same(QualeRio.FormManager.T.dockPanel, graph.DockPanel);   // back where the layout holds it
+                Assert.Equal(DevType.PCI_Pulse, WelredexSys.Device.DeviceType);
             }
             finally { graph?.Close(); File.Delete(file); }
         }

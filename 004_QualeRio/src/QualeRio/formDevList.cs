@@ -37,10 +37,12 @@ namespace QualeRio
         {
             tvwDevList.BeginUpdate();
             tvwDevList.Nodes.Clear();
+            TreeNode current = null;
             foreach (Info_Dev dev in WelredexSys.Devices)
             {
                 TreeNode devNode = tvwDevList.Nodes.Add(dev.Name);
                 devNode.Tag = dev;
+                if (dev == WelredexSys.Device) current = devNode;
                 foreach (Info_Mot motion in dev.motionList)
                 {
                     TreeNode parent = devNode;
@@ -49,6 +51,7 @@ namespace QualeRio
                     {
                         TreeNode axisNode = parent.Nodes.Add(axis.AxisName);
                         axisNode.Tag = axis;
+                        if (dev == WelredexSys.Device && axis == Axes.Axis) current = axisNode;
                         // a name given elsewhere (Setup, a project loaded) shows here, as the MIO screen follows it
                         axis.NameChangeEvent += (s, ne) => axisNode.Text = ne.name;
                     }
@@ -59,6 +62,8 @@ namespace QualeRio
             }
             tvwDevList.ExpandAll();
             tvwDevList.EndUpdate();
+            // the current device and axis stay current (a list shown anew, as a loaded layout does, selected its first node)
+            tvwDevList.SelectedNode = current;
             if (WelredexSys.Device != null) UpdateVersion(WelredexSys.Device);
         }
 
