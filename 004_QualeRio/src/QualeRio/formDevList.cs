@@ -37,15 +37,24 @@ namespace QualeRio
         {
             tvwDevList.BeginUpdate();
             tvwDevList.Nodes.Clear();
+            TreeNode current = null;
             foreach (Info_Dev dev in WelredexSys.Devices)
             {
                 TreeNode devNode = tvwDevList.Nodes.Add(dev.Name);
                 devNode.Tag = dev;
+                if (dev == WelredexSys.Device) current = devNode;
                 foreach (Info_Mot motion in dev.motionList)
                 {
                     TreeNode parent = devNode;
                     if (!string.IsNullOrEmpty(motion.name)) (parent = devNode.Nodes.Add(motion.name)).Tag = motion;
-                    foreach (Info_Axis axis in motion.axisList) parent.Nodes.Add(axis.AxisName).Tag = axis;
+                    foreach (Info_Axis axis in motion.axisList)
+                    {
+                        TreeNode axisNode = parent.Nodes.Add(axis.AxisName);
+                        axisNode.Tag = axis;
+                        if (dev == WelredexSys.Device && axis == Axes.Axis) current = axisNode;
+                        // a name given elsewhere (Setup, a project loaded) shows here, as the MIO screen follows it
+                        axis.NameChangeEvent += (s, ne) => axisNode.Text = ne.name;
+                    }
                 }
                 for (int i = 0; i < dev.slaveCount; i++) devNode.Nodes.Add(string.Format("Slave {0}", i));
                 foreach (var list in new[] { dev.diList, dev.doList, dev.aiList, dev.aoList, dev.cntList, dev.pgList })
@@ -53,6 +62,8 @@ namespace QualeRio
             }
             tvwDevList.ExpandAll();
             tvwDevList.EndUpdate();
+            // the current device and axis stay current (a list shown anew, as a loaded layout does, selected its first node)
+            tvwDevList.SelectedNode = current;
             if (WelredexSys.Device != null) UpdateVersion(WelredexSys.Device);
         }
 
