@@ -265,16 +265,18 @@ namespace Drivers
                         for (int i = 0; i < ax2.Count; i++) ax2[i].Jog(dirs != null && i < dirs.Length && dirs[i] == 0 ? -1 : 1);
                         return null;
                     }
-                    // a multi-point path (EtherCAT's MPR): its points are kept per map as they are set, the last one ends it
-                    if (lo.StartsWith("ixcfg_mpr"))
+                    // a multi-point path (EtherCAT's MPR) or a spline: its points are kept per map as they are set, the last one
+                    // ends it; a spline runs the points its object held when it was built (its other settings are kept below)
+                    if (Regex.IsMatch(lo, "^ixcfg_(mpr|spline_(clearpool|addnewobj|setrefpoint|buildobj))"))
                     {
-                        string mk = "mprpath|" + L(V(0));
-                        if (lo.Contains("clearpool")) b.Params.Remove(mk);
+                        string mk = (lo.Contains("spline") ? "splpath|" : "mprpath|") + L(V(0));
+                        if (lo.Contains("clearpool")) { b.Params.Remove(mk); b.Params.Remove("splbuilt|" + L(V(0))); }
                         else if (lo.Contains("addnewobj")) { b.Params[mk] = new object[] { V(2), new SortedDictionary<int, double[]>() }; Put(new IntPtr(L(V(0)) + 1)); return ret; }
                         else if (lo.Contains("setrefpoint") && b.Params.TryGetValue(mk, out var mp)) ((SortedDictionary<int, double[]>)mp[1])[(int)L(V(2))] = ((double[])V(3)).ToArray();
+                        else if (lo.Contains("buildobj") && b.Params.TryGetValue(mk, out var sp)) b.Params["splbuilt|" + L(V(0))] = new object[] { sp[0], new SortedDictionary<int, double[]>((SortedDictionary<int, double[]>)sp[1]) };
                         return null;
                     }
-                    if (Regex.IsMatch(lo, "line|move|arc|hel|mpr"))
+                    if (Regex.IsMatch(lo, "line|move|arc|hel|mpr") && !lo.StartsWith("ixcfg_spline"))
                     {
                         bool abs = lo.Contains("to") || Regex.IsMatch(lo, "_a(_|$)");
                         var start = ax2.Select(x => x.Command).ToArray();
@@ -295,10 +297,10 @@ namespace Drivers
                             targets[1] = rel ? start[1] + e[1] : e[1];
                             if (hel != null && ax2.Count > 2) targets[2] += hel[2];
                         }
-                        else if (lo.Contains("mpr"))
+                        else if (lo.Contains("mpr") || lo.Contains("spline"))
                         {
                             // the path's points (relative ones from where it starts); reversed, it runs back to the first
-                            if (!b.Params.TryGetValue("mprpath|" + L(V(0)), out var mp) || ((SortedDictionary<int, double[]>)mp[1]).Count == 0) { err = Machine.ERR_ARGUMENT; return null; }
+                            if (!b.Params.TryGetValue((lo.Contains("mpr") ? "mprpath|" : "splbuilt|") + L(V(0)), out var mp) || ((SortedDictionary<int, double[]>)mp[1]).Count == 0) { err = Machine.ERR_ARGUMENT; return null; }
                             var pts = ((SortedDictionary<int, double[]>)mp[1]).Values;
                             var end = vals.Select(i => a[i]).OfType<bool>().FirstOrDefault() ? pts.First() : pts.Last();
                             for (int i = 0; i < end.Length && i < targets.Length; i++) targets[i] = L(mp[0]) != 0 ? end[i] : start[i] + end[i];

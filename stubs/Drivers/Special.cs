@@ -290,7 +290,9 @@ namespace Drivers
                 case "ecmPtmSt_GetRunSts":
                     b = Machine.Find(bus, L(a[0]), out err); if (b == null) return true;
                     {
-                        // 0: disabled (no Begin), 1: run complete, 2: running; the points run and those left
+                        // 0: disabled (no Begin), 1: run complete, 2: running; the points run and those left. The master
+                        // answers once per bus cycle (1 ms).
+                        System.Threading.Thread.Sleep(1);
                         if (!b.Params.TryGetValue("ptm|" + L(a[1]), out var pt)) { ret = 0; return true; }
                         var axes = (int[])pt[0];
                         int left = axes.Max(i => b.Axes[i].Queued + (b.Axes[i].Busy ? 1 : 0));

@@ -112,7 +112,7 @@ namespace MotionBoard
 
     public static class Sim
     {
-        public const int MAPS = 8, DIO_CHANNELS = 32;
+        public const int MAPS = 16, DIO_CHANNELS = 32;   // maps: the programs use up to 14 (a repeated line)
         public const int KIND_MOVE = 1, KIND_HOME = 2, KIND_IX = 3, KIND_LIST = 4, KIND_JOG = 5;
         public const int MST_STOP = 0, MST_RUN = 1, MST_HOMING = 2, MST_WAIT_INP = 3;
         public const int MIO_RDY = 0, MIO_ALM = 1, MIO_PEL = 2, MIO_NEL = 3, MIO_ORG = 4, MIO_DIR = 5, MIO_EZ = 9,

@@ -9,7 +9,7 @@ namespace ElvaVia
     public abstract partial class Info_Mot
     {
         public MonitorAxis MonitorAxis = new MonitorAxis();
-        /// <summary>The interpolation map the screen in use works on (the form type's number).</summary>
+        /// <summary>The interpolation map the screen in use works on (the form type's number, or the map it last mapped).</summary>
         public int IxMapIndex;
 
         // The firmware update of a servo-network board (QualeRio's FW screen): the board's driver by its family.

@@ -350,6 +350,8 @@ namespace ElvaVia
 
         public bool IxMapAxes(int mapIndex, int mapMask, int ixMode, ref int errorCode)
         {
+            // the map the screen in use works on is the one it maps (IxSetSpeed shows it)
+            IxMapIndex = mapIndex;
             if (IsEcat)
             {
                 int[] axes = System.Linq.Enumerable.Range(0, 32).Where(i => (mapMask >> i & 1) != 0).ToArray();

@@ -39,6 +39,8 @@ namespace QualeRio.MotionControl
 
             // Set properties
             formType = formType.IxLine;
+            // The form type's integer value is the interpolation map index, as in formIxArc.
+            mapIndex = (int)formType;
             EventManager.T.CurrentFormType = formType;
         }
 

@@ -507,12 +507,7 @@ namespace QualeRio.MotionControl
                                         errorCode, LogLevel.CMD));
                     isError = errorCode != 0;
 
-                    ElvaVia.EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_BuildObj(WelredexSys.Motion.ID, ixIndex, obj, ref errorCode);
-                    Log.Add(new LogInfo(Text, "ecmIxCfg_Spline_BuildObj", string.Format("netID = {0}", WelredexSys.Motion.ID),
-                                        errorCode, LogLevel.CMD));
-                    isError = errorCode != 0;
-                    // Jerk-smoothing settings need obj, so they are sent after the object is built
-                    // and before the reference points.
+                    // Jerk-smoothing settings need obj, so they are sent before the reference points.
                     isError = !Setup();
 
                     // A single splinePoint array is filled for every row, so every entry added to
@@ -531,6 +526,11 @@ namespace QualeRio.MotionControl
 
                         pgbUpdate.Invoke(new Action(() => pgbUpdate.Value = i));
                     }
+                    // The spline is built from the reference points set above.
+                    ElvaVia.EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_BuildObj(WelredexSys.Motion.ID, ixIndex, obj, ref errorCode);
+                    Log.Add(new LogInfo(Text, "ecmIxCfg_Spline_BuildObj", string.Format("netID = {0}", WelredexSys.Motion.ID),
+                                        errorCode, LogLevel.CMD));
+                    isError = errorCode != 0;
                     pgbUpdate.Invoke(new Action(() => pgbUpdate.Value = itemCount));
 
                     break;
