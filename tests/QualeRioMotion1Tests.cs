@@ -98,6 +98,9 @@ namespace Tests
                 hs.tbxWorkSpeed.Text = "7100";
                 Press(hs.btnSetup);
                 Assert.Equal(7100, MotionBoard.Sim.Read().Axes[0].HomeWork);
+                // a new scan reads the devices afresh: the board kept the speed
+                CloseScreens();
+                Assert.Equal("7100", OpenOn<formHomeSetSpeed>(DevType.PCI_Pulse, "rbBtnHomeSetSpeed").tbxWorkSpeed.Text);
             }
             finally { CloseScreens(); }
         }
@@ -171,9 +174,10 @@ namespace Tests
             finally { CloseScreens(); }
         }
 
-        // IxSpeed writes the interpolation map's changed speed pattern to the board; Master or Vector is written at once.
+        // IxSpeed writes the interpolation map's changed speed pattern to the board, and shows it read back when opened again;
+        // Master or Vector is written at once.
         [Fact]
-        public void IxSpeed_WritesTheChangedPattern()
+        public void IxSpeed_WritesTheChangedPattern_AndReadsItBack()
         {
             try
             {
@@ -186,6 +190,33 @@ namespace Tests
                 var vector = ix.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<RadioButton>().Single(r => r.Text == "Vector Speed");
                 vector.Checked = !vector.Checked;
                 Assert.Equal(vector.Checked ? 1 : 0, MotionBoard.Sim.Read().Ix[map].IsVector);
+                Btn("rbBtnIxSetSpeed").PerformClick();
+                Assert.Equal("12345", Open<formIxSetSpeed>("rbBtnIxSetSpeed").tbxWorkSpeed.Text);
+            }
+            finally { CloseScreens(); }
+        }
+
+        // The speed IxSpeed sets is that of the map IxLine moves on: the map of the screen in use, IxLine's own.
+        [Fact]
+        public void IxLine_MovesOnTheMapWhoseSpeedIxSpeedSets()
+        {
+            try
+            {
+                Scan();
+                Select(DevType.PCI_Pulse);
+                Open<formAxisList>("rbBtnAxisList");
+                Open<formIxArc>("rbBtnIxArc");
+                var line = Open<formIxLine>("rbBtnIxLine");
+                var ix = Open<formIxSetSpeed>("rbBtnIxSetSpeed");
+                ix.tbxWorkSpeed.Text = "4321";
+                Press(ix.btnSetup);
+                WelredexSys.Motion.axisList.ForEach(a => a.isSelected = false);
+                Axes.Axis = WelredexSys.Motion[0];
+                ClickAxes(0, 1, 1);
+                Press(Ctl(line, "btnRel"));
+                var log = Logged(() => Press(Ctl(line, "btnMoveP")));
+                int map = int.Parse(log.Single(l => l.title == "IxLineStart" && l.errorCode == 0).sender);
+                Assert.Equal(4321, MotionBoard.Sim.Read().Ix[map].Vel);
             }
             finally { CloseScreens(); }
         }
@@ -365,6 +396,85 @@ namespace Tests
                 // through the via point to the target (incremental): it ends at the target
                 axes[0].Wait(); axes[1].Wait();
                 Assert.Equal(new[] { x + 200, y - 30 }, new[] { axes[0].Command, axes[1].Command });
+            }
+            finally { CloseScreens(); }
+        }
+
+        static Drivers.Axis[] EcatAxes() => Drivers.Machine.Board("EtherCAT", 0).Axes;
+
+        // IxHelical on the EtherCAT network: X and Y picked in the axis list turn about the centre, Z moves by its travel.
+        [Fact]
+        public void IxHelical_OnEtherCAT_TurnsXYAboutTheCentre_AndMovesZ()
+        {
+            try
+            {
+                Scan();
+                Select(DevType.EtherCAT);
+                Open<formAxisList>("rbBtnAxisList");
+                var hel = Open<formIxArc>("rbBtnIxHelical");
+                foreach (var a in EcatAxes()) a.SetCommand(0);
+                WelredexSys.Motion.axisList.ForEach(a => a.isSelected = false);
+                Axes.Axis = WelredexSys.Motion[3];
+                ClickAxes(0, 0, 1, 1, 2, 2);
+                Ctl(hel, "tbxPosX0").Text = "1000";
+                Ctl(hel, "tbxPosY0").Text = "0";
+                Ctl(hel, "tbxPosX1").Text = "500";
+                Ctl(hel, "tbxAngle").Text = "180";
+                Press(Ctl(hel, "btnMoveP"));
+                foreach (var a in EcatAxes()) a.Wait();
+                Assert.Equal(new[] { 2000, 0, 500.0 }, EcatAxes().Take(3).Select(a => Math.Round(a.Command, 6)));
+            }
+            finally { CloseScreens(); }
+        }
+
+        // Spline on the EtherCAT network: the points registered are set into the device's spline object, which is built from
+        // them and run on Start: the axes end at the last point (relative to where they started).
+        [Fact]
+        public void Spline_OnEtherCAT_BuildsTheRegisteredPointsAndRunsThem()
+        {
+            try
+            {
+                var f = OpenOn<formIxSpline>(DevType.EtherCAT, "rbBtnIxSpline");
+                foreach (var a in EcatAxes()) a.SetCommand(0);
+                Press(Ctl(f, "btnRegister"));
+                var props = Form.Get<List<CustomProperty>>(f, "customPropertyList");
+                foreach (var pt in new[] { new[] { 100, 50 }, new[] { 200, 150 }, new[] { 300, 100 } })
+                {
+                    props[0].Value = pt[0].ToString(); props[1].Value = pt[1].ToString();
+                    Press(Ctl(f, "btnRegister"));
+                }
+                var start = Ctl(f, "btnStart");
+                Press(Ctl(f, "btnFunc1"));
+                Pump(() => start.Enabled);
+                var log = Logged(() => { Press(start); Pump(() => !v.runningState.HasFlag(QualeRio.d.RunningState.SPLINE)); Application.DoEvents(); });
+                Assert.Contains(log, l => l.title == "StateComplete" && l.details == "Complete");
+                Assert.Equal(new double[] { 300, 100 }, EcatAxes().Take(2).Select(a => a.Command));
+            }
+            finally { CloseScreens(); }
+        }
+
+        // PT on the EtherCAT network: each point registered is queued with its time after the one before; the run completes
+        // at the last point.
+        [Fact]
+        public void PtMotion_OnEtherCAT_RunsThePointsInTheirTimes()
+        {
+            try
+            {
+                var f = OpenOn<formPtMotion>(DevType.EtherCAT, "rbBtnPtMotion");
+                foreach (var a in EcatAxes()) a.SetCommand(0);
+                Press(Ctl(f, "btnRegister"));
+                var props = f.customPropertyList;
+                foreach (var pt in new[] { new[] { "0.2", "100", "50" }, new[] { "0.4", "200", "150" } })
+                {
+                    for (int i = 0; i < 3; i++) props[i].Value = pt[i];
+                    Press(Ctl(f, "btnRegister"));
+                }
+                var log = Logged(() => { Press(Ctl(f, "btnStart")); Pump(() => !v.runningState.HasFlag(QualeRio.d.RunningState.PTMOTION)); Application.DoEvents(); });
+                Assert.Equal(2, log.Count(l => l.title == "ecmPtmCmd_AddItem_PT" && l.details.StartsWith("durTime =0.2") && l.errorCode == 0));
+                Assert.Contains(log, l => l.title == "StateComplete" && l.details == "Complete");
+                // the screen's run ends with the last point's step; the axes reach it in its time
+                foreach (var a in EcatAxes()) a.Wait();
+                Assert.Equal(new double[] { 200, 150 }, EcatAxes().Take(2).Select(a => a.Command));
             }
             finally { CloseScreens(); }
         }
