@@ -57,5 +57,55 @@ namespace Tests
                 File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Windows), "TelmeTroLibCfg.ini"));
             }
         }
+
+        // The pulse board's log at level 4 is followed as the board's driver writes it: the move shows in the Detail view
+        // as it is made, and Dump lists it in the Simple view with its axis.
+        [Fact]
+        public void DllLogger_FollowsThePulseBoardsLog()
+        {
+            Scan();
+            Select(DevType.PCI_Pulse);
+            var dll = Open<formDllLogger>("rbBtnDllLog");
+            try
+            {
+                DllButton(dll, "4 : All").PerformClick();
+                Assert.True(DllButton(dll, "Viewer").Checked);
+
+                var single = Open<formSingleAxis>("rbBtnSingleAxis");
+                Axes.Axis = WelredexSys.Motion[2];
+                Press(Ctl(single, "btnRel"));
+                Ctl(single, "tbxPos1").Text = "700";
+                Press(Ctl(single, "btnMoveP"));
+                for (int i = 0; i < 500 && !dll.textViewer.rtbLog.Text.Contains("cmmSxMoveStart (2, 700) Exit"); i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+                Assert.Contains("cmmSxMoveStart (2, 700) Enter", dll.textViewer.rtbLog.Text);
+                for (int i = 0; i < 500 && !QualeRio.LazySingleTone<DllLogData>.t.logList.Any(l => l.Contains("cmmSxMoveStart (2, 700) Exit")); i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+
+                DllButton(dll, "Dump").PerformClick();
+                var rows = Enumerable.Empty<SimpleLog>();
+                for (int i = 0; i < 300 && !rows.Any(r => r.Func == "cmmSxMoveStart"); i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                    rows = dll.simpleViewer.dgvList.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<SimpleLog>().ToList();
+                }
+                var move = rows.Single(r => r.Func == "cmmSxMoveStart");
+                Assert.Equal("2", move.AxisID);
+                Assert.Equal(0, move.ErrorCode);
+            }
+            finally
+            {
+                DllButton(dll, "0 : Disable").PerformClick();
+                Close("rbBtnDllLog");
+                CloseScreens();
+            }
+        }
     }
 }

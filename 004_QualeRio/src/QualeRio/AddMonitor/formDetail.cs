@@ -114,8 +114,9 @@ namespace QualeRio.AddMonitor
             else
                 rtbLog.AppendText(e.Contents);
 
+            // on the editor's thread, as the text above: the watcher raises this on its own thread
             if (pf.btnAutoScroll.Checked)
-                rtbLog.GoEnd();
+                rtbLog.Invoke(new Action(rtbLog.GoEnd));
 
             // Only the first "\r\n" in a chunk closes an entry; the rest stays in sb. The +2 keeps
             // the break in the entry: sb "ab" plus chunk "c\r\nde" queues "abc\r\n" and leaves

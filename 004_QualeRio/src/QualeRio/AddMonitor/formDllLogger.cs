@@ -126,11 +126,19 @@ namespace QualeRio.AddMonitor
                 if (dlg.ShowDialog() == DialogResult.OK) LoadFile(dlg.FileName);
         }
 
-        /// <summary>The logger writes what the driver holds to its file (EtherCAT's memory log), and the views read it.</summary>
+        /// <summary>The views read what the log holds: the lines the viewer received (type 2), else the log's file (for
+        /// EtherCAT's memory log the file the logger dumps it to).</summary>
         void btnDump_Click(object sender, EventArgs e)
         {
             Dumped?.Invoke(this, EventArgs.Empty);
-            if (File.Exists(logInfo.filePath)) LoadFile(logInfo.filePath);
+            var data = LazySingleTone<DllLogData>.t;
+            if (logger.LogType == 2)
+            {
+                data.simpleLogList.Clear();
+                data.list = data.logList.SelectMany(text => text.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries)).ToList();
+                FileLoaded?.Invoke(this, EventArgs.Empty);
+            }
+            else if (File.Exists(logInfo.filePath)) LoadFile(logInfo.filePath);
         }
 
         void btnErrorOnly_Click(object sender, EventArgs e) => filterViewer.FilterChange();
