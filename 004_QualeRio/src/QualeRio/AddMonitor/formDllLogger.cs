@@ -177,7 +177,7 @@ namespace QualeRio.AddMonitor
 
         void InitializeComponent()
         {
-            rbMenu = new Ribbon { Dock = DockStyle.Top, Height = 93, CaptionBarVisible = false, Font = new Font("맑은 고딕", 9F) };
+            rbMenu = new Ribbon { Dock = DockStyle.Top, Height = 125, CaptionBarVisible = false, Font = new Font("맑은 고딕", 9F) };
             var tab = new RibbonTab { Text = "DLL Log" };
             var pnlLevel = new RibbonPanel { Text = "Level" };
             var pnlType = new RibbonPanel { Text = "Type" };
