@@ -3,7 +3,8 @@
 // it through (0 none, 1 failed calls, 2 commands (no reads) and failed calls, 3 and 4 every call: the library's Exclude
 // list is empty here). The type says where the lines go: 0 the file its settings file (TelmeTroLibCfg.ini in the Windows
 // folder) names as LogFilePath, 2 the log viewer's named pipe (TelmeTro_LogViewer: one line a message, the viewer answers
-// with one byte), 3 memory (at most the memory size in KB), written to a file by ecDlog_DumpMemoryLog2.
+// with one byte), 3 memory (at most the memory size in KB, 100000 KB while it is 0), written to a file by
+// ecDlog_DumpMemoryLog2.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -96,7 +97,7 @@ namespace Drivers
                 case 3:
                     memory.Add(line);
                     memoryBytes += line.Length + 2;
-                    while (memSizeKB > 0 && memoryBytes > memSizeKB * 1024L && memory.Count > 0)
+                    while (memoryBytes > (memSizeKB > 0 ? memSizeKB : 100000) * 1024L && memory.Count > 0)
                     {
                         memoryBytes -= memory[0].Length + 2;
                         memory.RemoveAt(0);

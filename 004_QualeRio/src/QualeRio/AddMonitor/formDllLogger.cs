@@ -204,6 +204,7 @@ namespace QualeRio.AddMonitor
             dockPanel = new DockPanel { Dock = DockStyle.Fill, DocumentStyle = DocumentStyle.DockingWindow, Theme = FormManager.Theme(AppSetup.t.style.ColorMode) };
 
             ClientSize = new Size(1000, 700);
+            Name = "formDllLogger";
             Text = "DLL Logger";
             Controls.Add(dockPanel);
             Controls.Add(rbMenu);
