@@ -33,7 +33,7 @@ namespace QualeRio.AddMonitor
 
         public Ribbon rbMenu;
         public RibbonButton btnSearch, btnAutoScroll;
-        RibbonButton btnErrorOnly, btnOpen, btnDump, btnClear;
+        RibbonButton btnErrorOnly;
         readonly RibbonButton[] levelButtons = new RibbonButton[5];
         readonly RibbonButton[] typeButtons = new RibbonButton[4];
         DockPanel dockPanel;
@@ -189,9 +189,9 @@ namespace QualeRio.AddMonitor
             typeButtons[0] = Button(pnlType, "File", btnType_Click, true, "Type");
             typeButtons[2] = Button(pnlType, "Viewer", btnType_Click, true, "Type");
             typeButtons[3] = Button(pnlType, "Memory", btnType_Click, true, "Type");
-            btnOpen = Button(pnlLog, "Open", btnOpen_Click);
-            btnDump = Button(pnlLog, "Dump", btnDump_Click);
-            btnClear = Button(pnlLog, "Clear", (s, e) => Clear());
+            Button(pnlLog, "Open", btnOpen_Click);
+            Button(pnlLog, "Dump", btnDump_Click);
+            Button(pnlLog, "Clear", (s, e) => Clear());
             btnErrorOnly = Button(pnlView, "Error Only", btnErrorOnly_Click, true);
             btnAutoScroll = Button(pnlView, "Auto Scroll", (s, e) => { }, true);
             btnAutoScroll.Checked = true;
