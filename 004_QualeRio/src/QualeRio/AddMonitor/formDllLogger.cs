@@ -33,7 +33,7 @@ namespace QualeRio.AddMonitor
 
         public Ribbon rbMenu;
         public RibbonButton btnSearch, btnAutoScroll;
-        RibbonButton btnErrorOnly, btnOpen, btnDump, btnClear;
+        RibbonButton btnErrorOnly;
         readonly RibbonButton[] levelButtons = new RibbonButton[5];
         readonly RibbonButton[] typeButtons = new RibbonButton[4];
         DockPanel dockPanel;
@@ -126,11 +126,19 @@ namespace QualeRio.AddMonitor
                 if (dlg.ShowDialog() == DialogResult.OK) LoadFile(dlg.FileName);
         }
 
-        /// <summary>The logger writes what the driver holds to its file (EtherCAT's memory log), and the views read it.</summary>
+        /// <summary>The views read what the log holds: the lines the viewer received (type 2), else the log's file (for
+        /// EtherCAT's memory log the file the logger dumps it to).</summary>
         void btnDump_Click(object sender, EventArgs e)
         {
             Dumped?.Invoke(this, EventArgs.Empty);
-            if (File.Exists(logInfo.filePath)) LoadFile(logInfo.filePath);
+            var data = LazySingleTone<DllLogData>.t;
+            if (logger.LogType == 2)
+            {
+                data.simpleLogList.Clear();
+                data.list = data.logList.SelectMany(text => text.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries)).ToList();
+                FileLoaded?.Invoke(this, EventArgs.Empty);
+            }
+            else if (File.Exists(logInfo.filePath)) LoadFile(logInfo.filePath);
         }
 
         void btnErrorOnly_Click(object sender, EventArgs e) => filterViewer.FilterChange();
@@ -169,7 +177,7 @@ namespace QualeRio.AddMonitor
 
         void InitializeComponent()
         {
-            rbMenu = new Ribbon { Dock = DockStyle.Top, Height = 93, CaptionBarVisible = false, Font = new Font("맑은 고딕", 9F) };
+            rbMenu = new Ribbon { Dock = DockStyle.Top, Height = 125, CaptionBarVisible = false, Font = new Font("맑은 고딕", 9F) };
             var tab = new RibbonTab { Text = "DLL Log" };
             var pnlLevel = new RibbonPanel { Text = "Level" };
             var pnlType = new RibbonPanel { Text = "Type" };
@@ -181,9 +189,9 @@ namespace QualeRio.AddMonitor
             typeButtons[0] = Button(pnlType, "File", btnType_Click, true, "Type");
             typeButtons[2] = Button(pnlType, "Viewer", btnType_Click, true, "Type");
             typeButtons[3] = Button(pnlType, "Memory", btnType_Click, true, "Type");
-            btnOpen = Button(pnlLog, "Open", btnOpen_Click);
-            btnDump = Button(pnlLog, "Dump", btnDump_Click);
-            btnClear = Button(pnlLog, "Clear", (s, e) => Clear());
+            Button(pnlLog, "Open", btnOpen_Click);
+            Button(pnlLog, "Dump", btnDump_Click);
+            Button(pnlLog, "Clear", (s, e) => Clear());
             btnErrorOnly = Button(pnlView, "Error Only", btnErrorOnly_Click, true);
             btnAutoScroll = Button(pnlView, "Auto Scroll", (s, e) => { }, true);
             btnAutoScroll.Checked = true;
@@ -196,6 +204,7 @@ namespace QualeRio.AddMonitor
             dockPanel = new DockPanel { Dock = DockStyle.Fill, DocumentStyle = DocumentStyle.DockingWindow, Theme = FormManager.Theme(AppSetup.t.style.ColorMode) };
 
             ClientSize = new Size(1000, 700);
+            Name = "formDllLogger";
             Text = "DLL Logger";
             Controls.Add(dockPanel);
             Controls.Add(rbMenu);
