@@ -265,10 +265,12 @@ namespace Drivers
                         for (int i = 0; i < ax2.Count; i++) ax2[i].Jog(dirs != null && i < dirs.Length && dirs[i] == 0 ? -1 : 1);
                         return null;
                     }
-                    // a multi-point path (EtherCAT's MPR): its points are kept per map as they are set, the last one ends it
-                    if (lo.StartsWith("ixcfg_mpr"))
+                    // a multi-point path (EtherCAT's MPR, and its spline through reference points): its points are kept per map
+                    // as they are set, the last one ends it
+                    string path = lo.Contains("spline") ? "splinepath|" : "mprpath|";
+                    if (Regex.IsMatch(lo, "^ixcfg_(mpr|spline)"))
                     {
-                        string mk = "mprpath|" + L(V(0));
+                        string mk = path + L(V(0));
                         if (lo.Contains("clearpool")) b.Params.Remove(mk);
                         else if (lo.Contains("addnewobj")) { b.Params[mk] = new object[] { V(2), new SortedDictionary<int, double[]>() }; Put(new IntPtr(L(V(0)) + 1)); return ret; }
                         else if (lo.Contains("setrefpoint") && b.Params.TryGetValue(mk, out var mp)) ((SortedDictionary<int, double[]>)mp[1])[(int)L(V(2))] = ((double[])V(3)).ToArray();
@@ -295,10 +297,10 @@ namespace Drivers
                             targets[1] = rel ? start[1] + e[1] : e[1];
                             if (hel != null && ax2.Count > 2) targets[2] += hel[2];
                         }
-                        else if (lo.Contains("mpr"))
+                        else if (Regex.IsMatch(lo, "mpr|spline"))
                         {
                             // the path's points (relative ones from where it starts); reversed, it runs back to the first
-                            if (!b.Params.TryGetValue("mprpath|" + L(V(0)), out var mp) || ((SortedDictionary<int, double[]>)mp[1]).Count == 0) { err = Machine.ERR_ARGUMENT; return null; }
+                            if (!b.Params.TryGetValue(path + L(V(0)), out var mp) || ((SortedDictionary<int, double[]>)mp[1]).Count == 0) { err = Machine.ERR_ARGUMENT; return null; }
                             var pts = ((SortedDictionary<int, double[]>)mp[1]).Values;
                             var end = vals.Select(i => a[i]).OfType<bool>().FirstOrDefault() ? pts.First() : pts.Last();
                             for (int i = 0; i < end.Length && i < targets.Length; i++) targets[i] = L(mp[0]) != 0 ? end[i] : start[i] + end[i];

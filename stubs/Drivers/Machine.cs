@@ -39,9 +39,9 @@ namespace Drivers
             }
         }
         public double Feedback => Command + FeedOffset;
-        public bool Busy => jogVel != 0 || Now < t1 || next.Count > 0;
+        public bool Busy { get { Advance(Now); return jogVel != 0 || Now < t1 || next.Count > 0; } }
         /// <summary>Moves still to run after the one running (position-time points).</summary>
-        public int Queued => next.Count;
+        public int Queued { get { Advance(Now); return next.Count; } }
         /// <summary>Where the moves queued end.</summary>
         public double End => next.Count > 0 ? next.Last()[0] : p1;
 

@@ -496,11 +496,10 @@ namespace MotionBuilder4
                 progressIndex = e.ProgressPercentage;
             }
             catch { }
-
-            v.runningState &= ~d.RunningState.SPLINE;
         }
         private void StateComplete(object sender, RunWorkerCompletedEventArgs e)
         {
+            v.runningState &= ~d.RunningState.SPLINE;
             if (e.Cancelled) ucLogView.sLog.Add(ixIndex.ToString(), "StateComplete", "SplineMotion Cancelled", 100, 0);
             else if (e.Error != null) ucLogView.sLog.Add(ixIndex.ToString(), "StateComplete", e.Error.Message.ToString(), 100, 0);
             else ucLogView.sLog.Add(ixIndex.ToString(), "StateComplete", "SplineMotion Complete", 100, 0);
