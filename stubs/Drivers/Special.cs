@@ -304,6 +304,39 @@ namespace Drivers
                     b = Machine.Find(bus, L(a[0]), out err); if (b == null) return true;
                     foreach (var k in b.Params.Keys.Where(k => k.StartsWith("ptm|")).ToList()) b.Params.Remove(k);
                     return true;
+                // ---------------------------------------------------------------- list motion (EtherCAT Lm, NEMO Lmx)
+                // Begin/Start names the list's axes (a mask); its moves run as they are sent, each under the step ID set
+                // before it; the list runs while its axes move and has ended once it was run and they stand
+                case "ecmLmCtl_Begin":
+                case "LmxStart" when nemo:
+                    b = Machine.Find(bus, L(a[0]), out err); if (b == null) return true;
+                    b.Params["lm|" + L(a[1])] = new object[] { L(a[name == "LmxStart" ? 3 : 2]), -1, name == "LmxStart" };
+                    return true;
+                case "ecmLmCfg_SetStepId":
+                case "LmxSetNextItemId" when nemo:
+                case "ecmLmCtl_Run":
+                case "ecmLmCtl_End":
+                case "LmxEnd" when nemo:
+                case "ecmLmSt_GetRunStepInfo":
+                case "ecmLmSt_GetRunSts":
+                case "LmxGetStates" when nemo:
+                    b = Machine.Find(bus, L(a[0]), out err); if (b == null) return true;
+                    {
+                        if (!b.Params.TryGetValue("lm|" + L(a[1]), out var lm)) { if (name.Contains("Get")) ret = 0; else if (!name.Contains("End")) err = Machine.ERR_ARGUMENT; return true; }
+                        bool running = Enumerable.Range(0, b.Axes.Length).Any(i => (L(lm[0]) >> i & 1) != 0 && b.Axes[i].Busy);
+                        switch (name)
+                        {
+                            case "ecmLmCfg_SetStepId": case "LmxSetNextItemId": lm[1] = (int)L(a[2]); break;
+                            case "ecmLmCtl_Run": lm[2] = true; break;
+                            case "ecmLmCtl_End": case "LmxEnd": b.Params.Remove("lm|" + L(a[1])); break;
+                            // the step running, the steps queued (none: each runs as it is sent), the state (1 run, 3 end)
+                            case "ecmLmSt_GetRunStepInfo": a[2] = Math.Max(0, (int)L(lm[1])); a[3] = 0; a[4] = running ? 1 : (bool)lm[2] ? 3 : 0; break;
+                            case "ecmLmSt_GetRunSts": ret = running ? 1 : 0; break;
+                            // 1: running, 2: the step running
+                            case "LmxGetStates": a[3] = L(a[2]) == 2 ? Math.Max(0, (int)L(lm[1])) : L(a[2]) == 1 ? (running ? 1 : 0) : 0; break;
+                        }
+                        return true;
+                    }
                 // AutoTorque's enable as SetEnable(enable, one-shot) kept it: the enable returned, the one-shot flag read back
                 case "ecmSxCfg_AutoTorq_GetEnable":
                     b = Machine.Find(bus, L(a[0]), out err); if (b == null) return true;
