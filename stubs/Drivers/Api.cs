@@ -198,6 +198,7 @@ namespace Drivers
                 {
                     if (lo.Contains("isconnected")) { Put(1); return ret; }
                     int bits = (axis.Servo ? 1 : 0) | (axis.Alarm ? 2 : 0) | (axis.Busy ? 0 : 1 << 13) | (axis.Direction < 0 ? 1 << 5 : 0);
+                    if (bus == "EtherCAT" && lo == "sxst_getflags" && axis.Servo) bits |= 1 << 2;     // EtherCAT's motion flags: servo on is bit 2
                     Put(bits); return ret;
                 }
                 else if (Regex.IsMatch(lo, "position|count|cmdpos|feedpos|touchprobepos"))
