@@ -145,6 +145,7 @@ namespace Drivers
                 if (i < 0 || i >= b.Axes.Length) { err = Machine.ERR_AXIS; return null; }
                 axis = b.Axes[i];
                 axis.Update();
+                if (bus == "EtherCAT") Special.AutoTorque(b, axis);
             }
             int first = kind == "axis" ? ax + 1 : at;           // first argument after board and axis
             var vals = new List<int>();                          // indexes of the inputs after them
@@ -185,6 +186,7 @@ namespace Drivers
                     double p = vals.Select(i => a[i]).Where(o => o is double || o is float).Select(D).DefaultIfEmpty(Dv(0)).First();
                     bool abs = lo.Contains("moveto");
                     axis.MoveTo(abs ? p : axis.Command + p);
+                    if (bus == "EtherCAT" && b.Params.TryGetValue("sxcfg_autotorqenable|" + axis.Index, out var atq) && L(atq[0]) != 0) b.Params["autotorqarmed|" + axis.Index] = new object[0];   // AutoTorque (Special)
                     bool wait = !(lo.EndsWith("start") || lo.EndsWith("_nb"));
                     if (wait && vals.Count > 1 && IsInt(a[vals[vals.Count - 1]])) wait = L(a[vals[vals.Count - 1]]) != 0;
                     if (wait) axis.Wait();

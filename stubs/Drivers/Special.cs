@@ -79,6 +79,24 @@ namespace Drivers
             return box;
         }
 
+        /// <summary>
+        /// AutoTorque (EtherCAT): a move made while the axis's AutoTorque was enabled arms it (Api); once that move has
+        /// ended the drive switches to torque mode (operation mode 10) and puts out the set torque, the Single value or
+        /// the last Multi step's; one-shot mode turns AutoTorque off after it.
+        /// </summary>
+        public static void AutoTorque(Board b, Axis axis)
+        {
+            string at = "|" + axis.Index;
+            if (!b.Params.ContainsKey("autotorqarmed" + at) || axis.Busy) return;
+            b.Params.Remove("autotorqarmed" + at);
+            int count = b.Params.TryGetValue("sxcfg_autotorqvalmode" + at, out var steps) && steps.Length > 1 ? (int)L(steps[1]) : 1;
+            string multi = b.Params.Keys.FirstOrDefault(k => k.StartsWith("sxcfg_autotorqmultival" + at + "," + (count - 1) + ","));
+            if (count > 1 && multi != null) axis.Torque = double.Parse(multi.Substring(multi.LastIndexOf(',') + 1));
+            else if (b.Params.TryGetValue("sxcfg_autotorqvalue" + at, out var v) && v.Length > 0) axis.Torque = L(v[0]);
+            b.Params["sxcfg_opermode" + at] = new object[] { 10 };
+            if (b.Params.TryGetValue("sxcfg_autotorqenable" + at, out var en) && en.Length > 1 && L(en[1]) != 0) en[0] = false;
+        }
+
         /// <summary>Calls that answer what a scan found; null when the call is not one of them.</summary>
         public static bool Try(string bus, string name, object[] a, ref int err, out object ret)
         {
@@ -345,6 +363,22 @@ namespace Drivers
                         b.Params.TryGetValue("sxcfg_autotorqenable|" + L(a[1]), out var st);
                         ret = st != null && L(st[0]) != 0 ? 1 : 0;
                         a[2] = st != null && st.Length > 1 && L(st[1]) != 0;
+                        return true;
+                    }
+                // AutoTorque's value mode (single-mode flag, number of values), kept for the axis
+                case "ecmSxCfg_AutoTorq_SetValMode":
+                    b = Machine.Find(bus, L(a[0]), out err); if (b == null) return true;
+                    if (L(a[1]) < 0 || L(a[1]) >= b.Axes.Length) { err = Machine.ERR_AXIS; return true; }
+                    b.Params["sxcfg_autotorqvalmode|" + L(a[1])] = new object[] { a[2], a[3] };
+                    return true;
+                // an axis's operation mode (CiA 402: 8 position, 9 velocity, 10 torque), position until set; AutoTorque may
+                // have switched it (below)
+                case "ecmSxCfg_GetOperMode":
+                    b = Machine.Find(bus, L(a[0]), out err); if (b == null) return true;
+                    if (L(a[1]) < 0 || L(a[1]) >= b.Axes.Length) { err = Machine.ERR_AXIS; return true; }
+                    {
+                        AutoTorque(b, b.Axes[L(a[1])]);
+                        ret = b.Params.TryGetValue("sxcfg_opermode|" + L(a[1]), out var st) && st.Length > 0 ? L(st[0]) : 8;
                         return true;
                     }
                 case "ecmGn_GetAxisList":
