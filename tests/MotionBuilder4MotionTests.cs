@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -107,6 +108,172 @@ namespace Tests
             if (!Btn("rbBtnHomeReturn").Checked) Btn("rbBtnHomeReturn").PerformClick();
             Form.Call(Window<formHomeReturn>("HomeReturn"), "btnHomming_Click");
             Reaches(axis, 0);
+        }
+
+        // The EtherCAT board current, with its first two axes; the screens' own lists of settings are typed into.
+        static Drivers.Board Ecat()
+        {
+            Select(d.DevType.EtherCAT);
+            Device.CurrentMotion = Device.CurrentDevice.motionList[0];
+            return Drivers.Machine.Board("EtherCAT", 0);
+        }
+
+        static System.Collections.Generic.List<CustomProperty> Props(object screen) => Form.Get<System.Collections.Generic.List<CustomProperty>>(screen, "customPropertyList");
+
+        static void Ends(System.ComponentModel.BackgroundWorker worker)
+        {
+            for (int i = 0; i < 1000 && worker.IsBusy; i++) { Application.DoEvents(); Thread.Sleep(10); }
+            Assert.False(worker.IsBusy);
+        }
+
+        // Spline (EtherCAT): the registered points (relative to where the axes stand) are built into the board's spline,
+        // which ends at the last; its end frees the program for the next scan.
+        [Fact]
+        public void Spline_MovesTheAxesThroughTheirPointsToTheLast()
+        {
+            var board = Ecat();
+            Open("rbBtnIxSpline");
+            var spline = Window<formIxSpline>("IxSpline");
+            Form.Call(spline, "btnRegister_Click");            // the two axes confirmed
+            foreach (var (x, y) in new[] { ("100", "50"), ("200", "0"), ("300", "80") })
+            {
+                Props(spline)[0].Value = x; Props(spline)[1].Value = y;
+                Form.Call(spline, "btnRegister_Click");
+            }
+            Form.Call(spline, "btnStart_Click");
+            Ends(Form.Get<System.ComponentModel.BackgroundWorker>(spline, "worker"));
+            Reaches(board.Axes[0], 300);
+            Reaches(board.Axes[1], 80);
+            Assert.Equal(d.RunningState.NONE, v.runningState & d.RunningState.SPLINE);
+            Btn("rbBtnIxSpline").PerformClick();
+        }
+
+        // PT (EtherCAT): each registered point of the picked axes is reached at its time, the last one ends the run.
+        [Fact]
+        public void Pt_ReachesEachPointAtItsTime()
+        {
+            var board = Ecat();
+            AxisMask.CurrentAxisMask = 3;
+            Open("rbBtnPtMotion");
+            var pt = Window<formPtMotion>("PtMotion");
+            Form.Call(pt, "btnRegister_Click");                // Time and one position per axis
+            foreach (var (t, x, y) in new[] { ("0.05", "100", "50"), ("0.1", "200", "-40"), ("0.2", "300", "80") })
+            {
+                Props(pt)[0].Value = t; Props(pt)[1].Value = x; Props(pt)[2].Value = y;
+                Form.Call(pt, "btnRegister_Click");
+            }
+            Form.Call(pt, "btnStart_Click");
+            Ends(Form.Get<System.ComponentModel.BackgroundWorker>(pt, "worker"));
+            Assert.Equal(new[] { 300.0, 80 }, board.Axes.Take(2).Select(a => a.Command));
+            Btn("rbBtnPtMotion").PerformClick();
+        }
+
+        // LIST (MLink2, the NEMO list motion): the registered single-axis moves run in order and the list ends.
+        [Fact]
+        public void List_RunsItsMovesOnTheBoard()
+        {
+            Select(d.DevType.MLink2);
+            Device.CurrentMotion = Device.CurrentDevice.motionList[0];
+            Open("rbBtnListMotion");
+            var list = Window<formListedMotion>("ListedMotion");
+            var combo = Form.Get<ComboBox>(list, "cmbLmItemFunction");
+            combo.SelectedItem = combo.Items.Cast<object>().First(o => o.ToString() == "SxMoveTo");
+            foreach (var (n, pos) in new[] { (1, "700"), (2, "-300") })
+            {
+                var item = Form.Get<object>(list, "sxMoveTo");
+                Form.Set(item, "AxisNumber", "[" + n + "] " + Device.CurrentMotion[n].AxisName);
+                Form.Set(item, "Position", pos);
+                Form.Call(list, "btnRegister_Click");
+            }
+            Form.Call(list, "btnStart_Click");
+            Ends(Form.Get<System.ComponentModel.BackgroundWorker>(list, "worker"));
+            Reaches(BoardAxis("MLink2", 0, 1), 700);
+            Reaches(BoardAxis("MLink2", 0, 2), -300);
+            Btn("rbBtnListMotion").PerformClick();
+        }
+
+        // MPR2X (EtherCAT): Start runs the registered path (relative points) and ends at its last point.
+        [Fact]
+        public void Mpr2X_StartEndsAtTheLastPoint()
+        {
+            var board = Ecat();
+            Open("rbBtnMprLin2X");
+            var mpr = Window<formMprLin2X>("Mpr2X");
+            Form.Call(mpr, "btnRegister_Click");
+            var point = Form.Get<formMprLin2X.MprPoint>(mpr, "pgPoint");
+            foreach (var (x, y) in new[] { ("500", "100"), ("900", "-200") })
+            {
+                point.PositionX = x; point.PositionY = y; point.RoundData = "0";
+                Form.Call(mpr, "btnRegister_Click");
+            }
+            Form.Get<Button>(mpr, "btnMoveP").PerformClick();
+            Reaches(board.Axes[0], 900);
+            Reaches(board.Axes[1], -200);
+            Btn("rbBtnMprLin2X").PerformClick();
+        }
+
+        // Via (EtherCAT): Start moves the chosen axes through the via point to the target (absolute).
+        [Fact]
+        public void Via_MovesToTheTarget()
+        {
+            var board = Ecat();
+            Open("rbBtnIxVia");
+            var via = Window<formIxVia>("IxVia");
+            var setup = Form.Get<object>(via, "pgIxVia");
+            foreach (var (name, value) in new[] { ("Axis0", Item.axisNumber[0]), ("Axis1", Item.axisNumber[1]), ("AbsPosMode", Item.absMode[1]),
+                ("RoundDataType", Item.roundData[0]), ("P0_X", "300"), ("P0_Y", "400"), ("P1_X", "600"), ("P1_Y", "100"), ("NormalRadius", "10"), ("MinimumRadius", "1") })
+                Form.Set(setup, name, value);
+            Form.Call(via, "btnRegister_Click");
+            Form.Get<Button>(via, "btnStart").PerformClick();
+            Reaches(board.Axes[0], 600);
+            Reaches(board.Axes[1], 100);
+            Btn("rbBtnIxVia").PerformClick();
+        }
+
+        // Gantry (EtherCAT): teaching moves master and slave to each step target, searches the slave's least torque about
+        // it, and lists the slave's position for each step; both end at the last target.
+        [Fact]
+        public void Gantry_TeachesEachStepAndEndsAtTheLast()
+        {
+            var board = Ecat();
+            Device.CurrentMotion[0].IsServoOn = true;
+            Open("rbBtnGantry");
+            var gantry = Window<formGantry>("Gantry");
+            var setup = Form.Get<object>(gantry, "pgSetup");
+            foreach (var (name, value) in new[] { ("StepStartPosition", "100"), ("StepCount", "1"), ("StepInterval", "200"),
+                ("MicroStepCount", "2"), ("MicroStepInterval", "10"), ("SearchDelay", "1") })
+                Form.Set(setup, name, value);
+            Form.Call(gantry, "btnRegister_Click");
+            Form.Call(gantry, "btnStart_Click");
+            Ends(Form.Get<System.ComponentModel.BackgroundWorker>(gantry, "worker"));
+            Application.DoEvents();
+            Assert.Equal(new[] { "100", "300" }, Form.Get<ListView>(gantry, "lvwItem").Items.Cast<ListViewItem>().Select(r => r.SubItems[2].Text));
+            Assert.Equal(new[] { 300.0, 300 }, board.Axes.Take(2).Select(a => a.Command));
+            Btn("rbBtnGantry").PerformClick();
+        }
+
+        // AutoTrq (EtherCAT): with AutoTorque enabled, the axis's next move ends in torque mode with the set torque.
+        [Fact]
+        public void AutoTorque_SwitchesTheAxisToTorqueAfterItsMove()
+        {
+            var board = Ecat();
+            Axis.CurrentAxis = Device.CurrentMotion[1];
+            Axis.CurrentAxis.appSpeed[(int)d.SpeedIndex.Velocity] = 100000;
+            Open("rbBtnAutoTorque");
+            var auto = Window<formAutoTorque>("AutoTorque");
+            Form.Get<TextBox>(auto, "tbxTorque1").Text = "120";
+            Form.Get<CheckBox>(auto, "chkAutoTorqueEnable").Checked = true;
+            Open("rbBtnSingleAxis");
+            var single = Window<formSingleAxis>("SingleAxis");
+            Form.Get<RadioButton>(single, "rdoAbs").PerformClick();
+            Form.Get<TextBox>(single, "edtPos1").Text = "1500";
+            Press(single, "btnMoveP", "btnMove_MouseDown", "btnMove_MouseUp");
+            Reaches(board.Axes[1], 1500);
+            Assert.Equal((int)d.controlMode.TORQUE, Axis.CurrentAxis.ControlMode);
+            Assert.Equal(120, board.Axes[1].Torque);
+            Form.Get<CheckBox>(auto, "chkAutoTorqueEnable").Checked = false;
+            Btn("rbBtnSingleAxis").PerformClick();
+            Btn("rbBtnAutoTorque").PerformClick();
         }
     }
 }
