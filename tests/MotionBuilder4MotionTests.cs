@@ -275,5 +275,85 @@ namespace Tests
             Btn("rbBtnSingleAxis").PerformClick();
             Btn("rbBtnAutoTorque").PerformClick();
         }
+
+        // The IO tab's screen of a scanned board's channels, opened by its button.
+        static T IoScreen<T>(string list, string board) where T : System.Windows.Forms.Form
+        {
+            Scan();
+            Form.Get<System.Collections.Generic.List<RibbonButton>>(main, list).First(b => b.Text.Contains(board)).PerformClick();
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
+        // DI (pulse board): the lamps follow the board's inputs (inputs.txt).
+        [Fact]
+        public void Di_LampsFollowTheBoardsInputs()
+        {
+            var di = IoScreen<formDIO>("diBtnList", "LX508");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(MotionBoard.Sim.Dir, "inputs.txt"), "di=5\n");
+            Form.Call(di, "UpdateState");
+            Assert.Equal(new[] { true, false, true, false }, di.btnList.Take(4).Select(b => b.BackColor == System.Drawing.Color.LimeGreen));
+            System.IO.File.WriteAllText(System.IO.Path.Combine(MotionBoard.Sim.Dir, "inputs.txt"), "");
+            di.Close();
+        }
+
+        // AI (DX): in State mode each channel shows the voltage the board reads.
+        [Fact]
+        public void Ai_ShowsTheBoardsVoltage()
+        {
+            var ai = IoScreen<formAI>("aiBtnList", "DX");
+            Form.Call(ai, "btnState_Click");
+            Drivers.Machine.Board("DX", 0).AI[1] = 3.25;
+            using (var g = ai.CreateGraphics()) Form.Call(ai, "formAI_Paint", new PaintEventArgs(g, ai.ClientRectangle));
+            Assert.Equal("3.2500", Form.Get<ListView>(ai, "lvwItem").Items[1].SubItems[2].Text);
+            ai.Close();
+        }
+
+        // AO (DX): a click on a channel's value opens the key pad; the typed voltage goes out on the board.
+        [Fact]
+        public void Ao_WritesTheTypedVoltage()
+        {
+            var ao = IoScreen<formAO>("aoBtnList", "DX");
+            Form.Call(ao, "btnState_Click");
+            var list = Form.Get<ListView>(ao, "lvwItem");
+            var second = new MouseEventArgs(MouseButtons.Left, 1, list.Columns[1].Width + list.Columns[0].Width + 5, 55, 0);   // channel 1's value
+            Form.Modal(() => Form.Call(ao, "lvwItem_MouseUp", second), pad =>
+            {
+                pad.Controls.OfType<TextBox>().First().Text = "2.5";
+                pad.Controls.OfType<TableLayoutPanel>().First().Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            });
+            Assert.Equal(2.5, Drivers.Machine.Board("DX", 0).AO[1]);
+            ao.Close();
+        }
+
+        // Counter (DX): State shows the pulses counted on the board; Clear All clears the board's counters.
+        [Fact]
+        public void Counter_ShowsAndClearsTheBoardsCount()
+        {
+            var cnt = IoScreen<formCounter>("cntBtnList", "DX");
+            var board = Drivers.Machine.Board("DX", 0);
+            board.Pg[0].Freq = 10000; board.Pg[0].Number = 50; board.Pg[0].Start();     // pulses wired to counter 0
+            for (int i = 0; i < 100 && board.Count(0) < 50; i++) Thread.Sleep(10);
+            Form.Call(cnt, "btnState_Click");
+            using (var g = cnt.CreateGraphics()) Form.Call(cnt, "formCounter_Paint", new PaintEventArgs(g, cnt.ClientRectangle));
+            Assert.Equal("50", Form.Get<ListView>(cnt, "lvwItem").Items[0].SubItems[2].Text);
+            Form.Call(cnt, "counterClearAllToolStripMenuItem_Click");
+            Assert.Equal(0, board.Count(0));
+            cnt.Close();
+        }
+
+        // Custom DI: a window of every loaded DI channel; its lamps follow the inputs of their board.
+        [Fact]
+        public void CustomDi_LampsFollowTheirBoardsInputs()
+        {
+            Scan();
+            Btn("rbBtnAddCustomDi").PerformClick();
+            var custom = Application.OpenForms.OfType<formCustomIO>().Last();
+            var lamps = custom.Controls[0].Controls.Cast<Button>().Where(b => Form.Get<d.DevType>(b.Tag, "deviceType") == d.DevType.PCI_Pulse).Take(2).ToList();
+            System.IO.File.WriteAllText(System.IO.Path.Combine(MotionBoard.Sim.Dir, "inputs.txt"), "di=2\n");
+            for (int i = 0; i < 50 && lamps[1].BackColor != System.Drawing.Color.LimeGreen; i++) { Application.DoEvents(); Thread.Sleep(10); }
+            Assert.Equal(new[] { false, true }, lamps.Select(b => b.BackColor == System.Drawing.Color.LimeGreen));
+            System.IO.File.WriteAllText(System.IO.Path.Combine(MotionBoard.Sim.Dir, "inputs.txt"), "");
+            custom.Close();
+        }
     }
 }

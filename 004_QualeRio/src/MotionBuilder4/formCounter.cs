@@ -377,6 +377,7 @@ namespace MotionBuilder4
             int row = 0;
             switch (this.deviceType)
             {
+                case d.DevType.DAQ_SD: case d.DevType.DAQ_LX: case d.DevType.DAQ_DX:   // the board counters read as cEIP's
                 case d.DevType.cEIP:
                     {
                         int ch = 0;
