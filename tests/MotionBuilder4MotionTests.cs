@@ -296,15 +296,16 @@ namespace Tests
             di.Close();
         }
 
-        // AI (DX): in State mode each channel shows the voltage the board reads.
+        // AI (DX): in State mode each channel shows the voltage the board reads, refreshed by the main window's timer.
         [Fact]
         public void Ai_ShowsTheBoardsVoltage()
         {
             var ai = IoScreen<formAI>("aiBtnList", "DX");
             Form.Call(ai, "btnState_Click");
             Drivers.Machine.Board("DX", 0).AI[1] = 3.25;
-            using (var g = ai.CreateGraphics()) Form.Call(ai, "formAI_Paint", new PaintEventArgs(g, ai.ClientRectangle));
-            Assert.Equal("3.2500", Form.Get<ListView>(ai, "lvwItem").Items[1].SubItems[2].Text);
+            var value = Form.Get<ListView>(ai, "lvwItem").Items[1].SubItems[2];
+            for (int i = 0; i < 100 && value.Text != "3.2500"; i++) { Application.DoEvents(); Thread.Sleep(10); }    // the main window's AI timer
+            Assert.Equal("3.2500", value.Text);
             ai.Close();
         }
 
@@ -325,7 +326,8 @@ namespace Tests
             ao.Close();
         }
 
-        // Counter (DX): State shows the pulses counted on the board; Clear All clears the board's counters.
+        // Counter (DX): State shows the pulses counted on the board (refreshed by the main window's timer); Clear All clears
+        // the board's counters.
         [Fact]
         public void Counter_ShowsAndClearsTheBoardsCount()
         {
@@ -334,8 +336,9 @@ namespace Tests
             board.Pg[0].Freq = 10000; board.Pg[0].Number = 50; board.Pg[0].Start();     // pulses wired to counter 0
             for (int i = 0; i < 100 && board.Count(0) < 50; i++) Thread.Sleep(10);
             Form.Call(cnt, "btnState_Click");
-            using (var g = cnt.CreateGraphics()) Form.Call(cnt, "formCounter_Paint", new PaintEventArgs(g, cnt.ClientRectangle));
-            Assert.Equal("50", Form.Get<ListView>(cnt, "lvwItem").Items[0].SubItems[2].Text);
+            var value = Form.Get<ListView>(cnt, "lvwItem").Items[0].SubItems[2];
+            for (int i = 0; i < 100 && value.Text != "50"; i++) { Application.DoEvents(); Thread.Sleep(10); }    // the main window's counter timer
+            Assert.Equal("50", value.Text);
             Form.Call(cnt, "counterClearAllToolStripMenuItem_Click");
             Assert.Equal(0, board.Count(0));
             cnt.Close();

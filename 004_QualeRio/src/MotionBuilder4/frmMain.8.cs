@@ -423,6 +423,7 @@ namespace MotionBuilder4
           aoBtnList.Clear();
           cntBtnList.Clear();
           pgBtnList.Clear();
+          AiCheck = null; CntCheck = null;      // the refresh of the screens of the scan before
           List.diCustomDevice.Clear();
           customDiBtnList.Clear();
           // RemoveRange leaves the last item in place; the shown code re-adds the Add button to

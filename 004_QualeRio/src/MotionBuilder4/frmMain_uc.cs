@@ -131,6 +131,7 @@ namespace MotionBuilder4
                     foreach (formAI af in di.aiList)
                     {
                         af.UpdateIntervalChangeEvent += (s, ex) => { v.aiUpdateInterval = ex.updateInterval; t_AiList.Interval = v.aiUpdateInterval; };
+                        AiCheck += af.UpdateAI;
                         af.FormNameChangeEvent += (s, ex) => { aiBtnList[af.deviceIndex].Text = ex.name; };
                         af.FormClosing += (s, ex) => { aiBtnList[af.deviceIndex].Checked = false; };
                         aiBtnList[af.deviceIndex].Click += (s, ex) =>
@@ -176,6 +177,7 @@ namespace MotionBuilder4
                     foreach (formCounter cf in di.cntList)
                     {
                         cf.UpdateIntervalChangeEvent += (s, ex) => { v.cntUpdateInterval = ex.updateInterval; t_CounterList.Interval = v.cntUpdateInterval; };
+                        CntCheck += cf.UpdateCnt;
                         cntBtnList[cf.deviceIndex].Click += (s, ex) =>
                         {
                             cf.Show(this);
