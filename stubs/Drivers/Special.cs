@@ -374,6 +374,7 @@ namespace Drivers
                 case "ecmLmCtl_Stop":
                 case "ecmLmCtl_ClearQue":
                 case "ecmLmSt_GetRunStepInfo":
+                case "ecmLmSt_GetRunSts":
                     b = Machine.Find(bus, L(a[0]), out err); if (b == null) return true;
                     if (!b.Lists.TryGetValue((int)L(a[1]), out var lm)) { if (!name.StartsWith("ecmLmCtl_") || name == "ecmLmCtl_Run") err = Machine.ERR_ARGUMENT; return true; }
                     switch (name)
@@ -384,6 +385,7 @@ namespace Drivers
                         case "ecmLmCtl_End": lm.Recording = false; break;
                         case "ecmLmCtl_Stop": lm.Stop(b); break;
                         case "ecmLmCtl_ClearQue": lm.Steps.Clear(); break;
+                        case "ecmLmSt_GetRunSts": ret = lm.Running ? 1 : 0; break;
                         default:
                             int done = lm.Done;
                             a[2] = lm.Steps.Count == 0 ? 0 : lm.Steps[Math.Min(done, lm.Steps.Count - 1)].id;
@@ -394,6 +396,23 @@ namespace Drivers
                     return true;
                 case "ecmLmResetAll":
                     b = Machine.Find(bus, L(a[0]), out err); b?.Lists.Clear(); return true;
+                // NEMO list motion (Lmx): Start names the list's axes (a mask); its moves run as they are sent, each under the
+                // item ID set before it; the list runs while its axes move
+                case "LmxStart" when nemo:
+                    b = Machine.Find(bus, L(a[0]), out err); if (b != null) b.Params["lmx|" + L(a[1])] = new object[] { L(a[3]), -1 };
+                    return true;
+                case "LmxSetNextItemId" when nemo:
+                case "LmxEnd" when nemo:
+                case "LmxGetStates" when nemo:
+                    b = Machine.Find(bus, L(a[0]), out err); if (b == null) return true;
+                    {
+                        if (!b.Params.TryGetValue("lmx|" + L(a[1]), out var lx)) { if (name == "LmxGetStates") a[3] = 0; else if (name != "LmxEnd") err = Machine.ERR_ARGUMENT; return true; }
+                        bool running = Enumerable.Range(0, b.Axes.Length).Any(i => (L(lx[0]) >> i & 1) != 0 && b.Axes[i].Busy);
+                        if (name == "LmxSetNextItemId") lx[1] = (int)L(a[2]);
+                        else if (name == "LmxEnd") b.Params.Remove("lmx|" + L(a[1]));
+                        else a[3] = L(a[2]) == 2 ? Math.Max(0, (int)L(lx[1])) : L(a[2]) == 1 ? (running ? 1 : 0) : 0;    // state 1: running, 2: the item running
+                        return true;
+                    }
                 // AutoTorque's enable as SetEnable(enable, one-shot) kept it: the enable returned, the one-shot flag read back
                 case "ecmSxCfg_AutoTorq_GetEnable":
                     b = Machine.Find(bus, L(a[0]), out err); if (b == null) return true;
