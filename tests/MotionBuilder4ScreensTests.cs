@@ -67,7 +67,7 @@ namespace Tests
             var form = Window<formAutoTorque>("AutoTorque");
             var enable = Form.Get<CheckBox>(form, "chkAutoTorqueEnable");
             Form.Get<TextBox>(form, "tbxTorque1").Text = "120";
-            var log = Logged(() => enable.Checked = true);
+            var log = Logged(() => enable.Checked = true).Where(e => e.Command.StartsWith("ecmSxCfg_AutoTorq")).ToList();   // the main window's state timer logs too
             Assert.Equal(new[] { "ecmSxCfg_AutoTorq_SetValMode", "ecmSxCfg_AutoTorq_SetValue", "ecmSxCfg_AutoTorq_SetLimit", "ecmSxCfg_AutoTorq_SetEnable" },
                 log.Select(e => e.Command));
             Assert.Contains("OutTorqueVal : 120", log[1].LogMessage);
