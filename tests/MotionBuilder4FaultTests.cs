@@ -80,6 +80,22 @@ namespace Tests
             Assert.True(Btn("rbBtnDr").Visible);
         }
 
+        // Serial (here a cEIP serial module, as the settings' SerialModuleCount gives) opens its terminal on its setup
+        // grid, at 9600 baud and 8 data bits.
+        [Fact]
+        public void Serial_OpensItsTerminalOnTheSetup()
+        {
+            AppSetup.serialModuleCount = 1;
+            try { Scan(); } finally { AppSetup.serialModuleCount = 0; }
+            var btn = Form.Get<RibbonPanel>(main, "rbPnlSerial").Items.OfType<RibbonButton>().First(b => b.Text == "Serial");
+            btn.PerformClick();
+            var serial = List.serialDevice[0];
+            Assert.True(serial.Visible);
+            var setup = Form.Get<PropertyGrid>(serial, "pgSetup").SelectedObject;
+            Assert.Equal(new[] { "9600", "8" }, new[] { Form.Get<string>(setup, "BaudRate"), Form.Get<string>(setup, "DataBit") });
+            btn.PerformClick();
+        }
+
         static void Pump(int ms)
         {
             for (var end = DateTime.Now.AddMilliseconds(ms); DateTime.Now < end;) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }

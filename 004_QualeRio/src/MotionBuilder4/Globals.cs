@@ -300,8 +300,9 @@ namespace MotionBuilder4
         public static string[] dioUsage = { "General", "Interrupt" };
         public static string[] dioUsage_LX2 = { "General", "Interrupt", "Counter" };
         public static string[] comPort = System.IO.Ports.SerialPort.GetPortNames();
-        public static string[] baudRate = { "9600", "19200", "38400", "57600", "115200" };
-        public static string[] dataBit = { "7", "8" };
+        // The serial screen starts at baud rate 7 and data bit 2 (9600 and 8, the other version's defaults).
+        public static string[] baudRate = { "75", "110", "300", "600", "1200", "2400", "4800", "9600", "19200", "38400", "57600", "115200" };
+        public static string[] dataBit = { "6", "7", "8" };
         public static string[] stopBit = { "None", "One", "Two", "OnePointFive" };
         public static string[] parityBit = { "None", "Odd", "Even", "Mark", "Space" };
         public static string[] handShake = { "None", "XOnXOff", "RequestToSend", "RequestToSendXOnXOff" };
