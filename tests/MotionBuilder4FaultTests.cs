@@ -96,6 +96,40 @@ namespace Tests
             btn.PerformClick();
         }
 
+        // A DI window closed by its own close box comes back on its ribbon button, reading again.
+        [Fact]
+        public void DiWindow_ClosedThenItsButton_ShowsItAgain()
+        {
+            Scan();
+            var btn = Form.Get<System.Collections.Generic.List<RibbonButton>>(main, "diBtnList")[0];
+            btn.PerformClick();
+            var di = List.device.First(x => x.deviceType == d.DevType.PCI_Pulse).diList[0];
+            di.Close();
+            Assert.False(btn.Checked);
+            btn.PerformClick();
+            Assert.True(di.Visible);
+            Assert.True(btn.Checked);
+            Assert.True(Form.Get<Timer>(di, "t_Update").Enabled);
+            di.Close();
+        }
+
+        // The pulse board's DI logic of every channel goes into the project file and comes back from it.
+        [Fact]
+        public void PulseDiLogic_IsSavedAndLoaded()
+        {
+            Scan();
+            var di = List.device.First(x => x.deviceType == d.DevType.PCI_Pulse).diList[0];
+            di[10].Logic = true;
+            string file = Path.Combine(Path.GetTempPath(), "mb4-dilogic-" + Guid.NewGuid().ToString("N") + ".xml");
+            var log = Logged(() => WithFile("rbBtnSave", file));
+            Assert.DoesNotContain(log, e => e.Command == "cmmDiGetInputLogic" && e.ErrorCode != "-");
+            di[10].Logic = false;
+            WithFile("rbBtnLoad", file);
+            Assert.True(di[10].Logic);
+            di[10].Logic = false;
+            File.Delete(file);
+        }
+
         static void Pump(int ms)
         {
             for (var end = DateTime.Now.AddMilliseconds(ms); DateTime.Now < end;) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }

@@ -83,8 +83,9 @@ namespace MotionBuilder4
             }
             t_Update.Interval = isDO ? v.doUpdateInterval : v.diUpdateInterval;
             t_Update.Tick += (s, e) => UpdateState();
-            Shown += (s, e) => t_Update.Start();
-            FormClosing += (s, e) => t_Update.Stop();
+            // Closing hides the window, as AI, AO and Counter keep theirs: its ribbon button shows it again.
+            VisibleChanged += (s, e) => t_Update.Enabled = Visible;
+            FormClosing += (s, e) => { if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; Hide(); } };
         }
 
         void UpdateState()
