@@ -275,7 +275,7 @@ namespace CMDLL
 
         public static int cmmDiGetInputLogic(int channel, ref int diLogic)
         {
-            var v_ = new double[] { To<double>(diLogic) }; int r_ = Cmm.Read(channel, "DiInputLogic", v_); diLogic = To<int>(v_[0]); return r_;
+            return Cmm.DiGetInputLogic(channel, ref diLogic);
         }
 
         public static int cmmDiGetOne(int channel, ref int diState)
@@ -285,7 +285,7 @@ namespace CMDLL
 
         public static int cmmDiSetInputLogic(int channel, int x00)
         {
-            int r_ = Cmm.Keep(channel, "DiInputLogic", 0, To<double>(x00)); return r_;
+            return Cmm.DiSetInputLogic(channel, To<int>(x00));
         }
 
         public static int cmmDlogSetup(int logLevel, string filePath)

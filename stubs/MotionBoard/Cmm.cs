@@ -566,6 +566,9 @@ namespace MotionBoard
             // ---------------------------------------------------------------- added for 004's CMDLL and 008's ElvaVia.CMM (stubs/MotionBoard/CMDLL.cs)
         public static int CfgGetInMode(int axis, ref int mode, ref int arg) { int m = 0, g = 0; int r = Sim.Call(axis, false, (b, a) => { m = a.InMode; g = a.InModeArg; return OK; }); mode = m; arg = g; return r; }
         public static int CfgGetOutMode(int axis, ref int mode) { int m = 0; int r = Sim.Call(axis, false, (b, a) => { m = a.OutMode; return OK; }); mode = m; return r; }
+        public static int DiGetInputLogic(int ch, ref int logic) { if (ch < 0 || ch >= Sim.DIO_CHANNELS) return Bad(Sim.ERR_CHANNEL); int v = 0; int r = Sim.Call(-2, false, b => { v = (int)(b.DiLogic >> ch & 1); return OK; }); logic = v; return r; }
+        public static int DiSetInputLogic(int ch, int logic) => ch < 0 || ch >= Sim.DIO_CHANNELS ? Bad(Sim.ERR_CHANNEL) :
+            Sim.Call(-2, true, b => { if (logic != 0) b.DiLogic |= 1u << ch; else b.DiLogic &= ~(1u << ch); return OK; });
         public static int DoSetOutputLogic(int ch, int logic) => ch < 0 || ch >= Sim.DIO_CHANNELS ? Bad(Sim.ERR_CHANNEL) :
             Sim.Call(-2, true, b => { if (logic != 0) b.DoLogic |= 1u << ch; else b.DoLogic &= ~(1u << ch); return OK; });
         /// <summary>The axis an error code names (none: -1) and its reason (the code itself).</summary>

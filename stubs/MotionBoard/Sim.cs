@@ -101,7 +101,7 @@ namespace MotionBoard
     public class Board
     {
         public AxisState[] Axes;
-        public uint DoBits, DiBits, DoLogic;
+        public uint DoBits, DiBits, DoLogic, DiLogic;
         public int SeqMode;
         public IxMap[] Ix = Enumerable.Range(0, Sim.MAPS).Select(i => new IxMap()).ToArray();
         public MotionList[] Lists = Enumerable.Range(0, Sim.MAPS).Select(i => new MotionList()).ToArray();

@@ -1893,9 +1893,10 @@ namespace MotionBuilder4
                             // container.
                             for (chCount = 0; chCount < dev.diList.Count; chCount++)
                             {
-                                // Groups are looked up by an "ID" attribute equal to the list
-                                // index. A group with no match is skipped without logging.
-                                XmlNode nodeDI = nodeRoot.ChildNodes[1].SelectSingleNode(string.Format("descendant::DI[@ID='{0}']", chCount));
+                                // Groups are looked up by the "Number" attribute the save gives
+                                // them, equal to the list index. A group with no match is skipped
+                                // without logging.
+                                XmlNode nodeDI = nodeRoot.ChildNodes[1].SelectSingleNode(string.Format("descendant::DI[@Number='{0}']", chCount));
                                 if (nodeDI == null)
                                     continue;
 
@@ -1941,7 +1942,7 @@ namespace MotionBuilder4
                             for (chCount = 0; chCount < dev.doList.Count; chCount++)
                             {
                                 // DO groups come from the third child of Device.
-                                XmlNode nodeDO = nodeRoot.ChildNodes[2].SelectSingleNode(string.Format("descendant::DO[@ID='{0}']", chCount));
+                                XmlNode nodeDO = nodeRoot.ChildNodes[2].SelectSingleNode(string.Format("descendant::DO[@Number='{0}']", chCount));
                                 if (nodeDO == null)
                                     continue;
 
@@ -2030,7 +2031,7 @@ namespace MotionBuilder4
                             {
                                 // AI groups come from the fourth child of Device. AO groups are
                                 // not loaded.
-                                XmlNode nodeAI = nodeRoot.ChildNodes[3].SelectSingleNode(string.Format("descendant::AI[@ID='{0}']", chCount));
+                                XmlNode nodeAI = nodeRoot.ChildNodes[3].SelectSingleNode(string.Format("descendant::AI[@Number='{0}']", chCount));
                                 if (nodeAI == null)
                                     continue;
 
