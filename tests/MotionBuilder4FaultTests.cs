@@ -105,6 +105,7 @@ namespace Tests
             btn.PerformClick();
             var di = List.device.First(x => x.deviceType == d.DevType.PCI_Pulse).diList[0];
             di.Close();
+            Assert.False(di.Visible);
             Assert.False(btn.Checked);
             btn.PerformClick();
             Assert.True(di.Visible);

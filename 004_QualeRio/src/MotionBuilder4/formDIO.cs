@@ -85,7 +85,7 @@ namespace MotionBuilder4
             t_Update.Tick += (s, e) => UpdateState();
             // Closing hides the window, as AI, AO and Counter keep theirs: its ribbon button shows it again.
             VisibleChanged += (s, e) => t_Update.Enabled = Visible;
-            FormClosing += (s, e) => { if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; Hide(); } };
+            FormClosing += (s, e) => { t_Update.Stop(); if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; Visible = false; } };
         }
 
         void UpdateState()
