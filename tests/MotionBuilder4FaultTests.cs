@@ -12,7 +12,7 @@ namespace Tests
     // monitor after the current device changes, DR on the boards it is for.
     public partial class MotionBuilder4Tests
     {
-        // In the One layout IxLine and IxArc open the interpolation speed window beside themselves.
+        // In the One layout IxLine and IxArc open the interpolation speed window beside themselves, Home its home speed window.
         [Fact]
         public void IxLineAndIxArcInOne_OpenTheirSpeedWindow()
         {
@@ -30,6 +30,11 @@ namespace Tests
                 Btn(button).PerformClick();
             }
             Btn("rbBtnIxSetSpeed").PerformClick();
+            // Home opens the home speed window the same way
+            Open("rbBtnHomeReturn");
+            Assert.True(Btn("rbBtnHomeSetSpeed").Checked);
+            Btn("rbBtnHomeReturn").PerformClick();
+            Btn("rbBtnHomeSetSpeed").PerformClick();
         }
 
         // The performance monitor stays open on a second EtherCAT network picked in the Device List (its fourth axis picked

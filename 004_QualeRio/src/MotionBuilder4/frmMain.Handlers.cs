@@ -100,6 +100,7 @@ namespace MotionBuilder4
         private void rbBtnHomeReturn_Click(object sender, EventArgs e)
         {
             Toggle(rbBtnHomeReturn, HomeReturn, () => HomeReturn = new formHomeReturn(), DockState.Document);
+            if (rbBtnHomeReturn.Checked) FormType.CurrentFormType = d.formType.HOMERETURN;    // as its Enter does once shown (not under Mono)
         }
 
         private void rbBtnAutoTorque_Click(object sender, EventArgs e)
