@@ -119,6 +119,28 @@ namespace Tests
             finally { CloseScreens(); }
         }
 
+        // On EtherCAT the list holds the drives' homing methods: the one picked goes to the drive by its number, stays picked
+        // as the screen updates, and Start homes with it.
+        [Fact]
+        public void Home_OnEtherCAT_HomesByThePickedHomingMethod()
+        {
+            try
+            {
+                var home = OpenOn<formHomeReturn>(DevType.EtherCAT, "rbBtnHomeReturn");
+                var axis = Drivers.Machine.Board("EtherCAT", 0).Axes[Axes.Axis.ID];
+                axis.MoveTo(1500); axis.Wait();
+                var modes = Form.Get<ComboBox>(home, "cbxHomeMode");
+                modes.SelectedIndex = modes.Items.IndexOf(Item.homeMode_E[34]);
+                Assert.Equal(35, Axes.Axis.Home_Mode);
+                home.UpdateForm(null, EventArgs.Empty);
+                Assert.Equal(Item.homeMode_E[34], modes.Text);
+                Press(Ctl(home, "btnStart"));
+                Pump(() => axis.Command == 0);
+                Assert.Equal(0, axis.Command);
+            }
+            finally { CloseScreens(); }
+        }
+
         [Fact]
         public void SxSpeed_ReadsTheBoard_AndWritesTheChangedSpeedBack()
         {

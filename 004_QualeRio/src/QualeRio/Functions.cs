@@ -75,11 +75,11 @@ namespace QualeRio
             return path;
         }
 
-        /// <summary>Index of the value in the array (by its text), -1 when it is not there.</summary>
+        /// <summary>Index of the value in the array (by its text, or by the number of a "N : ..." label), -1 when it is not there.</summary>
         public static int ArrayFind(this Array array, object value)
         {
             for (int i = 0; i < array.Length; i++)
-                if (Equals(array.GetValue(i)?.ToString(), value?.ToString())) return i;
+                if (Equals(array.GetValue(i)?.ToString(), value?.ToString()) || array.GetValue(i)?.ToString().Split(':')[0].Trim() == value?.ToString()) return i;
             return -1;
         }
 

@@ -36,6 +36,8 @@ namespace ElvaVia
         public enum SpeedPatternFlag { NONE = 0, WorkSpeed = 1, Acceleration = 2, Deceleration = 4, InitSpeed = 8, EndSpeed = 16, JerkRatio = 32, SpeedMode = 64, NotSet = 128 }
         /// <summary>Labels of the home-return modes, "Mode N : ..." (the setup sheet reads N back from the label).</summary>
         public static string[] homeMode = System.Linq.Enumerable.Range(0, 13).Select(i => string.Format("Mode {0} : Home mode {0}", i)).ToArray();
+        /// <summary>The home modes of the pulse board and the servo networks (homeMode, until an EtherCAT device is selected).</summary>
+        public static readonly string[] homeMode_P = homeMode;
         /// <summary>Labels of the EtherCAT drives' homing methods, "N : ..." (the home screen swaps homeMode to the list of the selected drive).</summary>
         public static readonly string[] homeMode_E = System.Linq.Enumerable.Range(1, 35).Select(i => string.Format("{0} : Homing method {0}", i)).ToArray();
         public static readonly string[] homeMode_CMC = System.Linq.Enumerable.Range(1, 35).Select(i => string.Format("{0} : Homing method {0}", i)).ToArray();

@@ -28,6 +28,8 @@ namespace ElvaVia
                 if (device == value) return;
                 Device_prv = device;
                 device = value;
+                // the home modes its axes take (the older model's current motion chose them so)
+                if (device != null) Item.homeMode = device.DeviceProperty == DeviceProperty.ETHERCAT ? Item.homeMode_E : Item.homeMode_P;
                 // The axis the screens work on follows to the selected device (its first axis).
                 if (device != null && device.HasMotion && device.Motion.axisList.Count > 0 && !device.Motion.axisList.Contains(Axes.Axis))
                     Axes.Axis = device.Motion.axisList[0];
