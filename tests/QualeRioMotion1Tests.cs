@@ -32,7 +32,6 @@ namespace Tests
         {
             Scan();
             Select(type);
-            Form.Get<ListView>(main.ucLogView, "lvLogView").Items.Clear();     // the scan's rows (see Dispose)
             return Open<T>(button);
         }
 

@@ -64,6 +64,7 @@ namespace Tests
         // Runs a Save or Load button: its file dialog gets the path typed in and is confirmed.
         static void WithFile(string button, string path)
         {
+            EmptyLog();
             Assert.Equal(1, Form.Modal(() => Btn(button).PerformClick(), dlg =>
             {
                 for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
@@ -72,9 +73,14 @@ namespace Tests
             }));
         }
 
+        // Screens and files are opened with an empty log view: the scan's rows and a polling screen's fill it, and under Mono a
+        // full log view lays out all its rows on each entry, which held up the tests' pumping.
+        static void EmptyLog() => main.ucLogView.lvLogView.Items.Clear();
+
         // A tool of the Main tab: its button opens the screen its Value names, in the button's Tag.
         static T Open<T>(string button) where T : class
         {
+            EmptyLog();
             var btn = Btn(button);
             if (btn.Checked) btn.PerformClick();
             btn.PerformClick();

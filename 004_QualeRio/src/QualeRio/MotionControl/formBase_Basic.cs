@@ -309,9 +309,15 @@ namespace QualeRio.MotionControl
                 else Thread.Sleep(10);
             }
 
-            button.BackColor = System.Drawing.Color.Transparent;
-            button.ForeColor = System.Drawing.Color.LightSteelBlue;
-            button.BackgroundImage = button.Name.Contains("MoveN")?QualeRio.Properties.Resources.Con_MoveN : QualeRio.Properties.Resources.Con_MoveP;
+            // The look is restored on the button's own thread, as btnStop's is (drawing from this pool thread corrupted
+            // the graphics library's memory under Mono); a button closed meanwhile is left as it is.
+            if (button.IsDisposed || !button.IsHandleCreated) return;
+            button.BeginInvoke(new Action(() =>
+            {
+                button.BackColor = System.Drawing.Color.Transparent;
+                button.ForeColor = System.Drawing.Color.LightSteelBlue;
+                button.BackgroundImage = button.Name.Contains("MoveN")?QualeRio.Properties.Resources.Con_MoveN : QualeRio.Properties.Resources.Con_MoveP;
+            }));
         }
 
         /// <summary>
