@@ -47,7 +47,7 @@ namespace Tests
         // The screens a test opened close as a new scan closes them (their timers would run on into the next tests).
         // Every test empties the log view after it: a polling screen logs on each tick, and under Mono a full log view lays out
         // all its rows on each entry, which holds up the next test's pumping.
-        public void Dispose() => Form.Get<ListView>(main.ucLogView, "lvLogView").Items.Clear();
+        public void Dispose() => EmptyLog();
 
         static void CloseScreens() { FormManager.T.ResetDockPanel(true); Application.DoEvents(); }
 

@@ -78,8 +78,12 @@ namespace QualeRio
         /// <summary>Index of the value in the array (by its text, or by the number of a "N : ..." label), -1 when it is not there.</summary>
         public static int ArrayFind(this Array array, object value)
         {
+            string text = value?.ToString();
             for (int i = 0; i < array.Length; i++)
-                if (Equals(array.GetValue(i)?.ToString(), value?.ToString()) || array.GetValue(i)?.ToString().Split(':')[0].Trim() == value?.ToString()) return i;
+            {
+                string item = array.GetValue(i)?.ToString();
+                if (Equals(item, text) || item?.Split(':')[0].Trim() == text) return i;
+            }
             return -1;
         }
 
