@@ -345,19 +345,26 @@ namespace Tests
             cnt.Close();
         }
 
-        // Custom DI: a window of every loaded DI channel; its lamps follow the inputs of their board.
+        // Custom DI: ADD makes a window of the ticked channels (two of the pulse board's) whose lamps follow the inputs; its
+        // button hides it and shows it again.
         [Fact]
-        public void CustomDi_LampsFollowTheirBoardsInputs()
+        public void CustomDi_LampsOfThePickedChannelsFollowTheInputs()
         {
             Scan();
             Btn("rbBtnAddCustomDi").PerformClick();
-            var custom = Application.OpenForms.OfType<formCustomIO>().Last();
-            var lamps = custom.Controls[0].Controls.Cast<Button>().Where(b => Form.Get<d.DevType>(b.Tag, "deviceType") == d.DevType.PCI_Pulse).Take(2).ToList();
+            var custom = List.diCustomDevice.Last();
+            var module = Form.Get<TreeView>(custom, "tvwChList").Nodes.Cast<TreeNode>().First(n => n.Text.Contains("LX508"));
+            module.Nodes[0].Checked = module.Nodes[1].Checked = true;
+            var lamps = Form.Get<FlowLayoutPanel>(custom, "pnlChannel").Controls.Cast<Button>().Where(b => b.Visible).ToList();
             System.IO.File.WriteAllText(System.IO.Path.Combine(MotionBoard.Sim.Dir, "inputs.txt"), "di=2\n");
             for (int i = 0; i < 50 && lamps[1].BackColor != System.Drawing.Color.LimeGreen; i++) { Application.DoEvents(); Thread.Sleep(10); }
             Assert.Equal(new[] { false, true }, lamps.Select(b => b.BackColor == System.Drawing.Color.LimeGreen));
             System.IO.File.WriteAllText(System.IO.Path.Combine(MotionBoard.Sim.Dir, "inputs.txt"), "");
-            custom.Close();
+            main.customDiBtnList.Last().PerformClick();
+            Assert.False(custom.Visible);
+            main.customDiBtnList.Last().PerformClick();
+            Assert.True(custom.Visible);
+            Form.Get<Button>(custom, "btnDelete").PerformClick();
         }
     }
 }

@@ -145,20 +145,27 @@ namespace Tests
             Assert.Equal(35, Axis.CurrentAxis.targetTorque);
         }
 
-        // Custom DO: a window of every loaded DO channel; a click switches the channel on its board.
+        // Custom DO: ADD makes a window of the ticked channels (two of the pulse board's); a click on a lamp switches its output
+        // on the board. Delete closes the window and takes its button out of the panel.
         [Fact]
-        public void CustomDo_SwitchesTheChannelOnItsBoard()
+        public void CustomDo_PickedChannelsSwitchTheirOutputs_DeleteRemovesIt()
         {
             Scan();
             Btn("rbBtnAddCustomDo").PerformClick();
-            var custom = Application.OpenForms.OfType<formCustomIO>().Last();
-            var lamp = custom.Controls[0].Controls.Cast<Button>().First(b => Form.Get<d.DevType>(b.Tag, "deviceType") == d.DevType.EtherCAT);
-            var ch = (DioInfo)lamp.Tag;
-            lamp.PerformClick();
-            Assert.True(Drivers.Machine.Board("EtherCAT", 0).DO[ch.Channel]);
-            lamp.PerformClick();
-            Assert.False(Drivers.Machine.Board("EtherCAT", 0).DO[ch.Channel]);
-            custom.Close();
+            var custom = List.doCustomDevice.Last();
+            var btn = main.customDoBtnList.Last();
+            var module = Form.Get<TreeView>(custom, "tvwChList").Nodes.Cast<TreeNode>().First(n => n.Text.Contains("LX508"));
+            module.Nodes[3].Checked = module.Nodes[5].Checked = true;
+            var lamps = Form.Get<FlowLayoutPanel>(custom, "pnlChannel").Controls.Cast<Button>().Where(b => b.Visible).ToList();
+            lamps[1].PerformClick();
+            Assert.Equal(new[] { false, true }, new[] { MotionBoard.Sim.Output(3), MotionBoard.Sim.Output(5) });
+            lamps[0].PerformClick(); lamps[1].PerformClick();
+            Assert.Equal(new[] { true, false }, new[] { MotionBoard.Sim.Output(3), MotionBoard.Sim.Output(5) });
+            lamps[0].PerformClick();
+            Form.Get<Button>(custom, "btnDelete").PerformClick();
+            Assert.True(custom.IsDisposed);
+            Assert.DoesNotContain(custom, List.doCustomDevice);
+            Assert.DoesNotContain(btn, Form.Get<RibbonPanel>(main, "rbPnlCustomDo").Items);
         }
     }
 }

@@ -25,8 +25,8 @@ namespace MotionBuilder4
         public static List<System.Windows.Forms.Timer> ioTimer = new List<System.Windows.Forms.Timer>();
         public static List<formSerial> serialDevice = new List<formSerial>();
         public static List<formGraph> graphList = new List<formGraph>();
-        public static List<DeviceInfo> diCustomDevice = new List<DeviceInfo>();
-        public static List<DeviceInfo> doCustomDevice = new List<DeviceInfo>();
+        public static List<formCustomIO> diCustomDevice = new List<formCustomIO>();
+        public static List<formCustomIO> doCustomDevice = new List<formCustomIO>();
     }
 
     /// <summary>

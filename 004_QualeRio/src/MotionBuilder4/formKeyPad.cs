@@ -83,29 +83,44 @@ namespace MotionBuilder4
     }
 
     /// <summary>
-    /// A custom I/O window: the channels of every loaded DI (or DO) module together, one lamp each.
+    /// A custom I/O window (Custom DI/DO's ADD): the channels ticked in its list of the loaded DI (or DO) modules, one lamp
+    /// each, read on a timer; on DO a click switches the channel. Setup shows or hides the list; Delete closes the window for
+    /// good (closing by its close box hides it).
     /// </summary>
     public class formCustomIO : DockContent
     {
+        readonly Button btnSetup = new Button { Text = "Setup", Dock = DockStyle.Top };
+        readonly Button btnDelete = new Button { Text = "Delete", Dock = DockStyle.Top };
+        readonly TreeView tvwChList = new TreeView { Dock = DockStyle.Left, Width = 180, CheckBoxes = true };
         readonly FlowLayoutPanel pnlChannel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
         readonly Timer t_Update = new Timer { Interval = 100 };
 
-        public formCustomIO(bool isDo)
+        public formCustomIO(bool isDo, int deviceNumber)
         {
-            Text = isDo ? "Custom DO" : "Custom DI";
+            Text = string.Format("Custom {0} {1}", isDo ? "DO" : "DI", deviceNumber);
             Name = "formCustomIO";
-            Controls.Add(pnlChannel);
+            HideOnClose = true;
             foreach (DeviceInfo dev in List.device)
                 foreach (formDIO module in isDo ? dev.doList : dev.diList)
+                {
+                    TreeNode node = tvwChList.Nodes.Add(string.Format("{0} {1}", dev.name, module.Text));
                     foreach (DioInfo ch in module.chList)
                     {
-                        var lamp = new Button { Text = string.Format("{0}.{1}", module.index, ch.Channel), Size = new Size(52, 30), FlatStyle = FlatStyle.Flat, Tag = ch };
+                        var lamp = new Button { Text = string.Format("{0}.{1}", module.index, ch.Channel), Size = new Size(52, 30), FlatStyle = FlatStyle.Flat, Tag = ch, Visible = false };
                         if (isDo) lamp.Click += (s, e) => ch.State = !ch.State;
                         pnlChannel.Controls.Add(lamp);
+                        node.Nodes.Add(ch.Channel.ToString()).Tag = lamp;
                     }
-            t_Update.Tick += (s, e) => { foreach (Button b in pnlChannel.Controls) b.BackColor = ((DioInfo)b.Tag).State ? Color.LimeGreen : Color.DimGray; };
-            Shown += (s, e) => t_Update.Start();
-            FormClosing += (s, e) => t_Update.Stop();
+                }
+            tvwChList.AfterCheck += (s, e) => { if (e.Node.Tag != null) ((Button)e.Node.Tag).Visible = e.Node.Checked; };
+            btnSetup.Click += (s, e) => tvwChList.Visible = !tvwChList.Visible;
+            btnDelete.Click += (s, e) => { HideOnClose = false; Close(); };
+            t_Update.Tick += (s, e) => { foreach (Button b in pnlChannel.Controls) if (b.Visible) b.BackColor = ((DioInfo)b.Tag).State ? Color.LimeGreen : Color.DimGray; };
+            VisibleChanged += (s, e) => t_Update.Enabled = Visible;
+            Controls.Add(pnlChannel);
+            Controls.Add(tvwChList);
+            Controls.Add(btnDelete);
+            Controls.Add(btnSetup);
         }
     }
 }

@@ -164,15 +164,26 @@ namespace MotionBuilder4
             }
         }
 
-        /// <summary>Custom DI/DO: a window of channels picked from the loaded modules.</summary>
+        /// <summary>Custom DI/DO: a window of channels picked from the loaded modules, with its button before ADD.</summary>
         private void rbBtnAddDi_Click(object sender, EventArgs e) { AddCustomIo(false); }
 
         private void rbBtnAddDo_Click(object sender, EventArgs e) { AddCustomIo(true); }
 
         void AddCustomIo(bool isDo)
         {
-            var custom = new formCustomIO(isDo);
-            custom.Show(dockPanel, DockState.Float);
+            var forms = isDo ? List.doCustomDevice : List.diCustomDevice;
+            var btns = isDo ? customDoBtnList : customDiBtnList;
+            var pnl = isDo ? rbPnlCustomDo : rbPnlCustomDi;
+            var custom = new formCustomIO(isDo, forms.Count);
+            var btn = new RibbonButton { CheckOnClick = true, Image = imgList[isDo ? 3 : 0], SmallImage = imgList[isDo ? 9 : 8], Text = custom.Text };
+            btn.Click += (s, e) => { if (btn.Checked) custom.Show(dockPanel, DockState.Float); else custom.Hide(); };
+            // Its close box hides it (the button unchecks); its Delete closes it, and its button goes.
+            custom.DockStateChanged += (s, e) => btn.Checked = custom.DockState == DockState.Float;
+            custom.FormClosed += (s, e) => { forms.Remove(custom); btns.Remove(btn); pnl.Items.Remove(btn); };
+            forms.Add(custom);
+            btns.Add(btn);
+            pnl.Items.Insert(pnl.Items.Count - 1, btn);
+            btn.PerformClick();
         }
 
         /// <summary>A channel of a combined cEIP module changed direction: the partner module shows it instead.</summary>
