@@ -183,6 +183,12 @@ namespace Tests
                 typeof(Control).GetMethod("OnMouseDown", on).Invoke(lvw, new object[] { at });
                 Assert.Equal(1, Form.Modal(() => typeof(Control).GetMethod("OnMouseUp", on).Invoke(lvw, new object[] { at })));
                 Assert.Equal(0, Drivers.Machine.Board("DX", 0).AO[1]);
+                // as does an entry that is not a number
+                cell = lvw.Items[2].SubItems[2].Bounds;
+                at = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0);
+                typeof(Control).GetMethod("OnMouseDown", on).Invoke(lvw, new object[] { at });
+                Form.Modal(() => typeof(Control).GetMethod("OnMouseUp", on).Invoke(lvw, new object[] { at }), pad => { pad.Controls.OfType<TextBox>().Single().Text = "2..5"; pad.DialogResult = DialogResult.OK; });
+                Assert.Equal(3.5, Drivers.Machine.Board("DX", 0).AO[2]);
             }
             finally { CloseIo(ao); }
         }
@@ -209,6 +215,27 @@ namespace Tests
                 Assert.Equal("STOP", rows[0].SubItems[4].Text);
             }
             finally { CloseIo(pg); CloseIo(cnt); }
+        }
+
+        // State after Setup lists each channel once with its settings, and unchecking a row stops its generator.
+        [Fact]
+        public void PulseGenerator_StateAfterSetupListsEachChannelOnce_UncheckingStops()
+        {
+            Scan();
+            var pg = OpenIo<formPG>("rbPnlPG", AppList.pgFormList, DevType.DAQ_DX);
+            try
+            {
+                Form.Get<Button>(pg, "btnSetup").PerformClick();
+                Form.Get<PgParameter>(pg, "pgParam").Frequency = "1500";
+                Form.Get<Button>(pg, "btnState").PerformClick();
+                var rows = Form.Get<ListView>(pg, "lvwItem").Items;
+                Assert.Equal(new[] { "1500", "1000" }, rows.Cast<ListViewItem>().Select(r => r.SubItems[2].Text));
+                rows[0].Checked = true;
+                Assert.True(Drivers.Machine.Board("DX", 0).Pg[0].Active);
+                rows[0].Checked = false;
+                Assert.False(Drivers.Machine.Board("DX", 0).Pg[0].Active);
+            }
+            finally { CloseIo(pg); }
         }
 
         [Fact]
@@ -286,7 +313,11 @@ namespace Tests
         [Fact]
         public void Serial_SendsALineThatThePairedPortReads()
         {
-            AppSetup.t.platforms.cEIP.SerialModuleCount = 1;
+            // the program's settings as shipped beside it (here beside the runner), read at its start
+            string setup = AppSetup.FilePath;
+            Directory.CreateDirectory(Path.GetDirectoryName(setup));
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(QualeRioTests).Assembly.Location), "Data", "AppSetup.xml"), setup, true);
+            AppSetup.t = null;
             formSerial a = null, b = null;
             try
             {
@@ -304,7 +335,8 @@ namespace Tests
             finally
             {
                 foreach (var s in new[] { a, b }) if (s != null) { Form.Get<Button>(s, "btnDisconnect").PerformClick(); s.Hide(); }
-                AppSetup.t.platforms.cEIP.SerialModuleCount = 0;
+                File.Delete(setup);
+                AppSetup.t = null;
             }
         }
     }

@@ -93,6 +93,23 @@ namespace Tests
             finally { graph?.Close(); File.Delete(file); }
         }
 
+        // Load of a file that is not a saved layout leaves the screens open and logs why.
+        [Fact]
+        public void StyleLoadOfAFileNotALayout_LeavesTheScreensOpen()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "qualerio-style-" + Guid.NewGuid().ToString("N") + ".config");
+            File.WriteAllText(file, "not a layout");
+            string[] buttons = { "rbBtnDevList", "rbBtnNavigator", "rbBtnLogView" };
+            foreach (string b in buttons) if (!Btn(b).Checked) Btn(b).PerformClick();
+            try
+            {
+                var log = Logged(() => WithStyleFile("rbBtnStyleLoad", file));
+                Assert.Contains(log, l => l.title == "rbBtnStyleLoad_Click");
+                Assert.All(buttons, b => Assert.True(Btn(b).Checked, b));
+            }
+            finally { File.Delete(file); }
+        }
+
         // Each theme button sets its colour mode and the ribbon's colours from its Style\<mode>.ini (shipped beside the program).
         [Fact]
         public void ThemeButtons_SetTheColourModeAndTheRibbonsColours()

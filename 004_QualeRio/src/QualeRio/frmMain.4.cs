@@ -105,6 +105,8 @@ namespace QualeRio
             if (dialog.ShowDialog() != DialogResult.OK) return;
             try
             {
+                // a file that is not a saved layout is refused before the screens close
+                if (System.Xml.Linq.XElement.Load(dialog.FileName).Name != "DockPanel") throw new FormatException("Not a saved layout: " + dialog.FileName);
                 FormManager.T.ResetDockPanel(false);
                 // the panel loads a layout only when empty: the screens kept outside the list (hidden I/O panels, graphs)
                 // leave it undisposed and come back where the layout holds them

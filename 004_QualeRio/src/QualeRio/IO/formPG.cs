@@ -126,6 +126,7 @@ namespace QualeRio.IO
             if (!isSetupMode)
                 return;
             monitorCount = 0;
+            lvwItem.Items.Clear();
             for (int i = 0; i < tvwChList.Nodes[0].Nodes.Count; i++)
             {
                 if (!tvwChList.Nodes[0].Nodes[i].Checked)
