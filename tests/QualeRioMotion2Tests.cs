@@ -228,35 +228,26 @@ namespace Tests
             finally { Form.Get<CheckBox>(f, "chkAutoTorqueEnable").Checked = false; Close("rbBtnAutoTorque"); }
         }
 
-        // Gantry teaching by position: the lead axis goes through the steps and back (once per repeat), and each row gets
-        // the follower's position read there.
+        // Gantry teaching by torque (EtherCAT, the lead's servo on): the pair goes through the steps, and each row gets the
+        // follower's position where the drives' torques differ least.
         [Fact]
-        public void Gantry_MovesThePairThroughItsSteps()
+        public void Gantry_TeachesByTorque_MovingThePairThroughItsSteps()
         {
-            var f = OnPulse<formGantry>("rbBtnGantry");
+            Scan();
+            Select(DevType.EtherCAT);
+            var f = Open<formGantry>("rbBtnGantry");
             try
             {
-                WelredexSys.Motion[0].WorkSpeed = 1000000;
-                WelredexSys.Motion[0].SetSpeedPattern();
-                Push(f, "btnByPosition");
-                var pg = Form.Get<PropertyGrid>(f, "pgItem");
-                Type(pg, "StepCount", "2");
-                Type(pg, "StepStartPosition", "0");
+                WelredexSys.Motion[0].IsServoOn = true;
+                EcatAxes()[0].Vel = 1000000;   // the lead drive's speed, which the pair's steps take
+                Type(Form.Get<PropertyGrid>(f, "pgItem"), "StepCount", "2");
                 Push(f, "btnRegister");
-                var lv = Form.Get<ListView>(f, "lvwItem");
-                Assert.Equal(3, lv.Items.Count);
-                var log = Logged(() =>
-                {
-                    Push(f, "btnStart");
-                    var worker = Form.Get<System.ComponentModel.BackgroundWorker>(f, "worker");
-                    for (int i = 0; i < 3000 && worker.IsBusy; i++) Wait(10);
-                });
-                Assert.False(Form.Get<System.ComponentModel.BackgroundWorker>(f, "worker").IsBusy);
-                Assert.Equal(new[] { 0, 100000, 200000, 100000, 0 }.Select(p => "ID : 0. Position : " + p), log.Where(l => l.title == "cmmSxMoveToStart").Select(l => l.details).Take(5));
-                Assert.Equal(0, At(0));
-                Assert.All(Rows(lv), r => Assert.NotEqual("", r[2]));
+                var log = Logged(() => { Push(f, "btnStart"); Pump(() => !Form.Get<System.ComponentModel.BackgroundWorker>(f, "worker").IsBusy); });
+                Assert.Contains(log, l => l.details == "Gantry-Teaching Complete");
+                Assert.Equal(new[] { "0", "100000", "200000" }, Rows(Form.Get<ListView>(f, "lvwItem")).Select(r => r[2]));
+                Assert.Equal(new[] { 200000.0, 200000.0 }, EcatAxes().Take(2).Select(a => a.Command));
             }
-            finally { Close("rbBtnGantry"); }
+            finally { WelredexSys.Motion[0].IsServoOn = false; Close("rbBtnGantry"); }
         }
 
         // Colla (an EtherCAT function): Enable writes the pair and turns collision avoidance on in the board.

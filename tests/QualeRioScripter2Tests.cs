@@ -52,6 +52,23 @@ namespace Tests
             Btn("rbBtnScripter").PerformClick();
         }
 
+        // Paste over a selection that ends a line puts the copied text in its place, one line or two.
+        [Fact]
+        public void Scripter_PasteOverASelection_ReplacesIt()
+        {
+            var s = OpenScripter();
+            var ed = Project(s, "G0 X1\nG1 Y2\n");
+            foreach (var p in new[] { (9, 2, 3, "G0 Y2\nG1 Y2\n"), (3, 5, 9, "G0 Y2\nG1 Y2\nG1\n") })
+            {
+                ed.tbEditor.Select(p.Item1, p.Item2);
+                SBtn(s, "rbBtnCopy").PerformClick();
+                ed.tbEditor.Select(p.Item3, 2);
+                SBtn(s, "rbBtnPaste").PerformClick();
+                Assert.Equal(p.Item4, ed.tbEditor.Text);
+            }
+            Btn("rbBtnScripter").PerformClick();
+        }
+
         [Fact]
         public void Scripter_DocMap_ShowsTheDocument_AndAClickOnItScrollsTheEditor()
         {

@@ -80,13 +80,14 @@ namespace Tests
             Assert.Empty(formScripter.TbList);
         }
 
+        // A bad word fails the compile, and Run is refused as with no compile: the good lines before it do not run either.
         [Fact]
         public void Scripter_BadWord_CompileReportsIt_AndTheRunIsRefused()
         {
             var s = OpenScripter();
-            Project(s, "G1 X\n");
+            Project(s, "G0 X0 Y0\nG1 X8 Y3 F200\nG1 X\n");
             SBtn(s, "rbBtnCompile").PerformClick();
-            Assert.Contains("[Error] part.g(1) : INVALID_PARAM", Output(s));
+            Assert.Contains("[Error] part.g(3) : INVALID_PARAM", Output(s));
             Assert.Contains("Compile Failed", Output(s));
             SBtn(s, "rbBtnDebug").PerformClick();
             Assert.Contains("Interpreter Init Failed", Output(s));

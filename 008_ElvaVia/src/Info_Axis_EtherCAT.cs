@@ -3564,8 +3564,8 @@ namespace ElvaVia
 
         public override bool SxIsBusy()
         {
-            // Returns true exactly when ecmSxSt_IsBusy returns 0.
-            return SafeNativeMethods.ecmSxSt_IsBusy(motInfo.ID, ID, ref errorCode) == 0;
+            // Returns true exactly when ecmSxSt_IsBusy reports busy (a value other than 0).
+            return SafeNativeMethods.ecmSxSt_IsBusy(motInfo.ID, ID, ref errorCode) != 0;
         }
         /// <summary>
         /// 속도를 변경합니다.

@@ -515,6 +515,9 @@ namespace WelredexControl
 
         public void ClearSelected() { SelectedText = string.Empty; }
 
+        /// <summary>Pastes the clipboard's plain text where the selection is.</summary>
+        public new void Paste() { if (Clipboard.ContainsText()) SelectedText = Clipboard.GetText().Replace("\r\n", "\n"); }
+
         public void ClearHints() { Hints.Clear(); }
 
         /// <summary>Puts text in at the caret as typed text: OnTextChanging first.</summary>

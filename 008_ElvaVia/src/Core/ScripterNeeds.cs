@@ -171,7 +171,7 @@ namespace ElvaVia.GCode
 
         public void SetProject(GProject project) { this.project = project; }
 
-        /// <summary>True when no file has an error; the blocks go to the project's motion block list.</summary>
+        /// <summary>True when no file has an error; only then do the blocks go to the project's motion block list.</summary>
         public bool Compile()
         {
             compileErrorList.Clear();
@@ -187,8 +187,9 @@ namespace ElvaVia.GCode
                 new GCodeParser().GetBlockList(File.ReadAllText(fi.filePath));
                 CompileFile(fi.filePath, AppList.blockList, blocks);
             }
-            project.motionBlockList = blocks;
-            return !compileErrorList.Exists(x => x.type == ErrorType.Error);
+            bool ok = !compileErrorList.Exists(x => x.type == ErrorType.Error);
+            project.motionBlockList = ok ? blocks : new List<GMotionBlock>();
+            return ok;
         }
 
         void CompileFile(string file, List<Block> source, List<GMotionBlock> blocks)
