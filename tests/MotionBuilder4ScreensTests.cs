@@ -128,7 +128,7 @@ namespace Tests
             Assert.Equal(from + 250, axis.Command);
         }
 
-        // Torque (EtherCAT): in torque mode the plus button sends the typed torque to the drive.
+        // Torque (EtherCAT): in torque mode the plus button sends the typed torque to the drive, which gives it back.
         [Fact]
         public void Torque_SendsTheTypedTorque()
         {
@@ -143,6 +143,7 @@ namespace Tests
             var log = Logged(() => { torque.btnMove_MouseDown(btn, press); up.Invoke(torque, new object[] { btn, press }); });
             Assert.Contains(log, e => e.Command == "ecmSxMot_SetTargTorq" && e.LogMessage.EndsWith("torque = 35") && e.ErrorCode == "-");
             Assert.Equal(35, Axis.CurrentAxis.targetTorque);
+            Assert.Equal(35, Axis.CurrentAxis.Torque);
         }
 
         // Custom DO: a window of every loaded DO channel; a click switches the channel on its board.

@@ -120,7 +120,7 @@ namespace Tests
         }
 
         // On EtherCAT the list holds the drives' homing methods: the one picked goes to the drive by its number, stays picked
-        // as the screen updates, and Start homes with it.
+        // as the screen updates, and Start homes with it; the screen says Success.
         [Fact]
         public void Home_OnEtherCAT_HomesByThePickedHomingMethod()
         {
@@ -135,7 +135,25 @@ namespace Tests
                 home.UpdateForm(null, EventArgs.Empty);
                 Assert.Equal(Item.homeMode_E[34], modes.Text);
                 Press(Ctl(home, "btnStart"));
-                Pump(() => axis.Command == 0);
+                Pump(() => Ctl(home, "btnHommingState").Text == "Success");
+                Assert.Equal("Success", Ctl(home, "btnHommingState").Text);
+                Assert.Equal(0, axis.Command);
+            }
+            finally { CloseScreens(); }
+        }
+
+        // With no method picked, the list shows the drive's own method and Start homes by it; the screen says Success.
+        [Fact]
+        public void Home_OnEtherCAT_ByTheDrivesMethod_EndsInSuccess()
+        {
+            try
+            {
+                var home = OpenOn<formHomeReturn>(DevType.EtherCAT, "rbBtnHomeReturn");
+                var axis = Drivers.Machine.Board("EtherCAT", 0).Axes[Axes.Axis.ID];
+                axis.MoveTo(1500); axis.Wait();
+                Press(Ctl(home, "btnStart"));
+                Pump(() => Ctl(home, "btnHommingState").Text == "Success");
+                Assert.Equal("Success", Ctl(home, "btnHommingState").Text);
                 Assert.Equal(0, axis.Command);
             }
             finally { CloseScreens(); }

@@ -141,6 +141,26 @@ namespace Tests
             finally { WelredexSys.Motion.axisList[1].IsServoOn = false; Close("rbBtnMotor"); }
         }
 
+        // Motor on EtherCAT: a servo-on axis that no list motion runs shows plain "ON".
+        [Fact]
+        public void Motor_OnEtherCAT_ShowsAServoOnAxisInNoListAsOn()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            Btn("rbBtnMotor").PerformClick();
+            var motor = Assert.IsType<QualeRio.Monitor.formMotor>(Btn("rbBtnMotor").Tag);
+            Form.Get<Timer>(motor, "t_ServoList").Stop();     // as above
+            try
+            {
+                var buttons = Form.Get<System.Collections.Generic.List<Button>>(motor, "servoList");
+                typeof(QualeRio.Monitor.formMotor).GetMethod("btnAxis_MouseUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(motor, new object[] { buttons[1], new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                Form.Call(motor, "t_ServoList_Tick");
+                Assert.EndsWith("\nON", buttons[1].Text);
+            }
+            finally { WelredexSys.Motion.axisList[1].IsServoOn = false; Close("rbBtnMotor"); }
+        }
+
         // Position: the axes' positions follow a move made on the board by another program.
         [Fact]
         public void Position_FollowsAMoveMadeElsewhere()

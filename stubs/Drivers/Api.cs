@@ -179,7 +179,8 @@ namespace Drivers
                     if (lo.Contains("isbusy")) { Put(axis.Homing ? 1 : 0); return ret; }
                     if (lo.Contains("success")) { if (getter) Put(axis.HomeSuccess ? 1 : 0); else axis.HomeSuccess = L(V(0)) != 0; return ret; }
                     if (lo.Contains("speedpatt") && setter && vals.Count > 1) axis.HomeVel = vals.Select(i => a[i]).Where(o => o is double).Select(D).DefaultIfEmpty(axis.HomeVel).First();
-                    if (lo.Contains("getflags")) { Put(axis.HomeSuccess ? 1 : 0); return ret; }
+                    if (lo.Contains("getflags")) { Put(axis.HomeSuccess ? 1 << 2 : 0); return ret; }        // EtherCAT's home flags: success is bit 2
+                    if (lo == "homecfg_getmode" && !b.Params.ContainsKey("homecfgmode|" + axis.Index)) { Put(1); return ret; }   // the drives start at homing method 1
                 }
                 else if (Regex.IsMatch(lo, "vmove|jog"))
                 {
@@ -221,7 +222,12 @@ namespace Drivers
                 {
                     Put(axis.Speed); return ret;
                 }
-                else if (Regex.IsMatch(lo, "torque") && !lo.Contains("limit") && !lo.Contains("vel") && getter) { Put(axis.Torque); return ret; }
+                else if (Regex.IsMatch(lo, "torque") && !lo.Contains("limit") && !lo.Contains("vel") && getter)
+                {
+                    // in torque mode (10), unless AutoTorque drives it, the drive gives the target torque it keeps (ecmSxMot_SetTargTorq)
+                    bool cst = b.Params.TryGetValue("sxcfgopermode|" + axis.Index, out var om) && L(om[0]) == 10 && !b.Params.ContainsKey("autotorqrun|" + axis.Index);
+                    Put(cst && b.Params.TryGetValue("sxmottargtorq|" + axis.Index, out var tt) ? D(tt[0]) : axis.Torque); return ret;
+                }
                 else if (lo.Contains("speedpatt") && setter && !lo.Contains("_t") && !lo.Contains("time"))
                 {
                     var ds = vals.Select(i => a[i]).Where(o => o is double || o is float).Select(D).ToList();

@@ -396,6 +396,15 @@ namespace Drivers
                     return true;
                 case "ecmLmResetAll":
                     b = Machine.Find(bus, L(a[0]), out err); b?.Lists.Clear(); return true;
+                // the running list, or position-time map, an axis is in (-1: none)
+                case "ecmSxSt_GetLmMapIdx":
+                    b = Machine.Find(bus, L(a[0]), out err); if (b == null) return true;
+                    ret = b.Lists.Where(l => l.Value.Running && (l.Value.Mask >> (int)L(a[1]) & 1) != 0).Select(l => l.Key).DefaultIfEmpty(-1).First();
+                    return true;
+                case "ecmSxSt_GetPtmMapIdx":
+                    b = Machine.Find(bus, L(a[0]), out err); if (b == null) return true;
+                    ret = b.Params.Where(p => p.Key.StartsWith("ptm|") && ((int[])p.Value[0]).Contains((int)L(a[1])) && b.Axes[(int)L(a[1])].Busy).Select(p => int.Parse(p.Key.Substring(4))).DefaultIfEmpty(-1).First();
+                    return true;
                 // NEMO list motion (Lmx): Start names the list's axes (a mask); its moves run as they are sent, each under the
                 // item ID set before it; the list runs while its axes move
                 case "LmxStart" when nemo:
