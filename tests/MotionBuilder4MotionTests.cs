@@ -110,6 +110,20 @@ namespace Tests
             Reaches(axis, 0);
         }
 
+        // On EtherCAT the screen shows the drive's own homing method ("MODE n : ...", found by its number) and homes by it.
+        [Fact]
+        public void Home_OnEtherCAT_ShowsTheDrivesMethodAndHomesByIt()
+        {
+            var axis = Ecat().Axes[0];
+            Axis.CurrentAxis = Device.CurrentMotion[0];
+            axis.SetCommand(-600);
+            if (!Btn("rbBtnHomeReturn").Checked) Btn("rbBtnHomeReturn").PerformClick();
+            var home = Window<formHomeReturn>("HomeReturn");
+            Assert.StartsWith("MODE " + Axis.CurrentAxis.HomeMode + " ", Form.Get<ComboBox>(home, "cmbHomeMode").Text);
+            Form.Call(home, "btnHomming_Click");
+            Reaches(axis, 0);
+        }
+
         // The EtherCAT board current, with its first two axes; the screens' own lists of settings are typed into.
         static Drivers.Board Ecat()
         {

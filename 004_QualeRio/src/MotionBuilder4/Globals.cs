@@ -308,8 +308,12 @@ namespace MotionBuilder4
         public static string[] handShake = { "None", "XOnXOff", "RequestToSend", "RequestToSendXOnXOff" };
         public static string[] serialType = { "RS232", "RS422", "RS485" };
 
-        /// <summary>The index of a text in a list, -1 if it is not there.</summary>
-        public static int ArrayFind(string[] list, string text) { return Array.IndexOf(list, text); }
+        /// <summary>The index of a text in a list, or of the home mode "MODE n : ..." whose number it is; -1 if neither is there.</summary>
+        public static int ArrayFind(string[] list, string text)
+        {
+            int i = Array.IndexOf(list, text);
+            return i >= 0 ? i : Array.FindIndex(list, s => s.Split(':')[0].Trim() == "MODE " + text);
+        }
     }
 
     /// <summary>
