@@ -231,6 +231,7 @@ namespace Drivers
                 else if (lo.Contains("speedpatt") && setter && !lo.Contains("_t") && !lo.Contains("time"))
                 {
                     var ds = vals.Select(i => a[i]).Where(o => o is double || o is float).Select(D).ToList();
+                    if (lo == "sxcfg_setspeedpatt") ds = ds.Skip(2).ToList();      // EtherCAT: init, end, work, acc, dec
                     if (ds.Count > 0 && ds[0] > 0) axis.Vel = ds[0];
                     if (ds.Count > 1) axis.Acc = ds[1];
                     if (ds.Count > 2) axis.Dec = ds[2];
