@@ -297,6 +297,27 @@ namespace Tests
             di.Close();
         }
 
+        // DI (DAQ and LX boards): the lamps follow the board's inputs; DO (LX): a pressed lamp stays lit.
+        [Fact]
+        public void DaqDiDo_LampsShowTheChannels()
+        {
+            foreach (var bus in new[] { "DAQ", "DasLX" })
+            {
+                var di = IoScreen<formDIO>("diBtnList", bus + " #");
+                Drivers.Machine.SetInput(bus, 0, 1, true);
+                Form.Call(di, "UpdateState");
+                Drivers.Machine.SetInput(bus, 0, 1, false);
+                Assert.Equal(new[] { false, true, false }, di.btnList.Take(3).Select(b => b.BackColor == System.Drawing.Color.LimeGreen));
+                di.Close();
+            }
+            var dout = IoScreen<formDIO>("doBtnList", "DasLX #");
+            dout.btnList[2].PerformClick();
+            Form.Call(dout, "UpdateState");
+            Assert.Equal(System.Drawing.Color.LimeGreen, dout.btnList[2].BackColor);
+            dout.btnList[2].PerformClick();
+            dout.Close();
+        }
+
         // AI (DX): in State mode each channel shows the voltage the board reads, refreshed by the main window's timer.
         [Fact]
         public void Ai_ShowsTheBoardsVoltage()

@@ -104,6 +104,27 @@ namespace Tests
             finally { CloseIo(pulse); CloseIo(dx); }
         }
 
+        // The DAQ boards' drivers answer a channel's state: DI lamps follow the inputs, a pressed DO lamp stays lit.
+        [Fact]
+        public void DaqScreens_LampsShowTheChannelsStates()
+        {
+            Scan();
+            var di = OpenIo<formDIO>("rbPnlDi", AppList.diFormList, DevType.DAQ_SD);
+            var lx = OpenIo<formDIO>("rbPnlDo", AppList.doFormList, DevType.DAQ_LX);
+            try
+            {
+                Drivers.Machine.SetInput("DAQ", 0, 2, true);
+                var lamps = Form.Get<List<CheckBox>>(di, "lamps");
+                Pump(() => lamps[2].Checked);
+                Assert.Equal(new[] { false, false, true, false }, Lit(lamps, 4));
+                var outs = Form.Get<List<CheckBox>>(lx, "lamps");
+                outs[1].Checked = true;
+                Pump(() => outs[1].BackColor == System.Drawing.Color.LimeGreen);
+                Assert.Equal(System.Drawing.Color.LimeGreen, outs[1].BackColor);
+            }
+            finally { Drivers.Machine.SetInput("DAQ", 0, 2, false); CloseIo(di); CloseIo(lx); }
+        }
+
         [Fact]
         public void AiScreen_ShowsTheInputVoltages()
         {

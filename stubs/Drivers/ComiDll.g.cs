@@ -35,7 +35,7 @@ namespace ComiDll
         {
             var a_ = new object[] { hDevice, channel };
             var v_ = Api.Call(Bus, "COMI_DI_GetOne", a_, 0, -1, out int e_);
-            return Api.Ret<int>(v_, e_, true);
+            return Api.Ret<int>(v_, e_, false);
         }
     }
 }

@@ -86,14 +86,14 @@ namespace ComidasLX
         {
             var a_ = new object[] { hDevice, channel };
             var v_ = Api.Call(Bus, "COMILX_DI_GetOne", a_, 0, -1, out int e_);
-            return Api.Ret<int>(v_, e_, true);
+            return Api.Ret<int>(v_, e_, false);
         }
 
         public static int COMILX_DO_GetOne(IntPtr hDevice, int channel)
         {
             var a_ = new object[] { hDevice, channel };
             var v_ = Api.Call(Bus, "COMILX_DO_GetOne", a_, 0, -1, out int e_);
-            return Api.Ret<int>(v_, e_, true);
+            return Api.Ret<int>(v_, e_, false);
         }
 
         public static int COMILX_DO_PutOne(IntPtr hDevice, int channel, int p2)

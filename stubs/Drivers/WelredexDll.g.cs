@@ -56,14 +56,14 @@ namespace WelredexDll
         {
             var a_ = new object[] { hDevice, globalCh };
             var v_ = Api.Call(Bus, "WELREDEX_DI_GetOne", a_, 0, -1, out int e_);
-            return Api.Ret<int>(v_, e_, true);
+            return Api.Ret<int>(v_, e_, false);
         }
 
         public static int WELREDEX_DO_GetOne(IntPtr hDevice, int channel)
         {
             var a_ = new object[] { hDevice, channel };
             var v_ = Api.Call(Bus, "WELREDEX_DO_GetOne", a_, 0, -1, out int e_);
-            return Api.Ret<int>(v_, e_, true);
+            return Api.Ret<int>(v_, e_, false);
         }
 
         public static int WELREDEX_DO_PutOne(IntPtr hDevice, int channel, int p2)
