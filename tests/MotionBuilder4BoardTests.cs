@@ -170,11 +170,33 @@ namespace Tests
             {
                 var counter = Form.Get<TreeView>(reg, "tvwRegister").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == "RCUN1");
                 counter.Checked = true;
-                start.Checked = true;
+                start.Checked = true; Thread.Sleep(500);
                 Form.Call(reg, "t_Register_Tick");
                 Assert.Equal("4321", Form.Get<ListView>(reg, "lvwRegister").Items[0].SubItems[1].Text);
             }
             finally { start.Checked = false; Btn("rbBtnRegister").PerformClick(); }
+        }
+
+        // DLL: Start sets the driver's log (at the level and path the screen shows); a DR move is then written to it.
+        [Fact]
+        public void Dll_OnThePulseBoard_WritesTheDriversLog()
+        {
+            Pulse();
+            Btn("rbBtnDllLog").PerformClick();
+            var dll = Window<formReadDll>("LibMonitor");
+            var start = Form.Get<CheckBox>(dll, "chkStart");
+            Btn("rbBtnDr").PerformClick();
+            var dr = Window<formExternalSwitch>("ExternalSwitch");
+            try
+            {
+                start.Checked = true;
+                Form.Get<RadioButton>(dr, "rdoRel").Checked = true;
+                Form.Get<TextBox>(dr, "edtPos").Text = "250";
+                Form.Call(dr, "btnDrMove_Click");
+                string file = Form.Get<TextBox>(dll, "edtPath").Text.Replace(".txt", System.DateTime.Now.ToString("_yyMMdd") + ".txt");
+                Assert.Contains("cmmExMoveStart (0, 250) Exit Return=0", File.ReadAllText(file));
+            }
+            finally { start.Checked = false; Btn("rbBtnDr").PerformClick(); Btn("rbBtnDllLog").PerformClick(); }
         }
 
         // DR (external switch) moves the current pulse axis by the typed distance.

@@ -2,7 +2,7 @@
 // makes through ElvaVia.CMM.SafeNativeMethods, with its arguments (those it hands back as they come back) and its return
 // code, is written as an Enter line and an Exit line once the level lets it through (0 none, 1 failed calls, 2 commands
 // (no reads) and failed calls, 3 and 4 every call). The lines go to the day's file of the path cmmDlogSetup names:
-// "<path without .txt>_<yyMMdd>.txt".
+// "<path without .txt>_<yyMMdd>.txt". 004's CMDLL.SafeNativeMethods logs its calls here too.
 using System;
 using System.Globalization;
 using System.IO;
