@@ -170,7 +170,7 @@ namespace Tests
             {
                 var counter = Form.Get<TreeView>(reg, "tvwRegister").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == "RCUN1");
                 counter.Checked = true;
-                start.Checked = true; Thread.Sleep(500);
+                start.Checked = true;
                 Form.Call(reg, "t_Register_Tick");
                 Assert.Equal("4321", Form.Get<ListView>(reg, "lvwRegister").Items[0].SubItems[1].Text);
             }
