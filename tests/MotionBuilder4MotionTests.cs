@@ -169,6 +169,33 @@ namespace Tests
             Btn("rbBtnPtMotion").PerformClick();
         }
 
+        // PT opened from the ribbon (pulse board): the axes picked in the axis list become its columns and move through the points.
+        [Fact]
+        public void PtFromTheRibbon_MovesTheAxesPickedInTheAxisList()
+        {
+            Pulse();
+            foreach (var a in Device.CurrentMotion.axisList) a.isSelected = false;
+            Btn("rbBtnMotionMulti").PerformClick();      // the axis list picks axes in this layout; its Single is the screen before PT
+            Open("rbBtnAxisList");
+            Open("rbBtnPtMotion");
+            var pt = Window<formPtMotion>("PtMotion");
+            var list = Window<formAxisList>("AxisList");
+            foreach (int n in new[] { 1, 3 })
+                for (int k = 0; k < 2; k++) list.btnAxis_MouseUp(list.btnAxesList[n], new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Assert.Equal(new[] { "No", "Time", "Axis 1", "Axis 3" }, Form.Get<ListView>(pt, "lvwItem").Columns.Cast<ColumnHeader>().Select(c => c.Text));
+            Form.Call(pt, "btnRegister_Click");
+            foreach (var (t, x, y) in new[] { ("0.05", "400", "-250"), ("0.1", "900", "120") })
+            {
+                Props(pt)[0].Value = t; Props(pt)[1].Value = x; Props(pt)[2].Value = y;
+                Form.Call(pt, "btnRegister_Click");
+            }
+            Form.Call(pt, "btnStart_Click");
+            MotionBoard.Sim.FinishMotion();
+            Assert.Equal(new[] { 900.0, 120 }, new[] { 1, 3 }.Select(MotionBoard.Sim.CommandPosition));
+            Btn("rbBtnPtMotion").PerformClick();
+            Btn("rbBtnAxisList").PerformClick();
+        }
+
         // LIST (MLink2, the NEMO list motion): the registered single-axis moves run in order and the list ends.
         [Fact]
         public void List_RunsItsMovesOnTheBoard()

@@ -55,6 +55,19 @@ namespace Tests
             Assert.IsType<VS2015BlueTheme>(Window<DockPanel>("dockPanel").Theme);
         }
 
+        // Clear leaves an empty dock panel in the theme in use, where the screens open.
+        [Fact]
+        public void StyleClear_ScreensOpenAfterIt()
+        {
+            Scan();
+            Btn("rbBtnStyleClear").PerformClick();
+            Assert.Empty(Windows());
+            Btn("rbBtnSingleAxis").PerformClick();
+            Btn("rbBtnPosition").PerformClick();
+            Assert.Equal(new[] { "formPosition", "formSingleAxis" }, Windows());
+            Btn("rbBtnMotionOne").PerformClick();
+        }
+
         // Save writes the windows' layout to a style file; Load brings the same windows back.
         [Fact]
         public void StyleSaveThenLoad_BringsTheSameWindowsBack()

@@ -849,7 +849,7 @@ namespace MotionBuilder4
             }
         }
 
-        private void formPtMotion_Enter(object sender, EventArgs e)
+        public void formPtMotion_Enter(object sender, EventArgs e)
         {
             FormType.CurrentFormType = d.formType.PtMotion;
             // Focusing this window sets the device's map index to this form's PT index.

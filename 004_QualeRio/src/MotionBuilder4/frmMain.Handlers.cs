@@ -150,7 +150,10 @@ namespace MotionBuilder4
                 case "Servo": Toggle(btn, ServoTune, () => ServoTune = new formServoTune(), DockState.Document); break;
                 case "Spline": Toggle(btn, IxSpline, () => IxSpline = new formIxSpline(), DockState.Document); break;
                 case "LIST": Toggle(btn, ListedMotion, () => ListedMotion = new formListedMotion(), DockState.Document); break;
-                case "PT": Toggle(btn, PtMotion, () => PtMotion = new formPtMotion(), DockState.Document); break;
+                case "PT":
+                    Toggle(btn, PtMotion, () => PtMotion = new formPtMotion(), DockState.Document);
+                    if (btn.Checked) PtMotion.formPtMotion_Enter(PtMotion, e);    // as its Enter does once shown (not under Mono)
+                    break;
                 case "CMP": Toggle(btn, CMP, () => CMP = new formCMP((int)Device.CurrentMotion.deviceType, 0), DockState.Document); break;
                 case "Latch": Toggle(btn, Latch, () => Latch = new formLatch((int)Device.CurrentMotion.deviceType, 0), DockState.Document); break;
                 // formMultiTorque is in no file and its help names none of its controls or calls: the click logs that.

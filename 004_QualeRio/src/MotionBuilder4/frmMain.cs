@@ -471,15 +471,17 @@ namespace MotionBuilder4
             pauseEvent.Reset();
             v.isMainStateRun = false;
             bool flag = rbBtnDeviceInstall.Checked;
+            var theme = dockPanel.Theme;
 
             ResetDockPanel();
 
             try
             {
                 // A new panel is needed because ResetDockPanel disposed the old one. Parent and
-                // Controls.Add both attach it to this form.
+                // Controls.Add both attach it to this form. It keeps the theme in use.
                 dockPanel = new DockPanel()
                 {
+                    Theme = theme,
                     Dock = DockStyle.Fill,
                     Name = "dockPanel",
                     Parent = this,
