@@ -106,10 +106,10 @@ namespace Tests
             var dio = Application.OpenForms.OfType<formDIO>().Single(f => f.isDO && f.deviceType == d.DevType.EtherCAT);
             var board = Drivers.Machine.Board("EtherCAT", 0);
             dio.btnList[5].PerformClick();
-            Assert.True(board.DO[dio.channelOffset + 5]);
-            Assert.False(board.DO[dio.channelOffset + 4]);
+            Assert.True(board.Pdo(false, dio.channelOffset + 5));
+            Assert.False(board.Pdo(false, dio.channelOffset + 4));
             dio.btnList[5].PerformClick();
-            Assert.False(board.DO[dio.channelOffset + 5]);
+            Assert.False(board.Pdo(false, dio.channelOffset + 5));
             dio.Close();
         }
 
@@ -155,9 +155,9 @@ namespace Tests
             var lamp = custom.Controls[0].Controls.Cast<Button>().First(b => Form.Get<d.DevType>(b.Tag, "deviceType") == d.DevType.EtherCAT);
             var ch = (DioInfo)lamp.Tag;
             lamp.PerformClick();
-            Assert.True(Drivers.Machine.Board("EtherCAT", 0).DO[ch.Channel]);
+            Assert.True(Drivers.Machine.Board("EtherCAT", 0).Pdo(false, ch.Channel));
             lamp.PerformClick();
-            Assert.False(Drivers.Machine.Board("EtherCAT", 0).DO[ch.Channel]);
+            Assert.False(Drivers.Machine.Board("EtherCAT", 0).Pdo(false, ch.Channel));
             custom.Close();
         }
     }

@@ -104,6 +104,46 @@ namespace Tests
             finally { CloseIo(pulse); CloseIo(dx); }
         }
 
+        // A cEIP DO lamp switched on stays lit while the output is on.
+        [Fact]
+        public void CeipDo_LampStaysLitWhileTheOutputIsOn()
+        {
+            Scan();
+            var dout = OpenIo<formDIO>("rbPnlDo", AppList.doFormList, DevType.cEIP);
+            try
+            {
+                var lamps = Form.Get<List<CheckBox>>(dout, "lamps");
+                lamps[2].Checked = true;
+                Assert.True(Drivers.Machine.Board("cEIP", 0).DO[2]);
+                Pump(() => lamps[2].BackColor == System.Drawing.Color.LimeGreen);
+                Assert.Equal(System.Drawing.Color.LimeGreen, lamps[2].BackColor);
+            }
+            finally { CloseIo(dout); }
+        }
+
+        // The EtherCAT network's I/O slave (slave 4, its process image) and the MLink2 board's I/O node get DI and DO screens.
+        [Fact]
+        public void FieldBusIoSlaves_DiLampsFollowTheInputs_DoLampsSetTheOutputs()
+        {
+            Scan();
+            var di = OpenIo<formDIO>("rbPnlDi", AppList.diFormList, DevType.EtherCAT);
+            var dout = OpenIo<formDIO>("rbPnlDo", AppList.doFormList, DevType.EtherCAT);
+            var nemo = OpenIo<formDIO>("rbPnlDi", AppList.diFormList, DevType.MLink2_Slave);
+            try
+            {
+                Drivers.Machine.SetInput("EtherCAT", 0, 3, true);
+                Drivers.Machine.SetInput("MLink2", 0, 5, true);
+                var lamps = Form.Get<List<CheckBox>>(di, "lamps");
+                var nemoLamps = Form.Get<List<CheckBox>>(nemo, "lamps");
+                Pump(() => lamps[3].Checked && nemoLamps[5].Checked);
+                Assert.Equal(new[] { false, false, false, true }, Lit(lamps, 4));
+                Assert.Equal(new[] { false, true }, Lit(nemoLamps, 6).Skip(4));
+                Form.Get<List<CheckBox>>(dout, "lamps")[5].Checked = true;
+                Assert.Equal(0x20, Drivers.Machine.Board("EtherCAT", 0).Slaves[4].OutPdo[0]);
+            }
+            finally { CloseIo(di); CloseIo(dout); CloseIo(nemo); }
+        }
+
         [Fact]
         public void AiScreen_ShowsTheInputVoltages()
         {

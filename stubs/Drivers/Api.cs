@@ -437,23 +437,28 @@ namespace Drivers
                 case "do":
                     {
                         var arr = io == "di" ? (logic ? b.DiLogic : b.DI) : (logic ? b.DoLogic : b.DO);
-                        if (lo.Contains("numchannels") || lo.Contains("usage")) { put(new object[] { arr.Length }); return ret(); }
+                        // an EtherCAT network's channels are those of its I/O slaves, in their process images
+                        bool pdo = (bus == "EtherCAT" || bus == "SoftECAT") && !logic;
+                        int total = pdo ? b.Slaves.Sum(s => io == "di" ? s.DiCount : s.DoCount) : arr.Length;
+                        bool Get(int i) => pdo ? b.Pdo(io == "di", i) : Bit(b, io, logic, i);
+                        void Set(int i, bool on) { if (pdo) b.Pdo(io == "di", i, on); else arr[i] = on; }
+                        if (lo.Contains("numchannels") || lo.Contains("usage")) { put(new object[] { total }); return ret(); }
                         if (multi)
                         {
                             int count = vals.Count > 1 && !(getter && outs.Count == 0 && vals.Count == 1) ? (int)L(V(1)) : 32;
                             if (getter)
                             {
                                 long bits = 0;
-                                for (int i = 0; i < count && ch + i < arr.Length; i++) if (Bit(b, io, logic, ch + i)) bits |= 1L << i;
+                                for (int i = 0; i < count && ch + i < total; i++) if (Get(ch + i)) bits |= 1L << i;
                                 put(new object[] { bits }); return ret();
                             }
                             long v = L(V(vals.Count - 1));
-                            for (int i = 0; i < count && ch + i < arr.Length; i++) arr[ch + i] = (v >> i & 1) != 0;
+                            for (int i = 0; i < count && ch + i < total; i++) Set(ch + i, (v >> i & 1) != 0);
                             return null;
                         }
-                        if (ch < 0 || ch >= arr.Length) { err = Machine.ERR_CHANNEL; return null; }
-                        if (getter) { put(new object[] { Bit(b, io, logic, ch) ? 1 : 0 }); return ret(); }
-                        arr[ch] = L(V(vals.Count - 1)) != 0;
+                        if (ch < 0 || ch >= total) { err = Machine.ERR_CHANNEL; return null; }
+                        if (getter) { put(new object[] { Get(ch) ? 1 : 0 }); return ret(); }
+                        Set(ch, L(V(vals.Count - 1)) != 0);
                         return null;
                     }
                 case "ai":

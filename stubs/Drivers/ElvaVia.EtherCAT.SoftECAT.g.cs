@@ -24,6 +24,30 @@ namespace ElvaVia.EtherCAT.SoftECAT
             public byte islost;
         }
 
+        public static uint ecdiGetMulti(int netID, uint channel, int numChannels, ref int errorCode)
+        {
+            var a_ = new object[] { netID, channel, numChannels };
+            var v_ = Api.Call(Bus, "ecdiGetMulti", a_, 0, -1, out int e_);
+            errorCode = e_;
+            return Api.Ret<uint>(v_, e_, false);
+        }
+
+        public static uint ecdoGetMulti(int netID, uint channel, int numChannels, ref int errorCode)
+        {
+            var a_ = new object[] { netID, channel, numChannels };
+            var v_ = Api.Call(Bus, "ecdoGetMulti", a_, 0, -1, out int e_);
+            errorCode = e_;
+            return Api.Ret<uint>(v_, e_, false);
+        }
+
+        public static int ecdoPutOne(int netID, uint channel, bool state, ref int errorCode)
+        {
+            var a_ = new object[] { netID, channel, state };
+            var v_ = Api.Call(Bus, "ecdoPutOne", a_, 0, -1, out int e_);
+            errorCode = e_;
+            return Api.Ret<int>(v_, e_, false);
+        }
+
         public static int ecGn_LoadDevices(ref int errorCode)
         {
             var a_ = new object[] {  };

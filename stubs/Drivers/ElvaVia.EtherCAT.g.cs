@@ -635,6 +635,14 @@ namespace ElvaVia.EtherCAT
             return Api.Ret<double>(v_, e_, false);
         }
 
+        public static int ecaoSetChanVal_F(int netID, uint channel, double value, ref int errorCode)
+        {
+            var a_ = new object[] { netID, channel, value };
+            var v_ = Api.Call(Bus, "ecaoSetChanVal_F", a_, 0, -1, out int e_);
+            errorCode = e_;
+            return Api.Ret<int>(v_, e_, false);
+        }
+
         public static int ecSlv_ReadCoeSdo_A_Ptr(int net, int slaveIndex, int x10F3, int x02, int isComptAccess, int p5, ref IntPtr pBuf, ref int errorCode)
         {
             var a_ = new object[] { net, slaveIndex, x10F3, x02, isComptAccess, p5, pBuf };
@@ -717,6 +725,14 @@ namespace ElvaVia.EtherCAT
             var v_ = Api.Call(Bus, "ecSlv_SlvIdx2PhysAddr", a_, 0, -1, out int e_);
             errorCode = e_;
             return Api.Ret<ushort>(v_, e_, false);
+        }
+
+        public static uint ecdiGetMulti(int netID, uint channel, int numChannels, ref int errorCode)
+        {
+            var a_ = new object[] { netID, channel, numChannels };
+            var v_ = Api.Call(Bus, "ecdiGetMulti", a_, 0, -1, out int e_);
+            errorCode = e_;
+            return Api.Ret<uint>(v_, e_, false);
         }
 
         public static uint ecdiGetLogicAddr(int id, uint value, ref int errcode)
@@ -823,6 +839,14 @@ namespace ElvaVia.EtherCAT
             return Api.Ret<int>(v_, e_, false);
         }
 
+        public static uint ecdoGetMulti(int netID, uint channel, int numChannels, ref int errorCode)
+        {
+            var a_ = new object[] { netID, channel, numChannels };
+            var v_ = Api.Call(Bus, "ecdoGetMulti", a_, 0, -1, out int e_);
+            errorCode = e_;
+            return Api.Ret<uint>(v_, e_, false);
+        }
+
         public static uint ecdoLogBitAddr_FromGlobalChannel(int id, int cmpOutChannel, ref int errorCode)
         {
             var a_ = new object[] { id, cmpOutChannel };
@@ -845,6 +869,14 @@ namespace ElvaVia.EtherCAT
             var v_ = Api.Call(Bus, "ecdoLogBitAddr_FromOnboardChannel", a_, 0, -1, out int e_);
             errorCode = e_;
             return Api.Ret<uint>(v_, e_, false);
+        }
+
+        public static int ecdoPutOne(int netID, uint channel, bool state, ref int errorCode)
+        {
+            var a_ = new object[] { netID, channel, state };
+            var v_ = Api.Call(Bus, "ecdoPutOne", a_, 0, -1, out int e_);
+            errorCode = e_;
+            return Api.Ret<int>(v_, e_, false);
         }
 
         public static bool ecmCollA_GetEnable(int id, int collaIndex, ref int errorCode)

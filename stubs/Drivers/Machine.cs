@@ -3,8 +3,8 @@
 // machine.txt (shipped beside this file and copied next to the program), or from the file named by DRIVERS_MACHINE.
 // A board is found by a scan (load) of its bus; axes move at their speed (no acceleration), positions follow the
 // clock; what is written reads back. An EtherCAT board keeps its list motions (LmList), an AB trigger module slave its
-// encoder and compare channels (TrgChannel). Tests set the machine's inputs with SetInput, SetAnalogInput, SetAlarm,
-// SetEmergency and Reset.
+// encoder and compare channels (TrgChannel); its digital channels are its I/O slaves' process images (Board.Pdo). Tests
+// set the machine's inputs with SetInput, SetAnalogInput, SetAlarm, SetEmergency and Reset.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -225,6 +225,20 @@ namespace Drivers
         /// <summary>List motions (EtherCAT) by list index.</summary>
         public readonly Dictionary<int, LmList> Lists = new Dictionary<int, LmList>();
         public string Name => Bus + " #" + Id;
+        /// <summary>A digital channel of an EtherCAT network, in its I/O slaves' process images: the slaves' channels numbered
+        /// in turn, channel n of a slave bit n of its InPdo (inputs) or OutPdo (outputs). Sets it when on is given; answers it.</summary>
+        public bool Pdo(bool input, int ch, bool? on = null)
+        {
+            foreach (var s in Slaves)
+            {
+                int n = input ? s.DiCount : s.DoCount;
+                if (ch >= n) { ch -= n; continue; }
+                var image = input ? s.InPdo : s.OutPdo;
+                if (on != null) image[ch / 8] = (byte)(on.Value ? image[ch / 8] | 1 << ch % 8 : image[ch / 8] & ~(1 << ch % 8));
+                return (image[ch / 8] >> ch % 8 & 1) != 0;
+            }
+            throw new IndexOutOfRangeException();
+        }
         public int AxisMask => Axes.Length >= 31 ? -1 : (1 << Axes.Length) - 1;
     }
 
@@ -336,7 +350,11 @@ namespace Drivers
 
         // ---------------------------------------------------------------- inputs of the machine (tests)
         static Board Get(string bus, int id) => OnBus(bus).First(x => x.Id == id);
-        public static void SetInput(string bus, int id, int channel, bool on) => Get(bus, id).DI[channel] = on;
+        public static void SetInput(string bus, int id, int channel, bool on)
+        {
+            if (bus == "EtherCAT" || bus == "SoftECAT") Get(bus, id).Pdo(true, channel, on);
+            else Get(bus, id).DI[channel] = on;
+        }
         public static void SetAnalogInput(string bus, int id, int channel, double volt) => Get(bus, id).AI[channel] = volt;
         public static void SetAlarm(string bus, int id, int axis, bool on) => Get(bus, id).Axes[axis].Alarm = on;
         public static void SetEmergency(string bus, int id, bool on) => Get(bus, id).Emergency = on;

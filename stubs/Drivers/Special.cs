@@ -110,13 +110,15 @@ namespace Drivers
                 case "ecGn_UnloadDevices":
                     Machine.UnloadBus(bus); return true;
                 case "GnGetAxisMap" when nemo:
-                    b = Machine.Find(bus, L(a[0]), out err); if (b != null) a[1] = b.AxisMask; return true;
+                    b = Machine.Find(bus, L(a[0]), out err); if (b != null) a[1] = (1 << Math.Max(b.Axes.Length, b.Slaves.Count)) - 1; return true;
                 case "GnGetNodeInfo" when nemo:
                     b = Machine.Find(bus, L(a[0]), out err);
                     if (b == null) return true;
-                    if (L(a[1]) < 0 || L(a[1]) >= b.Axes.Length) { err = Machine.ERR_AXIS; return true; }
-                    // the nodes of the axis map are the board's axes: servo drives (slave type 0; 1 is an I/O node)
-                    a[2] = Fill(a[2], ("nSlaveType", 0), ("nNumModule", 0), ("nVendorID", 0x1A05), ("nProductCode", 0x100));
+                    if (L(a[1]) < 0 || L(a[1]) >= Math.Max(b.Axes.Length, b.Slaves.Count)) { err = Machine.ERR_AXIS; return true; }
+                    // the nodes of the axis map: first the board's axes, servo drives (slave type 0); the nodes after them are
+                    // I/O nodes (slave type 1) with one module of 16 DI and 16 DO (type 2), the board's DI and DO channels
+                    if (L(a[1]) >= b.Axes.Length) a[2] = Fill(a[2], ("nSlaveType", 1), ("nNumModule", 1), ("ModuleType[0]", 2), ("nVendorID", 0x1A05), ("nProductCode", 0x200));
+                    else a[2] = Fill(a[2], ("nSlaveType", 0), ("nNumModule", 0), ("nVendorID", 0x1A05), ("nProductCode", 0x100));
                     return true;
                 case "GnGetEmergencyAll" when nemo:
                     if (!Machine.OnBus(bus).Any(x => x.Loaded)) { err = Machine.ERR_NOT_LOADED; return true; }

@@ -126,17 +126,24 @@ namespace ElvaVia
                 int axes = EtherCAT.SafeNativeMethods.ecmGn_GetAxisList(net, axisList, axisList.Length, ref errorCode);
                 if (axes > 0) dev.motionList.Add(new Info_Mot_EtherCAT(dev, axes, 0, "", 0));
                 // the temperature controllers (semiconductor device profile 5003 in 0x1000, device type 2060 in 0xF010:1, as the
-                // configurator reads them): a block of their analog channels each, for the Temp Controller screen
+                // configurator reads them): a block of their analog channels each, for the Temp Controller screen; the other
+                // slaves: a block of each kind of I/O channels they have (numbered on the network)
                 for (int s = 0; s < slaves; s++)
                 {
                     int type = 0, subProfile = 0;
-                    EtherCAT.SafeNativeMethods.ecSlv_ReadCoeSdo_A(net, s, 0x1000, 0, AppState.isComptAccess, 4, ref type, ref errorCode);
-                    if ((type & 0xFFFF) != 5003) continue;
-                    EtherCAT.SafeNativeMethods.ecSlv_ReadCoeSdo_A(net, s, 0xF010, 1, AppState.isComptAccess, 2, ref subProfile, ref errorCode);
-                    if (subProfile != 2060) continue;
                     var info = new EtherCAT.SafeNativeMethods.TEcSlvTypeInfo();
                     EtherCAT.SafeNativeMethods.ecSlv_GetTypeInfo_A(net, (ushort)s, ref info, ref errorCode);
                     ushort addr = EtherCAT.SafeNativeMethods.ecSlv_SlvIdx2PhysAddr(net, (ushort)s, ref errorCode);
+                    EtherCAT.SafeNativeMethods.ecSlv_ReadCoeSdo_A(net, s, 0x1000, 0, AppState.isComptAccess, 4, ref type, ref errorCode);
+                    if ((type & 0xFFFF) == 5003) EtherCAT.SafeNativeMethods.ecSlv_ReadCoeSdo_A(net, s, 0xF010, 1, AppState.isComptAccess, 2, ref subProfile, ref errorCode);
+                    if (subProfile != 2060)
+                    {
+                        string name = string.Format("[{0:X4}] IO", addr);
+                        foreach (var block in new[] { AddIo(dev, IoType.DI, info.DiInfo.NumChannels, info.DiInfo.StaGlobChannel, s, name, IoProperty.NONE), AddIo(dev, IoType.DO, info.DoInfo.NumChannels, info.DoInfo.StaGlobChannel, s, name, IoProperty.NONE),
+                                                      AddIo(dev, IoType.AI, info.aiInfo.NumChannels, info.aiInfo.StaGlobChannel, s, name, IoProperty.AioRange), AddIo(dev, IoType.AO, info.aoInfo.NumChannels, info.aoInfo.StaGlobChannel, s, name, IoProperty.AioRange) })
+                            if (block != null) block.physAddr = addr;
+                        continue;
+                    }
                     var io = AddIo(dev, IoType.SDP, info.aiInfo.NumChannels, info.aiInfo.StaGlobChannel, s, string.Format("[{0:X4}] Temp", addr), IoProperty.AioRange);
                     if (io != null) io.physAddr = addr;
                 }
