@@ -3,6 +3,7 @@ using System.Reflection;
 using System.Windows.Forms;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+[assembly: Tests.FinalizeAfterEach]
 
 namespace Tests
 {
@@ -83,6 +84,14 @@ namespace Tests
 
 namespace Tests
 {
+    // System.Drawing under Mono (libgdiplus) is not thread-safe: fonts that the finalizer thread deletes while the test thread
+    // draws text can corrupt its heap. After each test the finalizers run while the test thread waits.
+    [AttributeUsage(AttributeTargets.Assembly)]
+    class FinalizeAfterEachAttribute : Xunit.Sdk.BeforeAfterTestAttribute
+    {
+        public override void After(MethodInfo methodUnderTest) { GC.Collect(); GC.WaitForPendingFinalizers(); }
+    }
+
     // The simulated board of stubs/MotionBoard, made fresh in a folder of the test run's own.
     static class Board
     {
