@@ -210,6 +210,34 @@ namespace Tests
             Btn("rbBtnAxisList").PerformClick();
         }
 
+        // Spline opened from the ribbon (pulse board), as PT: the axes picked in the axis list become its columns and reach its last point.
+        [Fact]
+        public void SplineFromTheRibbon_MovesTheAxesPickedInTheAxisList()
+        {
+            Pulse();
+            foreach (var a in Device.CurrentMotion.axisList) a.isSelected = false;
+            Btn("rbBtnMotionMulti").PerformClick();      // its Single is the screen before Spline
+            Open("rbBtnAxisList");
+            Open("rbBtnIxSpline");
+            var spline = Window<formIxSpline>("IxSpline");
+            var list = Window<formAxisList>("AxisList");
+            foreach (int n in new[] { 1, 3 })
+                for (int k = 0; k < 2; k++) list.btnAxis_MouseUp(list.btnAxesList[n], new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Assert.Equal(new[] { "No", "Axis 1", "Axis 3" }, Form.Get<ListView>(spline, "lvwItem").Columns.Cast<ColumnHeader>().Select(c => c.Text));
+            Form.Call(spline, "btnRegister_Click");
+            foreach (var (x, y) in new[] { ("100", "50"), ("200", "0"), ("300", "80") })
+            {
+                Props(spline)[0].Value = x; Props(spline)[1].Value = y;
+                Form.Call(spline, "btnRegister_Click");
+            }
+            Form.Call(spline, "btnStart_Click");
+            MotionBoard.Sim.FinishMotion();
+            Ends(Form.Get<System.ComponentModel.BackgroundWorker>(spline, "worker"));
+            Assert.Equal(new[] { 300.0, 80 }, new[] { 1, 3 }.Select(MotionBoard.Sim.CommandPosition));
+            Btn("rbBtnIxSpline").PerformClick();
+            Btn("rbBtnAxisList").PerformClick();
+        }
+
         // LIST (MLink2, the NEMO list motion): the registered single-axis moves run in order and the list ends.
         [Fact]
         public void List_RunsItsMovesOnTheBoard()

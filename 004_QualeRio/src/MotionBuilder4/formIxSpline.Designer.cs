@@ -783,7 +783,7 @@ namespace MotionBuilder4
             lvwItem.ItemMove(null, e);
         }
         #endregion
-        private void formIxSpline_Enter(object sender, EventArgs e)
+        public void formIxSpline_Enter(object sender, EventArgs e)
         {
             FormType.CurrentFormType = d.formType.IxSpline;
             Device.CurrentMotion.IxMapIndex = ixIndex;

@@ -148,7 +148,10 @@ namespace MotionBuilder4
             switch (btn.Text)
             {
                 case "Servo": Toggle(btn, ServoTune, () => ServoTune = new formServoTune(), DockState.Document); break;
-                case "Spline": Toggle(btn, IxSpline, () => IxSpline = new formIxSpline(), DockState.Document); break;
+                case "Spline":
+                    Toggle(btn, IxSpline, () => IxSpline = new formIxSpline(), DockState.Document);
+                    if (btn.Checked) IxSpline.formIxSpline_Enter(IxSpline, e);    // as its Enter does once shown (not under Mono)
+                    break;
                 case "LIST": Toggle(btn, ListedMotion, () => ListedMotion = new formListedMotion(), DockState.Document); break;
                 case "PT":
                     Toggle(btn, PtMotion, () => PtMotion = new formPtMotion(), DockState.Document);
