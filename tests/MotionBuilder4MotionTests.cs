@@ -183,19 +183,26 @@ namespace Tests
             Btn("rbBtnPtMotion").PerformClick();
         }
 
+        // On the pulse board in the Multi layout (its Single is the screen before), the screen opened from its ribbon button, then
+        // axes 1 and 3 picked in the axis list.
+        static T OpenPickingAxes1And3<T>(string button, string field)
+        {
+            Pulse();
+            foreach (var a in Device.CurrentMotion.axisList) a.isSelected = false;
+            Btn("rbBtnMotionMulti").PerformClick();
+            Open("rbBtnAxisList");
+            Open(button);
+            var list = Window<formAxisList>("AxisList");
+            foreach (int n in new[] { 1, 3 })
+                for (int k = 0; k < 2; k++) list.btnAxis_MouseUp(list.btnAxesList[n], new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            return Window<T>(field);
+        }
+
         // PT opened from the ribbon (pulse board): the axes picked in the axis list become its columns and move through the points.
         [Fact]
         public void PtFromTheRibbon_MovesTheAxesPickedInTheAxisList()
         {
-            Pulse();
-            foreach (var a in Device.CurrentMotion.axisList) a.isSelected = false;
-            Btn("rbBtnMotionMulti").PerformClick();      // the axis list picks axes in this layout; its Single is the screen before PT
-            Open("rbBtnAxisList");
-            Open("rbBtnPtMotion");
-            var pt = Window<formPtMotion>("PtMotion");
-            var list = Window<formAxisList>("AxisList");
-            foreach (int n in new[] { 1, 3 })
-                for (int k = 0; k < 2; k++) list.btnAxis_MouseUp(list.btnAxesList[n], new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            var pt = OpenPickingAxes1And3<formPtMotion>("rbBtnPtMotion", "PtMotion");
             Assert.Equal(new[] { "No", "Time", "Axis 1", "Axis 3" }, Form.Get<ListView>(pt, "lvwItem").Columns.Cast<ColumnHeader>().Select(c => c.Text));
             Form.Call(pt, "btnRegister_Click");
             foreach (var (t, x, y) in new[] { ("0.05", "400", "-250"), ("0.1", "900", "120") })
@@ -214,15 +221,7 @@ namespace Tests
         [Fact]
         public void SplineFromTheRibbon_MovesTheAxesPickedInTheAxisList()
         {
-            Pulse();
-            foreach (var a in Device.CurrentMotion.axisList) a.isSelected = false;
-            Btn("rbBtnMotionMulti").PerformClick();      // its Single is the screen before Spline
-            Open("rbBtnAxisList");
-            Open("rbBtnIxSpline");
-            var spline = Window<formIxSpline>("IxSpline");
-            var list = Window<formAxisList>("AxisList");
-            foreach (int n in new[] { 1, 3 })
-                for (int k = 0; k < 2; k++) list.btnAxis_MouseUp(list.btnAxesList[n], new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            var spline = OpenPickingAxes1And3<formIxSpline>("rbBtnIxSpline", "IxSpline");
             Assert.Equal(new[] { "No", "Axis 1", "Axis 3" }, Form.Get<ListView>(spline, "lvwItem").Columns.Cast<ColumnHeader>().Select(c => c.Text));
             Form.Call(spline, "btnRegister_Click");
             foreach (var (x, y) in new[] { ("100", "50"), ("200", "0"), ("300", "80") })
