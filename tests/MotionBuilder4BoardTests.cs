@@ -199,6 +199,32 @@ namespace Tests
             finally { start.Checked = false; Btn("rbBtnDr").PerformClick(); Btn("rbBtnDllLog").PerformClick(); }
         }
 
+        // DLL on EtherCAT: LogViewerToFile at level 2 (commands), shown as they come, Start; the library's lines for a home
+        // move come through its viewer pipe to the screen and to the file it shows.
+        [Fact]
+        public void Dll_OnEtherCAT_ShowsTheLibrarysLog()
+        {
+            Ecat();
+            Axis.CurrentAxis = Device.CurrentMotion[0];
+            Btn("rbBtnDllLog").PerformClick();
+            var dll = Window<formReadDll>("LibMonitor");
+            var start = Form.Get<CheckBox>(dll, "chkStart");
+            if (!Btn("rbBtnHomeReturn").Checked) Btn("rbBtnHomeReturn").PerformClick();
+            try
+            {
+                Form.Get<ComboBox>(dll, "cbxLogType").SelectedIndex = 3;
+                Form.Get<ComboBox>(dll, "cbxLogLevel").SelectedIndex = 2;
+                Form.Get<CheckBox>(dll, "chkLatest").Checked = false;
+                start.Checked = true;
+                Form.Call(Window<formHomeReturn>("HomeReturn"), "btnHomming_Click");
+                var log = Form.Get<RichTextBox>(dll, "rtbLog");
+                for (int i = 0; i < 300 && !log.Text.Contains("ENTER ecmHomeMot_Move"); i++) { Application.DoEvents(); Thread.Sleep(10); }
+                Assert.Contains("ENTER ecmHomeMot_Move", log.Text);
+                Assert.Contains("ENTER ecmHomeMot_Move", File.ReadAllText(Form.Get<TextBox>(dll, "edtPath").Text));
+            }
+            finally { start.Checked = false; Btn("rbBtnDllLog").PerformClick(); }
+        }
+
         // DR (external switch) moves the current pulse axis by the typed distance.
         [Fact]
         public void Dr_OnThePulseBoard_MovesTheAxisByTheDistance()

@@ -3,14 +3,17 @@
 // it through (0 none, 1 failed calls, 2 commands (no reads) and failed calls, 3 and 4 every call: the library's Exclude
 // list is empty here). The type says where the lines go: 0 the file its settings file (TelmeTroLibCfg.ini in the Windows
 // folder) names as LogFilePath, 2 the log viewer's named pipe (TelmeTro_LogViewer: one line a message, the viewer answers
-// with one byte), 3 memory (at most the memory size in KB, 100000 KB while it is 0), written to a file by
-// ecDlog_DumpMemoryLog2.
+// with one byte; 8, the viewer bit of the servo-network libraries' log modes, as MotionBuilder4 writes it, too), 3 memory
+// (at most the memory size in KB, 100000 KB while it is 0), written to a file by ecDlog_DumpMemoryLog2. Level and type
+// are set by the calls or in the settings file (read again when it changes), which loading the devices writes with the
+// defaults where it is missing.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.IO.Pipes;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -30,7 +33,9 @@ namespace Drivers
         public static bool Try(string bus, string name, object[] a, ref int err, out object r)
         {
             r = null;
+            if (bus == "EtherCAT" && name.StartsWith("ecGn_LoadDevice")) Defaults();
             if (bus != "EtherCAT" || !name.StartsWith("ecDlog_")) return false;
+            Refresh();
             switch (name)
             {
                 case "ecDlog_SetLogLevel": level = (int)Convert.ToInt64(a[0]); pipeDown = false; break;
@@ -56,7 +61,9 @@ namespace Drivers
         /// <summary>Logs one call made on the bus: a holds its arguments as passed (refMask marks the ones it reads back).</summary>
         public static void Add(string bus, string name, object[] given, int refMask, int err)
         {
-            if (bus != "EtherCAT" || level <= 0) return;
+            if (bus != "EtherCAT") return;
+            Refresh();
+            if (level <= 0) return;
             bool read = Regex.IsMatch(name.ToLowerInvariant(), "get|read|^ec\\w*_is|isbusy|isdone|isconnected");
             if (level == 1 && err == 0 || level == 2 && read && err == 0) return;
             int no = ++cmdNo;
@@ -92,6 +99,7 @@ namespace Drivers
                     if (path != null) try { File.AppendAllText(path, line + "\r\n"); } catch (Exception) { }
                     break;
                 case 2:
+                case 8:
                     Send(line + "\r\n");
                     break;
                 case 3:
@@ -106,22 +114,48 @@ namespace Drivers
             }
         }
 
-        /// <summary>The file log's path: LogFilePath of the library's settings file, read again when the file changes.</summary>
-        static string FilePath()
+        /// <summary>The file log's path: LogFilePath of the library's settings file.</summary>
+        static string FilePath() => string.IsNullOrEmpty(filePath) ? null : filePath;
+
+        static string IniPath => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Windows), "TelmeTroLibCfg.ini");
+
+        /// <summary>The log file, level and type of the settings file, read again when the file changes.</summary>
+        static void Refresh()
         {
-            iniPath = iniPath ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Windows), "TelmeTroLibCfg.ini");
-            if (!File.Exists(iniPath)) return null;
+            iniPath = IniPath;
+            if (!File.Exists(iniPath)) return;
             DateTime t = File.GetLastWriteTimeUtc(iniPath);
-            if (t != iniTime)
-            {
-                iniTime = t;
-                filePath = File.ReadLines(iniPath).Select(l => l.Trim()).Where(l => l.StartsWith("LogFilePath=")).Select(l => l.Substring(12).Trim()).FirstOrDefault();
-            }
-            return string.IsNullOrEmpty(filePath) ? null : filePath;
+            if (t == iniTime) return;
+            iniTime = t;
+            string Value(string key) => File.ReadLines(iniPath).Select(l => l.Trim()).Where(l => l.StartsWith(key + "=")).Select(l => l.Substring(key.Length + 1).Trim()).FirstOrDefault();
+            filePath = Value("LogFilePath");
+            if (int.TryParse(Value("LogLevel"), out int n)) level = n;
+            if (int.TryParse(Value("LogType"), out n)) type = n;
+            pipeDown = false;
         }
 
+        /// <summary>Writes the settings file with the defaults (silent, to the viewer) where it is missing. A host with no
+        /// Windows folder (Mono) has it in the working folder: the name the programs give it, C:\Windows\TelmeTroLibCfg.ini,
+        /// is linked to it both as Mono's File.Exists looks for that name (one file name) and as its streams open it (under
+        /// C:/Windows/).</summary>
+        static void Defaults()
+        {
+            try
+            {
+                if (!File.Exists(IniPath)) File.WriteAllLines(IniPath, new[] { "[DEBUG LOGGING]", "LogType=2", "LogLevel=0", "LogFilePath=", "ErrLogType=0", "Exclude=" });
+                if (Environment.GetFolderPath(Environment.SpecialFolder.Windows) != "") return;
+                Directory.CreateDirectory(Path.Combine("C:", "Windows"));
+                foreach (string link in new[] { @"C:\Windows\TelmeTroLibCfg.ini", Path.Combine("C:", "Windows", "TelmeTroLibCfg.ini") })
+                    if (!File.Exists(link)) symlink(Path.GetFullPath(IniPath), link);
+            }
+            catch (Exception) { }
+        }
+
+        [DllImport("libc", SetLastError = true)]
+        static extern int symlink(string target, string link);
+
         /// <summary>One message to the log viewer's pipe; with no viewer listening the line is lost (tried again once the
-        /// level or type is set again).</summary>
+        /// level or type is set again, or the settings file changes).</summary>
         static void Send(string text)
         {
             if (pipeDown) return;

@@ -415,7 +415,8 @@ namespace MotionBuilder4
             FILE = 0x02,
             LOG_CONSOLE = 0x04,
             LOG_VIEWER = 0x08,
-            LOG_DISABLE = DISABLE, LOG_FILE = FILE, LOG_VIEWER_FILE = FILE | LOG_VIEWER
+            // LOG_VIEWER_FILE is the DLL screen's combo index of "3 : LogViewerToFile"
+            LOG_DISABLE = DISABLE, LOG_FILE = FILE, LOG_VIEWER_FILE = 3
         }
 
         internal enum MIOID
