@@ -126,8 +126,16 @@ namespace Drivers
             if (!File.Exists(iniPath)) return;
             DateTime t = File.GetLastWriteTimeUtc(iniPath);
             if (t == iniTime) return;
+            string[] lines;
+            // shared with the programs that write it meanwhile; read again at the next call when that fails
+            try
+            {
+                using (var reader = new StreamReader(new FileStream(iniPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete)))
+                    lines = reader.ReadToEnd().Split('\n');
+            }
+            catch (IOException) { return; }
             iniTime = t;
-            string Value(string key) => File.ReadLines(iniPath).Select(l => l.Trim()).Where(l => l.StartsWith(key + "=")).Select(l => l.Substring(key.Length + 1).Trim()).FirstOrDefault();
+            string Value(string key) => lines.Select(l => l.Trim()).Where(l => l.StartsWith(key + "=")).Select(l => l.Substring(key.Length + 1).Trim()).FirstOrDefault();
             filePath = Value("LogFilePath");
             if (int.TryParse(Value("LogLevel"), out int n)) level = n;
             if (int.TryParse(Value("LogType"), out n)) type = n;
