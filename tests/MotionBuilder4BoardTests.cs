@@ -218,7 +218,7 @@ namespace Tests
                 start.Checked = true;
                 Form.Call(Window<formHomeReturn>("HomeReturn"), "btnHomming_Click");
                 var log = Form.Get<RichTextBox>(dll, "rtbLog");
-                for (int i = 0; i < 300 && !log.Text.Contains("ENTER ecmHomeMot_Move"); i++) { Application.DoEvents(); Thread.Sleep(10); }
+                Until(() => log.Text.Contains("ENTER ecmHomeMot_Move"));
                 Assert.Contains("ENTER ecmHomeMot_Move", log.Text);
                 Assert.Contains("ENTER ecmHomeMot_Move", File.ReadAllText(Form.Get<TextBox>(dll, "edtPath").Text));
             }

@@ -26,7 +26,7 @@ namespace Drivers
         static long memoryBytes;
         static NamedPipeClientStream pipe;
         static bool pipeDown;
-        static string iniPath, filePath;
+        static string filePath;
         static DateTime iniTime;
 
         /// <summary>The log's own calls (ecDlog_*): their answer, or false for every other call.</summary>
@@ -95,8 +95,7 @@ namespace Drivers
             switch (type)
             {
                 case 0:
-                    string path = FilePath();
-                    if (path != null) try { File.AppendAllText(path, line + "\r\n"); } catch (Exception) { }
+                    if (!string.IsNullOrEmpty(filePath)) try { File.AppendAllText(filePath, line + "\r\n"); } catch (Exception) { }
                     break;
                 case 2:
                 case 8:
@@ -114,15 +113,12 @@ namespace Drivers
             }
         }
 
-        /// <summary>The file log's path: LogFilePath of the library's settings file.</summary>
-        static string FilePath() => string.IsNullOrEmpty(filePath) ? null : filePath;
-
         static string IniPath => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Windows), "TelmeTroLibCfg.ini");
 
         /// <summary>The log file, level and type of the settings file, read again when the file changes.</summary>
         static void Refresh()
         {
-            iniPath = IniPath;
+            string iniPath = IniPath;
             if (!File.Exists(iniPath)) return;
             DateTime t = File.GetLastWriteTimeUtc(iniPath);
             if (t == iniTime) return;
