@@ -200,7 +200,7 @@ namespace Tests
         }
 
         // DLL on EtherCAT: LogViewerToFile at level 2 (commands), shown as they come, Start; the library's lines for a home
-        // move come through its viewer pipe to the screen and to the file it shows.
+        // move come through its viewer pipe to the screen and to the file it shows, again after Stop and a second Start.
         [Fact]
         public void Dll_OnEtherCAT_ShowsTheLibrarysLog()
         {
@@ -215,12 +215,17 @@ namespace Tests
                 Form.Get<ComboBox>(dll, "cbxLogType").SelectedIndex = 3;
                 Form.Get<ComboBox>(dll, "cbxLogLevel").SelectedIndex = 2;
                 Form.Get<CheckBox>(dll, "chkLatest").Checked = false;
-                start.Checked = true;
-                Form.Call(Window<formHomeReturn>("HomeReturn"), "btnHomming_Click");
                 var log = Form.Get<RichTextBox>(dll, "rtbLog");
-                Until(() => log.Text.Contains("ENTER ecmHomeMot_Move"));
-                Assert.Contains("ENTER ecmHomeMot_Move", log.Text);
-                Assert.Contains("ENTER ecmHomeMot_Move", File.ReadAllText(Form.Get<TextBox>(dll, "edtPath").Text));
+                int Moves(string text) => text.Split('\n').Count(l => l.Contains("ENTER ecmHomeMot_Move"));
+                for (int round = 1; round <= 2; round++)
+                {
+                    start.Checked = true;
+                    Form.Call(Window<formHomeReturn>("HomeReturn"), "btnHomming_Click");
+                    Until(() => Moves(log.Text) == round);
+                    Assert.Equal(round, Moves(log.Text));
+                    Assert.Equal(round, Moves(File.ReadAllText(Form.Get<TextBox>(dll, "edtPath").Text)));
+                    start.Checked = false;
+                }
             }
             finally { start.Checked = false; Btn("rbBtnDllLog").PerformClick(); }
         }

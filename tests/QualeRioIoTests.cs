@@ -142,7 +142,8 @@ namespace Tests
             finally { CloseIo(dout); }
         }
 
-        // The EtherCAT network's I/O slave (slave 4, its process image) and the MLink2 board's I/O node get DI and DO screens.
+        // The EtherCAT network's I/O slave (slave 4, its process image) and the MLink2 board's I/O node (node 4, after the
+        // axes' drives) get DI and DO screens; the NEMO calls name the I/O node.
         [Fact]
         public void FieldBusIoSlaves_DiLampsFollowTheInputs_DoLampsSetTheOutputs()
         {
@@ -150,6 +151,7 @@ namespace Tests
             var di = OpenIo<formDIO>("rbPnlDi", AppList.diFormList, DevType.EtherCAT);
             var dout = OpenIo<formDIO>("rbPnlDo", AppList.doFormList, DevType.EtherCAT);
             var nemo = OpenIo<formDIO>("rbPnlDi", AppList.diFormList, DevType.MLink2_Slave);
+            var nemoOut = OpenIo<formDIO>("rbPnlDo", AppList.doFormList, DevType.MLink2_Slave);
             try
             {
                 Drivers.Machine.SetInput("EtherCAT", 0, 3, true);
@@ -161,8 +163,12 @@ namespace Tests
                 Assert.Equal(new[] { false, true }, Lit(nemoLamps, 6).Skip(4));
                 Form.Get<List<CheckBox>>(dout, "lamps")[5].Checked = true;
                 Assert.Equal(0x20, Drivers.Machine.Board("EtherCAT", 0).Slaves[4].OutPdo[0]);
+                EmptyLog();
+                Form.Get<List<CheckBox>>(nemoOut, "lamps")[2].Checked = true;
+                Assert.Equal(new[] { 2 }, Enumerable.Range(0, 16).Where(i => Drivers.Machine.Board("MLink2", 0).DO[i]));
+                Assert.Contains(main.ucLogView.lvLogView.Items.Cast<ListViewItem>(), i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(c => c.Text.Contains("axis = 4. channel = 2. state = 1")));
             }
-            finally { CloseIo(di); CloseIo(dout); CloseIo(nemo); }
+            finally { Drivers.Machine.SetInput("MLink2", 0, 5, false); CloseIo(di); CloseIo(dout); CloseIo(nemo); CloseIo(nemoOut); }
         }
 
         [Fact]

@@ -38,6 +38,37 @@ namespace Tests
             finally { Close("rbBtnPdoEditor"); }
         }
 
+        // The pad of an output's hex column: "1F" puts out 31; an entry that is no hex number leaves the output as it was.
+        [Fact]
+        public void Pdo_HexEntry_PutsOutTheTypedNumber()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var pdo = Open<formPDO>("rbBtnPdoEditor");
+            try
+            {
+                Click(pdo.slaveList, 4);
+                var cell = pdo.lvwRxPdo.Items[0].SubItems[8].Bounds;
+                var at = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0);
+                var on = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                void Type(string text)
+                {
+                    typeof(Control).GetMethod("OnMouseDown", on).Invoke(pdo.lvwRxPdo, new object[] { at });
+                    Form.Modal(() => typeof(Control).GetMethod("OnMouseUp", on).Invoke(pdo.lvwRxPdo, new object[] { at }), pad =>
+                    {
+                        pad.Controls.OfType<TextBox>().Single().Text = text;
+                        pad.DialogResult = DialogResult.OK;
+                    });
+                }
+                var image = Drivers.Machine.Board("EtherCAT", 0).Slaves[4].OutPdo;
+                Type("1F");
+                Assert.Equal(0x1F, image[0]);
+                Type("xyz");
+                Assert.Equal(0x1F, image[0]);
+            }
+            finally { Close("rbBtnPdoEditor"); }
+        }
+
         // Dictionary: the selected slave's objects; a shown subindex is read from the slave by SDO.
         [Fact]
         public void Dictionary_ListsTheSlavesObjectsAndReadsTheShownOnes()

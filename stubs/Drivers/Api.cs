@@ -436,13 +436,16 @@ namespace Drivers
             }
             bool logic = lo.Contains("logic");
             bool multi = lo.Contains("multi");
-            if (Nemo(bus) && vals.Count > 1) vals.RemoveAt(0);       // NEMO: (device, node or axis, channel, ...)
+            int node = Nemo(bus) && vals.Count > 1 ? (int)L(V(0)) : -1;
+            if (node >= 0) vals.RemoveAt(0);       // NEMO: (device, node or axis, channel, ...)
             int ch = (int)L(V(0));
             switch (io)
             {
                 case "di":
                 case "do":
                     {
+                        // NEMO: the channels are those of the I/O nodes (after the axes' drives); a drive has none
+                        if (node >= 0 && (node < b.Axes.Length || node >= b.Slaves.Count)) { err = Machine.ERR_SLAVE; return null; }
                         var arr = io == "di" ? (logic ? b.DiLogic : b.DI) : (logic ? b.DoLogic : b.DO);
                         // an EtherCAT network's channels are those of its I/O slaves, in their process images
                         bool pdo = (bus == "EtherCAT" || bus == "SoftECAT") && !logic;

@@ -158,11 +158,13 @@ namespace Drivers
         [DllImport("libc", SetLastError = true)]
         static extern int symlink(string target, string link);
 
-        /// <summary>One message to the log viewer's pipe; with no viewer listening the line is lost (tried again once the
-        /// level or type is set again, or the settings file changes).</summary>
+        /// <summary>One message to the log viewer's pipe; a kept pipe that its viewer closed is connected anew once (a new
+        /// viewer may be listening). With no viewer listening the line is lost (tried again once the level or type is set
+        /// again, or the settings file changes).</summary>
         static void Send(string text)
         {
             if (pipeDown) return;
+            bool kept = pipe != null;
             try
             {
                 if (pipe == null)
@@ -179,7 +181,8 @@ namespace Drivers
             {
                 pipe?.Dispose();
                 pipe = null;
-                pipeDown = true;
+                if (kept) Send(text);
+                else pipeDown = true;
             }
         }
     }

@@ -47,11 +47,17 @@ namespace QualeRio
                 pad.Controls.Add(keys);
                 pad.Controls.Add(tbx);
                 pad.AcceptButton = null;
-                // Cancel, or a decimal entry that is not a number, leaves value at the starting text's value (the callers use value either way).
+                // Cancel, or an entry that is not a number, leaves value at the starting text's value (the callers use value either way).
+                bool Parse(string t, out double v)
+                {
+                    t = t.Trim();
+                    if (!isHexadecimal) return double.TryParse(t, NumberStyles.Float, CultureInfo.InvariantCulture, out v);
+                    bool parsed = long.TryParse(t.StartsWith("0x", StringComparison.OrdinalIgnoreCase) ? t.Substring(2) : t, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out long h);
+                    v = h;
+                    return parsed;
+                }
                 isCancel = pad.ShowDialog() != DialogResult.OK;
-                string t = (isCancel ? text : tbx.Text).Trim();
-                if (isHexadecimal) value = long.TryParse(t.StartsWith("0x", StringComparison.OrdinalIgnoreCase) ? t.Substring(2) : t, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out long h) ? h : 0;
-                else if (isCancel |= !double.TryParse(t, NumberStyles.Float, CultureInfo.InvariantCulture, out value)) double.TryParse(text.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out value);
+                if (isCancel |= !Parse(isCancel ? text : tbx.Text, out value)) Parse(text, out value);
             }
         }
     }

@@ -95,11 +95,11 @@ namespace ElvaVia.IO
                 case DevType.cEIP: errorCode = isOut ? global::CEDLL.SafeNativeMethods.cemDoOne_Get(ch, ref state) : global::CEDLL.SafeNativeMethods.cedioOne_Get(ch, ref state); break;
                 case DevType.CNet: errorCode = isOut ? global::CNet.SafeNativeMethods.cmnDoGetOne(ch, ref state) : global::CNet.SafeNativeMethods.cmnDiGetOne(ch, ref state); break;
                 case DevType.MLink2:
-                case DevType.MLink2_Slave: errorCode = isOut ? global::WelredexMLink2.SafeNativeMethods.DoGetOne(deviceID, axisID, ch, ref state) : global::WelredexMLink2.SafeNativeMethods.DiGetOne(deviceID, axisID, ch, ref state); break;
+                case DevType.MLink2_Slave: errorCode = isOut ? global::WelredexMLink2.SafeNativeMethods.DoGetOne(deviceID, nodeID, ch, ref state) : global::WelredexMLink2.SafeNativeMethods.DiGetOne(deviceID, nodeID, ch, ref state); break;
                 case DevType.RTEX:
-                case DevType.RTEX_Slave: errorCode = isOut ? global::WelredexRTEX.SafeNativeMethods.DoGetOne(deviceID, axisID, ch, ref state) : global::WelredexRTEX.SafeNativeMethods.DiGetOne(deviceID, axisID, ch, ref state); break;
+                case DevType.RTEX_Slave: errorCode = isOut ? global::WelredexRTEX.SafeNativeMethods.DoGetOne(deviceID, nodeID, ch, ref state) : global::WelredexRTEX.SafeNativeMethods.DiGetOne(deviceID, nodeID, ch, ref state); break;
                 case DevType.MLink3:
-                case DevType.MLink3_Slave: errorCode = isOut ? global::ZalbeRel.SafeNativeMethods.DoGetOne(deviceID, axisID, ch, ref state) : global::ZalbeRel.SafeNativeMethods.DiGetOne(deviceID, axisID, ch, ref state); break;
+                case DevType.MLink3_Slave: errorCode = isOut ? global::ZalbeRel.SafeNativeMethods.DoGetOne(deviceID, nodeID, ch, ref state) : global::ZalbeRel.SafeNativeMethods.DiGetOne(deviceID, nodeID, ch, ref state); break;
                 case DevType.DAQ_DX: errorCode = isOut ? global::WelredexDx.SafeNativeMethods.DX_DoGetOne(hDevice, ch, ref state) : global::WelredexDx.SafeNativeMethods.DX_DiGetOne(hDevice, ch, ref state); break;
                 case DevType.DAQ_LX: state = isOut ? global::ComidasLX.SafeNativeMethods.COMILX_DO_GetOne(hDevice, ch) : global::ComidasLX.SafeNativeMethods.COMILX_DI_GetOne(hDevice, ch); break;
                 case DevType.DAQ_SD: state = isOut ? global::WelredexDll.SafeNativeMethods.WELREDEX_DO_GetOne(hDevice, ch) : global::WelredexDll.SafeNativeMethods.WELREDEX_DI_GetOne(hDevice, ch); break;
@@ -119,11 +119,11 @@ namespace ElvaVia.IO
                 case DevType.cEIP: errorCode = global::CEDLL.SafeNativeMethods.cedioOne_Put(ch, v); LogCall("cedioOne_Put", string.Format("channel = {0}. state = {1}", ch, v)); break;
                 case DevType.CNet: errorCode = global::CNet.SafeNativeMethods.cmnDoPutOne(ch, v); LogCall("cmnDoPutOne", string.Format("channel = {0}. state = {1}", ch, v)); break;
                 case DevType.MLink2:
-                case DevType.MLink2_Slave: errorCode = global::WelredexMLink2.SafeNativeMethods.DoPutOne(deviceID, axisID, ch, v); LogCall("DoPutOne", string.Format("deviceID = {0}. axis = {1}. channel = {2}. state = {3}", deviceID, axisID, ch, v)); break;
+                case DevType.MLink2_Slave: errorCode = global::WelredexMLink2.SafeNativeMethods.DoPutOne(deviceID, nodeID, ch, v); LogCall("DoPutOne", string.Format("deviceID = {0}. axis = {1}. channel = {2}. state = {3}", deviceID, nodeID, ch, v)); break;
                 case DevType.RTEX:
-                case DevType.RTEX_Slave: errorCode = global::WelredexRTEX.SafeNativeMethods.DoPutOne(deviceID, axisID, ch, v); LogCall("DoPutOne", string.Format("deviceID = {0}. axis = {1}. channel = {2}. state = {3}", deviceID, axisID, ch, v)); break;
+                case DevType.RTEX_Slave: errorCode = global::WelredexRTEX.SafeNativeMethods.DoPutOne(deviceID, nodeID, ch, v); LogCall("DoPutOne", string.Format("deviceID = {0}. axis = {1}. channel = {2}. state = {3}", deviceID, nodeID, ch, v)); break;
                 case DevType.MLink3:
-                case DevType.MLink3_Slave: errorCode = global::ZalbeRel.SafeNativeMethods.DoPutOne(deviceID, axisID, ch, v); LogCall("DoPutOne", string.Format("deviceID = {0}. axis = {1}. channel = {2}. state = {3}", deviceID, axisID, ch, v)); break;
+                case DevType.MLink3_Slave: errorCode = global::ZalbeRel.SafeNativeMethods.DoPutOne(deviceID, nodeID, ch, v); LogCall("DoPutOne", string.Format("deviceID = {0}. axis = {1}. channel = {2}. state = {3}", deviceID, nodeID, ch, v)); break;
                 case DevType.DAQ_DX: errorCode = global::WelredexDx.SafeNativeMethods.DX_DoPutOne(hDevice, ch, v); LogCall("DX_DoPutOne", string.Format("channel = {0}. state = {1}", ch, v)); break;
                 case DevType.DAQ_LX: errorCode = global::ComidasLX.SafeNativeMethods.COMILX_DO_PutOne(hDevice, ch, v); LogCall("COMILX_DO_PutOne", string.Format("channel = {0}. state = {1}", ch, v)); break;
                 case DevType.DAQ_SD: errorCode = global::WelredexDll.SafeNativeMethods.WELREDEX_DO_PutOne(hDevice, ch, v); LogCall("WELREDEX_DO_PutOne", string.Format("channel = {0}. state = {1}", ch, v)); break;
