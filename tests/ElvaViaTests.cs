@@ -32,7 +32,7 @@ namespace Tests
 
             DeviceLoad_Nemo.T.DeviceLoad(DevType.MLink2);
             Info_Dev board = WelredexSys.Devices.Single(d => d.DeviceType == DevType.MLink2);
-            Assert.Single(WelredexSys.Devices.Where(d => d.parent == board));  // its nodes: the axes' servo drives and one I/O node
+            Assert.Single(WelredexSys.Devices, d => d.parent == board);  // its nodes: the axes' servo drives and one I/O node
             Assert.Equal(4, board.Motion.AxisCount);
 
             DeviceLoad_Nemo.T.DeviceLoad(DevType.SSCNET3);

@@ -225,6 +225,19 @@ namespace Tests
             Assert.Empty(Form.Get<RibbonPanel>(main, "rbPnlTemp").Items);
         }
 
+        // A click on a list's cell that opens the number pad, which gets text and OK (no text: it is closed, as Cancel does);
+        // how many pads came up.
+        static int Pad(ListView lvw, int row, int column, string text = null)
+        {
+            var cell = lvw.Items[row].SubItems[column].Bounds;
+            return Form.Modal(() => Drag(lvw, new System.Drawing.Point(cell.X + 2, cell.Y + 2)), pad =>
+            {
+                if (text == null) return;
+                pad.Controls.OfType<TextBox>().Single().Text = text;
+                pad.DialogResult = DialogResult.OK;
+            });
+        }
+
         // A value typed on the number pad for a channel's value cell is put out by the device.
         [Fact]
         public void AoScreen_PutsOutTheTypedValue()
@@ -234,27 +247,13 @@ namespace Tests
             try
             {
                 var lvw = Form.Get<ListView>(ao, "lvwItem");
-                var cell = lvw.Items[2].SubItems[2].Bounds;
-                var at = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0);
-                var on = BindingFlags.Instance | BindingFlags.NonPublic;
-                typeof(Control).GetMethod("OnMouseDown", on).Invoke(lvw, new object[] { at });
-                Assert.Equal(1, Form.Modal(() => typeof(Control).GetMethod("OnMouseUp", on).Invoke(lvw, new object[] { at }), pad =>
-                {
-                    pad.Controls.OfType<TextBox>().Single().Text = "3.5";
-                    pad.DialogResult = DialogResult.OK;
-                }));
+                Assert.Equal(1, Pad(lvw, 2, 2, "3.5"));
                 Assert.Equal(3.5, Drivers.Machine.Board("DX", 0).AO[2]);
                 // a pad left with Cancel on another channel leaves that channel's output as it was
-                cell = lvw.Items[1].SubItems[2].Bounds;
-                at = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0);
-                typeof(Control).GetMethod("OnMouseDown", on).Invoke(lvw, new object[] { at });
-                Assert.Equal(1, Form.Modal(() => typeof(Control).GetMethod("OnMouseUp", on).Invoke(lvw, new object[] { at })));
+                Assert.Equal(1, Pad(lvw, 1, 2));
                 Assert.Equal(0, Drivers.Machine.Board("DX", 0).AO[1]);
                 // as does an entry that is not a number
-                cell = lvw.Items[2].SubItems[2].Bounds;
-                at = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0);
-                typeof(Control).GetMethod("OnMouseDown", on).Invoke(lvw, new object[] { at });
-                Form.Modal(() => typeof(Control).GetMethod("OnMouseUp", on).Invoke(lvw, new object[] { at }), pad => { pad.Controls.OfType<TextBox>().Single().Text = "2..5"; pad.DialogResult = DialogResult.OK; });
+                Pad(lvw, 2, 2, "2..5");
                 Assert.Equal(3.5, Drivers.Machine.Board("DX", 0).AO[2]);
             }
             finally { CloseIo(ao); }

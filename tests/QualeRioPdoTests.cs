@@ -48,22 +48,10 @@ namespace Tests
             try
             {
                 Click(pdo.slaveList, 4);
-                var cell = pdo.lvwRxPdo.Items[0].SubItems[8].Bounds;
-                var at = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0);
-                var on = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-                void Type(string text)
-                {
-                    typeof(Control).GetMethod("OnMouseDown", on).Invoke(pdo.lvwRxPdo, new object[] { at });
-                    Form.Modal(() => typeof(Control).GetMethod("OnMouseUp", on).Invoke(pdo.lvwRxPdo, new object[] { at }), pad =>
-                    {
-                        pad.Controls.OfType<TextBox>().Single().Text = text;
-                        pad.DialogResult = DialogResult.OK;
-                    });
-                }
                 var image = Drivers.Machine.Board("EtherCAT", 0).Slaves[4].OutPdo;
-                Type("1F");
+                Pad(pdo.lvwRxPdo, 0, 8, "1F");
                 Assert.Equal(0x1F, image[0]);
-                Type("xyz");
+                Pad(pdo.lvwRxPdo, 0, 8, "xyz");
                 Assert.Equal(0x1F, image[0]);
             }
             finally { Close("rbBtnPdoEditor"); }

@@ -436,8 +436,9 @@ namespace Drivers
             }
             bool logic = lo.Contains("logic");
             bool multi = lo.Contains("multi");
-            int node = Nemo(bus) && vals.Count > 1 ? (int)L(V(0)) : -1;
-            if (node >= 0) vals.RemoveAt(0);       // NEMO: (device, node or axis, channel, ...)
+            bool named = Nemo(bus) && vals.Count > 1;                // NEMO: (device, node or axis, channel, ...)
+            int node = named ? (int)L(V(0)) : 0;
+            if (named) vals.RemoveAt(0);
             int ch = (int)L(V(0));
             switch (io)
             {
@@ -445,7 +446,7 @@ namespace Drivers
                 case "do":
                     {
                         // NEMO: the channels are those of the I/O nodes (after the axes' drives); a drive has none
-                        if (node >= 0 && (node < b.Axes.Length || node >= b.Slaves.Count)) { err = Machine.ERR_SLAVE; return null; }
+                        if (named && (node < b.Axes.Length || node >= b.Slaves.Count)) { err = Machine.ERR_SLAVE; return null; }
                         var arr = io == "di" ? (logic ? b.DiLogic : b.DI) : (logic ? b.DoLogic : b.DO);
                         // an EtherCAT network's channels are those of its I/O slaves, in their process images
                         bool pdo = (bus == "EtherCAT" || bus == "SoftECAT") && !logic;

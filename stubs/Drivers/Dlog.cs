@@ -113,20 +113,19 @@ namespace Drivers
             }
         }
 
-        static string IniPath => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Windows), "TelmeTroLibCfg.ini");
+        static readonly string IniPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Windows), "TelmeTroLibCfg.ini");
 
         /// <summary>The log file, level and type of the settings file, read again when the file changes.</summary>
         static void Refresh()
         {
-            string iniPath = IniPath;
-            if (!File.Exists(iniPath)) return;
-            DateTime t = File.GetLastWriteTimeUtc(iniPath);
+            if (!File.Exists(IniPath)) return;
+            DateTime t = File.GetLastWriteTimeUtc(IniPath);
             if (t == iniTime) return;
             string[] lines;
             // shared with the programs that write it meanwhile; read again at the next call when that fails
             try
             {
-                using (var reader = new StreamReader(new FileStream(iniPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete)))
+                using (var reader = new StreamReader(new FileStream(IniPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete)))
                     lines = reader.ReadToEnd().Split('\n');
             }
             catch (IOException) { return; }
