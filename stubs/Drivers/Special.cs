@@ -454,6 +454,23 @@ namespace Drivers
                             : w >= 0 && w * 2 + 4 <= s.Eeprom.Length ? BitConverter.ToInt32(s.Eeprom, w * 2) : 0;
                         return true;
                     }
+                case "ecSlv_WriteEEPR_A":
+                    {
+                        // size (1 to 4) bytes of the value kept from the word address on, where the read finds them: the
+                        // identity words 8 to 15 in the slave's vendor ID, product code, revision and serial
+                        var s = Slave(bus, a, ref err, out b); if (s == null) return true;
+                        int w = (int)L(a[2]), n = (int)L(a[3]);
+                        if (w < 0 || n < 1 || n > 4 || w * 2 + n > s.Eeprom.Length) { err = Machine.ERR_ARGUMENT; return true; }
+                        var id = new[] { s.VendorId, s.ProductCode, s.Revision, s.Serial };
+                        for (int i = 0, at = w * 2; i < n; i++, at++)
+                        {
+                            byte v = (byte)(L(a[4]) >> 8 * i);
+                            if (at >= 16 && at < 32) id[(at - 16) / 4] = id[(at - 16) / 4] & ~(0xFFu << 8 * (at % 4)) | (uint)v << 8 * (at % 4);
+                            else s.Eeprom[at] = v;
+                        }
+                        s.VendorId = id[0]; s.ProductCode = id[1]; s.Revision = id[2]; s.Serial = id[3];
+                        return true;
+                    }
                 case "ecSlv_ReadCoeSdo":
                 case "ecSlv_ReadCoeSdo_A":
                 case "ecSlv_WriteCoeSdo":

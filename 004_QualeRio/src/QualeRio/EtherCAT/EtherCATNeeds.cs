@@ -58,6 +58,8 @@ namespace QualeRio.EtherCAT
         void Choose(RevisionInfo rev)
         {
             revisionInfo = rev;
+            // the Slaves screen's Update tab takes the revision's EEPROM configuration words
+            if (creator == Creator.formSlave && pf is formEcatSlaveRW rw) rw.configData[0] = rev.configData;
             DialogResult = DialogResult.OK;
         }
     }

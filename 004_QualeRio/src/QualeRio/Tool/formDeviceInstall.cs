@@ -70,7 +70,10 @@ namespace QualeRio.Tool
                 string source = Path.Combine(SourcePath, p.DLL);
                 try
                 {
-                    File.Copy(source, Path.Combine(ProgramPath, p.DLL), true);
+                    // the library the program loaded keeps its content: the new one is written beside it and renamed over its name
+                    string target = Path.Combine(ProgramPath, p.DLL);
+                    File.Copy(source, target + ".new", true);
+                    if (File.Exists(target)) File.Replace(target + ".new", target, null); else File.Move(target + ".new", target);
                     AppState.isDllLoadRequired = true;
                     Log.Add(new LogInfo("Device Installer", p.Name, string.Format("{0} installed", p.DLL), LogLevel.CMD));
                 }

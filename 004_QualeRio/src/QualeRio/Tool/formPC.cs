@@ -630,8 +630,8 @@ namespace QualeRio.Tool
                             }
                         }));
                 }
-                Thread.Sleep(1);
                 dc.Restart();
+                Thread.Sleep(1);
             }
         }
 

@@ -1,0 +1,147 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ElvaVia;
+using QualeRio.EtherCAT;
+using Xunit;
+
+namespace Tests
+{
+    // QualeRio's Tool screens: the Slaves screen's EEPROM write and Update, the PC delay log, Install.
+    public partial class QualeRioTests
+    {
+        // A slave of the Slaves screen's list clicked.
+        static void ClickSlaveRW(formEcatSlaveRW rw, int slave) => rw.slaveList.SlaveChange(null, new TreeNodeMouseClickEventArgs(
+            Form.Get<TreeView>(rw.slaveList, "tvwAxisList").Nodes[0].Nodes[0].Nodes[slave], MouseButtons.Left, 1, 0, 0));
+
+        // Slaves, EEPROM: a word written reads back (the slave keeps it).
+        [Fact]
+        public void Slaves_EepromWrite_ReadsBackTheWord()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var rw = Open<formEcatSlaveRW>("rbBtnSlaveRW");
+            try
+            {
+                ClickSlaveRW(rw, 1);
+                Form.Get<TextBox>(rw, "tbxAddr_EEP").Text = "0x40";
+                Form.Get<TextBox>(rw, "tbxSize_EEP").Text = "2";
+                Form.Get<TextBox>(rw, "tbxValue_EEP").Text = "0x1234";
+                Form.Get<Button>(rw, "btnWriteRom").PerformClick();
+                Form.Get<TextBox>(rw, "tbxValue_EEP").Text = "0";
+                Form.Get<Button>(rw, "btnReadRom").PerformClick();
+                Assert.Equal("0x1234", Form.Get<TextBox>(rw, "tbxValue_EEP").Text);
+            }
+            finally { Close("rbBtnSlaveRW"); }
+        }
+
+        // Slaves, Update: Load (a revision picked in the slave list) fills the Config column; Update writes the rows that
+        // differ into the slave's EEPROM, read back word by word.
+        [Fact]
+        public void Slaves_UpdateAfterLoad_WritesTheLoadedConfigurationIntoTheEeprom()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var rw = Open<formEcatSlaveRW>("rbBtnSlaveRW");
+            try
+            {
+                ClickSlaveRW(rw, 0);
+                var tab = Form.Get<TabControl>(rw, "tabSlaveRW");
+                tab.SelectedTab = Form.Get<TabPage>(rw, "tabConfig");
+                Form.Modal(() => Form.Get<Button>(rw, "btnFile").PerformClick(), dlg =>
+                {
+                    var tree = ((formConfig_SlaveList)dlg).tvwModule;
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "Welredex").Nodes.Cast<TreeNode>()
+                        .Single(n => n.Text == "I/O module 16DI/16DO").Nodes[0];
+                    ((formConfig_SlaveList)dlg).btnOK.PerformClick();
+                });
+                var items = Form.Get<ListView>(rw, "lvwItem").Items;
+                Assert.Equal("0x0308", items[0].SubItems[2].Text);
+                Assert.Equal("0x00000200", items[7].SubItems[2].Text);
+                Form.Get<Button>(rw, "btnRead").PerformClick();
+                Form.Modal(() => Form.Get<Button>(rw, "btnUpdate").PerformClick(), box => Assert.Equal("EEPROM Update Success", Form.BoxText(box)));
+                tab.SelectedIndex = 0;
+                foreach (var (word, size, value) in new[] { ("0x0", "2", "0x308"), ("0xA", "4", "0x200") })
+                {
+                    Form.Get<TextBox>(rw, "tbxAddr_EEP").Text = word;
+                    Form.Get<TextBox>(rw, "tbxSize_EEP").Text = size;
+                    Form.Get<Button>(rw, "btnReadRom").PerformClick();
+                    Assert.Equal(value, Form.Get<TextBox>(rw, "tbxValue_EEP").Text);
+                }
+            }
+            finally { Close("rbBtnSlaveRW"); }
+        }
+
+        // Pumps until the delay log has taken every row the check queued (its count holds for 300 ms).
+        static void PumpPcDelayLog(ListView log)
+        {
+            for (int i = 0, same = 0, n = -1; i < 1500 && same < 30; i++, same = n == log.Items.Count ? same + 1 : 0, n = log.Items.Count)
+            { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+        }
+
+        // PCM, the delay log: at Delay Threshold 0 each pass of the check logs its delay; far above it, none is logged.
+        [Fact]
+        public void Pcm_DelayLog_GetsRowsAtThresholdZeroOnly()
+        {
+            Scan();
+            var pc = Open<QualeRio.Tool.formPC>("rbBtnPcPerformance");
+            try
+            {
+                Pump(() => Form.Get<bool>(pc, "isLoadComplete"));
+                var log = Form.Get<ListView>(pc, "lvwLog");
+                void Threshold(string value) => Form.Call(pc, "pgSetup_PropertyValueChanged", new PropertyValueChangedEventArgs(new Row("Delay Threshold", value), null));
+                Form.Get<Button>(pc, "btnLog").PerformClick();
+                Threshold("1000");
+                Form.Get<Button>(pc, "btnLogClear").PerformClick();
+                Threshold("0");
+                System.Threading.Thread.Sleep(50);
+                Threshold("1000");
+                PumpPcDelayLog(log);
+                Assert.NotEmpty(log.Items);
+                Assert.StartsWith("Delay : ", log.Items[0].SubItems[2].Text);
+                Form.Get<Button>(pc, "btnLogClear").PerformClick();
+                PumpPcDelayLog(log);
+                Assert.Empty(log.Items);
+            }
+            finally { Close("rbBtnPcPerformance"); }
+        }
+
+        // Install: a newer library in the Drivers folder goes in place by a new file renamed over the loaded one, whose
+        // content stays as it is (the program runs on); Scan then shows the new version.
+        [Fact]
+        public void Install_PutsTheNewerLibraryInPlaceLeavingTheLoadedOnesContent()
+        {
+            string dir = Path.GetDirectoryName(typeof(PlatformInfo).Assembly.Location), lib = Path.Combine(dir, "Drivers.dll");
+            string newer = Path.Combine(dir, "log4net.dll");   // a library of a higher file version
+            byte[] loaded = File.ReadAllBytes(lib);
+            File.Copy(lib, lib + ".kept", true);
+            Directory.CreateDirectory(QualeRio.Tool.formDeviceInstall.SourcePath);
+            File.Copy(newer, Path.Combine(QualeRio.Tool.formDeviceInstall.SourcePath, "Drivers.dll"), true);
+            QualeRio.Tool.formDeviceInstall ins = null;
+            try
+            {
+                using (var held = new FileStream(lib, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete))
+                {
+                    Btn("rbBtnDeviceInstall").PerformClick();
+                    ins = Application.OpenForms.OfType<QualeRio.Tool.formDeviceInstall>().Single();
+                    var log = Logged(() => ins.btnInstall.PerformClick());
+                    Assert.Contains(log, l => l.details == "Drivers.dll installed");
+                    var kept = new byte[loaded.Length];
+                    held.Read(kept, 0, kept.Length);
+                    Assert.Equal(loaded, kept);
+                }
+                ins.btnScan.PerformClick();
+                var version = System.Diagnostics.FileVersionInfo.GetVersionInfo(newer).FileVersion;
+                Assert.Contains(ins.lvwDevList.Items.Cast<ListViewItem>(), i => i.Text == "EtherCAT" && i.SubItems[2].Text == version && !i.Checked);
+            }
+            finally
+            {
+                AppState.isDllLoadRequired = false;
+                if (ins != null) { ins.Hide(); ins.Dispose(); }
+                foreach (var f in Application.OpenForms.OfType<System.Windows.Forms.Form>().Where(f => f.Opacity < 1).ToList()) f.Close();
+                File.Replace(lib + ".kept", lib, null);
+                Directory.Delete(QualeRio.Tool.formDeviceInstall.SourcePath, true);
+            }
+        }
+    }
+}
