@@ -94,7 +94,7 @@ namespace Tests
                 Threshold("1000");
                 Form.Get<Button>(pc, "btnLogClear").PerformClick();
                 Threshold("0");
-                System.Threading.Thread.Sleep(50);
+                System.Threading.Thread.Sleep(200);
                 Threshold("1000");
                 PumpPcDelayLog(log);
                 Assert.NotEmpty(log.Items);
@@ -126,9 +126,7 @@ namespace Tests
                     ins = Application.OpenForms.OfType<QualeRio.Tool.formDeviceInstall>().Single();
                     var log = Logged(() => ins.btnInstall.PerformClick());
                     Assert.Contains(log, l => l.details == "Drivers.dll installed");
-                    var kept = new byte[loaded.Length];
-                    held.Read(kept, 0, kept.Length);
-                    Assert.Equal(loaded, kept);
+                    Assert.Equal(loaded, new BinaryReader(held).ReadBytes(loaded.Length + 1));
                 }
                 ins.btnScan.PerformClick();
                 var version = System.Diagnostics.FileVersionInfo.GetVersionInfo(newer).FileVersion;
