@@ -122,6 +122,7 @@ namespace Drivers
         static object Run(string bus, string name, object[] a, int refMask, int nIdx, ref int err)
         {
             if (Special.Try(bus, name, a, ref err, out var found)) return found;
+            if (Firmware.Try(bus, name, a, ref err, out found)) return found;
             string n = name;
             string pre = prefixes.FirstOrDefault(p => n.StartsWith(p) && n.Length > p.Length) ?? "";
             n = n.Substring(pre.Length);

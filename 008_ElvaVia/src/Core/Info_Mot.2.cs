@@ -22,6 +22,7 @@ namespace ElvaVia
             {
                 case DevType.RTEX: return WelredexRTEX.SafeNativeMethods.AdvFwSetFwuBit(ID, isAnswer, value);
                 case DevType.MLink2: return WelredexMLink2.SafeNativeMethods.AdvFwSetFwuBit(ID, isAnswer, value);
+                case DevType.SSCNET3: return WelredexSSCNET3.SafeNativeMethods.AdvFwSetFwuBit(ID, isAnswer, value);
                 case DevType.MLink3: return ZalbeRel.SafeNativeMethods.AdvFwSetFwuBit(ID, isAnswer, value);
                 default: return Unsupported;
             }
@@ -33,6 +34,7 @@ namespace ElvaVia
             {
                 case DevType.RTEX: return WelredexRTEX.SafeNativeMethods.AdvFwGetFwuBit(ID, isAnswer, ref value);
                 case DevType.MLink2: return WelredexMLink2.SafeNativeMethods.AdvFwGetFwuBit(ID, isAnswer, ref value);
+                case DevType.SSCNET3: return WelredexSSCNET3.SafeNativeMethods.AdvFwGetFwuBit(ID, isAnswer, ref value);
                 case DevType.MLink3: return ZalbeRel.SafeNativeMethods.AdvFwGetFwuBit(ID, isAnswer, ref value);
                 default: return Unsupported;
             }
@@ -44,6 +46,7 @@ namespace ElvaVia
             {
                 case DevType.RTEX: return WelredexRTEX.SafeNativeMethods.AdvFwDnFrame(ID, frameType, frameData, frameSize);
                 case DevType.MLink2: return WelredexMLink2.SafeNativeMethods.AdvFwDnFrame(ID, frameType, frameData, frameSize);
+                case DevType.SSCNET3: return WelredexSSCNET3.SafeNativeMethods.AdvFwDnFrame(ID, frameType, frameData, frameSize);
                 case DevType.MLink3: return ZalbeRel.SafeNativeMethods.AdvFwDnFrame(ID, frameType, frameData, frameSize);
                 default: return Unsupported;
             }
@@ -55,6 +58,7 @@ namespace ElvaVia
             {
                 case DevType.RTEX: return WelredexRTEX.SafeNativeMethods.AdvFwDnFrameVerify(ID, frameType, frameData, frameSize);
                 case DevType.MLink2: return WelredexMLink2.SafeNativeMethods.AdvFwDnFrameVerify(ID, frameType, frameData, frameSize);
+                case DevType.SSCNET3: return WelredexSSCNET3.SafeNativeMethods.AdvFwDnFrameVerify(ID, frameType, frameData, frameSize);
                 case DevType.MLink3: return ZalbeRel.SafeNativeMethods.AdvFwDnFrameVerify(ID, frameType, frameData, frameSize);
                 default: return Unsupported;
             }
@@ -66,6 +70,7 @@ namespace ElvaVia
             {
                 case DevType.RTEX: return WelredexRTEX.SafeNativeMethods.AdvFwSetBootFlag(ID, value);
                 case DevType.MLink2: return WelredexMLink2.SafeNativeMethods.AdvFwSetBootFlag(ID, value);
+                case DevType.SSCNET3: return WelredexSSCNET3.SafeNativeMethods.AdvFwSetBootFlag(ID, value);
                 case DevType.MLink3: return ZalbeRel.SafeNativeMethods.AdvFwSetBootFlag(ID, value);
                 default: return Unsupported;
             }
@@ -77,6 +82,7 @@ namespace ElvaVia
             {
                 case DevType.RTEX: return WelredexRTEX.SafeNativeMethods.AdvFwGetBootFlag(ID, ref value);
                 case DevType.MLink2: return WelredexMLink2.SafeNativeMethods.AdvFwGetBootFlag(ID, ref value);
+                case DevType.SSCNET3: return WelredexSSCNET3.SafeNativeMethods.AdvFwGetBootFlag(ID, ref value);
                 case DevType.MLink3: return ZalbeRel.SafeNativeMethods.AdvFwGetBootFlag(ID, ref value);
                 default: return Unsupported;
             }
@@ -88,6 +94,7 @@ namespace ElvaVia
             {
                 case DevType.RTEX: return WelredexRTEX.SafeNativeMethods.AdvFwGetSystemState(ID, ref state);
                 case DevType.MLink2: return WelredexMLink2.SafeNativeMethods.AdvFwGetSystemState(ID, ref state);
+                case DevType.SSCNET3: return WelredexSSCNET3.SafeNativeMethods.AdvFwGetSystemState(ID, ref state);
                 case DevType.MLink3: return ZalbeRel.SafeNativeMethods.AdvFwGetSystemState(ID, ref state);
                 default: return Unsupported;
             }
@@ -100,6 +107,7 @@ namespace ElvaVia
             {
                 case DevType.RTEX: return WelredexRTEX.SafeNativeMethods.AdvFwSystemReset(ID, isReset);
                 case DevType.MLink2: return WelredexMLink2.SafeNativeMethods.AdvFwSystemReset(ID, isReset);
+                case DevType.SSCNET3: return WelredexSSCNET3.SafeNativeMethods.AdvFwSystemReset(ID, isReset);
                 case DevType.MLink3: return ZalbeRel.SafeNativeMethods.AdvFwSystemReset(ID, isReset);
                 default: return Unsupported;
             }
