@@ -6,8 +6,9 @@
 // 4-7: 1 download, 2 upload; result in bits 8-11: 2 done, 3 done with an error), progress in hundredths of a percent and
 // the bytes done of the image's; ecNet_FWUpld_GetFileInfo gives the image's size, the file's time and the download's.
 // NEMO: AdvFwDnFrame takes the image frame by frame (start, data blocks, end with the version as two words, major |
-// minor << 16 and build | revision << 16); AdvFwSystemReset held (1) and released (0) boots the board on the image taken,
-// which sets its boot flag (AdvFwSetBootFlag/GetBootFlag) to 1.
+// minor << 16 and build | revision << 16; the blocks themselves are not kept, as nothing reads them back); AdvFwSystemReset
+// held (1) and released (0) boots the board, on the image taken when a download ended, which sets its boot flag
+// (AdvFwSetBootFlag/GetBootFlag, 1 from power-on) to 1; its version is then the image's (AdvFwGetVersion).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -23,7 +24,6 @@ namespace Drivers
             public byte[] Image;                        // the EtherCAT board's image (null: its version alone)
             public DateTime? FileTime, DnldTime;
             public object[] Dnld = { 0, 0, 0u, 0u }, Upld = { 0, 0, 0u, 0u };   // state, iProgress, targSize, doneSize
-            public SortedDictionary<uint, uint[]> Blocks = new SortedDictionary<uint, uint[]>();   // a NEMO download's data blocks
             public Version Taken;                       // the version of the NEMO image taken, run from the next boot
             public int Boot = 1;
             public bool Held;
@@ -105,8 +105,8 @@ namespace Drivers
                         var d = (uint[])a[2];
                         switch (L(a[1]))
                         {
-                            case 0xA001: f.Blocks.Clear(); break;
-                            case 0xA010: f.Blocks[d[1]] = d.Skip(3).Take((int)d[2]).ToArray(); break;
+                            case 0xA001: f.Taken = null; break;
+                            case 0xA010: break;
                             case 0xA100: f.Taken = new Version((int)(d[1] & 0xFFFF), (int)(d[1] >> 16), (int)(d[2] & 0xFFFF), (int)(d[2] >> 16)); break;
                             default: err = Machine.ERR_ARGUMENT; break;
                         }
