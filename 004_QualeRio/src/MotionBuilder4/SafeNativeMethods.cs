@@ -7,7 +7,7 @@ namespace MotionBuilder4.Win32
     /// <summary>
     /// The Windows calls of the program: the Escape hot key, the DLL finder's module list (psapi) and the driver
     /// install (setupapi, newdev). Where Windows is not there (Mono on another system) they report failure, as
-    /// Windows does when a call cannot be done, and the screens show that.
+    /// Windows does when a call cannot be done, and the screens show that (the DLL finder asks the runtime there instead).
     /// </summary>
     internal static class SafeNativeMethods
     {

@@ -46,6 +46,13 @@ namespace MotionBuilder4
             int moduleCount = 0;
             try
             {
+                // Off Windows (Mono) there is no psapi: the modules the runtime lists, and first this process's own
+                // libraries with their files (the runtime's list gives their names only).
+                if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                    return (process.Id == Process.GetCurrentProcess().Id ? AppDomain.CurrentDomain.GetAssemblies().Where(x => !x.IsDynamic).Select(x => x.Location) : new string[0])
+                        .Select(x => new Module(Path.GetFileName(x), IntPtr.Zero, 0, x))
+                        .Concat(process.Modules.Cast<ProcessModule>().Select(x => new Module(x.ModuleName, x.BaseAddress, (uint)x.ModuleMemorySize, x.FileName))).ToList();
+
                 // The first call passes an empty array and size zero only to learn how many bytes
                 // the module list needs; a false return leaves the result list empty.
                 if (!SafeNativeMethods.EnumProcessModulesEx(
@@ -129,8 +136,8 @@ namespace MotionBuilder4
                 foreach (string[] infoArray in List.infoList)
                 {
                     // Entries in List.infoList that mention a device type contribute the name at
-                    // index 2, upper-cased for a case-insensitive match against module names.
-                    if (infoArray.Contains(dev)) selectedInfo.Add(infoArray[2].ToUpper());
+                    // index 2, upper-cased for a case-insensitive match against module names (once where types share it).
+                    if (infoArray.Contains(dev) && !selectedInfo.Contains(infoArray[2].ToUpper())) selectedInfo.Add(infoArray[2].ToUpper());
                 }
             }
 

@@ -269,9 +269,10 @@ namespace MotionBuilder4
                 switch (mode)
                 {
                     case MonitorMode.MONITOR:
-                        // Switching views collapses one panel of scMain; the timer starts only
+                        // Switching views shows one panel of scMain and collapses the other; the timer starts only
                         // after the list is rebuilt, because the tick handler indexes rows and
                         // columns by the current checkbox state.
+                        scMain.Panel1Collapsed = false;
                         scMain.Panel2Collapsed = true;
                         CreatItem();
                         // Setting SelectedIndex raises cmbAxis_SelectedIndexChanged, which writes
@@ -284,6 +285,7 @@ namespace MotionBuilder4
                         // The timer stops before the setup view is shown, so checkbox edits cannot
                         // change the list layout while a tick is reading from it.
                         t_PMonitor.Stop();
+                        scMain.Panel2Collapsed = false;
                         scMain.Panel1Collapsed = true;
                         UpdatePG();
                         break;
@@ -317,14 +319,14 @@ namespace MotionBuilder4
             // axis.
             switch (e.ChangedItem.Label)
             {
-                case "Torq_Acc": PMonSectTarget.torq_Acc = Convert.ToUInt16(e.ChangedItem.Value as string); SafeNativeMethods.ecmMPMon_SetTorqThreshVal(iCardID, iAxisID, 0, PMonSectTarget.torq_Acc, ref errorCode); break;
-                case "Torq_Dec": PMonSectTarget.torq_Dec = Convert.ToUInt16(e.ChangedItem.Value as string); SafeNativeMethods.ecmMPMon_SetTorqThreshVal(iCardID, iAxisID, 1, PMonSectTarget.torq_Dec, ref errorCode); break;
+                case "Torq_Accel": PMonSectTarget.torq_Acc = Convert.ToUInt16(e.ChangedItem.Value as string); SafeNativeMethods.ecmMPMon_SetTorqThreshVal(iCardID, iAxisID, 0, PMonSectTarget.torq_Acc, ref errorCode); break;
+                case "Torq_Decel": PMonSectTarget.torq_Dec = Convert.ToUInt16(e.ChangedItem.Value as string); SafeNativeMethods.ecmMPMon_SetTorqThreshVal(iCardID, iAxisID, 1, PMonSectTarget.torq_Dec, ref errorCode); break;
                 case "Torq_Const": PMonSectTarget.torq_Const = Convert.ToUInt16(e.ChangedItem.Value as string); SafeNativeMethods.ecmMPMon_SetTorqThreshVal(iCardID, iAxisID, 2, PMonSectTarget.torq_Const, ref errorCode); break;
                 case "Torq_Moving": PMonSectTarget.torq_Moving = Convert.ToUInt16(e.ChangedItem.Value as string); SafeNativeMethods.ecmMPMon_SetTorqThreshVal(iCardID, iAxisID, 3, PMonSectTarget.torq_Moving, ref errorCode); break;
                 case "Torq_Idle": PMonSectTarget.torq_Idle = Convert.ToUInt16(e.ChangedItem.Value as string); SafeNativeMethods.ecmMPMon_SetTorqThreshVal(iCardID, iAxisID, 4, PMonSectTarget.torq_Idle, ref errorCode); break;
                 case "Torq_Total": PMonSectTarget.torq_Total = Convert.ToUInt16(e.ChangedItem.Value as string); SafeNativeMethods.ecmMPMon_SetTorqThreshVal(iCardID, iAxisID, 5, PMonSectTarget.torq_Total, ref errorCode); break;
-                case "PosDev_Acc": PMonSectTarget.posDev_Acc = Convert.ToUInt32(e.ChangedItem.Value as string); SafeNativeMethods.ecmMPMon_SetDevThreshVal(iCardID, iAxisID, 0, PMonSectTarget.posDev_Acc, ref errorCode); break;
-                case "PosDev_Dec": PMonSectTarget.posDev_Dec = Convert.ToUInt32(e.ChangedItem.Value as string); SafeNativeMethods.ecmMPMon_SetDevThreshVal(iCardID, iAxisID, 1, PMonSectTarget.posDev_Dec, ref errorCode); break;
+                case "PosDev_Accel": PMonSectTarget.posDev_Acc = Convert.ToUInt32(e.ChangedItem.Value as string); SafeNativeMethods.ecmMPMon_SetDevThreshVal(iCardID, iAxisID, 0, PMonSectTarget.posDev_Acc, ref errorCode); break;
+                case "PosDev_Decel": PMonSectTarget.posDev_Dec = Convert.ToUInt32(e.ChangedItem.Value as string); SafeNativeMethods.ecmMPMon_SetDevThreshVal(iCardID, iAxisID, 1, PMonSectTarget.posDev_Dec, ref errorCode); break;
                 case "PosDev_Const": PMonSectTarget.posDev_Const = Convert.ToUInt32(e.ChangedItem.Value as string); SafeNativeMethods.ecmMPMon_SetDevThreshVal(iCardID, iAxisID, 2, PMonSectTarget.posDev_Const, ref errorCode); break;
                 case "PosDev_Moving": PMonSectTarget.posDev_Moving = Convert.ToUInt32(e.ChangedItem.Value as string); SafeNativeMethods.ecmMPMon_SetDevThreshVal(iCardID, iAxisID, 3, PMonSectTarget.posDev_Moving, ref errorCode); break;
                 case "PosDev_Idle": PMonSectTarget.posDev_Idle = Convert.ToUInt32(e.ChangedItem.Value as string); SafeNativeMethods.ecmMPMon_SetDevThreshVal(iCardID, iAxisID, 4, PMonSectTarget.posDev_Idle, ref errorCode); break;

@@ -95,6 +95,7 @@ namespace MotionBuilder4
         private void rbBtnSetup_Click(object sender, EventArgs e)
         {
             Toggle(rbBtnSetup, Setup, () => Setup = new formSetup_Motion(), DockState.Document);
+            if (rbBtnSetup.Checked) FormType.CurrentFormType = d.formType.SETUP;    // as its Enter does once shown (not under Mono)
         }
 
         private void rbBtnHomeReturn_Click(object sender, EventArgs e)
