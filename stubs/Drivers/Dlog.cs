@@ -138,18 +138,21 @@ namespace Drivers
         }
 
         /// <summary>Writes the settings file with the defaults (silent, to the viewer) where it is missing. A host with no
-        /// Windows folder (Mono) has it in the working folder: the name the programs give it, C:\Windows\TelmeTroLibCfg.ini,
-        /// is linked to it both as Mono's File.Exists looks for that name (one file name) and as its streams open it (under
-        /// C:/Windows/).</summary>
+        /// Windows folder (Mono) has it in the working folder: each name the programs give it, C:\Windows\TelmeTroLibCfg.ini
+        /// and c:\windows\TelmeTroLibCfg.ini (Mono's names are case-sensitive), is linked to it both as Mono's File.Exists
+        /// looks for that name (one file name) and as its streams open it (under C:/Windows/, c:/windows/).</summary>
         static void Defaults()
         {
             try
             {
                 if (!File.Exists(IniPath)) File.WriteAllLines(IniPath, new[] { "[DEBUG LOGGING]", "LogType=2", "LogLevel=0", "LogFilePath=", "ErrLogType=0", "Exclude=" });
                 if (Environment.GetFolderPath(Environment.SpecialFolder.Windows) != "") return;
-                Directory.CreateDirectory(Path.Combine("C:", "Windows"));
-                foreach (string link in new[] { @"C:\Windows\TelmeTroLibCfg.ini", Path.Combine("C:", "Windows", "TelmeTroLibCfg.ini") })
-                    if (!File.Exists(link)) symlink(Path.GetFullPath(IniPath), link);
+                foreach (string windows in new[] { "C:/Windows", "c:/windows" })
+                {
+                    Directory.CreateDirectory(windows);
+                    foreach (string link in new[] { windows.Replace('/', '\\') + @"\TelmeTroLibCfg.ini", windows + "/TelmeTroLibCfg.ini" })
+                        if (!File.Exists(link)) symlink(Path.GetFullPath(IniPath), link);
+                }
             }
             catch (Exception) { }
         }

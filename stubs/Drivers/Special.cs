@@ -142,6 +142,9 @@ namespace Drivers
                     b = Machine.First(bus, out err);
                     if (b != null) a[1] = NodeDio(b, (int)L(a[0])) ? 1 : 0;
                     return true;
+                // user parameter 20 (0x9000): the board's firmware, its major digit then its minor ("1.2" answers 12)
+                case "cemAdvManualPacket" when L(a[1]) == 0x9000:
+                    b = Machine.First(bus, out err); if (b != null) ((double[])a[4])[0] = double.Parse(b.Fw.Major + "" + b.Fw.Minor); return true;
                 case "cemAdvGetAllNodeInformation":
                     b = Machine.First(bus, out err);
                     if (b == null) return true;

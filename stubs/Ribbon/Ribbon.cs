@@ -1,5 +1,6 @@
 // Stand-in for the Office-style Ribbon control library (not served here): a plain ribbon that draws its tabs, their
-// panels and items, selects a tab on click and raises the items' Click (and CheckedChanged) as the real one does.
+// panels and items, selects a tab on click and raises the items' Click (and CheckedChanged) and the MouseUp of the panel
+// and item under the pointer as the real one does.
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -175,6 +176,7 @@ namespace System.Windows.Forms
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
+            ActiveTab?.Panels.Find(p => p.Visible && p.Bounds.Contains(e.Location))?.RaiseMouseUp(e);
             var item = At(e.Location);
             if (item == null) return;
             item.RaiseMouseUp(e);

@@ -118,6 +118,12 @@ namespace QualeRio
 
         private void frmMain_Resize(object sender, EventArgs e)
         {
+            if (WindowState != FormWindowState.Minimized) return;
+            Hide();
+            FloatWindowCollection fwc = FormManager.T.dockPanel.FloatWindows;
+            for (int i = 0; i < fwc.Count; i++)
+                fwc[i].Hide();
+            trayIcon.Visible = true;
         }
 
         #endregion

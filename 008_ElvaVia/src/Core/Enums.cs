@@ -127,7 +127,7 @@ namespace ElvaVia
         FWReset = 1L << 3,
         CommReset = 1L << 4,
         DeviceReset = 1L << 5,
-        RingReset = 1L << 6,
+        RingReset = CommReset,
         IOControl = 1L << 7,
         GeneralPurpose = 1L << 8,
         GenCmdMonitor = 1L << 9,
