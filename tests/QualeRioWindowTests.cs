@@ -64,12 +64,13 @@ namespace Tests
             }
         }
 
-        // On a new machine (a working folder with no Windows folder) the Setup orb opens once the devices are loaded, and
-        // the EtherCAT IP page's settings saved with Apply are read back when it opens again.
+        // On a new machine (a working folder with no Windows folder, a user with no settings of the library in his own
+        // folder) the Setup orb opens once the devices are loaded, and the EtherCAT IP page's settings saved with Apply are
+        // read back when it opens again.
         [Fact]
         public void SetupOrb_OnANewMachine_OpensAndReadsBackItsSavedSettings()
         {
-            string oldDir = Environment.CurrentDirectory;
+            string oldDir = Environment.CurrentDirectory, oldConfig = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
             string machine = Path.Combine(Path.GetTempPath(), "qualerio-machine-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(machine);
             var rb = Form.Get<Ribbon>(main, "rbMenu");
@@ -83,6 +84,7 @@ namespace Tests
             try
             {
                 Environment.CurrentDirectory = machine;
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(machine, "home", ".config"));
                 Scan();
                 var page = OpenPage();
                 Assert.Equal("4000", Form.Get<TextBox>(page, "tbxDcDelay").Text);
@@ -99,6 +101,7 @@ namespace Tests
             {
                 Form.Get<System.Windows.Forms.Form>(main, "Setup_Main")?.Close();
                 Environment.CurrentDirectory = oldDir;
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", oldConfig);
                 Directory.Delete(machine, true);
             }
         }
@@ -199,8 +202,8 @@ namespace Tests
             try
             {
                 logView.DockState = DockState.Float;
-                var floats = FormManager.T.dockPanel.FloatWindows;
-                Assert.NotEmpty(floats);
+                var floats = FormManager.T.dockPanel.FloatWindows.Where(w => w.Visible).ToList();
+                Assert.Contains(logView.Pane.FloatWindow, floats);
                 SetMinimisedByTheWindowManager(main, true);
                 Pump(() => !main.Visible);
                 Assert.False(main.Visible);
