@@ -46,7 +46,7 @@ namespace Tests
             {
                 Environment.SetEnvironmentVariable("AUTOUPDATER_APPCAST", Describe("9.1.0.0"));
                 string asked = null;
-                Assert.Equal(1, Form.Modal(() => { Btn("rbBtnUpdate").PerformClick(); Pump(() => File.Exists(Downloaded("9.1.0.0"))); },
+                Assert.Equal(1, Form.Modal(() => { Btn("rbBtnUpdate").PerformClick(); Pump(() => File.Exists(Downloaded("9.1.0.0")) && File.ReadAllText(Downloaded("9.1.0.0")) != ""); },
                     box => { asked = Form.BoxText(box); box.DialogResult = DialogResult.Yes; }));
                 Assert.Contains("9.1.0.0", asked);
                 Assert.Equal("setup 9.1.0.0", File.ReadAllText(Downloaded("9.1.0.0")));
