@@ -86,10 +86,11 @@ namespace ElvaVia.EtherCAT
             public uint AxisType, AxisCount, AliasILMode, AliasILSize, FPRWAddrMode;
             public ushort AliasILReg, AliasILValue;
             public uint SmSyncMode, SmIdx_InMbx, SmIdx_OutMbx, NumSM, DcSync0Enable, DcSync1Enable, UsingDO, UsingDI;
-            public TEcSmCfg[] SM;
-            public TEcFmmuCfg[] FMMU;
+            // as the configuration file holds them (8 sync managers, 8 FMMUs, the PDO assignment data)
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)] public TEcSmCfg[] SM;
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)] public TEcFmmuCfg[] FMMU;
             public TEcMbxCoE MbxCoE;
-            public byte[] PdoAssData;
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 136)] public byte[] PdoAssData;
             public uint VendorID { get => VendId; set => VendId = value; }
             public uint ProductCode { get => ProdCode; set => ProdCode = value; }
         }

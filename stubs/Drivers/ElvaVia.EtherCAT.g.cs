@@ -86,62 +86,6 @@ namespace ElvaVia.EtherCAT
             public int TouchProbPos1;
         }
 
-        public static int AddCfgHeader(ref byte[] configData)
-        {
-            var a_ = new object[] { configData };
-            var v_ = Api.Call(Bus, "AddCfgHeader", a_, 1, -1, out int e_);
-            configData = Api.Out<byte[]>(a_[0]);
-            return Api.Ret<int>(v_, e_, true);
-        }
-
-        public static bool AddChangeCfgSection<T0>(T0 e, ref byte[] configData)
-        {
-            var a_ = new object[] { e, configData };
-            var v_ = Api.Call(Bus, "AddChangeCfgSection", a_, 2, -1, out int e_);
-            configData = Api.Out<byte[]>(a_[1]);
-            return Api.Ret<bool>(v_, e_, false);
-        }
-
-        public static int AddChannelCfgSection(ref byte[] configData)
-        {
-            var a_ = new object[] { configData };
-            var v_ = Api.Call(Bus, "AddChannelCfgSection", a_, 1, -1, out int e_);
-            configData = Api.Out<byte[]>(a_[0]);
-            return Api.Ret<int>(v_, e_, true);
-        }
-
-        public static int AddEscdCfgSection(ref byte[] configData)
-        {
-            var a_ = new object[] { configData };
-            var v_ = Api.Call(Bus, "AddEscdCfgSection", a_, 1, -1, out int e_);
-            configData = Api.Out<byte[]>(a_[0]);
-            return Api.Ret<int>(v_, e_, true);
-        }
-
-        public static int AddNetCfgSection(ref byte[] configData)
-        {
-            var a_ = new object[] { configData };
-            var v_ = Api.Call(Bus, "AddNetCfgSection", a_, 1, -1, out int e_);
-            configData = Api.Out<byte[]>(a_[0]);
-            return Api.Ret<int>(v_, e_, true);
-        }
-
-        public static int AddOpenLoopCfgSection(ref byte[] configData)
-        {
-            var a_ = new object[] { configData };
-            var v_ = Api.Call(Bus, "AddOpenLoopCfgSection", a_, 1, -1, out int e_);
-            configData = Api.Out<byte[]>(a_[0]);
-            return Api.Ret<int>(v_, e_, true);
-        }
-
-        public static int AddVirtualSlaveCfgSection(ref byte[] configData)
-        {
-            var a_ = new object[] { configData };
-            var v_ = Api.Call(Bus, "AddVirtualSlaveCfgSection", a_, 1, -1, out int e_);
-            configData = Api.Out<byte[]>(a_[0]);
-            return Api.Ret<int>(v_, e_, true);
-        }
-
         public static int InitializeComponent()
         {
             var a_ = new object[] {  };
@@ -161,13 +105,6 @@ namespace ElvaVia.EtherCAT
         {
             var a_ = new object[] { slave };
             var v_ = Api.Call(Bus, "SetupButtonBySlot", a_, 0, -1, out int e_);
-            return Api.Ret<int>(v_, e_, true);
-        }
-
-        public static int WriteConfig(byte[] configData, string appPath, string fileName)
-        {
-            var a_ = new object[] { configData, appPath, fileName };
-            var v_ = Api.Call(Bus, "WriteConfig", a_, 0, -1, out int e_);
             return Api.Ret<int>(v_, e_, true);
         }
 

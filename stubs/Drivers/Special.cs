@@ -83,6 +83,7 @@ namespace Drivers
         public static bool Try(string bus, string name, object[] a, ref int err, out object ret)
         {
             ret = null;
+            if (EcatConfig.Try(bus, name, a, ref err, out ret)) return true;
             bool nemo = bus == "MLink2" || bus == "RTEX" || bus == "SSCNET3" || bus == "MLink3";
             Board b;
             switch (name)
@@ -204,7 +205,6 @@ namespace Drivers
                     }
                 case "ecNet_ScanSlaves":
                 case "ecNet_ScanSlaves_ff":
-                case "ecNet_GetCfgSlaveCount":
                     b = Machine.Find(bus, L(a[0]), out err); ret = b == null ? 0u : (uint)b.Slaves.Count; return true;
                 case "ecSlv_GetTypeInfo_A":
                     {

@@ -105,13 +105,15 @@ namespace ElvaVia
     public class PelSigTypeConverter : Int32Converter { }
 
     /// <summary>
-    /// Shows or hides a property of an object in the property grid.
+    /// Shows or hides a property of an object in the property grid (passing over a property its type does not have).
     /// </summary>
     public static class PropertyControl
     {
         public static void IsVisible(object target, string propertyName, bool isVisible)
         {
             PropertyDescriptor descriptor = TypeDescriptor.GetProperties(target.GetType())[propertyName];
+            // a property the object does not have has nothing to show or hide
+            if (descriptor == null) return;
             BrowsableAttribute attribute = (BrowsableAttribute)descriptor.Attributes[typeof(BrowsableAttribute)];
             Field(typeof(BrowsableAttribute), "browsable", "<Browsable>k__BackingField").SetValue(attribute, isVisible);
         }

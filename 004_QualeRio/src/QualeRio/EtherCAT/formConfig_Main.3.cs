@@ -292,18 +292,22 @@ namespace QualeRio.EtherCAT
 
                 LazySingleTone<SlaveManager>.t.timeStamp = timeStamp;
 
+                DownloadAugs a = new DownloadAugs { owner = this, e = e };
+                DownloadAugs2 b = new DownloadAugs2 { fileName = fileName, timeStamp = timeStamp, appPath = appPath, devID = devID, netID = netID, data = configData };
                 // Sections are appended in this order into one buffer; the byte layout of the file
                 // depends on it.
-                AddCfgHeader(ref configData);
-                AddNetCfgSection(ref configData);
-                AddOpenLoopCfgSection(ref configData);
-                AddVirtualSlaveCfgSection(ref configData);
-                AddEscdCfgSection(ref configData);
-                AddChannelCfgSection(ref configData);
-                // When the change section fails the download stops before writing, but finally
+                SetFileHeader(ref a, ref b);
+                SetNetConfig(ref a, ref b);
+                SetLogMemCfg(ref a, ref b);
+                SetSlaveCfg(ref a, ref b);
+                SetChanMap(ref a, ref b);
+                // When the ESCD section fails the download stops before writing, but finally
                 // still reports 100 percent.
-                if (!AddChangeCfgSection(e, ref configData)) return;
-                WriteConfig(configData, appPath, fileName);
+                if (!SetEscdCfg(ref a, ref b)) return;
+                // The file of the last download is backed up before it is written anew and
+                // downloaded; a failed download ends the worker cancelled.
+                FileBackup(ref b);
+                if (!RunDownload(ref a, ref b)) return;
 
                 // DC delay is measured after the file is written and before slaves are reset, only
                 // when the topology changed and the option is on.

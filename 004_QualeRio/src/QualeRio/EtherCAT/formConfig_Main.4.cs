@@ -230,6 +230,11 @@ namespace QualeRio.EtherCAT
 
         private void Upload()
         {
+            // The slave tree is cleared and rebuilt from the slaves as the master keeps them:
+            // LoadXml without a scan leaves the configured slave count as it is.
+            SetButtonOnScan(true);
+            tvwSlave.Nodes.Clear();
+            ThreadPool.QueueUserWorkItem(x => { LoadXml(false).Wait(); BeginInvoke(new Action(() => SetButtonOnScan(false))); });
         }
 
         private void SetButtonOnScan(bool isStart, bool isPgbarShow = true)

@@ -1,0 +1,200 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ElvaVia;
+using QualeRio.EtherCAT;
+using Xunit;
+
+namespace Tests
+{
+    // QualeRio's EtherCAT configurator (Main tab › Config) on the stand-ins' EtherCAT network: Slave Info, Download, Net Info,
+    // Upload and the PDO edit of Process Data (slaves 0-3 servo drives, 4-5 I/O modules, ESI/Welredex_StandIn.xml).
+    public partial class QualeRioTests
+    {
+        static formConfig_Main OpenConfigOfTheNetwork()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            return Open<formConfig_Main>("rbBtnConfig");
+        }
+
+        static void ConfigButton(formConfig_Main cfg, string name) => Form.Get<RibbonButton>(cfg, name).PerformClick();
+
+        // A slave of the tree clicked, as the user selects it.
+        static void ConfigPick(formConfig_Main cfg, int slave)
+        {
+            var node = cfg.tvwSlave.Nodes[slave];
+            typeof(formConfig_Main).GetMethod("tvwSlave_NodeMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(cfg, new object[] { cfg.tvwSlave, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0) });
+        }
+
+        // Download, its two closing messages answered OK and No (no reload); returns the texts of the messages that came up.
+        static List<string> ConfigDownload(formConfig_Main cfg)
+        {
+            var texts = new List<string>();
+            var btn = Form.Get<RibbonButton>(cfg, "rbBtnDownload");
+            Form.Modal(() =>
+            {
+                btn.PerformClick();
+                for (int i = 0; i < 1000 && !btn.Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            }, d => texts.Add(Form.BoxText(d)), d => { texts.Add(Form.BoxText(d)); d.DialogResult = DialogResult.No; });
+            Assert.True(btn.Enabled);
+            return texts;
+        }
+
+        static string CecOfTheNetwork => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "DRAMERIX", "CEcatNetCfg_0_0.cec");
+
+        // The slaves as the configurator kept them before a test changed them, put back after it (a later test's scan shows them).
+        static void ConfigRestore(Dictionary<int, List<SlaveInfo>> kept)
+        {
+            Close("rbBtnConfig");
+            QualeRio.LazySingleTone<SlaveManager>.t.CopyFrom(kept);
+            File.Delete(CecOfTheNetwork);
+            Scan();
+        }
+
+        // Slave Info: the selected slave's values (name, vendor, product code, its settings in the grid); another slave's after.
+        [Fact]
+        public void SlaveInfo_ShowsTheSelectedSlavesValues()
+        {
+            var cfg = OpenConfigOfTheNetwork();
+            try
+            {
+                ConfigButton(cfg, "rbBtnSlaveInfo");
+                var info = Form.Get<formConfig_SlaveInfo>(cfg, "formSlaveInfo");
+                ConfigPick(cfg, 0);
+                Assert.Equal("Servo drive", Form.Get<Label>(info, "lblProduct").Text);
+                Assert.Equal("0x100", Form.Get<Label>(info, "lblProdCode").Text);
+                Assert.Equal("Welredex", Form.Get<Label>(info, "lblVendor").Text);
+                Assert.Equal("1001", ((SlaveInfo)Form.Get<PropertyGrid>(info, "pgItem").SelectedObject).PhysAddr_Hex);
+                ConfigPick(cfg, 5);
+                Assert.Equal("I/O module 16DI/16DO", Form.Get<Label>(info, "lblProduct").Text);
+                Assert.Equal("0x200", Form.Get<Label>(info, "lblProdCode").Text);
+                Assert.Equal("1006", ((SlaveInfo)Form.Get<PropertyGrid>(info, "pgItem").SelectedObject).PhysAddr_Hex);
+            }
+            finally { Close("rbBtnConfig"); }
+        }
+
+        // Download: the master has booted, so it goes through (no device error shown); the network's configuration file is
+        // written and downloaded.
+        [Fact]
+        public void Download_GoesThroughAndWritesTheConfigurationFile()
+        {
+            File.Delete(CecOfTheNetwork);
+            var kept = QualeRio.LazySingleTone<SlaveManager>.t.CopyTo();
+            var cfg = OpenConfigOfTheNetwork();
+            try
+            {
+                var log = Logged(() => Assert.Equal(new[] { "Download Successful,Re-Power the changed module", "Download Successful, Do you want to reload the information?" }, ConfigDownload(cfg)));
+                Assert.Empty(Form.Get<List<ConfigError>>(cfg, "deviceConfigError"));
+                Assert.True(File.Exists(CecOfTheNetwork));
+                Assert.Contains(log, l => l.title == "ecCfgFile_Download" && l.errorCode == 0);
+            }
+            finally { ConfigRestore(kept); }
+        }
+
+        // Net Info after a Download: the network's configuration as the master keeps it and each slave's PDO entries; a second
+        // Download with a slave's address changed gives the master (and the slave) the new address.
+        [Fact]
+        public void NetInfo_ShowsTheDownloadedConfiguration_AndASecondDownloadsChangedAddress()
+        {
+            var kept = QualeRio.LazySingleTone<SlaveManager>.t.CopyTo();
+            var cfg = OpenConfigOfTheNetwork();
+            try
+            {
+                ConfigDownload(cfg);
+                ConfigButton(cfg, "rbBtnNetInfo");
+                var rows = Form.Get<formConfig_NetInfo>(cfg, "formNetInfo").Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>()
+                    .ToDictionary(i => i.Text, i => i.SubItems[1].Text);
+                Assert.Equal("8", rows["netConfig.NumSlaves"]);
+                Assert.Equal("1000", rows["netConfig.CycleTime"]);
+                Assert.Equal("2", rows["netConfig.NumOutpdoLogSects"]);
+                Assert.Equal("28", rows["rxPdoLen"]);
+                Assert.Equal("in 8 / out 3 entries", rows[cfg.tvwSlave.Nodes[0].Tag.ToString()]);
+                Assert.Equal("in 2 / out 2 entries", rows[cfg.tvwSlave.Nodes[5].Tag.ToString()]);
+
+                var slave = (SlaveInfo)cfg.tvwSlave.Nodes[5].Tag;
+                slave.PhysAddr = 0x1016;
+                ConfigDownload(cfg);
+                var board = Drivers.Machine.Board("EtherCAT", 0);
+                Assert.Equal(0x1016, Drivers.EcatConfig.Of(board).Slaves[5].PhysAddr);
+                Assert.Equal(0x1016, board.Slaves[5].PhysAddr);
+            }
+            finally { ConfigRestore(kept); }
+        }
+
+        // Upload: the slave tree is rebuilt from the slaves as the master keeps them: after a Download with an address changed,
+        // the tree shows the new address.
+        [Fact]
+        public void Upload_RebuildsTheSlaveTreeFromTheMaster()
+        {
+            var kept = QualeRio.LazySingleTone<SlaveManager>.t.CopyTo();
+            var cfg = OpenConfigOfTheNetwork();
+            try
+            {
+                ((SlaveInfo)cfg.tvwSlave.Nodes[4].Tag).PhysAddr = 0x1025;
+                ConfigDownload(cfg);
+                var upload = Form.Get<RibbonButton>(cfg, "rbBtnUpload");
+                upload.PerformClick();
+                for (int i = 0; i < 1000 && !upload.Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                Application.DoEvents();
+                var names = cfg.tvwSlave.Nodes.Cast<TreeNode>().Select(n => n.Text).ToList();
+                Assert.Equal(8, names.Count);
+                Assert.Equal("#04  [1025h] I/O module 16DI/16DO", names[4]);
+                Assert.Equal("#05  [1006h] I/O module 16DI/16DO", names[5]);
+            }
+            finally { ConfigRestore(kept); }
+        }
+
+        // Process Data: the servo drive's output PDO without 0x607A and with it again (contents, sync manager size, bit size);
+        // Download takes the changed mapping; the I/O module's fixed PDO is refused.
+        [Fact]
+        public void ProcessData_ServoPdoEditedAndDownloaded_IoModulesFixedPdoRefused()
+        {
+            var kept = QualeRio.LazySingleTone<SlaveManager>.t.CopyTo();
+            var cfg = OpenConfigOfTheNetwork();
+            try
+            {
+                ConfigButton(cfg, "rbBtnProcessData");
+                var pd = cfg.formProcessData;
+                ConfigPick(cfg, 0);
+                pd.SmIndex = 2;
+                pd.PdoAssign = 0;
+                void Edit(bool with607A) => Assert.Equal(1, Form.Modal(() => Form.Call(pd, "pdoItemListToolStripMenuItem_Click"), d =>
+                {
+                    var tree = Form.Get<TreeView>(d, "tvwItem");
+                    tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text.StartsWith("[0x607A:")).Checked = with607A;
+                    Form.Get<Button>(d, "btnOK").PerformClick();
+                }));
+                var lvwContent = Form.Get<ListView>(pd, "lvwPdoContent");
+                var servo = cfg.curSlave;
+
+                Edit(false);
+                Assert.Equal(new[] { "0x6040:00" }, lvwContent.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+                Assert.Equal(16, servo.pdoInfo.Rx[0].Size);
+                Assert.Equal(2, servo.slaveCfg.SM[2].Len);
+                ConfigDownload(cfg);
+                Assert.Equal(new[] { 0x60400010 }, Drivers.EcatConfig.Of(Drivers.Machine.Board("EtherCAT", 0)).Entries(0, 0x1600));
+
+                pd.SmIndex = 2;
+                pd.PdoAssign = 0;
+                Edit(true);
+                Assert.Equal(new[] { "0x6040:00", "0x607A:00" }, lvwContent.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+                Assert.Equal(48, servo.pdoInfo.Rx[0].Size);
+                Assert.Equal(6, servo.slaveCfg.SM[2].Len);
+                ConfigDownload(cfg);
+                Assert.Equal(new[] { 0x60400010, 0x607A0020 }, Drivers.EcatConfig.Of(Drivers.Machine.Board("EtherCAT", 0)).Entries(0, 0x1600));
+
+                ConfigPick(cfg, 4);
+                pd.SmIndex = 0;
+                pd.PdoAssign = 0;
+                string refused = null;
+                Form.Modal(() => Form.Call(pd, "pdoItemListToolStripMenuItem_Click"), d => refused = Form.BoxText(d));
+                Assert.Equal("Can not edit : Fixed PDO", refused);
+            }
+            finally { ConfigRestore(kept); }
+        }
+    }
+}
