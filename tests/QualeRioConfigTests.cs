@@ -39,10 +39,13 @@ namespace Tests
             {
                 btn.PerformClick();
                 for (int i = 0; i < 1000 && !btn.Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
-            }, d => texts.Add(Form.BoxText(d)), d => { texts.Add(Form.BoxText(d)); d.DialogResult = DialogResult.No; });
+            }, d => texts.Add(ConfigDialogText(d)), d => { texts.Add(ConfigDialogText(d)); d.DialogResult = DialogResult.No; });
             Assert.True(btn.Enabled);
             return texts;
         }
+
+        // A message box's text, another dialog's title (the scan result that lists what refuses a Download).
+        static string ConfigDialogText(System.Windows.Forms.Form d) => d.GetType().Name == "MessageBoxForm" ? Form.BoxText(d) : d.Text;
 
         static string CecOfTheNetwork => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "DRAMERIX", "CEcatNetCfg_0_0.cec");
 
@@ -95,8 +98,8 @@ namespace Tests
             finally { ConfigRestore(kept); }
         }
 
-        // Net Info after a Download: the network's configuration as the master keeps it and each slave's PDO entries; a second
-        // Download with a slave's address changed gives the master (and the slave) the new address.
+        // Net Info after a Download (the configurator opened again): the network's configuration as the master keeps it and each
+        // slave's PDO entries; a second Download with a slave's address changed gives the master (and the slave) the new address.
         [Fact]
         public void NetInfo_ShowsTheDownloadedConfiguration_AndASecondDownloadsChangedAddress()
         {
@@ -105,6 +108,8 @@ namespace Tests
             try
             {
                 ConfigDownload(cfg);
+                // opened anew, the configurator reads the network's settings from the master
+                cfg = Open<formConfig_Main>("rbBtnConfig");
                 ConfigButton(cfg, "rbBtnNetInfo");
                 var rows = Form.Get<formConfig_NetInfo>(cfg, "formNetInfo").Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>()
                     .ToDictionary(i => i.Text, i => i.SubItems[1].Text);
