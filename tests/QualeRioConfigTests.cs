@@ -124,7 +124,7 @@ namespace Tests
                 slave.PhysAddr = 0x1016;
                 ConfigDownload(cfg);
                 var board = Drivers.Machine.Board("EtherCAT", 0);
-                Assert.Equal(0x1016, Drivers.EcatConfig.Of(board).Slaves[5].PhysAddr);
+                Assert.Equal(0x1016, Drivers.EcatConfig.Of("EtherCAT", 0).Slaves[5].PhysAddr);
                 Assert.Equal(0x1016, board.Slaves[5].PhysAddr);
             }
             finally { ConfigRestore(kept); }
@@ -181,7 +181,7 @@ namespace Tests
                 Assert.Equal(16, servo.pdoInfo.Rx[0].Size);
                 Assert.Equal(2, servo.slaveCfg.SM[2].Len);
                 ConfigDownload(cfg);
-                Assert.Equal(new[] { 0x60400010 }, Drivers.EcatConfig.Of(Drivers.Machine.Board("EtherCAT", 0)).Entries(0, 0x1600));
+                Assert.Equal(new[] { 0x60400010 }, Drivers.EcatConfig.Of("EtherCAT", 0).Entries(0, 0x1600));
 
                 pd.SmIndex = 2;
                 pd.PdoAssign = 0;
@@ -190,7 +190,7 @@ namespace Tests
                 Assert.Equal(48, servo.pdoInfo.Rx[0].Size);
                 Assert.Equal(6, servo.slaveCfg.SM[2].Len);
                 ConfigDownload(cfg);
-                Assert.Equal(new[] { 0x60400010, 0x607A0020 }, Drivers.EcatConfig.Of(Drivers.Machine.Board("EtherCAT", 0)).Entries(0, 0x1600));
+                Assert.Equal(new[] { 0x60400010, 0x607A0020 }, Drivers.EcatConfig.Of("EtherCAT", 0).Entries(0, 0x1600));
 
                 ConfigPick(cfg, 4);
                 pd.SmIndex = 0;

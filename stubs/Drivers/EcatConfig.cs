@@ -31,6 +31,7 @@ namespace Drivers
 
         /// <summary>The configuration the network's master keeps (null before a Download).</summary>
         public static NetCfg Of(Board b) => b.Params.TryGetValue("netcfg", out var v) ? (NetCfg)v[0] : null;
+        public static NetCfg Of(string bus, int id) => Of(Machine.Board(bus, id));
 
         public static bool Try(string bus, string name, object[] a, ref int err, out object ret)
         {
