@@ -36,7 +36,7 @@ namespace Tests
             try
             {
                 Assert.Equal("[0] EtherCAT", servo.tvwAxisList.Nodes[0].Text);
-                Assert.Equal(new[] { "Axis0 (NONE)", "Axis1 (NONE)", "Axis2 (NONE)", "Axis3 (NONE)" }, servo.tvwAxisList.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(new[] { "Axis0 (OMRON)", "Axis1 (OMRON)", "Axis2 (OMRON)", "Axis3 (OMRON)" }, servo.tvwAxisList.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.Equal("[0] Axis0", Form.Get<Label>(servo, "lblAxis").Text);
                 servo.tvwAxisList.SelectedNode = servo.tvwAxisList.Nodes[0].Nodes[2];
                 Assert.Same(WelredexSys.Device.Motion.axisList[2], Axes.Axis);

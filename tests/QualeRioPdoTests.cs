@@ -74,8 +74,8 @@ namespace Tests
                 Assert.Equal("Vendor ID", vendor.Name);
                 string value = vendor.Value;
                 // the screen reads what it shows every 500 ms on its own thread, logging each read through the log view
-                for (int i = 0; i < 300 && value != "6661"; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); value = vendor.Value; }
-                Assert.Equal("6661", value);
+                for (int i = 0; i < 300 && value != "131"; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); value = vendor.Value; }
+                Assert.Equal("131", value);
             }
             finally { Close("rbBtnDictionary"); }
         }

@@ -85,6 +85,7 @@ namespace ElvaVia
                 int axesMap = 0;
                 string name = string.Empty;
                 int nodeNA = 0;
+                List<int> vendors = new List<int>();   // the vendor of each ID or disabled node, in turn
                 name = string.Format("[{0}] {1} ({2})", devIDs[i], moduleInfo[1], moduleInfo[2]);
                 Info_Dev_NEMO dev = null;
                 switch (deviceType)
@@ -149,6 +150,7 @@ namespace ElvaVia
                         if (node.nSlaveType == 0 || node.nSlaveType == 0xFFFF) //ID or Disable Node
                         {
                             nodeNA++;
+                            vendors.Add(node.nVendorID);
                         }
 
 
@@ -326,6 +328,8 @@ namespace ElvaVia
                             axis = new Info_Mot_SSCNET(dev, nodeNA, 0, "", 0); break;
                     }
 
+                    // each axis's servo type by its node's vendor: vendor 131 is OMRON's
+                    for (int k = 0; k < axis.AxisCount; k++) if (vendors[k] == 131) axis.axisList[k].info.servoType = ServoType.OMRON;
                     dev.motionList.Add(axis);
                 }
 

@@ -15,7 +15,7 @@ namespace ElvaVia
         /// this field holds.
         /// </summary>
         protected int commState = 0;
-        public Info_Axis_NemoBase(Info_Mot motInfo, AInfo info) : base(motInfo, info) { }
+        public Info_Axis_NemoBase(Info_Mot motInfo, AInfo info) : base(motInfo, info) { paramList = new System.Collections.Generic.List<ParamData>(); }
         protected override void Init()
         {
         }

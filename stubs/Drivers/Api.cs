@@ -205,7 +205,7 @@ namespace Drivers
                 else if (Regex.IsMatch(lo, "motstate|motionstate")) { Put(axis.Alarm ? 3 : axis.Homing ? 2 : axis.Busy ? 1 : 0); return ret; }
                 else if (Regex.IsMatch(lo, "miostatus|mio_status|readmio|st_getdi|getflags|isconnected"))
                 {
-                    if (lo.Contains("isconnected")) { Put(1); return ret; }
+                    if (lo.Contains("isconnected")) { Put(b.Slaves.FirstOrDefault(x => x.Axis == axis.Index)?.AlState ?? 0); return ret; }   // the AL state of the axis's drive
                     int bits = (axis.Servo ? 1 : 0) | (axis.Alarm ? 2 : 0) | (axis.Busy ? 0 : 1 << 13) | (axis.Direction < 0 ? 1 << 5 : 0);
                     if (bus == "EtherCAT" && lo == "sxst_getflags" && axis.Servo) bits |= 1 << 2;     // EtherCAT's motion flags: servo on is bit 2
                     Put(bits); return ret;

@@ -306,7 +306,7 @@ namespace Drivers
                 for (int i = 0; i < slaves; i++)
                 {
                     var s = new Slave { Index = i, PhysAddr = (ushort)(0x1001 + i), Serial = (uint)(1000 + i) };
-                    if (i < b.Axes.Length) { s.Axis = i; s.Name = "Servo drive " + i; s.ProductCode = 0x100; }
+                    if (i < b.Axes.Length) { s.Axis = i; s.Name = "Servo drive " + i; s.ProductCode = 0x100; s.VendorId = 131; }   // the drives' vendor: OMRON's
                     else if (i >= slaves - trg) { s.Name = "AB trigger module " + i; s.ProductCode = 0x5032DBC2; }   // the product code CMP_AB looks for
                     else if (i >= slaves - trg - tc)
                     {

@@ -118,7 +118,7 @@ namespace Drivers
                     // the nodes of the axis map: first the board's axes, servo drives (slave type 0); the nodes after them are
                     // I/O nodes (slave type 1) with one module of 16 DI and 16 DO (type 2), the board's DI and DO channels
                     if (L(a[1]) >= b.Axes.Length) a[2] = Fill(a[2], ("nSlaveType", 1), ("nNumModule", 1), ("ModuleType[0]", 2), ("nVendorID", 0x1A05), ("nProductCode", 0x200));
-                    else a[2] = Fill(a[2], ("nSlaveType", 0), ("nNumModule", 0), ("nVendorID", 0x1A05), ("nProductCode", 0x100));
+                    else a[2] = Fill(a[2], ("nSlaveType", 0), ("nNumModule", 0), ("nVendorID", 131), ("nProductCode", 0x100));   // the drives' vendor: OMRON's
                     return true;
                 case "GnGetEmergencyAll" when nemo:
                     if (!Machine.OnBus(bus).Any(x => x.Loaded)) { err = Machine.ERR_NOT_LOADED; return true; }
@@ -457,9 +457,10 @@ namespace Drivers
                 case "ecSlv_ReadCoeSdo":
                 case "ecSlv_ReadCoeSdo_A":
                 case "ecSlv_WriteCoeSdo":
+                case "ecSlv_WriteCoeSdo_A":
                     {
                         // the identity object 0x1018 (vendor ID, product code, revision, serial) answers from the slave, and the
-                        // objects the slave holds (Slave.Sdo, where this form writes); every other object reads back what was
+                        // objects the slave holds (Slave.Sdo, where the writes go); every other object reads back what was
                         // written (the general path)
                         long key = L(a[2]) << 8 | L(a[3]);
                         bool identity = L(a[2]) == 0x1018 && L(a[3]) >= 1 && L(a[3]) <= 4;

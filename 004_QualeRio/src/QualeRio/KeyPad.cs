@@ -30,6 +30,7 @@ namespace QualeRio
             {
                 TextBox tbx = new TextBox { Text = text, Dock = DockStyle.Top, TextAlign = HorizontalAlignment.Right };
                 TableLayoutPanel keys = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 4 };
+                for (int c = 0; c < keys.ColumnCount; c++) keys.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25));
                 string[] labels = isHexadecimal
                     ? new[] { "A", "B", "C", "D", "E", "F", "7", "8", "9", "4", "5", "6", "1", "2", "3", "0", "←", "OK" }
                     : new[] { "7", "8", "9", "4", "5", "6", "1", "2", "3", "0", ".", "-", "←", "OK" };

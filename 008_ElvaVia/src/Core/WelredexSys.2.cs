@@ -125,6 +125,13 @@ namespace ElvaVia
                 byte[] axisList = new byte[64];
                 int axes = EtherCAT.SafeNativeMethods.ecmGn_GetAxisList(net, axisList, axisList.Length, ref errorCode);
                 if (axes > 0) dev.motionList.Add(new Info_Mot_EtherCAT(dev, axes, 0, "", 0));
+                // each axis's servo type by its drive's vendor (the identity object 0x1018:1): vendor 131 is OMRON's
+                foreach (var axis in dev.motionList.SelectMany(m => m.axisList))
+                {
+                    int vendor = 0;
+                    EtherCAT.SafeNativeMethods.ecSlv_ReadCoeSdo_A(net, EtherCAT.SafeNativeMethods.ecmGn_AxisToSlaveIndex(net, axis.ID, ref errorCode), 0x1018, 1, AppState.isComptAccess, 4, ref vendor, ref errorCode);
+                    if (vendor == 131) axis.info.servoType = Item.ServoType.OMRON;
+                }
                 // the temperature controllers (semiconductor device profile 5003 in 0x1000, device type 2060 in 0xF010:1, as the
                 // configurator reads them): a block of their analog channels each, for the Temp Controller screen; the other
                 // slaves: a block of each kind of I/O channels they have (numbered on the network)

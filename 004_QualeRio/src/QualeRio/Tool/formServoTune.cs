@@ -515,7 +515,6 @@ namespace QualeRio.Tool
         private void InitColumnStyle(DataGridView dgvItem)
         {
             dgvItem.Columns[(int)rowItem.CheckBox].Width = 20;   // CheckBox
-            dgvItem.Columns[(int)rowItem.Category].Width = 0;   // Category
             dgvItem.Columns[(int)rowItem.Item].Width = 40;   // Item
             dgvItem.Columns[(int)rowItem.Name].AutoSizeMode = DataGridViewAutoSizeColumnMode.NotSet;        // Name
             dgvItem.Columns[(int)rowItem.Minimum].Width = 80;   // Minimum
@@ -741,7 +740,7 @@ namespace QualeRio.Tool
         private void ChangeView(Info_Axis axis)
         {
             if (Axes.Axis_prv != null)
-                dgvList.Find(x => x.Name.Contains(Axes.Axis_prv.info.servoType.ToString())).Visible = false;
+                dgvList.Find(x => x.Name.Contains(Axes.Axis_prv.info.servoType.ToString()))?.Hide();   // none when the axis before was of another device
 
             currentServoType = axis.info.servoType;
             currentView = dgvList.Find(x => x.Name.Contains(currentServoType.ToString()));
@@ -916,14 +915,15 @@ namespace QualeRio.Tool
                     pnt.X += offsetx;
                     pnt.Y += offsety;
 
-                    CheckBox cbHead = new CheckBox()
+                    // One box per grid: adding a control repaints the header, which would add another on each paint.
+                    CheckBox cbHead = ((DataGridView)sender).Controls.OfType<CheckBox>().FirstOrDefault();
+                    if (cbHead == null)
                     {
-                        Size = new Size(cbwidth, cbheight),
-                        Location = pnt
-                    };
-
-                    cbHead.CheckedChanged += new EventHandler(dgvServoParam_CheckedChanged);
-                    ((DataGridView)sender).Controls.Add(cbHead);
+                        cbHead = new CheckBox() { Size = new Size(cbwidth, cbheight) };
+                        cbHead.CheckedChanged += new EventHandler(dgvServoParam_CheckedChanged);
+                        ((DataGridView)sender).Controls.Add(cbHead);
+                    }
+                    cbHead.Location = pnt;
                     e.Handled = true;
                 }
             }
@@ -990,7 +990,8 @@ namespace QualeRio.Tool
                 }
 
                 string val = dgvParam.CurrentCell.Value.ToString();
-                bool isHexVal = false;
+                // the radix the value is shown in: the pad and the limits take it (OMRON and PANASONIC rows too)
+                bool isHexVal = viewMode == ViewMode.Hexa || (viewMode == ViewMode.Both && Axes.Axis.paramList[dgvParam.CurrentRow.Index].isHexForNEMO);
 
                 if (dgvParam.Name.Equals(ServoType.OMRON.ToString()) || dgvParam.Name.Equals(ServoType.PANASONIC.ToString()))
                 {
