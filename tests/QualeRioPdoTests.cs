@@ -7,8 +7,9 @@ using Xunit;
 
 namespace Tests
 {
-    // QualeRio's EtherCAT tools PDO and Dictionary: the slaves of the stand-ins' EtherCAT network, described by the ESI file
-    // ESI/Welredex_StandIn.xml (slaves 0-3 servo drives, 4-5 I/O modules, 6 a temperature controller, 7 the AB trigger module).
+    // QualeRio's EtherCAT tools PDO and Dictionary: the slaves of the stand-ins' EtherCAT network, described by the ESI files
+    // ESI/StandIn_ServoDrive.xml (slaves 0-3 servo drives) and ESI/Welredex_StandIn.xml (4-5 I/O modules, 6 a temperature
+    // controller, 7 the AB trigger module).
     public partial class QualeRioTests
     {
         static void Click(formSlaveList list, int slave) => list.SlaveChange(null, new TreeNodeMouseClickEventArgs(
