@@ -70,7 +70,7 @@ namespace Tests
                 ConfigPick(cfg, 0);
                 Assert.Equal("Servo drive", Form.Get<Label>(info, "lblProduct").Text);
                 Assert.Equal("0x100", Form.Get<Label>(info, "lblProdCode").Text);
-                Assert.Equal("Welredex", Form.Get<Label>(info, "lblVendor").Text);
+                Assert.Equal("OMRON", Form.Get<Label>(info, "lblVendor").Text);
                 Assert.Equal("1001", ((SlaveInfo)Form.Get<PropertyGrid>(info, "pgItem").SelectedObject).PhysAddr_Hex);
                 ConfigPick(cfg, 5);
                 Assert.Equal("I/O module 16DI/16DO", Form.Get<Label>(info, "lblProduct").Text);
