@@ -16,7 +16,7 @@ namespace Tests
     {
         static string TempFile(string name, string text)
         {
-            string path = Path.Combine(Path.GetTempPath(), "elvavia_" + name);
+            string path = Path.Combine(Path.GetTempPath(), "elvavia_" + System.Diagnostics.Process.GetCurrentProcess().Id + name);
             File.WriteAllText(path, text);
             return path;
         }
@@ -103,7 +103,7 @@ namespace Tests
             Assert.Throws<Exception>(() => new GCodeParser().Parse(TempFile("prog.txt", "G01 X1")));
             Assert.Throws<Exception>(() => new GCodeParser().Parse(Path.Combine(Path.GetTempPath(), "elvavia_none.g")));
 
-            string dat = Path.Combine(Path.GetTempPath(), "elvavia_other.dat");
+            string dat = Path.Combine(Path.GetTempPath(), "elvavia_" + System.Diagnostics.Process.GetCurrentProcess().Id + "other.dat");
             using (FileStream f = File.Create(dat)) new BinaryFormatter().Serialize(f, new ArrayList { 1 });
             Assert.Throws<SerializationException>(() => new GCodeCompiler().Deserialize(dat, null));
         }

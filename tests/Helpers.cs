@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -76,9 +77,44 @@ namespace Tests
         {
             form.ShowInTaskbar = false;
             form.Show();
-            Application.DoEvents();
+            DoEvents();
             return form;
         }
+
+        // Application.DoEvents for the tests. Under Mono it returns only when no message and no due timer is left: a screen's
+        // poll that logs can take longer than its interval, and the pumping never ends. So the open forms' timers are put far
+        // off, and each runs its tick here once its own interval has passed.
+        public static void DoEvents()
+        {
+            foreach (System.Windows.Forms.Form f in Application.OpenForms)
+                for (var t = f.GetType(); t.Assembly != typeof(Timer).Assembly && t.Name != "DockContent"; t = t.BaseType)
+                    foreach (var field in t.GetFields(All | BindingFlags.DeclaredOnly))
+                        if (field.FieldType == typeof(Timer) && field.GetValue(f) is Timer timer && timer.Interval < Far)
+                        {
+                            intervals[timer] = timer.Interval;
+                            due[timer] = DateTime.Now.AddMilliseconds(timer.Interval);
+                            timer.Interval = Far;
+                        }
+            Application.DoEvents();
+            if (ticking) return;
+            ticking = true;
+            try
+            {
+                foreach (var timer in intervals.Keys.Where(x => x.Enabled && due[x] <= DateTime.Now).ToList())
+                {
+                    due[timer] = DateTime.Now.AddMilliseconds(intervals[timer]);
+                    OnTick.Invoke(timer, new object[] { EventArgs.Empty });
+                }
+            }
+            catch (TargetInvocationException ex) { throw ex.InnerException; }
+            finally { ticking = false; }
+        }
+
+        const int Far = 600000;
+        static readonly System.Collections.Generic.Dictionary<Timer, int> intervals = new System.Collections.Generic.Dictionary<Timer, int>();
+        static readonly System.Collections.Generic.Dictionary<Timer, DateTime> due = new System.Collections.Generic.Dictionary<Timer, DateTime>();
+        static readonly MethodInfo OnTick = typeof(Timer).GetMethod("OnTick", BindingFlags.Instance | BindingFlags.NonPublic);
+        static bool ticking;
     }
 }
 
@@ -90,6 +126,25 @@ namespace Tests
     class FinalizeAfterEachAttribute : Xunit.Sdk.BeforeAfterTestAttribute
     {
         public override void After(MethodInfo methodUnderTest) { GC.Collect(); GC.WaitForPendingFinalizers(); }
+    }
+
+    // The programs keep their files beside the test runner (Application.StartupPath, one folder for every run on the machine),
+    // and the EtherCAT library's log goes to one named pipe: a run beside another waits while the other's main window is open.
+    static class RunnerFolder
+    {
+        static int fd = -1;
+
+        public static void Take()
+        {
+            fd = open(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "motion-tests-runner.lock"), 0x42, 0x1b6);   // O_RDWR | O_CREAT
+            while (fd >= 0 && flock(fd, 6) != 0) System.Threading.Thread.Sleep(200);   // LOCK_EX | LOCK_NB; the lock goes with the process
+        }
+
+        public static void Give() => close(fd);
+
+        [System.Runtime.InteropServices.DllImport("libc")] static extern int open(string path, int flags, int mode);
+        [System.Runtime.InteropServices.DllImport("libc")] static extern int flock(int fd, int operation);
+        [System.Runtime.InteropServices.DllImport("libc")] static extern int close(int fd);
     }
 
     // The simulated board of stubs/MotionBoard, made fresh in a folder of the test run's own.

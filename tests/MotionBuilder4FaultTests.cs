@@ -138,7 +138,7 @@ namespace Tests
 
         static void Pump(int ms)
         {
-            for (var end = DateTime.Now.AddMilliseconds(ms); DateTime.Now < end;) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            for (var end = DateTime.Now.AddMilliseconds(ms); DateTime.Now < end;) { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
         }
     }
 }

@@ -25,7 +25,7 @@ namespace Tests
         // Waits (pumping the screens) until the board's axis stands at the position.
         static void Reaches(Drivers.Axis axis, double position)
         {
-            for (int i = 0; i < 300 && axis.Command != position; i++) { Application.DoEvents(); Thread.Sleep(10); axis.Update(); }
+            for (int i = 0; i < 300 && axis.Command != position; i++) { Form.DoEvents(); Thread.Sleep(10); axis.Update(); }
             Assert.Equal(position, axis.Command);
         }
 
@@ -136,7 +136,7 @@ namespace Tests
 
         static void Ends(System.ComponentModel.BackgroundWorker worker)
         {
-            for (int i = 0; i < 1000 && worker.IsBusy; i++) { Application.DoEvents(); Thread.Sleep(10); }
+            for (int i = 0; i < 1000 && worker.IsBusy; i++) { Form.DoEvents(); Thread.Sleep(10); }
             Assert.False(worker.IsBusy);
         }
 
@@ -315,7 +315,7 @@ namespace Tests
             Form.Call(gantry, "btnRegister_Click");
             Form.Call(gantry, "btnStart_Click");
             Ends(Form.Get<System.ComponentModel.BackgroundWorker>(gantry, "worker"));
-            Application.DoEvents();
+            Form.DoEvents();
             Assert.Equal(new[] { "100", "300" }, Form.Get<ListView>(gantry, "lvwItem").Items.Cast<ListViewItem>().Select(r => r.SubItems[2].Text));
             Assert.Equal(new[] { 300.0, 300 }, board.Axes.Take(2).Select(a => a.Command));
             Btn("rbBtnGantry").PerformClick();
@@ -394,7 +394,7 @@ namespace Tests
             Form.Call(ai, "btnState_Click");
             Drivers.Machine.Board("DX", 0).AI[1] = 3.25;
             var value = Form.Get<ListView>(ai, "lvwItem").Items[1].SubItems[2];
-            for (int i = 0; i < 100 && value.Text != "3.2500"; i++) { Application.DoEvents(); Thread.Sleep(10); }    // the main window's AI timer
+            for (int i = 0; i < 100 && value.Text != "3.2500"; i++) { Form.DoEvents(); Thread.Sleep(10); }    // the main window's AI timer
             Assert.Equal("3.2500", value.Text);
             ai.Close();
         }
@@ -427,7 +427,7 @@ namespace Tests
             for (int i = 0; i < 100 && board.Count(0) < 50; i++) Thread.Sleep(10);
             Form.Call(cnt, "btnState_Click");
             var value = Form.Get<ListView>(cnt, "lvwItem").Items[0].SubItems[2];
-            for (int i = 0; i < 100 && value.Text != "50"; i++) { Application.DoEvents(); Thread.Sleep(10); }    // the main window's counter timer
+            for (int i = 0; i < 100 && value.Text != "50"; i++) { Form.DoEvents(); Thread.Sleep(10); }    // the main window's counter timer
             Assert.Equal("50", value.Text);
             Form.Call(cnt, "counterClearAllToolStripMenuItem_Click");
             Assert.Equal(0, board.Count(0));
@@ -446,7 +446,7 @@ namespace Tests
             module.Nodes[0].Checked = module.Nodes[1].Checked = true;
             var lamps = Form.Get<FlowLayoutPanel>(custom, "pnlChannel").Controls.Cast<Button>().Where(b => b.Visible).ToList();
             System.IO.File.WriteAllText(System.IO.Path.Combine(MotionBoard.Sim.Dir, "inputs.txt"), "di=2\n");
-            for (int i = 0; i < 50 && lamps[1].BackColor != System.Drawing.Color.LimeGreen; i++) { Application.DoEvents(); Thread.Sleep(10); }
+            for (int i = 0; i < 50 && lamps[1].BackColor != System.Drawing.Color.LimeGreen; i++) { Form.DoEvents(); Thread.Sleep(10); }
             Assert.Equal(new[] { false, true }, lamps.Select(b => b.BackColor == System.Drawing.Color.LimeGreen));
             System.IO.File.WriteAllText(System.IO.Path.Combine(MotionBoard.Sim.Dir, "inputs.txt"), "");
             main.customDiBtnList.Last().PerformClick();

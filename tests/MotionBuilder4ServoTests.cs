@@ -15,8 +15,8 @@ namespace Tests
         {
             Form.Call(servo, handler);
             var worker = Form.Get<BackgroundWorker>(servo, "worker");
-            for (int i = 0; i < 500 && worker != null && worker.IsBusy; i++) { Application.DoEvents(); Thread.Sleep(10); }
-            Application.DoEvents();
+            for (int i = 0; i < 500 && worker != null && worker.IsBusy; i++) { Form.DoEvents(); Thread.Sleep(10); }
+            Form.DoEvents();
         }
 
         static Button Key(System.Windows.Forms.Form pad, string text) =>

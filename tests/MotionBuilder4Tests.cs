@@ -21,6 +21,7 @@ namespace Tests
         {
             public MainWindow()
             {
+                RunnerFolder.Take();
                 Clean();
                 Directory.CreateDirectory(Path.Combine(Application.StartupPath, "ProjectData"));   // where Save and Load open (shipped beside the program)
                 string dir = Path.GetDirectoryName(typeof(MotionBuilder4Tests).Assembly.Location);
@@ -47,6 +48,7 @@ namespace Tests
                 System.Threading.Thread.Sleep(200);
                 try { main.Dispose(); } catch (NullReferenceException) { }
                 Clean();
+                RunnerFolder.Give();
             }
 
             static void Clean()
@@ -90,9 +92,13 @@ namespace Tests
                 foreach (var box in up.Where(f => !f.Controls.OfType<ComboBox>().Any())) box.Close();
                 var dlg = up.FirstOrDefault(f => f.Controls.OfType<ComboBox>().Any());
                 if (dlg == null || ++ticks < 3) return;
-                timer.Stop();
-                dlg.Controls.OfType<ComboBox>().First(c => c.Text.EndsWith(".xml") || c.Text.EndsWith(".config")).Text = path;
-                dlg.Controls.OfType<Button>().First(c => c.Text == "Save" || c.Text == "Open").PerformClick();
+                if (ticks == 3)
+                {
+                    dlg.Controls.OfType<ComboBox>().First(c => c.Text.EndsWith(".xml") || c.Text.EndsWith(".config")).Text = path;
+                    dlg.BeginInvoke(new Action(dlg.Controls.OfType<Button>().First(c => c.Text == "Save" || c.Text == "Open").PerformClick));
+                }
+                // still up a second after its click (a message box refused the path): it closes, the test fails and does not hang
+                else if (ticks > 12) dlg.Close();
             };
             timer.Start();
             try { Btn(button).PerformClick(); } finally { timer.Dispose(); }

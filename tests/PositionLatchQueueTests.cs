@@ -24,7 +24,7 @@ namespace Tests
         {
             C<CheckBox>(f, "chkLtcQEnable").Checked = true;
             C<CheckBox>(f, "chkLtcMask").Checked = mask;
-            foreach (var p in at) { Sim.Latch(0, p); System.Threading.Thread.Sleep(5); Application.DoEvents(); }
+            foreach (var p in at) { Sim.Latch(0, p); System.Threading.Thread.Sleep(5); Form.DoEvents(); }
         }
 
         static string Text(PLQ f, string box) => C<TextBox>(f, box).Text;

@@ -40,7 +40,7 @@ namespace Tests
                 var rows = Enumerable.Empty<SimpleLog>();
                 for (int i = 0; i < 300 && !rows.Any(r => r.Func.StartsWith("ecmSxMot_Move")); i++)
                 {
-                    Application.DoEvents();
+                    Form.DoEvents();
                     Thread.Sleep(10);
                     rows = dll.simpleViewer.dgvList.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<SimpleLog>().ToList();
                 }
@@ -78,13 +78,13 @@ namespace Tests
                 Press(Ctl(single, "btnMoveP"));
                 for (int i = 0; i < 500 && !dll.textViewer.rtbLog.Text.Contains("cmmSxMoveStart (2, 700) Exit"); i++)
                 {
-                    Application.DoEvents();
+                    Form.DoEvents();
                     Thread.Sleep(10);
                 }
                 Assert.Contains("cmmSxMoveStart (2, 700) Enter", dll.textViewer.rtbLog.Text);
                 for (int i = 0; i < 500 && !QualeRio.LazySingleTone<DllLogData>.t.logList.Any(l => l.Contains("cmmSxMoveStart (2, 700) Exit")); i++)
                 {
-                    Application.DoEvents();
+                    Form.DoEvents();
                     Thread.Sleep(10);
                 }
 
@@ -92,7 +92,7 @@ namespace Tests
                 var rows = Enumerable.Empty<SimpleLog>();
                 for (int i = 0; i < 300 && !rows.Any(r => r.Func == "cmmSxMoveStart"); i++)
                 {
-                    Application.DoEvents();
+                    Form.DoEvents();
                     Thread.Sleep(10);
                     rows = dll.simpleViewer.dgvList.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<SimpleLog>().ToList();
                 }

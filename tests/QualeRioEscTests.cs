@@ -83,7 +83,7 @@ namespace Tests
                 Form.Get<CheckBox>(mon, "chkMask0").Checked = true;     // Normal stop
                 setup.Checked = true;
                 MotionBoard.Sim.RaiseEvent(Axes.Axis.info.axisIndex, 1);
-                for (int i = 0; i < 10; i++) Application.DoEvents();
+                for (int i = 0; i < 10; i++) Form.DoEvents();
                 var list = Form.Get<List<ListView>>(mon, "lvInterruptList")[0];
                 Assert.Equal("Normal Stop", Assert.Single(list.Items.Cast<ListViewItem>()).SubItems[2].Text);
             }

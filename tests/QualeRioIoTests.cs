@@ -27,7 +27,7 @@ namespace Tests
             var btns = Form.Get<RibbonPanel>(main, panel).Items.OfType<MyRibbonButton>().ToList();
             var btn = btns[btns.Count - list.Count + i];
             if (!btn.Checked) btn.PerformClick();
-            Application.DoEvents();
+            Form.DoEvents();
             return list[i];
         }
 

@@ -13,7 +13,7 @@ namespace Tests
     {
         static void Pump(Func<bool> done)
         {
-            for (int i = 0; i < 1500 && !done(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            for (int i = 0; i < 1500 && !done(); i++) { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
         }
 
         // The start docks the device list and navigator on the left and the log view below; the scan is in the log.
@@ -66,7 +66,7 @@ namespace Tests
             {
                 pc = Open<QualeRio.Tool.formPC>("rbBtnPcPerformance");
                 Pump(() => Form.Get<bool>(pc, "isLoadComplete"));
-                Application.DoEvents();
+                Form.DoEvents();
             });
             try
             {

@@ -23,7 +23,7 @@ namespace Tests
             foreach (string m in new[] { "OnMouseDown", "OnMouseUp" })
                 typeof(Control).GetMethod(m, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { Left });
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
-            Application.DoEvents();
+            Form.DoEvents();
         }
 
         static double BoardPos(int axis) { MotionBoard.Sim.FinishMotion(); return MotionBoard.Sim.CommandPosition(axis); }
@@ -49,7 +49,7 @@ namespace Tests
         // all its rows on each entry, which holds up the next test's pumping.
         public void Dispose() => EmptyLog();
 
-        static void CloseScreens() { FormManager.T.ResetDockPanel(true); Application.DoEvents(); }
+        static void CloseScreens() { FormManager.T.ResetDockPanel(true); Form.DoEvents(); }
 
         [Fact]
         public void AxisList_SelectsTheMultiAxisScreensAxes_AndSetsTheMask()
@@ -358,7 +358,7 @@ namespace Tests
                 var start = Ctl(f, "btnStart");
                 Press(Ctl(f, "btnFunc1"));
                 Pump(() => start.Enabled);
-                var log = Logged(() => { Press(start); Pump(() => !v.runningState.HasFlag(QualeRio.d.RunningState.SPLINE)); Application.DoEvents(); });
+                var log = Logged(() => { Press(start); Pump(() => !v.runningState.HasFlag(QualeRio.d.RunningState.SPLINE)); Form.DoEvents(); });
                 var list = MotionBoard.Sim.Read().Lists[0];
                 Assert.Equal(30, list.Items.Count);
                 Assert.True(list.Items.All(i => i.T0 >= 0));
@@ -486,7 +486,7 @@ namespace Tests
                 var start = Ctl(f, "btnStart");
                 Press(Ctl(f, "btnFunc1"));
                 Pump(() => start.Enabled);
-                var log = Logged(() => { Press(start); Pump(() => !v.runningState.HasFlag(QualeRio.d.RunningState.SPLINE)); Application.DoEvents(); });
+                var log = Logged(() => { Press(start); Pump(() => !v.runningState.HasFlag(QualeRio.d.RunningState.SPLINE)); Form.DoEvents(); });
                 Assert.Contains(log, l => l.title == "StateComplete" && l.details == "Complete");
                 Assert.Equal(new double[] { 300, 100 }, EcatAxes().Take(2).Select(a => a.Command));
             }
@@ -509,7 +509,7 @@ namespace Tests
                     for (int i = 0; i < 3; i++) props[i].Value = pt[i];
                     Press(Ctl(f, "btnRegister"));
                 }
-                var log = Logged(() => { Press(Ctl(f, "btnStart")); Pump(() => !v.runningState.HasFlag(QualeRio.d.RunningState.PTMOTION)); Application.DoEvents(); });
+                var log = Logged(() => { Press(Ctl(f, "btnStart")); Pump(() => !v.runningState.HasFlag(QualeRio.d.RunningState.PTMOTION)); Form.DoEvents(); });
                 Assert.Equal(2, log.Count(l => l.title == "ecmPtmCmd_AddItem_PT" && l.details.StartsWith("durTime =0.2") && l.errorCode == 0));
                 Assert.Contains(log, l => l.title == "StateComplete" && l.details == "Complete");
                 // the screen's run ends with the last point's step; the axes reach it in its time

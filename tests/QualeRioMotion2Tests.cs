@@ -22,7 +22,7 @@ namespace Tests
             foreach (string m in new[] { "OnMouseDown", "OnMouseUp" })
                 typeof(Control).GetMethod(m, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
-            Application.DoEvents();
+            Form.DoEvents();
         }
         static void Push(System.Windows.Forms.Form f, string name) => Push(Form.Get<Control>(f, name));
 
@@ -44,7 +44,7 @@ namespace Tests
             pg.Refresh();
         }
 
-        static void Wait(int ms = 300) { for (int i = 0; i < ms / 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); } }
+        static void Wait(int ms = 300) { for (int i = 0; i < ms / 10; i++) { Form.DoEvents(); System.Threading.Thread.Sleep(10); } }
 
         static T OnPulse<T>(string button) where T : class
         {

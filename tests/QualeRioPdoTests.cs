@@ -67,14 +67,14 @@ namespace Tests
             try
             {
                 var tree = dic.tgvObject;
-                for (int i = 0; i < 200 && tree.VisibleNodes.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                for (int i = 0; i < 200 && tree.VisibleNodes.Count == 0; i++) { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
                 Assert.Equal(new[] { "0x1000", "0x1008", "0x1018", "0x6040", "0x6041", "0x6064", "0x607A" }, tree.VisibleNodes.Select(n => ((BaseItem)n.Tag).Index));
                 tree.Expand(tree.VisibleNodes[2], true);
                 var vendor = (BaseItem)tree.VisibleNodes[4].Tag;
                 Assert.Equal("Vendor ID", vendor.Name);
                 string value = vendor.Value;
                 // the screen reads what it shows every 500 ms on its own thread, logging each read through the log view
-                for (int i = 0; i < 300 && value != "6661"; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); value = vendor.Value; }
+                for (int i = 0; i < 300 && value != "6661"; i++) { Form.DoEvents(); System.Threading.Thread.Sleep(10); value = vendor.Value; }
                 Assert.Equal("6661", value);
             }
             finally { Close("rbBtnDictionary"); }

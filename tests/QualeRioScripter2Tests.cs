@@ -16,7 +16,7 @@ namespace Tests
 
         static void WaitFor(Func<bool> done)
         {
-            for (int i = 0; i < 500 && !done(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            for (int i = 0; i < 500 && !done(); i++) { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
         }
 
         static double Position(int axis)
@@ -77,7 +77,7 @@ namespace Tests
             ed.tbEditor.Navigate(0);
             var btn = SBtn(s, "rbBtnDocMap");
             btn.PerformClick();
-            Application.DoEvents();
+            Form.DoEvents();
             var map = Assert.IsType<formDocMap>(btn.Tag);
             Assert.True(map.Visible);
             Assert.Same(ed.tbEditor, map.docMap.Target);
@@ -86,7 +86,7 @@ namespace Tests
             // the map's bottom edge: a line far below what the editor shows
             typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(map.docMap, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, map.docMap.Height - 2, 0) });
-            Application.DoEvents();
+            Form.DoEvents();
             Assert.True(firstShown() > 20, "first line shown: " + firstShown());
             Btn("rbBtnScripter").PerformClick();
         }
@@ -107,7 +107,7 @@ namespace Tests
                 WaitFor(() => !s.interpreter.IsRun);
                 var btn = SBtn(s, "rbBtnSetup");
                 btn.PerformClick();
-                Application.DoEvents();
+                Form.DoEvents();
                 var setup = Assert.IsType<formScripter_Setup>(btn.Tag);
                 Assert.Equal(10000m, setup.nudHomeWorkSpeed.Value);
                 setup.nudHomeMode.Value = 3;
@@ -168,7 +168,7 @@ namespace Tests
             BreakPoint(s, ed, 1);
             var btn = SBtn(s, "rbBtnDebugInfo");
             btn.PerformClick();
-            Application.DoEvents();
+            Form.DoEvents();
             var info = Assert.IsType<formDebugInfo>(btn.Tag);
             Assert.StartsWith("State : Stop", info.lblState.Text);
             Assert.Equal(new[] { "part.g", "2", "G1 X20 Y0 F100" }, info.lvwBreakPoint.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text));

@@ -70,7 +70,7 @@ namespace Tests
             QualeRio.AxisMask.CurrentAxisMask = 3;
             Assert.Same(ed.tbEditor, s.CurrentTB);
             SBtn(s, "rbBtnDebug").PerformClick();
-            for (int i = 0; i < 500 && s.interpreter.IsRun; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            for (int i = 0; i < 500 && s.interpreter.IsRun; i++) { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
             double x = -1, y = -1;
             CMDLL.SafeNativeMethods.cmmStGetPosition(0, 0, ref x);
             CMDLL.SafeNativeMethods.cmmStGetPosition(1, 0, ref y);

@@ -20,6 +20,7 @@ namespace Tests
         {
             public Window()
             {
+                RunnerFolder.Take();
                 Board.Fresh(4);
                 string dir = Path.GetDirectoryName(typeof(QualeRioTests).Assembly.Location);
                 // the EtherCAT slaves' last configuration the program keeps (beside it and in the user's data): a scan
@@ -40,7 +41,7 @@ namespace Tests
 
             // The log view stays subscribed to the library's log (the program closes it only on exit): the next tests' log
             // entries would go to the closed window; the module list goes with the program.
-            public void Dispose() { main.Close(); Log.LogAdded -= main.ucLogView.AddLibLog; ElvaVia.List.moduleList.Clear(); }
+            public void Dispose() { main.Close(); Log.LogAdded -= main.ucLogView.AddLibLog; ElvaVia.List.moduleList.Clear(); RunnerFolder.Give(); }
         }
 
         static RibbonButton Btn(string name) => Form.Get<RibbonButton>(main, name);
@@ -67,7 +68,7 @@ namespace Tests
             EmptyLog();
             Assert.Equal(1, Form.Modal(() => Btn(button).PerformClick(), dlg =>
             {
-                for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                for (int i = 0; i < 20; i++) { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
                 dlg.Controls.OfType<ComboBox>().First(c => c.Text.EndsWith(".xml")).Text = path;
                 dlg.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
             }));
@@ -84,7 +85,7 @@ namespace Tests
             var btn = Btn(button);
             if (btn.Checked) btn.PerformClick();
             btn.PerformClick();
-            Application.DoEvents();
+            Form.DoEvents();
             Assert.True(btn.Checked);
             return Assert.IsType<T>(btn.Tag);
         }

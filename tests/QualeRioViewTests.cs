@@ -58,7 +58,7 @@ namespace Tests
         {
             Assert.Equal(1, Form.Modal(() => Btn(button).PerformClick(), dlg =>
             {
-                for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                for (int i = 0; i < 20; i++) { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
                 dlg.Controls.OfType<ComboBox>().First(c => c.Text.EndsWith(".config") || c.Text == "").Text = path;
                 dlg.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
             }));
