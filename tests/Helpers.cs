@@ -136,11 +136,12 @@ namespace Tests
 
         public static void Take()
         {
+            Give();   // one lock a process: a main window whose opening failed kept it
             fd = open(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "motion-tests-runner.lock"), 0x42, 0x1b6);   // O_RDWR | O_CREAT
             while (fd >= 0 && flock(fd, 6) != 0) System.Threading.Thread.Sleep(200);   // LOCK_EX | LOCK_NB; the lock goes with the process
         }
 
-        public static void Give() => close(fd);
+        public static void Give() { if (fd >= 0) close(fd); fd = -1; }
 
         [System.Runtime.InteropServices.DllImport("libc")] static extern int open(string path, int flags, int mode);
         [System.Runtime.InteropServices.DllImport("libc")] static extern int flock(int fd, int operation);
