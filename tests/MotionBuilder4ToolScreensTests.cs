@@ -51,7 +51,7 @@ namespace Tests
                     var finder = Window<formDllFinder>("DllFinder");
                     Form.Get<Button>(finder, "btnScan").PerformClick();
                     var bar = Form.Get<ProgressBar>(finder, "pgbUpdate");
-                    for (var end = DateTime.Now.AddSeconds(60); DateTime.Now < end && !(bar.Value > 0 && bar.Value == bar.Maximum);) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                    for (var end = DateTime.Now.AddSeconds(60); DateTime.Now < end && !(bar.Value > 0 && bar.Value == bar.Maximum);) { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
                     var files = Form.Get<ListView>(finder, "lvwItem").Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text)
                         .Where(f => f == drivers || f == ecat).ToArray();
                     Assert.Equal(listed, files);

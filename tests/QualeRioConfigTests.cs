@@ -38,7 +38,7 @@ namespace Tests
             Form.Modal(() =>
             {
                 btn.PerformClick();
-                for (int i = 0; i < 1000 && !btn.Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                for (int i = 0; i < 1000 && !btn.Enabled; i++) { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
             }, d => texts.Add(ConfigDialogText(d)), d => { texts.Add(ConfigDialogText(d)); d.DialogResult = DialogResult.No; });
             Assert.True(btn.Enabled);
             return texts;
@@ -143,8 +143,8 @@ namespace Tests
                 ConfigDownload(cfg);
                 var upload = Form.Get<RibbonButton>(cfg, "rbBtnUpload");
                 upload.PerformClick();
-                for (int i = 0; i < 1000 && !upload.Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
-                Application.DoEvents();
+                for (int i = 0; i < 1000 && !upload.Enabled; i++) { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
+                Form.DoEvents();
                 var names = cfg.tvwSlave.Nodes.Cast<TreeNode>().Select(n => n.Text).ToList();
                 Assert.Equal(8, names.Count);
                 Assert.Equal("#04  [1025h] I/O module 16DI/16DO", names[4]);

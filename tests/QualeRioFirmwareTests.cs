@@ -25,7 +25,7 @@ namespace Tests
         {
             Assert.Equal(1, Form.Modal(() => Form.Get<Button>(fw, button).PerformClick(), dlg =>
             {
-                for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                for (int i = 0; i < 20; i++) { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
                 Form.Get<ComboBox>(Form.Get<object>(dlg, "owner"), "fileNameComboBox").Text = path;
                 dlg.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
             }));
@@ -35,8 +35,8 @@ namespace Tests
         static void FwRun(formFirmUp fw, Action start)
         {
             start();
-            for (var sw = Stopwatch.StartNew(); AppState.IsLoading && sw.ElapsedMilliseconds < 20000;) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
-            Application.DoEvents();
+            for (var sw = Stopwatch.StartNew(); AppState.IsLoading && sw.ElapsedMilliseconds < 20000;) { Form.DoEvents(); System.Threading.Thread.Sleep(20); }
+            Form.DoEvents();
         }
 
         static string FwRow(formFirmUp fw, string name) =>

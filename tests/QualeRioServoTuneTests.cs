@@ -42,8 +42,8 @@ namespace Tests
         {
             Form.Get<Button>(servo, button).PerformClick();
             var worker = Form.Get<BackgroundWorker>(servo, "worker");
-            for (int i = 0; i < 500 && worker != null && worker.IsBusy; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
-            Application.DoEvents();
+            for (int i = 0; i < 500 && worker != null && worker.IsBusy; i++) { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
+            Form.DoEvents();
         }
 
         // A click on a row's value (Value_Display) opens the pad; acts type on it.

@@ -76,7 +76,7 @@ namespace Tests
         static void PumpPcDelayLog(ListView log)
         {
             for (int i = 0, same = 0, n = -1; i < 1500 && same < 30; i++, same = n == log.Items.Count ? same + 1 : 0, n = log.Items.Count)
-            { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
         }
 
         // PCM, the delay log: at Delay Threshold 0 each pass of the check logs its delay; far above it, none is logged.

@@ -23,7 +23,7 @@ namespace Tests
             var e = new MouseEventArgs(button, 1, p.X, p.Y, 0);
             foreach (string m in new[] { "OnMouseDown", "OnMouseUp" })
                 typeof(Ribbon).GetMethod(m, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rb, new object[] { e });
-            Application.DoEvents();
+            Form.DoEvents();
         }
 
         // Update reads the description the stand-in's setting points at: a newer version is asked for and its file
@@ -123,7 +123,7 @@ namespace Tests
                 ClickRibbonAt(rb, MouseButtons.Left, new Point(at.X + at.Width / 2, at.Y + at.Height / 2));
                 Assert.Same(tab, rb.ActiveTab);
                 rb.Refresh();
-                Application.DoEvents();
+                Form.DoEvents();
                 Rectangle di = Form.Get<Rectangle>(Form.Get<RibbonPanel>(main, "rbPnlDi"), "Bounds");
                 foreach (bool tick in new[] { false, true })
                 {
@@ -211,7 +211,7 @@ namespace Tests
                 Assert.True(tray.Visible);
 
                 SetMinimisedByTheWindowManager(main, false);
-                for (int i = 0; i < 30; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                for (int i = 0; i < 30; i++) { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
                 Form.Call(main, "trayIcon_MouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
                 Pump(() => main.Visible);
                 Assert.True(main.Visible);
@@ -225,7 +225,7 @@ namespace Tests
                 main.WindowState = FormWindowState.Normal;
                 tray.Visible = false;
                 logView.DockState = was;
-                Application.DoEvents();
+                Form.DoEvents();
             }
         }
     }
