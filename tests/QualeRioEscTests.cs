@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-    // QualeRio's ESC tools: the register logger (ESC, Register), the slaves' ESC state and the interrupt monitor.
+    // QualeRio's ESC tools: the register logger (Register), the slaves' ESC state and the interrupt monitor.
     public partial class QualeRioTests
     {
         // Register: each tick reads the checked registers of the checked axes from the board.
@@ -28,19 +28,6 @@ namespace Tests
                 Assert.Equal("1234", Form.Get<ListView>(reg, "lvwItem").Items[0].SubItems[2].Text);
             }
             finally { start.Checked = false; Close("rbBtnRegister"); }
-        }
-
-        // ESC opens the same logger: on the EtherCAT network it logs that it cannot and leaves its controls off.
-        [Fact]
-        public void Esc_OnEtherCAT_LogsUnsupportedAndStaysOff()
-        {
-            Scan();
-            Select(DevType.EtherCAT);
-            formReadRegister reg = null;
-            var log = Logged(() => reg = Open<formReadRegister>("rbBtnESC"));
-            Assert.Contains(log, l => l.errorString == "Unsupported Function");
-            Assert.False(Form.Get<CheckBox>(reg, "chkStart").Enabled);
-            Close("rbBtnESC");
         }
 
         // ESC state: the chip and the ports' links of a slave, read from its ESC registers; Prev wraps to the last slave.

@@ -540,7 +540,7 @@ namespace QualeRio
             this.rbBtnESC.SmallImage = ((System.Drawing.Image)(resources.GetObject("rbBtnESC.SmallImage")));
             this.rbBtnESC.Text = "ESC";
             this.rbBtnESC.TextAlignment = System.Windows.Forms.RibbonItem.RibbonItemTextAlignment.Center;
-            this.rbBtnESC.Value = "QualeRio.AddMonitor.formReadRegister";
+            this.rbBtnESC.Value = "QualeRio.EtherCAT.formRegister";
             this.rbBtnESC.Click += new System.EventHandler(this.rbBtnAdv_Click);
             // rbBtnDSP
             this.rbBtnDSP.CheckOnClick = true;

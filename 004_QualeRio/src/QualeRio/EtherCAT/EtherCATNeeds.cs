@@ -164,7 +164,7 @@ namespace QualeRio.EtherCAT
             Text = "Net State";
             if (pf != null) FieldRows.AsPane(this);
             Controls.Add(panel);
-            t_Topology.Tick += (s, e) => UpdateForm();
+            t_Topology.Tick += (s, e) => { if (!AppState.IsLoading) UpdateForm(); };     // not while a scan rebuilds the list
             Shown += (s, e) => { CreateForm(); t_Topology.Start(); };
             FormClosing += (s, e) => t_Topology.Stop();
         }
