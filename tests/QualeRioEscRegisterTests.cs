@@ -105,9 +105,9 @@ namespace Tests
                     {
                         try { tick.Invoke(topology.t_Topology, new object[] { EventArgs.Empty }); }
                         catch (TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); }
-                        Application.DoEvents();
+                        Form.DoEvents();
                     }
-                    Application.DoEvents();
+                    Form.DoEvents();
                 }
                 tick.Invoke(topology.t_Topology, new object[] { EventArgs.Empty });
                 Assert.False(cfg.IsDisposed);
