@@ -376,6 +376,9 @@ namespace Tests
             {
                 var f = OpenOn<formPtMotion>(DevType.PCI_Pulse, "rbBtnPtMotion");
                 Assert.Equal(new[] { "No", "Time", "Axis 0", "Axis 1" }, Form.Get<ListView>(f, "lvwItem").Columns.Cast<ColumnHeader>().Select(c => c.Text));
+                // the pulse board fixes the coordinate type alone: the sheet's other settings (and every other sheet's) stay editable
+                var setup = System.ComponentModel.TypeDescriptor.GetProperties(Form.Get<PropertyGrid>(f, "pgItem").SelectedObject);
+                Assert.True(setup["CoordinateType"].IsReadOnly && !setup["TimeInterval"].IsReadOnly);
                 Press(Ctl(f, "btnRegister"));
                 var props = f.customPropertyList;
                 foreach (var pt in new[] { new[] { 1, 100, 50 }, new[] { 2, 200, 150 } })

@@ -115,14 +115,17 @@ namespace ElvaVia
             // a property the object does not have has nothing to show or hide
             if (descriptor == null) return;
             BrowsableAttribute attribute = (BrowsableAttribute)descriptor.Attributes[typeof(BrowsableAttribute)];
+            // a property that declares none answers the shared default, which every other property reads too
+            if (ReferenceEquals(attribute, BrowsableAttribute.Default)) return;
             Field(typeof(BrowsableAttribute), "browsable", "<Browsable>k__BackingField").SetValue(attribute, isVisible);
         }
 
-        /// <summary>Sets the property's [ReadOnly] (the property must declare one, as the sheets' properties do).</summary>
+        /// <summary>Sets the property's [ReadOnly] (the property must declare one, as the sheets' properties do; one that declares none stays as it is).</summary>
         public static void IsReadOnly(object target, string propertyName, bool isReadOnly)
         {
             PropertyDescriptor descriptor = TypeDescriptor.GetProperties(target.GetType())[propertyName];
             ReadOnlyAttribute attribute = (ReadOnlyAttribute)descriptor.Attributes[typeof(ReadOnlyAttribute)];
+            if (ReferenceEquals(attribute, ReadOnlyAttribute.Default)) return;
             Field(typeof(ReadOnlyAttribute), "isReadOnly", "<IsReadOnly>k__BackingField").SetValue(attribute, isReadOnly);
         }
 

@@ -915,6 +915,7 @@ namespace QualeRio.MotionControl
             public string TimeInterval { get; set; }
 
             [Category("Position")]
+            [ReadOnly(false)]
             [DisplayName("CoordinateType")]
             [Description("절대좌표 여부를 설정합니다.")]
             public Item.CoordinateType CoordinateType { get; set; }
