@@ -139,6 +139,7 @@ namespace Tests
             {
                 Sim.SetSensor(0, Sim.MIO_PEL, true);
                 Cmm.StSetPosition(0, 0, 250);
+                Form.Call(f, "Timer2_Tick");   // the running form's tick, which writes INP Enable back to 0 (no wait for INP)
                 Form.Call(f, "Timer1_Tick");
                 Assert.True(f.chkMachineX[2].Checked);
                 Assert.False(f.chkMachineX[1].Checked);

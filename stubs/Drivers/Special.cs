@@ -489,7 +489,7 @@ namespace Drivers
                         if (s == null) { err = Machine.ERR_SLAVE; return true; }
                         if (name.Contains("Write")) s.Sdo[key] = L(a[6]);
                         else if (identity) a[6] = (int)new[] { s.VendorId, s.ProductCode, s.Revision, s.Serial }[L(a[3]) - 1];
-                        else if (s.Sdo.TryGetValue(key, out long v)) a[6] = (int)v;
+                        else if (s.Sdo.TryGetValue(key, out long v)) a[6] = a[6] is long ? (object)v : (int)v;   // an 8-byte object whole
                         else return false;
                         return true;
                     }
