@@ -27,13 +27,13 @@ namespace AutoUpdaterDotNET
             string local = Environment.GetEnvironmentVariable("AUTOUPDATER_APPCAST");
             if (string.IsNullOrEmpty(local)) return;
             Version installed = Assembly.GetCallingAssembly().GetName().Version;
-            var ui = SynchronizationContext.Current;
+            Form ui = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
             var check = new Thread(() => Check(local, installed, ui)) { IsBackground = true };
             check.Start();
         }
 
-        // The question is asked on the program's own thread (the one that called Start), as the real one does.
-        static void Check(string appCast, Version installed, SynchronizationContext ui)
+        // The question is asked on the program's own thread (its main window's), as the real one does.
+        static void Check(string appCast, Version installed, Control ui)
         {
             try
             {
@@ -45,7 +45,7 @@ namespace AutoUpdaterDotNET
                 DialogResult answer = DialogResult.None;
                 SendOrPostCallback ask = _ => answer = MessageBox.Show($"Version {found} is available (installed {installed}). Download it now?",
                     "Update Available", MessageBoxButtons.YesNo);
-                if (ui != null) ui.Send(ask, null); else ask(null);
+                if (ui != null) ui.Invoke(ask, new object[] { null }); else ask(null);
                 if (answer != DialogResult.Yes) return;
                 string target = Path.Combine(DownloadPath ?? Path.GetTempPath(), Path.GetFileName(new Uri(url).LocalPath));
                 using (var client = new WebClient()) client.DownloadFile(url, target);
