@@ -41,7 +41,7 @@ namespace Drivers
             if (codeStyle || v == null) return Out<T>(err);
             return Out<T>(v);
         }
-        static long L(object o)
+        internal static long L(object o)
         {
             if (o == null) return 0;
             if (o is IntPtr p) return p.ToInt64();
@@ -117,7 +117,7 @@ namespace Drivers
             }
         }
 
-        static bool Nemo(string bus) => bus == "MLink2" || bus == "RTEX" || bus == "SSCNET3" || bus == "MLink3";
+        internal static bool Nemo(string bus) => bus == "MLink2" || bus == "RTEX" || bus == "SSCNET3" || bus == "MLink3";
 
         static object Run(string bus, string name, object[] a, int refMask, int nIdx, ref int err)
         {

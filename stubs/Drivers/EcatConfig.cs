@@ -27,8 +27,6 @@ namespace Drivers
 
     public static class EcatConfig
     {
-        static long L(object o) { try { return Convert.ToInt64(o); } catch { return 0; } }
-
         /// <summary>The configuration the network's master keeps (null before a Download).</summary>
         public static NetCfg Of(Board b) => b.Params.TryGetValue("netcfg", out var v) ? (NetCfg)v[0] : null;
         public static NetCfg Of(string bus, int id) => Of(Machine.Board(bus, id));
@@ -41,20 +39,20 @@ namespace Drivers
             switch (name)
             {
                 case "ecNet_IsBootCompt":
-                    b = Machine.Find(bus, L(a[0]), out err); ret = b != null && b.Loaded; return true;
+                    b = Machine.Find(bus, Api.L(a[0]), out err); ret = b != null && b.Loaded; return true;
                 case "ecNet_SetCfgSlaveCount":
-                    b = Machine.Find(bus, L(a[0]), out err); if (b != null) b.Params["cfgslavecount"] = new[] { a[1] }; return true;
+                    b = Machine.Find(bus, Api.L(a[0]), out err); if (b != null) b.Params["cfgslavecount"] = new[] { a[1] }; return true;
                 case "ecNet_GetCfgSlaveCount":
-                    b = Machine.Find(bus, L(a[0]), out err); if (b == null) { ret = 0u; return true; }
-                    ret = (uint)(b.Params.TryGetValue("cfgslavecount", out var n) ? L(n[0]) : b.Slaves.Count);
+                    b = Machine.Find(bus, Api.L(a[0]), out err); if (b == null) { ret = 0u; return true; }
+                    ret = (uint)(b.Params.TryGetValue("cfgslavecount", out var n) ? Api.L(n[0]) : b.Slaves.Count);
                     return true;
                 case "ecCfg_GetNetConfig":
                     // nothing downloaded: the caller's record stays as it was
-                    b = Machine.Find(bus, L(a[0]), out err); if (b == null) return true;
+                    b = Machine.Find(bus, Api.L(a[0]), out err); if (b == null) return true;
                     if (Of(b) == null) err = Machine.ERR_ARGUMENT; else a[1] = Of(b).Net;
                     return true;
                 case "ecCfgFile_Download":
-                    b = Machine.Find(bus, L(a[2]), out err); if (b == null) return true;
+                    b = Machine.Find(bus, Api.L(a[2]), out err); if (b == null) return true;
                     try { Download(b, Convert.ToString(a[0])); }
                     catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException) { err = Machine.ERR_FILE; }
                     return true;

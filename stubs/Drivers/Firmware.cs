@@ -33,8 +33,6 @@ namespace Drivers
         static readonly string[] ecatCalls = { "ecNet_FWDnld_Process", "ecNet_FWUpld_Process", "ecNet_FWDnld_GetSts", "ecNet_FWUpld_GetSts", "ecNet_FWUpld_GetFileInfo" };
         static readonly string[] nemoCalls = { "AdvFwDnFrame", "AdvFwSetBootFlag", "AdvFwGetBootFlag", "AdvFwSystemReset" };
 
-        static long L(object o) { try { return o is bool b ? (b ? 1 : 0) : Convert.ToInt64(o); } catch { return 0; } }
-
         static byte[] Image(Board b, Flash f)
         {
             if (f.Image != null) return f.Image;
@@ -63,9 +61,8 @@ namespace Drivers
         public static bool Try(string bus, string name, object[] a, ref int err, out object ret)
         {
             ret = null;
-            bool nemo = bus == "MLink2" || bus == "RTEX" || bus == "SSCNET3" || bus == "MLink3";
-            if (!(bus == "EtherCAT" ? ecatCalls : nemo ? nemoCalls : new string[0]).Contains(name)) return false;
-            var b = Machine.Find(bus, L(a[0]), out err);
+            if (!(bus == "EtherCAT" ? ecatCalls : Api.Nemo(bus) ? nemoCalls : new string[0]).Contains(name)) return false;
+            var b = Machine.Find(bus, Api.L(a[0]), out err);
             if (b == null) return true;
             var f = flash.GetValue(b, x => new Flash());
             switch (name)
@@ -103,7 +100,7 @@ namespace Drivers
                 case "AdvFwDnFrame":
                     {
                         var d = (uint[])a[2];
-                        switch (L(a[1]))
+                        switch (Api.L(a[1]))
                         {
                             case 0xA001: f.Taken = null; break;
                             case 0xA010: break;
@@ -112,10 +109,10 @@ namespace Drivers
                         }
                         return true;
                     }
-                case "AdvFwSetBootFlag": f.Boot = (int)L(a[1]); return true;
+                case "AdvFwSetBootFlag": f.Boot = (int)Api.L(a[1]); return true;
                 case "AdvFwGetBootFlag": a[1] = f.Boot; return true;
                 case "AdvFwSystemReset":
-                    if (L(a[1]) != 0) f.Held = true;
+                    if (Api.L(a[1]) != 0) f.Held = true;
                     else if (f.Held)
                     {
                         f.Held = false; f.Boot = 1;
