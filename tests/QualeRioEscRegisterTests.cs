@@ -15,8 +15,8 @@ namespace Tests
     {
         static Drivers.Slave EscRegisterSlave(int index) => Drivers.Machine.Board("EtherCAT", WelredexSys.Device.ID).Slaves[index];
 
-        // A click on a slave in the EtherCAT tools' slave list (in index order).
-        static void EscRegisterPick(formSlaveList list, int slave) => list.SlaveChange(null, new TreeNodeMouseClickEventArgs(
+        // A click on a slave in the EtherCAT tools' slave list (in index order): Slaves, ESC.
+        static void ClickSlave(formSlaveList list, int slave) => list.SlaveChange(null, new TreeNodeMouseClickEventArgs(
             Form.Get<TreeView>(list, "tvwAxisList").Nodes[0].Nodes[0].Nodes[slave], MouseButtons.Left, 1, 0, 0));
 
         // Slaves, SDO: a hex value written at size 8 reaches the slave whole and reads back whole; one at size 4 as before.
@@ -28,7 +28,7 @@ namespace Tests
             var rw = Open<formEcatSlaveRW>("rbBtnSlaveRW");
             try
             {
-                EscRegisterPick(rw.slaveList, 1);
+                ClickSlave(rw.slaveList, 1);
                 TextBox value = Form.Get<TextBox>(rw, "tbxValue_SDO"), size = Form.Get<TextBox>(rw, "tbxSize_SDO");
                 Form.Get<TextBox>(rw, "tbxIndex_SDO").Text = "0x2000";
                 Form.Get<TextBox>(rw, "tbxSubIndex_SDO").Text = "1";
@@ -129,7 +129,7 @@ namespace Tests
                 string Reg(string name) => list.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == name).SubItems[2].Text;
                 Assert.Equal("0x11", Reg("Type"));                                          // a drive's ET1100
                 Assert.Equal(string.Format("0x{0:X4}", EscRegisterSlave(0).PhysAddr), Reg("Station Address"));
-                EscRegisterPick(esc.slaveList, 7);
+                ClickSlave(esc.slaveList, 7);
                 Assert.Equal("0x12", Reg("Type"));                                          // the trigger module's ET1200
                 Assert.Equal(string.Format("0x{0:X4}", EscRegisterSlave(7).PhysAddr), Reg("Station Address"));
                 EscRegisterSlave(7).AlState = 8;

@@ -10,10 +10,6 @@ namespace Tests
     // QualeRio's Tool screens: the Slaves screen's EEPROM write and Update, the PC delay log, Install.
     public partial class QualeRioTests
     {
-        // A slave of the Slaves screen's list clicked.
-        static void ClickSlaveRW(formEcatSlaveRW rw, int slave) => rw.slaveList.SlaveChange(null, new TreeNodeMouseClickEventArgs(
-            Form.Get<TreeView>(rw.slaveList, "tvwAxisList").Nodes[0].Nodes[0].Nodes[slave], MouseButtons.Left, 1, 0, 0));
-
         // Slaves, EEPROM: a word written reads back (the slave keeps it).
         [Fact]
         public void Slaves_EepromWrite_ReadsBackTheWord()
@@ -23,7 +19,7 @@ namespace Tests
             var rw = Open<formEcatSlaveRW>("rbBtnSlaveRW");
             try
             {
-                ClickSlaveRW(rw, 1);
+                ClickSlave(rw.slaveList, 1);
                 Form.Get<TextBox>(rw, "tbxAddr_EEP").Text = "0x40";
                 Form.Get<TextBox>(rw, "tbxSize_EEP").Text = "2";
                 Form.Get<TextBox>(rw, "tbxValue_EEP").Text = "0x1234";
@@ -45,7 +41,7 @@ namespace Tests
             var rw = Open<formEcatSlaveRW>("rbBtnSlaveRW");
             try
             {
-                ClickSlaveRW(rw, 0);
+                ClickSlave(rw.slaveList, 0);
                 var tab = Form.Get<TabControl>(rw, "tabSlaveRW");
                 tab.SelectedTab = Form.Get<TabPage>(rw, "tabConfig");
                 Form.Modal(() => Form.Get<Button>(rw, "btnFile").PerformClick(), dlg =>
