@@ -91,5 +91,21 @@ namespace ElvaVia.EtherCAT.SoftECAT
             errorCode = e_;
             return Api.Ret<int>(v_, e_, false);
         }
+        // an 8-byte object: the driver takes and fills a buffer of the size named, here a long
+        public static int ecSlv_WriteCoeSdo_A(int net, int slaveIndex, int index, int subIndex, int isComptAccess, int size, long data, ref int errorCode)
+        {
+            var a_ = new object[] { net, slaveIndex, index, subIndex, isComptAccess, size, data };
+            var v_ = Api.Call(Bus, "ecSlv_WriteCoeSdo_A", a_, 0, -1, out int e_);
+            errorCode = e_;
+            return Api.Ret<int>(v_, e_, false);
+        }
+        public static int ecSlv_ReadCoeSdo_A(int net, int slaveIndex, int index, int subIndex, int isComptAccess, int size, ref long data, ref int errorCode)
+        {
+            var a_ = new object[] { net, slaveIndex, index, subIndex, isComptAccess, size, data };
+            var v_ = Api.Call(Bus, "ecSlv_ReadCoeSdo_A", a_, 64, -1, out int e_);
+            data = Api.Out<long>(a_[6]);
+            errorCode = e_;
+            return Api.Ret<int>(v_, e_, false);
+        }
     }
 }

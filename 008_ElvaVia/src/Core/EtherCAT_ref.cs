@@ -206,17 +206,30 @@ namespace ElvaVia.EtherCAT
             return r;
         }
 
-        // The same calls for values longer than an int (long), real values (float) and byte strings, over the int calls.
+        // The same calls for values longer than an int (long: an 8-byte one whole, a shorter one over the int calls), real
+        // values (float) and byte strings, over the int calls.
         public static int ecSlv_ReadCoeSdo_A(int net, int slaveIndex, int index, int subIndex, int isComptAccess, int size, ref long value, ref int errorCode, LogLevel logLevel = LogLevel.CMD)
         {
+            if (size > 4)
+            {
+                int r8 = SoftECAT.SafeNativeMethods.ecSlv_ReadCoeSdo_A(net, slaveIndex, index, subIndex, isComptAccess, size, ref value, ref errorCode);
+                Log.Add(new LogInfo("Soft_EtherCAT", "ecSlv_ReadCoeSdo_A", string.Format("netID = {0}. slave = {1}. index = 0x{2:X4}. subIndex = {3}. value = {4}", net, slaveIndex, index, subIndex, value), errorCode, logLevel));
+                return r8;
+            }
             int v = unchecked((int)value);
             int r = ecSlv_ReadCoeSdo_A(net, slaveIndex, index, subIndex, isComptAccess, size, ref v, ref errorCode, logLevel);
-            value = size > 4 ? v : (long)(uint)v;
+            value = (long)(uint)v;
             return r;
         }
 
         public static int ecSlv_WriteCoeSdo_A(int net, int slaveIndex, int index, int subIndex, int isComptAccess, int size, ref long value, ref int errorCode, LogLevel logLevel = LogLevel.CMD)
         {
+            if (size > 4)
+            {
+                int r8 = SoftECAT.SafeNativeMethods.ecSlv_WriteCoeSdo_A(net, slaveIndex, index, subIndex, isComptAccess, size, value, ref errorCode);
+                Log.Add(new LogInfo("Soft_EtherCAT", "ecSlv_WriteCoeSdo_A", string.Format("netID = {0}. slave = {1}. index = 0x{2:X4}. subIndex = {3}. value = {4}", net, slaveIndex, index, subIndex, value), errorCode, logLevel));
+                return r8;
+            }
             int v = unchecked((int)value);
             return ecSlv_WriteCoeSdo_A(net, slaveIndex, index, subIndex, isComptAccess, size, ref v, ref errorCode, logLevel);
         }

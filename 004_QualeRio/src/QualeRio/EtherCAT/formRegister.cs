@@ -62,6 +62,7 @@ namespace QualeRio.EtherCAT
             // scMain
             scMain.Dock = DockStyle.Fill;
             scMain.Name = "scMain";
+            scMain.Size = new Size(640, 420);
             scMain.SplitterDistance = 260;
             scMain.Panel2.Controls.Add(lvwRegister);
             scMain.Panel2.Controls.Add(btnRead);
