@@ -35,16 +35,16 @@ namespace Tests
             return pm;
         }
 
-        // SCAN lists, in this program's group, the library files holding the drivers of the scanned boards: the EtherCAT
-        // driver's with the full machine, the pulse board's only where no field-bus board is found.
+        // SCAN lists, in this program's group, the library files holding the drivers of the scanned boards: the pulse board's,
+        // the field-bus boards' and the EtherCAT driver's with the full machine, the pulse board's alone where no field-bus board is found.
         [Fact]
         public void Dlls_ListTheDriverLibrariesOfTheScannedBoards()
         {
-            string drivers = typeof(Drivers.Machine).Assembly.Location, ecat = typeof(TelmeTro.SafeNativeMethods).Assembly.Location;
+            string drivers = typeof(Drivers.Machine).Assembly.Location, ecat = typeof(TelmeTro.SafeNativeMethods).Assembly.Location, pulse = typeof(MotionBoard.Sim).Assembly.Location;
             string empty = Path.GetTempFileName();
             try
             {
-                foreach (var (machine, listed) in new[] { (null, new[] { drivers, ecat }), (empty, new[] { drivers }) })
+                foreach (var (machine, listed) in new[] { (null, new[] { pulse, drivers, ecat }), (empty, new[] { pulse }) })
                 {
                     Scan(machine);
                     Open("rbBtnDllFinder");
@@ -53,7 +53,7 @@ namespace Tests
                     var bar = Form.Get<ProgressBar>(finder, "pgbUpdate");
                     for (var end = DateTime.Now.AddSeconds(60); DateTime.Now < end && !(bar.Value > 0 && bar.Value == bar.Maximum);) { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
                     var files = Form.Get<ListView>(finder, "lvwItem").Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text)
-                        .Where(f => f == drivers || f == ecat).ToArray();
+                        .Where(f => f == drivers || f == ecat || f == pulse).ToArray();
                     Assert.Equal(listed, files);
                     Btn("rbBtnDllFinder").PerformClick();
                 }

@@ -219,6 +219,8 @@ namespace Drivers
                     if (src == 0) axis.SetCommand(p); else axis.SetFeedback(p);
                     return null;
                 }
+                else if (lo == "sxcfg_getspeedpatt")        // in the Set's order: mode, init and end as set (0 before a Set), the axis's own work, acc and dec
+                { var s = b.Params.TryGetValue("sxcfgspeedpatt|" + axis.Index, out var sp) ? sp : new object[] { 0, 0.0, 0.0 }; Put(s[0], s[1], s[2], axis.Vel, axis.Acc, axis.Dec); return ret; }
                 else if (Regex.IsMatch(lo, "getspeed|speed_get|curspeed|getvelocity|gettargvel|stspeed") && !Regex.IsMatch(lo, "patt|range|ratio|ini|opt|limit"))
                 {
                     Put(axis.Speed); return ret;

@@ -46,12 +46,13 @@ namespace MotionBuilder4
             int moduleCount = 0;
             try
             {
-                // Off Windows (Mono) there is no psapi: the modules the runtime lists, and first this process's own
-                // libraries with their files (the runtime's list gives their names only).
+                // Off Windows (Mono) there is no psapi: the modules the runtime lists with the file that holds them (it names
+                // its own file for the others), and first this process's own libraries with their files.
                 if (Environment.OSVersion.Platform != PlatformID.Win32NT)
                     return (process.Id == Process.GetCurrentProcess().Id ? AppDomain.CurrentDomain.GetAssemblies().Where(x => !x.IsDynamic).Select(x => x.Location) : new string[0])
                         .Select(x => new Module(Path.GetFileName(x), IntPtr.Zero, 0, x))
-                        .Concat(process.Modules.Cast<ProcessModule>().Select(x => new Module(x.ModuleName, x.BaseAddress, (uint)x.ModuleMemorySize, x.FileName))).ToList();
+                        .Concat(process.Modules.Cast<ProcessModule>().Where(x => Path.GetFileName(x.FileName) == x.ModuleName)
+                        .Select(x => new Module(x.ModuleName, x.BaseAddress, (uint)x.ModuleMemorySize, x.FileName))).ToList();
 
                 // The first call passes an empty array and size zero only to learn how many bytes
                 // the module list needs; a false return leaves the result list empty.

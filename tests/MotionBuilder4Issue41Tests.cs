@@ -1,0 +1,81 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using MotionBuilder4;
+using Xunit;
+
+namespace Tests
+{
+    // Issue 41, items 6 to 8: DLLs names the pulse board's library and lists no row with the runtime's own file; Setup on
+    // EtherCAT shows the drive's work speed and a write of it leaves the drive's Acc and Dec.
+    public partial class MotionBuilder4Tests
+    {
+        // DLLs opened from the ribbon, SCAN pressed and its pass over the processes waited for: the rows' DLL and Path.
+        static string[][] Issue41DllRows()
+        {
+            Open("rbBtnDllFinder");
+            var finder = Window<formDllFinder>("DllFinder");
+            Form.Get<Button>(finder, "btnScan").PerformClick();
+            var bar = Form.Get<ProgressBar>(finder, "pgbUpdate");
+            for (var end = DateTime.Now.AddSeconds(60); DateTime.Now < end && !(bar.Value > 0 && bar.Value == bar.Maximum);) { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
+            var rows = Form.Get<ListView>(finder, "lvwItem").Items.Cast<ListViewItem>().Select(i => new[] { i.SubItems[1].Text, i.SubItems[2].Text }).ToArray();
+            Btn("rbBtnDllFinder").PerformClick();
+            return rows;
+        }
+
+        [Fact]
+        public void Issue41_Dlls_NameMotionBoardForThePulseBoard()
+        {
+            string pulseOnly = Path.GetTempFileName();
+            try
+            {
+                Scan(pulseOnly);
+                Assert.Contains(Issue41DllRows(), r => r[0] == "MotionBoard.dll" && r[1] == typeof(MotionBoard.Sim).Assembly.Location);
+            }
+            finally { File.Delete(pulseOnly); Scan(); }
+        }
+
+        [Fact]
+        public void Issue41_Setup_OpensWithTheDrivesWorkSpeedAndAWriteKeepsAccDec()
+        {
+            Select(d.DevType.EtherCAT);         // a fresh machine: the drives hold 10000 / 100000 / 100000
+            FormType.CurrentFormType = d.formType.NONE;
+            Btn("rbBtnMotionMulti").PerformClick();
+            Open("rbBtnAxisList");
+            var list = Window<formAxisList>("AxisList");
+            Action<int> click = n => list.btnAxis_MouseUp(list.btnAxesList[n], new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            click(1); click(0);
+            Open("rbBtnSetup");
+            click(0);
+            var grid = Window<formSetup_Motion>("Setup").pgSetup;
+            Assert.Equal("10000", Form.Get<string>(grid.SelectedObject, "WorkSpeed"));
+            ToolScreensTypeRow(grid, "WorkSpeed", "5000");
+            var axis = Drivers.Machine.Board("EtherCAT", 0).Axes[0];
+            Assert.Equal(new[] { 5000.0, 100000, 100000 }, new[] { axis.Vel, axis.Acc, axis.Dec });
+            Btn("rbBtnSetup").PerformClick();
+            Btn("rbBtnAxisList").PerformClick();
+        }
+
+        [Fact]
+        public void Issue41_Dlls_ListNoRowWithTheRuntimesFileWhileAnotherMonoProgramRuns()
+        {
+            Scan();
+            string drivers = typeof(Drivers.Machine).Assembly.Location, runtime = Process.GetCurrentProcess().MainModule.FileName;
+            var psi = new ProcessStartInfo("csharp", string.Format("-r:{0} -e \"System.Threading.Thread.Sleep(120000);\"", drivers)) { UseShellExecute = false };
+            using (var other = Process.Start(psi))
+            {
+                try
+                {
+                    for (var end = DateTime.Now.AddSeconds(30); DateTime.Now < end && !Process.GetProcessById(other.Id).Modules.Cast<ProcessModule>().Any(m => m.ModuleName == "Drivers.dll");)
+                        System.Threading.Thread.Sleep(100);
+                    var rows = Issue41DllRows();
+                    Assert.Contains(rows, r => r[1] == drivers);
+                    Assert.DoesNotContain(rows, r => r[1] == runtime);
+                }
+                finally { other.Kill(); other.WaitForExit(); }
+            }
+        }
+    }
+}
