@@ -56,7 +56,7 @@ namespace ElvaVia.EtherCAT
         [Serializable] public struct TEcLogMemSectCfg { public byte Type; public ushort StartAddr, Length; }
 #endif
 #if !TELMETRO
-        [Serializable] public struct TEcPdoAssObj { public byte SmIdx, NumAssVals; public ushort[] AssVal; }
+        [Serializable] public struct TEcPdoAssObj { public byte SmIdx, NumAssVals; [MarshalAs(UnmanagedType.ByValArray, SizeConst = 255)] public ushort[] AssVal; }
 #endif
 #if !TELMETRO
         [Serializable] public struct TEcSmCfg { public ushort StaAddr, Len; public byte CtlByte, ActByte; public ushort Resv; }
