@@ -421,6 +421,9 @@ namespace QualeRio.EtherCAT
         /// <param name="si">SlaveInfo</param>
         public static bool GetPdoEntryList_Tx402(this SlaveInfo si)
         {
+            si.txEntryList.entryList.Clear();
+            si.txEntryList.pdoSize = 0;
+
             try
             {
                 int errCode = 0;

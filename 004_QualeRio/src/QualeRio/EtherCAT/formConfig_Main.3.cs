@@ -352,6 +352,7 @@ namespace QualeRio.EtherCAT
                     if (slave.IsSlotModule)
                         SetupButtonBySlot(slave);
                 }
+                SetNetInfo();
 
                 LazySingleTone<SlaveManager>.t.Serialize();
 
