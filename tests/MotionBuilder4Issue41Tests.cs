@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using MotionBuilder4;
@@ -8,35 +7,10 @@ using Xunit;
 
 namespace Tests
 {
-    // Issue 41, items 6 to 8: DLLs names the pulse board's library and lists no row with the runtime's own file; Setup on
-    // EtherCAT shows the drive's work speed and a write of it leaves the drive's Acc and Dec.
+    // Issue 41, items 7 and 8 (item 6 in Dlls_ListTheDriverLibrariesOfTheScannedBoards): DLLs lists no row with the runtime's
+    // own file; Setup on EtherCAT shows the drive's work speed and a write of it leaves the drive's Acc and Dec.
     public partial class MotionBuilder4Tests
     {
-        // DLLs opened from the ribbon, SCAN pressed and its pass over the processes waited for: the rows' DLL and Path.
-        static string[][] Issue41DllRows()
-        {
-            Open("rbBtnDllFinder");
-            var finder = Window<formDllFinder>("DllFinder");
-            Form.Get<Button>(finder, "btnScan").PerformClick();
-            var bar = Form.Get<ProgressBar>(finder, "pgbUpdate");
-            for (var end = DateTime.Now.AddSeconds(60); DateTime.Now < end && !(bar.Value > 0 && bar.Value == bar.Maximum);) { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
-            var rows = Form.Get<ListView>(finder, "lvwItem").Items.Cast<ListViewItem>().Select(i => new[] { i.SubItems[1].Text, i.SubItems[2].Text }).ToArray();
-            Btn("rbBtnDllFinder").PerformClick();
-            return rows;
-        }
-
-        [Fact]
-        public void Issue41_Dlls_NameMotionBoardForThePulseBoard()
-        {
-            string pulseOnly = Path.GetTempFileName();
-            try
-            {
-                Scan(pulseOnly);
-                Assert.Contains(Issue41DllRows(), r => r[0] == "MotionBoard.dll" && r[1] == typeof(MotionBoard.Sim).Assembly.Location);
-            }
-            finally { File.Delete(pulseOnly); Scan(); }
-        }
-
         [Fact]
         public void Issue41_Setup_OpensWithTheDrivesWorkSpeedAndAWriteKeepsAccDec()
         {
@@ -70,7 +44,7 @@ namespace Tests
                 {
                     for (var end = DateTime.Now.AddSeconds(30); DateTime.Now < end && !Process.GetProcessById(other.Id).Modules.Cast<ProcessModule>().Any(m => m.ModuleName == "Drivers.dll");)
                         System.Threading.Thread.Sleep(100);
-                    var rows = Issue41DllRows();
+                    var rows = DllFinderRows();
                     Assert.Contains(rows, r => r[1] == drivers);
                     Assert.DoesNotContain(rows, r => r[1] == runtime);
                 }

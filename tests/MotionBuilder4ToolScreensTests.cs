@@ -35,6 +35,19 @@ namespace Tests
             return pm;
         }
 
+        // DLLs opened from the ribbon, SCAN pressed and its pass over the processes waited for: the rows' DLL and Path.
+        static string[][] DllFinderRows()
+        {
+            Open("rbBtnDllFinder");
+            var finder = Window<formDllFinder>("DllFinder");
+            Form.Get<Button>(finder, "btnScan").PerformClick();
+            var bar = Form.Get<ProgressBar>(finder, "pgbUpdate");
+            for (var end = DateTime.Now.AddSeconds(60); DateTime.Now < end && !(bar.Value > 0 && bar.Value == bar.Maximum);) { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
+            var rows = Form.Get<ListView>(finder, "lvwItem").Items.Cast<ListViewItem>().Select(i => new[] { i.SubItems[1].Text, i.SubItems[2].Text }).ToArray();
+            Btn("rbBtnDllFinder").PerformClick();
+            return rows;
+        }
+
         // SCAN lists, in this program's group, the library files holding the drivers of the scanned boards: the pulse board's,
         // the field-bus boards' and the EtherCAT driver's with the full machine, the pulse board's alone where no field-bus board is found.
         [Fact]
@@ -47,15 +60,8 @@ namespace Tests
                 foreach (var (machine, listed) in new[] { (null, new[] { pulse, drivers, ecat }), (empty, new[] { pulse }) })
                 {
                     Scan(machine);
-                    Open("rbBtnDllFinder");
-                    var finder = Window<formDllFinder>("DllFinder");
-                    Form.Get<Button>(finder, "btnScan").PerformClick();
-                    var bar = Form.Get<ProgressBar>(finder, "pgbUpdate");
-                    for (var end = DateTime.Now.AddSeconds(60); DateTime.Now < end && !(bar.Value > 0 && bar.Value == bar.Maximum);) { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
-                    var files = Form.Get<ListView>(finder, "lvwItem").Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text)
-                        .Where(f => f == drivers || f == ecat || f == pulse).ToArray();
+                    var files = DllFinderRows().Select(r => r[1]).Where(f => f == drivers || f == ecat || f == pulse).ToArray();
                     Assert.Equal(listed, files);
-                    Btn("rbBtnDllFinder").PerformClick();
                 }
             }
             finally { File.Delete(empty); Scan(); }

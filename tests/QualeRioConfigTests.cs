@@ -154,7 +154,7 @@ namespace Tests
         }
 
         // Process Data: the servo drive's output PDO without 0x607A and with it again (contents, sync manager size, bit size);
-        // Download takes the changed mapping; the I/O module's fixed PDO is refused.
+        // Download takes the changed mapping and the drive's PDO assignment; the I/O module's fixed PDO is refused.
         [Fact]
         public void ProcessData_ServoPdoEditedAndDownloaded_IoModulesFixedPdoRefused()
         {
@@ -182,6 +182,10 @@ namespace Tests
                 Assert.Equal(2, servo.slaveCfg.SM[2].Len);
                 ConfigDownload(cfg);
                 Assert.Equal(new[] { 0x60400010 }, Drivers.EcatConfig.Of("EtherCAT", 0).Entries(0, 0x1600));
+                // its assignment bytes name its sync managers' PDOs (2 records: SM 2 with 0x1600, SM 3 with 0x1A00) and nothing past them
+                var ass = Drivers.EcatConfig.Of("EtherCAT", 0).Slaves[0].PdoAssData;
+                Assert.Equal(new byte[] { 2, 0, 2, 1, 0x00, 0x16, 3, 1, 0x00, 0x1A }, ass.Take(10));
+                Assert.All(ass.Skip(10), b => Assert.Equal(0, b));
 
                 pd.SmIndex = 2;
                 pd.PdoAssign = 0;

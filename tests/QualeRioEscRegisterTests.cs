@@ -19,6 +19,29 @@ namespace Tests
         static void ClickSlave(formSlaveList list, int slave) => list.SlaveChange(null, new TreeNodeMouseClickEventArgs(
             Form.Get<TreeView>(list, "tvwAxisList").Nodes[0].Nodes[0].Nodes[slave], MouseButtons.Left, 1, 0, 0));
 
+        // Slaves, SDO, on the screen's slave: a hex value written at size 8 reads back whole (written8 checks the slave after the
+        // write); one at size 4 as before.
+        static void SdoEightAndFourByteHexValuesReadBack(formEcatSlaveRW rw, string index, string subIndex, Action written8)
+        {
+            TextBox value = Form.Get<TextBox>(rw, "tbxValue_SDO"), size = Form.Get<TextBox>(rw, "tbxSize_SDO");
+            Form.Get<TextBox>(rw, "tbxIndex_SDO").Text = index;
+            Form.Get<TextBox>(rw, "tbxSubIndex_SDO").Text = subIndex;
+            size.Text = "8";
+            value.Text = "0x0C01000000112233";
+            Form.Call(rw, "btnWriteSDO_Click");
+            written8();
+            value.Text = "";
+            Form.Call(rw, "btnReadSDO_Click");
+            Assert.Equal("0xC01000000112233", value.Text);
+
+            size.Text = "4";
+            value.Text = "0x11223344";
+            Form.Call(rw, "btnWriteSDO_Click");
+            value.Text = "";
+            Form.Call(rw, "btnReadSDO_Click");
+            Assert.Equal("0x11223344", value.Text);
+        }
+
         // Slaves, SDO: a hex value written at size 8 reaches the slave whole and reads back whole; one at size 4 as before.
         [Fact]
         public void Slaves_SdoWriteOfAnEightByteHexValue_ReadsBackWhole()
@@ -29,21 +52,7 @@ namespace Tests
             try
             {
                 ClickSlave(rw.slaveList, 1);
-                TextBox value = Form.Get<TextBox>(rw, "tbxValue_SDO"), size = Form.Get<TextBox>(rw, "tbxSize_SDO");
-                Form.Get<TextBox>(rw, "tbxIndex_SDO").Text = "0x2000";
-                Form.Get<TextBox>(rw, "tbxSubIndex_SDO").Text = "1";
-                size.Text = "8";
-                value.Text = "0x0C01000000112233";
-                Form.Call(rw, "btnWriteSDO_Click");
-                value.Text = "";
-                Form.Call(rw, "btnReadSDO_Click");
-                Assert.Equal("0xC01000000112233", value.Text);
-
-                size.Text = "4";
-                value.Text = "0x11223344";
-                Form.Call(rw, "btnWriteSDO_Click");
-                Form.Call(rw, "btnReadSDO_Click");
-                Assert.Equal("0x11223344", value.Text);
+                SdoEightAndFourByteHexValuesReadBack(rw, "0x2000", "1", () => { });
             }
             finally { Close("rbBtnSlaveRW"); }
         }

@@ -37,23 +37,8 @@ namespace Tests
             var rw = Open<formEcatSlaveRW>("rbBtnSlaveRW");
             try
             {
-                TextBox value = Form.Get<TextBox>(rw, "tbxValue_SDO"), size = Form.Get<TextBox>(rw, "tbxSize_SDO");
-                Form.Get<TextBox>(rw, "tbxIndex_SDO").Text = "0x10F3";
-                Form.Get<TextBox>(rw, "tbxSubIndex_SDO").Text = "6";
-                size.Text = "8";
-                value.Text = "0x0C01000000112233";
-                Form.Call(rw, "btnWriteSDO_Click");
-                Assert.Equal(0x0C01000000112233, Drivers.Machine.Board("SoftECAT", WelredexSys.Device.ID).Slaves[0].Sdo[0x10F3 << 8 | 6]);
-                value.Text = "";
-                Form.Call(rw, "btnReadSDO_Click");
-                Assert.Equal("0xC01000000112233", value.Text);
-
-                size.Text = "4";
-                value.Text = "0x11223344";
-                Form.Call(rw, "btnWriteSDO_Click");
-                value.Text = "";
-                Form.Call(rw, "btnReadSDO_Click");
-                Assert.Equal("0x11223344", value.Text);
+                SdoEightAndFourByteHexValuesReadBack(rw, "0x10F3", "6",
+                    () => Assert.Equal(0x0C01000000112233, Drivers.Machine.Board("SoftECAT", WelredexSys.Device.ID).Slaves[0].Sdo[0x10F3 << 8 | 6]));
             }
             finally { Close("rbBtnSlaveRW"); }
         }
