@@ -327,8 +327,16 @@ namespace ComiControl
         [DllImport("SolvoVan.dll", EntryPoint = "cgcGetAxisCtrlMode", CallingConvention = CallingConvention.StdCall)]
         public static extern int cgcGetAxisCtrlMode(System.IntPtr hGraph, int Mode);
 
-        [DllImport("SolvoVan_x86.dll", EntryPoint = "cgcSetAxisCtrlMode", CallingConvention = CallingConvention.StdCall)]
-        public static extern int cgcSetAxisCtrlMode(System.IntPtr hGraph,int Mode);
+        [DllImport("Library\\SolvoVan_x86.dll", EntryPoint = "cgcSetAxisCtrlMode", CallingConvention = CallingConvention.StdCall)]
+        private static extern int cgcSetAxisCtrlMode_x86(System.IntPtr hGraph, int Mode);
+
+        [DllImport("Library\\SolvoVan_x64.dll", EntryPoint = "cgcSetAxisCtrlMode", CallingConvention = CallingConvention.StdCall)]
+        private static extern int cgcSetAxisCtrlMode_x64(System.IntPtr hGraph, int Mode);
+
+        public static int cgcSetAxisCtrlMode(System.IntPtr hGraph,int Mode)
+        {
+            return (IntPtr.Size == 8) ? cgcSetAxisCtrlMode_x64(hGraph, Mode) : cgcSetAxisCtrlMode_x86(hGraph, Mode);
+        }
 
         /// <summary>
         /// The attribute value comes back through the ref argument. The int result is separate from
@@ -431,9 +439,9 @@ namespace ComiControl
         private static extern int cgcSetCursorAttribute_x86(System.IntPtr hGraph, int cursorNo, int attrID, int attrValue);
 
         [DllImport("Library\\SolvoVan_x64.dll", EntryPoint = "cgcGetCursorTextFont", CallingConvention = CallingConvention.StdCall)]
-        private static extern int cgcGetCursorTextFont_x64(System.IntPtr hGraph, ref LOGFONT logFont);
+        private static extern int cgcGetCursorTextFont_x64(System.IntPtr hGraph, [In, Out] LOGFONT logFont);
         [DllImport("Library\\SolvoVan_x86.dll", EntryPoint = "cgcGetCursorTextFont", CallingConvention = CallingConvention.StdCall)]
-        private static extern int cgcGetCursorTextFont_x86(System.IntPtr hGraph, ref LOGFONT logFont);
+        private static extern int cgcGetCursorTextFont_x86(System.IntPtr hGraph, [In, Out] LOGFONT logFont);
 
         [DllImport("SolvoVan.dll", EntryPoint = "cgcGetCtrlBarAttribute", CallingConvention = CallingConvention.StdCall)]
         public static extern int cgcGetCtrlBarAttribute(System.IntPtr hGraph, int AttrID, ref int AttrValue);
@@ -1067,7 +1075,7 @@ namespace ComiControl
 
         public static int cgcGetCursorTextFont(System.IntPtr hGraph, ref LOGFONT logFont)
         {
-            return (IntPtr.Size == 8) ? cgcGetCursorTextFont_x64(hGraph, ref logFont) : cgcGetCursorTextFont_x86(hGraph, ref logFont);
+            return (IntPtr.Size == 8) ? cgcGetCursorTextFont_x64(hGraph, logFont) : cgcGetCursorTextFont_x86(hGraph, logFont);
         }
 
         public static int cgcGetChannelTarget(System.IntPtr hGraph, ref int ChannelIdx)

@@ -119,7 +119,7 @@ namespace Graph
         });
         public static int cgcSetCtrlBarAttribute_x64(IntPtr hGraph, int AttrID, int AttrValue) => With(hGraph, g => g.Attributes["CtrlBar." + AttrID] = AttrValue);
         public static int cgcSetCursorAttribute_x64(IntPtr hGraph, int cursorNo, int attrID, int attrValue) => With(hGraph, g => g.SetCursorAttribute((short)cursorNo, (short)attrID, attrValue));
-        public static int cgcGetCursorTextFont_x64<T>(IntPtr hGraph, ref T logFont)
+        public static int cgcGetCursorTextFont_x64<T>(IntPtr hGraph, T logFont) where T : class
         {
             object value = logFont;
             int result = With(hGraph, g =>
@@ -138,7 +138,6 @@ namespace Graph
                 try { Marshal.Copy(b, 0, p, b.Length); Marshal.PtrToStructure(p, value); }
                 finally { Marshal.FreeHGlobal(p); }
             });
-            logFont = (T)value;
             return result;
         }
         /// <summary>1 is the running chart (new points are added to the channel), 0 the plain graph.</summary>
@@ -247,7 +246,7 @@ namespace Graph
         public static int cgcSetLegendAttribute_x86(IntPtr hGraph, int AttrID, int AttrValue) => cgcSetLegendAttribute_x64(hGraph, AttrID, AttrValue);
         public static int cgcSetCtrlBarAttribute_x86(IntPtr hGraph, int AttrID, int AttrValue) => cgcSetCtrlBarAttribute_x64(hGraph, AttrID, AttrValue);
         public static int cgcSetCursorAttribute_x86(IntPtr hGraph, int cursorNo, int attrID, int attrValue) => cgcSetCursorAttribute_x64(hGraph, cursorNo, attrID, attrValue);
-        public static int cgcGetCursorTextFont_x86<T>(IntPtr hGraph, ref T logFont) => cgcGetCursorTextFont_x64<T>(hGraph, ref logFont);
+        public static int cgcGetCursorTextFont_x86<T>(IntPtr hGraph, T logFont) where T : class => cgcGetCursorTextFont_x64<T>(hGraph, logFont);
         public static int cgcSetPlotMode_x86(IntPtr hGraph, int Mode) => cgcSetPlotMode_x64(hGraph, Mode);
         public static int cgcSetChartBufferSize_x86(IntPtr hGraph, int Size) => cgcSetChartBufferSize_x64(hGraph, Size);
         public static int cgcGetChartPause_x86(IntPtr hGraph, ref int IsPause) => cgcGetChartPause_x64(hGraph, ref IsPause);
