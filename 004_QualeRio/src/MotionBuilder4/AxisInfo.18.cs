@@ -406,9 +406,8 @@ namespace MotionBuilder4
                                 ucLogView.sLog.Add(axisName, "StSetTorqueVelLimit", string.Format("deviceID = {0}. torqueVelocityLimit = {1}", deviceID, value), errorCode, 1);
                                 break;
                             case d.DevType.EtherCAT:
-                                // Only vendors 1647 and 131 are written to. For any other vendorID
-                                // no driver call is made, and the cache update below depends on
-                                // whatever errorCode already holds.
+                                // Vendor 1647 writes the maximum motor speed and every other
+                                // vendor writes the maximum profile speed, as the getter reads them.
                                 switch (vendorID)
                                 {
                                     case 1647:
@@ -419,6 +418,7 @@ namespace MotionBuilder4
                                         ucLogView.sLog.Add(axisName, "ecmSxCfg_SetMaxSpdOfCT", string.Format("netID = {0}. Max motor speed = {1}", deviceID, value), errorCode, 1);
                                         break;
                                     case 131:
+                                    default:
                                         TelmeTro.SafeNativeMethods.ecmSxCfg_SetMaxProfSpdOfCT(deviceID, axisID, value, ref errorCode);
                                         ucLogView.sLog.Add(axisName, "ecmSxCfg_SetMaxProfSpdOfCT", string.Format("netID = {0}. Max motor speed = {1}", deviceID, value), errorCode, 1);
                                         break;
