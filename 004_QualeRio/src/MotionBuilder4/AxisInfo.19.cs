@@ -91,7 +91,7 @@ namespace MotionBuilder4
                             // Only one sync field changes per call. The other parameters come from
                             // the cache, so read the getters first to avoid writing values the
                             // device no longer holds.
-                            CMDLL.SafeNativeMethods.cmmSxOptSetSyncMode(axisID, syncType, value, syncMethod);
+                            errorCode = CMDLL.SafeNativeMethods.cmmSxOptSetSyncMode(axisID, syncType, value, syncMethod);
                             ucLogView.sLog.Add(axisName, "cmmSxOptSetSyncMode",
                                     string.Format("syncType = {0}. syncAxis = {1}. syncMethod = {2}", syncType, value, syncMethod),
                                     errorCode, Log.logTypes.INFO);
