@@ -208,9 +208,9 @@ namespace MotionBuilder4
             ListViewItem currLVI = lvwVersion.FocusedItem;
 
             if (currLVI == null) return;
-            // SubItems[3] is the Compatibility column. Every row gets all four cells in
-            // UpdateVersion, so the index is always valid.
-            if (currLVI.SubItems[3].Text.Equals("OK")) return;
+            // SubItems[3] is the Compatibility column. The Daemon row gets only three cells in
+            // UpdateVersion, so a row without that column is skipped.
+            if (currLVI.SubItems.Count < 4 || currLVI.SubItems[3].Text.Equals("OK")) return;
 
             switch (currLVI.SubItems[1].Text)
             {
