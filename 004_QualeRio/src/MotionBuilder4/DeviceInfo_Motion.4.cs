@@ -21,7 +21,7 @@ namespace MotionBuilder4
                 // with addition, so a repeated axis number carries into the next bit instead of
                 // being ignored. axesList[0] is read before numAxes is checked, so an empty array
                 // throws and ends in the catch block.
-                int axisMask = 1 << axesList[0], dirMask = 0;
+                int axisMask = 1 << axesList[0], dirMask = dirList[0] != 0 ? 1 << axesList[0] : 0;
                 // These builders are shared fields that are cleared at the start of each call.
                 // They hold only the text for the log line, and the drivers never see them.
                 mxAxesList.Clear(); mxDistList.Clear();
@@ -31,10 +31,9 @@ namespace MotionBuilder4
                     mxAxesList.Append(", "); mxAxesList.Append(axesList[i]);
                     mxDistList.Append(", "); mxDistList.Append(dirList[i]);
                     axisMask += 1 << axesList[i];
-                    // dirMask adds 1 << dirList[i], which shifts by the direction value rather
-                    // than by the axis position. It starts at 0, and the first element's direction
-                    // is never added.
-                    dirMask += 1 << dirList[i];
+                    // dirMask adds 1 << axesList[i] when that axis has a nonzero direction, so its
+                    // bits line up with axisMask. The first element's direction is set above.
+                    if (dirList[i] != 0) dirMask += 1 << axesList[i];
                 }
 
                 switch (deviceType)
