@@ -265,10 +265,10 @@ namespace MotionBuilder4
             switch (type)
             {
                 case d.DevType.EtherCAT:
-                    // The stop call uses the selected row index as the map, with decelerating stop
+                    // The stop call uses map 0, the group that Start maps and moves, with decelerating stop
                     // 1 and no wait for completion 0. It returns at once, before the axes halt.
                     // Other device types send no stop.
-                    SafeNativeMethods.ecmIxMot_Stop(Device.CurrentMotion.ID, lvwItem.selectedRowIndex, 1, 0, ref errorCode);
+                    SafeNativeMethods.ecmIxMot_Stop(Device.CurrentMotion.ID, 0, 1, 0, ref errorCode);
                     ucLogView.sLog.Add(Device.CurrentMotion.IxMapIndex.ToString(), "ecmIxMot_Stop", $"netID = {Device.CurrentMotion.ID}. isDecelStop = 1. isWaitCompt = 0", errorCode, 1);
                     break;
             }
