@@ -559,6 +559,7 @@ namespace MotionBuilder4
             // Changing the selection raises AfterSelect, which loads that channel. The assignments
             // below then fill the grid again.
             tvwChList.SelectedNode = tvwChList.Nodes[0].Nodes[0]; ;
+            channelNumber = 0;
 
             pgParam.ChannelName = chList[0].name;
             pgParam.FormName = formName;
@@ -602,11 +603,11 @@ namespace MotionBuilder4
 
                 lvwItem.Items.Add("");
                 lvwItem.Items[monitorCount].SubItems.Add(chList[i].name);
+                // The Tag keeps the chList index, which differs from the row index once a channel
+                // is unchecked. lvwItem_Click and lvwItem_ItemChecked read it back.
+                lvwItem.Items[monitorCount].Tag = i.ToString();
                 lvwItem.Items[monitorCount].Checked = chList[i].isShow;
                 lvwItem.Items[monitorCount].SubItems.Add("0");
-                // The Tag keeps the chList index, which differs from the row index once a channel
-                // is unchecked. lvwItem_Click reads it back.
-                lvwItem.Items[monitorCount].Tag = i.ToString();
                 ++monitorCount;
             }
             scMain.Panel2Collapsed = true;
@@ -634,7 +635,7 @@ namespace MotionBuilder4
             pgParam.GraphMin = (chList[channelNumber].graphSource == 0) ? chList[channelNumber].graphMin_AD.ToString() : chList[channelNumber].graphMin_F.ToString();
             pgParam.GraphMax = (chList[channelNumber].graphSource == 0) ? chList[channelNumber].graphMax_AD.ToString() : chList[channelNumber].graphMax_F.ToString();
             pgParam.AioMode = (deviceType == d.DevType.EtherCAT) ? Item.aioMode_Digit[(int)chList[channelNumber].aioMode] : Item.aioMode[(int)chList[channelNumber].aioMode];
-            if (deviceType != d.DevType.EtherCAT)
+            if (!(pgParam.AioRange is null))
                 pgParam.AioRange = AioRangeList[chList[channelNumber].AiRangeMode];
 
             pgSetup.Refresh();
@@ -708,8 +709,7 @@ namespace MotionBuilder4
                     // has no rule for whitespace.
                     chList[channelNumber].formula = pgParam.Formula.Replace(" ", "");
                     // An empty formula switches the channel back to raw AD values, restores the AD
-                    // limits on both y axes, and leaves before MakeExpression, which cannot take
-                    // an empty string.
+                    // limits on both y axes, and leaves before MakeExpression.
                     if (string.IsNullOrEmpty(chList[channelNumber].formula))
                     {
                         chList[channelNumber].isFormulaUsing = false;
@@ -930,7 +930,7 @@ namespace MotionBuilder4
 
         private void lvwItem_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
-            this.chList[e.Item.Index].isShow = e.Item.Checked;
+            this.chList[Convert.ToInt32(e.Item.Tag)].isShow = e.Item.Checked;
             int count = this.chList.Where(x => x.isShow == true).Count();
             if (e.Item.Checked)
             {
@@ -970,6 +970,7 @@ namespace MotionBuilder4
             if (chkGraph.Checked)
             {
                 scState_Main.Panel2Collapsed = false;
+                bool isGraphCreated = false;
                 try
                 {
                     hWnd = scState_Main.Panel2.Handle;
@@ -1036,6 +1037,7 @@ namespace MotionBuilder4
                     // FixedPanel keeps that width when the form is resized.
                     scState_Main.SplitterDistance = lvwItem.Columns[0].Width + lvwItem.Columns[1].Width + lvwItem.Columns[2].Width + 24;
                     this.scState_Main.FixedPanel = FixedPanel.Panel1;
+                    isGraphCreated = true;
                 }
                 catch (DllNotFoundException)
                 {
@@ -1048,20 +1050,17 @@ namespace MotionBuilder4
                     ucLogView.sLog.Add("AI", "chkGraph_CheckedChanged", ex.Message.ToString(), 100, 0);
                     isInitSuccess = false;
                 }
-                for (int j = 0, i = 0; i < monitorCount; ++i)
+                for (int i = 0; i < monitorCount; ++i)
                 {
-                    if (tvwChList.Nodes[0].Nodes[i].Checked)
-                    {
-                        if (lvwItem.Items[i].Checked)
-                            chList[i + j].isShow = true;
-                    }
-                    else ++j;
+                    if (lvwItem.Items[i].Checked)
+                        chList[Convert.ToInt32(lvwItem.Items[i].Tag)].isShow = true;
                 }
                 lvwItem.Refresh();
                 SafeNativeMethods.BeginPerfCheck(out this.startTime);
                 // The thread runs until chkGraph is unchecked; checking the box again queues a new
                 // one.
-                ThreadPool.QueueUserWorkItem(new WaitCallback(UpdateGraph));
+                if (isGraphCreated)
+                    ThreadPool.QueueUserWorkItem(new WaitCallback(UpdateGraph));
             }
             else
             {
@@ -1182,8 +1181,7 @@ namespace MotionBuilder4
         /// Evaluates a channel formula for one input value by recursive descent. This level adds
         /// and subtracts terms, Sentence multiplies and divides factors, and GetNumber reads one
         /// factor. Any letter stands for inputVal. Example: "2x(x+1)" with inputVal 3 gives
-        /// 2*3*(3+1) = 24. Callers must pass a non-empty string, because GetNumber reads str[index]
-        /// before any bound check.
+        /// 2*3*(3+1) = 24. An empty string gives 0 with isSuccess false.
         /// </summary>
         public double MakeExpression(ref string str, double inputVal, ref bool isSuccess)
         {
@@ -1213,9 +1211,13 @@ namespace MotionBuilder4
                             result *= MakeExpression(ref element, inputVal, ref isSuccess);
                             return result;
                         default:
-                            chList[channelNumber].formula = "";
-                            chList[channelNumber].isFormulaUsing = false;
-                            break;
+                            if (str == chList[channelNumber].formula)
+                            {
+                                chList[channelNumber].formula = "";
+                                chList[channelNumber].isFormulaUsing = false;
+                            }
+                            isSuccess = false;
+                            return 0;
                     }
                 }
                 else
@@ -1286,6 +1288,11 @@ namespace MotionBuilder4
         {
             double result = 0;
             isSuccess = true;
+            if (index >= str.Length)
+            {
+                isSuccess = false;
+                return 0;
+            }
 
             //이전값 적용
             if (str[index] == '(')
