@@ -298,17 +298,17 @@ namespace MotionBuilder4
             // header. Row i spans (23 + 25i, 48 + 25i), so row 2 is 73..98. Other fonts or row
             // heights would break this mapping.
             int mouseY = e.Y, tempStartY = 23, tempEndY = 48;
-            for (int i = 0; i < this.channelCount; i++)
+            for (int i = 0; ; i++)
             {
+                // The loop gives up once i passes the last row, so a click below the rows
+                // edits nothing.
+                if (i == lvwItem.Items.Count)
+                    return;
                 if (mouseY > tempStartY && mouseY < tempEndY)
                 {
                     changeCh = i;
                     break;
                 }
-                // The loop gives up once i reaches the column count minus one, which limits how
-                // many rows can be hit as well as the channel count.
-                if (i == lvwItem.Columns.Count - 1)
-                    return;
                 tempStartY = tempEndY;
                 tempEndY = tempStartY + 25;
             }
@@ -537,7 +537,7 @@ namespace MotionBuilder4
                     // Plot channel i is registered in the same order as chList, so cgcPlot(hGraph,
                     // i, ...) in the worker refers to chList[i]. Colors are random each time Graph
                     // is turned on.
-                    for (int i = 0; i < channelCount - 1; i++)
+                    for (int i = 0; i < channelCount; i++)
                     {
                         int colorValue = SafeNativeMethods.RGB(random.Next(0, 256), random.Next(0, 256), random.Next(0, 256));
                         this.chList[i].color = colorValue;
@@ -562,7 +562,7 @@ namespace MotionBuilder4
                 int j = 0;
                 if (monitorCount != 0)
                 {
-                    for (int i = 0; i < this.channelCount; i++)
+                    for (int i = 0; i < this.lvwItem.Items.Count; i++)
                     {
                         if (this.tvwChList.Nodes[0].Checked)
                         {
