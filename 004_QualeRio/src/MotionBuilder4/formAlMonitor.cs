@@ -70,9 +70,8 @@ namespace MotionBuilder4
                 //net
                 lvwAlState.Items.Add(lvwAlState.Items.Count.ToString());
                 lvwAlState.Items[0].SubItems.Add(deviceID.ToString());
-                // Throws if the name has no "(", which the catch below turns into a log entry and
-                // disables error-count reading.
-                lvwAlState.Items[0].SubItems.Add(Device.CurrentDevice.name.Substring(0, Device.CurrentDevice.name.IndexOf("(")));
+                // A name with no "(" is shown whole.
+                lvwAlState.Items[0].SubItems.Add(Device.CurrentDevice.name.IndexOf("(") < 0 ? Device.CurrentDevice.name : Device.CurrentDevice.name.Substring(0, Device.CurrentDevice.name.IndexOf("(")));
 
                 alState = ecNet_GetAlState(deviceID, ref errorCode);
                 ucLogView.sLog.Add(deviceID.ToString(), "ecNet_GetAlState", $"alState = {alState}", errorCode, 1);
