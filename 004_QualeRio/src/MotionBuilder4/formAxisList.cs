@@ -22,6 +22,7 @@ namespace MotionBuilder4
         int axisMask = 0;
         bool isMouseDown = true;
         bool isMouseUp = true;
+        volatile int pressId = 0;
 
         /// <summary>
         /// Axis indexes labelled X, Y and Z in arc, helical and MprLin2X modes, filled in order by
@@ -51,13 +52,14 @@ namespace MotionBuilder4
                     motion.MonitorAxis.MonitorAxisChangeEvent += new MonitorAxis.MonitorAxisChangeHandler(MonitorAxisChangeEvent);
             }
 
-            // Buttons are only created when the current motion has axes. With zero axes
-            // btnAxesList stays empty and the indexed handlers fail into their log catch.
+            // Buttons are always created, but they are only placed in the table when the
+            // current motion has axes.
+            InitItem();
             if (Device.CurrentMotion.AxisCount != 0)
             {
-                InitItem();
                 ChangeForm(null, null);
             }
+            else tlpAxisList.Controls.Clear();
 
             this.Resize += new System.EventHandler(formAxisList_Resize);
         }
@@ -89,6 +91,15 @@ namespace MotionBuilder4
                     if (Device.CurrentMotion[i].isVisible)
                     {
                         btnAxesList[i].Text = Device.CurrentMotion[i].ID.ToString();
+                        if (!tlpAxisList.Controls.Contains(btnAxesList[i]))
+                        {
+                            // Keeps axis order: placed after the buttons of lower axes already in the table.
+                            int pos = 0;
+                            for (int j = 0; j < i; j++)
+                                if (tlpAxisList.Controls.Contains(btnAxesList[j])) pos++;
+                            tlpAxisList.Controls.Add(btnAxesList[i]);
+                            tlpAxisList.Controls.SetChildIndex(btnAxesList[i], pos);
+                        }
                     }
                 }
             }
@@ -179,6 +190,7 @@ namespace MotionBuilder4
         {
             isMouseDown = true;
             isMouseUp = true;
+            int press = ++pressId;
             try
             {
                 if (FormType.CurrentFormType == d.formType.MultiAxes || FormType.CurrentFormType == d.formType.IxLine)
@@ -190,7 +202,7 @@ namespace MotionBuilder4
                     {
                         for (int i = 0; i < 6; i++)
                         {
-                            if (!isMouseDown) return;
+                            if (!isMouseDown || press != pressId) return;
                             Thread.Sleep(100);
                         }
                         // Tells btnAxis_MouseUp that this press was a long press, so the release
@@ -202,7 +214,7 @@ namespace MotionBuilder4
                         if (!Device.CurrentMotion[ID].isSelected) // 꾹 눌렀을 때 선행축 비활성화 --> 활성화
                         {
                             foreach(Button btn in btnAxesList)
-                                btn.BeginInvoke((Action)delegate()
+                                if (btn.IsHandleCreated) btn.BeginInvoke((Action)delegate()
                                 {
                                     btn.BackColor = Color.SlateGray;
                                     btn.ForeColor = Color.White;
@@ -217,7 +229,7 @@ namespace MotionBuilder4
                         else // 꾹 눌렀을 때 선행축 활성화 --> 비활성화
                         {
                             foreach(Button btn in btnAxesList)
-                                btn.BeginInvoke((Action)delegate()
+                                if (btn.IsHandleCreated) btn.BeginInvoke((Action)delegate()
                                 {
                                     btn.BackColor = Color.White;
                                     btn.ForeColor = Color.Black;
