@@ -162,10 +162,10 @@ namespace MotionBuilder4
                         {
                             if (isExist)
                             {
-                                AxisList[cmpAxisNumber].logic = cmpLogic;
-                                AxisList[cmpAxisNumber].source = cmpSource;
-                                AxisList[cmpAxisNumber].method = cmpMethod;
-                                AxisList[cmpAxisNumber].pulseWidth = cmpPulseWidth;
+                                AxisList[axisToIndex[cmpAxisNumber]].logic = cmpLogic;
+                                AxisList[axisToIndex[cmpAxisNumber]].source = cmpSource;
+                                AxisList[axisToIndex[cmpAxisNumber]].method = cmpMethod;
+                                AxisList[axisToIndex[cmpAxisNumber]].pulseWidth = cmpPulseWidth;
                             }
                             else
                             {
@@ -218,6 +218,7 @@ namespace MotionBuilder4
                             AxisList[cmpAxisNumber].duration = cmpDuration;
                             AxisList[cmpAxisNumber].outChannel = cmpOutChannel;
                             AxisList[cmpAxisNumber].handlerType = cmpHandlerType;
+                            cmpAxisNumber = AxisList[cmpAxisNumber].axisNumber;
                         }
                         else
                         {
@@ -255,11 +256,12 @@ namespace MotionBuilder4
                         if (isExist)
                         {
                             AxisList[cmpAxisNumber].method = cmpMethod;
-                            AxisList[cmpAxisNumber].duration = cmpDuration;
+                            AxisList[cmpAxisNumber].pulseWidth = cmpPulseWidth;
+                            cmpAxisNumber = AxisList[cmpAxisNumber].axisNumber;
                         }
                         else
                         {
-                            AxisList.Add(new CmpAxis(cmpAxisNumber) { method = cmpMethod, duration = cmpDuration, logic = cmpLogic });
+                            AxisList.Add(new CmpAxis(cmpAxisNumber) { method = cmpMethod, pulseWidth = cmpPulseWidth, logic = cmpLogic });
                             axisToIndex.Add(cmpAxisNumber, lvwItem.Columns.Count - 1);
                             lvwItem.Columns.Add(string.Format("Channel {0}", AxisList[axisToIndex[cmpAxisNumber]].axisID), 100, HorizontalAlignment.Center);
                             lvWidth += 100;
