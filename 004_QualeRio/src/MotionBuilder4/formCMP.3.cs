@@ -143,10 +143,9 @@ namespace MotionBuilder4
                         List<Int32> iBuff = new List<Int32>();
                         for (int j = 0; j < buff.Count(); j++)
                         {
-                            // DX positions are parsed with Convert.ToInt32, which throws on text
-                            // with a fractional part. The PCI path instead converts to double and
-                            // casts.
-                            iBuff.Add(Convert.ToInt32(lvwItem.Items[j].SubItems[i + 1].Text));
+                            // DX positions are converted to double and cast to Int32, as on the
+                            // PCI path, so any fraction is dropped.
+                            iBuff.Add((Int32)Convert.ToDouble(lvwItem.Items[j].SubItems[i + 1].Text));
                         }
                         Int32[] data = iBuff.ToArray();
                         errorCode = WelredexDx.SafeNativeMethods.DX_CmpSetRandomData(hDevice, AxisList[i].axisID, buff.Count(), ref data);
@@ -162,11 +161,10 @@ namespace MotionBuilder4
                         break;
                 }
 
-                // The monitor starts inside the axis loop, after the first axis that finishes with
-                // no error so far, and the break stops any later axes from being loaded. If an
-                // error occurs, the next axis is tried. hasError is never reset, though, so once
-                // it is set no later axis will start the monitor.
-                if (hasError == false)
+                // The monitor starts inside the axis loop, after the last axis has been loaded
+                // with no error so far. hasError is never reset, though, so once it is set the
+                // monitor will not start.
+                if (hasError == false && i == AxisList.Count - 1)
                 {
                     worker = new BackgroundWorker();
                     worker.WorkerReportsProgress = true;
@@ -412,7 +410,7 @@ namespace MotionBuilder4
             if (selectedRowIndex > 0)
             {
                 string textBuffer = lvwItem.Items[selectedRowIndex].SubItems[selectedColumnIndex].Text;
-                lvwItem.FocusedItem.Text = lvwItem.Items[selectedRowIndex - 1].SubItems[selectedColumnIndex].Text;
+                lvwItem.Items[selectedRowIndex].SubItems[selectedColumnIndex].Text = lvwItem.Items[selectedRowIndex - 1].SubItems[selectedColumnIndex].Text;
                 lvwItem.Items[selectedRowIndex - 1].SubItems[selectedColumnIndex].Text = textBuffer;
                 lvwItem.FocusedItem.BackColor = System.Drawing.Color.Transparent;
                 lvwItem.Items[selectedRowIndex - 1].SubItems[selectedColumnIndex].BackColor = System.Drawing.Color.Gainsboro;
@@ -428,7 +426,7 @@ namespace MotionBuilder4
             if (selectedRowIndex < AxisList[axisToIndex[cmpAxisNumber]].itemCount - 1)
             {
                 string textBuffer = lvwItem.Items[selectedRowIndex].SubItems[selectedColumnIndex].Text;
-                lvwItem.FocusedItem.Text = lvwItem.Items[selectedRowIndex + 1].SubItems[selectedColumnIndex].Text;
+                lvwItem.Items[selectedRowIndex].SubItems[selectedColumnIndex].Text = lvwItem.Items[selectedRowIndex + 1].SubItems[selectedColumnIndex].Text;
                 lvwItem.Items[selectedRowIndex + 1].SubItems[selectedColumnIndex].Text = textBuffer;
                 lvwItem.FocusedItem.BackColor = System.Drawing.Color.Transparent;
                 lvwItem.Items[selectedRowIndex + 1].SubItems[selectedColumnIndex].BackColor = System.Drawing.Color.Gainsboro;
