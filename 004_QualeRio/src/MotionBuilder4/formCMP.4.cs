@@ -26,15 +26,16 @@ namespace MotionBuilder4
                         // axis text, so "[3] ..." gives 3. If parsing fails, cmpAxisNumber becomes
                         // 0.
                         int.TryParse(cmpSetup.AxisNumber.Substring(1, cmpSetup.AxisNumber.IndexOf("]") - 1), out cmpAxisNumber);
+                        int pulseIndex = 0;
 
                         for (int i = 0; i < AxisList.Count; i++)
                         {
                             if (cmpAxisNumber == AxisList[i].axisNumber)
                             {
-                                // From here on cmpAxisNumber holds the AxisList index, not the
-                                // hardware axis number, so the native calls and CurrentMotion
-                                // lookups below use that index when the axis already exists.
-                                cmpAxisNumber = i;
+                                // pulseIndex holds the AxisList index; cmpAxisNumber keeps the
+                                // hardware axis number for the native calls and CurrentMotion
+                                // lookups below.
+                                pulseIndex = i;
                                 exist = true;
                                 break;
                             }
@@ -57,19 +58,20 @@ namespace MotionBuilder4
                         );
                         if (errorCode != 0) error = true;
 
-                        // The return value of this call is not stored, so the log entry reports
-                        // the errorCode from cmmCmpTrgSetConfig.
-                        CMDLL.SafeNativeMethods.cmmCfgSetMioProperty(cmpAxisNumber, 2, cmpLogic);
+                        // The return value of this call is stored, so the log entry reports
+                        // its own errorCode.
+                        errorCode = CMDLL.SafeNativeMethods.cmmCfgSetMioProperty(cmpAxisNumber, 2, cmpLogic);
                         ucLogView.sLog.Add(
                             Device.CurrentMotion[cmpAxisNumber].AxisName,
                             "cmmCfgSetMioProperty",
                             string.Format("cmCMP_LOGIC : {0}", Item.logic[cmpLogic]),
                             errorCode
                             );
+                        if (errorCode != 0) error = true;
 
-                        // The error check after this call sees the same errorCode as the earlier
-                        // one, since neither property call assigns it.
-                        CMDLL.SafeNativeMethods.cmmCfgSetMioProperty(cmpAxisNumber, 23, cmpPulseWidth);
+                        // The error check after this call sees the errorCode returned by this
+                        // property call.
+                        errorCode = CMDLL.SafeNativeMethods.cmmCfgSetMioProperty(cmpAxisNumber, 23, cmpPulseWidth);
                         ucLogView.sLog.Add(
                             Device.CurrentMotion[cmpAxisNumber].AxisName,
                             "cmmCfgSetMioProperty",
@@ -85,10 +87,10 @@ namespace MotionBuilder4
                             // 기존 Item에 Overwrite
                             if (exist == true)
                             {
-                                AxisList[cmpAxisNumber].logic = cmpLogic;
-                                AxisList[cmpAxisNumber].source = cmpSource;
-                                AxisList[cmpAxisNumber].method = cmpMethod;
-                                AxisList[cmpAxisNumber].pulseWidth = cmpPulseWidth;
+                                AxisList[pulseIndex].logic = cmpLogic;
+                                AxisList[pulseIndex].source = cmpSource;
+                                AxisList[pulseIndex].method = cmpMethod;
+                                AxisList[pulseIndex].pulseWidth = cmpPulseWidth;
                             }
                             // 새 Item 추가
                             else
@@ -211,9 +213,9 @@ namespace MotionBuilder4
                         if (exist == true)
                         {
                             AxisList[cmpAxisNumber].method = cmpMethod;
-                            // Duration is not parsed in this case, so the value stored is whatever
-                            // cmpDuration holds from an earlier call.
-                            AxisList[cmpAxisNumber].duration = cmpDuration;
+                            // The parsed pulse width and the edge index are stored for this axis.
+                            AxisList[cmpAxisNumber].pulseWidth = cmpPulseWidth;
+                            AxisList[cmpAxisNumber].logic = cmpLogic;
                         }
                         else
                         {
@@ -221,7 +223,7 @@ namespace MotionBuilder4
                                 new CmpAxis(cmpAxisNumber)
                                 {
                                     method = cmpMethod,
-                                    duration = cmpDuration,
+                                    pulseWidth = cmpPulseWidth,
                                     logic = cmpLogic
                                 });
 
