@@ -105,39 +105,39 @@ namespace MotionBuilder4
                     case d.DevType.PCI_Pulse:
                         for (i = 0; i < AxisList.Count; i++)
                         {
-                            // Each axis gets its own section, named after its axis number.
-                            ini.SetIniValue(String.Format("Axis_{0}", AxisList[i].axisNumber), "AxisNumber", AxisList[i].axisNumber.ToString());
-                            ini.SetIniValue(String.Format("Axis_{0}", AxisList[i].axisNumber), "Method", AxisList[i].method.ToString());
-                            ini.SetIniValue(String.Format("Axis_{0}", AxisList[i].axisNumber), "Source", AxisList[i].source.ToString());
-                            ini.SetIniValue(String.Format("Axis_{0}", AxisList[i].axisNumber), "Logic", AxisList[i].logic.ToString());
-                            ini.SetIniValue(String.Format("Axis_{0}", AxisList[i].axisNumber), "PulseWidth", AxisList[i].pulseWidth.ToString());
-                            ini.SetIniValue(String.Format("Axis_{0}", AxisList[i].axisNumber), "CmpAxisToIndex", axisToIndex[i].ToString());
-                            ini.SetIniValue(String.Format("Axis_{0}", AxisList[i].axisNumber), "PositionCount", AxisList[i].itemCount.ToString());
+                            // Each axis gets its own section, named after its index in the axis list.
+                            ini.SetIniValue(String.Format("Axis_{0}", i), "AxisNumber", AxisList[i].axisNumber.ToString());
+                            ini.SetIniValue(String.Format("Axis_{0}", i), "Method", AxisList[i].method.ToString());
+                            ini.SetIniValue(String.Format("Axis_{0}", i), "Source", AxisList[i].source.ToString());
+                            ini.SetIniValue(String.Format("Axis_{0}", i), "Logic", AxisList[i].logic.ToString());
+                            ini.SetIniValue(String.Format("Axis_{0}", i), "PulseWidth", AxisList[i].pulseWidth.ToString());
+                            ini.SetIniValue(String.Format("Axis_{0}", i), "CmpAxisToIndex", axisToIndex[AxisList[i].axisNumber].ToString());
+                            ini.SetIniValue(String.Format("Axis_{0}", i), "PositionCount", AxisList[i].itemCount.ToString());
                             for (j = 0; j < AxisList[i].itemCount; j++)
                             {
                                 // Row j of the list view holds position j, and column i + 1 holds
                                 // axis i. Column 0 is not axis data. For example, the second
                                 // axis's third position is row 2, column 2.
-                                ini.SetIniValue(String.Format("Axis_{0}", AxisList[i].axisNumber), String.Format("Position_{0}", j), lvwItem.Items[j].SubItems[i + 1].Text);
+                                ini.SetIniValue(String.Format("Axis_{0}", i), String.Format("Position_{0}", j), lvwItem.Items[j].SubItems[i + 1].Text);
                             }
                         }
                         break;
                     case d.DevType.EtherCAT:
                         for (i = 0; i < AxisList.Count; i++)
                         {
-                            ini.SetIniValue(String.Format("Axis_{0}", AxisList[i].axisNumber), "AxisNumber", AxisList[i].axisNumber.ToString());
-                            ini.SetIniValue(String.Format("Axis_{0}", AxisList[i].axisNumber), "Method", AxisList[i].method.ToString());
-                            ini.SetIniValue(String.Format("Axis_{0}", AxisList[i].axisNumber), "Source", AxisList[i].source.ToString());
-                            ini.SetIniValue(String.Format("Axis_{0}", AxisList[i].axisNumber), "Logic", AxisList[i].logic.ToString());
+                            ini.SetIniValue(String.Format("Axis_{0}", i), "AxisNumber", AxisList[i].axisNumber.ToString());
+                            ini.SetIniValue(String.Format("Axis_{0}", i), "Method", AxisList[i].method.ToString());
+                            ini.SetIniValue(String.Format("Axis_{0}", i), "Source", AxisList[i].source.ToString());
+                            ini.SetIniValue(String.Format("Axis_{0}", i), "Logic", AxisList[i].logic.ToString());
                             // EtherCAT setups store Duration and OutChannel, where PCI setups
                             // store PulseWidth.
-                            ini.SetIniValue(String.Format("Axis_{0}", AxisList[i].axisNumber), "Duration", AxisList[i].duration.ToString());
-                            ini.SetIniValue(String.Format("Axis_{0}", AxisList[i].axisNumber), "OutChannel", AxisList[i].outChannel.ToString());
-                            ini.SetIniValue(String.Format("Axis_{0}", AxisList[i].axisNumber), "CmpAxisToIndex", axisToIndex[i].ToString());
-                            ini.SetIniValue(String.Format("Axis_{0}", AxisList[i].axisNumber), "PositionCount", AxisList[i].itemCount.ToString());
+                            ini.SetIniValue(String.Format("Axis_{0}", i), "Duration", AxisList[i].duration.ToString());
+                            ini.SetIniValue(String.Format("Axis_{0}", i), "OutChannel", AxisList[i].outChannel.ToString());
+                            ini.SetIniValue(String.Format("Axis_{0}", i), "CmpAxisToIndex", axisToIndex[AxisList[i].axisNumber].ToString());
+                            ini.SetIniValue(String.Format("Axis_{0}", i), "PositionCount", AxisList[i].itemCount.ToString());
                             for (j = 0; j < AxisList[i].itemCount; j++)
                             {
-                                ini.SetIniValue(String.Format("Axis_{0}", AxisList[i].axisNumber), String.Format("Position_{0}", j), lvwItem.Items[j].SubItems[i + 1].Text);
+                                ini.SetIniValue(String.Format("Axis_{0}", i), String.Format("Position_{0}", j), lvwItem.Items[j].SubItems[i + 1].Text);
                             }
                         }
                         break;
