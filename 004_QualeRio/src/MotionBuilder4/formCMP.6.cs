@@ -139,7 +139,7 @@ namespace MotionBuilder4
                                 cmpAxisNumber,
                                 ref AxisList[cmpAxisNumber].source,
                                 ref AxisList[cmpAxisNumber].method,
-                                ref AxisList[cmpAxisNumber].method,
+                                ref AxisList[cmpAxisNumber].logic,
                                 ref AxisList[cmpAxisNumber].pulseWidth);
 
                             // The grid shows values that DX_CmpGetConfig has just written into the
