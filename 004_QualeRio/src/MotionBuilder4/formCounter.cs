@@ -164,9 +164,9 @@ namespace MotionBuilder4
             // order. A child's Index is used as its chList index everywhere else.
             this.tvwChList.Nodes.Add(this.formName);
             this.tvwChList.Nodes[0].Checked = true;
-            if (this.channelCount != 0)
+            if (this.chList.Count != 0)
             {
-                for (int i = 0; i < this.channelCount; i++)
+                for (int i = 0; i < this.chList.Count; i++)
                 {
                     this.tvwChList.Nodes[0].Nodes.Add(this.chList[i].name);
                     this.tvwChList.Nodes[0].Nodes[i].Tag = this.chList[i];
@@ -224,7 +224,7 @@ namespace MotionBuilder4
                 if (!this.tvwChList.Nodes[0].Nodes[i].Checked) continue;
                 // The first column is a zero-width placeholder. The columns that are shown are
                 // SubItems 1 to 3 (name, value, info).
-                this.lvwItem.Items.Add("");
+                this.lvwItem.Items.Add("").Tag = this.chList[i];
                 this.lvwItem.Items[this.monitorCount].SubItems.Add(this.chList[i].name);
                 this.lvwItem.Items[this.monitorCount].SubItems.Add("0");
                 this.lvwItem.Items[this.monitorCount++].SubItems.Add("");
@@ -253,7 +253,7 @@ namespace MotionBuilder4
             if (this.deviceType == d.DevType.EtherCAT)
             {
                 TelmeTro.SafeNativeMethods.ecSlv_ReadCoeSdo_A(0, this.deviceID, 0x6100, 0, 0, 1, ref this.pBuf, ref this.errorCode);
-                for (int i = 0; i < 12; i++)
+                for (int i = 0; i < this.lvwItem.Items.Count; i++)
                 {
                     this.lvwItem.Items[i].SubItems[3].Text = this.pBuf.ToString();
                 }
@@ -312,7 +312,7 @@ namespace MotionBuilder4
                         int edgeIndex = name.Equals(Item.edge[1]) ? 1 : 0;
                         for (int j = 0; j < this.tvwChList.SelectedNodes.Count; j++)
                         {
-                            this.chList[this.tvwChList.SelectedNodes[j].Index].FilterFreq = edgeIndex;
+                            this.chList[this.tvwChList.SelectedNodes[j].Index].EdgeMode = (uint)edgeIndex;
                         }
                         return;
                     }
@@ -326,6 +326,7 @@ namespace MotionBuilder4
         {
             // Only non-left clicks act here, and the clear menu is shown only for cEIP devices.
             if (e.Button == MouseButtons.Left) return;
+            if (this.lvwItem.FocusedItem == null) return;
             this.tempLvItem = this.lvwItem.FocusedItem;
             this.selectedItemRowIndex = this.tempLvItem.Index;
             switch (this.deviceType)
@@ -349,11 +350,12 @@ namespace MotionBuilder4
             // Closing is always cancelled, so this instance and its channel list live on after
             // Close is called from either Exit button.
             e.Cancel = true;
+            this.Hide();
         }
 
         private void counterClearToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.chList[this.selectedItemRowIndex].CntValue = 0;
+            ((CounterInfo)this.lvwItem.Items[this.selectedItemRowIndex].Tag).CntValue = 0;
         }
 
         private void counterClearAllToolStripMenuItem_Click(object sender, EventArgs e)
@@ -368,12 +370,13 @@ namespace MotionBuilder4
         private void overflowClearToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.chList[this.selectedItemRowIndex].OverflowFlag = 0;
-            // Blanking the Info cell also stops the Paint handler from rewriting it for this row.
+            // The Info cell is blanked at once rather than waiting for the next Paint.
             this.lvwItem.FocusedItem.SubItems[3].Text = string.Empty;
         }
 
         private void formCounter_Paint(object sender, PaintEventArgs e)
         {
+            if (this.isSetupMode) return;
             int row = 0;
             switch (this.deviceType)
             {
@@ -394,10 +397,9 @@ namespace MotionBuilder4
                                 {
                                     this.lvwItem.Items[row].SubItems[2].Text = this.chList[ch].CntValue.ToString();
                                 }
-                                // The Info cell is only rewritten while it is non-empty.
-                                // btnState_Click creates it as "", so the overflow text appears
-                                // only once something else has put text in that cell.
-                                if (this.lvwItem.Items[row].SubItems[3].Text != string.Empty)
+                                // The Info cell is only rewritten when its text differs from the
+                                // current overflow state.
+                                if (this.lvwItem.Items[row].SubItems[3].Text != ((this.chList[ch].OverflowFlag == 0) ? "" : "Overflowed"))
                                 {
                                     this.lvwItem.Items[row].SubItems[3].Text = (this.chList[ch].OverflowFlag == 0) ? "" : "Overflowed";
                                 }
