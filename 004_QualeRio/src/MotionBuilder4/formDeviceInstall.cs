@@ -88,11 +88,13 @@ namespace MotionBuilder4
         private List<int> reserveList = new List<int>();
         private List<string> libListOnSystem = new List<string>();
         /// <summary>
-        /// Entries are meant to line up by index with lvwDevList rows and devIdList, because
-        /// UpdateDriver pairs entry i with list row i and devIdList[i].
+        /// Entries do not line up by index with lvwDevList rows. drvRowList and libRowList hold,
+        /// at the same index, the list row (and devIdList index) each queued entry belongs to.
         /// </summary>
         private List<VersionToInstall> drvListToInstall = new List<VersionToInstall>();
         private List<VersionToInstall> libListToInstall = new List<VersionToInstall>();
+        private List<int> drvRowList = new List<int>();
+        private List<int> libRowList = new List<int>();
 
         /// <summary>
         /// Full paths of modules unloaded before install.
@@ -141,12 +143,16 @@ namespace MotionBuilder4
 
             reserveList.Clear();
             devIdList.Clear();
+            drvRowList.Clear();
+            libRowList.Clear();
 
             ManagementObjectSearcher searchr = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM Win32_PnPEntity");
             foreach (ManagementObject queryObj in searchr.Get())
             {
                 // AddDevice reads and trims this field, so it is set before the switch.
                 devID = queryObj["DeviceID"].ToString();
+                int subsysIndex = devID.IndexOf("SUBSYS_");
+                if (subsysIndex < 0 || devID.Length < subsysIndex + 15) continue;
 
                 // Take the 8 characters after "SUBSYS_" in the device ID and match them against
                 // known boards. Entries that match no case are not listed.
@@ -383,6 +389,7 @@ namespace MotionBuilder4
                         // and the .sys file.
                         drvFilePath = string.Format("{0}\\{1}.inf", drvPath, MotionBuilder4.List.infoList[infoIndex][1].Trim());
                         drvListToInstall.Add(new VersionToInstall(drvFilePath, false));
+                        drvRowList.Add(tabCnt);
 
                         drvFilePath = string.Format("{0}\\{1}.sys", drvPath, MotionBuilder4.List.infoList[infoIndex][1].Trim());
                         if (File.Exists(drvFilePath)) lvwDevList.Items[tabCnt].SubItems[4].Text = Func.fileVersionInfo(drvFilePath);
@@ -402,6 +409,7 @@ namespace MotionBuilder4
                     if (File.Exists(drvFilePath))
                     {
                         drvListToInstall.Add(new VersionToInstall(drvFilePath, true));
+                        drvRowList.Add(tabCnt);
 
                         drvFilePath = string.Format("{0}\\{1}.sys", drvPath, MotionBuilder4.List.infoList[infoIndex][1].Trim());
                         if (File.Exists(drvFilePath)) lvwDevList.Items[tabCnt].SubItems[4].Text = Func.fileVersionInfo(drvFilePath);
@@ -441,6 +449,7 @@ namespace MotionBuilder4
                     {
                         libListToInstall.Add(new VersionToInstall(string.Format("{0}\\{1}", libPath, MotionBuilder4.List.infoList[infoIndex][2].Trim()), false));
                         libListOnSystem.Add(string.Format("{0}\\{1}", Environment.SystemDirectory, MotionBuilder4.List.infoList[infoIndex][2].Trim()));
+                        libRowList.Add(tabCnt);
 
                         // This is the path just queued, reused to show the bundled library
                         // version.
@@ -459,6 +468,7 @@ namespace MotionBuilder4
                     {
                         libListToInstall.Add(new VersionToInstall(string.Format("{0}\\{1}", libPath, MotionBuilder4.List.infoList[infoIndex][2].Trim()), true));
                         libListOnSystem.Add(string.Format("{0}\\{1}", Environment.SystemDirectory, MotionBuilder4.List.infoList[infoIndex][2].Trim()));
+                        libRowList.Add(tabCnt);
 
                         lvwDevList.Items[tabCnt].SubItems[5].Text = Func.fileVersionInfo(libFilePath);
 
@@ -617,7 +627,7 @@ namespace MotionBuilder4
             {
                 for (int i = 0; i < drvListToInstall.Count; i++)
                 {
-                    if (!lvwDevList.Items[i].Checked) continue;
+                    if (!lvwDevList.Items[drvRowList[i]].Checked) continue;
 
                     FileInfo fInfo = new FileInfo(drvListToInstall[i].ver);
                     if (File.Exists(drvListToInstall[i].ver))
@@ -642,7 +652,7 @@ namespace MotionBuilder4
                         {
                             // Bind the staged driver to devices matching this hardware ID.
                             // isNeedReboot is filled in by the call but not read here.
-                            isResult = SafeNativeMethods.UpdateDriverForPlugAndPlayDevices(IntPtr.Zero, devIdList[i], drvListToInstall[i].ver, 0u, ref isNeedReboot);
+                            isResult = SafeNativeMethods.UpdateDriverForPlugAndPlayDevices(IntPtr.Zero, devIdList[drvRowList[i]], drvListToInstall[i].ver, 0u, ref isNeedReboot);
                             if (!isResult)
                             {
                                 ucLogView.sLog.Add("Device Install", "UpdateDriverForPlugAndPlayDevices", "Failed", 100, 0);
@@ -651,7 +661,7 @@ namespace MotionBuilder4
                             // The device is reset while this window is unhooked from hardware
                             // notifications, and is rehooked afterwards.
                             deviceSet.CutLooseHardwareNotifications(this.Handle);
-                            deviceSet.SetDeviceStateReset(devIdList[i]);
+                            deviceSet.SetDeviceStateReset(devIdList[drvRowList[i]]);
                             deviceSet.HookHardwareNotifications(this.Handle, true);
                         }
                         #endregion
@@ -680,7 +690,7 @@ namespace MotionBuilder4
             {
                 for (int i = 0; i < libListToInstall.Count; i++)
                 {
-                    if (!lvwDevList.Items[i].Checked) continue;
+                    if (!lvwDevList.Items[libRowList[i]].Checked) continue;
 
                     if (chkIgnoreInstall.Checked && libListToInstall[i].isIgnore) continue;
                     #region Library Install
