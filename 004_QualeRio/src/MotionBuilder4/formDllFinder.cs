@@ -120,6 +120,8 @@ namespace MotionBuilder4
 
         private void FindDll(object obj)
         {
+            try
+            {
             Process[] processlist = Process.GetProcesses();
             // Maximum is count minus one because the progress value starts at zero and rises by
             // one per process.
@@ -185,6 +187,17 @@ namespace MotionBuilder4
                     // bar advances once per process in queue order.
                     pgbUpdate.Value = count++;
                 }));
+            }
+            }
+            catch (ObjectDisposedException)
+            {
+                // The form was closed while the scan was still running.
+                return;
+            }
+            catch (InvalidOperationException)
+            {
+                // The window handle was destroyed while the scan was still running.
+                return;
             }
 
             if (accessErrorCount != 0)
