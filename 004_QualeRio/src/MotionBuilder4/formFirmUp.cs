@@ -138,9 +138,9 @@ namespace MotionBuilder4
                                 // Each group of four bytes is packed little-endian into one word:
                                 // bytes 01 02 03 04 become 0x04030201.
                                 temp += buffer[i << 2];
-                                temp += buffer[(i << 2) + 1] << 8;
-                                temp += buffer[(i << 2) + 2] << 16;
-                                temp += buffer[(i << 2) + 3] << 24;
+                                temp += ((i << 2) + 1 < buffer.Length) ? buffer[(i << 2) + 1] << 8 : 0;
+                                temp += ((i << 2) + 2 < buffer.Length) ? buffer[(i << 2) + 2] << 16 : 0;
+                                temp += ((i << 2) + 3 < buffer.Length) ? buffer[(i << 2) + 3] << 24 : 0;
                                 dataBuffer[i] = temp;
                             }
                             lvwList.Items[2].SubItems[2].Text = loadedVer;
@@ -348,7 +348,7 @@ namespace MotionBuilder4
                             c.Enabled = false;
                     }
                     // Upload is started only for EtherCAT device types. Otherwise the controls
-                    // stay disabled and the timers stay stopped.
+                    // are enabled again and the timers restarted.
                     if (Device.CurrentDevice.deviceType == d.DevType.EtherCAT)
                     {
                         worker = new BackgroundWorker();
@@ -359,6 +359,14 @@ namespace MotionBuilder4
                         pgbDown.Maximum = 100;
                         t_EtherCAT.Start();
                         worker.RunWorkerAsync();
+                    }
+                    else
+                    {
+                        foreach (Control c in tlpMenu.Controls)
+                            c.Enabled = true;
+                        v.isMainStateRun = true;
+                        foreach (Timer t in tempTimerList)
+                            t.Start();
                     }
                 }
             }
@@ -588,7 +596,7 @@ namespace MotionBuilder4
                     frame[2] = (uint)Remainder; // DATA Length
                     for (int i = 0; i < Remainder; i++)
                         frame[i + 3] = (uint)dataBuffer[index + i];
-                    frame_size = Remainder;
+                    frame_size = DATA_FRAME_SIZE - DATA_FIELD_MAX_SIZE + Remainder;
 
                     errorCode = Device.CurrentMotion.AdvFwDnFrame(FRAMETYPE_DATA, frame, frame_size);
                     ucLogView.sLog.Add("Firmware Update", "AdvFwDnFrame", string.Format("AdvFwDnFrame. block = {0}", block), errorCode, 0);
@@ -614,6 +622,7 @@ namespace MotionBuilder4
             catch (Exception Err)
             {
                 ucLogView.sLog.Add("Firmware Update", "btnStart_Click", Err.Message.ToString(), 100, 0);
+                e.Cancel = true;
             }
             finally
             {
@@ -781,7 +790,7 @@ namespace MotionBuilder4
                     for (int i = 0; i < Remainder; i++)
                         frame[i + 3] = (uint)dataBuffer[index + i];
 
-                    errorCode = Device.CurrentMotion.AdvFwDnFrameVerify(FRAMETYPE_VERIFY, frame, Remainder);
+                    errorCode = Device.CurrentMotion.AdvFwDnFrameVerify(FRAMETYPE_VERIFY, frame, FWUPDATEFRAME_DWSIZE - DATA_FIELD_MAX_SIZE + Remainder);
                     if (errorCode != 0)
                     {
                         lblTitle.BeginInvoke(new Action(() => lblState.Text = string.Format("AdvFwDnFrameVerify : Verify_FRAME ({0} / {1} . ErrorCode = {2}", block, blockCount, errorCode)));
