@@ -296,8 +296,12 @@ namespace MotionBuilder4
 
             int.TryParse(this.pgSetup.SlaveAxis.Substring(1, this.pgSetup.SlaveAxis.IndexOf("]") - 1), out this.slaveAxis);
 
-            int stepCount = int.Parse(pgSetup.StepCount);
-            double itemStartPosition = Convert.ToDouble(pgSetup.StepStartPosition);
+            int stepCount;
+            double itemStartPosition = 0;
+            double stepInterval;
+            if (!int.TryParse(pgSetup.StepCount, out stepCount) || (pgSetup.StepStartPosition != null && !double.TryParse(pgSetup.StepStartPosition, out itemStartPosition))
+                || !double.TryParse(pgSetup.StepInterval, out stepInterval))
+                return;
             double itemPosition = 0;
 
             lvwItem.Items.Clear();
@@ -322,7 +326,7 @@ namespace MotionBuilder4
             {
                 int index = lvwItem.Items.Count;
 
-                itemPosition = Convert.ToDouble(pgSetup.StepInterval);
+                itemPosition = stepInterval;
 
                 lvwItem.Items.Add(index.ToString());
                 targetPosition.Add(itemStartPosition + itemPosition);
@@ -344,7 +348,11 @@ namespace MotionBuilder4
         /// </summary>
         private void btnStart_Click(object sender, EventArgs e)
         {
-            if (this.lvwItem.Items.Count == 0)
+            if (this.lvwItem.Items.Count == 0 || (worker != null && worker.IsBusy))
+                return;
+
+            int microStepCount;
+            if (!int.TryParse(pgSetup.MicroStepCount, out microStepCount))
                 return;
 
             foreach (ListViewItem item in this.lvwItem.Items)
@@ -641,12 +649,8 @@ namespace MotionBuilder4
 
                             break;
                         case 3:
-                            // The slave is returned to this row's master position, which is read
-                            // on the UI thread. The assignment is queued with BeginInvoke, so
-                            // position may still hold its previous value when the move below is
-                            // sent.
-                            if (lvwItem.InvokeRequired)
-                                lvwItem.BeginInvoke(new Action(() => position = Convert.ToDouble(lvwItem.Items[seqID].SubItems[1].Text)));
+                            // The slave is returned to this row's master position.
+                            position = targetPosition[seqID];
 
                             if (Device.CurrentMotion.SxMoveToStart(slaveAxis, position) != 0)
                             {
@@ -886,7 +890,7 @@ namespace MotionBuilder4
             if (positionList.Count == 0)
                 return;
 
-            if (itemNumber == 0)
+            if (itemNumber == 0 || itemNumber >= positionList.Count)
                 return;
 
             for (int i = 0; i < positionList[itemNumber].Count; i++)
@@ -898,8 +902,8 @@ namespace MotionBuilder4
         }
 
         /// <summary>
-        /// Removes the focused row and renumbers the rows after it down by one. positionList is
-        /// left as it is.
+        /// Removes the focused row and renumbers the rows after it down by one. The matching
+        /// entries of targetPosition and positionList are removed too.
         /// </summary>
         private void btnDelete_Click(object sender, EventArgs e)
         {
@@ -916,6 +920,12 @@ namespace MotionBuilder4
             }
 
             lvwItem.Items.Remove(lvwItem.FocusedItem);
+
+            if (selectedRowIndex < targetPosition.Count)
+                targetPosition.RemoveAt(selectedRowIndex);
+
+            if (selectedRowIndex < positionList.Count)
+                positionList.RemoveAt(selectedRowIndex);
 
             if (selectedRowIndex < lvwItem.Items.Count)
             {
@@ -941,6 +951,15 @@ namespace MotionBuilder4
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
+            foreach (ListViewItem item in lvwItem.Items)
+            {
+                if (item.SubItems.Count < 3)
+                {
+                    ucLogView.sLog.Add("formGantry", "btnSave_Click", "Gantry-Teaching data incomplete", 100, 0);
+                    return;
+                }
+            }
+
             SaveFileDialog dlgSaveFile = new SaveFileDialog();
 
             dlgSaveFile.Filter = "ini File|*.txt";
@@ -1060,7 +1079,11 @@ namespace MotionBuilder4
                     lvwItem.Items[0].Selected = true;
 
                     pgItem.Refresh();
+                    // A file saved before a pass completed has rows without a slave position; such
+                    // a table cannot be written to the axis.
                     btnRegisterToAxis.Enabled = true;
+                    foreach (ListViewItem row in lvwItem.Items)
+                        if (row.SubItems[2].Text.Length == 0) btnRegisterToAxis.Enabled = false;
                 }
                 catch (Exception ex)
                 {
@@ -1081,7 +1104,7 @@ namespace MotionBuilder4
             string text = e.ChangedItem.Value as string;
             if (null == text) return;    // Bail if the value is not a string
 
-            switch (e.ChangedItem.Label)
+            switch (e.ChangedItem.Label.TrimStart('\t'))
             {
                 case "Step Interval":
                     if (double.TryParse(text, out dValue) == false)
@@ -1318,18 +1341,18 @@ namespace MotionBuilder4
                     nodeStep.AppendChild(nodePositionX1);
 
                     XmlNode nodePositionX2 = doc.CreateElement("SlavePosition");
-                    nodePositionX2.InnerText = lvwItem.Items[seqID].SubItems[2].Text;
+                    nodePositionX2.InnerText = lvwItem.Items[seqID].SubItems.Count > 2 ? lvwItem.Items[seqID].SubItems[2].Text : "";
                     nodeStep.AppendChild(nodePositionX2);
 
                     XmlNode nodeTorque = doc.CreateElement("Torque");
-                    nodeTorque.InnerText = lvwItem.Items[seqID].SubItems[3].Text;
+                    nodeTorque.InnerText = lvwItem.Items[seqID].SubItems.Count > 3 ? lvwItem.Items[seqID].SubItems[3].Text : "";
                     nodeStep.AppendChild(nodeTorque);
 
                     XmlNode microStepInfo = doc.CreateElement("MicroStep");
 
-                    // This assumes positionList has an entry for every row, which holds after a
-                    // completed pass or a load.
-                    for (int seqID2 = 0; seqID2 < positionList[seqID].Count; seqID2++)
+                    // A row without an entry in positionList, as after a cancelled pass, gets an
+                    // empty MicroStep list.
+                    for (int seqID2 = 0; seqID < positionList.Count && seqID2 < positionList[seqID].Count; seqID2++)
                     {
                         XmlNode microStep = doc.CreateElement("MicroStep");
 
