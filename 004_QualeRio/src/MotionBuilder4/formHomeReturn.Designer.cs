@@ -126,17 +126,20 @@ namespace MotionBuilder4
         private void edtOffDis_TextChanged(object sender, EventArgs e)
         {
             if (edtOffDis.Text.Length == 0) edtOffDis.Text = "0";
-            Axis.CurrentAxis.HomeOffset = Convert.ToDouble(edtOffDis.Text);
+            double offset;
+            if (double.TryParse(edtOffDis.Text, out offset)) Axis.CurrentAxis.HomeOffset = offset;
         }
         private void edtEscapeDist_TextChanged(object sender, EventArgs e)
         {
             if (edtEscapeDist.Text.Length == 0) edtEscapeDist.Text = "0";
-            Axis.CurrentAxis.HomeEscapeDistance = Convert.ToDouble(edtEscapeDist.Text);
+            double escape;
+            if (double.TryParse(edtEscapeDist.Text, out escape)) Axis.CurrentAxis.HomeEscapeDistance = escape;
         }
         private void edtEzCnt_TextChanged(object sender, EventArgs e)
         {
             if (edtEzCnt.Text.Length == 0) edtEzCnt.Text = "0";
-            Axis.CurrentAxis.HomeEzCount = Convert.ToInt32(edtEzCnt.Text);
+            int ezCount;
+            if (int.TryParse(edtEzCnt.Text, out ezCount)) Axis.CurrentAxis.HomeEzCount = ezCount;
         }
 
           //////////////////////////////////////////////////////////////////
@@ -195,7 +198,7 @@ namespace MotionBuilder4
                     if (Device.CurrentMotion.AxisCount > 0)  cmbHomeMode.SelectedIndex = f.ArrayFind(HomeModeItemList_E.item, Axis.CurrentAxis.HomeMode.ToString());
                     break;
             }
-            if (cmbPosClrMode.Items.Count > 0) cmbPosClrMode.SelectedIndex = 1;
+            if (cmbPosClrMode.Items.Count > 0) cmbPosClrMode.SelectedIndex = (Device.CurrentMotion.deviceProperty == d.DeviceProperty.PULSE && Device.CurrentMotion.AxisCount > 0) ? Axis.CurrentAxis.HomePosClrMode : 1;
         }
         private void formHomeReturn_Load(object sender, EventArgs e)
         {
@@ -412,13 +415,13 @@ namespace MotionBuilder4
             //Function
             Axis.CurrentAxis.touchProbeValue[tpTarget] = SafeNativeMethods.ecmSxCfg_GetTouchProbeFunc(Device.CurrentMotion.ID, Axis.CurrentAxis.ID, (byte)tpTarget, ref errorCode);
             ucLogView.sLog.Add(Axis.CurrentAxis.AxisName, "ecmSxCfg_GetTouchProbeFunc", string.Format("tpTarget : {0}. touchProbeValue : {1}", tpTarget, Axis.CurrentAxis.touchProbeValue[tpTarget]), errorCode, 1);
-            chkEnable.Checked = (Axis.CurrentAxis.touchProbeValue[tpTarget] & 1) == 1;
             eventMode = (Axis.CurrentAxis.touchProbeValue[tpTarget] >> 1) & 1;
             triggerSignal = (Axis.CurrentAxis.touchProbeValue[tpTarget] >> 2) & 1;
             triggerEdge = (Axis.CurrentAxis.touchProbeValue[tpTarget] >> 4) & 3;
             cmbEventMode.SelectedIndex = eventMode;
             cmbTriggerSignal.SelectedIndex = triggerSignal;
             cmbTriggerEdge.SelectedIndex = triggerEdge == 3 ? 0 : triggerEdge;
+            chkEnable.Checked = (Axis.CurrentAxis.touchProbeValue[tpTarget] & 1) == 1;
         }
         private void chkEnable_CheckedChanged(object sender, EventArgs e)
         {
