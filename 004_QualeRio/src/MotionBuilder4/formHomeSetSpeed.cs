@@ -21,6 +21,7 @@ namespace MotionBuilder4
         
         private bool isMouseUp = true;
         private bool isSetupAll = false;
+        private readonly object setupLock = new object();
 
         #region FORM INITIALIZE =====================================================================================================
 
@@ -74,12 +75,12 @@ namespace MotionBuilder4
                 //축 속도 변경 반영 옵션 적용
                 if (AppSetup.applySpeedChangeBy)
                 {
-                    Axis.CurrentAxis.appHomeSpeedMode = Axis.CurrentAxis.axisHomeSpeedMode;
                     // Index 0 holds the work phase, 1 holds the reverse (Phase1) speed and 2 holds
                     // the Phase2 speed. The text boxes show work, accel and decel from index 0 and
                     // the work speeds of 1 and 2.
                     for (int i = 0; i < 3; i++)
                     {
+                        Axis.CurrentAxis.appHomeSpeedMode[i] = Axis.CurrentAxis.axisHomeSpeedMode[i];
                         Axis.CurrentAxis.appHomeWorkSpeed[i] = Axis.CurrentAxis.axisHomeWorkSpeed[i];
                         Axis.CurrentAxis.appHomeAccSpeed[i] = Axis.CurrentAxis.axisHomeAccSpeed[i];
                         Axis.CurrentAxis.appHomeDecSpeed[i] = Axis.CurrentAxis.axisHomeDecSpeed[i];
@@ -276,7 +277,7 @@ namespace MotionBuilder4
                     if (!AppSetup.applySpeedChangeBy) return;
 
                     //속도모드 Copy
-                    if (Axis.CurrentAxis.axisHomeSpeedMode != Axis.CurrentAxis.appHomeSpeedMode)
+                    if (Axis.CurrentAxis.axisHomeSpeedMode[0] != Axis.CurrentAxis.appHomeSpeedMode[0])
                     {
                         ucLogView.sLog.Add(Axis.CurrentAxis.AxisName, "GetHomeSpeed", string.Format("HomeSpeedMode Changed : {0}  →  {1}", (d.SpeedMode)Axis.CurrentAxis.appHomeSpeedMode[0], (d.SpeedMode)Axis.CurrentAxis.axisHomeSpeedMode[0]), 100, 2);
                         Axis.CurrentAxis.appHomeSpeedMode[0] = Axis.CurrentAxis.axisHomeSpeedMode[0];
@@ -356,8 +357,12 @@ namespace MotionBuilder4
                 // The combo index is captured here on the UI thread so the worker thread does not
                 // have to read it later.
                 int speedMode = cmbSpeedMode.SelectedIndex;
+                string[] speedText = new string[5];
+                for (int i = 0; i < 5; i++) speedText[i] = edtSpeed[i].Text;
                 th = new Thread(() =>
                 {
+                    try
+                    {
                     //0.6초동안 버튼 Press시 Thread 동작
                     for (int i = 0; i < 6; i++)
                     {
@@ -367,16 +372,21 @@ namespace MotionBuilder4
               
                     // Set before validation, so even when a field fails to parse and nothing is
                     // applied, the MouseUp handler still skips the single-axis apply.
-                    isSetupAll = true;
+                    lock (setupLock)
+                    {
+                        if (isMouseUp) return;
+                        isSetupAll = true;
+                    }
 
                     //숫자 만 입력되게 방지
                     double tmp = 0;
                     for (int i = 0; i < 5; i++)
                     {
-                        if (double.TryParse(edtSpeed[i].Text, out tmp) == false)
+                        if (double.TryParse(speedText[i], out tmp) == false)
                         {
                           
-                            edtSpeed[i].Text = "";
+                            int idx = i;
+                            edtSpeed[idx].BeginInvoke(new Action(() => edtSpeed[idx].Text = ""));
                             return;
                         }
                     }
@@ -390,19 +400,19 @@ namespace MotionBuilder4
                         Device.CurrentMotion[f].homeSpeedRatio_f = Device.CurrentMotion[f].homeSpeedRatio;
                         //1. 원점 작업시 속도, 가속도, 감속도 INPUT
                         Device.CurrentMotion[f].axisHomeSpeedMode[0] = speedMode;
-                        Device.CurrentMotion[f].axisHomeWorkSpeed[0] = Convert.ToDouble(edtWorkSpeed.Text);
-                        Device.CurrentMotion[f].axisHomeAccSpeed[0] = Convert.ToDouble(edtAcc.Text);
-                        Device.CurrentMotion[f].axisHomeDecSpeed[0] = Convert.ToDouble(edtDec.Text);
+                        Device.CurrentMotion[f].axisHomeWorkSpeed[0] = Convert.ToDouble(speedText[0]);
+                        Device.CurrentMotion[f].axisHomeAccSpeed[0] = Convert.ToDouble(speedText[1]);
+                        Device.CurrentMotion[f].axisHomeDecSpeed[0] = Convert.ToDouble(speedText[2]);
                 
                         //2. Reverse 속도, 가속도, 감속도 INPUT
                         Device.CurrentMotion[f].axisHomeSpeedMode[1] = speedMode;
-                        Device.CurrentMotion[f].axisHomeWorkSpeed[1] = Convert.ToDouble(edtPhase1.Text);
+                        Device.CurrentMotion[f].axisHomeWorkSpeed[1] = Convert.ToDouble(speedText[3]);
                         Device.CurrentMotion[f].axisHomeAccSpeed[1] = Device.CurrentMotion[f].axisHomeWorkSpeed[1] * 10;
                         Device.CurrentMotion[f].axisHomeDecSpeed[1] = Device.CurrentMotion[f].axisHomeWorkSpeed[1] * 10;
 
                         //3. Z 상 이후 2phase 속도, 가속도, 감속도 INPUT
                         Device.CurrentMotion[f].axisHomeSpeedMode[2] = speedMode;
-                        Device.CurrentMotion[f].axisHomeWorkSpeed[2] = Convert.ToDouble(edtPhase2.Text);
+                        Device.CurrentMotion[f].axisHomeWorkSpeed[2] = Convert.ToDouble(speedText[4]);
                         Device.CurrentMotion[f].axisHomeAccSpeed[2] = Device.CurrentMotion[f].axisHomeWorkSpeed[2] * 10;
                         Device.CurrentMotion[f].axisHomeDecSpeed[2] = Device.CurrentMotion[f].axisHomeWorkSpeed[2] * 10;
               
@@ -417,6 +427,8 @@ namespace MotionBuilder4
 
                     btnSetup.BeginInvoke(new Action(() => btnSetup.BackColor = Color.Transparent));
                     btnSetup.BeginInvoke(new Action(() => btnSetup.ForeColor = Color.Black));
+                    }
+                    catch (Exception ex) { ucLogView.sLog.Add("ServoList", "btnAxis_MouseDown", ex.Message.ToString(), 100, 0); }
                 });   th.Start();
             }
             catch (Exception e1) { ucLogView.sLog.Add("ServoList", "btnAxis_MouseDown", e1.Message.ToString(), 100, 0); }
@@ -424,7 +436,7 @@ namespace MotionBuilder4
 
         private void btnSetup_MouseUp(object sender, MouseEventArgs e)
         {
-            isMouseUp = true;
+            lock (setupLock) { isMouseUp = true; }
 
             try
             {
@@ -459,6 +471,8 @@ namespace MotionBuilder4
                         return;
                     }
                 }
+
+                if (Convert.ToDouble(edtWorkSpeed.Text) == 0) return;
 
                 // The current ratio is stored in homeSpeedRatio_f and marked as applied, so
                 // UpdateForm keeps this ratio instead of restoring the earlier stored one.
