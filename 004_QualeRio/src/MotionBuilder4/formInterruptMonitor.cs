@@ -161,7 +161,7 @@ namespace MotionBuilder4
                     {
                         for (int i = 0; i < selectedAxisCount; i++)
                         {
-                            if (((flag1 >> selectedAxisList[i]) & 1) == 1)
+                            if (selectedAxisList[i] < 32 && ((flag1 >> selectedAxisList[i]) & 1) == 1)
                             {
                                 interuptAxis = selectedAxisList[i];
                                 break;
@@ -172,7 +172,7 @@ namespace MotionBuilder4
                     {
                         for (int i = 0; i < selectedAxisCount; i++)
                         {
-                            if (((flag2 >> (selectedAxisList[i] - 32)) & 1) == 1)
+                            if (selectedAxisList[i] >= 32 && ((flag2 >> (selectedAxisList[i] - 32)) & 1) == 1)
                             {
                                 interuptAxis = selectedAxisList[i];
                                 break;
@@ -195,7 +195,7 @@ namespace MotionBuilder4
                     // 0.
                     lvInterruptList[listIndex].Items.Add(lvInterruptList[listIndex].Items.Count.ToString());
                     lvInterruptList[listIndex].Items[lvInterruptList[listIndex].Items.Count - 1].SubItems.Add(displayTime);
-                    lvInterruptList[listIndex].Items[lvInterruptList[listIndex].Items.Count - 1].SubItems.Add(GetEventIntString(nErrState));
+                    lvInterruptList[listIndex].Items[lvInterruptList[listIndex].Items.Count - 1].SubItems.Add(nErrState.ToString());
                 }
                 else
                 {
