@@ -223,6 +223,7 @@ namespace MotionBuilder4
                                             formAxisList.helAxesList[3] = (motionChip[0] << 2);
                                             break;
                                     }
+                                    mapMask += (1 << formAxisList.helAxesList[3]);
 
                                     IxHelMove(0);
                                 }
@@ -237,6 +238,7 @@ namespace MotionBuilder4
                             case d.DevType.MLink3:
                             case d.DevType.SSCNET3:
                             case d.DevType.EtherCAT:
+                                mapMask = 0;
                                 for (int i = 0; i < 3; i++)
                                 {
                                     if (formAxisList.helAxesList[i] == -1)
@@ -244,10 +246,10 @@ namespace MotionBuilder4
                                         ucLogView.sLog.Add("IxHelical", "btnMoveN_Click", "Select more Axis to run the Helical", 100, 0);
                                         return;
                                     }
-                                    // For network devices the mask is built from the axis entries.
-                                    // It is ORed, so the bits from a previous press stay set
-                                    // unless the mask is cleared first.
-                                    mapMask |= (1 << formAxisList.helAxesList[i]);
+                                    // For network devices the mask bit comes from the ID of the
+                                    // axis at that list position, as in IxArcMove. The mask is
+                                    // cleared above, so no bits from a previous press stay set.
+                                    mapMask |= (1 << Device.CurrentMotion[formAxisList.helAxesList[i]].ID);
                                 }
                                 IxHelMove(0);
                                 break;
@@ -337,6 +339,7 @@ namespace MotionBuilder4
                             case d.DevType.MLink3:
                             case d.DevType.SSCNET3:
                             case d.DevType.EtherCAT:
+                                mapMask = 0;
                                 for (int i = 0; i < 3; i++)
                                 {
                                     if (formAxisList.helAxesList[i] == -1)
@@ -345,7 +348,7 @@ namespace MotionBuilder4
                                         return;
                                     }
                                     // Here the mask bit comes from the ID of the axis at that list
-                                    // position, not from the list value itself.
+                                    // position, as in the minus path.
                                     mapMask |= (1 << Device.CurrentMotion[formAxisList.helAxesList[i]].ID);
                                 }
                                 IxHelMove(1);
@@ -404,7 +407,7 @@ namespace MotionBuilder4
                         // example, with 900 degrees and a Z of 1000, limit360 = 180/900*1000 = 200
                         // and ymax = (1000-200)/2 = 400, so 400 + 400 + 200 = 1000. With 720
                         // degrees, limit360 is 0 and ymax = 1000/2 = 500 per turn.
-                        var limit360 = (remainder / angle) * maxy;
+                        var limit360 = (remainder / Math.Abs(angle)) * maxy;
                         var ymax = remainder == 0 ? (maxy - limit360) / roundCount : (maxy - limit360) / (roundCount - 1);
                         for (int i = 0; i < roundCount; i++)
                         {
@@ -574,6 +577,11 @@ namespace MotionBuilder4
             }
             else
             {
+                if (Device.CurrentMotion.isRepeatIxArc)
+                {
+                    ucLogView.sLog.Add("formIxArc", "IxArcMove", "Arc repeat is running", 100, 0);
+                    return;
+                }
                 Device.CurrentMotion.IxMapAxes(repeatMapIndex, mapMask, 1);
 
                 bool isBusy = false;
@@ -701,7 +709,8 @@ namespace MotionBuilder4
             // An emptied box is reset to "0". That raises TextChanged again, which then parses
             // "0".
             if (edtPosX0.Text.Length == 0) edtPosX0.Text = "0";
-            P0[0] = Convert.ToDouble(edtPosX0.Text);
+            double x0;
+            if (double.TryParse(edtPosX0.Text, out x0)) P0[0] = x0;
         }
         internal void edtPosY0_TextChanged(object sender, EventArgs e)
         {
