@@ -6,11 +6,12 @@ namespace MotionBuilder4
     public partial class formLogView : WeifenLuo.WinFormsUI.Docking.DockContent
     {
         /// <summary>
-        /// The constructor is empty and never calls InitializeComponent, so the designer's size,
-        /// font and title are never applied.
+        /// The constructor calls InitializeComponent, so the designer's size,
+        /// font and title are applied.
         /// </summary>
         public formLogView()
         {
+            InitializeComponent();
         }
     }
 }
