@@ -242,17 +242,18 @@ namespace MotionBuilder4
 				else if (registerMode == d.IxRegisterMode.INIT)
 				{
 					// INIT 상태에 다시 한번 축 상태를 저장
-					tmpAxisX = 0;
-					tmpAxisY = 0;
-
 					// AxisX 축 번호 저장.
-					int.TryParse(pgSetup.AxisX.Substring(1, pgSetup.AxisX.IndexOf("]") - 1), out tmpAxisX);
+					// The grid's "[n] name" holds the axis number n, while the axis list's "Axis n" has
+					// already put the axis ID into selectedAxis.
+					if (pgSetup.AxisX.IndexOf("]") > 0 && int.TryParse(pgSetup.AxisX.Substring(1, pgSetup.AxisX.IndexOf("]") - 1), out tmpAxisX))
+						selectedAxis[0] = Device.CurrentMotion[tmpAxisX].ID;
 
 					// AxisY 축 번호 저장.
-					int.TryParse(pgSetup.AxisY.Substring(1, pgSetup.AxisY.IndexOf("]") - 1), out tmpAxisY);
+					if (pgSetup.AxisY.IndexOf("]") > 0 && int.TryParse(pgSetup.AxisY.Substring(1, pgSetup.AxisY.IndexOf("]") - 1), out tmpAxisY))
+						selectedAxis[1] = Device.CurrentMotion[tmpAxisY].ID;
 
 					// 축 AxisMask 재설정
-					axisMask = tmpAxisX + tmpAxisY;
+					axisMask = (1 << selectedAxis[0]) + (1 << selectedAxis[1]);
 
 					// 절대 또는 상대값 사용 설정.
 					isAbsPosMode = (pgSetup.IsAbsPosMode == "True");
@@ -377,6 +378,9 @@ namespace MotionBuilder4
 			ucLogView.sLog.Add(ixIndex.ToString(), "ecmIxCfg_MPRLin2X_BuildObj",
 				string.Format("netID = {0}", Device.CurrentMotion.ID), errorCode, 1);
 			#endregion
+
+			if (errorCode != 0)
+				return;
 
 			#region [+] ecmIxMot_MPRLin2X_Start
             // 보간 구동을 시작한다.
