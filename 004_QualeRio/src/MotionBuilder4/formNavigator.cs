@@ -86,7 +86,17 @@ namespace MotionBuilder4
             try
             {
                 // 초기화 
+                var oldControls = new Control[tlpNavi.Controls.Count];
+                tlpNavi.Controls.CopyTo(oldControls, 0);
+                var oldFonts = new List<Font>();
+                foreach (Control old in oldControls)
+                    if (!ReferenceEquals(old.Font, tlpNavi.Font))
+                        oldFonts.Add(old.Font);
                 tlpNavi.Controls.Clear();
+                foreach (Control old in oldControls)
+                    old.Dispose();
+                foreach (Font oldFont in oldFonts)
+                    oldFont.Dispose();
                 // Clearing the controls and the row styles together keeps the two in step. The
                 // Add* helpers append one or more styles per row, indexed from RowCount.
                 tlpNavi.RowStyles.Clear();
