@@ -56,6 +56,9 @@ namespace MotionBuilder4
                     // code is not checked.
                     case d.DevType.DAQ_DX: WelredexDx.SafeNativeMethods.DX_PgGetConfig(hDevice, channel, ref setupFrequency, ref duty, ref number); break;
                 }
+                _setupFrequency = setupFrequency;
+                _duty = duty;
+                _number = number;
             }
 
             public int Channel { get { return channel; } }
@@ -480,6 +483,7 @@ namespace MotionBuilder4
                 return;
 
             monitorCount = 0;
+            lvwItem.Items.Clear();
             for (int i = 0; i < tvwChList.Nodes[0].Nodes.Count; i++)
             {
                 // Only checked channels get a row. Row n is therefore the n-th checked channel,
@@ -488,6 +492,7 @@ namespace MotionBuilder4
 
 
                 lvwItem.Items.Add("");
+                lvwItem.Items[monitorCount].Tag = i;
                 lvwItem.Items[monitorCount].SubItems.Add(chList[i].name);
                 lvwItem.Items[monitorCount].SubItems.Add(chList[i].SetupFrequency.ToString());
                 lvwItem.Items[monitorCount].SubItems.Add(chList[i].ActualFrequency.ToString());
@@ -637,9 +642,8 @@ namespace MotionBuilder4
 
             if (e.Item.Checked)
             {
-                // The row index is used as the chList index and as the channel number passed to
-                // the card.
-                chNum = e.Item.Index;
+                // The row's Tag holds the chList index. The card channel comes from that entry.
+                chNum = (int)e.Item.Tag;
 
                 switch (deviceType)
                 {
@@ -648,10 +652,10 @@ namespace MotionBuilder4
                     case d.DevType.DAQ_DX:
                         // The config is written first, so the start uses the frequency, duty and
                         // count held in chList.
-                        errorCode = WelredexDx.SafeNativeMethods.DX_PgSetConfig(hDevice, chNum, chList[chNum].SetupFrequency, chList[chNum].Duty, chList[chNum].Number);
-                        ucLogView.sLog.Add(chList[e.Item.Index].name, "DX_PgSetConfig", errorCode, 1);
+                        errorCode = WelredexDx.SafeNativeMethods.DX_PgSetConfig(hDevice, chList[chNum].Channel, chList[chNum].SetupFrequency, chList[chNum].Duty, chList[chNum].Number);
+                        ucLogView.sLog.Add(chList[chNum].name, "DX_PgSetConfig", errorCode, 1);
 
-                        errorCode = WelredexDx.SafeNativeMethods.DX_PgStart(hDevice, chNum);
+                        errorCode = WelredexDx.SafeNativeMethods.DX_PgStart(hDevice, chList[chNum].Channel);
                         // The actual frequency is read back after the start. Subitem 3 is the
                         // actual frequency and subitem 4 is the state.
                         lvwItem.Items[e.Item.Index].SubItems[3].Text = chList[chNum].ActualFrequency.ToString();
@@ -659,26 +663,25 @@ namespace MotionBuilder4
                         break;
                 }
 
-                ucLogView.sLog.Add(chList[e.Item.Index].name, "PG Start", errorCode, 1);
+                ucLogView.sLog.Add(chList[chNum].name, "PG Start", errorCode, 1);
             }
             else                // 채널 체크 해제 후 Monitoring Start Button 다시 클릭할 경우 Exception 발생
             {                   // waiting 안되고 바로 삭제해버리기 때문. 예외처리.
-                // The stop only runs when the row has exactly four subitems.
-                if(lvwItem.Items[e.Item.Index].SubItems.Count == 4)
+                // The stop only runs when the row has exactly five subitems.
+                if(lvwItem.Items[e.Item.Index].SubItems.Count == 5)
                 {
                     switch (deviceType)
                     {
                         case d.DevType.DAQ_SD: break;
                         case d.DevType.DAQ_LX: break;
                         case d.DevType.DAQ_DX:
-                            // This passes the row index straight to the card as the channel
-                            // number.
-                            errorCode = WelredexDx.SafeNativeMethods.DX_PgStop(hDevice, e.Item.Index);
+                            // This passes the card channel of the row's chList entry.
+                            errorCode = WelredexDx.SafeNativeMethods.DX_PgStop(hDevice, chList[(int)e.Item.Tag].Channel);
                             lvwItem.Items[e.Item.Index].SubItems[3].Text = "0";
                             break;
                     }
 
-                    ucLogView.sLog.Add(chList[e.Item.Index].name, "PG Stop", errorCode, 1);
+                    ucLogView.sLog.Add(chList[(int)e.Item.Tag].name, "PG Stop", errorCode, 1);
                 }
             }
         }
@@ -705,9 +708,9 @@ namespace MotionBuilder4
         private void formPG_Paint(object sender, PaintEventArgs e)
         {
             // i counts rows and idx counts tree nodes. Unchecked nodes are skipped without
-            // advancing i, which keeps row i paired with the i-th checked channel. There must be
-            // at least monitorCount checked nodes.
-            for (int i = 0, idx = 0; i < monitorCount; idx++)
+            // advancing i, which keeps row i paired with the i-th checked channel. The loop also
+            // ends at the last node.
+            for (int i = 0, idx = 0; i < monitorCount && idx < tvwChList.Nodes[0].Nodes.Count; idx++)
             {
                 if (tvwChList.Nodes[0].Nodes[idx].Checked == false)
                 {
@@ -848,6 +851,7 @@ namespace MotionBuilder4
             this.chFrequency,
             this.chAuctualFrequency,
             this.chState});
+            this.lvwItem.CheckBoxes = true;
             this.lvwItem.Dock = DockStyle.Fill;
             this.lvwItem.GridLines = true;
             this.lvwItem.Location = new Point(0, 0);
