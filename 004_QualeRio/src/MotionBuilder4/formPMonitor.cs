@@ -117,7 +117,10 @@ namespace MotionBuilder4
         private void InitForm(Object sender, EventArgs e)
         {
             if (Device.CurrentMotion.deviceType != d.DevType.EtherCAT)
+            {
                 this.Close();
+                return;
+            }
 
             //** ComboBox **
             cmbAxis.Items.Clear();
