@@ -500,14 +500,16 @@ namespace MotionBuilder4
         {
             try
             {
-                // tempAxisCount counts only the visible axes handled so far in this pass, and it
-                // selects the PositionList row that is written.
+                // tempAxisCount holds the device axis index of the axis being written, and it
+                // selects the PositionList row that ChangeForm placed in the table for that axis.
                 tempAxisCount = 0;
 
                 for (int n = 0; n < axisCount; n++)
                 {
                     if (!Device.CurrentMotion[n].isVisible)
                         continue;
+
+                    tempAxisCount = n;
 
                     // j is the index into positionItem and also picks the label PositionList[..][j
                     // + 1]. Slot 0 of each row is the axis-name label, so values start at slot 1.
