@@ -101,7 +101,6 @@ namespace MotionBuilder4
                     // On pulse boards the group ID is the same index later passed to the cmmPt
                     // calls.
                     ptMotionConfig.groupID = ptIndex;
-                    ptMotionConfig.axis_no = new int[12];
                 }
 
                 pgItem.SelectedObject = customClass;
@@ -598,6 +597,7 @@ namespace MotionBuilder4
         private void lvwItem_Click(object sender, EventArgs e)
         {
             lvwItem.ItemClick();
+            if (registerMode != d.IxRegisterMode.PointRegister) return;
 
             // Time goes to property 0 and axis i's cell (sub-item i+1) goes to property i. This
             // matches the point-entry layout.
@@ -806,11 +806,11 @@ namespace MotionBuilder4
                                 if (readItem.Length != lvwItem.Columns.Count - 1) return;
                                 itemCount = lvwItem.Items.Count;
                                 lvwItem.Items.Add(itemCount.ToString());
-                                // Only the first three fields are copied, which fits Time plus two
-                                // axes.
-                                lvwItem.Items[itemCount].SubItems.Add(readItem[0]);
-                                lvwItem.Items[itemCount].SubItems.Add(readItem[1]);
-                                lvwItem.Items[itemCount].SubItems.Add(readItem[2]);
+                                // Every field is copied: Time followed by one position per axis.
+                                for (int j = 0; j < readItem.Length; j++)
+                                {
+                                    lvwItem.Items[itemCount].SubItems.Add(readItem[j]);
+                                }
                             }
                         }
                         break;
@@ -923,9 +923,15 @@ namespace MotionBuilder4
                 if (getAxisCount < 3)
                 {
                     axisMask = 0;
+                    axesList.Clear();
+                    lvwItem.Columns.Clear();
+                    lvwItem.Columns.Add("No", 30);
+                    lvwItem.Columns.Add("Time", 60, HorizontalAlignment.Center);
                     for (int i = 0; i < 3; i++)
                     {
                         axisMask |= (1 << Device.CurrentMotion[i].ID);
+                        axesList.Add(Device.CurrentMotion[i].ID);
+                        ptMotionConfig.axis_no[i] = Device.CurrentMotion[i].ID;
                         lvwItem.Columns.Add(Device.CurrentMotion[i].AxisName, 100, HorizontalAlignment.Center);
                     }
                 }
