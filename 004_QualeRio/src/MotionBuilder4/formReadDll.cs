@@ -342,7 +342,7 @@ namespace MotionBuilder4
                     }
                     else
                     {
-                        if (!chkStart.Checked)
+                        if (!chkStart.Checked && logWatcher != null)
                         {
                             // The handler is removed before the stream and reader are closed so
                             // that no further TextChanged event reaches a watcher that is closing.
@@ -351,6 +351,7 @@ namespace MotionBuilder4
                             logWatcher.Stream.Close();
                             logWatcher.Reader.Close();
                             logWatcher.Dispose();
+                            logWatcher = null;
                             File.Delete(tempFilePath);
                         }
                     }
@@ -1038,6 +1039,7 @@ namespace MotionBuilder4
             // The first occurrence of the clicked result text in the log is located, so when
             // identical lines exist, the earliest one is shown.
             var index = rtbLog.Find(str, RichTextBoxFinds.None);
+            if (index < 0) return;
             rtbLog.Select(index, 1);
 
             mouseIndex = rtbLog.GetLineFromCharIndex(index);
