@@ -157,10 +157,9 @@ namespace MotionBuilder4
                         {
                             //컬럼 추가
                             lvwRegister.Columns.Add(node.Text, 80, HorizontalAlignment.Center);
-                            // The node index is stored, and the tick passes axisList[j] straight
-                            // to cmmAdvReadRegister, while file logging uses
-                            // Device.CurrentMotion[i].ID instead.
-                            axisList.Add(node.Index);
+                            // The axis ID is stored, as file logging does, and the tick passes
+                            // axisList[j] straight to cmmAdvReadRegister.
+                            axisList.Add(Device.CurrentMotion[node.Index].ID);
                         }
                     }
 
@@ -300,6 +299,7 @@ namespace MotionBuilder4
                         }
                         writer.WriteLine(logString);
                     }
+                    t_Register.Start();
                 }
                 else
                 {
