@@ -262,8 +262,8 @@ namespace MotionBuilder4
             switch (e.ChangedItem.Label)
             {
                 case "\t\t\tComPort":
-                    // Labels without "Node" are local ports. Those leave deviceType as it was.
-                    if (!label.Contains("Node")) return;
+                    // Labels without "Node" are local ports. Those set deviceType to COM.
+                    if (!label.Contains("Node")) { deviceType = SerialDeviceType.COM; return; }
 
                     deviceType = SerialDeviceType.cEIP;
 
@@ -278,8 +278,10 @@ namespace MotionBuilder4
                     if (!int.TryParse(cs.Substring(cs.Length - 2, 2), out ch)) return;
                     break;
                 case "\tBaud Rate":
+                    baudRate = Item.ArrayFind(Item.baudRate, label);
                     break;
                 case "Data Bit":
+                    dataBit = Item.ArrayFind(Item.dataBit, label);
                     break;
                 case "Stop Bit":
                     stopBit = Item.ArrayFind(Item.stopBit, label);
@@ -322,13 +324,14 @@ namespace MotionBuilder4
                     {
                         // DataReceived runs on a thread-pool thread. Only the non-UI work is done
                         // here.
-                        receiveData = (sender as SerialPort).ReadExisting();
+                        string data = (sender as SerialPort).ReadExisting();
+                        receiveData = data;
 
                         // Marshals the append to the UI thread, because the RichTextBox cannot be
                         // touched from this thread.
                         this.BeginInvoke(new EventHandler(delegate
                         {
-                            rtbReceive.AppendText(receiveData);
+                            rtbReceive.AppendText(data);
                         }));
                     };
                 }
@@ -412,7 +415,7 @@ namespace MotionBuilder4
                     // state.
                     errorCode = CEDLL.SafeNativeMethods.cesOpenPort(node, ch, serialType, baudRate, databit, stopBit, parityBit);
                     ucLogView.sLog.Add(pgParam.ComPort, "cesOpenPort", string.Format("node : {0}. ch : {1}, serialType : {2}, baudRate : {3}, dataBit : {4}, stopBit : {5}, parityBit : {6}", node, ch, serialType, baudRate, dataBit, stopBit, parityBit), errorCode, 0);
-                    if (errorCode != 0) return;
+                    if (errorCode != 0) { serialType -= 3; return; }
 
                     IsOpen = (errorCode == 0);
 
@@ -475,6 +478,7 @@ namespace MotionBuilder4
                     CEDLL.SafeNativeMethods.cesGetUnreadDataSize(node, ch, ref bufSize);
                     // The buffer is reused across passes and cleared before each read.
                     buf.Clear();
+                    buf.EnsureCapacity((int)bufSize);
                     CEDLL.SafeNativeMethods.cesReadString(node, ch, (int)bufSize, buf, ref tempInt);
                     tempStr = buf.ToString();
                     // The buffer may hold more than was read, so the text is trimmed to the count
@@ -486,9 +490,10 @@ namespace MotionBuilder4
                     ucLogView.sLog.Add(pgParam.ComPort, "cesReadString", string.Format("node : {0}, ch : {1}, bufSize : {2}, receiveData : {3}, readSize : {4}", node, ch, (int)bufSize, tempStr, tempInt), errorCode, 2);
 
                     // Marshals to the UI thread, because this loop runs on the worker thread.
+                    string chunk = tempStr;
                     rtbReceive.BeginInvoke(new EventHandler(delegate
                     {
-                        rtbReceive.AppendText(tempStr);
+                        rtbReceive.AppendText(chunk);
                     }));
                 }
 
