@@ -185,8 +185,13 @@ namespace MotionBuilder4
         {
             try
             {
-                isMouseDown = true;
-                isMouseDownEvent = false;
+                int seq;
+                lock (mouseLock)
+                {
+                    isMouseDown = true;
+                    isMouseDownEvent = false;
+                    seq = ++mouseDownSeq;
+                }
                 // Long-press detector. It polls isMouseDown six times at 100 ms, so holding for
                 // about 600 ms switches every axis to the opposite of the pressed axis's servo
                 // state. An earlier MouseUp clears isMouseDown and the thread exits without
@@ -196,8 +201,13 @@ namespace MotionBuilder4
                     int i;
                     for (i = 0; i < 6; i++)
                     {
-                        if (isMouseDown == false) return;
                         Thread.Sleep(100);
+                        if (isMouseDown == false || seq != mouseDownSeq) return;
+                    }
+                    lock (mouseLock)
+                    {
+                        if (isMouseDown == false || seq != mouseDownSeq) return;
+                        isMouseDownEvent = true;
                     }
                     // TabIndex was set to the axis index in InitItem, so it indexes
                     // Device.CurrentMotion directly.
@@ -207,7 +217,6 @@ namespace MotionBuilder4
                     // Every axis takes the same target state, taken from the pressed axis before
                     // any change. Mixed on/off axes therefore all end up equal.
                     foreach (AxisInfo ax in Device.CurrentMotion.axisList) ax.IsServoOn = !isOn;
-                    isMouseDownEvent = true;
                 }));
                 th.Start();
             }
@@ -221,7 +230,7 @@ namespace MotionBuilder4
 
         private void btnAxis_MouseUp(object sender, MouseEventArgs e)
         {
-            isMouseDown = false;
+            lock (mouseLock) isMouseDown = false;
 
             if (e.Button == MouseButtons.Right)
             {
@@ -508,6 +517,8 @@ namespace MotionBuilder4
         private bool canLmCheck = true;
         private bool isMouseDown = true;
         private bool isMouseDownEvent = false;
+        private readonly object mouseLock = new object();
+        private int mouseDownSeq = 0;
         private int isLm = -1;
         private int isPt = -1;
         private IContainer components = null;
