@@ -236,13 +236,16 @@ namespace MotionBuilder4
         {
             // Check box Limit(-)
             chkLogic_Nel.Checked = Axis.CurrentAxis.Logic_NEL;
+            chkLogic_Pel.Checked = Axis.CurrentAxis.Logic_PEL;
 
             // Check box Limit(+)        
             if (Device.CurrentMotion.deviceType == DevType.EtherCAT) // For ECAT
             {
                 chkLogic_Nel.Text = Axis.CurrentAxis.Logic_NEL ? "Limit(-) Ignore Enable" : "Limit(-) Ignore Disable";
                 chkLogic_Pel.Text = Axis.CurrentAxis.Logic_PEL ? "Limit(+) Ignore Enable" : "Limit(+) Ignore Disable";
+                this.chkSoftLimitStop.Checked = Axis.CurrentAxis.SoftLimitStopMode;
                 this.chkSoftLimitStop.Text = Axis.CurrentAxis.SoftLimitStopMode ? "SoftLimitStop DecelStop" : "SoftLimitStop EmgStop";
+                this.chkAlarmStop.Checked = Axis.CurrentAxis.AlarmStopMode;
                 this.chkAlarmStop.Text = Axis.CurrentAxis.AlarmStopMode ? "AlarmStop DecelStop" : "AlarmStop EmgStop";
 
             }
@@ -275,12 +278,15 @@ namespace MotionBuilder4
             #region Etc Function
 
             // MasterSlave Function
+            this.chkMasterSlave.Checked = (Axis.CurrentAxis.MasterSlaveEnable == 1);
             this.chkMasterSlave.Text = (Axis.CurrentAxis.MasterSlaveEnable == 1) ? "MasterSlave Enable" : "MasterSlave Disable";
 
             // SoftLimit Function
+            this.chkSoftLimit.Checked = Axis.CurrentAxis.SoftLimitEnable;
             this.chkSoftLimit.Text = Axis.CurrentAxis.SoftLimitEnable ? "SoftLimit Enable" : "SoftLimit Disable";
 
             // RingCounter Function
+            this.chkRingCounter.Checked = Axis.CurrentAxis.RingEnable;
             this.chkRingCounter.Text = Axis.CurrentAxis.RingEnable ? "RingCounter Enable" : "RingCounter Disable";
 
             #endregion
