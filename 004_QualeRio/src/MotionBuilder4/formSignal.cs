@@ -367,8 +367,8 @@ namespace MotionBuilder4
                 // Width of one signal column: the space left after the fixed 120-pixel name
                 // column, split over the selCount signal columns. Example: a 480-pixel table with
                 // 3 signal columns gives (480-120)/3 = 120. With no items selected ColumnCount is
-                // 1, the divisor is zero and the catch logs the error.
-                width = (tlpMioState.Width - (int)tlpMioState.ColumnStyles[0].Width) / (tlpMioState.ColumnCount - 1);
+                // 1 and the width is taken as 0.
+                width = tlpMioState.ColumnCount > 1 ? (tlpMioState.Width - (int)tlpMioState.ColumnStyles[0].Width) / (tlpMioState.ColumnCount - 1) : 0;
 
                 for (int i = 0; i < Device.CurrentMotion.AxisCount; i++)
                 {
@@ -582,8 +582,8 @@ namespace MotionBuilder4
             try
             {                
                 //Emergency 표시
-                if (DeviceEmergency != Device.CurrentMotion.DeviceEmergency)
-                    DeviceEmergency = Device.CurrentMotion.DeviceEmergency;                
+                Color emgColor = (Device.CurrentMotion.DeviceEmergency == 1) ? Color.SteelBlue : Color.LightSteelBlue;
+                if (btnEmg.BackColor != emgColor) btnEmg.BackColor = emgColor;
 
                 //MIO Status 표시
                 tempAxisCount   = 0;
@@ -658,7 +658,7 @@ namespace MotionBuilder4
 
             // Same column width formula as CreatItem; texts are switched only when the width
             // crosses 45 pixels, not on every resize.
-            width = (tlpMioState.Width - (int)tlpMioState.ColumnStyles[0].Width) / (tlpMioState.ColumnCount - 1);
+            width = tlpMioState.ColumnCount > 1 ? (tlpMioState.Width - (int)tlpMioState.ColumnStyles[0].Width) / (tlpMioState.ColumnCount - 1) : 0;
 
             int check   = 0;
             // check counts selected items, so it indexes menuItem and the signal column (check +
