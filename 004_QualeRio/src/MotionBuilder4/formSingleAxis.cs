@@ -151,7 +151,7 @@ namespace MotionBuilder4
         {
             // Outside Torque, the edit boxes are reloaded from the current axis for Relative and
             // Absolute only. Jog and Velocity have no values to show.
-            if (FormType.CurrentFormType != d.formType.Torque)
+            if (this.formType != d.formType.Torque)
             {
                 switch (this.MoveMode)
                 {
@@ -627,10 +627,16 @@ namespace MotionBuilder4
                             // The minus button sends the negated edtPos0 value, and the plus
                             // button sends edtPos1 as typed. For example, 50 in both boxes gives
                             // -50 and +50.
-                            Axis.CurrentAxis.Velocity = dir == 0 ? -Convert.ToInt32(edtPos0.Text) : Convert.ToInt32(edtPos1.Text);
+                            Int32 velocity;
+                            if (!Int32.TryParse(dir == 0 ? edtPos0.Text : edtPos1.Text, out velocity))
+                                break;
+                            Axis.CurrentAxis.Velocity = dir == 0 ? -velocity : velocity;
                             break;
                         case d.controlMode.TORQUE:
-                            Axis.CurrentAxis.Torque = dir == 0 ? -Convert.ToInt32(edtPos0.Text) : Convert.ToInt32(edtPos1.Text);
+                            Int32 torque;
+                            if (!Int32.TryParse(dir == 0 ? edtPos0.Text : edtPos1.Text, out torque))
+                                break;
+                            Axis.CurrentAxis.Torque = dir == 0 ? -torque : torque;
                             break;
                     }
                     break;
@@ -656,11 +662,16 @@ namespace MotionBuilder4
                     Thread.Sleep(10);
             }
 
-            btnSender.BackColor = Color.Transparent;
-            btnSender.ForeColor = Color.LightSteelBlue;
-            // The idle image is chosen by the button's name, because dir may already belong to a
-            // later press.
-            btnSender.BackgroundImage = btnSender.Name.Contains("MoveN") ? MotionBuilder4.Properties.Resources.Con_MoveN : MotionBuilder4.Properties.Resources.Con_MoveP;
+            // A button closed meanwhile is left as it is.
+            if (btnSender.IsDisposed || !btnSender.IsHandleCreated) return;
+            btnSender.BeginInvoke((Action)(() =>
+            {
+                btnSender.BackColor = Color.Transparent;
+                btnSender.ForeColor = Color.LightSteelBlue;
+                // The idle image is chosen by the button's name, because dir may already belong to a
+                // later press.
+                btnSender.BackgroundImage = btnSender.Name.Contains("MoveN") ? MotionBuilder4.Properties.Resources.Con_MoveN : MotionBuilder4.Properties.Resources.Con_MoveP;
+            }));
         }
         #endregion SingleAxis Move Button Event
 
@@ -961,9 +972,9 @@ namespace MotionBuilder4
                         // The limit check box mirrors PositionTorqueLimitEnable, where 1 means
                         // enabled. Setting Checked raises chkLimit_CheckedChanged, which writes
                         // the limits to the device.
-                        chkLimit.Checked = Axis.CurrentAxis.PositionTorqueLimitEnable == 1;
                         edtLimitN.Text = Axis.CurrentAxis.TorqueLimitN.ToString();
                         edtLimitP.Text = Axis.CurrentAxis.TorqueLimitP.ToString();
+                        chkLimit.Checked = Axis.CurrentAxis.PositionTorqueLimitEnable == 1;
                         break;
                     case d.controlMode.VELOCITY:
 
@@ -1005,8 +1016,8 @@ namespace MotionBuilder4
 
                         // In Torque mode, edtLimitN holds TorqueVelocityLimit rather than a torque
                         // limit.
-                        chkLimit.Checked = false;
                         edtLimitN.Text = Axis.CurrentAxis.TorqueVelocityLimit.ToString();
+                        chkLimit.Checked = false;
 
                         this.lblPos0.Text = "Torque";
                         this.lblPos1.Text = "Torque";
