@@ -771,9 +771,12 @@ namespace MotionBuilder4
 
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // A failed stop cancels the close, but the save and release steps below still run.
+            // A failed stop cancels the close and skips the save and release steps below.
             if (!StopAll())
+            {
                 e.Cancel = true;
+                return;
+            }
 
             v.isLoadComplete = false;
 
