@@ -418,10 +418,10 @@ namespace MotionBuilder4
                                     Text = v.deviceName.Substring(v.deviceName.IndexOf(" ") + 1, 5)
                                 });
                                 this.rbPnlDi.Items.Add(this.diBtnList[this.diBtnList.Count - 1]);
-                                // Only half the channel count advances the input offset, while the
-                                // full count advances the output offset below. For a count of 32,
-                                // inCnt grows by 16 and outCnt by 32.
-                                inCnt += allNodeInfo.Node[i].CNETMasterModule[num11].CNetModule[n].nChannelCount / 2;
+                                // The full channel count advances the input offset, as it does the
+                                // output offset below. For a count of 32, inCnt and outCnt each
+                                // grow by 32.
+                                inCnt += allNodeInfo.Node[i].CNETMasterModule[num11].CNetModule[n].nChannelCount;
                                 v.deviceName = string.Format("[{0:00}] {1}", allNodeInfo.Node[i].CNETMasterModule[num11].CNetModule[n].nModuleNumber, this.GetCNetSlaveType(allNodeInfo.Node[i].CNETMasterModule[num11].CNetModule[n].nModuleType));
                                 child.LastNode.Nodes.Add(new TreeNode { 
                                     Name = string.Format("DO_{0:00}", this.doBtnList.Count), 
