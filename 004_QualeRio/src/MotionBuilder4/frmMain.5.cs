@@ -460,9 +460,9 @@ namespace MotionBuilder4
                         // second module of 16 points starting at 16.
                         if (preDiCount != preDi)
                         {
-                            // The node name uses Count - 1 before the Add, so it holds the index
-                            // this button will get only when the list ends with a button already.
-                            var tMotion = new System.Windows.Forms.TreeNode() { Name = string.Format("DI_{0:00}", diBtnList.Count - 1), Text = v.deviceName };
+                            // The node name uses Count before the Add, so it holds the index
+                            // this button will get.
+                            var tMotion = new System.Windows.Forms.TreeNode() { Name = string.Format("DI_{0:00}", diBtnList.Count), Text = v.deviceName };
                             // Names containing "ECS" are nested under the last top-level node, so
                             // one must already exist or the index throws.
                             if (v.deviceName.Contains("ECS"))
@@ -481,7 +481,7 @@ namespace MotionBuilder4
 
                         if (preDoCount != preDo)
                         {
-                            var tMotion = new System.Windows.Forms.TreeNode() { Name = string.Format("DO_{0:00}", doBtnList.Count - 1), Text = v.deviceName };
+                            var tMotion = new System.Windows.Forms.TreeNode() { Name = string.Format("DO_{0:00}", doBtnList.Count), Text = v.deviceName };
                             if (v.deviceName.Contains("ECS"))
                                 treeNode.Nodes[treeNode.Nodes.Count - 1].Nodes.Add(tMotion);
                             else
@@ -498,7 +498,7 @@ namespace MotionBuilder4
 
                         if (preAiCount != preAi)
                         {
-                            var tMotion = new System.Windows.Forms.TreeNode() { Name = string.Format("AI_{0:00}", aiBtnList.Count - 1), Text = v.deviceName };
+                            var tMotion = new System.Windows.Forms.TreeNode() { Name = string.Format("AI_{0:00}", aiBtnList.Count), Text = v.deviceName };
                             if (v.deviceName.Contains("ECS"))
                                 treeNode.Nodes[treeNode.Nodes.Count - 1].Nodes.Add(tMotion);
                             else
@@ -515,7 +515,7 @@ namespace MotionBuilder4
 
                         if (preAoCount != preAo)
                         {
-                            var tMotion = new System.Windows.Forms.TreeNode() { Name = string.Format("AO_{0:00}", aoBtnList.Count - 1), Text = v.deviceName };
+                            var tMotion = new System.Windows.Forms.TreeNode() { Name = string.Format("AO_{0:00}", aoBtnList.Count), Text = v.deviceName };
                             if (v.deviceName.Contains("ECS"))
                                 treeNode.Nodes[treeNode.Nodes.Count - 1].Nodes.Add(tMotion);
                             else
