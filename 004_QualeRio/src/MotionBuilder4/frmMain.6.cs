@@ -712,9 +712,9 @@ namespace MotionBuilder4
                                 Tag = List.device.Count
                             });
 
-                            // Analog modules are all passed channel start 0, while channel and
-                            // aoChannel are counted up but not used.
-                            cnetInfo.aiList.Add(new formAI(d.DevType.CNet, 0, aiBtnList.Count - 1, cnetInfo.aiList.Count, 8, 0, new IntPtr()));
+                            // Analog input modules are passed the running channel start, while
+                            // aoChannel is counted up but not used.
+                            cnetInfo.aiList.Add(new formAI(d.DevType.CNet, 0, aiBtnList.Count - 1, deviceNum, 8, channel, new IntPtr()));
                             channel += 8;
                             break;
 
