@@ -192,8 +192,8 @@ namespace MotionBuilder4
 
         private void rbBtnAddSerial_Click(object sender, EventArgs e)
         {
-            // The Tag is the button's position in front of the last panel item and is used by the
-            // click handler as its index into List.serialDevice.
+            // The Tag is the button's position in front of the last panel item; the click handler
+            // looks up its current index into List.serialDevice from serialBtnList.
             RibbonButton btn = new RibbonButton()
             {
                 CheckOnClick = true,
@@ -205,7 +205,7 @@ namespace MotionBuilder4
 
             btn.Click += new EventHandler((object s, EventArgs ce) =>
                 {
-                    int tagInt = Convert.ToInt32(((RibbonButton)s).Tag);
+                    int tagInt = serialBtnList.IndexOf((RibbonButton)s);
                     if (((RibbonButton)s).Checked)
                     {
                         dockPanel.DefaultFloatWindowSize = new System.Drawing.Size(400, 450);
@@ -226,7 +226,8 @@ namespace MotionBuilder4
             {
                 // The index is looked up when the form closes because earlier removals shift
                 // positions. List.serialDevice and serialBtnList must stay in the same order.
-                List.serialDevice[serialBtnList.IndexOf(btn)].Close();
+                if (List.serialDevice[serialBtnList.IndexOf(btn)] != s)
+                    List.serialDevice[serialBtnList.IndexOf(btn)].Close();
                 List.serialDevice.RemoveAt(serialBtnList.IndexOf(btn));
                 rbPnlSerial.Items.Remove(btn);
                 serialBtnList.Remove(btn);
