@@ -137,6 +137,10 @@ namespace MotionBuilder4
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                Log.OnOccurredLogHandler -= new LogEventHandler(AddLog);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
