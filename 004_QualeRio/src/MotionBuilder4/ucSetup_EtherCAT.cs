@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -261,6 +262,7 @@ namespace MotionBuilder4
             if (isLoadComplete)
                 SetupDoInitial();
 
+            this.netID = cbxNetID.SelectedIndex;
             this.UpdateInfo(this.netID);
         }
 
@@ -347,6 +349,9 @@ namespace MotionBuilder4
         {
             int itemIndex = cbxSlave.SelectedIndex;
 
+            if (itemIndex < 0 || itemIndex >= dev.diList.Count)
+                return;
+
             cbxChannel.Items.Clear();
 
             foreach(DioInfo io in dev.diList[itemIndex].chList)
@@ -398,16 +403,14 @@ namespace MotionBuilder4
                     // This assumes the slave text holds a four-character address at characters 1
                     // to 4. When those characters do not parse, the address is looked up from the
                     // slave index instead.
-                    if (!ushort.TryParse(cbxSlave.Text.Substring(1, 4), out slaveAddr))
+                    if (!ushort.TryParse(cbxSlave.Text.Substring(1, 4), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out slaveAddr))
                     {
                         int idx = dev.diList.Find(x => x.indexOnDevice == cbxSlave.SelectedIndex).indexOnDevice;
                         slaveAddr = (ushort)SafeNativeMethods.ecSlv_SlvIdx2PhysAddr(netID, (ushort)idx, ref errorCode);
                     }
 
-                    // The parsed number is turned back into text and read as hex. Text "1001"
-                    // parses as decimal 1001 and becomes 0x1001 = 4097, so the four characters are
-                    // taken as a hex physical address.
-                    slaveAddr = Convert.ToUInt16(slaveAddr.ToString(), 16);
+                    // The four characters are read as a hex physical address, so text "1001"
+                    // becomes 0x1001 = 4097. An address from the lookup is used as it is.
                     logicalBitAddress = SafeNativeMethods.ecdiLogBitAddr_FromLocalChannel(netID, slaveAddr, channel, ref errorCode);
                     // The list shows the raw four characters from the combo text, not the
                     // converted slaveAddr.
@@ -428,6 +431,9 @@ namespace MotionBuilder4
 
             // itemIndex+1 sends every entry up to and including the new one, so the earlier slots
             // of EmgInputEnv must still hold the entries listed above it.
+            int editedCount;
+            if (int.TryParse(tbxFilterCount.Text, out editedCount))
+                filterCount = editedCount;
             SafeNativeMethods.ecmHEMG_SetInputEnv_Multi(netID, itemIndex+1, EmgInputEnv, filterCount, ref errorCode);
 
             // Hardware emergency stop is switched on only once the list holds more than one input
@@ -438,8 +444,21 @@ namespace MotionBuilder4
 
         private void btnRemove_Click(object sender, EventArgs e)
         {
+            int removedIndex = lvwItem.FocusedItem.Index;
+            int countBefore = lvwItem.Items.Count;
             lvwItem.FocusedItem.Remove();
             lvwItem.ItemDelete();
+
+            // ItemDelete also takes the row focused after the first one went, when there is one, so
+            // the stored inputs drop as many rows as the list did.
+            int removed = countBefore - lvwItem.Items.Count;
+            for (int i = removedIndex; i < ecmMAX_NUM_EMG_INPUTS - removed; i++)
+                EmgInputEnv[i] = EmgInputEnv[i + removed];
+
+            if (lvwItem.Items.Count > 0)
+                SafeNativeMethods.ecmHEMG_SetInputEnv_Multi(netID, lvwItem.Items.Count, EmgInputEnv, filterCount, ref errorCode);
+            else
+                SafeNativeMethods.ecmHEMG_SetEnable(netID, false, ref errorCode);
         }
 
         private void btnClear_Click(object sender, EventArgs e)
