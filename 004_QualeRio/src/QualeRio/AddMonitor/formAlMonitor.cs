@@ -240,10 +240,9 @@ namespace QualeRio.AddMonitor
                         }
                         netAlStatus_prv = netAlStatus;
                     }
-                    // Soft EtherCAT skips this block, so slaveCount stays at its last value (0 at
-                    // start) and no rows are polled for it.
-                    slaveCount = Math.Min(lvwAlState.Items.Count, LazySingleTone<SlaveManager>.t[netID].Count);
                 }
+                // slaveCount is set for every device type, Soft EtherCAT included.
+                slaveCount = Math.Min(lvwAlState.Items.Count, LazySingleTone<SlaveManager>.t[netID].Count);
 
                 // Rows are matched to slaves by position, so the list must stay in the same order
                 // as the SlaveManager list.
@@ -361,9 +360,9 @@ namespace QualeRio.AddMonitor
                 {
                     SlaveInfo slaveInfo = LazySingleTone<SlaveManager>.t[netID][rowIndex];
 
-                    // slaveAlStatus holds whatever the last poll left, which is the last polled
-                    // slave, not necessarily the clicked row.
-                    if (slaveAlStatus == SafeNativeMethods.EEcAlState.OP)
+                    // The state shown in the clicked row is the one used here.
+                    SafeNativeMethods.EEcAlState rowAlStatus = EnumHelper.ToEnum<SafeNativeMethods.EEcAlState>(lvwAlState.Items[rowIndex].SubItems[3].Text);
+                    if (rowAlStatus == SafeNativeMethods.EEcAlState.OP)
                     {
                         slaveInfo.alStatusErrorCode = 0;
                     }
@@ -380,7 +379,7 @@ namespace QualeRio.AddMonitor
                             errorForm.Show();
                         }
 
-                        slaveInfo.alStatus = slaveAlStatus;
+                        slaveInfo.alStatus = rowAlStatus;
                     }
                 }
 
