@@ -93,7 +93,11 @@ namespace QualeRio.AddMonitor
             else
                 rtbLog.AppendText(e.Contents);
 
-            if (pf.btnAutoScroll.Checked) rtbLog.ScrollToCaret();
+            if (pf.btnAutoScroll.Checked)
+            {
+                if (rtbLog.InvokeRequired) rtbLog.Invoke(new Action(rtbLog.ScrollToCaret));
+                else rtbLog.ScrollToCaret();
+            }
 
             // Splits incoming chunks into complete lines for logList, keeping any unfinished tail
             // in sb. Only the text up to the first "\r\n" is queued; the rest waits in sb. For
@@ -237,7 +241,7 @@ namespace QualeRio.AddMonitor
 
         public void FindNext()
         {
-            int findIndex = 0;
+            int findIndex = -1;
             searchString = cbxSearch.Text;
             if (searchString.Length > 0)
                 findIndex = FindMyText(searchString.Trim(), start, rtbLog.Text.Length, RichTextBoxFinds.None);
@@ -291,7 +295,7 @@ namespace QualeRio.AddMonitor
                 if (newLine < rtbLog.Lines.Length)
                 {
                     newIndex = rtbLog.GetFirstCharIndexFromLine(newLine);
-                    rtbLog.Select(newIndex, newIndex + 1);
+                    rtbLog.Select(newIndex, 0);
                     rtbLog.ScrollToCaret();
                     rtbLog.Select(startIndex, length);
                 }
@@ -385,7 +389,7 @@ namespace QualeRio.AddMonitor
 
             int lineIndex = -1;
             // Removes the bold from the line that was chosen from the results before.
-            if (prvSelectedLine != -1)
+            if (prvSelectedLine != -1 && prvSelectedLine < rtbLog.Lines.Length)
             {
                 rtbLog.Select(prvSelectedStart, rtbLog.Lines[prvSelectedLine].Length);
                 rtbLog.SelectionFont = new Font(rtbLog.Font, FontStyle.Regular);
@@ -402,6 +406,7 @@ namespace QualeRio.AddMonitor
             // Searches from the start of the log, so identical result lines all lead to the first
             // occurrence.
             int findIndex = rtbLog.Find(Lines, RichTextBoxFinds.None);            
+            if (findIndex < 0) return;
             rtbLog.Select(findIndex, 1);
 
 
