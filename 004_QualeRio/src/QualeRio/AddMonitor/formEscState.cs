@@ -281,7 +281,8 @@ namespace QualeRio.AddMonitor
         {
             if (pf != null && pf.SelectedSlave != null)
             {
-                pf.selectedTable.Selected = false;
+                if (pf.selectedTable != null)
+                    pf.selectedTable.Selected = false;
                 // The index wraps from 0 back to the last slave.
                 int index = pf.SelectedSlave.Index == 0 ? LazySingleTone<EtherCAT.SlaveManager>.t[pf.SelectedSlave.netID].Count - 1 : pf.SelectedSlave.Index - 1;
                 pf.SelectedSlave = LazySingleTone<EtherCAT.SlaveManager>.t[pf.SelectedSlave.netID][index];
