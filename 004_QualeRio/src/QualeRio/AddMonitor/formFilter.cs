@@ -20,12 +20,17 @@ namespace QualeRio.AddMonitor
             this.pf = pf;
             InitializeComponent();
 
-            pf.SimpleViewFileLoadEnd += (s, e) => UpdateLoadData();
+            pf.SimpleViewFileLoadEnd += Pf_SimpleViewFileLoadEnd;
             pf.Cleared += UpdateFilter;
 
             UpdateFilter(null, null);
 
             WelredexSys.deviceNumberChangeEvent += UpdateFilter;
+        }
+
+        private void Pf_SimpleViewFileLoadEnd(object s, EventArgs e)
+        {
+            UpdateLoadData();
         }
 
         public void UpdateLoadData()
@@ -146,6 +151,7 @@ namespace QualeRio.AddMonitor
         private void formFilter_FormClosing(object sender, FormClosingEventArgs e)
         {
             pf.FilterChanged -= UpdateFilter;
+            pf.SimpleViewFileLoadEnd -= Pf_SimpleViewFileLoadEnd;
             pf.Cleared -= UpdateFilter;
 
             WelredexSys.deviceNumberChangeEvent -= UpdateFilter;
