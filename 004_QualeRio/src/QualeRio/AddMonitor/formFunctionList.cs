@@ -73,8 +73,8 @@ namespace QualeRio.AddMonitor
 
             StringBuilder sb = new StringBuilder();
 
-            // When a list is empty, its key is not written, so the file keeps whatever value it
-            // held before.
+            // When a list is empty, its key is written with an empty value, so entries cleared in
+            // the form do not come back from the file.
             if (excludeList.Count > 0)
             {
                 excludeList.ForEach(x => sb.AppendFormat($"{x},"));
@@ -84,6 +84,10 @@ namespace QualeRio.AddMonitor
                 sb.Remove(sb.Length - 1, 1);
 
                 ini.SetIniValue("DEBUG LOGGING", "Exclude", sb.ToString());
+            }
+            else
+            {
+                ini.SetIniValue("DEBUG LOGGING", "Exclude", string.Empty);
             }
 
             if (includeList.Count > 0)
@@ -96,6 +100,10 @@ namespace QualeRio.AddMonitor
                 sb.Remove(sb.Length - 1, 1);
 
                 ini.SetIniValue("DEBUG LOGGING", "Include", sb.ToString());
+            }
+            else
+            {
+                ini.SetIniValue("DEBUG LOGGING", "Include", string.Empty);
             }
         }
 
