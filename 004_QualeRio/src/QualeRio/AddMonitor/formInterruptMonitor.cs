@@ -178,11 +178,11 @@ namespace QualeRio.AddMonitor
                 int listIndex = selectedAxisList.IndexOf(interruptAxis);
                 if (listIndex < 0) return;
 
-                if ((errorCode == 0) && (errorState < 0))
+                if ((errorCode == 0) && (errorState != 0))
                 {
                     lvInterruptList[listIndex].Items.Add((lvInterruptList[listIndex].Items.Count).ToString());
                     lvInterruptList[listIndex].Items[lvInterruptList[listIndex].Items.Count - 1].SubItems.Add(displayTime);
-                    lvInterruptList[listIndex].Items[lvInterruptList[listIndex].Items.Count - 1].SubItems.Add(eventStates[errorState]);
+                    lvInterruptList[listIndex].Items[lvInterruptList[listIndex].Items.Count - 1].SubItems.Add(errorState.ToString());
                 }
                 else
                 {
