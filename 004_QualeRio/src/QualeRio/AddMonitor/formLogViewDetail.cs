@@ -68,8 +68,8 @@ namespace QualeRio.AddMonitor
         {        
             rtbLog.AppendText(e.Contents);
             rtbLog.ScrollToCaret();
-            // A chunk ends a queued entry at its first "\r\n", with the break included, and
-            // anything buffered in sb goes in front. For example, sb "ab" and chunk "cd\r\nef"
+            // A chunk ends a queued entry at each "\r\n", with the break included, and
+            // anything buffered in sb goes in front of the first. For example, sb "ab" and chunk "cd\r\nef"
             // enqueue "abcd\r\n" and leave "ef" buffered.
             if (e.Contents.Contains("\r\n"))
             {
@@ -78,6 +78,14 @@ namespace QualeRio.AddMonitor
                 pf.logList.Enqueue(sb.ToString());
                 sb.Clear();
                 sb.Append(e.Contents.Substring(endIndex, e.Contents.Length - endIndex));
+                while (sb.ToString().Contains("\r\n"))
+                {
+                    tempLog = sb.ToString();
+                    endIndex = tempLog.IndexOf("\r\n") + 2;
+                    pf.logList.Enqueue(tempLog.Substring(0, endIndex));
+                    sb.Clear();
+                    sb.Append(tempLog.Substring(endIndex, tempLog.Length - endIndex));
+                }
             }
             else
             {
