@@ -93,7 +93,7 @@ namespace QualeRio.AddMonitor
 					// Rows are added live only for calls with no network or with a numeric one.
 					if (string.IsNullOrEmpty(log.netID) || int.TryParse(log.netID, out netID))
 					{
-						if (string.IsNullOrEmpty(log.axisID) || axisList[log.netID].Contains(log.axisID))
+						if (string.IsNullOrEmpty(log.axisID) || (axisList.ContainsKey(log.netID) && axisList[log.netID].Contains(log.axisID)))
 						{
 							ListViewItem lvw = new ListViewItem(new string[] { "", log.time, log.cmd, log.func, log.netID, log.axisID, log.param, log.errorCode.ToString() });
 							lvw.Tag = log;
@@ -171,6 +171,7 @@ namespace QualeRio.AddMonitor
 		}
 
 		private bool isFilterUpdating = false;
+		private readonly object filterLock = new object();
 		public void UpdateFilter(bool isFile = false)
 		{
 			// Keeps AfterCheck from rebuilding the list while nodes are being checked in code.
@@ -246,11 +247,14 @@ namespace QualeRio.AddMonitor
 		private void tvwSlave_AfterCheck(object sender, TreeViewEventArgs e)
 		{
 			if (isFilterUpdating) return;
-			// Runs off the UI thread. Dump marshals its list changes back through Invoke.
+			// Runs off the UI thread. The tree is read on the UI thread, and Dump marshals its list changes back through Invoke.
 			Task.Factory.StartNew(() => 
 			{
-				UpdateTarget();
-				Dump();
+				lock (filterLock)
+				{
+					tvwSlave.Invoke((Action)UpdateTarget);
+					Dump();
+				}
 			});
 		}
 
