@@ -31,6 +31,7 @@ namespace QualeRio.AddMonitor
 
         private LogFileChangedCallBack wacherCB;
         bool isUpdate = false;
+        int pumpCount = 0;
         public MyQueue<string> logList;
         public MyQueue<string> tempLogList;
 
@@ -92,7 +93,8 @@ namespace QualeRio.AddMonitor
 
         /// <summary>
         /// With the default argument only the view is cleared. Passing false also resets the
-        /// buffers and, while running, restarts the viewer pump with a fresh tempLogList.
+        /// buffers and, while running, gives the viewer pump a fresh tempLogList, starting the
+        /// pump only if none is running.
         /// </summary>
         public void Clear(bool isOnlyVewer = true)
         {
@@ -114,7 +116,8 @@ namespace QualeRio.AddMonitor
                     tempLogList = new MyQueue<string>(AppSetup.t.Data.Log.BufferSize);
                     lblBuffefFull.Text = AppSetup.t.Data.Log.BufferSize.ToString();
 
-                    System.Threading.ThreadPool.QueueUserWorkItem(UpdateLogOnViewer);
+                    if (System.Threading.Interlocked.CompareExchange(ref pumpCount, 1, 0) == 0)
+                        System.Threading.ThreadPool.QueueUserWorkItem(UpdateLogOnViewer);
                 }
             }
 
@@ -225,6 +228,7 @@ namespace QualeRio.AddMonitor
 
                     // The pump is queued before the pipe handler is attached and Listen is called,
                     // so tempLogList already exists when the first message arrives.
+                    System.Threading.Interlocked.Increment(ref pumpCount);
                     System.Threading.ThreadPool.QueueUserWorkItem(UpdateLogOnViewer, null);
 
                     pipeServer.PipeMessage += new DelegateMessage(this.PipesMessageHandler_Viewer);
@@ -610,6 +614,8 @@ namespace QualeRio.AddMonitor
             {
                 Log.Add(new LogInfo(this.Text, "UpdateLogOnViewer", ex));
             }
+
+            System.Threading.Interlocked.Decrement(ref pumpCount);
         }
 
         private void UpdateEcatConfig()
@@ -902,6 +908,8 @@ namespace QualeRio.AddMonitor
             // Find returns the first match only, so duplicate lines always lead to the earliest
             // copy.
             int currSelectStart = rtbLog.Find(selectedLine, RichTextBoxFinds.None);
+            if (currSelectStart < 0)
+                return;
             rtbLog.Select(currSelectStart, 1);
 
             currSelectedLine = rtbLog.GetLineFromCharIndex(currSelectStart);
