@@ -242,7 +242,10 @@ namespace QualeRio.AddMonitor
             netID = dev.ID;
 
             if (WelredexSys.Device.DeviceType != DevType.EtherCAT)
+            {
                 Close();
+                return;
+            }
 
             cbxAxis.Items.Clear();
             for (int i = 0; i < dev.AxisCount; i++)
@@ -350,8 +353,8 @@ namespace QualeRio.AddMonitor
 
             sectCount = 0;
 
-            SafeNativeMethods.ecmMPMon_ReadAxisData(netID, dev[axisIndex].ID, ref pData, ref errorCode);
-            Log.Add(new LogInfo(Text, "ecmMPMon_ReadAxisData", string.Format("NetID : {0}. Axis : {1}. pData : {2}", netID, dev[axisIndex].ID, pData), errorCode, LogLevel.CMD));
+            SafeNativeMethods.ecmMPMon_ReadAxisData(netID, dev[DevAxisIndex(axisIndex)].ID, ref pData, ref errorCode);
+            Log.Add(new LogInfo(Text, "ecmMPMon_ReadAxisData", string.Format("NetID : {0}. Axis : {1}. pData : {2}", netID, dev[DevAxisIndex(axisIndex)].ID, pData), errorCode, LogLevel.CMD));
 
             // The 6 is the number of PMonSectID members. Tree node i, pData.Section[i] and the
             // section index sent with each threshold all rely on the enum order Acc, Dec, Const,
@@ -434,6 +437,18 @@ namespace QualeRio.AddMonitor
             axisIndex = cbxAxis.SelectedIndex;
         }
 
+        private int DevAxisIndex(int comboIndex)
+        {
+            for (int i = 0; i < dev.AxisCount; i++)
+            {
+                if (dev[i] is Info_Axis_EtherCAT_Slave)
+                    continue;
+                if (comboIndex-- == 0)
+                    return i;
+            }
+            return -1;
+        }
+
         private void btnMonitor_Click(object sender, EventArgs e)
         {
             Mode = MonitorMode.MONITOR;
@@ -449,14 +464,22 @@ namespace QualeRio.AddMonitor
             if (sValue == null)
                 return;
 
+            ulong parsed;
+            if (!ulong.TryParse(sValue, out parsed) || parsed > (e.ChangedItem.Label.StartsWith("Torq_") ? ushort.MaxValue : uint.MaxValue))
+            {
+                UpdatePG();
+                pgParam.Refresh();
+                return;
+            }
+
             // The threshold is sent for the axis selected in the monitor combo, not for all axes.
-            int axisID = dev[axisIndex].ID;
+            int axisID = dev[DevAxisIndex(axisIndex)].ID;
 
             switch (e.ChangedItem.Label)
             {
                 case "Torq_Accel":
-                    // Convert.ToUInt16 throws on non-numeric text or values outside 0–65535. In
-                    // that case neither the target nor the device changes. The stored target is
+                    // Text that is not a number in 0–65535 was turned away above, so neither the
+                    // target nor the device changes for it. The stored target is
                     // updated before the native call, so the grid and the device agree only when
                     // the call succeeds.
                     monSectTarget.torq_Acc = Convert.ToUInt16(sValue);
@@ -489,8 +512,8 @@ namespace QualeRio.AddMonitor
                     Log.Add(new LogInfo(Text, "ecmMPMon_SetTorqThreshVal", string.Format("NetID : {0}. Axis : {1}. SectIndex : {2} ({3}). Val : {4}", netID, axisID, (ushort)PMonSectID.Total, PMonSectID.Total, monSectTarget.torq_Total), errorCode, LogLevel.CMD));
                     break;
                 case "PosDev_Accel":
-                    // Position-deviation thresholds take 0–4294967295 through Convert.ToUInt32.
-                    // Non-numeric or out-of-range text throws the same way.
+                    // Position-deviation thresholds take 0–4294967295 through Convert.ToUInt32;
+                    // other text was turned away above the same way.
                     monSectTarget.posDev_Acc = Convert.ToUInt32(sValue);
                     SafeNativeMethods.ecmMPMon_SetDevThreshVal(netID, axisID, (ushort)PMonSectID.Acc, monSectTarget.posDev_Acc, ref errorCode);
                     Log.Add(new LogInfo(Text, "ecmMPMon_SetDevThreshVal", string.Format("NetID : {0}. Axis : {1}. SectIndex : {2} ({3}). Val : {4}", netID, axisID, (ushort)PMonSectID.Acc, PMonSectID.Acc, monSectTarget.posDev_Acc), errorCode, LogLevel.CMD));
@@ -529,8 +552,8 @@ namespace QualeRio.AddMonitor
         /// </summary>
         private void btnReset_Click(object sender, EventArgs e)
         {
-            SafeNativeMethods.ecmMPMon_ResetAxisData(netID, dev[axisIndex].ID, ref errorCode);
-            Log.Add(new LogInfo(Text, "ecmMPMon_ResetAxisData", string.Format("NetID : {0}. Axis : {1}", netID, dev[axisIndex].ID), errorCode, LogLevel.CMD));
+            SafeNativeMethods.ecmMPMon_ResetAxisData(netID, dev[DevAxisIndex(axisIndex)].ID, ref errorCode);
+            Log.Add(new LogInfo(Text, "ecmMPMon_ResetAxisData", string.Format("NetID : {0}. Axis : {1}", netID, dev[DevAxisIndex(axisIndex)].ID), errorCode, LogLevel.CMD));
         }
 
         private void tvwSectID_AfterSelect(object sender, TreeViewEventArgs e)
