@@ -76,6 +76,8 @@ namespace QualeRio.AddMonitor
         Boolean isStart = false;
 
         Boolean isUpdate = false;
+        // Drain workers running (UpdateLogOnViewer); Clear starts one only when none is.
+        int drainCount = 0;
         UInt64 logCount = 0;
 
         #endregion Properties
@@ -159,14 +161,15 @@ namespace QualeRio.AddMonitor
             {
                 logList = new MyQueue<string>(AppSetup.t.Data.Log.BufferSize);
 
-                // In LogViewer mode (type 2), Clear ends up with a running drain worker, because
-                // the new tempLogList needs a consumer.
-                if (LogType == 2)
+                // While a LogViewer capture (type 2) keeps running, Clear ends up with a running
+                // drain worker, because the new tempLogList needs a consumer.
+                if (LogType == 2 && chkStart.Checked)
                 {
                     IsUpdateLogOnViewRun = true;
                     tempLogList = new MyQueue<string>(AppSetup.t.Data.Log.BufferSize);
 
-                    ThreadPool.QueueUserWorkItem(UpdateLogOnViewer);
+                    if (Interlocked.CompareExchange(ref drainCount, 1, 0) == 0)
+                        ThreadPool.QueueUserWorkItem(UpdateLogOnViewer);
                 }
             }
 
@@ -269,6 +272,8 @@ namespace QualeRio.AddMonitor
             {
                 ElvaVia.Log.Add(new LogInfo(this.Text, "UpdateLogOnViewer", ex));
             }
+
+            Interlocked.Decrement(ref drainCount);
         }
 
         private void formLogView_Detail_KeyDown(object sender, KeyEventArgs e)
@@ -409,14 +414,14 @@ AppSetup.t.Data.Log.BufferSize);
 
                             LogLevel = SafeNativeMethods.ecDlog_GetLogLevel(ref errorCode);
 
-                            if (cbxLogLevel.SelectedIndex != LogLevel)
+                            if (cbxLogLevel.SelectedIndex != LogLevel && LogLevel < cbxLogLevel.Items.Count)
                                 cbxLogLevel.SelectedIndex = LogLevel;
 
                             // This writes the backing field, so the memory-size controls don't
                             // toggle here. LogType = 3 above has already set them.
                             logType = SafeNativeMethods.ecDlog_GetLogType(ref errorCode);
 
-                            if (cbxLogType.SelectedIndex != logType)
+                            if (cbxLogType.SelectedIndex != logType && logType < cbxLogType.Items.Count)
                                 cbxLogType.SelectedIndex = logType;
 
                             UInt32 logSize = SafeNativeMethods.ecDlog_GetLogMemSize(ref errorCode);
@@ -716,6 +721,7 @@ AppSetup.t.Data.Log.BufferSize);
 
                     IsUpdateLogOnViewRun = true;
                     lblBufferTitle.Text = "Buffer";
+                    Interlocked.Increment(ref drainCount);
                     ThreadPool.QueueUserWorkItem(UpdateLogOnViewer);
 
                     pipeServer.PipeMessage += new DelegateMessage(PipesMessageHandler_Viewer);
