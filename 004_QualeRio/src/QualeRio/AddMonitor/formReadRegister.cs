@@ -265,6 +265,7 @@ namespace QualeRio.AddMonitor {
         private void WriteLogsToFile(object obj) {
             bool isTemp = (bool)obj;
             StringBuilder sb = new StringBuilder();
+            try {
             // Uses the first selected axis index and the current time, for example
             // Logs\Register_Axis_0_<yyMMdd>_<HHmmss>.txt. Each flush therefore starts a new file
             // unless two flushes fall in the same second.
@@ -273,7 +274,6 @@ namespace QualeRio.AddMonitor {
             // isTemp true selects logList2. This matches UpdateLog, which adds to logList2 while
             // onTemp is true.
             List<string> usingList = isTemp ? logInfo.logList2 : logInfo.logList;
-            try {
                 if (usingList.Count == 0) return;
                 using (StreamWriter sw = File.AppendText(logInfo.filePath)) {
                     sb.Append("Logging Axis : ");
@@ -303,7 +303,12 @@ namespace QualeRio.AddMonitor {
             // logList, as in UpdateLog. This runs on a pool thread, so the label is updated
             // through BeginInvoke.
             Label lbl = isTemp ? lblBuf1 : lblBuf2;
-            lbl.BeginInvoke((Action)(() => lbl.Text = "0"));
+            try {
+                lbl.BeginInvoke((Action)(() => lbl.Text = "0"));
+            }
+            catch (InvalidOperationException) {
+                // The form may already be closed, so there is no label left to update.
+            }
         }
 
 
