@@ -45,9 +45,19 @@ namespace QualeRio.AddMonitor
             // Parsing runs off the UI thread. MakeDgv and UpdateDgv marshal back through Invoke.
             Task.Factory.StartNew(() =>
             {
-                LazySingleTone<DllLogData>.t.list.ForEach(x => AddLog(x, LazySingleTone<DllLogData>.t.simpleLogList));
-                pf.RaiseSimpleViewLoadEnd();
-                Dump();
+                try
+                {
+                    LazySingleTone<DllLogData>.t.list.ForEach(x => AddLog(x, LazySingleTone<DllLogData>.t.simpleLogList));
+                }
+                catch (Exception ex)
+                {
+                    Log.Add(new LogInfo(Text, "UpdateLoadData", ex));
+                }
+                finally
+                {
+                    pf.RaiseSimpleViewLoadEnd();
+                    Dump();
+                }
             });
         }
 
@@ -203,11 +213,12 @@ namespace QualeRio.AddMonitor
                     int aID;
                     startIndex = str.IndexOf("(") + 1;
                     endIndex = str.IndexOf(",");
+                    if (endIndex == -1) endIndex = str.IndexOf(')');
                     length = endIndex - startIndex;
                     log.AxisID = str.Substring(startIndex, length);
                     if (int.TryParse(log.AxisID, out aID))
                         log.NetID = WelredexSys.devices.Where(d => d.DeviceType == DevType.PCI_Pulse &&
-                                                               d.Motion.axisList.Exists(a => a.ID == aID)).FirstOrDefault().ID.ToString();
+                                                               d.Motion.axisList.Exists(a => a.ID == aID)).FirstOrDefault()?.ID.ToString();
                 }
                 // A call stays marked as an error until a matching exit parses a non-negative
                 // return, so a call with no exit is shown as failed.
