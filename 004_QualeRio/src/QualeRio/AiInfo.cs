@@ -462,9 +462,9 @@ namespace QualeRio
                                     break;
                             }
                             break;
-                        // Only EtherCAT reads here. Soft_EtherCAT has no case and always returns
-                        // the cached aiValue.
+                        // EtherCAT and Soft_EtherCAT read here.
                         case d.DevType.EtherCAT:
+                        case d.DevType.Soft_EtherCAT:
                             // For EtherCAT, valueType picks the integer or float read instead of
                             // aioMode, and deviceID is passed as the network ID.
                             if (valueType == Item.GetValueType.INT)
