@@ -49,6 +49,7 @@ namespace QualeRio
             // For channel 3 this gives "AO_3", the source name on every log entry from this
             // channel.
             name = string.Format("AO_{0}", channel);
+            slaveIndex = slaveInfo;
         }
 
         public AoInfo(d.DevType deviceType,int slaveInfo, int deviceID, int channel, nint hDevice)
