@@ -141,9 +141,10 @@ namespace QualeRio
                             // Logic_PEL reads the same object, so negative and positive logic are
                             // one value on a slave.
                             TelmeTro_ref.ecSlv_ReadCoeSdo(deviceID, physAddr, indexOnSlave == 0 ? 0x2000 : 0x2010, 0x02, 0, 1, ref val, ref errorCode, 0);
-                            // val starts at 0, so if the SDO read leaves it untouched, the cache
-                            // becomes 0 and the getter returns false.
-                            logic_NEL = val;
+                            // The cache takes val only when the SDO read reports no error, so a
+                            // failed read keeps the previous value.
+                            if (errorCode == 0)
+                                logic_NEL = val;
                             if (logic_NEL_f != logic_NEL)
                                 ucLogView.log.Add(axisName, "ecSlv_ReadCoeSdo", string.Format("netID = {0}. channel = {1}, index = {2}, subInde = 2, Logic_EL = {3} → {4}", deviceID, indexOnSlave, (indexOnSlave == 0 ? 0x2000 : 0x2010), logic_NEL_f, logic_NEL), errorCode, (int)Log.LEVEL.INVEST);
                             // A timeout marks the slave as disconnected. Every later read or write
@@ -314,7 +315,8 @@ namespace QualeRio
                             // This is the same object and subindex that Logic_NEL reads. Both
                             // properties report one shared value on a slave.
                             TelmeTro_ref.ecSlv_ReadCoeSdo(deviceID, physAddr, (indexOnSlave == 0 ? 0x2000 : 0x2010), 0x02, 0, 1, ref val, ref errorCode, 0);
-                            logic_PEL = val;
+                            if (errorCode == 0)
+                                logic_PEL = val;
                             if (logic_PEL_f != logic_PEL)
                                 ucLogView.log.Add(axisName, "ecSlv_ReadCoeSdo", string.Format("netID = {0}. channel = {1}, index = {2}, subInde = 2, Logic_EL = {3} → {4}", deviceID, indexOnSlave, (indexOnSlave == 0 ? 0x2000 : 0x2010), logic_PEL_f, logic_PEL), errorCode, (int)Log.LEVEL.INVEST);
                             // A timeout marks the slave disconnected for all later accesses.
