@@ -265,14 +265,16 @@ namespace QualeRio
                     switch (deviceType)
                     {
                         case d.DevType.PCI_Pulse:
-                            // For PCI_Pulse and cEIP the read fills ringEnable and tempDouble but
-                            // leaves ringMax as it was. The change check that follows compares
-                            // ringMax with its own earlier value.
+                            // For PCI_Pulse and cEIP the read fills ringEnable and tempDouble, and
+                            // a successful read copies tempDouble into ringMax before the change
+                            // check compares it with the earlier value.
                             errorCode = CMDLL.SafeNativeMethods.cmmCfgGetRingCntr(axisID, ringTarget, ref ringEnable, ref tempDouble);
+                            if (errorCode == 0) ringMax = (int)tempDouble;
                             if (ringMax_f != ringMax) ucLogView.log.Add(axisName, "cmmCfgGetRingCntr", string.Format("TargCntr = {0}. isEnable = {1}. CntMax = {2} → {3}", ringTarget, ringEnable, ringMax_f, tempDouble), errorCode, 3);
                             break;
                         case d.DevType.cEIP:
                             errorCode = CEDLL.SafeNativeMethods.cemCfgRingCntr_Get(axisID, ringTarget, ref ringEnable, ref tempDouble);
+                            if (errorCode == 0) ringMax = (int)tempDouble;
                             if (ringMax_f != ringMax) ucLogView.log.Add(axisName, "cemCfgRingCntr_Get", string.Format("TargCntr = {0}. isEnable = {1}. CntMax = {2} → {3}", ringTarget, ringEnable, ringMax_f, tempDouble), errorCode, 3);
                             break;
                         case d.DevType.RTEX:
