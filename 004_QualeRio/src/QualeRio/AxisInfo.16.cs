@@ -214,7 +214,7 @@ namespace QualeRio
                         case d.DevType.MLink2:
                             // MLink2 makes no call here, so errorCode still holds the result of
                             // the last driver call made through this object.
-                            break;
+                            return;
                         case d.DevType.EtherCAT:
                             if (!isSlave)
                             {
@@ -225,6 +225,7 @@ namespace QualeRio
                                 TelmeTro.SafeNativeMethods.ecmSxCfg_SetOperMode(deviceID, axisID, (TelmeTro.SafeNativeMethods.EEcmOperMode)(value + 8), out errorCode);
                                 ucLogView.log.Add(axisName, "ecmSxCfg_SetOperMode", String.Format("netID = {0}. controlMode = {1}", deviceID, (TelmeTro.SafeNativeMethods.EEcmOperMode)(value + 8)), errorCode, 2);
                             }
+                            else return;
                             break;
                         case d.DevType.ML2_Pulse:
                             errorCode = WelredexMLink2.SafeNativeMethods.PmCfgSetCtrlMode(deviceID, nodeID, axisID, value);
