@@ -343,11 +343,12 @@ namespace QualeRio
                             }
                             break;
                         case d.DevType.ML2_Pulse:
-                            // Escape distance and offset go into tempInt and tempDouble, not the
-                            // fields, so only homeMode, homeDir and homeEzCount are refreshed for
-                            // the pulse modules.
+                            // Escape distance and offset go into tempInt and tempDouble first and
+                            // a successful read copies them into the fields, so the setter sends
+                            // them back as read for the pulse modules.
                             errorCode = WelredexMLink2.SafeNativeMethods.PmHomeGetConfig(deviceID, nodeID, axisID,
                                 ref homeMode, ref homeDir, ref homeEzCount, ref tempInt, ref tempDouble);
+                            if (errorCode == 0) { homeEscapeDistance = tempInt; homeOffset = tempDouble; }
                             if (homeMode_f != homeMode)
                                 ucLogView.log.Add(axisName, "PmHomeGetConfig", String.Format("deviceID = {0}. nodeID = {1}. homeMode = {2} → {3}. homeDir = {4}. homeEzCount = {5}. homeEscapeDistance = {6}. homeOffset = {7}",
                                     deviceID, nodeID, homeMode_f, homeMode, homeDir, homeEzCount, tempInt, tempDouble), errorCode, 3);
@@ -355,6 +356,7 @@ namespace QualeRio
                         case d.DevType.ML3_Pulse:
                             errorCode = ZalbeRel.SafeNativeMethods.PmHomeGetConfig(deviceID, nodeID, axisID,
                                 ref homeMode, ref homeDir, ref homeEzCount, ref tempInt, ref tempDouble);
+                            if (errorCode == 0) { homeEscapeDistance = tempInt; homeOffset = tempDouble; }
                             if (homeMode_f != homeMode)
                                 ucLogView.log.Add(axisName, "PmHomeGetConfig", String.Format("deviceID = {0}. nodeID = {1}. homeMode = {2} → {3}. homeDir = {4}. homeEzCount = {5}. homeEscapeDistance = {6}. homeOffset = {7}",
                                     deviceID, nodeID, homeMode_f, homeMode, homeDir, homeEzCount, tempInt, tempDouble), errorCode, 3);
@@ -362,6 +364,7 @@ namespace QualeRio
                         case d.DevType.RTEX_Pulse:
                             errorCode = WelredexRTEX.SafeNativeMethods.PmHomeGetConfig(deviceID, nodeID, axisID,
                                 ref homeMode, ref homeDir, ref homeEzCount, ref tempInt, ref tempDouble);
+                            if (errorCode == 0) { homeEscapeDistance = tempInt; homeOffset = tempDouble; }
                             if (homeMode_f != homeMode)
                                 ucLogView.log.Add(axisName, "PmHomeGetConfig", String.Format("deviceID = {0}. nodeID = {1}. homeMode = {2} → {3}. homeDir = {4}. homeEzCount = {5}. homeEscapeDistance = {6}. homeOffset = {7}",
                                     deviceID, nodeID, homeMode_f, homeMode, homeDir, homeEzCount, tempInt, tempDouble), errorCode, 3);
