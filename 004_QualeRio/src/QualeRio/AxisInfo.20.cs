@@ -215,9 +215,9 @@ namespace QualeRio
 								// The slave path reads CoE object 0x607C, sub-index 0, 4 bytes,
 								// stepping 0x800 per axis on the same slave. For example,
 								// indexOnSlave 2 gives 0x607C + 0x1000 = 0x707C. homeOffset takes
-								// whatever the read leaves in value, which starts at 0.
+								// the read value only when the read succeeds.
 								TelmeTro_ref.ecSlv_ReadCoeSdo(deviceID, physAddr, 0x607C + indexOnSlave * 0x800, 0, 0, 4, ref value, ref errorCode, 4);
-								homeOffset = value;
+								if (errorCode == 0) homeOffset = value;
 								// Error -5020 sets connectState to 0. From then on this getter
 								// breaks out early and returns the cached offset, and the setter
 								// returns without writing or caching, until something else sets
