@@ -235,10 +235,11 @@ namespace QualeRio
                                 // follow whatever master and ratio the board already holds.
                                 TelmeTro.SafeNativeMethods.ecmMsCfg_SetSlvEnv(deviceID, axisID, masterAxis, msRatio, ref errorCode);
                                 ucLogView.log.Add(axisName, "ecmMsCfg_SetSlvEnv", $"netID = {deviceID}. masterAxis = {masterAxis}. msRatio = {msRatio}", errorCode, 2);
+                                if (errorCode != 0)
+                                    break;
 
-                                // errorCode is overwritten here, so the flag below depends only on
-                                // whether the start succeeded, not on the configuration call
-                                // above.
+                                // The slave is started only after the configuration call above
+                                // succeeded, so the flag below reflects both calls.
                                 TelmeTro.SafeNativeMethods.ecmMsCtl_StartSlv(deviceID, axisID, ref errorCode);
                                 ucLogView.log.Add(axisName, "ecmMsCtl_StartSlv", $"netID = {deviceID}", errorCode, 2);
 
