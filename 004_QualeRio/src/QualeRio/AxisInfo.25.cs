@@ -142,7 +142,7 @@ namespace QualeRio
                             // fields are sent from the cache, so they should hold current values
                             // before this runs. Reading a sync getter first is one way to make
                             // sure of that.
-                            CMDLL.SafeNativeMethods.cmmSxOptSetSyncMode(axisID, syncType, value, syncMethod); //設定 該軸的同步軸
+                            errorCode = CMDLL.SafeNativeMethods.cmmSxOptSetSyncMode(axisID, syncType, value, syncMethod); //設定 該軸的同步軸
                             ucLogView.log.Add(axisName, "cmmSxOptSetSyncMode", string.Format("syncType = {0}. syncAxis = {1}. syncMethod = {2}", syncType, value, syncMethod), errorCode, 2);
                             break;
                         case d.DevType.RTEX: //-----使用 dllCmRTEX.dll-----
@@ -222,7 +222,7 @@ namespace QualeRio
                     {
                         case d.DevType.PCI_Pulse: // 使用 dllCM.dll
                             // The cached sync axis and method are sent together with the new type.
-                            CMDLL.SafeNativeMethods.cmmSxOptSetSyncMode(axisID, value, syncAxis, syncMethod); //設定 該軸的同步類型
+                            errorCode = CMDLL.SafeNativeMethods.cmmSxOptSetSyncMode(axisID, value, syncAxis, syncMethod); //設定 該軸的同步類型
                             ucLogView.log.Add(axisName, "cmmSxOptSetSyncMode", string.Format("syncType = {0}. syncAxis = {1}. syncMethod = {2}", value, syncAxis, syncMethod), errorCode, 2);
                             break;
                         case d.DevType.RTEX: //-----使用 dllCmRTEX.dll-----
@@ -293,7 +293,7 @@ namespace QualeRio
                     {
                         case d.DevType.PCI_Pulse: // 使用 dllCM.dll
                             // The cached type and axis are sent together with the new method.
-                            CMDLL.SafeNativeMethods.cmmSxOptSetSyncMode(axisID, syncType, syncAxis, value); //設定 該軸的同步方式
+                            errorCode = CMDLL.SafeNativeMethods.cmmSxOptSetSyncMode(axisID, syncType, syncAxis, value); //設定 該軸的同步方式
                             ucLogView.log.Add(axisName, "cmmSxOptSetSyncMode", string.Format("syncType = {0}. syncAxis = {1}. syncMethod = {2}", syncType, syncAxis, value), errorCode, 2);
                             break;
                         case d.DevType.RTEX: //-----使用 dllCmRTEX.dll-----
