@@ -56,7 +56,7 @@ namespace QualeRio
 								// A slave whose connection is marked lost is not queried. The
 								// cached value is returned unchanged and nothing is logged.
 								if (connectState == 0) break;
-								int value = 0;
+								int value = 0; errorCode = 0;
 								// The node ID is read as a servo type, and only ETS_MC02P has a
 								// known object to read. For any other type, value stays 0 and is
 								// stored as the distance.
@@ -76,7 +76,7 @@ namespace QualeRio
                                 if (errorCode == -5020) connectState = 0;
 								// The SDO value is an integer, so a slave's distance never has a
 								// fractional part.
-								unitDistance = value;
+								if (errorCode == 0) unitDistance = value;
 								if (unitDistance_f != unitDistance) ucLogView.log.Add(axisName, "ecSlv_ReadCoeSdo", string.Format("netID = {0}. channel = {1}, index = {2}, subInde = 1, unitDistance = {3} → {4}", deviceID, indexOnSlave, (indexOnSlave == 0 ? 0x2001 : 0x2011), unitDistance_f, unitDistance), errorCode, 3);
 							}
 							break;
@@ -222,7 +222,7 @@ namespace QualeRio
 							{
 								// A lost slave is not queried. The cached speed is returned as is.
 								if (connectState == 0) break;
-								int value = 0;
+								int value = 0; errorCode = 0;
 								// Only ETS_MC02P is read. Any other servo type leaves value at 0,
 								// and 0 is stored as the speed.
 								switch ((Item.ServoType)nodeID)
@@ -238,7 +238,7 @@ namespace QualeRio
 								if (errorCode == -5020) connectState = 0;
 								// The SDO delivers an integer, so a slave's speed has no
 								// fractional part.
-								unitSpeed = value;
+								if (errorCode == 0) unitSpeed = value;
 								if (unitSpeed_f != unitSpeed) ucLogView.log.Add(axisName, "ecSlv_ReadCoeSdo", string.Format("netID = {0}. channel = {1}, index = {2}, subInde = 2, unitSpeed = {3} → {4}", deviceID, indexOnSlave, (indexOnSlave == 0 ? 0x2001 : 0x2011), unitSpeed_f, unitSpeed), errorCode, 3);
 							}
 							break;
