@@ -108,7 +108,7 @@ namespace QualeRio
                             {
                                 // A secondary axis has no library call. Its position is set by
                                 // filling the output process data and sending it with WriteOutPDO.
-                                this.outPDO.Target_Position = 0;
+                                this.outPDO.Target_Position = (int)value;
 
                                 // OR-assignment sets bit 11 and leaves every other bit of the
                                 // control word as it was.
