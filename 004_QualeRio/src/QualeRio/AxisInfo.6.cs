@@ -317,9 +317,9 @@ namespace QualeRio
 					case d.DevType.EtherCAT:
 					{
 						// This EtherCAT setter call takes no source argument, and its error is
-						// both returned and passed by ref into errorCode. The check after the
+						// passed back only by ref into errorCode. The check after the
 						// switch sees whatever ends up in errorCode.
-						this.errorCode = TelmeTro.SafeNativeMethods.ecmSxSt_SetCount(this.deviceID, this.axisID, value, ref this.errorCode);
+						TelmeTro.SafeNativeMethods.ecmSxSt_SetCount(this.deviceID, this.axisID, value, ref this.errorCode);
 						ucLogView.log.Add(this.axisName, "ecmSxSt_SetCount", string.Format("netID = {0}. count = {1}", this.deviceID, value), this.errorCode, ucLogView.LogType.ERROR);
 						break;
 					}
