@@ -55,7 +55,7 @@ namespace QualeRio
                                 feedbackSpeed = TelmeTro.SafeNativeMethods.ecmSxSt_GetCurSpeed(deviceID, axisID, 1, ref errorCode);
                                 ucLogView.log.Add(axisName, "ecmSxSt_GetCurSpeed", string.Format("netID = {0}. source : 1. feedbackSpeed = {1}", deviceID, feedbackSpeed), errorCode, 4);
                             }
-                            else if (nodeID != 0x50324762)       //Slave Axis
+                            else       //Slave Axis
                                 feedbackSpeed = ((dynamic)inPDO).Velocity_Actual_Value;
 
                             break;
