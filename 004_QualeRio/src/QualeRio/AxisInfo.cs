@@ -460,6 +460,8 @@ namespace QualeRio
 
                             dynamic tempPdo = this.outPDO;
 
+                            if (tempPdo != null)
+                            {
                             // In CiA 402, mode of operation 1 is profile position. Control word 7
                             // sets the switch-on, enable-voltage and quick-stop bits, which leaves
                             // the drive switched on but with operation not enabled.
@@ -470,6 +472,7 @@ namespace QualeRio
                             // does not return early. Both fields must be set before this call
                             // because it copies the whole structure into the buffer.
                             WriteOutPDO();
+                            }
 
                             int length;
                             #region ---Operation Mode---
