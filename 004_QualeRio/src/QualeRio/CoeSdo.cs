@@ -421,9 +421,9 @@ namespace QualeRio
 			/// !NOTE
 			/// DATA SIZE must be written later after retrieving the proper data size of corresponding SDO-index and sub-index.
 			
-			SDOC_SET_CS.Invoke(sdoHead, CCS_DNLD_INI_REQ);
+			sdoHead.sdoCtl = (byte)((sdoHead.sdoCtl & 0x1F) | ((CCS_DNLD_INI_REQ & 0x07) << 5));
 
-			SDOC_SET_CA.Invoke(sdoHead, isComptAccess ? 1 : 0);
+			sdoHead.sdoCtl = (byte)((sdoHead.sdoCtl & 0xEF) | ((isComptAccess ? 1 : 0) << 4));
 
 			// Index & subIndex setting
 			sdoHead.index[0] = (byte)(index & 0xFF);
@@ -434,9 +434,9 @@ namespace QualeRio
 		{
 			MemReset(ref sdoHead);
 
-			SDOC_SET_CS.Invoke(sdoHead, CCS_DNLD_SEG_REQ);
-			SDOC_SET_LAST.Invoke(sdoHead, isLast ? 1 : 0);
-			SDOC_SET_T.Invoke(sdoHead, toggle ? 1 : 0);
+			sdoHead.sdoCtl = (byte)((sdoHead.sdoCtl & 0x1F) | ((CCS_DNLD_SEG_REQ & 0x07) << 5));
+			sdoHead.sdoCtl = (byte)((sdoHead.sdoCtl & 0xFE) | (isLast ? 1 : 0));
+			sdoHead.sdoCtl = (byte)((sdoHead.sdoCtl & 0xEF) | ((toggle ? 1 : 0) << 4));
 		}
 		private void coeInitSdoHeader_UpldIni(ref TCoeSdoHeader sdoHead, bool isComptAccess, ushort index, byte subIdx)
 		{
@@ -445,8 +445,8 @@ namespace QualeRio
 			/// !IMPORTANT
 			/// !NOTE
 			/// DATA SIZE must be written later after retrieving the proper data size of corresponding SDO-index and sub-index.
-			SDOC_SET_CS.Invoke(sdoHead, CCS_UPLD_INI_REQ);
-			SDOC_SET_CA.Invoke(sdoHead, isComptAccess?1:0);
+			sdoHead.sdoCtl = (byte)((sdoHead.sdoCtl & 0x1F) | ((CCS_UPLD_INI_REQ & 0x07) << 5));
+			sdoHead.sdoCtl = (byte)((sdoHead.sdoCtl & 0xEF) | ((isComptAccess ? 1 : 0) << 4));
 
 
 			sdoHead.index[0] = (byte)(index & 0xFF);
@@ -455,8 +455,8 @@ namespace QualeRio
 		}
 		private void coeInitSdoHeader_UpldSeg(ref TCoeSdoHeader sdoHead, bool toggle, ushort index, byte subIdx)
 		{
-			SDOC_SET_CS.Invoke(sdoHead, CCS_UPLD_SEG_REQ);
-			SDOC_SET_T.Invoke(sdoHead, toggle?1:0);
+			sdoHead.sdoCtl = (byte)((sdoHead.sdoCtl & 0x1F) | ((CCS_UPLD_SEG_REQ & 0x07) << 5));
+			sdoHead.sdoCtl = (byte)((sdoHead.sdoCtl & 0xEF) | ((toggle ? 1 : 0) << 4));
 		}
 		private int coeSDO_Encode_UpldReq(ref TCoeSdoHeader sdoHead, IntPtr pDestBuf, ushort seqIdx)
 		{
@@ -467,14 +467,14 @@ namespace QualeRio
 			byte ccs;
 			TMboxDgrm_CoeCommon upldReq;
 			upldReq = new TMboxDgrm_CoeCommon();
-			Marshal.PtrToStructure(pDestBuf, upldReq);
+			upldReq = (TMboxDgrm_CoeCommon)Marshal.PtrToStructure(pDestBuf, typeof(TMboxDgrm_CoeCommon));
 
 			/// Mailbox header setting
 			coeHead.Number = 0; //  Reserved, always == 0
 			coeHead.Type = COE_CMDTYPE_SDOREQ;
 
-			upldReq.MbxHead[0] = (byte)(coeHead.Number);
-			upldReq.MbxHead[1] = (byte)(coeHead.Number >> 8);
+			upldReq.CoeHead[0] = (byte)(coeHead.Number & 0xFF);
+			upldReq.CoeHead[1] = (byte)(((coeHead.Number >> 8) & 0x01) | (coeHead.Res << 1) | (coeHead.Type << 4));
 
 			upldReq.SdoCtl = sdoHead.sdoCtl;
 			ccs = (byte)SDOC_GET_CS.Invoke(upldReq.SdoCtl);
@@ -496,6 +496,7 @@ namespace QualeRio
 			upldReq.MbxHead[4] = (byte)(mbox.data & 0xFF);
 			upldReq.MbxHead[5] = (byte)((mbox.data >> 8) & 0xFF);
 #endif
+			Marshal.StructureToPtr(upldReq, pDestBuf, false);
 
 			return 0;
 		}
@@ -508,14 +509,14 @@ namespace QualeRio
 			byte ccs;
 			TMboxDgrm_CoeCommon mbMsg;
 			mbMsg = new TMboxDgrm_CoeCommon();
-			Marshal.PtrToStructure(pSrcFrmBuf, mbMsg);
+			mbMsg = (TMboxDgrm_CoeCommon)Marshal.PtrToStructure(pSrcFrmBuf, typeof(TMboxDgrm_CoeCommon));
 
 			ccs = (byte)SDOC_GET_CS.Invoke(mbMsg.SdoCtl);
 
-			pSdoHead_Res.sdoCtl = mbMsg.MbxHead[0];
-			pSdoHead_Res.index[0] = mbMsg.MbxHead[1];
-			pSdoHead_Res.index[1] = mbMsg.MbxHead[2];
-			pSdoHead_Res.subIdx = mbMsg.MbxHead[3];
+			pSdoHead_Res.sdoCtl = mbMsg.SdoCtl;
+			pSdoHead_Res.index[0] = mbMsg.Index[0];
+			pSdoHead_Res.index[1] = mbMsg.Index[1];
+			pSdoHead_Res.subIdx = mbMsg.SubIdx;
 
 			/// [1] Check validity
 			/// CCS == SCS
@@ -546,7 +547,7 @@ namespace QualeRio
 				bool isExpAccess = (SDOC_GET_E.Invoke(mbMsg.SdoCtl) == 1) ? true : false;
 				if (isExpAccess)
 				{
-					if (pFragSize > 0)
+					if (true)
 					{
 						///	SDOC_GET_SIZE(SdoCtl) 	  Remaining Byte (Num of byte that doesn't contain valid data. -> To get Valid Data byte, used 4 - SDOC_GET_SIZE(SdoCtl)).
 						pFragSize = (ushort)(4 - SDOC_GET_SIZE.Invoke(mbMsg.SdoCtl)); /// Byte count of data that the server provided.
@@ -559,14 +560,14 @@ namespace QualeRio
 					/// Index = 2 => mbMsg.Index
 					/// SubIndex = 1 => mbMsg.SubIdx
 					IntPtr freshBlock;
-					freshBlock = IntPtr.Zero;
+					freshBlock = pSrcFrmBuf;
 					Marshal.StructureToPtr(mbMsg, freshBlock, false);
 					freshBlock = freshBlock + SIZE_MBX_HEADER + SIZE_COE_HEADER + 1 + 2 + 1;
 					return freshBlock;
 				}
 				else
 				{
-					if (pComptSize != 0)
+					if (true)
 					{
 						pComptSize = 0;
 						pComptSize += mbMsg.Data[0];
@@ -581,7 +582,7 @@ namespace QualeRio
 					}
 
 					IntPtr freshBlock;
-					freshBlock = IntPtr.Zero;
+					freshBlock = pSrcFrmBuf;
 					Marshal.StructureToPtr(mbMsg, freshBlock, false);
 					freshBlock = freshBlock + SIZE_MBX_HEADER + SIZE_COE_HEADER + 1 + 2 + 1 + 4;
 					return freshBlock;
@@ -602,7 +603,7 @@ namespace QualeRio
 					}
 				}
 				IntPtr freshBlock;
-				freshBlock = IntPtr.Zero;
+				freshBlock = pSrcFrmBuf;
 				Marshal.StructureToPtr(mbMsg, freshBlock, false);
 				freshBlock = freshBlock + SIZE_DGRAM_HEADER;
 				return freshBlock;
