@@ -335,7 +335,11 @@ namespace QualeRio.Config
                         if (!GetInfo(slaveInfo, isScan))
                         {
                             slaveInfo.NodeName = "UnKnown";
-                            slaveInfoList.Add(slaveInfo);
+                            if (AppSetup.isRescanOnlyFailed == 1
+                                && slaveInfoList.Count > slave)
+                                slaveInfoList[(int)slave] = slaveInfo;
+                            else
+                                slaveInfoList.Add(slaveInfo);
                             continue;
                         }
                         // dicVenID stores the position of the first file for each vendor. Later
@@ -713,7 +717,7 @@ namespace QualeRio.Config
                     else
                     {
                         int has = 0;
-                        EC.ecSlv_ReadReg_A(net, (int)slaveInfo.Index, 0x100, 2, ref has, ref errorCode, LogLevel.CMD);
+                        EC.ecSlv_ReadReg_A(net, (int)slaveInfo.Index, 0x100, 4, ref has, ref errorCode, LogLevel.CMD);
 
                         // Bit 24 of register 0x100 clear, for a vendor other than 0xAAAAAAAA,
                         // selects address mode 1 with register 0x10. Otherwise mode 2 with
@@ -733,10 +737,8 @@ namespace QualeRio.Config
                     EC.ecSlv_ReadReg_A(net, (int)slaveInfo.Index, slaveInfo.aliasInfo.ILReg, slaveInfo.aliasInfo.ILSize, ref readValue, ref errorCode, LogLevel.CMD);
                     if (errorCode != 0)
                         return false;
-                    // ILSize here is 1 or 2, so only the size-2 sentinel check can match.
-                    if (slaveInfo.aliasInfo.ILSize == 2 && readValue == 0xCC)
-                        return false;
-                    if (slaveInfo.aliasInfo.ILSize == 4 && readValue == 0xCCCC)
+                    // ILSize here is 1 or 2; a 2-byte read of the 0xCCCC fill pattern is refused.
+                    if (slaveInfo.aliasInfo.ILSize == 2 && readValue == 0xCCCC)
                         return false;
                     slaveInfo.aliasInfo.Value = (ushort)readValue;
                 }
