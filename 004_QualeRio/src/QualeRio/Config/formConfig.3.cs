@@ -74,9 +74,9 @@ namespace QualeRio.Config
                     }
                     if (nodeSlot.Current.SelectSingleNode("./ModuleIdent") != null)
                     {
-                        XPathNodeIterator moduleIdentNodes = node.Select("ModuleIdent");
+                        XPathNodeIterator moduleIdentNodes = nodeSlot.Current.Select("ModuleIdent");
                         while (moduleIdentNodes.MoveNext())
-                            pResult.moduleIdent.Add(moduleIdentNodes.Current.SelectSingleNode("ModuleIdent").Value.ToString());
+                            pResult.moduleIdent.Add(moduleIdentNodes.Current.Value.ToString());
                     }
                     // Default is read from the first ModuleIdent only and parsed as hex.
                     if (nodeSlot.Current.SelectSingleNode("./ModuleIdent/@Default") != null)
@@ -259,14 +259,11 @@ namespace QualeRio.Config
 
                         } //  while (nodeRxPdoList.MoveNext())
 
-                        // Bit-to-byte step: the IsSm PDO sizes summed above are in bits, and the
-                        // shift keeps only whole bytes. For example 20 bits becomes 2.
-                        pResult.pdoList.RxLength = (ushort)(pResult.pdoList.RxLength >> 3);
-                        // The rounding test here is on the value after the shift, so it checks bit
-                        // 3 of the byte count, not the leftover bits. With 20 bits it gives 2 (bit
-                        // 3 clear), and with 64 bits it gives 9. The Tx block tests "& 7" instead,
-                        // so Rx and Tx round by different rules.
-                        pResult.pdoList.RxLength += (ushort)((pResult.pdoList.RxLength & 8) > 0 ? 1 : 0);     // + 1 允許不足補 0
+                        // Bit-to-byte step: the IsSm PDO sizes summed above are in bits. Adding 7
+                        // first rounds a partial byte up.
+                        pResult.pdoList.RxLength = (ushort)(pResult.pdoList.RxLength + 7);
+                        // The shift then keeps whole bytes, so 20 bits gives 3 and 64 bits gives 8.
+                        pResult.pdoList.RxLength = (ushort)(pResult.pdoList.RxLength >> 3);     // + 1 允許不足補 0
 
                         #endregion
 
@@ -378,7 +375,7 @@ namespace QualeRio.Config
 
                         } //  while (nodeRxPdoList.MoveNext())
 
-                        // Same bit-to-byte conversion as the Rx block: 20 bits shifts to 2 bytes.
+                        // Bit-to-byte conversion: 20 bits shifts to 2 bytes.
                         pResult.pdoList.TxLength = (ushort)(pResult.pdoList.TxLength >> 3);
                         // The rounding here tests "& 7" on the byte count after the shift, not on
                         // the original bits. So 20 bits gives 3 (2 & 7 is nonzero), and 64 bits
@@ -525,12 +522,11 @@ namespace QualeRio.Config
 
                 } //  while (nodeRxPdoList.MoveNext())
 
-                // Turns the summed bit count of Sm-assigned RxPdos into bytes by dropping the low
-                // three bits. For example 20 bits becomes 2.
-                slaveInfo.pdoInfo.RxLength = (ushort)(slaveInfo.pdoInfo.RxLength >> 3);
-                // Tests bit 3 of the shifted byte count, so 20 bits stays 2 and 64 bits becomes 9.
-                // The Tx path below uses "& 7" instead.
-                slaveInfo.pdoInfo.RxLength += (ushort)((slaveInfo.pdoInfo.RxLength & 8) > 0 ? 1 : 0);     // + 1 允許不足補 0
+                // Turns the summed bit count of Sm-assigned RxPdos into bytes. Adding 7 first
+                // rounds a partial byte up.
+                slaveInfo.pdoInfo.RxLength = (ushort)(slaveInfo.pdoInfo.RxLength + 7);
+                // The shift keeps whole bytes, so 20 bits gives 3 and 64 bits gives 8.
+                slaveInfo.pdoInfo.RxLength = (ushort)(slaveInfo.pdoInfo.RxLength >> 3);     // + 1 允許不足補 0
 
 
 
@@ -642,11 +638,11 @@ namespace QualeRio.Config
 
                 } //  while (nodeRxPdoList.MoveNext())
 
-                // Turns the summed Tx bit count into bytes. For example 20 bits becomes 2.
-                slaveInfo.pdoInfo.TxLength = (ushort)(slaveInfo.pdoInfo.TxLength >> 3);
-                // Tests "& 7" on the shifted byte count, so 20 bits gives 3 and 64 bits gives 9.
-                // This differs from the Rx rounding above.
-                slaveInfo.pdoInfo.TxLength += (ushort)((slaveInfo.pdoInfo.TxLength & 7) > 0 ? 1 : 0);     // + 1 允許不足補 0
+                // Turns the summed Tx bit count into bytes. Adding 7 first rounds a partial byte up.
+                slaveInfo.pdoInfo.TxLength = (ushort)(slaveInfo.pdoInfo.TxLength + 7);
+                // The shift keeps whole bytes, so 20 bits gives 3 and 64 bits gives 8, as in Rx.
+                // Same rounding as the Rx path above.
+                slaveInfo.pdoInfo.TxLength = (ushort)(slaveInfo.pdoInfo.TxLength >> 3);     // + 1 允許不足補 0
 
                 Array.Resize(ref slaveInfo.pdoInfo.Rx, slaveInfo.pdoInfo.RxNum);
                 Array.Resize(ref slaveInfo.pdoInfo.Tx, slaveInfo.pdoInfo.TxNum);
