@@ -115,9 +115,12 @@ namespace QualeRio.Config
 
         void InitForm(object sender, EventArgs e)
         {
-            // Close does not return, so the upload below still runs for a non-EtherCAT device.
+            // Close does not return, so the method returns right after it for a non-EtherCAT device.
             if(!(ElvaVia.WelredexSys.Device.DeviceType == ElvaVia.DevType.EtherCAT))
+            {
                 Close();
+                return;
+            }
 
             net = ElvaVia.WelredexSys.Device.ID;
 
@@ -143,6 +146,7 @@ namespace QualeRio.Config
                 bool isPDOExist = false;
                 for (int i = 0; i < slaveInfo.smInfo.num; i++)
                 {
+                    isPDOExist = false;
                     int size;
                     ushort sm;
                     int j, k;
@@ -227,9 +231,8 @@ namespace QualeRio.Config
                             break;
                     }
 
-                    // isPDOExist is set once and never cleared, so after the first sync manager
-                    // with PDO data, each later sync manager in the loop also gets an FMMU entry,
-                    // including mailbox ones.
+                    // isPDOExist is cleared for each sync manager, so only sync managers with PDO
+                    // data get an FMMU entry.
                     if (isPDOExist)
                     {
                         // The FMMU slot is the current fmmuInfo.num, so each added entry takes the
@@ -313,11 +316,9 @@ namespace QualeRio.Config
                         if (System.IO.File.Exists(path))
                         {
                             XPathDocument doc = new XPathDocument(path);
-                            // node is replaced by the dictionary navigator, so the fallback below
-                            // and Get401SlaveType search the dictionary file instead of the device
-                            // node.
-                            node = doc.CreateNavigator().SelectSingleNode("/EtherCATDict/Dictionary/Objects");
-                            dicNode = node.Select("Object");
+                            // Only the object list comes from the dictionary file; the fallback
+                            // below and Get401SlaveType still search the device node.
+                            dicNode = doc.CreateNavigator().SelectSingleNode("/EtherCATDict/Dictionary/Objects").Select("Object");
                         }
                     }
                 }
