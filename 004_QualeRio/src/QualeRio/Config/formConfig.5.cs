@@ -306,6 +306,10 @@ namespace QualeRio.Config
                 isDownloadCompt = serverWriteController.CfgDownload();
             }).Wait();
 
+            foreach (Control control in tlpMain.Controls)
+                control.Enabled = true;
+            pgbDown.Visible = false;
+
             if (isDownloadCompt)
             {
                 System.Windows.Forms.MessageBox.Show("Download Successful,Re-Power the changed module", "Reload", MessageBoxButtons.OK);
@@ -460,14 +464,13 @@ namespace QualeRio.Config
                     si.isScaned = true;
 
                     //트리에 노드 추가
-                    if (masterNodeList.Count == 0 || si.PhysicsType.Length == 4)                    
+                    if (masterNodeList.Count == 0 || (si.PhysicsType != null && si.PhysicsType.Length == 4))                    
                         tvwSlave.Invoke(new Action(() => tvwSlave.Nodes.Add(node)));                    
                     else                    
                         tvwSlave.Invoke(new Action(() => masterNodeList[masterNodeList.Count - 1].Nodes.Add(node)));
 
-                    // A null PhysicsType reaches this point only when masterNodeList is empty,
-                    // because the Length check above runs first; the node is then added but can
-                    // never become a parent.
+                    // A slave with a null PhysicsType has its node added above but can never
+                    // become a parent.
                     if (si.PhysicsType == null) continue;
 
                     // PhysicsType이 임의형 슬레이브의 경우 2자리, 분산형 슬레이브의 경우 3자리,
