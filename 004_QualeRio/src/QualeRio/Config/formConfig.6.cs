@@ -180,6 +180,7 @@ namespace QualeRio.Config
             try
             {
                 lgoIdx = 1;                                             // AO始映射
+                logDoOffset = 0;
                 // The analog group is placed right after the digital group, counted from address
                 // 0.
                 netInfo.logMemOut[lgoIdx].StartAddr = netInfo.logMemOut[0].Length;
@@ -249,8 +250,8 @@ namespace QualeRio.Config
                             netInfo.chInfo.AoChanMap[chCnt].SlvIdx = slvInfo.Index_Cur;
 
                             // The entry's bit offset is split into a byte and a bit. For example,
-                            // bitoff 20 gives byte 2, bit 4, added to the group start.
-                            netInfo.chInfo.AoChanMap[chCnt].StaLogAddr = (ushort)(netInfo.logMemOut[lgoIdx].StartAddr + (bitoff >> 3));
+                            // bitoff 20 gives byte 2, bit 4, added to the slave's start in the group.
+                            netInfo.chInfo.AoChanMap[chCnt].StaLogAddr = (ushort)(netInfo.logMemOut[lgoIdx].StartAddr + logDoOffset + (bitoff >> 3));
                             netInfo.chInfo.AoChanMap[chCnt].StaLogBit = (uint)(bitoff & 0x07);
                             netInfo.chInfo.AoChanMap[chCnt].BitLength = entry.BitLen;
                             // The scale comes from the scale number already stored on the slave.
@@ -264,8 +265,8 @@ namespace QualeRio.Config
 
                     netInfo.netConfig.NumAoChanMaps = netInfo.chInfo.AoChanMapCnt;
 
-                    // This is the running analog group length. It is not used for analog
-                    // addresses.
+                    // This is the running analog group length. It gives the next slave's start
+                    // offset in the group.
                     logDoOffset = netInfo.logMemOut[lgoIdx].Length;
                 }
 
@@ -575,7 +576,7 @@ namespace QualeRio.Config
                         }
                     }
                     prevIdx = i;
-                    netInfo.logMemIn[lgoIdx].Length += fmmuLen;
+                    netInfo.logMemIn[lgoIdx].Length += slvInfo.slaveCfg.FMMU[i].Len;
                 }
 
                 ushort bitoff = 0;      //bit位偏置
