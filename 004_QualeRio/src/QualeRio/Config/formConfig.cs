@@ -271,7 +271,7 @@ namespace QualeRio.Config
                 foreach (TEcEscdSlv s in escd.Slave)
                 {
                     data = AddArray(data, s.Header);
-                    if (s.Item == null) continue;
+                    if (s.Item == null) { slaveCnt++; continue; }
 
                     int mappingItemCount = 0;
                     foreach (TEcEscdSlvItem item in s.Item)
@@ -295,7 +295,7 @@ namespace QualeRio.Config
 
                     // slaveCnt pairs each ESCD slave with slaveInfoList by position, so escd.Slave
                     // must follow the same order as slaveInfoList. A slave with a null Item skips
-                    // this step and does not advance slaveCnt.
+                    // this step but still advances slaveCnt.
                     if (slaveInfoList[slaveCnt++].IsSlaveAxisInfoExist)
                         data = AddArray(data, s.SlvAxisInfo);
                 }
@@ -488,6 +488,7 @@ namespace QualeRio.Config
                 IntPtr pPdoAssObj = IntPtr.Zero;
                 byte SmIdx = 0;
                 int mapDataIdx = 0;
+                int nextAssOffset = 2;
                 // Byte 0 of PdoAssData holds the count of enabled sync managers of type 0 or 1. It
                 // is reset first so that calling this method again does not keep adding to the old
                 // count.
@@ -546,13 +547,13 @@ namespace QualeRio.Config
                             pPdoAssObj = Marshal.AllocHGlobal(objSize);
                             Marshal.StructureToPtr(PdoAssObj, pPdoAssObj, false);
 
-                            int offset = 2; // SlaveCfg.PdoAssData의 offset
-                            // Only the first assignment written lands at offset 2. Later ones are
-                            // shifted by SmIdx (1) + NumAssVals (1) + 2 bytes per entry of the
-                            // current object. For example, 3 entries give offset 2 + 1 + 1 + 6 =
-                            // 10.
-                            if (mapDataIdx++ > 0)
-                                offset += Marshal.SizeOf(PdoAssObj.SmIdx) + Marshal.SizeOf(PdoAssObj.NumAssVals) + (PdoAssObj.NumAssVals * 2);
+                            int offset = nextAssOffset; // SlaveCfg.PdoAssData의 offset
+                            // The first assignment written lands at offset 2. Each later one starts
+                            // after the previous one, which takes SmIdx (1) + NumAssVals (1) + 2
+                            // bytes per entry. For example, a first assignment of 3 entries puts
+                            // the second at offset 2 + 1 + 1 + 6 = 10.
+                            mapDataIdx++;
+                            nextAssOffset += Marshal.SizeOf(PdoAssObj.SmIdx) + Marshal.SizeOf(PdoAssObj.NumAssVals) + (PdoAssObj.NumAssVals * 2);
                             // The copy runs from offset to the end of the 136-byte PdoAssData
                             // block. For example, with offset 2 it copies 134 bytes. Where a
                             // second assignment starts further in, it copies fewer bytes, so the
