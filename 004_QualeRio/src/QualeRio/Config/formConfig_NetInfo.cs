@@ -393,6 +393,7 @@ namespace QualeRio.Config
             this.tbxCycleTime.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.tbxCycleTime.Click += new System.EventHandler(this.tbxCycleTime_Click);
             this.tbxCycleTime.TextChanged += new System.EventHandler(this.tbxCycleTime_TextChanged);
+            this.tbxCycleTime.Leave += new System.EventHandler(this.tbxCycleTime_Leave);
             // 
             // lblCycleTimeValue
             // 
@@ -1195,6 +1196,9 @@ namespace QualeRio.Config
 
         #region Net Config
         private void tbxCycleTime_TextChanged(object sender, EventArgs e) {
+            // While the user is typing in the box, the value is applied when the box is left.
+            if (sender == tbxCycleTime && tbxCycleTime.Focused) return;
+
             UInt32 val = 0;
             if (!UInt32.TryParse(tbxCycleTime.Text, out val)) {
                 val = 1000;
@@ -1231,12 +1235,18 @@ namespace QualeRio.Config
             tbxCycleTime.Text = val.ToString();
         }
 
+        private void tbxCycleTime_Leave(object sender, EventArgs e) {
+            tbxCycleTime_TextChanged(this, e);
+        }
+
         private void tbxCycleTime_Click(object sender, EventArgs e) {
             // Pauses polling while the keypad is shown. The timer is started again afterwards no
             // matter which tab is selected.
             t_Config.Stop();
 
             KeyPad.Show(sender, null);
+            // A keypad entry is complete, so it is applied at once, not only when the box is left.
+            tbxCycleTime_TextChanged(this, e);
 
             t_Config.Start();
         }
