@@ -173,7 +173,8 @@ namespace QualeRio.Config
 				{
 					pdoList.Insert(index, mod.pdoList.Rx[moduleindex]);
 					// The tag "rx_N" or "tx_N" is the position at insert time. Later inserts or
-					// removals before it shift the list, but existing tags are not renumbered.
+					// removals before it shift the list, and existing tags are renumbered to match.
+					ShiftPdoTags("rx", index, 1);
 					tag = string.Format("rx_{0}", index);
 				}
 				
@@ -210,6 +211,7 @@ namespace QualeRio.Config
 				else
 				{
 					pdoList.Insert(index, mod.pdoList.Tx[moduleindex]);
+					ShiftPdoTags("tx", index, 1);
 					tag = string.Format("tx_{0}", index);
 				}
 
@@ -245,8 +247,8 @@ namespace QualeRio.Config
 			if (tvwSlot.SelectedNode.Parent == null)
 				return;
 
-			// Only the first slot's children are checked here, whatever slot the selection is in.
-			if (tvwSlot.Nodes[0].Nodes.Count == 0)
+			// Only the children of the selected node's slot are checked here.
+			if (tvwSlot.SelectedNode.Parent.Nodes.Count == 0)
 				return;
 
 			if (tvwSlot.SelectedNode.Tag == null)
@@ -266,7 +268,10 @@ namespace QualeRio.Config
 				// An out-of-range position leaves the list unchanged, but moduleCount is still
 				// decremented.
 				if (pdoList.Count > num)
+				{
 					pdoList.RemoveAt(num);
+					ShiftPdoTags("rx", num + 1, -1);
+				}
 				
 				curSlave.pdoInfo.Rx = pdoList.ToArray();
 				curSlave.pdoInfo.RxNum = (ushort)pdoList.Count;
@@ -275,7 +280,10 @@ namespace QualeRio.Config
 			{
 				List<TPdoAttr> pdoList = new List<TPdoAttr>(curSlave.pdoInfo.Tx);
 				if (pdoList.Count > num)
+				{
 					pdoList.RemoveAt(num);
+					ShiftPdoTags("tx", num + 1, -1);
+				}
 
 				curSlave.pdoInfo.Tx = pdoList.ToArray();
 				curSlave.pdoInfo.TxNum = (ushort)pdoList.Count;
@@ -288,6 +296,21 @@ namespace QualeRio.Config
 			tvwSlot.SelectedNode = null;
 
 			pf.formProcessData.UpdatePdoAssignList(true);
+		}
+
+		private void ShiftPdoTags(string prefix, int from, int delta)
+		{
+			foreach (TreeNode slot in tvwSlot.Nodes)
+			{
+				foreach (TreeNode n in slot.Nodes)
+				{
+					string s = n.Tag as string;
+					if (s == null || !s.StartsWith(prefix + "_"))
+						continue;
+					if (int.TryParse(s.Substring(prefix.Length + 1), out int m) && m >= from)
+						n.Tag = string.Format("{0}_{1}", prefix, m + delta);
+				}
+			}
 		}
 
 		/// <summary>
@@ -493,10 +516,10 @@ namespace QualeRio.Config
 								for (int modIndex = 0; modIndex < curSlave.slotInfos.slotList[slotIndex].maxInstances; modIndex++)
 								{
 									// Each subindex of 0xF050+slot holds one module ident. A zero
-									// or a read error aborts the scan, and the finally block still
-									// returns the slave to INIT.
+									// is an unused subindex and is skipped. A read error aborts the
+									// scan, and the finally block still returns the slave to INIT.
 									EtherCAT_ref.ecSlv_ReadCoeSdo_A(pf.net, (int)curSlave.Index, OD_index + slotIndex, modIndex + 0x01, AppState.isComptAccess, 4, ref recData, ref errorCode);
-									if (errorCode != 0 || recData == 0)
+									if (errorCode != 0)
 									{
 										return false;
 									}
