@@ -362,9 +362,8 @@ namespace WelredexControl
                 long targetSize = (long)(AppSetup.logFolderSize * 0.9 > 0 ? AppSetup.logFolderSize * 0.9 : 1);
                 long deleteSize = dirSize - targetSize;
                 long dSize = 0;
-                // The foreach cast assumes every top-level entry is a file; a subdirectory here
-                // would throw InvalidCastException.
-                foreach (FileInfo dFile in sortedFileList)
+                // Only files among the top-level entries are deleted; subdirectories are skipped.
+                foreach (FileInfo dFile in sortedFileList.OfType<FileInfo>())
                 {
                     dFile.Delete();
                     // Length is read after Delete from the cached FileInfo data.
