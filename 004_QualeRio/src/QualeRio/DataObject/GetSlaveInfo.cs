@@ -10,8 +10,8 @@ namespace QualeRio.DataObject
 {
     /// <summary>
     /// Builds the per-network slave list in AppList.slaveInfoList_simple. rxOffset and txOffset
-    /// live on the instance and are never reset here, so a second scan with the same object starts
-    /// its offsets where the last one ended.
+    /// live on the instance and are reset at the start of each scan, so a second scan with the
+    /// same object starts its offsets at zero.
     /// </summary>
     class GetSlaveInfo
     {
@@ -59,6 +59,7 @@ namespace QualeRio.DataObject
             try
             {
                 AppList.slaveInfoList_simple.Clear();
+                rxOffset = 0; txOffset = 0;
 
                 int netCount = SafeNativeMethods.ecGn_GetNumNetworks(ref errorCode);
                 string vendorId, revisionNo, productCode;
