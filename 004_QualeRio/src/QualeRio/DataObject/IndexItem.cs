@@ -37,9 +37,15 @@ namespace QualeRio.DataObject
                     case "DINT":
                     case "UDINT":
                         /** Read from Slave **/
+                        errorCode = 0;
                         EtherCAT_ref.ecSlv_ReadCoeSdo(obj.info.netIndex, obj.info.physAddr,
                             (ushort)obj.index, 0, ElvaVia.AppState.isComptAccess, obj.bitSize >> 3, ref iVal, ref errorCode,
                             ElvaVia.LogLevel.CMD);
+                        if (errorCode != 0)
+                        {
+                            Value_Hex = string.Empty;
+                            return string.Empty;
+                        }
                         break;
                     default:
                         break;
