@@ -73,6 +73,7 @@ namespace QualeRio.DataObject {
 
         private int objIndex = 0;
         private List<ObjectItem> objectList = new List<ObjectItem>();
+        private List<IndexItem> indexItems = new List<IndexItem>();
         private formDataObjectEditor pf;
         
 
@@ -127,10 +128,13 @@ namespace QualeRio.DataObject {
                 // Starts at -1 so the first increment gives index 0.
                 objIndex = -1;
                 objectList = AppList.slaveInfoList_simple[pf.netIndex][pf.slaveIndex].objectList;
+                indexItems = new List<IndexItem>();
 
                 foreach (ObjectItem info in objectList) {
                     objIndex++;
-                    yield return new IndexItem(info);
+                    IndexItem indexItem = new IndexItem(info);
+                    indexItems.Add(indexItem);
+                    yield return indexItem;
                 }
                 
             } 
@@ -139,6 +143,9 @@ namespace QualeRio.DataObject {
                 List<BaseItem> list = new List<BaseItem>();
                 BaseItem node = treePath.LastNode as BaseItem;
                 if (node != null){
+                    int found = indexItems.FindIndex(x => ReferenceEquals(x, node));
+                    if (found >= 0)
+                        objIndex = found;
                     foreach(ObjectSubItem subItem in objectList[objIndex].subItems){
                         SubIdexItem item = new SubIdexItem(objectList[objIndex], subItem, node);
                         list.Add(item);
