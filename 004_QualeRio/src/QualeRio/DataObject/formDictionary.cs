@@ -16,6 +16,7 @@ namespace QualeRio.DataObject
     public partial class formDictionary : Form
     {
         private formDataObjectEditor pf;
+        private readonly System.Threading.SynchronizationContext uiContext;
         public formDictionary(formDataObjectEditor pf)
         {
             InitializeComponent();
@@ -23,6 +24,7 @@ namespace QualeRio.DataObject
             this.pf = pf;
             TopLevel = false;
             Dock = DockStyle.Fill;
+            uiContext = System.Threading.SynchronizationContext.Current;
 
             // Loading runs on a worker task so reading the description files does not block the
             // constructor.
@@ -91,8 +93,8 @@ namespace QualeRio.DataObject
                 }
             }
 
-            // Assigned from the worker task, off the UI thread that owns tgvObject.
-            tgvObject.Model = new ObjectListModel(pf);
+            // Posted back to the UI thread that owns tgvObject.
+            uiContext.Post(_ => tgvObject.Model = new ObjectListModel(pf), null);
         }
 
         protected override void Dispose(bool disposing)
