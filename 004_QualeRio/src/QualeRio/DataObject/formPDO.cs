@@ -183,9 +183,13 @@ namespace QualeRio.DataObject
             }
 
             // Both buffer pointers are fetched after the lists are rebuilt, and the tick handler
-            // reads through them; errorCode is not checked here.
+            // reads through them; a pointer whose lookup reports an error is kept as zero and skipped.
+            errorCode = 0;
             inPdoPtr = ElvaVia.EtherCAT.SafeNativeMethods.ecSlv_InPDO_GetBufPtr(pf.netIndex, si.physAddr, 0, ref errorCode);
+            if (errorCode != 0) inPdoPtr = IntPtr.Zero;
+            errorCode = 0;
             outPdoPtr = ElvaVia.EtherCAT.SafeNativeMethods.ecSlv_OutPDO_GetBufPtr(pf.netIndex, si.physAddr, 0, ref errorCode);
+            if (errorCode != 0) outPdoPtr = IntPtr.Zero;
 
             // Clearing the flag only at the end keeps the timer from reading rows or pointers
             // while the lists are half built.
@@ -205,7 +209,7 @@ namespace QualeRio.DataObject
             // both agree only when list position equals slaveIndex.
             si = AppList.slaveInfoList_simple[pf.netIndex][pf.slaveIndex];
 
-            if (si.txPdoEntryList.Count > 0)
+            if (si.txPdoEntryList.Count > 0 && inPdoPtr != IntPtr.Zero)
             {
                 for (int i = pf.startindex; i < pf.endIndex; i++)
                 {
@@ -261,7 +265,7 @@ namespace QualeRio.DataObject
                     }
 
                 }
-                else
+                else if (outPdoPtr != IntPtr.Zero)
                 {
                     for (byte i = 0; i < si.rxPdoEntryList.Count; i++)
                     {
@@ -299,9 +303,8 @@ namespace QualeRio.DataObject
                 X2 = X2 + lvwRxPdo.Columns[i + 1].Width;
             }
 
-            // Only the Value and Value_Hex columns are editable; column 6 passes this check but
-            // opens no keypad.
-            if (selectedNumberHor < 6) return;
+            // Only the Value and Value_Hex columns are editable.
+            if (selectedNumberHor < 7) return;
 
             int mouseY = e.Y;
             // Row hit-testing assumes a 23-pixel header and rows 25 pixels high, e.g. y = 60 falls
@@ -315,9 +318,8 @@ namespace QualeRio.DataObject
                     selectedNumberVer = i;
                     break;
                 }
-                // The loop stops against the column count, not the item count, so it matches only
-                // as many rows as there are columns.
-                if (i == lvwRxPdo.Columns.Count - 1) return;
+                // The loop stops after the last item without a match.
+                if (i == lvwRxPdo.Items.Count - 1) return;
                 Y1 = Y2;
                 Y2 = Y2 + 25;
             }
@@ -340,11 +342,11 @@ namespace QualeRio.DataObject
                 if (AppList.slaveInfoList_simple[pf.netIndex][pf.slaveIndex].axisType == 1)
                 {
                     // For axisType 1 the edit is written to the device over SDO at the entry's
-                    // unshifted index and the row text is updated at once.
-                    ElvaVia.EtherCAT.EtherCAT_ref.ecSlv_WriteCoeSdo_A(pf.netIndex, pf.slaveIndex, info.index, info.subIndex, 0, info.size, ref keyval, ref errorCode, LogLevel.CMD);
+                    // sub-axis index and the row text is updated at once.
+                    ElvaVia.EtherCAT.EtherCAT_ref.ecSlv_WriteCoeSdo_A(pf.netIndex, pf.slaveIndex, info.index + (pf.subAxis * 2048), info.subIndex, 0, info.size, ref keyval, ref errorCode, LogLevel.CMD);
                     this.lvwRxPdo.Items[selectedNumberVer].SubItems[selectedNumberHor].Text = keyval.ToString();
                 }
-                else
+                else if (outPdoPtr != IntPtr.Zero)
                 {
                     // Otherwise the edit goes straight into the output buffer at the entry's
                     // offset relative to rxPdoOffset; the row text updates on the next tick.
