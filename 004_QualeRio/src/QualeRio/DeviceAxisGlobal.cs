@@ -35,6 +35,7 @@ namespace QualeRio
 
                 //動作裝座位置不為空
                 if (currentDevice.motionList.Count != 0) CurrentMotion = currentDevice[0];
+                else motion = null;
 
                 //裝置改變
                 DeviceChange();
@@ -105,14 +106,13 @@ namespace QualeRio
             isDevNumberChanging = true;
 
             // In single-motion mode only the first axis stays visible.
-            if (AppSetup.isMotionOne)
+            if (AppSetup.isMotionOne && CurrentMotion != null)
             {
                 foreach (AxisInfo a in CurrentMotion.axisList)
                 {
                     a.isVisible = false;
                 }
-                // This line and the loop above read CurrentMotion without a null check, unlike the
-                // checks below.
+                // This line and the loop above run only when CurrentMotion is set.
                 if (CurrentMotion.AxisCount != 0) CurrentMotion[0].isVisible = true;
             }
 
