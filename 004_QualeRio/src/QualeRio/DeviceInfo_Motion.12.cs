@@ -294,6 +294,8 @@ namespace QualeRio
             catch (Exception ex)
             {
                 ucLogView.log.Add(mapIndex.ToString(), "IxStopEmg", ex);
+                // -1 marks the exception in errorCode, as in AlarmReset.
+                this.errorCode = -1;
             }
         }
 
@@ -367,7 +369,7 @@ namespace QualeRio
             }
             catch (Exception ex)
             {
-                // As with the other methods, a failure is only logged. isIxVectorSpeed,
+                // As with most other methods, a failure is only logged. isIxVectorSpeed,
                 // ixSpeedMode and ixSpeed may then be partly or wholly stale.
                 ucLogView.log.Add(_IxIndex.ixIndex.ToString(), "IxGetSpeedPattern", ex);
             }
