@@ -87,27 +87,27 @@ namespace QualeRio
                         // reach the module carrying the axis. The reset input is driven high with
                         // 1, held for 100 ms and released with 0, the same pulse as the PCI and
                         // cEIP cases.
-                        WelredexRTEX.SafeNativeMethods.PmGnAlarmReset(this.deviceID, this.nodeID, axisList[axisNumber].ID, 1);
+                        errorCode = WelredexRTEX.SafeNativeMethods.PmGnAlarmReset(this.deviceID, this.nodeID, axisList[axisNumber].ID, 1);
                         ucLogView.log.Add(axisList[axisNumber].AxisName, "PmGnAlarmReset", $"deviceID = {this.deviceID}, nodeID = {this.nodeID}, value = 1", errorCode);
                         Thread.Sleep(100);
 
-                        WelredexRTEX.SafeNativeMethods.PmGnAlarmReset(this.deviceID, this.nodeID, axisList[axisNumber].ID, 0);
+                        errorCode = WelredexRTEX.SafeNativeMethods.PmGnAlarmReset(this.deviceID, this.nodeID, axisList[axisNumber].ID, 0);
                         ucLogView.log.Add(axisList[axisNumber].AxisName, "PmGnAlarmReset", $"deviceID = {this.deviceID}, nodeID = {this.nodeID}, value = 0", errorCode);
                         break;
                     case d.DevType.ML2_Pulse:
-                        WelredexMLink2.SafeNativeMethods.PmGnAlarmReset(this.deviceID, this.nodeID, axisList[axisNumber].ID, 1);
+                        errorCode = WelredexMLink2.SafeNativeMethods.PmGnAlarmReset(this.deviceID, this.nodeID, axisList[axisNumber].ID, 1);
                         ucLogView.log.Add(axisList[axisNumber].AxisName, "PmGnAlarmReset", $"deviceID = {this.deviceID}, nodeID = {this.nodeID}, value = 1", errorCode);
                         Thread.Sleep(100);
 
-                        WelredexMLink2.SafeNativeMethods.PmGnAlarmReset(this.deviceID, this.nodeID, axisList[axisNumber].ID, 0);
+                        errorCode = WelredexMLink2.SafeNativeMethods.PmGnAlarmReset(this.deviceID, this.nodeID, axisList[axisNumber].ID, 0);
                         ucLogView.log.Add(axisList[axisNumber].AxisName, "PmGnAlarmReset", $"deviceID = {this.deviceID}, nodeID = {this.nodeID}, value = 0", errorCode);
                         break;
                     case d.DevType.ML3_Pulse:
-                        ZalbeRel.SafeNativeMethods.PmGnAlarmReset(this.deviceID, this.nodeID, axisList[axisNumber].ID, 1);
+                        errorCode = ZalbeRel.SafeNativeMethods.PmGnAlarmReset(this.deviceID, this.nodeID, axisList[axisNumber].ID, 1);
                         ucLogView.log.Add(axisList[axisNumber].AxisName, "PmGnAlarmReset", $"deviceID = {this.deviceID}, nodeID = {this.nodeID}, value = 1", errorCode);
                         Thread.Sleep(100);
 
-                        ZalbeRel.SafeNativeMethods.PmGnAlarmReset(this.deviceID, this.nodeID, axisList[axisNumber].ID, 0);
+                        errorCode = ZalbeRel.SafeNativeMethods.PmGnAlarmReset(this.deviceID, this.nodeID, axisList[axisNumber].ID, 0);
                         ucLogView.log.Add(axisList[axisNumber].AxisName, "PmGnAlarmReset", $"deviceID = {this.deviceID}, nodeID = {this.nodeID}, value = 0", errorCode);
                         break;
                 }
@@ -192,8 +192,9 @@ namespace QualeRio
             }
             catch (Exception e)
             {
-                // The exception is only logged here, and no error code is set in this path.
+                // The exception is logged here, and -1 marks it in errorCode as in AlarmReset.
                 ucLogView.log.Add(axisList[axisNumber].AxisName, "SxMove", e);
+                this.errorCode = -1;
             }
         }
     }
