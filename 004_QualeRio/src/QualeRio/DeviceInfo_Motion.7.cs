@@ -285,6 +285,7 @@ namespace QualeRio
             mxAxesList.Clear();
             mxDistList.Clear();
             mxAxesList.Append(axesList[0].ToString());
+            axisMask += 1 << axesList[0];
             // The loop starts at 1 because the first axis is appended before the loop without a
             // leading comma. For example, axes {1, 4, 5} are logged as "1, 4, 5".
             for (int i = 1; i < numAxes; ++i)
@@ -310,6 +311,7 @@ namespace QualeRio
             // double.ToString uses the current culture, so on some systems 1.5 is logged as "1,5",
             // and that comma clashes with the list separator.
             mxDistList.Append(distList[0].ToString());
+            axisMask += 1 << axesList[0];
             for (int i = 1; i < numAxes; ++i)
             {
                 mxAxesList.AppendFormat(", {0}", axesList[i]);
