@@ -481,10 +481,10 @@ namespace QualeRio
                         // those buses every mapped bit becomes an axis; only MLink2 returns the
                         // driver code, and then only slaves whose type is 0 are added.
                         errorCode = GnGetNodeInfo(i, ref slaveInfo);
-                        // axisToIndex gets an entry before the type check, so on MLink2 a bit
-                        // whose slave type is not 0 still maps to axisList.Count, which is the
-                        // index the next added axis will take.
-                        axisToIndex.Add(i, axisList.Count);
+                        // axisToIndex gets an entry only for a bit that becomes an axis, and it
+                        // maps to axisList.Count, which is the index that axis will take.
+                        if (errorCode == -1 || (errorCode == 0 && slaveInfo.nSlaveType == 0x00))
+                            axisToIndex.Add(i, axisList.Count);
                         if (errorCode == -1)
                             axisList.Add(new AxisInfo(deviceType, deviceID, axisList.Count, i, false, (uint)deviceType, 0));
                         else if (errorCode == 0)
