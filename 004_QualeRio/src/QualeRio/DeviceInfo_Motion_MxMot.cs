@@ -119,6 +119,7 @@ namespace QualeRio
                 mxAxesList.Append(axesList[0].ToString());
                 mxDistList.Append(dirList[0].ToString());
                 axisMask += (0x01 << axesList[0]);
+                dirMask += (dirList[0] << axesList[0]);
                     
                 int axis;
                 // Runs numAxes - 1 times; arrays shorter than numAxes throw
@@ -128,9 +129,8 @@ namespace QualeRio
                     mxAxesList.AppendFormat(", {0}", axesList[axis]);
                     mxDistList.AppendFormat(", {0}", dirList[axis]);
                     axisMask += (0x01 << axesList[axis]);
-                    // The direction value is used as a shift count, so each entry lands on the bit
-                    // named by its value, not on the bit of its axis.
-                    dirMask += (0x01 << dirList[axis]);
+                    // The direction value is placed on the bit of its axis.
+                    dirMask += (dirList[axis] << axesList[axis]);
                 }
 
                 switch (deviceType)
