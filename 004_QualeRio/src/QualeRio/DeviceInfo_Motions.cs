@@ -46,6 +46,7 @@ namespace QualeRio
                     case d.DevType.EtherCAT:
                         if (axisList[axisNumber].isSlave)
                         {
+                            errorCode = 0;
                             // Switches the drive to Modes_of_Operation 1 (profile position) only
                             // when it reports another mode, so no extra write is sent when it is
                             // already set.
