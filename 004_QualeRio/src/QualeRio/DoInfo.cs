@@ -163,10 +163,9 @@ namespace QualeRio
                             ucLogView.log.Add(name, "COMILX_DO_PutOne", String.Format("channel = {0}. state = {1}", channel, value ? 1 : 0), errorCode, 1);
                             break;
                         case d.DevType.ceCM01A:
-                            // ceCM01A writes through the cedio call, even though its read uses the
-                            // cecnet call.
-                            errorCode = CEDLL.SafeNativeMethods.cedioOne_Put(channel, value ? 1 : 0);
-                            ucLogView.log.Add(name, "cedioOne_Put", String.Format("channel = {0}. state = {1}", channel, value ? 1 : 0), errorCode, 1);
+                            // ceCM01A writes through the cecnet call, matching its read.
+                            errorCode = CEDLL.SafeNativeMethods.cecnetDOOne_Put(channel, value ? 1 : 0);
+                            ucLogView.log.Add(name, "cecnetDOOne_Put", String.Format("channel = {0}. state = {1}", channel, value ? 1 : 0), errorCode, 1);
                             break;
                         case d.DevType.CNet:
                             errorCode = CNet.SafeNativeMethods.cmnDoPutOne(channel, value ? 1 : 0);
