@@ -575,7 +575,7 @@ namespace QualeRio
 						pComptSize += (uint)(mbMsg.Data[2] << 16);
 						pComptSize += (uint)(mbMsg.Data[3] << 24);
 					}
-					if (pFragSize != 0)
+					if (true)
 					{
 						ushort tmpFragSize = (ushort)(mbMsg.MbxHead[0] + (mbMsg.MbxHead[1] << 8));
 						pFragSize = (ushort)(tmpFragSize - SIZE_DGRAM_HEADER);
@@ -590,7 +590,7 @@ namespace QualeRio
 			}
 			else if (ccs == SCS_UPLD_SEG_RES)
 			{
-				if (pFragSize != 0)
+				if (true)
 				{
 					ushort tmpFragSize = (ushort)(mbMsg.MbxHead[0] + (mbMsg.MbxHead[1] << 8)); /// (Message size specification = message head size + length of SDO message)
 					if (tmpFragSize == SIZE_DGRAM_HEADER)
