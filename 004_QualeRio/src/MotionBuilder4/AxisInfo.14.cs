@@ -279,9 +279,10 @@ namespace MotionBuilder4 {
 
                         case d.DevType.ML2_Pulse:
                             // The escape distance comes back as an int into tempInt, and the
-                            // offset into tempDouble. The fields the setter sends are not
-                            // refreshed by this read.
+                            // offset into tempDouble. A successful read copies them into the
+                            // fields the setter sends.
                             errorCode = WelredexMLink2.SafeNativeMethods.PmHomeGetConfig(deviceID, nodeID, axisID, ref homeMode, ref homeDir, ref homeEzCount, ref tempInt, ref tempDouble);
+                            if (errorCode == 0) { homeEscapeDistance = tempInt; homeOffset = tempDouble; }
                             if (homeMode_f != homeMode) {
                                 // The logged escape distance and offset come from tempInt and
                                 // tempDouble. These are the values just read, not the cached
@@ -292,6 +293,7 @@ namespace MotionBuilder4 {
 
                         case d.DevType.ML3_Pulse:
                             errorCode = ZalbeRel.SafeNativeMethods.PmHomeGetConfig(deviceID, nodeID, axisID, ref homeMode, ref homeDir, ref homeEzCount, ref tempInt, ref tempDouble);
+                            if (errorCode == 0) { homeEscapeDistance = tempInt; homeOffset = tempDouble; }
                             if (homeMode_f != homeMode) {
                                 ucLogView.sLog.Add(axisName, "PmHomeGetConfig", string.Format("deviceID = {0}. nodeID = {1}. homeMode = {2} → {3}. homeDir = {4}. homeEzCount = {5}. homeEscapeDistance = {6}. homeOffset = {7}", deviceID, nodeID, homeMode_f, this.homeMode, homeDir, homeEzCount, tempInt, tempDouble), errorCode, 2);
                             }
@@ -299,6 +301,7 @@ namespace MotionBuilder4 {
 
                         case d.DevType.RTEX_Pulse:
                             errorCode = WelredexRTEX.SafeNativeMethods.PmHomeGetConfig(deviceID, nodeID, axisID, ref homeMode, ref homeDir, ref homeEzCount, ref tempInt, ref tempDouble);
+                            if (errorCode == 0) { homeEscapeDistance = tempInt; homeOffset = tempDouble; }
                             if (homeMode_f != homeMode) {
                                 ucLogView.sLog.Add(axisName, "PmHomeGetConfig", string.Format("deviceID = {0}. nodeID = {1}. homeMode = {2} → {3}. homeDir = {4}. homeEzCount = {5}. homeEscapeDistance = {6}. homeOffset = {7}", deviceID, nodeID, homeMode_f, this.homeMode, homeDir, homeEzCount, tempInt, tempDouble), errorCode, 2);
                             }
