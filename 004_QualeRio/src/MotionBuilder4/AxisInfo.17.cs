@@ -395,10 +395,12 @@ namespace MotionBuilder4
                             case d.DevType.EtherCAT:
                                 // The EtherCAT slave environment (master and ratio) is written
                                 // before the slave is started, so the slave starts with the
-                                // current settings. Both calls write the same errorCode, so the
-                                // check below sees the result of the start call.
+                                // current settings. The slave is started only after that call
+                                // succeeded, so the check below reflects both calls.
                                 TelmeTro.SafeNativeMethods.ecmMsCfg_SetSlvEnv(deviceID, axisID, masterAxis, msRatio, ref errorCode);
                                 ucLogView.sLog.Add(axisName, "ecmMsCfg_SetSlvEnv", string.Format("netID = {0}. masterAxis = {1}. msRatio = {2}", deviceID, masterAxis, msRatio), errorCode, 1);
+                                if (errorCode != 0)
+                                    break;
 
                                 TelmeTro.SafeNativeMethods.ecmMsCtl_StartSlv(deviceID, axisID, ref errorCode);
                                 ucLogView.sLog.Add(axisName, "ecmMsCtl_StartSlv", string.Format("netID = {0}", deviceID), errorCode, 1);
