@@ -172,7 +172,7 @@ namespace MotionBuilder4
                 try {
                     switch (deviceType) {
                         case d.DevType.PCI_Pulse:
-                            CMDLL.SafeNativeMethods.cmmSxOptSetSyncMode(axisID, value, syncAxis, syncMethod);
+                            errorCode = CMDLL.SafeNativeMethods.cmmSxOptSetSyncMode(axisID, value, syncAxis, syncMethod);
                             ucLogView.sLog.Add(axisName, "cmmSxOptSetSyncMode",
                                     string.Format("syncType = {0}. syncAxis = {1}. syncMethod = {2}", value, syncAxis, syncMethod),
                                     errorCode, Log.logTypes.INFO);
@@ -247,7 +247,7 @@ namespace MotionBuilder4
                 try {
                     switch (deviceType) {
                         case d.DevType.PCI_Pulse:
-                            CMDLL.SafeNativeMethods.cmmSxOptSetSyncMode(axisID, syncType, syncAxis, value);
+                            errorCode = CMDLL.SafeNativeMethods.cmmSxOptSetSyncMode(axisID, syncType, syncAxis, value);
                             ucLogView.sLog.Add(axisName, "cmmSxOptSetSyncMode",
                                     string.Format("syncType = {0}. syncAxis = {1}. syncMethod = {2}", syncType, syncAxis, value),
                                     errorCode, Log.logTypes.INFO);
