@@ -424,6 +424,7 @@ namespace MotionBuilder4
                         // For EtherCAT each mode reads the channel value with its own driver call,
                         // and errorCode is filled through the ref parameter.
                         case DevType.EtherCAT:
+                        case DevType.Soft_EtherCAT:
                             switch (aioMode)
                             {
                                 case aioMode.Volt:
