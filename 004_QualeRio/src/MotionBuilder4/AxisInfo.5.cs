@@ -153,7 +153,7 @@ namespace MotionBuilder4
                             {
                                 // The EtherCAT set call takes no source argument, unlike the other
                                 // drivers, which pass 1 for the feedback counter.
-                                errorCode = TelmeTro.SafeNativeMethods.ecmSxSt_SetCount(deviceID, axisID, value, ref errorCode);
+                                TelmeTro.SafeNativeMethods.ecmSxSt_SetCount(deviceID, axisID, value, ref errorCode);
                                 ucLogView.sLog.Add(axisName, "ecmSxSt_SetCount", string.Format("netID = {0}. count = {1}", deviceID, value), errorCode, 1);
                             }
                             break;
