@@ -710,26 +710,26 @@ namespace MotionBuilder4
                             deviceID), errorCode, 1);
                         break;
                     case DevType.RTEX_Pulse:
-                        // Node resets ignore the driver's result, so the log shows whatever
-                        // errorCode held before.
-                        WelredexRTEX.SafeNativeMethods.PmGnAlarmReset(deviceID, nodeID, axisList[axisNumber].ID,1);
+                        // Node resets keep each driver result in errorCode, which the log
+                        // shows.
+                        errorCode = WelredexRTEX.SafeNativeMethods.PmGnAlarmReset(deviceID, nodeID, axisList[axisNumber].ID,1);
                         ucLogView.sLog.Add(axisList[axisNumber].AxisName, "PmGnAlarmReset", String.Format("deviceID = {0}, nodeID = {1}, value = 1", deviceID, nodeID), errorCode, 1);
                         System.Threading.Thread.Sleep(100);
-                        WelredexRTEX.SafeNativeMethods.PmGnAlarmReset(deviceID, nodeID, axisList[axisNumber].ID, 0);
+                        errorCode = WelredexRTEX.SafeNativeMethods.PmGnAlarmReset(deviceID, nodeID, axisList[axisNumber].ID, 0);
                         ucLogView.sLog.Add(axisList[axisNumber].AxisName, "PmGnAlarmReset", String.Format("deviceID = {0}, nodeID = {1}, value = 0", deviceID, nodeID), errorCode, 1);
                         break;
                     case DevType.ML2_Pulse:
-                        WelredexMLink2.SafeNativeMethods.PmGnAlarmReset(deviceID, nodeID, axisList[axisNumber].ID, 1);
+                        errorCode = WelredexMLink2.SafeNativeMethods.PmGnAlarmReset(deviceID, nodeID, axisList[axisNumber].ID, 1);
                         ucLogView.sLog.Add(axisList[axisNumber].AxisName, "PmGnAlarmReset", String.Format("deviceID = {0}, nodeID = {1}, value = 1", deviceID, nodeID), errorCode, 1);
                         System.Threading.Thread.Sleep(100);
-                        WelredexMLink2.SafeNativeMethods.PmGnAlarmReset(deviceID, nodeID, axisList[axisNumber].ID, 0);
+                        errorCode = WelredexMLink2.SafeNativeMethods.PmGnAlarmReset(deviceID, nodeID, axisList[axisNumber].ID, 0);
                         ucLogView.sLog.Add(axisList[axisNumber].AxisName, "PmGnAlarmReset", String.Format("deviceID = {0}, nodeID = {1}, value = 0", deviceID, nodeID), errorCode, 1);
                         break;
                     case DevType.ML3_Pulse:
-                        ZalbeRel.SafeNativeMethods.PmGnAlarmReset(deviceID, nodeID, axisList[axisNumber].ID, 1);
+                        errorCode = ZalbeRel.SafeNativeMethods.PmGnAlarmReset(deviceID, nodeID, axisList[axisNumber].ID, 1);
                         ucLogView.sLog.Add(axisList[axisNumber].AxisName, "PmGnAlarmReset", String.Format("deviceID = {0}, nodeID = {1}, value = 1", deviceID, nodeID), errorCode, 1);
                         System.Threading.Thread.Sleep(100);
-                        ZalbeRel.SafeNativeMethods.PmGnAlarmReset(deviceID, nodeID, axisList[axisNumber].ID, 0);
+                        errorCode = ZalbeRel.SafeNativeMethods.PmGnAlarmReset(deviceID, nodeID, axisList[axisNumber].ID, 0);
                         ucLogView.sLog.Add(axisList[axisNumber].AxisName, "PmGnAlarmReset", String.Format("deviceID = {0}, nodeID = {1}, value = 0", deviceID, nodeID), errorCode, 1);
                         break;
                 }
