@@ -168,10 +168,10 @@ namespace MotionBuilder4
 
                         errorCode = GnGetNodeInfo(i, ref di);
 
-                        // The index mapping is added before the node-info check, so an axis whose
-                        // node reports a non-zero slave type still gets an axisToIndex entry. That
-                        // entry points at the slot the next added axis will take.
-                        axisToIndex.Add(i, axisList.Count);
+                        // The index mapping is added only for a bit that becomes an axis, and
+                        // points at the slot that axis takes.
+                        if (errorCode == -1 || (errorCode == 0 && di.nSlaveType == 0))
+                            axisToIndex.Add(i, axisList.Count);
 
                         // GnGetNodeInfo forces -1 for RTEX, MLink3 and SSCNET3, so those types
                         // always add the axis here. Only MLink2 returns the driver code and
