@@ -212,9 +212,10 @@ namespace MotionBuilder4
             }
             catch (System.Exception ex)
             {
-                // The failure is logged under IxStopEmg, and errorCode still holds the previous
-                // call's value.
+                // The failure is logged under IxStopEmg, and -1 in errorCode marks it for the
+                // caller.
                 ucLogView.sLog.Add(mapIndex.ToString(), "IxStopEmg", ex.Message.ToString(), 100, 0);
+                errorCode = -1;
             }
         }
 
