@@ -99,6 +99,7 @@ namespace MotionBuilder4
                 // out of range for axisList, this handler indexes axisList again and throws out of
                 // the method.
                 ucLogView.sLog.Add(axisList[axisNumber].AxisName, "SxMove", ex.Message.ToString(), 100, 0);
+                errorCode = -1;
             }
         }
         /// <summary>
