@@ -2126,14 +2126,13 @@ namespace ElvaVia
         public override void ResetAlarm()
         {
             // The alarm reset is driven as a pulse: assert 1, hold, then release with 0. The
-            // return codes of both native calls are discarded, so the errorCode written to these
-            // two log entries is whatever the previous hardware call left behind.
-            WelredexMLink2.SafeNativeMethods.PmGnAlarmReset(motInfo.ID, NodeID, ID, 1); //true
+            // return code of each native call goes to errorCode, which its log entry shows.
+            errorCode = WelredexMLink2.SafeNativeMethods.PmGnAlarmReset(motInfo.ID, NodeID, ID, 1); //true
             Log.Add(new LogInfo(axisName, "PmGnAlarmReset", string.Format("deviceID : {0}, nodeID : {1}, axisID : {2} value : 1", motInfo.ID, NodeID, ID), errorCode, LogLevel.CMD));
             // Holds the reset line asserted for 100 ms before releasing it, and blocks the calling
             // thread for that time. Removing the pause would send 1 and 0 back to back.
             Thread.Sleep(100);
-            WelredexMLink2.SafeNativeMethods.PmGnAlarmReset(motInfo.ID, NodeID, ID, 0); //false
+            errorCode = WelredexMLink2.SafeNativeMethods.PmGnAlarmReset(motInfo.ID, NodeID, ID, 0); //false
             Log.Add(new LogInfo(axisName, "PmGnAlarmReset", string.Format("deviceID : {0}, nodeID : {1}, axisID : {2} value : 0", motInfo.ID, NodeID, ID), errorCode, LogLevel.CMD));
         }
     }
