@@ -1589,14 +1589,13 @@ namespace ElvaVia {
         /// from the UI thread freezes the form for that time.
         /// </summary>
         public override void ResetAlarm() {
-            // The return codes of both reset calls are not assigned, so errorCode in the two log
-            // entries holds whatever the previous controller call left there.
-            SafeNativeMethods.PmGnAlarmReset(motInfo.ID, NodeID, ID, 1);
+            // The return code of each reset call goes to errorCode, which its log entry shows.
+            errorCode = SafeNativeMethods.PmGnAlarmReset(motInfo.ID, NodeID, ID, 1);
             Log.Add(new LogInfo(axisName, "PmGnAlarmReset", string.Format("deviceID : {0}, nodeID : {1}, axisID : {2} value : 1", motInfo.ID, NodeID, ID), errorCode, LogLevel.CMD));
             // This 100 ms is the width of the reset pulse. The two writes must stay in this order,
             // with the delay between them.
             Thread.Sleep(100);
-            SafeNativeMethods.PmGnAlarmReset(motInfo.ID, NodeID, ID, 0);
+            errorCode = SafeNativeMethods.PmGnAlarmReset(motInfo.ID, NodeID, ID, 0);
             Log.Add(new LogInfo(axisName, "PmGnAlarmReset", string.Format("deviceID : {0}, nodeID : {1}, axisID : {2} value : 0", motInfo.ID, NodeID, ID), errorCode, LogLevel.CMD));
         }
     }
