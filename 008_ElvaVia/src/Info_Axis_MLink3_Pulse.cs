@@ -1672,12 +1672,12 @@ namespace ElvaVia
         {
             // The alarm reset is pulsed: 1 is asserted, held for 100 ms, then released with 0.
             // Dropping the sleep or the second call would leave the reset line asserted or shorten
-            // the pulse. The return codes are not captured, so both log entries carry whatever
-            // errorCode the previous call left.
-            SafeNativeMethods.PmGnAlarmReset(motInfo.ID, NodeID, ID, 1);
+            // the pulse. The return code of each call goes to errorCode, which its log entry
+            // shows.
+            errorCode = SafeNativeMethods.PmGnAlarmReset(motInfo.ID, NodeID, ID, 1);
             Log.Add(new LogInfo(axisName, "PmGnAlarmReset", string.Format("deviceID : {0}, nodeID : {1}, axisID : {2} value : 1", motInfo.ID, NodeID, ID), errorCode, LogLevel.CMD));
             Thread.Sleep(100);
-            SafeNativeMethods.PmGnAlarmReset(motInfo.ID, NodeID, ID, 0);
+            errorCode = SafeNativeMethods.PmGnAlarmReset(motInfo.ID, NodeID, ID, 0);
             Log.Add(new LogInfo(axisName, "PmGnAlarmReset", string.Format("deviceID : {0}, nodeID : {1}, axisID : {2} value : 0", motInfo.ID, NodeID, ID), errorCode, LogLevel.CMD));
         }
     }
