@@ -688,9 +688,7 @@ namespace ElvaVia
                 try
                 {
                     int errcode = 0;
-                    // Here the driver's return value is written into errcode, replacing what the
-                    // ref argument set.
-                    errcode = SafeNativeMethods.ecmSxSt_SetCount(motInfo.ID, ID, value, ref errcode);
+                    SafeNativeMethods.ecmSxSt_SetCount(motInfo.ID, ID, value, ref errcode);
                     Log.Add(new LogInfo(axisName, "ecmSxSt_SetCount"
                            , string.Format("netID = {0}. count = {1}", motInfo.ID, value), errcode, LogLevel.CMD));
 
