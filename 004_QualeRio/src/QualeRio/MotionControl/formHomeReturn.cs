@@ -122,19 +122,22 @@ namespace QualeRio.MotionControl
     {
       // An empty box is set to "0", which raises TextChanged again before the value is parsed.
       if(rbxOffDis.Text.Length == 0)   rbxOffDis.Text = "0";
-      Axes.Axis.Home_Offset = Convert.ToDouble(rbxOffDis.Text);
+      double offset;
+      if (double.TryParse(rbxOffDis.Text, out offset))   Axes.Axis.Home_Offset = offset;
     }
 
     private void tbxEscapeDist_TextChanged(object sender, System.EventArgs e)
     {
       if(tbxEscapeDist.Text.Length == 0)   tbxEscapeDist.Text = "0";
-      Axes.Axis.Home_EscapeDistance = Convert.ToDouble(tbxEscapeDist.Text);
+      double escape;
+      if (double.TryParse(tbxEscapeDist.Text, out escape))   Axes.Axis.Home_EscapeDistance = escape;
     }
 
     private void tbxEzCnt_TextChanged(object sender, System.EventArgs e)
     {
       if(tbxEzCnt.Text.Length == 0)   tbxEzCnt.Text = "0";
-      Axes.Axis.Home_EzCount = Convert.ToInt32(tbxEzCnt.Text);
+      int ezCount;
+      if (int.TryParse(tbxEzCnt.Text, out ezCount))   Axes.Axis.Home_EzCount = ezCount;
     }
     private void Tbx_Click(object sender, System.EventArgs e)
     {
@@ -179,8 +182,8 @@ namespace QualeRio.MotionControl
       // The saved mode is found by its text in the list rather than by index, because EtherCAT
       // list positions differ from mode numbers.
       cbxHomeMode.SelectedIndex = f.ArrayFind(ElvaVia.Item.homeMode, Axes.Axis.Home_Mode.ToString());
-      // Index 1 is chosen as the default position-clear mode whenever the list has items.
-      if(cbxPosClrMode.Items.Count > 0)   cbxPosClrMode.SelectedIndex = 1;
+      // A pulse device shows its axis's stored position-clear mode; index 1 is the default otherwise.
+      if(cbxPosClrMode.Items.Count > 0)   cbxPosClrMode.SelectedIndex = WelredexSys.Device.DeviceProperty == DeviceProperty.PULSE ? Axes.Axis.Home_PosClrMode : 1;
     }
 
     private void formHomeReturn_Load(object sender, System.EventArgs e)
