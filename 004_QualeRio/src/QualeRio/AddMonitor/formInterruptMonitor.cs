@@ -149,7 +149,7 @@ namespace QualeRio.AddMonitor
                 {
                     if (flag1 != 0)
                         for (int i = 0; i < selectedAxisCount; i++)
-                            if (((flag1 >> selectedAxisList[i]) & 1) == 1)
+                            if (selectedAxisList[i] < 32 && ((flag1 >> selectedAxisList[i]) & 1) == 1)
                             {
                                 interruptAxis = selectedAxisList[i];
                                 break;
@@ -157,7 +157,7 @@ namespace QualeRio.AddMonitor
 
                     if (flag2 != 0)
                         for (int i = 0; i < selectedAxisCount; i++)
-                            if (((flag2 >> (selectedAxisList[i] - 32)) & 1) == 1)
+                            if (selectedAxisList[i] >= 32 && ((flag2 >> (selectedAxisList[i] - 32)) & 1) == 1)
                             {
                                 interruptAxis = selectedAxisList[i];
                                 break;
