@@ -715,17 +715,20 @@ namespace MotionBuilder4
         internal void edtPosY0_TextChanged(object sender, EventArgs e)
         {
             if (edtPosY0.Text.Length == 0) edtPosY0.Text = "0";
-            P0[1] = Convert.ToDouble(edtPosY0.Text);
+            double y0;
+            if (double.TryParse(edtPosY0.Text, out y0)) P0[1] = y0;
         }
         internal void edtPosX1_TextChanged(object sender, EventArgs e)
         {
             if (edtPosX1.Text.Length == 0) edtPosX1.Text = "0";
-            P1[0] = Convert.ToDouble(edtPosX1.Text);
+            double x1;
+            if (double.TryParse(edtPosX1.Text, out x1)) P1[0] = x1;
         }
         internal void edtPosY1_TextChanged(object sender, EventArgs e)
         {
             if (edtPosY1.Text.Length == 0) edtPosY1.Text = "0";
-            P1[1] = Convert.ToDouble(edtPosY1.Text);
+            double y1;
+            if (double.TryParse(edtPosY1.Text, out y1)) P1[1] = y1;
         }
         internal void edtInterval_TextChanged(object sender, EventArgs e)
         {
