@@ -256,6 +256,7 @@ namespace QualeRio.MotionControl
         private void Helical_ECAT(int dir)
         {
             int count = 0;
+            this.mapMask = 0;
             for (int i = 0; i < formAxisList.helAxesList.Count(); i++)
             {
                 if (formAxisList.helAxesList[i] == -1) continue;
@@ -580,6 +581,11 @@ namespace QualeRio.MotionControl
             }
             else
             {
+                if (v.isRun.HasFlag(d.RunningState.IXARC))
+                {
+                    Log.Add(new LogInfo("formIxArc", "IxArcMove", "Arc repeat is running"));
+                    return;
+                }
                 // Repeat moves use their own map index. btnStop relies on this to decide which map
                 // to stop.
                 WelredexSys.Motion.IxMapAxes(this.repeatMapIndex, this.mapMask, 1, ref errorCode);
