@@ -85,7 +85,17 @@ namespace QualeRio
             {
                 // Controls and row styles are both cleared before RowCount is reset. Otherwise old
                 // rows would stay in place and the new cells would be placed after them.
+                var oldControls = new Control[tlpNavi.Controls.Count];
+                tlpNavi.Controls.CopyTo(oldControls, 0);
+                var oldFonts = new List<Font>();
+                foreach (Control old in oldControls)
+                    if (!ReferenceEquals(old.Font, tlpNavi.Font))
+                        oldFonts.Add(old.Font);
                 tlpNavi.Controls.Clear();
+                foreach (Control old in oldControls)
+                    old.Dispose();
+                foreach (Font oldFont in oldFonts)
+                    oldFont.Dispose();
                 tlpNavi.RowStyles.Clear();
                 if (Width != 0 && tlpNavi.ColumnStyles.Count > 2)
                 tlpNavi.ColumnStyles[1].Width = Width - 110;
