@@ -41,6 +41,7 @@ namespace QualeRio.MotionControl {
         private DevType prvDeviceType = DevType.cEIP;
         private bool isMouseUp = true;
         private bool isSetupAll = false;
+        private readonly object setupLock = new object();
         private IContainer components = null;
 
         public formHomeSetSpeed(frmMain pf) {
@@ -280,9 +281,13 @@ namespace QualeRio.MotionControl {
                 isSetupAll = false;
 
                 int speedMode = cbxSpeedMode.SelectedIndex;
+                // The boxes are read here on the UI thread; the worker below uses only these copies.
+                string[] speedText = new string[tbxSpeed.Length];
+                for (int i = 0; i < tbxSpeed.Length; i++) speedText[i] = tbxSpeed[i].Text;
                 // A hold of about 600 ms (six 100 ms polls) makes this an apply-to-all; releasing
                 // earlier sets isMouseUp and the thread exits without touching any axis.
                 Thread thrApply = new Thread ( (ThreadStart) (() => {
+                  try {
                     for (int i = 0; i < 6; i++) {
                         if (isMouseUp) return;
                         Thread.Sleep(100);
@@ -290,15 +295,19 @@ namespace QualeRio.MotionControl {
 
                     // Set before validation so that ApplySpeed, raised by the mouse-up, skips the
                     // single-axis apply even when the all-axis apply then stops on bad input.
-                    isSetupAll = true;
+                    lock (setupLock) {
+                        if (isMouseUp) return;
+                        isSetupAll = true;
+                    }
 
                     double val = 0;
 
                     // Every box must parse before any axis is written, so a partial apply never
                     // happens; the first bad box is blanked and the loop stops.
                     for (int i = 0; i < tbxSpeed.Length; i++) {
-                        if (!Double.TryParse(tbxSpeed[i].Text, out val)) {
-                            tbxSpeed[i].Text = "";
+                        if (!Double.TryParse(speedText[i], out val)) {
+                            int idx = i;
+                            tbxSpeed[idx].BeginInvoke(new Action(() => tbxSpeed[idx].Text = ""));
                             return;
                         }
                     }
@@ -308,12 +317,12 @@ namespace QualeRio.MotionControl {
                         WelredexSys.Motion[i].homeSpeedRatio[1]      = WelredexSys.Motion[i].homeSpeedRatio[0];
 
                         WelredexSys.Motion[i].axisHomeSpeedMode[0] = speedMode;
-                        WelredexSys.Motion[i].axisHomeWorkSpeed[0] = Convert.ToDouble(tbxWorkSpeed.Text);
-                        WelredexSys.Motion[i].axisHomeAccSpeed[0]  = Convert.ToDouble(tbxAcc.Text);
-                        WelredexSys.Motion[i].axisHomeDecSpeed[0]  = Convert.ToDouble(tbxDec.Text);
+                        WelredexSys.Motion[i].axisHomeWorkSpeed[0] = Convert.ToDouble(speedText[0]);
+                        WelredexSys.Motion[i].axisHomeAccSpeed[0]  = Convert.ToDouble(speedText[1]);
+                        WelredexSys.Motion[i].axisHomeDecSpeed[0]  = Convert.ToDouble(speedText[2]);
 
                         WelredexSys.Motion[i].axisHomeSpeedMode[1] = speedMode;
-                        WelredexSys.Motion[i].axisHomeWorkSpeed[1] = Convert.ToDouble(tbxPhase1.Text);
+                        WelredexSys.Motion[i].axisHomeWorkSpeed[1] = Convert.ToDouble(speedText[3]);
                         // Phase 1 accel and decel are taken as ten times the reverse speed of the
                         // current Axis, not of axis i, so every axis gets the same value.
                         WelredexSys.Motion[i].axisHomeAccSpeed[1]  = Axis.axisHomeWorkSpeed[1] * 10;
@@ -339,6 +348,8 @@ namespace QualeRio.MotionControl {
 
                     btnSetup.BeginInvoke(new Action(() => btnSetup.BackColor = Color.Transparent));
                     btnSetup.BeginInvoke(new Action(() => btnSetup.ForeColor = Color.Black));
+                  }
+                  catch (Exception err) { Log.Add(new LogInfo("formHomeSetSpeed", "btnAxis_MouseDown", err)); }
                 } ) );
                 thrApply.Start();
             }
@@ -353,7 +364,7 @@ namespace QualeRio.MotionControl {
         }
 
         private void ApplySpeed(object sender, EventArgs e) {
-            isMouseUp = true;
+            lock (setupLock) { isMouseUp = true; }
 
             try {
                 double val = 0;
@@ -375,6 +386,8 @@ namespace QualeRio.MotionControl {
                     }
                 }
 
+                if (Convert.ToDouble(tbxWorkSpeed.Text) == 0) return;
+
                 Axis.isApplyHomeRatioChange = true;
                 Axis.homeSpeedRatio[1]      = Axis.homeSpeedRatio[0];
                 
@@ -384,7 +397,7 @@ namespace QualeRio.MotionControl {
                 Axis.axisHomeDecSpeed[0]  = Convert.ToDouble(tbxDec.Text);
                 // Phase 1 keeps the same accel-to-speed proportion as phase 0. Example: work 1000,
                 // accel 5000 gives 5, so a reverse speed of 200 gets accel and decel 1000. A work
-                // speed of 0 makes this ratio infinite or NaN.
+                // speed of 0 is not applied above.
                 double accDivRatio = Axis.axisHomeAccSpeed[0] / Axis.axisHomeWorkSpeed[0];
 
                 Axis.axisHomeSpeedMode[1] = cbxSpeedMode.SelectedIndex;
