@@ -774,7 +774,7 @@ namespace QualeRio.MotionControl
     /// </summary>
     private void btnStart_Click(object sender, EventArgs e)
     {
-      if (lvwItem.Items.Count == 0) return;
+      if (lvwItem.Items.Count == 0 || (worker != null && worker.IsBusy)) return;
 
       if (!isPerform)
       {
@@ -1775,7 +1775,7 @@ namespace QualeRio.MotionControl
       if (Mode == OperMode.Setup_Torque)
       {
         // Rows beyond the recorded steps have no stored data.
-        if (positionList.Count == 0) return;
+        if (positionList.Count <= pRow) return;
         for (int i = 0; i < positionList[pRow].Count; i++)
         {
           lvwMicroStepItem.Items.Add(i.ToString());
@@ -1821,6 +1821,8 @@ namespace QualeRio.MotionControl
         lvwItem.Items[i].SubItems[0].Text = (i - 1).ToString();
       }
       this.lvwItem.Items.Remove(this.lvwItem.FocusedItem);
+      if (selectedRowIndex < targetPosition.Count) targetPosition.RemoveAt(selectedRowIndex);
+      if (selectedRowIndex < positionList.Count) positionList.RemoveAt(selectedRowIndex);
 
       if (selectedRowIndex >= lvwItem.Items.Count) selectedRowIndex = lvwItem.Items.Count - 1;
       if (selectedRowIndex < 0) return;
