@@ -110,6 +110,18 @@ namespace Tests
             Reaches(axis, 0);
         }
 
+        // A negative offset typed into Home's box sets the axis's home offset; the lone minus sign on the way does not fail.
+        [Fact]
+        public void Home_TakesANegativeOffsetAsItIsTyped()
+        {
+            Select(d.DevType.RTEX);
+            Axis.CurrentAxis = Device.CurrentMotion[2];
+            if (!Btn("rbBtnHomeReturn").Checked) Btn("rbBtnHomeReturn").PerformClick();
+            var offset = Form.Get<TextBox>(Window<formHomeReturn>("HomeReturn"), "edtOffDis");
+            foreach (string text in new[] { "-", "-2", "-25" }) offset.Text = text;
+            Assert.Equal(-25, Axis.CurrentAxis.HomeOffset);
+        }
+
         // On EtherCAT the screen shows the drive's own homing method ("MODE n : ...", found by its number) and homes by it.
         [Fact]
         public void Home_OnEtherCAT_ShowsTheDrivesMethodAndHomesByIt()
@@ -278,6 +290,26 @@ namespace Tests
             Form.Get<Button>(mpr, "btnMoveP").PerformClick();
             Reaches(board.Axes[0], 900);
             Reaches(board.Axes[1], -200);
+            Btn("rbBtnMprLin2X").PerformClick();
+        }
+
+        // MPR2X (EtherCAT): the path runs on the two axes chosen in the setup.
+        [Fact]
+        public void Mpr2X_RunsTheAxesChosenInTheSetup()
+        {
+            var board = Ecat();
+            Open("rbBtnMprLin2X");
+            var mpr = Window<formMprLin2X>("Mpr2X");
+            var setup = Form.Get<formMprLin2X.MprSetup>(mpr, "pgSetup");
+            setup.AxisX = Item.axisNumber[2]; setup.AxisY = Item.axisNumber[3];
+            Form.Call(mpr, "btnRegister_Click");
+            var point = Form.Get<formMprLin2X.MprPoint>(mpr, "pgPoint");
+            point.PositionX = "400"; point.PositionY = "-250"; point.RoundData = "0";
+            Form.Call(mpr, "btnRegister_Click");
+            Form.Get<Button>(mpr, "btnMoveP").PerformClick();
+            Reaches(board.Axes[2], 400);
+            Reaches(board.Axes[3], -250);
+            Assert.Equal(new[] { 0.0, 0 }, board.Axes.Take(2).Select(a => a.Command));
             Btn("rbBtnMprLin2X").PerformClick();
         }
 

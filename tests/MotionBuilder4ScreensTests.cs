@@ -58,6 +58,18 @@ namespace Tests
             Assert.Equal("300000", rows[3]);
         }
 
+        // Gantry: a step count the grid emptied (it empties a bad value) is refused by Register, which lists nothing.
+        [Fact]
+        public void Gantry_RegisterRefusesAnEmptiedStepCount()
+        {
+            Select(d.DevType.EtherCAT);
+            Open("rbBtnGantry");
+            var gantry = Window<formGantry>("Gantry");
+            Form.Set(Form.Get<object>(gantry, "pgSetup"), "StepCount", "");
+            Form.Call(gantry, "btnRegister_Click");
+            Assert.Empty(Form.Get<ListView>(gantry, "lvwItem").Items);
+        }
+
         // AutoTrq sends the torque, the limit condition and the enable to the current EtherCAT axis; a bad value sends nothing.
         [Fact]
         public void AutoTorque_SendsItsSettingsToTheDrive()
