@@ -118,7 +118,7 @@ namespace QualeRio.AddMonitor
             if (pf.btnAutoScroll.Checked)
                 rtbLog.Invoke(new Action(rtbLog.GoEnd));
 
-            // Only the first "\r\n" in a chunk closes an entry; the rest stays in sb. The +2 keeps
+            // Each "\r\n" in a chunk closes an entry; the unfinished tail stays in sb. The +2 keeps
             // the break in the entry: sb "ab" plus chunk "c\r\nde" queues "abc\r\n" and leaves
             // "de".
             if (e.Contents.Contains("\r\n"))
@@ -130,6 +130,14 @@ namespace QualeRio.AddMonitor
 
                 sb.Clear();
                 sb.Append(e.Contents.Substring(endIndex, e.Contents.Length - endIndex));
+                while (sb.ToString().Contains("\r\n"))
+                {
+                    tempLog = sb.ToString();
+                    endIndex = tempLog.IndexOf("\r\n") + 2;
+                    LazySingleTone<DllLogData>.t.logList.Enqueue(tempLog.Substring(0, endIndex));
+                    sb.Clear();
+                    sb.Append(tempLog.Substring(endIndex, tempLog.Length - endIndex));
+                }
             }
             else
             {
