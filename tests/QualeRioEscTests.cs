@@ -30,6 +30,31 @@ namespace Tests
             finally { start.Checked = false; Close("rbBtnRegister"); }
         }
 
+        // Register's file logging with no axis checked: the flush when it stops (on a pool thread) has no axis to name its
+        // file by, and the program goes on (it ended the whole program).
+        [Fact]
+        public void Register_FileLoggingWithNoAxisStopsAndFlushes()
+        {
+            Scan();
+            Select(DevType.PCI_Pulse);
+            var reg = Open<formReadRegister>("rbBtnRegister");
+            var start = Form.Get<CheckBox>(reg, "chkStart");
+            var buf = Form.Get<Label>(reg, "lblBuf2");
+            try
+            {
+                foreach (TreeNode axis in Form.Get<TreeView>(reg, "tvwAxisList").Nodes[0].Nodes) axis.Checked = false;
+                Form.Get<RadioButton>(reg, "rdoFile").Checked = true;
+                start.Checked = true;
+                Pump(() => buf.Text != "0");
+                start.Checked = false;
+                Pump(() => buf.Text == "0");
+                System.Threading.Thread.Sleep(300);
+                Form.DoEvents();
+                Assert.Equal("0", buf.Text);
+            }
+            finally { start.Checked = false; Form.Get<RadioButton>(reg, "rdoMonitor").Checked = true; Close("rbBtnRegister"); }
+        }
+
         // ESC state: the chip and the ports' links of a slave, read from its ESC registers; Prev wraps to the last slave.
         [Fact]
         public void EscState_ShowsTheSlavesChipAndLinks()
