@@ -310,9 +310,17 @@ namespace MotionBuilder4
         private void pgParam_PropertyValueChanged(object s, PropertyValueChangedEventArgs e)
         {
             // Only string values are handled, because each case parses the text with Convert. A
-            // string that is not a number, or is out of range for UInt16 or UInt32, throws here.
+            // string that is not a number, or is out of range for UInt16 or UInt32, is put back.
             if (e.ChangedItem.Value as string == null)
                 return;
+
+            ulong parsed;
+            if (!ulong.TryParse(e.ChangedItem.Value as string, out parsed) || parsed > (e.ChangedItem.Label.StartsWith("Torq_") ? ushort.MaxValue : uint.MaxValue))
+            {
+                UpdatePG();
+                pgParam.Refresh();
+                return;
+            }
 
             int iCardID = Device.CurrentMotion.ID;
             int iAxisID = Device.CurrentMotion[axisNumber].ID;
