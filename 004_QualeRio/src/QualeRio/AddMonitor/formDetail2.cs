@@ -100,7 +100,7 @@ namespace QualeRio.AddMonitor
             }
 
             // Splits incoming chunks into complete lines for logList, keeping any unfinished tail
-            // in sb. Only the text up to the first "\r\n" is queued; the rest waits in sb. For
+            // in sb. Each line up to a "\r\n" is queued; the unfinished rest waits in sb. For
             // example, with sb "ab" and Contents "c\r\nde", the entry "abc\r\n" is queued and sb
             // keeps "de".
             if (e.Contents.Contains("\r\n"))
@@ -113,6 +113,14 @@ namespace QualeRio.AddMonitor
                 LazySingleTone<DllLogData>.t.logList.Enqueue(sb.ToString());
                 sb.Clear();
                 sb.Append(e.Contents.Substring(endIndex, e.Contents.Length - endIndex));
+                while (sb.ToString().Contains("\r\n"))
+                {
+                    tempLog = sb.ToString();
+                    endIndex = tempLog.IndexOf("\r\n") + 2;
+                    LazySingleTone<DllLogData>.t.logList.Enqueue(tempLog.Substring(0, endIndex));
+                    sb.Clear();
+                    sb.Append(tempLog.Substring(endIndex, tempLog.Length - endIndex));
+                }
             }
             else
             {
@@ -260,7 +268,7 @@ namespace QualeRio.AddMonitor
 
         private void btnSearchPrv_Click(object sender, EventArgs e)
         {
-            int findIndex = 0;
+            int findIndex = -1;
             searchString = cbxSearch.Text;
             // A caret at 0 searches backward from the end of the text instead.
             if(rtbLog.SelectionStart == 0) rtbLog.SelectionStart = rtbLog.TextLength;
@@ -427,7 +435,7 @@ namespace QualeRio.AddMonitor
                 if (newLine < rtbLog.Lines.Length)
                 {
                     int newIndex = rtbLog.GetFirstCharIndexFromLine(newLine);
-                    rtbLog.Select(newIndex, newIndex + 1);
+                    rtbLog.Select(newIndex, 0);
                     rtbLog.ScrollToCaret();
                 }
             }
