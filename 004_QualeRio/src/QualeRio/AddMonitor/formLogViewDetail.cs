@@ -270,7 +270,7 @@ namespace QualeRio.AddMonitor
 
         public void FindNext()
         {
-            int index = 0;
+            int index = -1;
             searchString = cbxSearch.Text;
             if (searchString.Length > 0)
                 index = FindMyText(searchString.Trim(), start, rtbLog.Text.Length, RichTextBoxFinds.None);
@@ -288,7 +288,7 @@ namespace QualeRio.AddMonitor
 
         private void btnSearchPrv_Click(object sender, EventArgs e)
         {
-            int index = 0;
+            int index = -1;
             searchString = cbxSearch.Text;
             // With the caret at 0, the backward search wraps to the end of the text.
             if (rtbLog.SelectionStart == 0)
@@ -324,7 +324,7 @@ namespace QualeRio.AddMonitor
                 if (scrollLine < rtbLog.Lines.Length)
                 {
                     firstChar = rtbLog.GetFirstCharIndexFromLine(scrollLine);
-                    rtbLog.Select(firstChar, firstChar + 1);
+                    rtbLog.Select(firstChar, 0);
                     rtbLog.ScrollToCaret();
                     rtbLog.Select(startIndex, index);
                 }
@@ -414,7 +414,7 @@ namespace QualeRio.AddMonitor
             string searcahString = string.Empty;
 
             if (rtbSearchAll.Lines.Count() == 0) return;
-            if (prvSelectedLine != -1)
+            if (prvSelectedLine != -1 && prvSelectedLine < rtbLog.Lines.Length)
             {
                 // The line bolded last time is unbolded using its stored start and line number.
                 rtbLog.Select(prvSelectedStart, rtbLog.Lines[prvSelectedLine].Length);
@@ -428,6 +428,7 @@ namespace QualeRio.AddMonitor
             // Only the first occurrence of the line text is found, so duplicate lines jump to the
             // earliest one.
             int index = rtbLog.Find(searcahString, RichTextBoxFinds.None);
+            if (index < 0) return;
             rtbLog.Select(index, 1);
             selectedLine = rtbLog.GetLineFromCharIndex(index);
             // This refreshes topLine and bottomLine for the check below.
@@ -446,7 +447,7 @@ namespace QualeRio.AddMonitor
                 if (scrollLine < rtbLog.Lines.Length)
                 {
                     firstChar = rtbLog.GetFirstCharIndexFromLine(scrollLine);
-                    rtbLog.Select(firstChar, firstChar + 1);
+                    rtbLog.Select(firstChar, 0);
                     rtbLog.ScrollToCaret();
                 }
             }
