@@ -703,7 +703,7 @@ namespace QualeRio.AddMonitor
 
         private void btnSearchNext_Click(object sender, EventArgs e)
         {
-            int searchedStartIndex = 0;
+            int searchedStartIndex = -1;
             searchString = cbxSearch.Text;
             if (searchString.Length > 0)
                 searchedStartIndex = FindMyText(searchString.Trim(), start, rtbLog.Text.Length, RichTextBoxFinds.None);
@@ -722,7 +722,7 @@ namespace QualeRio.AddMonitor
 
         private void btnSearchPrv_Click(object sender, EventArgs e)
         {
-            int searchedStartIndex = 0;
+            int searchedStartIndex = -1;
             searchString = cbxSearch.Text;
 
             // When the caret is at the very start, the backward search wraps around and begins
@@ -772,7 +772,7 @@ namespace QualeRio.AddMonitor
                 {
                     middleIndex = rtbLog.GetFirstCharIndexFromLine(middleLineIndex);
 
-                    rtbLog.Select(middleIndex, middleIndex + 1);
+                    rtbLog.Select(middleIndex, 0);
                     rtbLog.ScrollToCaret();
 
                     rtbLog.Select(startIndex, searchStrLength);
@@ -894,7 +894,7 @@ namespace QualeRio.AddMonitor
             int currSelectedLine = -1;
 
             // 색 원상복귀
-            if (prvSelectedLine != -1)
+            if (prvSelectedLine != -1 && prvSelectedLine < rtbLog.Lines.Length)
             {
                 rtbLog.Select(prvSelectedStart, rtbLog.Lines[prvSelectedLine].Length);
                 rtbLog.SelectionFont = new Font(rtbLog.Font, FontStyle.Regular);
@@ -928,7 +928,7 @@ namespace QualeRio.AddMonitor
                 {
                     middleIndex = rtbLog.GetFirstCharIndexFromLine(middleLineIndex);
 
-                    rtbLog.Select(middleIndex, middleIndex + 1);
+                    rtbLog.Select(middleIndex, 0);
                     rtbLog.ScrollToCaret();
                 }
             }
