@@ -835,7 +835,7 @@ namespace MotionBuilder4
         /// </summary>
         private void btnSearchNext_Click(object sender, EventArgs e)
         {
-            int index = 0;
+            int index = -1;
             searchString = cbxSearch.Text;
             if (searchString.Length > 0)
                 index = FindMyText(searchString.Trim(), start, rtbLog.Text.Length, RichTextBoxFinds.None);
@@ -857,7 +857,7 @@ namespace MotionBuilder4
         /// </summary>
         private void btnSearchPrv_Click(object sender, EventArgs e)
         {
-            int index = 0;
+            int index = -1;
             searchString = cbxSearch.Text;
             // When the caret is at position 0, a reverse search wraps around and starts from the
             // end of the text.
@@ -901,7 +901,7 @@ namespace MotionBuilder4
                 if (num2 < rtbLog.Lines.Length)
                 {
                     st = rtbLog.GetFirstCharIndexFromLine(num2);
-                    rtbLog.Select(st, st + 1);
+                    rtbLog.Select(st, 0);
                     rtbLog.ScrollToCaret();
                     rtbLog.Select(startIndex, endIndex);
                 }
@@ -1026,7 +1026,7 @@ namespace MotionBuilder4
                 return;
             int mouseIndex = -1;
 
-            if (prvSelectedLine != -1)
+            if (prvSelectedLine != -1 && prvSelectedLine < rtbLog.Lines.Length)
             {
                 // The line that was bolded on the previous click is returned to regular weight
                 // before a new line is highlighted.
@@ -1055,7 +1055,7 @@ namespace MotionBuilder4
                 if (num2 < rtbLog.Lines.Length)
                 {
                     st = rtbLog.GetFirstCharIndexFromLine(num2);
-                    rtbLog.Select(st, st + 1);
+                    rtbLog.Select(st, 0);
                     rtbLog.ScrollToCaret();
                 }
             }
