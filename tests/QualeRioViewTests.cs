@@ -225,6 +225,31 @@ namespace Tests
             finally { Close("rbBtnPMonitor"); }
         }
 
+        // Performance: a threshold typed that is not a number goes back to the stored one (its conversion threw out of the grid).
+        [Fact]
+        public void Performance_ThresholdNotANumber_GoesBack()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var mon = Open<formPMonitor>("rbBtnPMonitor");
+            try
+            {
+                var grid = Form.Get<PropertyGrid>(mon, "pgParam");
+                var param = Form.Get<formPMonitor.PMonitorParam>(mon, "pMonitorParam");
+                string stored = param.Torq_Accel;
+                param.Torq_Accel = "abc";
+                grid.Refresh();
+                GridItem row = grid.SelectedGridItem;
+                while (row.Parent != null) row = row.Parent;
+                Func<GridItem, System.Collections.Generic.IEnumerable<GridItem>> walk = null;
+                walk = x => new[] { x }.Concat(x.GridItems.Cast<GridItem>().SelectMany(y => walk(y)));
+                row = walk(row).First(x => x.PropertyDescriptor != null && x.Label.Trim() == "Torq_Accel");
+                Form.Call(mon, "pgParam_PropertyValueChanged", new PropertyValueChangedEventArgs(row, stored));
+                Assert.Equal(stored, param.Torq_Accel);
+            }
+            finally { Close("rbBtnPMonitor"); }
+        }
+
         // Graph samples the current axis while Start is down: a move made on the board shows in its last sample.
         [Fact]
         public void Graph_PlotsTheCurrentAxissMove()
