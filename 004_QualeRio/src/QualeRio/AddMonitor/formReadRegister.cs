@@ -352,7 +352,12 @@ namespace QualeRio.AddMonitor {
                     Log.Add(new LogInfo(this.Text, "UpdateLog", ex));
                     // This runs on a pool thread, so the checkbox is changed through the UI
                     // thread. Unchecking it clears isFileLogging, which ends this loop.
-                    chkStart.BeginInvoke((Action)(() => chkStart.Checked = false));
+                    try {
+                        chkStart.BeginInvoke((Action)(() => chkStart.Checked = false));
+                    }
+                    catch (InvalidOperationException) {
+                        // The form may already be closed; closing has cleared isFileLogging.
+                    }
                 }
                 // interval comes from FileLogStart. It falls back to 10 ms when the text is not a
                 // number.
