@@ -375,12 +375,10 @@ namespace QualeRio.Config
 
                         } //  while (nodeRxPdoList.MoveNext())
 
-                        // Bit-to-byte conversion: 20 bits shifts to 2 bytes.
-                        pResult.pdoList.TxLength = (ushort)(pResult.pdoList.TxLength >> 3);
-                        // The rounding here tests "& 7" on the byte count after the shift, not on
-                        // the original bits. So 20 bits gives 3 (2 & 7 is nonzero), and 64 bits
-                        // gives 9.
-                        pResult.pdoList.TxLength += (ushort)((pResult.pdoList.TxLength & 7) > 0 ? 1 : 0);     // + 1 允許不足補 0
+                        // Bit-to-byte conversion: adding 7 first rounds a partial byte up, so 20
+                        // bits gives 3 and 16 bits gives 2, as in the Rx block.
+                        pResult.pdoList.TxLength = (ushort)(pResult.pdoList.TxLength + 7);
+                        pResult.pdoList.TxLength = (ushort)(pResult.pdoList.TxLength >> 3);     // + 1 允許不足補 0
 
                         #endregion
 
