@@ -525,6 +525,7 @@ namespace QualeRio.Config
 
             ///////////////// AI ////////////////////
             lgoIdx = 1; // AI起始映射
+            logDiOffset = 0;
             // The analog input group follows the digital input group.
             netInfo.logMemIn[lgoIdx].StartAddr = (ushort)(ecINPDO_BASE_LOGIC_ADDR + netInfo.logMemIn[0].Length);
             netInfo.logMemIn[lgoIdx].Type = (int)EcSmType.AIN;
@@ -631,8 +632,8 @@ namespace QualeRio.Config
                     else
                     {
                         // bitoff holds the total bits of this slave's earlier PDOs. Its byte part
-                        // and the data entry's byte offset are both added to the group start.
-                        netInfo.chInfo.AiChanMap[chCnt].StaLogAddr = (ushort)(netInfo.logMemIn[lgoIdx].StartAddr + (bitoff >> 3) + ofs0);
+                        // and the data entry's byte offset are added to the slave's start in the group.
+                        netInfo.chInfo.AiChanMap[chCnt].StaLogAddr = (ushort)(netInfo.logMemIn[lgoIdx].StartAddr + logDiOffset + (bitoff >> 3) + ofs0);
                         netInfo.chInfo.AiChanMap[chCnt].StaLogBit = (uint)(bitoff & 0x07);
                     }
 
