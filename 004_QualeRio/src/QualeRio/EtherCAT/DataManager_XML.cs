@@ -561,7 +561,7 @@ namespace QualeRio.EtherCAT
                         return false;
                     else
                     {
-                        if (slaveInfo.aliasInfo.ILSize == 2 && nValue == 0xcc)
+                        if (slaveInfo.aliasInfo.ILSize == 2 && nValue == 0xcccc)
                             return false;  // 폴링 실패시(Alias값이 0xcccc로 read됨)
                         if (slaveInfo.aliasInfo.ILSize == 4 && nValue == 0xcccc)
                             return false;  // 폴링 실패시 (Alias값이 0xcccccc로 read됨)
