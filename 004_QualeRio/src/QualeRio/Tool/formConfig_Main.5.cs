@@ -407,7 +407,7 @@ namespace QualeRio.Tool
                     }
                     // The failure pattern to compare against depends on the read width. ILSize is
                     // only ever set to 1 or 2 above, so the width-4 check cannot match.
-                    if (slaveInfo.aliasInfo.ILSize == 2 && tmp == 0xCC)
+                    if (slaveInfo.aliasInfo.ILSize == 2 && tmp == 0xCCCC)
                     {
                         return false;
                     }
