@@ -469,6 +469,8 @@ namespace QualeRio.Tool
                         repeat.Activate();
                     }
                 }
+                // No keypad was shown, so nothing is written.
+                return;
             }
             ei.value = (int)KeyPad.value;
             // A cancelled keypad sends nothing to the slave.
@@ -478,7 +480,7 @@ namespace QualeRio.Tool
             // output buffer at the entry offset.
             if (ei.si.axisType == 1)
             {
-                EtherCAT_ref.ecSlv_WriteCoeSdo_A(slaveList.netIndex, slaveList.slaveIndex, ei.index, ei.subIndex,
+                EtherCAT_ref.ecSlv_WriteCoeSdo_A(slaveList.netIndex, slaveList.slaveIndex, ei.index + slaveList.subAxis * 2048, ei.subIndex,
                     0, ei.size, ref ei.value, ref errorCode, LogLevel.CMD);
                 lvwRxPdo.Items[rowIndex].SubItems[columnIndex].Text = "" + ei.value;
 
