@@ -482,6 +482,8 @@ namespace QualeRio.Main.Tool
                         newform.Activate();
                     }
                 }
+                // No keypad was shown, so nothing is written.
+                return;
             }
 
             ei.value = (int)KeyPad.value;
@@ -493,7 +495,7 @@ namespace QualeRio.Main.Tool
                 // offset, cut down to the entry size, and the cell follows on the next tick.
                 if (ei.si.axisType == 1)
                 {
-                    EtherCAT_ref.ecSlv_WriteCoeSdo_A(slaveList.netIndex, slaveList.slaveIndex, ei.index, ei.subIndex, 0, ei.size, ref ei.value, ref errorCode, LogLevel.CMD);
+                    EtherCAT_ref.ecSlv_WriteCoeSdo_A(slaveList.netIndex, slaveList.slaveIndex, ei.index + slaveList.subAxis * 2048, ei.subIndex, 0, ei.size, ref ei.value, ref errorCode, LogLevel.CMD);
                     lvwRxPdo.Items[selectedItemRowIndex].SubItems[selectedItemColumnIndex].Text = ei.value.ToString();
                 }
                 else
