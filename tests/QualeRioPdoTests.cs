@@ -58,6 +58,28 @@ namespace Tests
             finally { Close("rbBtnPdoEditor"); }
         }
 
+        // A click on an output's Repeat cell opens no pad and puts out nothing: the value typed before for another output
+        // is not written to it.
+        [Fact]
+        public void Pdo_RepeatCell_PutsOutNoEarlierPadValue()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var pdo = Open<formPDO>("rbBtnPdoEditor");
+            try
+            {
+                var sdo = Drivers.Machine.Board("EtherCAT", 0).Slaves[0].Sdo;
+                Assert.Equal(1, Pad(pdo.lvwRxPdo, 1, 7, "1000"));
+                Assert.Equal(1000, sdo[0x607A << 8]);
+                sdo.TryGetValue(0x6040 << 8, out long controlword);
+                var cell = pdo.lvwRxPdo.Items[0].SubItems[9].Bounds;
+                Drag(pdo.lvwRxPdo, new System.Drawing.Point(cell.X + 2, cell.Y + 2));
+                sdo.TryGetValue(0x6040 << 8, out long after);
+                Assert.Equal(controlword, after);
+            }
+            finally { Close("rbBtnPdoEditor"); }
+        }
+
         // Dictionary: the selected slave's objects; a shown subindex is read from the slave by SDO.
         [Fact]
         public void Dictionary_ListsTheSlavesObjectsAndReadsTheShownOnes()
