@@ -24,9 +24,11 @@ namespace QualeRio.Tool
         int errorCode = 0;
         public static Stopwatch sw = new Stopwatch();
         public bool isRun = false;
+        private readonly SynchronizationContext uiContext;
         public formDictionary()
         {
             InitializeComponent();
+            uiContext = SynchronizationContext.Current;
             // With no device, controls are disabled and isInit stays false. Load then never starts
             // polling.
             if (WelredexSys.Device == null)
@@ -49,7 +51,8 @@ namespace QualeRio.Tool
 
         private void UpdateList()
         {
-            tgvObject.Model = new ObjectListModel(this);
+            // Runs on a worker task, so the model is handed to the grid on the UI thread that owns it.
+            uiContext.Post(_ => tgvObject.Model = new ObjectListModel(this), null);
         }
 
         /// <summary>
