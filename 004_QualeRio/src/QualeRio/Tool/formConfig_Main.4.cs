@@ -653,7 +653,8 @@ namespace QualeRio.Tool
                                 EtherCAT_ref.ecSlv_ReadCoeSdo_A(net, slaveInfo.Index, slotInfo + slotNo, instanceID + 1,
                                    AppState.isComptAccess, 4, ref pBuf, ref errorCode, LogLevel.CMD);
 
-                                if (errorCode != 0 || pBuf == 0) return;
+                                // A zero is an unused instance of this slot and is skipped below.
+                                if (errorCode != 0) return;
 
                                 int instance = pBuf;
 
