@@ -204,6 +204,7 @@ namespace QualeRio.Tool
                 byte smIdx = 0;
                 // at least 1 Pdo
                 int pdoInfoNum = 0;
+                int nextOffset = 2;
                 // The count covers enabled PDO sync managers even when no PDO is assigned to them,
                 // so it can exceed the number of blocks written.
                 slave.slaveCfg.PdoAssData[0] = 0; // Num
@@ -271,12 +272,12 @@ namespace QualeRio.Tool
                             ptr = System.Runtime.InteropServices.Marshal.AllocHGlobal(size);
                             System.Runtime.InteropServices.Marshal.StructureToPtr(pdoAssObj, ptr, false);
 
-                            offset = 2;
-                            // Only the first block starts at 2; every later block starts at 2 plus
-                            // the size of the current block, e.g. with 3 PDOs, 2+1+1+6 = 10, not
-                            // after the earlier blocks.
-                            if (pdoInfoNum++ > 0)
-                                offset += System.Runtime.InteropServices.Marshal.SizeOf(smIdx) + 
+                            offset = nextOffset;
+                            // The first block starts at 2; every later block starts after the
+                            // earlier ones, e.g. a first block with 3 PDOs puts the second at
+                            // 2+1+1+6 = 10.
+                            pdoInfoNum++;
+                            nextOffset += System.Runtime.InteropServices.Marshal.SizeOf(smIdx) + 
                                     System.Runtime.InteropServices.Marshal.SizeOf(pdoAssObj.NumAssVals) + 
                                     (pdoAssObj.NumAssVals * sizeof(ushort));
 
