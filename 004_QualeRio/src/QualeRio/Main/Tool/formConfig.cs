@@ -788,7 +788,7 @@ namespace QualeRio.Main.Tool
                 // depends on it.
                 pdoAssObj.AssVal = new ushort[255];
                 IntPtr structPtr = IntPtr.Zero;
-                byte i = 0; int k = 0;
+                byte i = 0; int k = 0; int nextIdx = 2;
 
                 slave.slaveCfg.PdoAssData[0] = 0;
 
@@ -849,12 +849,12 @@ namespace QualeRio.Main.Tool
                             structPtr = Marshal.AllocHGlobal(unCopySize);
                             Marshal.StructureToPtr(pdoAssObj, structPtr, false);
 
-                            // The first SM block starts at byte 2. Later blocks are placed after 2
-                            // bytes of header plus 2 bytes per PDO of the current object. Example:
-                            // 3 PDOs put the next block at 2 + 1 + 1 + 6 = 10.
-                            int startIdx = 2;
-                            if (k++ > 0)
-                                startIdx += Marshal.SizeOf(pdoAssObj.SmIdx) + Marshal.SizeOf(pdoAssObj.NumAssVals) + pdoAssObj.NumAssVals * 2;
+                            // The first SM block starts at byte 2. Later blocks are placed after the
+                            // earlier ones, each 2 bytes of header plus 2 bytes per PDO. Example: a
+                            // first block of 3 PDOs puts the next at 2 + 1 + 1 + 6 = 10.
+                            int startIdx = nextIdx;
+                            k++;
+                            nextIdx += Marshal.SizeOf(pdoAssObj.SmIdx) + Marshal.SizeOf(pdoAssObj.NumAssVals) + pdoAssObj.NumAssVals * 2;
                             // Copies everything from startIdx up to byte 136, so the trailing
                             // zeros of the struct also fill the rest of the buffer.
                             unCopySize = 136 - startIdx;
