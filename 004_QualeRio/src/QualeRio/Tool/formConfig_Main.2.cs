@@ -386,6 +386,7 @@ namespace QualeRio.Tool
                 IntPtr ptr = IntPtr.Zero;
                 byte smIndex = 0;
                 int offset = 0;
+                int nextOff = 2;
                 // Byte 0 holds the number of enabled output and input sync managers (types 0 and
                 // 1), counted before any record is copied in; records start at byte 2.
                 slave.slaveCfg.PdoAssData[0] = 0;
@@ -448,13 +449,12 @@ namespace QualeRio.Tool
                             IntPtr value = Marshal.AllocHGlobal(nDataCnt);
                             Marshal.StructureToPtr(temp_PdoAss, value, false);
 
-                            int nTempOff = 2;
+                            int nTempOff = nextOff;
                             // Later records start after the previous record's 2 header bytes
                             // (SmIdx, NumAssVals) plus 2 bytes per assigned index, e.g. a first
-                            // record with 3 PDOs puts the second at 2 + 1 + 1 + 6 = 10. The offset
-                            // is computed from the current record's count, so it is exact only
-                            // when record sizes line up.
-                            if (offset++ > 0) nTempOff += Marshal.SizeOf(temp_PdoAss.SmIdx) + Marshal.SizeOf(temp_PdoAss.NumAssVals) + temp_PdoAss.NumAssVals * 2;
+                            // record with 3 PDOs puts the second at 2 + 1 + 1 + 6 = 10.
+                            offset++;
+                            nextOff += Marshal.SizeOf(temp_PdoAss.SmIdx) + Marshal.SizeOf(temp_PdoAss.NumAssVals) + temp_PdoAss.NumAssVals * 2;
                             // The copy always runs to byte 136 of PdoAssData, so each record
                             // overwrites the tail beyond its start; records must be written in
                             // sync-manager order for the later ones to survive.
