@@ -1807,6 +1807,7 @@ namespace QualeRio.Main.Tool
                     if (it.Current.SelectSingleNode("./@OpOnly") != null) slaveInfo.smInfo.Attr[i].OpOnly = Convert.ToByte(it.Current.SelectSingleNode("./@OpOnly").Value) == 1 ? true : false;
 
                     int size = 0;
+                    isSMT = false;
 
                     // The element text must name a TS value, or Enum.Parse throws and the method
                     // returns false.
@@ -1850,8 +1851,7 @@ namespace QualeRio.Main.Tool
                             }
                             break;
                     }
-                    // isSMT stays true after the first sized SM, so every later SM also gets an
-                    // FMMU entry.
+                    // isSMT is cleared for each SM, so only sized SMs get an FMMU entry.
                     if (isSMT)
                     {
                         slaveInfo.slaveCfg.FMMU[slaveInfo.fmmuInfo.num].Len = slaveInfo.smInfo.Attr[i].DefaultSize;
