@@ -623,6 +623,7 @@ namespace QualeRio.Tool
 
                 for (int x = 0; x < slaveInfo.smInfo.num; x++)
                 {
+                    flag = false;
                     switch ((TS)slaveInfo.smInfo.Attr[x].Type)
                     {
                         case TS.Outputs:
