@@ -39,11 +39,9 @@ namespace QualeRio.Main.Tool
                     if (xmlPath != null && File.Exists(xmlPath))
                     {
                         XPathDocument doc = new XPathDocument(xmlPath);
-                        // From here on, node points into the dictionary document, not the device
-                        // node. The later lookups of Profile and GroupType run against this new
-                        // node.
-                        node = doc.CreateNavigator().SelectSingleNode("/EtherCATDict/Dictionary/Objects");
-                        profileNodeList = node.Select("Object");
+                        // Only the object list comes from the dictionary document; the later
+                        // lookups of Profile and GroupType still run against the device node.
+                        profileNodeList = doc.CreateNavigator().SelectSingleNode("/EtherCATDict/Dictionary/Objects").Select("Object");
                     }
                 }
                 else
