@@ -314,13 +314,16 @@ namespace QualeRio.MotionControl
         public void UpdateSetup()
         {
             chkLogic_Nel.Checked = Axes.Axis.EL_N_Logic == 1;
+            chkLogic_Pel.Checked = Axes.Axis.EL_P_Logic == 1;
 
             if (WelredexSys.Device.DeviceType == DevType.EtherCAT)
             {
                 chkLogic_Nel.Text = string.Format("Limit(-) Ignore {0}", (EnableItem)Axes.Axis.EL_N_Logic);
                 chkLogic_Pel.Text = string.Format("Limit(+) Ignore {0}", (EnableItem)Axes.Axis.EL_P_Logic);
 
+                chkSoftLimitStop.Checked = Axes.Axis.SoftLimit_StopMode == 1;
                 chkSoftLimitStop.Text = string.Format("SoftLimitStop {0}", (ElvaVia.Item.StopMode)Axes.Axis.SoftLimit_StopMode);
+                chkAlarmStop.Checked = Axes.Axis.Alarm_StopMode == 1;
                 chkAlarmStop.Text = string.Format("AlarmStop {0}", (ElvaVia.Item.StopMode)Axes.Axis.Alarm_StopMode);
             }
             else
@@ -346,10 +349,13 @@ namespace QualeRio.MotionControl
             chkAlarm_Logic.Checked = (Axes.Axis as iPulseMio)?.Alarm_Logic == 1;          
             chkAlarm_Logic.Text = (Axes.Axis as iPulseMio)?.Alarm_Logic == 1 ? "AlarmLogic Logic_B" : "AlarmLogic Logic_A";
 
+            chkMasterSlave.Checked = Axes.Axis.MasterSlave_Enable == 1;
             chkMasterSlave.Text = Axes.Axis.MasterSlave_Enable == 1 ? "MasterSlave Enable" : "MasterSlave Disable";            
             // This shows the raw SoftLimit_Enable number rather than an Enable/Disable word.
+            chkSoftLimit.Checked = Axes.Axis.SoftLimit_Enable == 1;
             chkSoftLimit.Text = $"SoftLimit {Axes.Axis.SoftLimit_Enable}"; 
 
+            chkRingCounter.Checked = Axes.Axis.RingCounter_Enable == 1;
             chkRingCounter.Text = Axes.Axis.RingCounter_Enable == 1 ? "RingCounter Enable" : "RingCounter Disable";
 
             // Setting Checked to the value it already has raises no CheckedChanged, so the colours
