@@ -343,8 +343,8 @@ namespace QualeRio.Monitor
                 // Width of one signal column in pixels: the fixed first column is subtracted and
                 // the rest split evenly. Example: 600 wide, 120 fixed, 5 columns total gives
                 // (600-120)/4 = 120. Above 45 the full names and "▀▀▀" marks are used, at 45 or
-                // less only the first letter and a single "▀".
-                width = (tlpMioState.Width - (int)tlpMioState.ColumnStyles[0].Width) / (tlpMioState.ColumnCount - 1);
+                // less only the first letter and a single "▀". With no item selected the width is 0.
+                width = tlpMioState.ColumnCount > 1 ? (tlpMioState.Width - (int)tlpMioState.ColumnStyles[0].Width) / (tlpMioState.ColumnCount - 1) : 0;
                 for (int i = 0; i < Device.CurrentMotion.AxisCount; i++)
                 {
                     if (Device.CurrentMotion[i].isVisible == false) continue;
@@ -607,7 +607,7 @@ namespace QualeRio.Monitor
         {
             // Resizes before loading finishes are ignored because the grid may not exist yet.
             if (!Global.isLoadComplete) return;
-            width = (tlpMioState.Width - (int)tlpMioState.ColumnStyles[0].Width) / (tlpMioState.ColumnCount - 1);
+            width = tlpMioState.ColumnCount > 1 ? (tlpMioState.Width - (int)tlpMioState.ColumnStyles[0].Width) / (tlpMioState.ColumnCount - 1) : 0;
             var tempMenuCount = 0;
             // Labels are rewritten only when the column width crosses the 45-pixel threshold, not
             // on every resize.
