@@ -6,6 +6,11 @@ namespace QualeRio
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                LogWritter.OnOccurredLogHandler -= AddLog;
+                ElvaVia.Log.LogAdded -= AddLibLog;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
