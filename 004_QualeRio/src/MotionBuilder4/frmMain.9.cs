@@ -237,7 +237,7 @@ namespace MotionBuilder4
             // index for it.
             List.serialDevice.Add(Serial);
             Serial.FormNameChangeEvent += new formSerial.FormNameChangeHandler(
-                (object s, NameChangeEventArgs ne) => serialBtnList[((formSerial)s).formNumber].Text = ne.name);
+                (object s, NameChangeEventArgs ne) => serialBtnList[List.serialDevice.IndexOf((formSerial)s)].Text = ne.name);
             // The new terminal opens right away only when the panel holds more than two items.
             if (rbPnlSerial.Items.Count > 2) btn.PerformClick();
         }
