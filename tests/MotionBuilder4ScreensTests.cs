@@ -156,6 +156,10 @@ namespace Tests
             Assert.Contains(log, e => e.Command == "ecmSxMot_SetTargTorq" && e.LogMessage.EndsWith("torque = 35") && e.ErrorCode == "-");
             Assert.Equal(35, Axis.CurrentAxis.targetTorque);
             Assert.Equal(35, Axis.CurrentAxis.Torque);
+            // a decimal torque in the box is not sent: the drive keeps the last one, and the release throws nothing
+            Form.Get<TextBox>(torque, "edtPos1").Text = "12.5";
+            torque.btnMove_MouseDown(btn, press); up.Invoke(torque, new object[] { btn, press });
+            Assert.Equal(35, Axis.CurrentAxis.Torque);
         }
 
         // Custom DO: ADD makes a window of the ticked channels (two of the pulse board's); a click on a lamp switches its output
