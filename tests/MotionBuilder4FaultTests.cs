@@ -99,6 +99,18 @@ namespace Tests
             var setup = Form.Get<PropertyGrid>(serial, "pgSetup").SelectedObject;
             Assert.Equal(new[] { "9600", "8" }, new[] { Form.Get<string>(setup, "BaudRate"), Form.Get<string>(setup, "DataBit") });
             btn.PerformClick();
+            // a second terminal (Add opens it), then the first closed: the second's button hides and shows its own terminal
+            Form.Get<RibbonPanel>(main, "rbPnlSerial").Items.OfType<RibbonButton>().Last().PerformClick();
+            var second = List.serialDevice[1];
+            var btn2 = main.serialBtnList[1];
+            btn.PerformClick();
+            serial.Close();
+            Assert.Equal(new[] { second }, List.serialDevice);
+            btn2.PerformClick();
+            Assert.False(second.Visible);
+            btn2.PerformClick();
+            Assert.True(second.Visible);
+            second.Close();
         }
 
         // A DI window closed by its own close box comes back on its ribbon button, reading again.
