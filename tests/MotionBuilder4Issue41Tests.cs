@@ -28,6 +28,16 @@ namespace Tests
             ToolScreensTypeRow(grid, "WorkSpeed", "5000");
             var axis = Drivers.Machine.Board("EtherCAT", 0).Axes[0];
             Assert.Equal(new[] { 5000.0, 100000, 100000 }, new[] { axis.Vel, axis.Acc, axis.Dec });
+            // the toggle view shows the axis picked: Limit(+) set on axis 0 shows unset on axis 1, where a click sets it
+            var setup = Window<formSetup_Motion>("Setup");
+            Form.Call(setup, "btnModeChangeToMetro_Click");
+            var pel = Form.Get<CheckBox>(setup, "chkLogic_Pel");
+            pel.Checked = true;
+            click(1);
+            Form.Call(setup, "btnModeChangeToMetro_Click");
+            Assert.False(pel.Checked);
+            pel.Checked = !pel.Checked;
+            Assert.True(Device.CurrentMotion[1].Logic_PEL);
             Btn("rbBtnSetup").PerformClick();
             Btn("rbBtnAxisList").PerformClick();
         }
