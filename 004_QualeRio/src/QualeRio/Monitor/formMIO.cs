@@ -676,7 +676,7 @@ namespace QualeRio.Monitor
 
             // Width of one signal column: the grid width minus the fixed 120-pixel name column,
             // split over the signal columns. For example, (600 - 120) / 6 = 80.
-            width = (tlpItem.Width - (int)tlpItem.ColumnStyles[0].Width) / (tlpItem.ColumnCount - 1);
+            width = tlpItem.ColumnCount > 1 ? (tlpItem.Width - (int)tlpItem.ColumnStyles[0].Width) / (tlpItem.ColumnCount - 1) : 0;
 
             int tempMenuCount = 0;
 
