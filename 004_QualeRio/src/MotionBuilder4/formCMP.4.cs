@@ -160,6 +160,7 @@ namespace MotionBuilder4
                             AxisList[cmpAxisNumber].logic = cmpLogic;
                             AxisList[cmpAxisNumber].duration = cmpDuration;
                             AxisList[cmpAxisNumber].outChannel = cmpOutChannel;
+                            cmpAxisNumber = AxisList[cmpAxisNumber].axisNumber;
                         }
                         // 새 Item 추가
                         else
@@ -216,6 +217,7 @@ namespace MotionBuilder4
                             // The parsed pulse width and the edge index are stored for this axis.
                             AxisList[cmpAxisNumber].pulseWidth = cmpPulseWidth;
                             AxisList[cmpAxisNumber].logic = cmpLogic;
+                            cmpAxisNumber = AxisList[cmpAxisNumber].axisNumber;
                         }
                         else
                         {
