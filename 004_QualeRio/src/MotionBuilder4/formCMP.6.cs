@@ -130,23 +130,23 @@ namespace MotionBuilder4
 
                         cmpSetup = new CmpSetup_DX();
 
-                        // This family indexes AxisList by cmpAxisNumber directly, without
-                        // axisToIndex, so the channel number must also be a valid list position.
+                        // cmpAxisNumber holds the channel number; axisToIndex gives its list
+                        // position.
                         if (AxisList.Count != 0)
                         {
                             WelredexDx.SafeNativeMethods.DX_CmpGetConfig(
                                 hDevice,
                                 cmpAxisNumber,
-                                ref AxisList[cmpAxisNumber].source,
-                                ref AxisList[cmpAxisNumber].method,
-                                ref AxisList[cmpAxisNumber].logic,
-                                ref AxisList[cmpAxisNumber].pulseWidth);
+                                ref AxisList[axisToIndex[cmpAxisNumber]].source,
+                                ref AxisList[axisToIndex[cmpAxisNumber]].method,
+                                ref AxisList[axisToIndex[cmpAxisNumber]].logic,
+                                ref AxisList[axisToIndex[cmpAxisNumber]].pulseWidth);
 
                             // The grid shows values that DX_CmpGetConfig has just written into the
                             // AxisList entry.
-                            cmpSetup.CmpMethod = CmpMethodItemList.item[AxisList[cmpAxisNumber].method];
+                            cmpSetup.CmpMethod = CmpMethodItemList.item[AxisList[axisToIndex[cmpAxisNumber]].method];
                             cmpSetup.AxisNumber = string.Format("[{0}] Channel_{1}", cmpAxisNumber, cmpAxisNumber);
-                            cmpSetup.PulseWidth = AxisList[cmpAxisNumber].pulseWidth.ToString();
+                            cmpSetup.PulseWidth = AxisList[axisToIndex[cmpAxisNumber]].pulseWidth.ToString();
                         }
 
                         else
