@@ -369,7 +369,7 @@ namespace MotionBuilder4
 
         private void overflowClearToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.chList[this.selectedItemRowIndex].OverflowFlag = 0;
+            ((CounterInfo)this.lvwItem.Items[this.selectedItemRowIndex].Tag).OverflowFlag = 0;
             // The Info cell is blanked at once rather than waiting for the next Paint.
             this.lvwItem.FocusedItem.SubItems[3].Text = string.Empty;
         }
