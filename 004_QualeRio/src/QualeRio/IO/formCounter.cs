@@ -166,7 +166,7 @@ namespace QualeRio.IO
                 for (int i = 0; i < tvwChList.Nodes[0].Nodes.Count; i++)
                 {
                     if (!tvwChList.Nodes[0].Nodes[i].Checked) continue;
-                    lvwItem.Items.Add("");
+                    lvwItem.Items.Add("").Tag = info.chList[i];
                     lvwItem.Items[monitorCount].SubItems.Add(info.chList[i].Name);
                     lvwItem.Items[monitorCount].SubItems.Add("0");
                     // monitorCount is increased on the last subitem add so all four columns land
@@ -188,9 +188,8 @@ namespace QualeRio.IO
             if (info.devType == DevType.EtherCAT)
             {
                 EtherCAT_ref.ecSlv_ReadCoeSdo_A(0, info.devInfo.ID, 0x6100, 0x00, AppState.isComptAccess, 1, ref pData, ref errorCode, LogLevel.CMD);
-                // The same SDO value is written to the Info column of rows 0 to 11, so this needs
-                // at least 12 rows in lvwItem.
-                for (int i = 0; i < 12; i++) lvwItem.Items[i].SubItems[3].Text = pData.ToString();
+                // The same SDO value is written to the Info column of every row.
+                for (int i = 0; i < lvwItem.Items.Count; i++) lvwItem.Items[i].SubItems[3].Text = pData.ToString();
             }
 
             pgSetup.Refresh();
@@ -203,8 +202,7 @@ namespace QualeRio.IO
 
             tempLvItem = lvwItem.FocusedItem;
             if (tempLvItem == null) return;
-            // The row index is used as a channel index by the clear handlers, which holds only
-            // when rows were built with no unchecked channels before this one.
+            // The clear handlers take the row's channel from its Tag.
             selectedItemRowIndex = tempLvItem.Index;
             switch (info.devType)
             {
@@ -234,9 +232,9 @@ namespace QualeRio.IO
 
         private void counterClearToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            (info.chList[selectedItemRowIndex] as ChInfo_CNT).CntValue = 0;
+            (lvwItem.Items[selectedItemRowIndex].Tag as ChInfo_CNT).CntValue = 0;
             // Encoder counters also keep a Z count, which is cleared together with the count.
-            if (info.ioProperty.HasFlag(IoProperty.Counter_Enc)) (info.chList[selectedItemRowIndex] as ChInfo_CNT).ZValue = 0;
+            if (info.ioProperty.HasFlag(IoProperty.Counter_Enc)) (lvwItem.Items[selectedItemRowIndex].Tag as ChInfo_CNT).ZValue = 0;
         }
 
         private void counterClearAllToolStripMenuItem_Click(object sender, EventArgs e)
@@ -253,7 +251,7 @@ namespace QualeRio.IO
         /// </summary>
         private void overflowClearToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            (info.chList[selectedItemRowIndex] as ChInfo_CNT).OverflowFlag = 0;
+            (lvwItem.Items[selectedItemRowIndex].Tag as ChInfo_CNT).OverflowFlag = 0;
 
             // Clears the Info cell at once instead of waiting for the next paint.
             lvwItem.FocusedItem.SubItems[3].Text = string.Empty;
@@ -262,6 +260,7 @@ namespace QualeRio.IO
 
         private void formCounter_Paint(object sender, PaintEventArgs e)
         {
+            if (isSetupMode) return;
             int viewCount = 0;
             int s = 0;
             // Rows in lvwItem follow checked tree nodes only, so s walks every channel while
@@ -315,7 +314,7 @@ namespace QualeRio.IO
                     int k = 0;
                     while (viewCount < monitorCount)
                     {
-                        if (lvwItem.Items[viewCount].SubItems[3].Text != string.Empty)
+                        if (lvwItem.Items[viewCount].SubItems[3].Text != ((info.chList[k] as ChInfo_CNT).OverflowFlag == 0 ? "" : "Overflowed"))
                             lvwItem.Items[viewCount].SubItems[3].Text = (info.chList[k] as ChInfo_CNT).OverflowFlag == 0 ? "" : "Overflowed";
                         viewCount++;
                         k++;
