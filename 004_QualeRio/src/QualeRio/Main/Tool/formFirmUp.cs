@@ -171,9 +171,9 @@ namespace QualeRio.Main.Tool
                         {
                             pData = 0;
                             pData += buffer[i << 2];
-                            pData += buffer[(i << 2) + 1] << 8;
-                            pData += buffer[(i << 2) + 2] << 16;
-                            pData += buffer[(i << 2) + 3] << 24;
+                            pData += ((i << 2) + 1 < buffer.Length) ? buffer[(i << 2) + 1] << 8 : 0;
+                            pData += ((i << 2) + 2 < buffer.Length) ? buffer[(i << 2) + 2] << 16 : 0;
+                            pData += ((i << 2) + 3 < buffer.Length) ? buffer[(i << 2) + 3] << 24 : 0;
 
                             dataBuffer[i] = pData;
                         }
@@ -405,6 +405,11 @@ namespace QualeRio.Main.Tool
                     t_EtherCAT.Start();
                     //Start Upload
                     worker.RunWorkerAsync();
+                }
+                else
+                {
+                    foreach (Control ctrl in tlpMenu.Controls) ctrl.Enabled = true;
+                    AppState.IsLoading = false;
                 }
             }
             catch (Exception ex)
@@ -678,7 +683,7 @@ namespace QualeRio.Main.Tool
                     VR[2] = (uint)numberofRemainBytes;
                     for (int x = 0; x < numberofRemainBytes; x++) VR[x+3] = (uint)dataBuffer[dataIndex + x];
                     
-                    errorCode = WelredexSys.Motion.AdvFwDnFrame(FRAMETYPE_DATA, VR, numberofRemainBytes);
+                    errorCode = WelredexSys.Motion.AdvFwDnFrame(FRAMETYPE_DATA, VR, DATA_FRAME_SIZE - DATA_FIELD_MAX_SIZE + numberofRemainBytes);
                     Log.Add(new LogInfo(Text, "AdvFwDnFrame", string.Format("block = {0}", i), errorCode));
                     UpdateMessage(string.Format("AdvFwDnFrame : DATA_FRAME ({0} / {1}", i, totalBlocks));
                     worker.ReportProgress(progressValue++, null);
@@ -696,6 +701,7 @@ namespace QualeRio.Main.Tool
             catch (Exception ex)
             {
                 Log.Add(new LogInfo(Text, "btnStart_Click", ex));
+                e.Cancel = true;
             }
             finally
             {
@@ -865,7 +871,7 @@ namespace QualeRio.Main.Tool
                     pVR[2] = (uint)numberofRemainBytes;
                     for (int k = 0; k < numberofRemainBytes; k++) pVR[k + 3] = (uint)dataBuffer[dataIndex + k];
 
-                    errorCode = WelredexSys.Motion.AdvFwDnFrameVerify(FRAMETYPE_VERIFY, pVR, numberofRemainBytes);
+                    errorCode = WelredexSys.Motion.AdvFwDnFrameVerify(FRAMETYPE_VERIFY, pVR, FWUPDATEFRAME_DWSIZE - DATA_FIELD_MAX_SIZE + numberofRemainBytes);
                     if (errorCode != 0) UpdateMessage(string.Format("AdvFwDnFrameVerify : Verify_FRAME ({0} / {1} . ErrorCode = {2}", i, totalBlocks, errorCode));
                     UpdateMessage(string.Format("AdvFwDnFrameVerify : DATA_FRAME ({0} / {1}", i, totalBlocks));
                     Log.Add(new LogInfo(Text, "AdvFwDnFrameVerify", string.Format("block = {0}", i), errorCode));
