@@ -137,6 +137,48 @@ namespace Tests
             }
         }
 
+        // CMP with two axes, the first (axis 1) registered twice: Start queues each axis's own table on the board.
+        [Fact]
+        public void Cmp_OnThePulseBoard_QueuesTheTablesOfTwoAxes()
+        {
+            Pulse();
+            Btn("rbBtnCmp").PerformClick();
+            var cmp = Window<formCMP>("CMP");
+            void Setup(int axis)
+            {
+                Form.Get<RadioButton>(cmp, "rdoSetup").Checked = true;
+                Form.Set(Form.Get<object>(cmp, "cmpSetup"), "AxisNumber", string.Format("[{0}] Axis {0}", axis));
+                Form.Call(cmp, "btnRegister_Click");
+            }
+            void Points(string start, string count, string interval)
+            {
+                Form.Get<RadioButton>(cmp, "rdoPoint").Checked = true;
+                object points = Form.Get<object>(cmp, "cmpPoint_Multi");
+                Form.Set(points, "Position", start);
+                Form.Set(points, "Count", count);
+                Form.Set(points, "Interval", interval);
+                Form.Call(cmp, "btnRegister_Click");
+            }
+            try
+            {
+                Setup(1);
+                Setup(1);
+                Points("100", "3", "50");
+                Setup(0);
+                Points("10", "2", "5");
+                Form.Call(cmp, "btnStart_Click");
+                var axes = MotionBoard.Sim.Read().Axes;
+                Assert.Equal(new[] { 100.0, 150, 200 }, axes[1].CmpTable);
+                Assert.Equal(new[] { 10.0, 15 }, axes[0].CmpTable);
+            }
+            finally
+            {
+                Form.Call(cmp, "btnStop_Click");
+                Until(() => Form.Get<System.ComponentModel.BackgroundWorker>(cmp, "worker")?.IsBusy != true);
+                Btn("rbBtnCmp").PerformClick();
+            }
+        }
+
         // Interrupt lists each event of the checked axis that its mask lets through, and only those.
         [Fact]
         public void Interrupt_OnThePulseBoard_ListsTheEnabledEvents()

@@ -466,6 +466,27 @@ namespace Tests
             cnt.Close();
         }
 
+        // Counter (DX): with channel 0 unticked, Clear on the first row clears the channel that row shows (channel 1).
+        [Fact]
+        public void Counter_ClearOnARowClearsThatRowsChannel()
+        {
+            var cnt = IoScreen<formCounter>("cntBtnList", "DX");
+            var board = Drivers.Machine.Board("DX", 0);
+            for (int ch = 0; ch < 2; ch++) { board.Pg[ch].Freq = 10000; board.Pg[ch].Number = 50; board.Pg[ch].Start(); }
+            for (int i = 0; i < 100 && (board.Count(0) < 50 || board.Count(1) < 50); i++) Thread.Sleep(10);
+            var first = Form.Get<TreeView>(cnt, "tvwChList").Nodes[0].Nodes[0];
+            try
+            {
+                Form.Call(cnt, "btnSetup_Click");
+                first.Checked = false;
+                Form.Call(cnt, "btnState_Click");
+                Form.Set(cnt, "selectedItemRowIndex", 0);
+                Form.Call(cnt, "counterClearToolStripMenuItem_Click");
+                Assert.Equal(new long[] { 50, 0 }, new[] { board.Count(0), board.Count(1) });
+            }
+            finally { Form.Call(cnt, "btnSetup_Click"); first.Checked = true; Form.Call(cnt, "btnState_Click"); cnt.Close(); }
+        }
+
         // Custom DI: ADD makes a window of the ticked channels (two of the pulse board's) whose lamps follow the inputs; its
         // button hides it and shows it again.
         [Fact]
