@@ -67,6 +67,18 @@ namespace Tests
             finally { File.Delete(empty); Scan(); }
         }
 
+        // DLLs closed right after SCAN is pressed: its pass over the processes ends quietly and the program runs on.
+        [Fact]
+        public void Dlls_ClosedWhileScanning_TheProgramRunsOn()
+        {
+            Open("rbBtnDllFinder");
+            var finder = Window<formDllFinder>("DllFinder");
+            Form.Get<Button>(finder, "btnScan").PerformClick();
+            Btn("rbBtnDllFinder").PerformClick();
+            Assert.True(finder.IsDisposed);
+            for (int i = 0; i < 300; i++) { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
+        }
+
         // Torq_Accel and PosDev_Decel typed in the setup grid reach the driver's monitor for the axis picked in the monitor view.
         [Fact]
         public void PMonitor_SendsTheAccelAndDecelThresholdsOfTheGrid()
