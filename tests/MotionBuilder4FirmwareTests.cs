@@ -54,6 +54,25 @@ namespace Tests
             finally { if (Btn("rbBtnFwUpdater").Checked) Btn("rbBtnFwUpdater").PerformClick(); File.Delete(file); File.Delete(up); Scan(); }
         }
 
+        // A NEMO (RTEX) board's file whose length is no whole number of words loads all the same, showing its version.
+        [Fact]
+        public void Fw_OnRtex_LoadsAFileOfOddLength()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "mb4-fw-" + Guid.NewGuid().ToString("N") + ".dat");
+            byte[] version = new ushort[] { 1, 5, 2, 3 }.SelectMany(w => new[] { (byte)w, (byte)(w >> 8) }).ToArray();
+            File.WriteAllBytes(file, Enumerable.Range(0, 4097).Select(i => (byte)(i % 251)).Concat(version).ToArray());
+            try
+            {
+                Select(d.DevType.RTEX);
+                Open("rbBtnFwUpdater");
+                var fw = Window<formFirmUp>("FwUpdater");
+                FirmwareWithFile(fw, "btnLoad", file);
+                Assert.Equal("File Load Complete", Form.Get<Label>(fw, "lblState").Text);
+                Assert.Equal("1.5.2.3.", Form.Get<ListView>(fw, "lvwList").Items[2].SubItems[2].Text);
+            }
+            finally { if (Btn("rbBtnFwUpdater").Checked) Btn("rbBtnFwUpdater").PerformClick(); File.Delete(file); }
+        }
+
         // Slave RW, ESC EEPROM: the word typed is written to slave 0 and read back on the screen.
         [Fact]
         public void SlaveRw_EepromWrite_ReadsBackTheWord()
