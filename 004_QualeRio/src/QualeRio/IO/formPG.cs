@@ -132,11 +132,11 @@ namespace QualeRio.IO
                 if (!tvwChList.Nodes[0].Nodes[i].Checked)
                     continue;
 
-                // One row per checked channel, so row index equals channel index only while
-                // every channel stays checked; lvwItem_ItemChecked indexes info.chList by row
-                // index. Subitem 3 is the actual frequency and subitem 4 the state.
+                // One row per checked channel; the row's Tag holds its info.chList index, which
+                // lvwItem_ItemChecked uses. Subitem 3 is the actual frequency and subitem 4 the state.
                 ChInfo_PG ch = info.chList[i] as ChInfo_PG;
                 lvwItem.Items.Add("");
+                lvwItem.Items[monitorCount].Tag = i;
                 lvwItem.Items[monitorCount].SubItems.Add(ch.Name);
                 lvwItem.Items[monitorCount].SubItems.Add(ch.SetupFrequency.ToString());
                 lvwItem.Items[monitorCount].SubItems.Add(ch.ActualFrequency.ToString());
@@ -223,20 +223,20 @@ namespace QualeRio.IO
         {
             if (e.Item.Checked)
             {
-                ChInfo_PG ch = info.chList[e.Item.Index] as ChInfo_PG;
+                ChInfo_PG ch = info.chList[(int)e.Item.Tag] as ChInfo_PG;
                 switch (info.devType)
                 {
                     case DevType.DAQ_DX:
                         // The channel's settings are written first, so the start gives the frequency, duty and
                         // count the sheet holds.
-                        errorCode = WelredexDx.SafeNativeMethods.DX_PgSetConfig(info.hDevice, e.Item.Index, ch.SetupFrequency, (int)ch.Duty, ch.Number);
+                        errorCode = WelredexDx.SafeNativeMethods.DX_PgSetConfig(info.hDevice, ch.Channel, ch.SetupFrequency, (int)ch.Duty, ch.Number);
                         Log.Add(new LogInfo(ch.Name, "DX_PgSetConfig", errorCode, LogLevel.CMD));
-                        errorCode = WelredexDx.SafeNativeMethods.DX_PgStart(info.hDevice, e.Item.Index);
+                        errorCode = WelredexDx.SafeNativeMethods.DX_PgStart(info.hDevice, ch.Channel);
                         lvwItem.Items[e.Item.Index].SubItems[3].Text = ch.ActualFrequency.ToString();
                         lvwItem.Items[e.Item.Index].SubItems[4].Text = "RUN";
                         break;
                 }
-                Log.Add(new LogInfo(info.chList[e.Item.Index].Name, "PG Start", errorCode, LogLevel.CMD));
+                Log.Add(new LogInfo(ch.Name, "PG Start", errorCode, LogLevel.CMD));
             }
             else
             {
@@ -249,7 +249,7 @@ namespace QualeRio.IO
                         case DevType.DAQ_DX:
                             errorCode = WelredexDx.SafeNativeMethods.DX_PgStop(
                                 info.hDevice,
-                                e.Item.Index);
+                                info.chList[(int)e.Item.Tag].Channel);
                             // SubItems[3] is the fourth cell, under the State column, so a stopped
                             // channel reads "0".
                             lvwItem.Items[e.Item.Index].SubItems[3].Text = "0";
@@ -257,7 +257,7 @@ namespace QualeRio.IO
                         default:
                             break;
                     }
-                    Log.Add(new LogInfo(info.chList[e.Item.Index].Name, "PG Stop", errorCode, LogLevel.CMD));
+                    Log.Add(new LogInfo(info.chList[(int)e.Item.Tag].Name, "PG Stop", errorCode, LogLevel.CMD));
                 }
             }
         }
@@ -273,8 +273,8 @@ namespace QualeRio.IO
         private void formPG_Paint(object sender, PaintEventArgs e)
         {
             // Row i shows the i-th checked channel's state; unchecked nodes are skipped without
-            // advancing i. The loop ends only when monitorCount checked nodes are found.
-            for (int i = 0, idx = 0; i < monitorCount; idx++)
+            // advancing i. The loop also ends at the last node.
+            for (int i = 0, idx = 0; i < monitorCount && idx < tvwChList.Nodes[0].Nodes.Count; idx++)
             {
                 if (!tvwChList.Nodes[0].Nodes[idx].Checked)
                     continue;
