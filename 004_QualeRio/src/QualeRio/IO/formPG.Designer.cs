@@ -139,6 +139,7 @@ namespace QualeRio.IO
             this.chFrequency,
             this.chAuctualFrequency,
             this.chState});
+            this.lvwItem.CheckBoxes = true;
             this.lvwItem.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lvwItem.GridLines = true;
             this.lvwItem.HideSelection = false;
