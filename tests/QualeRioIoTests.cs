@@ -304,6 +304,27 @@ namespace Tests
             finally { CloseIo(pg); }
         }
 
+        // With the first channel left out in Setup, State's first row is the second channel: checking it starts that one.
+        [Fact]
+        public void PulseGenerator_ARowStartsItsOwnChannel_WhenAChannelIsLeftOut()
+        {
+            Scan();
+            var pg = OpenIo<formPG>("rbPnlPG", AppList.pgFormList, DevType.DAQ_DX);
+            try
+            {
+                Form.Get<Button>(pg, "btnSetup").PerformClick();
+                Form.Get<TreeView>(pg, "tvwChList").Nodes[0].Nodes[0].Checked = false;
+                Form.Get<Button>(pg, "btnState").PerformClick();
+                var rows = Form.Get<ListView>(pg, "lvwItem").Items;
+                var board = Drivers.Machine.Board("DX", 0);
+                rows[0].Checked = true;
+                Assert.Equal(new[] { false, true }, new[] { board.Pg[0].Active, board.Pg[1].Active });
+                rows[0].Checked = false;
+                Assert.False(board.Pg[1].Active);
+            }
+            finally { CloseIo(pg); }
+        }
+
         [Fact]
         public void CustomDo_AddMakesAScreenOfThePickedChannels_DeleteRemovesIt()
         {
