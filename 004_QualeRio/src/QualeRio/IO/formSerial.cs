@@ -230,11 +230,12 @@ namespace QualeRio.IO
                     {
                         // ReadExisting runs on the port's own thread; the text is marshalled to
                         // the UI thread because controls may only be touched there.
-                        receiveData = ((SerialPort)sender).ReadExisting();
+                        string data = ((SerialPort)sender).ReadExisting();
+                        receiveData = data;
 
                         this.BeginInvoke(new EventHandler((a, b) =>
                         {
-                            rtbReceive.AppendText(receiveData);
+                            rtbReceive.AppendText(data);
                         }));
                     };
                 }
@@ -360,6 +361,7 @@ namespace QualeRio.IO
                 {
                     CEDLL.SafeNativeMethods.cesGetUnreadDataSize(node, ch, ref dataSize);
                     buf.Clear();
+                    buf.EnsureCapacity((int)dataSize);
 
                     CEDLL.SafeNativeMethods.cesReadString(node, ch, (int)dataSize, buf, ref readSize);
                     tempStr = buf.ToString();
@@ -371,9 +373,10 @@ namespace QualeRio.IO
                     Log.Add(new LogInfo(this.Text, "cesReadString", String.Format("Port : {0}. Node : {1}, Ch : {2}, BufSize : {3}, ReceiveData : {4}, ReadSize : {5}", pgParam.ComPort, node, ch, dataSize, tempStr, readSize), errorCode, LogLevel.SETUPCHANGE));
 
                     // Runs on the worker thread, so the append is marshalled to the UI thread.
+                    string chunk = tempStr;
                     rtbReceive.BeginInvoke(new EventHandler((a, b) =>
                     {
-                        rtbReceive.AppendText(tempStr);
+                        rtbReceive.AppendText(chunk);
                     }));
                 }
 
