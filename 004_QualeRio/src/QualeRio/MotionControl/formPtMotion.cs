@@ -758,14 +758,18 @@ namespace QualeRio.MotionControl
                             total += (1 << i);
                         }
                     }
-                    // With fewer than three selected axes, the mask is replaced by the first three
-                    // motion axes, and a column is added for each.
+                    // With fewer than three selected axes, the mask, the axis list and the axis
+                    // columns are replaced by the first three motion axes.
                     if (columnCount < 3)
                     {
                         axisMask = 0;
+                        axisList.Clear();
+                        for (int i = lvwItem.Columns.Count; i > 2; i--)
+                            lvwItem.Columns.RemoveAt(i - 1);
                         for (int i = 0; i < 3; i++)
                         {
                             axisMask |= (1 << WelredexSys.Motion[i].ID);
+                            axisList.Add(WelredexSys.Motion[i].ID);
                             lvwItem.Columns.Add(WelredexSys.Motion[i].AxisName, 100, HorizontalAlignment.Center);
                         }
                     }
