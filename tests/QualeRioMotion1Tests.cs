@@ -393,6 +393,23 @@ namespace Tests
             finally { CloseScreens(); MotionBoard.Cmm.StSetPosition(0, 0, 0); MotionBoard.Cmm.StSetPosition(1, 0, 0); }
         }
 
+        // PT cone with the two default axes picked: the first three axes take its points, so the third rises to the last Z on Start.
+        [Fact]
+        public void PtMotion_ConeWithTwoAxesPicked_MovesTheThirdAxisToo()
+        {
+            try
+            {
+                var f = OpenOn<formPtMotion>(DevType.PCI_Pulse, "rbBtnPtMotion");
+                Form.Get<CheckBox>(f, "chkMode2").Checked = true;
+                f.customPropertyList[1].Value = "2";        // two points after the start point, Z 200 apart
+                Press(Ctl(f, "btnRegister"));
+                var log = Logged(() => Press(Ctl(f, "btnStart")));
+                Assert.Contains(log, l => l.title == "cmmPtAddItem2" && l.errorCode == 0);
+                Assert.Equal(400.0, BoardPos(2));
+            }
+            finally { CloseScreens(); for (int a = 0; a < 3; a++) MotionBoard.Cmm.StSetPosition(a, 0, 0); }
+        }
+
         // MPR2X on the EtherCAT network: the points registered for X and Y become the device's multi-point path, then start.
         [Fact]
         public void Mpr2X_RunsTheRegisteredPathToItsLastPoint()
