@@ -219,6 +219,31 @@ namespace Tests
             finally { start.Checked = false; Btn("rbBtnRegister").PerformClick(); }
         }
 
+        // File logging after a monitoring run has been stopped: the checked register's values go on into the file.
+        [Fact]
+        public void Register_FileLoggingAfterMonitoring_WritesTheValues()
+        {
+            Pulse();
+            MotionBoard.Cmm.StSetPosition(0, 0, 4321);
+            Btn("rbBtnRegister").PerformClick();
+            var reg = Window<formReadRegister>("RegisterMonitor");
+            var start = Form.Get<CheckBox>(reg, "chkStart");
+            var logging = Form.Get<CheckBox>(reg, "chkFileLog");
+            string file = null;
+            try
+            {
+                var counter = Form.Get<TreeView>(reg, "tvwRegister").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == "RCUN1");
+                counter.Checked = true;
+                start.Checked = true;
+                start.Checked = false;
+                logging.Checked = true;
+                file = Form.Get<string>(reg, "FilePath");
+                Until(() => File.ReadAllText(file).Contains("4321"));
+                Assert.Contains("4321", File.ReadAllText(file));
+            }
+            finally { logging.Checked = false; Btn("rbBtnRegister").PerformClick(); if (file != null) File.Delete(file); }
+        }
+
         // DLL: Start sets the driver's log (at the level and path the screen shows); a DR move is then written to it.
         [Fact]
         public void Dll_OnThePulseBoard_WritesTheDriversLog()

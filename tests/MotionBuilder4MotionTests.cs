@@ -229,6 +229,28 @@ namespace Tests
             Btn("rbBtnAxisList").PerformClick();
         }
 
+        // PT cone with two axes picked (pulse board): the first three axes take its points, so the third rises to the last Z on Start.
+        [Fact]
+        public void PtCone_WithTwoAxesPicked_MovesTheFirstThreeAxes()
+        {
+            var pt = OpenPickingAxes1And3<formPtMotion>("rbBtnPtMotion", "PtMotion");
+            try
+            {
+                Form.Get<CheckBox>(pt, "chkCircularCorn").Checked = true;
+                Props(pt)[1].Value = "2";          // two points after the start point, Z 200 apart
+                Form.Call(pt, "btnRegister_Click");
+                Form.Call(pt, "btnStart_Click");
+                MotionBoard.Sim.FinishMotion();
+                Assert.Equal(400.0, MotionBoard.Sim.CommandPosition(2));
+            }
+            finally
+            {
+                Btn("rbBtnPtMotion").PerformClick();
+                Btn("rbBtnAxisList").PerformClick();
+                for (int a = 0; a < 4; a++) MotionBoard.Cmm.StSetPosition(a, 0, 0);
+            }
+        }
+
         // Spline opened from the ribbon (pulse board), as PT: the axes picked in the axis list become its columns and reach its last point.
         [Fact]
         public void SplineFromTheRibbon_MovesTheAxesPickedInTheAxisList()
