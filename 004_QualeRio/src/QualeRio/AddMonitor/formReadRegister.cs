@@ -150,7 +150,7 @@ namespace QualeRio.AddMonitor {
                     if (nodeAxis.Parent == null) continue;
                     if (!nodeAxis.Checked) continue;
                     lvwItem.Columns.Add(nodeAxis.Text, 80, HorizontalAlignment.Center);
-                    axisList.Add(nodeAxis.Index);
+                    axisList.Add((nodeAxis.Tag as Info_Axis).ID);
                 }
 
                 for (int i = 0; i < tvwRegister.Nodes.Count; ++i) {
@@ -193,7 +193,7 @@ namespace QualeRio.AddMonitor {
                     if (nodeAxis.Parent == null) continue;
                     if (!nodeAxis.Checked) continue;
                     lvwItem.Columns.Add(nodeAxis.Text, 80, HorizontalAlignment.Center);
-                    axisList.Add(nodeAxis.Index);
+                    axisList.Add((nodeAxis.Tag as Info_Axis).ID);
                 }
 
                 registerList.Clear();
