@@ -19,6 +19,8 @@ namespace QualeRio.Monitor
         private bool canLmCheck = true;
         private int prvWidth;
         private bool isMouseDown = true, isMouseDownEvent = false;
+        private readonly object mouseLock = new object();
+        private int mouseDownSeq = 0;
         private int isLm = -1;
         private int isPt = -1;
 
@@ -199,8 +201,13 @@ namespace QualeRio.Monitor
         {
             try
             {
-                isMouseDown = true;
-                isMouseDownEvent = false;
+                int seq;
+                lock (mouseLock)
+                {
+                    isMouseDown = true;
+                    isMouseDownEvent = false;
+                    seq = ++mouseDownSeq;
+                }
 
                 // Long press: a worker polls isMouseDown every 100 ms, six times, which is about
                 // 600 ms. If the button is still held, every axis is set to the opposite of the
@@ -209,20 +216,24 @@ namespace QualeRio.Monitor
                 {
                     for (int i = 0; i < 6; i++)
                     {
-                        if (isMouseDown == false)
-                            return;
-
                         Thread.Sleep(100);
+
+                        if (isMouseDown == false || seq != mouseDownSeq)
+                            return;
+                    }
+                    // Tells MouseUp that the long press acts, so the single-axis toggle is not
+                    // applied on top of it.
+                    lock (mouseLock)
+                    {
+                        if (isMouseDown == false || seq != mouseDownSeq)
+                            return;
+                        isMouseDownEvent = true;
                     }
 
                     // TabIndex is the axis index of the pressed button.
                     int tabIndex = ((Button)sender).TabIndex;
                     bool isChecked = WelredexSys.Motion[tabIndex].IsServoOn;
                     WelredexSys.Motion.axisList.ForEach(x => x.IsServoOn = !isChecked);
-
-                    // Tells MouseUp that the long press already acted, so the single-axis toggle
-                    // is not applied on top of it.
-                    isMouseDownEvent = true;
                 });
 
                 t.Start();
@@ -238,7 +249,7 @@ namespace QualeRio.Monitor
 
         private void btnAxis_MouseUp(object sender, MouseEventArgs e)
         {
-            isMouseDown = false;
+            lock (mouseLock) isMouseDown = false;
 
             if (e.Button == MouseButtons.Right)
             {
