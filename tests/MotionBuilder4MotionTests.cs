@@ -251,6 +251,33 @@ namespace Tests
             }
         }
 
+        // PT (pulse board) with three axes: a CSV list loaded from a file gives each point all three positions on Start.
+        [Fact]
+        public void PtCsvLoad_WithThreeAxes_MovesTheThirdAxisToo()
+        {
+            Pulse();
+            AxisMask.CurrentAxisMask = 7;
+            Open("rbBtnPtMotion");
+            var pt = Window<formPtMotion>("PtMotion");
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "mb4-pt-" + Guid.NewGuid().ToString("N") + ".csv");
+            System.IO.File.WriteAllText(file, "0.05,100,200,300\n0.1,150,250,350\n");
+            try
+            {
+                Form.Call(pt, "btnRegister_Click");                // Time and one position per axis
+                Form.Get<OpenFileDialog>(pt, "dlgOpenFile").FileName = "PtMotionSeq.xml";
+                WithFile(() => Form.Call(pt, "btnLoad_Click"), file);
+                Form.Call(pt, "btnStart_Click");
+                MotionBoard.Sim.FinishMotion();
+                Assert.Equal(new[] { 150.0, 250, 350 }, new[] { 0, 1, 2 }.Select(MotionBoard.Sim.CommandPosition));
+            }
+            finally
+            {
+                Btn("rbBtnPtMotion").PerformClick();
+                System.IO.File.Delete(file);
+                for (int a = 0; a < 3; a++) MotionBoard.Cmm.StSetPosition(a, 0, 0);
+            }
+        }
+
         // Spline opened from the ribbon (pulse board), as PT: the axes picked in the axis list become its columns and reach its last point.
         [Fact]
         public void SplineFromTheRibbon_MovesTheAxesPickedInTheAxisList()

@@ -81,7 +81,9 @@ namespace Tests
         }
 
         // Runs a Save or Load button: a few ticks after its file dialog is up, the path is typed in and confirmed.
-        static void WithFile(string button, string path)
+        static void WithFile(string button, string path) => WithFile(() => Btn(button).PerformClick(), path);
+
+        static void WithFile(Action open, string path)
         {
             int ticks = 0;
             var timer = new Timer { Interval = 100 };
@@ -101,7 +103,7 @@ namespace Tests
                 else if (ticks > 12) dlg.Close();
             };
             timer.Start();
-            try { Btn(button).PerformClick(); } finally { timer.Dispose(); }
+            try { open(); } finally { timer.Dispose(); }
         }
 
         // After a scan: the board of a bus becomes the current one.
