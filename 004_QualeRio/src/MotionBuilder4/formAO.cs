@@ -215,6 +215,9 @@ namespace MotionBuilder4
                 // and other handlers write the value to SubItems[2].
                 lvwItem.Items.Add("");
                 lvwItem.Items[monitorCount].SubItems.Add(this.chList[i].name);
+                // The Tag keeps the chList index, which differs from the row index once a channel
+                // is unchecked.
+                lvwItem.Items[monitorCount].Tag = i.ToString();
                 lvwItem.Items[monitorCount].Checked = this.chList[i].isShow;
 
                 switch (this.chList[i].aioMode)
@@ -249,13 +252,9 @@ namespace MotionBuilder4
             isSetupMode = false;
         }
 
-        /// <summary>
-        /// e.Item.Index is used directly as the chList index, which assumes rows and channels line
-        /// up one to one.
-        /// </summary>
         private void lvwItem_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
-            this.chList[e.Item.Index].isShow = e.Item.Checked;
+            this.chList[Convert.ToInt32(e.Item.Tag)].isShow = e.Item.Checked;
 
             int showChannelCount = this.chList.Count(x => x.isShow == true);
 
@@ -323,12 +322,13 @@ namespace MotionBuilder4
 
                 newValue = v.fPadValue;
 
-                switch (this.chList[changeCh].aioMode)
+                int channel = Convert.ToInt32(lvwItem.Items[changeCh].Tag);
+                switch (this.chList[channel].aioMode)
                 {
-                    case d.aioMode.Volt: this.chList[changeCh].AoVolt = newValue; break;
-                    case d.aioMode.Current: this.chList[changeCh].AoCurrent = newValue; break;
+                    case d.aioMode.Volt: this.chList[channel].AoVolt = newValue; break;
+                    case d.aioMode.Current: this.chList[channel].AoCurrent = newValue; break;
                     // Convert.ToInt32 rounds half to even, so 2.5 becomes 2 and 3.5 becomes 4.
-                    case d.aioMode.Digit: this.chList[changeCh].AoDigit = Convert.ToInt32(newValue); break;
+                    case d.aioMode.Digit: this.chList[channel].AoDigit = Convert.ToInt32(newValue); break;
                 }
 
                 lvwItem.Items[changeCh].SubItems[changeSubitem].Text = newValue.ToString();
@@ -431,9 +431,9 @@ namespace MotionBuilder4
                             case d.aioMode.Digit: this.chList[tvwChList.SelectedNodes[i].Index].AoDigit = Convert.ToInt32(tempValue); break;
                             case d.aioMode.Current: this.chList[tvwChList.SelectedNodes[i].Index].AoCurrent = tempValue; break;
                         }
-                        // The tree node index is used as the list row index. Rows and nodes match
-                        // only while every channel is checked in the tree.
-                        this.lvwItem.Items[tvwChList.SelectedNodes[i].Index].SubItems[2].Text = tempValue.ToString();
+                        // The row of the node's channel, found by its Tag; an unchecked channel has no row.
+                        foreach (ListViewItem item in this.lvwItem.Items)
+                            if (Convert.ToInt32(item.Tag) == tvwChList.SelectedNodes[i].Index) item.SubItems[2].Text = tempValue.ToString();
                     }
                     break;
                 case "\t\t\tType":
@@ -557,20 +557,12 @@ namespace MotionBuilder4
                 catch (System.DllNotFoundException) { ucLogView.sLog.Add("AO", "chkGraph_CheckedChanged", "Can not find file : SolvoVan.dll", 100, 0); isInitSuccess = false; }
                 catch (Exception e2) { ucLogView.sLog.Add("AO", "chkGraph_CheckedChanged", e2.Message.ToString(), 100, 0); isInitSuccess = false; }
 
-                // j counts the channels skipped as unchecked while the root tree node is
-                // unchecked. It shifts the chList index so that list row i maps to chList[i + j].
-                int j = 0;
                 if (monitorCount != 0)
                 {
                     for (int i = 0; i < this.lvwItem.Items.Count; i++)
                     {
-                        if (this.tvwChList.Nodes[0].Checked)
-                        {
-                            if (this.lvwItem.Items[i].Checked)
-                                this.chList[i + j].isShow = true;
-                        }
-                        else // the nodes unchecked
-                            j++;
+                        if (this.lvwItem.Items[i].Checked)
+                            this.chList[Convert.ToInt32(this.lvwItem.Items[i].Tag)].isShow = true;
                     }
                 }
                 else
@@ -604,7 +596,9 @@ namespace MotionBuilder4
                 this.lvwItem.BeginInvoke(new Action(
                 delegate ()
                 {
-                    lvwItem.Items[channel].SubItems[2].Text = string.Format("{0:0.000}", value);
+                    // The channel's row, found by its Tag; an unchecked channel has no row.
+                    foreach (ListViewItem item in lvwItem.Items)
+                        if (Convert.ToInt32(item.Tag) == channel) item.SubItems[2].Text = string.Format("{0:0.000}", value);
                 }));
         }
 
