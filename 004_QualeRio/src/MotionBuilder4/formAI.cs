@@ -1023,7 +1023,7 @@ namespace MotionBuilder4
                     errorCode = SolvoVan.SafeNativeMethods.cgcSetYAxisRange(hGraph, 1, chList[0].graphMin_AD, chList[0].graphMax_AD, 1);
 
                     Random color = new Random();
-                    for (int i = 0; i < channelCount - 1; ++i)
+                    for (int i = 0; i < channelCount; ++i)
                     {
                         // The random colour is also stored in chList, so the channel's colour is
                         // known outside the graph.
