@@ -1336,8 +1336,8 @@ namespace MotionBuilder4
         /// Returns the text between an opening '(' that is already consumed and its matching ')',
         /// counting nested pairs. Index is left just past that ')'. Example: str "3(x+(1))" with
         /// index 2 returns "x+(1)" and leaves index at 8. If there is no match, index ends at
-        /// str.Length, the result is empty, and the current channel's formula is cleared and
-        /// switched off.
+        /// str.Length, the result is empty, and when str is the selected channel's formula it is
+        /// cleared and switched off.
         /// </summary>
         public string GetSubstring(ref string str, ref int index)
         {
@@ -1369,8 +1369,11 @@ namespace MotionBuilder4
                 index++;
             }
 
-            chList[channelNumber].formula = "";
-            chList[channelNumber].isFormulaUsing = false;
+            if (str == chList[channelNumber].formula)
+            {
+                chList[channelNumber].formula = "";
+                chList[channelNumber].isFormulaUsing = false;
+            }
             return result;
         }
 
