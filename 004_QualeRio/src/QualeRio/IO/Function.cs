@@ -55,6 +55,11 @@ namespace QualeRio.IO
 
                         return rst;
                     }
+                    else
+                    {
+                        isSuccess = false;
+                        return 0;
+                    }
                 }
                 else
                     rst *= Sentence(ref str, inputVal, ref index, ref isSuccess);
@@ -107,7 +112,7 @@ namespace QualeRio.IO
         }
         
         /// <summary>
-        /// Reads one factor at index, which must be below str.Length. The factor is either a
+        /// Reads one factor at index; at the end of str it gives 0 with isSuccess false. The factor is either a
         /// bracketed subexpression or an optional letter followed by digits and an optional
         /// fraction. For "12.5" it builds 1, then 12, then 12 + 5 * 0.1 = 12.5.
         /// </summary>
@@ -115,6 +120,11 @@ namespace QualeRio.IO
         {
             double rst = 0;
             isSuccess = true;
+            if (index >= str.Length)
+            {
+                isSuccess = false;
+                return 0;
+            }
 
             if (str[index] == '(')
             {
