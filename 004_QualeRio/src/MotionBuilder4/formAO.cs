@@ -493,6 +493,7 @@ namespace MotionBuilder4
             {
                 lvwItem.CheckBoxes = true;
                 scState_Main.Panel2Collapsed = false;
+                bool isGraphCreated = false;
 
                 try
                 {
@@ -553,6 +554,7 @@ namespace MotionBuilder4
                     // beside the graph. With the default widths that is 20+80+100+80+24 = 304.
                     scState_Main.SplitterDistance = lvwItem.Columns[0].Width + lvwItem.Columns[1].Width + lvwItem.Columns[2].Width + lvwItem.Columns[3].Width + 24;
                     scState_Main.FixedPanel = FixedPanel.Panel1;
+                    isGraphCreated = true;
                 }
                 catch (System.DllNotFoundException) { ucLogView.sLog.Add("AO", "chkGraph_CheckedChanged", "Can not find file : SolvoVan.dll", 100, 0); isInitSuccess = false; }
                 catch (Exception e2) { ucLogView.sLog.Add("AO", "chkGraph_CheckedChanged", e2.Message.ToString(), 100, 0); isInitSuccess = false; }
@@ -574,7 +576,8 @@ namespace MotionBuilder4
                 SafeNativeMethods.BeginPerfCheck(out startTime);
                 // The worker runs on a pool thread until chkGraph is unchecked. Each check queues
                 // a new worker.
-                ThreadPool.QueueUserWorkItem(UpdateAoGraph);
+                if (isGraphCreated)
+                    ThreadPool.QueueUserWorkItem(UpdateAoGraph);
             }
             else
             {
