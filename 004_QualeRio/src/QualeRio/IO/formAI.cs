@@ -343,7 +343,7 @@ namespace QualeRio.IO
                     Random rand = new Random();
                     int color;
                     // Each plot channel gets a random color, which is stored on the channel too.
-                    for (int i = 0; i < info.chCount - 1; i++)
+                    for (int i = 0; i < info.chCount; i++)
                     {
                         color = SafeNativeMethods.RGB(rand.Next(0, 256), rand.Next(0, 256), rand.Next(0, 256));
                         ((info.chList[i] as ElvaVia.IO.ChInfo_AIO)).color = color;
