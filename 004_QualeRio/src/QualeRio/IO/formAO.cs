@@ -330,9 +330,9 @@ namespace QualeRio.IO
                     var rand = new Random();
                     int color;
 
-                    // Stops at chCount - 1, so the last channel gets no plot channel or color
-                    // here. Graph channel indices follow the order of cgcAddPlotChannel calls.
-                    for (int i = 0; i < info.chCount - 1; i++)
+                    // One plot channel per channel. Graph channel indices follow the order of
+                    // cgcAddPlotChannel calls.
+                    for (int i = 0; i < info.chCount; i++)
                     {
                         color = SafeNativeMethods.RGB(rand.Next(0, 256), rand.Next(0, 256), rand.Next(0, 256));
                         (info.chList[i] as ElvaVia.IO.ChInfo_AIO).color = color;
