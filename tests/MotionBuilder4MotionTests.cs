@@ -380,6 +380,26 @@ namespace Tests
             Btn("rbBtnIxVia").PerformClick();
         }
 
+        // Via (EtherCAT): Stop halts the move that Start began (no row of its list picked).
+        [Fact]
+        public void Via_StopHaltsTheMove()
+        {
+            var board = Ecat();
+            Open("rbBtnIxVia");
+            var via = Window<formIxVia>("IxVia");
+            try
+            {
+                var setup = Form.Get<object>(via, "pgIxVia");
+                foreach (var (name, value) in new[] { ("Axis0", Item.axisNumber[0]), ("Axis1", Item.axisNumber[1]), ("AbsPosMode", Item.absMode[1]),
+                    ("RoundDataType", Item.roundData[0]), ("P0_X", "30000"), ("P0_Y", "40000"), ("P1_X", "60000"), ("P1_Y", "10000"), ("NormalRadius", "10"), ("MinimumRadius", "1") })
+                    Form.Set(setup, name, value);
+                Form.Get<Button>(via, "btnStart").PerformClick();
+                Form.Get<Button>(via, "btnStop").PerformClick();
+                Assert.False(board.Axes[0].Busy || board.Axes[1].Busy);
+            }
+            finally { Btn("rbBtnIxVia").PerformClick(); }
+        }
+
         // Gantry (EtherCAT): teaching moves master and slave to each step target, searches the slave's least torque about
         // it, and lists the slave's position for each step; both end at the last target.
         [Fact]
@@ -480,6 +500,17 @@ namespace Tests
             ai.Close();
         }
 
+        // AI (DX): a formula typed in Setup that ends with an operator is taken without an error.
+        [Fact]
+        public void Ai_FormulaEndingWithAnOperator_IsTaken()
+        {
+            var ai = IoScreen<formAI>("aiBtnList", "DX");
+            Form.Call(ai, "btnSetup_Click");
+            ToolScreensTypeRow(Form.Get<PropertyGrid>(ai, "pgSetup"), "Formula", "2x+");
+            Form.Call(ai, "btnState_Click");
+            ai.Close();
+        }
+
         // AO (DX): a click on a channel's value opens the key pad; the typed voltage goes out on the board.
         [Fact]
         public void Ao_WritesTheTypedVoltage()
@@ -494,6 +525,27 @@ namespace Tests
                 pad.Controls.OfType<TableLayoutPanel>().First().Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
             });
             Assert.Equal(2.5, Drivers.Machine.Board("DX", 0).AO[1]);
+            ao.Close();
+        }
+
+        // AO (DX) with channel 0 unchecked in Setup: the first row is channel 1, and its typed voltage goes out on channel 1.
+        [Fact]
+        public void Ao_WithAChannelUnchecked_WritesTheRowsChannel()
+        {
+            var ao = IoScreen<formAO>("aoBtnList", "DX");
+            Form.Call(ao, "btnSetup_Click");
+            Form.Get<TreeView>(ao, "tvwChList").Nodes[0].Nodes[0].Checked = false;
+            Form.Call(ao, "btnState_Click");
+            var board = Drivers.Machine.Board("DX", 0);
+            board.AO[0] = board.AO[1] = 0;
+            var list = Form.Get<ListView>(ao, "lvwItem");
+            var first = new MouseEventArgs(MouseButtons.Left, 1, list.Columns[1].Width + list.Columns[0].Width + 5, 30, 0);   // the first row's value
+            Form.Modal(() => Form.Call(ao, "lvwItem_MouseUp", first), pad =>
+            {
+                pad.Controls.OfType<TextBox>().First().Text = "1.5";
+                pad.Controls.OfType<TableLayoutPanel>().First().Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            });
+            Assert.Equal(new[] { 0.0, 1.5 }, board.AO.Take(2));
             ao.Close();
         }
 

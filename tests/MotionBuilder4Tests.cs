@@ -188,6 +188,18 @@ namespace Tests
             Assert.Equal("shown", rows.Items[rows.Items.Count - 1].SubItems[4].Text);
         }
 
+        // List on a cEIP board: a click on the Daemon row of its versions (no compatibility cell) does nothing.
+        [Fact]
+        public void List_ClickOnTheDaemonRowOfACeipBoard_DoesNothing()
+        {
+            Select(d.DevType.cEIP);
+            var list = Window<formDevList>("DeviceList");
+            list.UpdateVersion(Device.CurrentDevice);
+            var rows = Form.Get<ListView>(list, "lvwVersion");
+            rows.Items.Cast<ListViewItem>().First(r => r.SubItems[1].Text == "Daemon").Focused = true;
+            Form.Call(list, "lvwVersion_Click");
+        }
+
         [Fact]
         public void Navi_ShowsTheHelpOfTheHoveredMenu()
         {
