@@ -97,6 +97,25 @@ namespace Tests
             Btn("rbBtnAxisList").PerformClick();
         }
 
+        // Multi: a long press on an axis not picked in the axis list picks all the axes.
+        [Fact]
+        public void Multi_LongPressOnAnAxis_PicksAllTheAxes()
+        {
+            Select(d.DevType.RTEX);
+            Btn("rbBtnMotionMulti").PerformClick();
+            Open("rbBtnAxisList");
+            var list = Window<formAxisList>("AxisList");
+            FormType.CurrentFormType = d.formType.MultiAxes;
+            foreach (var a in Device.CurrentMotion.axisList) a.isSelected = false;
+            Device.CurrentMotion.mxAxesCount = 0;
+            var left = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+            list.btnAxis_MouseDown(list.btnAxesList[0], left);
+            for (int i = 0; i < 100 && Device.CurrentMotion.mxAxesCount == 0; i++) { Thread.Sleep(20); Form.DoEvents(); }
+            list.btnAxis_MouseUp(list.btnAxesList[0], left);
+            Assert.All(Device.CurrentMotion.axisList, a => Assert.True(a.isSelected));
+            Btn("rbBtnAxisList").PerformClick();
+        }
+
         // Home returns the current axis to its origin.
         [Fact]
         public void Home_ReturnsTheAxisToItsOrigin()
@@ -497,6 +516,18 @@ namespace Tests
             var value = Form.Get<ListView>(ai, "lvwItem").Items[1].SubItems[2];
             for (int i = 0; i < 100 && value.Text != "3.2500"; i++) { Form.DoEvents(); Thread.Sleep(10); }    // the main window's AI timer
             Assert.Equal("3.2500", value.Text);
+            ai.Close();
+        }
+
+        // AI: a formula with a character it does not know inside parentheses is evaluated to an end, not forever.
+        [Fact]
+        public void Ai_FormulaWithAnUnknownCharacterInParentheses_Ends()
+        {
+            var ai = IoScreen<formAI>("aiBtnList", "DX");
+            string formula = "2(x$1)";
+            bool isSuccess = true;
+            var run = System.Threading.Tasks.Task.Run(() => ai.MakeExpression(ref formula, 3, ref isSuccess));
+            Assert.True(run.Wait(5000));
             ai.Close();
         }
 
