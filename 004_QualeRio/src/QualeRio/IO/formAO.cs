@@ -222,16 +222,14 @@ namespace QualeRio.IO
 
         private void lvwItem_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
-            // The item index is used directly as the chList index, which assumes every channel
-            // appears in the list in the same order.
-            info.chList[e.Item.Index].IsVisible = e.Item.Checked;
+            // The row's Tag is its channel; rows exist only for the channels checked in the tree.
+            ((ElvaVia.IO.ChInfo)e.Item.Tag).IsVisible = e.Item.Checked;
         }
 
         private void lvwItem_MouseUp(object sender, MouseEventArgs e)
         {
             int col_index = lvwItem.GetCellColumnIndex(e);
-            // This row index is used for both lvwItem and info.chList, so it assumes the list rows
-            // line up one-to-one with the channel list.
+            // The row index is used for lvwItem; the row's Tag is its channel.
             int index = lvwItem.GetCellRowIndex();
 
             if (col_index == 2)
@@ -241,7 +239,7 @@ namespace QualeRio.IO
                 pauseEvent.Reset();
                 KeyPad.ShowWithValue(lvwItem.Items[index].SubItems[2].Text, false);
                 double value = KeyPad.value;
-                var ch_aos = info.chList[index] as ElvaVia.IO.ChInfo_AO;
+                var ch_aos = lvwItem.Items[index].Tag as ElvaVia.IO.ChInfo_AO;
                 switch (ch_aos.aioMode)
                 {
                     case AioMode.Volt:
@@ -368,18 +366,10 @@ namespace QualeRio.IO
                     isInitSuccess = false;
                 }
 
-                // cnt counts skips while the root node is unchecked, and each skip shifts the
-                // chList index used for later channels. When the root is checked, item i maps to
-                // channel i.
-                int cnt = 0;
-                for (int i = 0; i < info.chCount; i++)
+                // Each checked row's channel (its Tag) is shown.
+                for (int i = 0; i < lvwItem.Items.Count; i++)
                 {
-                    if (!tvwChList.Nodes[0].Checked)
-                    {                            
-                        cnt++;
-                        continue;
-                    }
-                    if (lvwItem.Items[i].Checked) info.chList[i + cnt].IsVisible = true;
+                    if (lvwItem.Items[i].Checked) ((ElvaVia.IO.ChInfo)lvwItem.Items[i].Tag).IsVisible = true;
                 }
 
                 // Resets the time axis and stopwatch so the first plotted sample starts at time 0.
@@ -419,7 +409,8 @@ namespace QualeRio.IO
         {
             if (lvwItem.InvokeRequired)
             {
-                lvwItem.BeginInvoke(new Action(() => lvwItem.Items[channel].SubItems[2].Text = string.Format("{0:0.000}", value)));
+                // The channel's row, found by its Tag; an unchecked channel has no row.
+                lvwItem.BeginInvoke(new Action(() => { foreach (ListViewItem item in lvwItem.Items) if (item.Tag == info.chList[channel]) item.SubItems[2].Text = string.Format("{0:0.000}", value); }));
             }
         }
 
