@@ -148,9 +148,9 @@ namespace QualeRio.IO
                 if (!tvwChList.Nodes[0].Nodes[i].Checked) continue;
                 lvwItem.Items.Add("");
                 lvwItem.Items[j].SubItems.Add(info.chList[i].Name);
+                lvwItem.Items[j].Tag = info.chList[i];
                 lvwItem.Items[j].Checked = true;
                 lvwItem.Items[j].SubItems.Add("0");
-                lvwItem.Items[j].Tag = info.chList[i];
                 j++;
             }
 
@@ -165,7 +165,8 @@ namespace QualeRio.IO
 
         private void lvwItem_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
-            info.chList[e.Item.Index].IsVisible = e.Item.Checked;
+            // The row's Tag is its channel; rows exist only for the channels checked in the tree.
+            ((ElvaVia.IO.ChInfo)e.Item.Tag).IsVisible = e.Item.Checked;
         }
 
         private void lvwItem_Click(object sender, EventArgs e)
