@@ -259,6 +259,23 @@ namespace Tests
             finally { CloseIo(ao); }
         }
 
+        // With channel 0 unchecked in Setup, the first row is channel 1: a value typed there is put out on channel 1.
+        [Fact]
+        public void AoScreen_WithAChannelUnchecked_PutsOutTheRowsChannel()
+        {
+            Scan();
+            var ao = OpenIo<formAO>("rbPnlAo", AppList.aoFormList, DevType.DAQ_DX);
+            try
+            {
+                Form.Get<Button>(ao, "btnSetup").PerformClick();
+                Form.Get<TreeView>(ao, "tvwChList").Nodes[0].Nodes[0].Checked = false;
+                Form.Get<Button>(ao, "btnState").PerformClick();
+                Assert.Equal(1, Pad(Form.Get<ListView>(ao, "lvwItem"), 0, 2, "1.5"));
+                Assert.Equal(new[] { 0.0, 1.5 }, Drivers.Machine.Board("DX", 0).AO.Take(2));
+            }
+            finally { CloseIo(ao); }
+        }
+
         // A pulse generator started from its screen gives pulses, and the board's counter (wired to it) counts them.
         [Fact]
         public void PulseGenerator_GeneratesAndTheCounterCounts()
