@@ -580,6 +580,31 @@ namespace Tests
             ao.Close();
         }
 
+        // AO (a DX board with six outputs): the fifth row's value can be typed in too, and goes out on channel 4.
+        [Fact]
+        public void Ao_OnSixChannels_WritesTheFifthRowsVoltage()
+        {
+            string machine = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllLines(machine, System.IO.File.ReadLines(Environment.GetEnvironmentVariable("DRIVERS_MACHINE"))
+                .Select(l => l.StartsWith("DX ") ? "DX 0 2 16 16 4 6 0 1.0.0.0 2 2" : l));
+            try
+            {
+                Scan(machine);
+                Form.Get<System.Collections.Generic.List<RibbonButton>>(main, "aoBtnList").First(b => b.Text.Contains("DX")).PerformClick();
+                var ao = Application.OpenForms.OfType<formAO>().Last();
+                var list = Form.Get<ListView>(ao, "lvwItem");
+                var fifth = new MouseEventArgs(MouseButtons.Left, 1, list.Columns[1].Width + list.Columns[0].Width + 5, 130, 0);   // channel 4's value
+                Form.Modal(() => Form.Call(ao, "lvwItem_MouseUp", fifth), pad =>
+                {
+                    pad.Controls.OfType<TextBox>().First().Text = "2.5";
+                    pad.Controls.OfType<TableLayoutPanel>().First().Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                });
+                Assert.Equal(2.5, Drivers.Machine.Board("DX", 0).AO[4]);
+                ao.Close();
+            }
+            finally { System.IO.File.Delete(machine); Scan(); }
+        }
+
         // Counter (DX): State shows the pulses counted on the board (refreshed by the main window's timer); Clear All clears
         // the board's counters.
         [Fact]
