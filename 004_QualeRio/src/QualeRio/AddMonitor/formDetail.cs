@@ -130,29 +130,21 @@ namespace QualeRio.AddMonitor
 
                 sb.Clear();
                 sb.Append(e.Contents.Substring(endIndex, e.Contents.Length - endIndex));
-                while (sb.ToString().Contains("\r\n"))
-                {
-                    tempLog = sb.ToString();
-                    endIndex = tempLog.IndexOf("\r\n") + 2;
-                    LazySingleTone<DllLogData>.t.logList.Enqueue(tempLog.Substring(0, endIndex));
-                    sb.Clear();
-                    sb.Append(tempLog.Substring(endIndex, tempLog.Length - endIndex));
-                }
             }
             else
             {
                 // The break can straddle chunks: sb "ab\r" plus "\ncd" becomes "ab\r\n" here,
                 // queues it and leaves "cd".
                 sb.Append(e.Contents);
-                if (sb.ToString().Contains("\r\n"))
-                {
-                    tempLog = sb.ToString();
-                    endIndex = tempLog.IndexOf("\r\n") + 2;
-                    LazySingleTone<DllLogData>.t.logList.Enqueue(tempLog.Substring(0, endIndex));
+            }
+            while (sb.ToString().Contains("\r\n"))
+            {
+                tempLog = sb.ToString();
+                endIndex = tempLog.IndexOf("\r\n") + 2;
+                LazySingleTone<DllLogData>.t.logList.Enqueue(tempLog.Substring(0, endIndex));
 
-                    sb.Clear();
-                    sb.Append(tempLog.Substring(endIndex, tempLog.Length - endIndex));  //잘려지고 남은 문자 삽입
-                }
+                sb.Clear();
+                sb.Append(tempLog.Substring(endIndex, tempLog.Length - endIndex));  //잘려지고 남은 문자 삽입
             }
         }
 

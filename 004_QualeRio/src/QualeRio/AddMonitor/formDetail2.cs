@@ -113,28 +113,19 @@ namespace QualeRio.AddMonitor
                 LazySingleTone<DllLogData>.t.logList.Enqueue(sb.ToString());
                 sb.Clear();
                 sb.Append(e.Contents.Substring(endIndex, e.Contents.Length - endIndex));
-                while (sb.ToString().Contains("\r\n"))
-                {
-                    tempLog = sb.ToString();
-                    endIndex = tempLog.IndexOf("\r\n") + 2;
-                    LazySingleTone<DllLogData>.t.logList.Enqueue(tempLog.Substring(0, endIndex));
-                    sb.Clear();
-                    sb.Append(tempLog.Substring(endIndex, tempLog.Length - endIndex));
-                }
             }
             else
             {
                 sb.Append(e.Contents);
+            }
+            while (sb.ToString().Contains("\r\n"))
+            {
+                tempLog = sb.ToString();
+                endIndex = tempLog.IndexOf("\r\n") + 2;
 
-                if (sb.ToString().Contains("\r\n"))
-                {
-                    tempLog = sb.ToString();
-                    endIndex = tempLog.IndexOf("\r\n") + 2;
-
-                    LazySingleTone<DllLogData>.t.logList.Enqueue(tempLog.Substring(0, endIndex));
-                    sb.Clear();
-                    sb.Append(tempLog.Substring(endIndex, tempLog.Length - endIndex));
-                }
+                LazySingleTone<DllLogData>.t.logList.Enqueue(tempLog.Substring(0, endIndex));
+                sb.Clear();
+                sb.Append(tempLog.Substring(endIndex, tempLog.Length - endIndex));
             }
         }
 

@@ -78,28 +78,20 @@ namespace QualeRio.AddMonitor
                 pf.logList.Enqueue(sb.ToString());
                 sb.Clear();
                 sb.Append(e.Contents.Substring(endIndex, e.Contents.Length - endIndex));
-                while (sb.ToString().Contains("\r\n"))
-                {
-                    tempLog = sb.ToString();
-                    endIndex = tempLog.IndexOf("\r\n") + 2;
-                    pf.logList.Enqueue(tempLog.Substring(0, endIndex));
-                    sb.Clear();
-                    sb.Append(tempLog.Substring(endIndex, tempLog.Length - endIndex));
-                }
             }
             else
             {
                 // A chunk without "\r\n" may still complete one, as when "\r" ended the previous
                 // chunk and "\n" starts this one. So the joined buffer is checked again.
                 sb.Append(e.Contents);
-                if (sb.ToString().Contains("\r\n"))
-                {
-                    tempLog = sb.ToString();
-                    endIndex = tempLog.IndexOf("\r\n") + 2;
-                    pf.logList.Enqueue(tempLog.Substring(0, endIndex));
-                    sb.Clear();
-                    sb.Append(tempLog.Substring(endIndex, tempLog.Length - endIndex));
-                }
+            }
+            while (sb.ToString().Contains("\r\n"))
+            {
+                tempLog = sb.ToString();
+                endIndex = tempLog.IndexOf("\r\n") + 2;
+                pf.logList.Enqueue(tempLog.Substring(0, endIndex));
+                sb.Clear();
+                sb.Append(tempLog.Substring(endIndex, tempLog.Length - endIndex));
             }
         }
 
