@@ -548,15 +548,21 @@ namespace Tests
         {
             var ao = IoScreen<formAO>("aoBtnList", "DX");
             Form.Call(ao, "btnState_Click");
-            var list = Form.Get<ListView>(ao, "lvwItem");
-            var second = new MouseEventArgs(MouseButtons.Left, 1, list.Columns[1].Width + list.Columns[0].Width + 5, 55, 0);   // channel 1's value
-            Form.Modal(() => Form.Call(ao, "lvwItem_MouseUp", second), pad =>
-            {
-                pad.Controls.OfType<TextBox>().First().Text = "2.5";
-                pad.Controls.OfType<TableLayoutPanel>().First().Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
-            });
+            AoTypeValue(ao, 55, "2.5");   // channel 1's value
             Assert.Equal(2.5, Drivers.Machine.Board("DX", 0).AO[1]);
             ao.Close();
+        }
+
+        // Types a value into the key pad that a click on the AO list's value column, at height y, opens.
+        static void AoTypeValue(formAO ao, int y, string value)
+        {
+            var list = Form.Get<ListView>(ao, "lvwItem");
+            var click = new MouseEventArgs(MouseButtons.Left, 1, list.Columns[1].Width + list.Columns[0].Width + 5, y, 0);
+            Form.Modal(() => Form.Call(ao, "lvwItem_MouseUp", click), pad =>
+            {
+                pad.Controls.OfType<TextBox>().First().Text = value;
+                pad.Controls.OfType<TableLayoutPanel>().First().Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            });
         }
 
         // AO (DX) with channel 0 unchecked in Setup: the first row is channel 1, and its typed voltage goes out on channel 1.
@@ -569,13 +575,7 @@ namespace Tests
             Form.Call(ao, "btnState_Click");
             var board = Drivers.Machine.Board("DX", 0);
             board.AO[0] = board.AO[1] = 0;
-            var list = Form.Get<ListView>(ao, "lvwItem");
-            var first = new MouseEventArgs(MouseButtons.Left, 1, list.Columns[1].Width + list.Columns[0].Width + 5, 30, 0);   // the first row's value
-            Form.Modal(() => Form.Call(ao, "lvwItem_MouseUp", first), pad =>
-            {
-                pad.Controls.OfType<TextBox>().First().Text = "1.5";
-                pad.Controls.OfType<TableLayoutPanel>().First().Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
-            });
+            AoTypeValue(ao, 30, "1.5");   // the first row's value
             Assert.Equal(new[] { 0.0, 1.5 }, board.AO.Take(2));
             ao.Close();
         }
@@ -592,13 +592,7 @@ namespace Tests
                 Scan(machine);
                 Form.Get<System.Collections.Generic.List<RibbonButton>>(main, "aoBtnList").First(b => b.Text.Contains("DX")).PerformClick();
                 var ao = Application.OpenForms.OfType<formAO>().Last();
-                var list = Form.Get<ListView>(ao, "lvwItem");
-                var fifth = new MouseEventArgs(MouseButtons.Left, 1, list.Columns[1].Width + list.Columns[0].Width + 5, 130, 0);   // channel 4's value
-                Form.Modal(() => Form.Call(ao, "lvwItem_MouseUp", fifth), pad =>
-                {
-                    pad.Controls.OfType<TextBox>().First().Text = "2.5";
-                    pad.Controls.OfType<TableLayoutPanel>().First().Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
-                });
+                AoTypeValue(ao, 130, "2.5");   // channel 4's value
                 Assert.Equal(2.5, Drivers.Machine.Board("DX", 0).AO[4]);
                 ao.Close();
             }
