@@ -147,7 +147,7 @@ namespace QualeRio.EtherCAT
                 if (si.axisInPDOType == 1)
                 {
                     if (ElvaVia.WelredexSys.Device.DeviceType == ElvaVia.DevType.Soft_EtherCAT)
-                        ElvaVia.EtherCAT.SoftEcat_ref.ecSlv_WriteCoeSdo_A((int)si.netID, si.Index + 1, index, subIndex, 0, size, ref v_2, ref errCode, ElvaVia.LogLevel.CMD);
+                        ElvaVia.EtherCAT.SoftEcat_ref.ecSlv_ReadCoeSdo_A((int)si.netID, si.Index + 1, index, subIndex, 0, size, ref v, ref errCode, ElvaVia.LogLevel.CMD);
                     else
                         ElvaVia.EtherCAT.EtherCAT_ref.ecSlv_ReadCoeSdo_A((int)si.netID, (int)si.Index, index, subIndex, 0, size, ref v, ref errCode, ElvaVia.LogLevel.CMD);
                 }
