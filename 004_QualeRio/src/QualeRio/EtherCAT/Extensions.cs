@@ -18,10 +18,9 @@ namespace QualeRio.EtherCAT
 
         public static ModuleInfo AddSlot(this SlaveInfo slave, int modIdent, int slotIndex = 0)
         {
-            // Clone() runs before the null check, so an unknown modIdent fails inside this call
-            // instead of returning null. The clone keeps the shifts applied below off the
-            // catalogue entry.
-            var mod = slave.moduleInfos.moduleList.Find(x => x.moduleIdent == modIdent).Clone();
+            // An unknown modIdent yields null here, which the check below returns. The clone
+            // keeps the shifts applied below off the catalogue entry.
+            var mod = slave.moduleInfos.moduleList.Find(x => x.moduleIdent == modIdent)?.Clone();
             if (mod == null) return mod;
 
             var newMod = new InstalledModule()
@@ -475,9 +474,7 @@ namespace QualeRio.EtherCAT
                 if (si.slaveAxisInfo.IsMultiAxes == 1)
                 {
                     var cnt = si.slaveAxisInfo.AxisCount;
-                    // The first sub-axis offset restarts at 0 while the main axis entries keep
-                    // theirs. Later sub-axes keep counting on from that.
-                    accOffset = 0;
+                    // Sub-axis offsets continue from the end of the main axis entries.
 
                     // 슬레이브는 축에따라 다른 프로토콜을 구성할 수있다. 이에 대한 처리
                     for (var i = 1; i < cnt; i++)
@@ -558,9 +555,10 @@ namespace QualeRio.EtherCAT
                 int offset = sizeof(byte) * 2;
 
                 slave.slaveCfg.PdoAssData[0] = 0;
-                // Byte 0 holds the number of enabled sync managers of type 0 or 1. Records for
-                // those that actually have PDOs follow from byte 2 on.
-                slave.slaveCfg.PdoAssData[0] = (byte)slave.smInfo.Attr.ToList().Count(x => x.Enable && (x.Type == 0 || x.Type == 1));
+                // Byte 0 holds the number of enabled sync managers of type 0 or 1 that actually
+                // have PDOs. Their records follow from byte 2 on.
+                slave.slaveCfg.PdoAssData[0] = (byte)slave.smInfo.Attr.ToList().Select((x, i) => new { x, i }).Count(p => p.x.Enable &&
+                    ((p.x.Type == 0 && slave.pdoInfo.Rx.Any(r => r.IsSm && r.SmIdx == p.i)) || (p.x.Type == 1 && slave.pdoInfo.Tx.Any(t => t.IsSm && t.SmIdx == p.i))));
                 
                 foreach (var item in slave.smInfo.Attr)
                 {
@@ -603,7 +601,7 @@ namespace QualeRio.EtherCAT
                         }
 
                         // A sync manager with no assigned PDOs writes no record and does not move
-                        // the offset, although byte 0 still counts it.
+                        // the offset, and byte 0 does not count it.
                         if (found)
                         {
                             int buffSize = Marshal.SizeOf(obj);
