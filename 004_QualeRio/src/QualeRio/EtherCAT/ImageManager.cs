@@ -52,9 +52,11 @@ namespace QualeRio.EtherCAT
                     {
                         if (!dicImg.ContainsKey(slave.ProductCode))
                         {
-                            dicImg.Add(slave.ProductCode, dicImg.Count);
                             if (slave.image_prod != null)
+                            {
+                                dicImg.Add(slave.ProductCode, dicImg.Count);
                                 ProdImageList.Images.Add(slave.image_prod);
+                            }
                         }
                     }
 
