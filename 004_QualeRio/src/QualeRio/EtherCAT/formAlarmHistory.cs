@@ -101,6 +101,8 @@ namespace QualeRio.EtherCAT
 				
 				ListViewGroup new_group  = new ListViewGroup("Newest");
 				ListViewGroup hist_group = new ListViewGroup("History");
+				lvwItem.Items.Clear();
+				lvwItem.Groups.Clear();
 				lvwItem.Groups.Add(new_group);
 				lvwItem.Groups.Add(hist_group);
 
@@ -173,7 +175,7 @@ namespace QualeRio.EtherCAT
 			
 			// Retries initialization when the axis was not ready at construction, so rows exist
 			// before they are written.
-			if (!this.isInit) this.InitForm();
+			if (!this.isInit && !this.InitForm()) return;
 
 			int netID      = this.netID;
 			int slaveIndex = SafeNativeMethods.ecmGn_AxisToSlaveIndex(netID, Axes.Axis.ID, ref this.errorCode);
