@@ -477,7 +477,7 @@ namespace QualeRio.EtherCAT
                 foreach (TEcEscdSlv slv in escdData.Slave)
                 {
                     b.data = AddArray(b.data, slv.Header);
-                    if (slv.Item == null) continue;
+                    if (slv.Item == null) { index++; continue; }
 
                     int itemsCount = 0;
                     foreach (TEcEscdSlvItem item in slv.Item)
@@ -503,7 +503,7 @@ namespace QualeRio.EtherCAT
                     }
 
                     // Slave Axis Info
-                    if (LazySingleTone<SlaveManager>.t[net][index++].IsSlaveAxisInfoExist) 
+                    if (LazySingleTone<SlaveManager>.t[net].FindAll(x => x.isDownLoad)[index++].IsSlaveAxisInfoExist) 
                         b.data = AddArray(b.data, slv.SlvAxisInfo);
                 }
                 return true;
