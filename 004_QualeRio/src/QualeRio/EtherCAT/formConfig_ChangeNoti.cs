@@ -61,7 +61,8 @@ namespace QualeRio.EtherCAT
 
             // DataAnalyze must run before CreateTree, because the tree marks nodes from addedList
             // and removedList.
-            DataAnalyze(data);
+            if (data != null) DataAnalyze(data);
+            else tbxChanges.Text = string.Empty;
 
             CreateTree();
         }
