@@ -224,7 +224,7 @@ namespace QualeRio.EtherCAT
                         slotO += GetByteSize.Invoke((int)pdo.Size);
                     }
                     else
-                        modO += (ushort)(pdo.Size >> 3);
+                        modO += GetByteSize.Invoke((int)pdo.Size);
                 }
             }
             else
@@ -232,12 +232,13 @@ namespace QualeRio.EtherCAT
                 var ch = netInfo[net].chInfo.DiChanMapCnt;
                 var pdoList = slave.pdoInfo.Tx.ToList();
                 var index = pdoList.FindIndex(x => x.IoType == (int)PdoIoType.INPUT);
-                // The raw bit sum is stored as StaLogBit with no shift or mask, and the cast to
-                // byte wraps any value above 255.
-                var bitOfs = (byte)(pdoList.Take(index).Sum(x => x.Size));
+                // The bit sum of the PDOs before the first input PDO is split into a byte offset
+                // added to the address and a bit position inside that byte.
+                var bitSum = pdoList.Take(index).Sum(x => x.Size);
+                var bitOfs = (byte)(bitSum & 0x07);
                 netInfo[net].chInfo.DiChanMap[ch].SlvIdx = slave.Index;
                 netInfo[net].chInfo.DiChanMap[ch].StaGlobChan = (ushort)(ch == 0 ? 0 : netInfo[net].chInfo.DiChanMap[ch - 1].StaGlobChan + netInfo[net].chInfo.DiChanMap[ch - 1].NumChans);
-                netInfo[net].chInfo.DiChanMap[ch].StaLogAddr = (ushort)(startAddrOfMap);
+                netInfo[net].chInfo.DiChanMap[ch].StaLogAddr = (ushort)(startAddrOfMap + (bitSum >> 3));
                 netInfo[net].chInfo.DiChanMap[ch].StaLogBit = (byte)bitOfs;
                 var bitLen = (ushort)slave.pdoInfo.Tx.Where(pdo => pdo.IsSm && (pdo.IoType == (int)PdoIoType.INPUT)).Sum(x => x.Entry.Where(e => e.Index > 0).Where(e => !string.IsNullOrEmpty(e.Name) && (!e.Name.ContainsEx("STATE") && !e.Name.ContainsEx("Pad"))).Sum(e => e.BitLen));
                 if (bitLen > 0)
