@@ -594,10 +594,8 @@ namespace QualeRio.EtherCAT
                     foreach (var pdo in slave.pdoInfo.Rx.ToList().FindAll(x => x.IsSm)) SetEscdSlaveData(ref escd, pdo, 0);
                     foreach (var pdo in slave.pdoInfo.Tx.ToList().FindAll(x => x.IsSm)) SetEscdSlaveData(ref escd, pdo, 1);
 
-                    // Indexes the full slave list by escdSlaveIndex, which counts only downloaded
-                    // slaves, so it points at the same slave only when no earlier slave was
-                    // skipped.
-                    if (LazySingleTone<SlaveManager>.t[net][escdSlaveIndex].IsSlaveAxisInfoExist)
+                    // Axis info of this slave adds its struct size to the slave section.
+                    if (slave.IsSlaveAxisInfoExist)
                         escd.Slave[escdSlaveIndex].Header.SlaveSectSize += (short)Marshal.SizeOf(typeof(TEcEscdSlvAxisInfo));
 
                     escd.Header.ESCDSectTotSize += escd.Slave[escdSlaveIndex].Header.SlaveSectSize;
@@ -605,8 +603,8 @@ namespace QualeRio.EtherCAT
                 }
 
                 escd.Header.ESCDSectSignature = 0x50321234;
-                // This assignment overwrites the total accumulated in the loop above.
-                escd.Header.ESCDSectTotSize = Marshal.SizeOf(typeof(TEcEscdHeader)) - 4;
+                // The header size is added to the total accumulated in the loop above.
+                escd.Header.ESCDSectTotSize += Marshal.SizeOf(typeof(TEcEscdHeader)) - 4;
                 escd.Header.NumSlaves = netInfo[net].netConfig.NumSlaves;
             }
             catch (Exception ex)
