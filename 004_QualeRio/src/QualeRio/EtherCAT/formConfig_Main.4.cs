@@ -576,7 +576,7 @@ namespace QualeRio.EtherCAT
                     if ((RxSm[i + 1].Index - RxSm[i].Index) == _pdoMapOffset)
                         si.slaveCfg.AxisCount++;
 
-                if (si.slotInfos.slotInfoList.Count> 0)
+                if (si.slotInfos.slotInfoList != null && si.slotInfos.slotInfoList.Count> 0)
                     si.slaveAxisInfo.SlotScanObject = 0xF010;
             }
         }
@@ -811,7 +811,7 @@ namespace QualeRio.EtherCAT
                                 else
                                     masterNode = SlaveStack.Peek();
 
-                                if (preSi.isRedundancy)
+                                if (preSi.isRedundancy && masterNode != null)
                                     masterNode.linkCount += 1;
                             }
 
