@@ -500,7 +500,7 @@ namespace QualeRio.EtherCAT
         {
           if (slaveCount402 > (48 - devList[devIndex - 1].Motion.AxisCount)) return false;
         }
-        else
+        else if (devIndex + 1 < devList.Count)
         {
           if (slaveCount402 > (48 - devList[devIndex + 1].Motion.AxisCount)) return false;
         }
@@ -620,8 +620,8 @@ namespace QualeRio.EtherCAT
       var moduleInfo = curNode.Tag as SlaveInfo;
       LazySingleTone<SlaveManager>.t[net].Remove(moduleInfo);
 
-      // Indexes are renumbered 0..n-1 right after removal.
-      for (ushort i = 0; i < LazySingleTone<SlaveManager>.t[net].Count; i++) LazySingleTone<SlaveManager>.t[net][i].Index = i;
+      // Indexes are renumbered 0..n-1 right after removal of a virtual slave.
+      if (moduleInfo.isVirtual) for (ushort i = 0; i < LazySingleTone<SlaveManager>.t[net].Count; i++) LazySingleTone<SlaveManager>.t[net][i].Index = i;
 
       // Removing a real slave triggers a full download with isVirtualChange set only during the
       // call. Removing a virtual slave only updates the tree and local state.
@@ -669,7 +669,7 @@ namespace QualeRio.EtherCAT
         SlaveInfo slave = slaveInfoList_Load[net].Find(x => x.PhysAddr == curSlave.PhysAddr && x.ProductCode == curSlave.ProductCode);
         if (slave != null)
         {
-          LazySingleTone<SlaveManager>.t[net][i] = slave;
+          LazySingleTone<SlaveManager>.t[net][i] = slave.Clone<SlaveInfo>();
           copiedList.Add(curSlave.NodeName);
         }
       }
