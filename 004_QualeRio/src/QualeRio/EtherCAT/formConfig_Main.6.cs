@@ -262,6 +262,7 @@ namespace QualeRio.EtherCAT
         private void escResetToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SlaveInfo si = tvwSlave.SelectedNode.Tag as SlaveInfo;
+            if (si == null) return;
 
             EscReset(si);
         }
