@@ -301,10 +301,9 @@ namespace QualeRio.EtherCAT
                         if (fmmuLen > 0 && !(registFmmu.ContainsKey(slave) && registFmmu[slave].Contains(idx)))         // Fmmu 중복 등록 방지
                         {
                             SetFmmuInfo(slave, idx, startAddr + fmmuStartAddr, fmmuLen);
-                            // Length is summed in bits, so shifting right by 3 turns it into
-                            // bytes; 16 bits adds 2 bytes to the section, and any remainder below
-                            // 8 bits is dropped here while fmmuLen is rounded through GetByteSize.
-                            netInfo[net].logMemOut[lms].Length += (ushort)(Length >> 3);
+                            // Length is summed in bits and turned into bytes through GetByteSize,
+                            // the same rounding as fmmuLen; 16 bits adds 2 bytes to the section.
+                            netInfo[net].logMemOut[lms].Length += (ushort)Length.GetByteSize();
                             fmmuStartAddr += fmmuLen;
                         }
                     }
