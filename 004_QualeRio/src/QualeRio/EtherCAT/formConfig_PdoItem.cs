@@ -82,9 +82,8 @@ namespace QualeRio.EtherCAT
             {
                 if (pdo.subItems.Count == 0)
                 {
-                    // Unlike the receive side, this uses an exact match on "T" rather than a
-                    // contains test.
-                    if (pdo.pdoMapping.EqualsEx("T"))
+                    // Like the receive side, this uses a contains test on "T".
+                    if (pdo.pdoMapping.ContainsEx("T"))
                         tempPdoList.Add(pdo);
                     continue;
                 }
@@ -95,7 +94,7 @@ namespace QualeRio.EtherCAT
 
                 for (var i = 0; i < dataType.subItems.Count; i++)
                 {
-                    if (dataType.subItems[i].pdoMapping.EqualsEx("T"))
+                    if (dataType.subItems[i].pdoMapping.ContainsEx("T"))
                         tempPdoList.Add(pdo.subItems[i]);
                 }
             }
