@@ -31,7 +31,7 @@ namespace QualeRio.EtherCAT
 
         /// <summary>
         /// True only while UpdateForm runs (reset in its finally block). Mandatory PDOs are locked
-        /// against check changes only during that time.
+        /// against check changes regardless of this flag.
         /// </summary>
         bool isUpdate = true;
 
@@ -143,9 +143,9 @@ namespace QualeRio.EtherCAT
                 }
                 else
                 {
-                    // Resets the selection to the first sync manager whenever the row count is at
-                    // least smIndex. The row indexed next must exist.
-                    if (lvwSyncManager.Items.Count >= smIndex) smIndex = 0;
+                    // Resets the selection to the first sync manager when smIndex is past the last
+                    // row. The row indexed next must exist.
+                    if (smIndex >= lvwSyncManager.Items.Count) smIndex = 0;
 
                     lvwSyncManager.Items[smIndex].BackColor = Color.SteelBlue;
                     lvwSyncManager.Items[smIndex].ForeColor = Color.White;
@@ -189,7 +189,7 @@ namespace QualeRio.EtherCAT
                         item.SubItems.Add(pdo.SmIdx.ToString());
                         // Each assigned PDO moves the selection as it is added, so the last
                         // assigned PDO of the current direction ends up selected.
-                        if (smType == 0) PdoIndex_Out = (lvwPdoList.Items.Count);
+                        if (smType == 0) PdoIndex_Out = (lvwPdoList.Items.Count - 1);
                     }
                     else item.SubItems.Add("");
 
@@ -209,7 +209,7 @@ namespace QualeRio.EtherCAT
                         item.SubItems.Add(pdo.SmIdx.ToString());
                         // Subtracting RxNum turns the running row count into a position within the
                         // Tx block.
-                        if (smType == 1) PdoIndex_In = (lvwPdoList.Items.Count-curSlave.pdoInfo.RxNum);
+                        if (smType == 1) PdoIndex_In = (lvwPdoList.Items.Count - 1 - curSlave.pdoInfo.RxNum);
                     }
                     else item.SubItems.Add("");
                 }
@@ -348,16 +348,16 @@ namespace QualeRio.EtherCAT
                     case TS.Outputs:
                         // Sums the entry bit lengths of every assigned Rx PDO that has entries,
                         // then converts the total to bytes. Example: entries of 16, 32 and 8 bits
-                        // give 56 bits. The result is written to SM 2 whatever i is.
+                        // give 56 bits. The result is written to SM i.
                         rxSize = slave.pdoInfo.Rx.ToList().Where(x => x.IsSm == true && x.Entry != null).Sum(x => x.Entry.Sum(e => e.BitLen));
-                        slave.slaveCfg.SM[2].Len = Func.GetByteSize(rxSize);
+                        slave.slaveCfg.SM[i].Len = Func.GetByteSize(rxSize);
                         break;
 
                     case TS.Inputs:
-                        // Same as for outputs, using the Tx PDOs. The result is always written to
-                        // SM 3.
+                        // Same as for outputs, using the Tx PDOs. The result is written to
+                        // SM i.
                         rxSize = slave.pdoInfo.Tx.ToList().Where(x => x.IsSm == true && x.Entry != null).Sum(x => x.Entry.Sum(e => e.BitLen));
-                        slave.slaveCfg.SM[3].Len = Func.GetByteSize(rxSize);
+                        slave.slaveCfg.SM[i].Len = Func.GetByteSize(rxSize);
                         break;
                 }
                 #endregion
@@ -537,12 +537,12 @@ namespace QualeRio.EtherCAT
 
             if (smType == (int)TS.Outputs)
             {
-                // Blocks unchecking or checking a mandatory PDO while isUpdate is set.
-                if (curSlave.pdoInfo.Rx[index].Mandatory && isUpdate) { e.NewValue = e.CurrentValue; return; }
+                // Blocks unchecking or checking a mandatory PDO.
+                if (curSlave.pdoInfo.Rx[index].Mandatory) { e.NewValue = e.CurrentValue; return; }
             }
             else if (smType == (int)TS.Inputs)
             {
-                if (curSlave.pdoInfo.Tx[index].Mandatory && isUpdate) { e.NewValue = e.CurrentValue; return; }
+                if (curSlave.pdoInfo.Tx[index].Mandatory) { e.NewValue = e.CurrentValue; return; }
             }
 
             // Unchecking needs no exclusion handling. ItemChecked still updates the model
@@ -644,9 +644,13 @@ namespace QualeRio.EtherCAT
 
                         if (check) s.pdoInfo.Tx[pdoIndex].SmIdx = (ushort)smIndex;
                     }
+                    s.SetPdoAssData();
                     UpdateSmSize(s);
 
                 }
+
+                int listRow = smType == (int)TS.Inputs ? pdoIndex + pdoCount_Out : pdoIndex;
+                if (lvwPdoList.Items.Count > listRow) lvwPdoList.Items[listRow].SubItems[4].Text = check ? smIndex.ToString() : string.Empty;
 
                 if (lvwPdoList.Items.Count > pdoIndex && item.SubItems.Count > 4) 
                     item.SubItems[4].Text = check ? smIndex.ToString() : string.Empty;
@@ -681,7 +685,7 @@ namespace QualeRio.EtherCAT
                     item.SubItems[4].Text = check ? smIndex.ToString() : string.Empty;
 
                 // Regenerates the device's assignment data from IsSm before sizes are recomputed.
-                // The apply-all branch does not call this.
+                // The apply-all branch does the same for each matching device.
                 curSlave.SetPdoAssData();
                 UpdateSmSize(curSlave);
             }
@@ -823,6 +827,8 @@ namespace QualeRio.EtherCAT
                             Array.Resize(ref s.pdoInfo.Rx[PdoIndex_Out].Entry, ObjectItemList.Count);
                             s.pdoInfo.Rx[PdoIndex_Out].NumEntry = (ushort)ObjectItemList.Count;
                             for (int ct = 0; ct < ObjectItemList.Count; ct++) GetNewEntry(ObjectItemList[ct], ref s.pdoInfo.Rx[PdoIndex_Out].Entry[ct]);
+                            s.pdoInfo.Rx[PdoIndex_Out].Size = (ushort)ObjectItemList.Sum(x => x.BitSize);
+                            UpdateSmSize(s);
 
                         }
                     }
@@ -836,6 +842,8 @@ namespace QualeRio.EtherCAT
                             Array.Resize(ref s.pdoInfo.Tx[PdoIndex_In].Entry, ObjectItemList.Count);
                             s.pdoInfo.Tx[PdoIndex_In].NumEntry = (ushort)ObjectItemList.Count;
                             for (int ct = 0; ct < ObjectItemList.Count; ct++) GetNewEntry(ObjectItemList[ct], ref s.pdoInfo.Tx[PdoIndex_In].Entry[ct]);
+                            s.pdoInfo.Tx[PdoIndex_In].Size = (ushort)ObjectItemList.Sum(x => x.BitSize);
+                            UpdateSmSize(s);
 
 
                         }
@@ -862,7 +870,7 @@ namespace QualeRio.EtherCAT
                 }
 
                 UpdatePdoContent();
-                // Sizes are recomputed for the current device only, after the entries have
+                // Sizes are recomputed for the current device after the entries have
                 // changed.
                 UpdateSmSize(pf.curSlave);
                 UpdatePdoListSize();
