@@ -100,9 +100,7 @@ namespace QualeRio.EtherCAT
 			// 512), and any other text falls back to 512.
 			if (!int.TryParse(tbxBaseAddress.Text, out AppSetup.t.platforms.EtherCAT.BaseAddress.address))
 			{
-				if (tbxBaseAddress.Text.Contains("0x"))
-					AppSetup.t.platforms.EtherCAT.BaseAddress.address = int.Parse(tbxBaseAddress.Text.Remove(0, 2), System.Globalization.NumberStyles.HexNumber);
-				else
+				if (!tbxBaseAddress.Text.Contains("0x") || !int.TryParse(tbxBaseAddress.Text.Remove(0, 2), System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out AppSetup.t.platforms.EtherCAT.BaseAddress.address))
 					AppSetup.t.platforms.EtherCAT.BaseAddress.address = 512;
 			}
 
@@ -115,11 +113,11 @@ namespace QualeRio.EtherCAT
 			{
 				foreach(var s in slist)
 				{
-					// Only aliases above the old base have it removed. The new base is then added
+					// Only aliases at or above the old base have it removed. The new base is then added
 					// to every alias in the group. For example, with an old base of 0x200 and a
 					// new base of 0x300, alias 0x205 becomes 5 and then 0x305. The ushort
 					// arithmetic wraps past 0xFFFF.
-					if (s.aliasInfo.Value > baseAddress_prv)
+					if (s.aliasInfo.Value >= baseAddress_prv)
 						s.aliasInfo.Value -= (ushort)baseAddress_prv;
 					s.aliasInfo.Value += (ushort)AppSetup.t.platforms.EtherCAT.BaseAddress.address;
 				}
@@ -133,7 +131,7 @@ namespace QualeRio.EtherCAT
 			{
 				foreach(var s in l)
 				{
-					if (s.aliasInfo.Value > baseAddress_prv)
+					if (s.aliasInfo.Value >= baseAddress_prv)
 						s.aliasInfo.Value -= (ushort)baseAddress_prv;
 					s.aliasInfo.Value += (ushort)AppSetup.t.platforms.EtherCAT.BaseAddress.address;
 				}
