@@ -246,6 +246,7 @@ namespace QualeRio.EtherCAT
 
                         foreach (var slaveS in slavesWithSameIDs)
                         {
+                            slaveS.AddressMode = curSlave.AddressMode;
                             EtherCAT_ref.ecSlv_ReadReg_A(curSlave.netID, slaveS.Index, slaveS.AddressMode == EEcFPRWAddrMode.CSA ? 16 : 18, 2, ref Alias, ref result, LogLevel.CMD);
                             slaveS.PhysAddr = (ushort)Alias;
                             Log.Add(new LogInfo("formConfig", "ecSlv_ReadReg_A", string.Format("netID : {0}, slaveIndex : {1}, 0x{2:X2}, 2, Address : {3}", pf.net, slaveS.Index, AValue, slaveS.PhysAddr), result, LogLevel.CMD));
