@@ -352,7 +352,7 @@ namespace QualeRio.EtherCAT
             // or Substring throws.
             configData[1] = string.Format("0x{0}{1}", configData[0].Substring(2, 2), configData[0].Substring(0, 2));
             // The optional words 2 to 4 are taken only when the string is long enough and fall
-            // back to "0x0000" otherwise. Word 4 needs exactly 16 characters, so a length of 14
+            // back to "0x0000" otherwise. Word 4 needs at least 16 characters, so a length of 14
             // still gives "0x0000" there.
             if (configData[0].Length > 4)
                 configData[2] = string.Format("0x{0}{1}", configData[0].Substring(6, 2), configData[0].Substring(4, 2));
@@ -362,7 +362,7 @@ namespace QualeRio.EtherCAT
                 configData[3] = string.Format("0x{0}{1}", configData[0].Substring(10, 2), configData[0].Substring(8, 2));
             else
                 configData[3] = "0x0000";
-            if (configData[0].Length == 16)
+            if (configData[0].Length >= 16)
                 configData[4] = string.Format("0x{0}{1}", configData[0].Substring(14, 2), configData[0].Substring(12, 2));
             else
                 configData[4] = "0x0000";
@@ -514,7 +514,7 @@ namespace QualeRio.EtherCAT
             if (textBox.Text.Contains("0x"))
             {
                 if (textBox.Text.Length > 2)
-                    lVal = Convert.ToInt64(textBox.Text, 16);
+                    try { lVal = Convert.ToInt64(textBox.Text, 16); } catch (FormatException) { }
             }
             else
                 long.TryParse(textBox.Text, out lVal);
@@ -526,7 +526,8 @@ namespace QualeRio.EtherCAT
                     // Bit view: the width is 8 × size bits, and size falls back to 2 bytes when
                     // the Size box is empty. This assigns the shared size field used by the SDO
                     // read and write.
-                    size = tbxSize_SDO.Text.Length > 0 ? (tbxSize_SDO.Text.Contains("0x") ? Func.DecToHexInt(tbxSize_SDO.Text) : int.Parse(tbxSize_SDO.Text)) : 2;
+                    int sizeVal;
+                    size = tbxSize_SDO.Text.Length > 0 ? (tbxSize_SDO.Text.Contains("0x") ? Func.DecToHexInt(tbxSize_SDO.Text) : (int.TryParse(tbxSize_SDO.Text, out sizeVal) ? sizeVal : 2)) : 2;
                     // The bits are grouped by fours from the right. For example, 5 with size 1
                     // gives "0000 0101".
                     string temp = Convert.ToString(lVal, 2).PadLeft(8 * size, '0');
@@ -549,7 +550,7 @@ namespace QualeRio.EtherCAT
             if (textBox.Text.Contains("0x"))
             {
                 if (textBox.Text.Length > 2)
-                    iVal = Convert.ToInt32(textBox.Text, 16);
+                    try { iVal = Convert.ToInt32(textBox.Text, 16); } catch (FormatException) { }
             }
             else
                 int.TryParse(textBox.Text, out iVal);
@@ -581,7 +582,7 @@ namespace QualeRio.EtherCAT
             if (textBox.Text.Contains("0x"))
             {
                 if (textBox.Text.Length > 2)
-                    iVal = Convert.ToInt32(textBox.Text, 16);
+                    try { iVal = Convert.ToInt32(textBox.Text, 16); } catch (FormatException) { }
             }
             else
                 int.TryParse(textBox.Text, out iVal);
