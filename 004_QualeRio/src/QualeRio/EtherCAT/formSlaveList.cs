@@ -239,6 +239,8 @@ namespace QualeRio.EtherCAT
 		private void btnUpdate_Click(object sender, EventArgs e)
 		{
 			this.TreeViewInit();
+			if (this.rdoIndex.Checked)
+				this.rdoIndex_CheckedChanged(this.rdoIndex, EventArgs.Empty);
 		}
 
         protected override void Dispose(bool disposing)
