@@ -50,11 +50,14 @@ namespace QualeRio
                 this.name = string.Format("PG_{0}", channel);
                 // This fills the setupFrequency, duty and number fields. The SetupFrequency, Duty
                 // and Number properties are auto-properties with their own storage, so they are
-                // not filled by this call.
+                // copied from those fields after this call.
                 switch (deviceType)
                 {
                     case Welredex.DevType.DAQ_DX:
                         WelredexDx.SafeNativeMethods.DX_PgGetConfig(hDevice, channel, ref setupFrequency, ref duty, ref number);    
+                        SetupFrequency = setupFrequency;
+                        Duty = duty;
+                        Number = number;
                         break;
                 }
 
@@ -174,6 +177,7 @@ namespace QualeRio
                     }
                     if (errorCode == 0)
                     {
+                        this.isActive = (actState == 1);
                         this.canRead = true;
                         this.isErrorNone = true;
                     }
@@ -182,7 +186,6 @@ namespace QualeRio
                         // Failures are logged once until a read succeeds again.
                         if (this.isErrorNone)
                         {
-                            this.isActive = (actState == 1);
                             this.isErrorNone = false;
                             ucLogView.log.Add(this.name, "IsActive Read", errorCode, 3);
                         }
@@ -310,7 +313,7 @@ namespace QualeRio
         public int ChannelOffset { get { return channelOffset; } }
         /// <summary>
         /// Channel objects are created only for DAQ_DX. For other types chList stays empty, and
-        /// formPG_Load indexes it whenever chCount is non-zero.
+        /// formPG_Load then builds no channel nodes.
         /// </summary>
         public formPG(Welredex.DevType devType, Welredex.IoSubType subType, int deviceIndex, int deviceID, int chCount, int chOffset, IntPtr hDevice)
         {
@@ -350,7 +353,7 @@ namespace QualeRio
 
             // pgParam is created only inside this branch and only for DAQ_DX. The setup handlers
             // use it without a null check.
-            if (this.channelCount != 0)
+            if (this.chList.Count != 0)
             {
                 for (int i = 0; i < this.channelCount; i++)
                 {
@@ -415,6 +418,7 @@ namespace QualeRio
 
                 // Each row is laid out as: blank, name, set frequency, actual frequency, RUN/STOP.
                 lvwItem.Items.Add("");
+                lvwItem.Items[monitorCount].Tag = i;
                 lvwItem.Items[monitorCount].SubItems.Add(chList[i].name);
                 lvwItem.Items[monitorCount].SubItems.Add(chList[i].SetupFrequency.ToString());
                 lvwItem.Items[monitorCount].SubItems.Add(chList[i].ActualFrequency.ToString());
@@ -545,17 +549,17 @@ namespace QualeRio
             int num;
             if (e.Item.Checked)
             {
-                num = e.Item.Index;
+                num = (int)e.Item.Tag;
                 switch (deviceType)
                 {
    
                     case Welredex.DevType.DAQ_DX:
                         // The pending frequency, duty and pulse count are written before the
-                        // start, so the channel runs with the values edited in setup mode. The row
-                        // index is passed as the device channel.
-                        errorCode = WelredexDx.SafeNativeMethods.DX_PgSetConfig(hDevice, num, chList[num].SetupFrequency, chList[num].Duty, chList[num].Number);
-                        ucLogView.log.Add(chList[e.Item.Index].name, "DX_PgSetConfig", errorCode, 1);
-                        errorCode = WelredexDx.SafeNativeMethods.DX_PgStart(hDevice, num);
+                        // start, so the channel runs with the values edited in setup mode. The
+                        // channel number of the row's list entry is passed as the device channel.
+                        errorCode = WelredexDx.SafeNativeMethods.DX_PgSetConfig(hDevice, chList[num].Channel, chList[num].SetupFrequency, chList[num].Duty, chList[num].Number);
+                        ucLogView.log.Add(chList[num].name, "DX_PgSetConfig", errorCode, 1);
+                        errorCode = WelredexDx.SafeNativeMethods.DX_PgStart(hDevice, chList[num].Channel);
                         
                         // Sub-item 3 is the actual frequency column and 4 is the state column.
                         // Column 0 is a hidden blank with width 0.
@@ -563,7 +567,7 @@ namespace QualeRio
                         lvwItem.Items[e.Item.Index].SubItems[4].Text = "RUN";
                         break;
                 }
-                ucLogView.log.Add(chList[e.Item.Index].name, "PG Start", errorCode, 1);
+                ucLogView.log.Add(chList[num].name, "PG Start", errorCode, 1);
         
 
             }
@@ -578,12 +582,12 @@ namespace QualeRio
                     {
    
                         case Welredex.DevType.DAQ_DX:
-                            errorCode = WelredexDx.SafeNativeMethods.DX_PgStop(hDevice, e.Item.Index);
+                            errorCode = WelredexDx.SafeNativeMethods.DX_PgStop(hDevice, chList[(int)e.Item.Tag].Channel);
 
                             lvwItem.Items[e.Item.Index].SubItems[3].Text = "0";
                             break;
                     }
-                    ucLogView.log.Add(chList[e.Item.Index].name, "PG Stop", errorCode, 1);
+                    ucLogView.log.Add(chList[(int)e.Item.Tag].name, "PG Stop", errorCode, 1);
 
                 }
 
@@ -615,7 +619,7 @@ namespace QualeRio
             // checked node. Example: with channels 0 and 2 checked, row 0 is channel 0 and row 1
             // is channel 2. This holds only while the check marks match the ones used at the last
             // rebuild.
-            for (int i = 0, index = 0; i < this.monitorCount; index++)
+            for (int i = 0, index = 0; i < this.monitorCount && index < this.tvwChList.Nodes[0].Nodes.Count; index++)
             {
                 if (this.tvwChList.Nodes[0].Nodes[index].Checked)
                 {
