@@ -117,13 +117,18 @@ namespace QualeRio.IO.AI
         /// <summary>
         /// Reads one factor: a group, an optional leading letter (the input value), then digits and
         /// an optional fraction. A letter followed by digits adds them, so "x5" with input 3 parses
-        /// as 35. An empty string or index at the end throws IndexOutOfRangeException.
+        /// as 35. An empty string or index at the end reports failure and returns 0.
         /// </summary>
         public double GetNumber(ref string str, double inputVal, ref int index, ref bool isSuccess) //소수점 단위 계산
         {
             double ret = 0;
             // Reset on each factor, so a failure reported by an earlier call is overwritten here.
             isSuccess = true;
+            if (index >= str.Length)
+            {
+                isSuccess = false;
+                return 0;
+            }
             if (str[index] == '(')
             {
                 index++;
