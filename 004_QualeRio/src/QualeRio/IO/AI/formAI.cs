@@ -236,9 +236,9 @@ namespace QualeRio.IO.AI
 
                 lvwItem.Items.Add("");
                 lvwItem.Items[monitorCount].SubItems.Add(chList[i].name);
+                lvwItem.Items[monitorCount].Tag = i.ToString();
                 lvwItem.Items[monitorCount].Checked = chList[i].isShow;
                 lvwItem.Items[monitorCount].SubItems.Add("0");
-                lvwItem.Items[monitorCount].Tag = i.ToString();
                 monitorCount++;
             }
             scMain.Panel2Collapsed = true;
@@ -267,7 +267,8 @@ namespace QualeRio.IO.AI
             pgParam.GraphMax = (int)chList[channelNumber].graphSource == (int)Item.AiGraphSource.AD ?
                 chList[channelNumber].graphMax_AD.ToString() : chList[channelNumber].graphMax_F.ToString();
             pgParam.AioMode = chList[channelNumber].aioMode;
-            pgParam.AioRange = ((dynamic)rangeList)[chList[channelNumber].AiRangeMode];
+            if (rangeList != null)
+                pgParam.AioRange = ((dynamic)rangeList)[chList[channelNumber].AiRangeMode];
             if(pgParam is AiParameter_ECAT)
                 ((AiParameter_ECAT)pgParam).ValueType = chList[channelNumber].valueType;
             pgSetup.Refresh();
@@ -487,12 +488,14 @@ namespace QualeRio.IO.AI
                     }
                     break;
                 case "TimeScale":
-                    // Text that does not parse falls back to 1000, which plots 1 x unit per 10 ms.
-                    if(!int.TryParse(value, out timeScale))
+                    // Text that does not parse, or 0, falls back to 1000, which plots 1 x unit per 10 ms.
+                    if(!int.TryParse(value, out int newScale) || newScale == 0)
                     {
                         timeScale = 1000;
                         pgParam.TimeScale = timeScale.ToString();
                     }
+                    else
+                        timeScale = newScale;
                     break;
                 default:
                     break;
@@ -616,7 +619,8 @@ namespace QualeRio.IO.AI
 
         private void lvwItem_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
-            chList[e.Item.Index].isShow = e.Item.Checked;
+            if (e.Item.Tag != null)
+                chList[Convert.ToInt32(e.Item.Tag)].isShow = e.Item.Checked;
         }
 
         /// <summary>
@@ -740,7 +744,7 @@ namespace QualeRio.IO.AI
                     Random rand = new Random();
                     // Each plot channel gets a random colour, which is also stored on the channel.
                     // Its title is its index.
-                    for (int i = 0; i < channelCount - 1; i++)
+                    for (int i = 0; i < channelCount; i++)
                     {
                         int sColor = SafeNativeMethods.RGB(rand.Next(0, 256), rand.Next(0, 256), rand.Next(0, 256));
                         chList[i].color = sColor;
@@ -764,17 +768,12 @@ namespace QualeRio.IO.AI
                     isInitSuccess = false;
                 }
 
-                // j counts unchecked nodes passed so far. This loop only sets isShow to true and
+                // Each row's Tag holds its chList index. This loop only sets isShow to true and
                 // never clears it.
-                for (int i = 0, j = 0; i < monitorCount; i++)
+                for (int i = 0; i < monitorCount; i++)
                 {
-                    if (!tvwChList.Nodes[0].Nodes[i].Checked)
-                    {
-                        j++;
-                        continue;
-                    }
                     if (lvwItem.Items[i].Checked)
-                        chList[i + j].isShow = true;
+                        chList[Convert.ToInt32(lvwItem.Items[i].Tag)].isShow = true;
                 }
                 lvwItem.Refresh();
 
