@@ -140,6 +140,7 @@ namespace QualeRio.IO.AO
                     break;
 
                 case d.DevType.EtherCAT:
+                case d.DevType.Soft_EtherCAT:
                     // slaveInfo 12 selects a voltage slave with a ±10000 axis, and 11 selects a
                     // current slave with a 4–20 axis. min and max later set the graph Y range. Any
                     // other value leaves pgParam unset.
@@ -262,6 +263,7 @@ namespace QualeRio.IO.AO
 
                 // lvwItem.Item.Add() user can edit
                 this.lvwItem.Items.Add("");
+                this.lvwItem.Items[this.monitorCount].Tag = i;
                 this.lvwItem.Items[this.monitorCount].SubItems.Add(chList[i].name);  // index 1 // 채널 이름
                 this.lvwItem.Items[this.monitorCount].Checked = chList[i].isShow;
 
@@ -282,8 +284,8 @@ namespace QualeRio.IO.AO
 
             this.lvwItem.CheckBoxes = chkGraph.Checked;
             
-            // Monitoring resumes only after the rows exist, because the worker writes into lvwItem
-            // rows by channel index.
+            // Monitoring resumes only after the rows exist, because the worker writes into the
+            // lvwItem row of each channel.
             pauseEvent.Set();
 
             this.isSetupMode = false;
@@ -344,9 +346,8 @@ namespace QualeRio.IO.AO
                     break;
                 }
 
-                // The row search gives up once i reaches Columns.Count − 1, which is 3 with the
-                // four designer columns.
-                if (i == this.lvwItem.Columns.Count - 1) return;
+                // The row search gives up after the last channel row without a match.
+                if (i == this.lvwItem.Items.Count - 1) return;
 
                 val2 = val3;
                 val3 = val2 + 25;
@@ -577,7 +578,7 @@ namespace QualeRio.IO.AO
 
                     // One plot channel is added per loop pass, with a random color stored in
                     // chList so the list can show it.
-                    for (Int32 i = 0; i < channelCount - 1; i++) {
+                    for (Int32 i = 0; i < channelCount; i++) {
                         Int32 tempColor = SafeNativeMethods.RGB(objRandom.Next(0, 256), objRandom.Next(0, 256), objRandom.Next(0, 256));
                         chList[i].color = tempColor;
 
@@ -607,11 +608,11 @@ namespace QualeRio.IO.AO
 
                 Int32 j = 0;
                 if (monitorCount != 0) {
-                    for (Int32 i = 0; i < channelCount; i++) {
-                        // j counts skipped channels while the root node is unchecked. chList[i +
-                        // j] is only touched while j is 0.
+                    for (Int32 i = 0; i < lvwItem.Items.Count; i++) {
+                        // j counts skipped rows while the root node is unchecked. chList is only
+                        // touched while j is 0.
                         if (this.tvwChList.Nodes[0].Checked) {
-                            if (lvwItem.Items[i].Checked) chList[i + j].isShow = true;
+                            if (lvwItem.Items[i].Checked) chList[(Int32)lvwItem.Items[i].Tag + j].isShow = true;
                         }
                         else j++;
                     }
@@ -637,7 +638,18 @@ namespace QualeRio.IO.AO
         private void UpdateAoValueItem(Int32 channel, Double value)
         {
             if (this.lvwItem.InvokeRequired)
-                this.lvwItem.BeginInvoke((Action)(() => this.lvwItem.Items[channel].SubItems[2].Text = string.Format("{0:0.000}",value)));
+                this.lvwItem.BeginInvoke((Action)(() => {
+                    Int32 row = RowOfChannel(channel);
+                    if (row >= 0) this.lvwItem.Items[row].SubItems[2].Text = string.Format("{0:0.000}", value);
+                }));
+        }
+
+        private Int32 RowOfChannel(Int32 channel)
+        {
+            for (Int32 r = 0; r < this.lvwItem.Items.Count; r++) {
+                if (this.lvwItem.Items[r].Tag is Int32 && (Int32)this.lvwItem.Items[r].Tag == channel) return r;
+            }
+            return -1;
         }
 
         private delegate void UpdateAo(Int32 channel, Double value);
