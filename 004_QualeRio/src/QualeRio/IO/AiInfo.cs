@@ -166,7 +166,7 @@ namespace QualeRio.IO
                             // rangeMode directly, so a failed read leaves the previous value or
                             // whatever the call wrote.
                             TelmeTro_ref.ecSlv_ReadCoeSdo_A(Device.CurrentDevice.ID, this.slaveIndex, 0x8000 + this.localCh * 16, 9, 0, 1, ref rangeMode, ref errorCode);
-                            rangeMode = rangeMode & 0x5;
+                            rangeMode = rangeMode & 0x7;
                             // The graph bounds follow the range in thousandths of a volt or
                             // milliamp. Unipolar voltage ranges start at -1000 so the zero line
                             // stays visible. All current ranges share -1000..25000, which covers
