@@ -68,7 +68,7 @@ namespace QualeRio.IO
             set
             {
                 if (!int.TryParse(value, out int result))
-                    LatchFilterCount = result.ToString();
+                    return;
                 ElvaVia.EtherCAT.SafeNativeMethods.ecdiLtc_SetFilter(info.devInfo.ID, (ushort)(info.chOffset + channelNumber), result, ref errorCode);
                 Log.Add(new LogInfo(info.name, nameof(ElvaVia.EtherCAT.SafeNativeMethods.ecdiLtc_SetFilter), $"netID = {info.devInfo.ID}. diChannel = {info.chOffset + channelNumber}. filterCount = {result}", errorCode, LogLevel.CMD));
             }
