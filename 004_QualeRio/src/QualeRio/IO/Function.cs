@@ -31,7 +31,7 @@ namespace QualeRio.IO
             if (!isSuccess)
                 return 0;
                 
-            while (index < str.Length)
+            while (index < str.Length && isSuccess)
             {
                 // A digit can only appear here after a letter or ')' that ended the previous term,
                 // and it multiplies: "2x3" gives 2 * x * 3.
@@ -79,7 +79,7 @@ namespace QualeRio.IO
             if (!isSuccess)
                 return 0;
 
-            while (index < str.Length)
+            while (index < str.Length && isSuccess)
             {
                 if (str[index] == '*')
                 {
@@ -134,8 +134,10 @@ namespace QualeRio.IO
             }
             if (Char.IsLetter(str[index]))
             {
-                rst = inputVal;
                 index = index + 1;
+                if (index < str.Length && char.IsDigit(str, index))
+                    return inputVal * GetNumber(ref str, inputVal, ref index, ref isSuccess);
+                return inputVal;
             }
             while (index < str.Length && char.IsDigit(str, index))
             {
