@@ -201,7 +201,15 @@ namespace QualeRio.IO
 
         private void lvwItem_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
-            info.chList[e.Item.Index].IsVisible = e.Item.Checked;
+            int row = -1;
+            for (int a = 0; a < info.chCount; a++)
+            {
+                if (tvwChList.Nodes[0].Nodes[a].Checked && ++row == e.Item.Index)
+                {
+                    info.chList[a].IsVisible = e.Item.Checked;
+                    break;
+                }
+            }
         }
 
         private void lvwItem_Click(object sender, EventArgs e)
@@ -275,6 +283,7 @@ namespace QualeRio.IO
             try
             {
                 ChInfo_AI ch;
+                bool isCheckTime = checkCount > 15;
                 for (int a = 0; a < info.chCount; a++)
                 {
                     if (!tvwChList.Nodes[0].Nodes[a].Checked) continue;
@@ -299,7 +308,7 @@ namespace QualeRio.IO
                     // The aging check runs here only while the graph is off, since UpdateGraph
                     // does its own check when it is on. checkCount must exceed 15, so at least 16
                     // paints pass between checks.
-                    if (!chkGraph.Checked && ch.agingEnable == EnableItem.Enable && checkCount > 15)
+                    if (!chkGraph.Checked && ch.agingEnable == EnableItem.Enable && isCheckTime)
                     {
                         // Tolerance band is target AoVolt ± agingOffset. With a target of 5.0 and
                         // an offset of 0.2, values above 5.2 or below 4.8 are logged. Values
@@ -372,7 +381,7 @@ namespace QualeRio.IO
 
                     Random rnd = new Random();
                     int color;
-                    for (int a = 0; a < info.chCount - 1; a++)
+                    for (int a = 0; a < info.chCount; a++)
                     {
                         color = (int)SafeNativeMethods.RGB(rnd.Next(0, 256), rnd.Next(0, 256), rnd.Next(0, 256));
                         (info.chList[a] as ChInfo_AIO).color = color;
@@ -444,6 +453,7 @@ namespace QualeRio.IO
                 while (v.isRun.HasFlag(RunningState.AIGRAPH))
                 {
                     ChInfo_AI ch;
+                    bool isCheckTime = checkCount > 20;
                     for (int a = 0; a < info.chCount; a++)
                     {
                         // IsVisible comes from the list checkboxes, which are shown only while the
@@ -460,7 +470,7 @@ namespace QualeRio.IO
 
                         // checkCount above 20 means at least 21 loop passes, each with a 50 ms
                         // sleep, so checks come no sooner than about 1.05 s apart.
-                        if (ch.agingEnable == EnableItem.Enable && checkCount > 20)
+                        if (ch.agingEnable == EnableItem.Enable && isCheckTime)
                         {
                             if (ch.AiValue > ch.agingTargetChannel.AoVolt + ch.agingOffset ||
                                 ch.AiValue < ch.agingTargetChannel.AoVolt - ch.agingOffset)
