@@ -41,7 +41,7 @@ namespace QualeRio.IO
             switch (info.devType)
             {
                 case d.DevType.DAQ_DX:
-                    WelredexDx.SafeNativeMethods.DX_PgGetConfig(info.hDevice, channel, ref setupFrequency, ref duty, ref number);
+                    WelredexDx.SafeNativeMethods.DX_PgGetConfig(info.hDevice, channel, ref frequencyValue, ref dutyValue, ref numberValue);
                     break;
             }
         }
