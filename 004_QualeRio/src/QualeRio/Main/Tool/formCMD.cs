@@ -152,10 +152,10 @@ namespace QualeRio.Main.Tool
             // DEVICETYPE command overrides it only until the next change event.
             curDevType = Device.CurrentMotion.deviceType;
 
-            methods = GetMethods();
+            methods = GetMethods() ?? new MethodInfo[0];
 
             // Feeds the autocomplete list. GetMethods returns null for device types it does not
-            // handle, and methods.Length would then throw.
+            // handle, so an empty list is used for those.
             string[] METHodNameArray = new string[methods.Length];
 
             int i = 0;
@@ -604,7 +604,7 @@ namespace QualeRio.Main.Tool
                 case "DPROPERTY":
                 case "DP":
                     PropertyInfo[] DProperty = Device.CurrentMotion.GetType().GetProperties();
-                    foreach (PropertyInfo prop in DProperty)
+                    foreach (PropertyInfo prop in DProperty.Where(pi => pi.GetIndexParameters().Length == 0))
                         rtbCmd.AppendText(string.Format("\t {0} : {1} \r\n", prop.Name, prop.GetValue(Device.CurrentMotion, null)));
                     break;
 
@@ -645,7 +645,7 @@ namespace QualeRio.Main.Tool
                     // A property name followed by an axis and a value sets that property on the
                     // selected axis. paramList[2] is the new value.
                     PropertyInfo prop2 = Device.CurrentMotion[axisNumber].GetType().GetProperty(paramList[0]);
-                    if (prop2 != null)
+                    if (prop2 != null && paramList.Count > 2)
                     {
                         switch (prop2.PropertyType.Name)
                         {
@@ -765,7 +765,7 @@ namespace QualeRio.Main.Tool
                             ucLogView.log.Add(this.Text, "RunAPI", ex);
 
                             AddCmdLine();
-                            break;
+                            return;
                         }
                     }
                     else if (this.parameters[i].ParameterType.IsByRef == true)
@@ -778,10 +778,9 @@ namespace QualeRio.Main.Tool
                             case "Int32&":
                                 #region CASE
 
-                                // Every ref int argument is looked up in the first command's list,
-                                // not in returnList, so on multi-command lines the names come from
-                                // command 0.
-                                switch (cmdList[0][i + 1].Replace("&", "").Replace("ref", "").Replace(" ", ""))
+                                // Every ref int argument is looked up in the current command's
+                                // list.
+                                switch (returnList[i + 1].Replace("&", "").Replace("ref", "").Replace(" ", ""))
                                 {
                                     // data0 to data2 are set with INT0 to INT2. Their values are
                                     // copied in, and the results are not written back to the
@@ -811,7 +810,7 @@ namespace QualeRio.Main.Tool
                             case "Double&":
                                 break;
                             case "String&":
-                                parameters[i] = cmdList[0][i + 1].Replace("ref", "").Replace("&", "");
+                                parameters[i] = returnList[i + 1].Replace("ref", "").Replace("&", "");
                                 break;
                         }
                     }
@@ -862,7 +861,7 @@ namespace QualeRio.Main.Tool
                         else // 입력 받는 배열의 최대 인덱스만큼 호출하도록 처리
                         {
                             if (this.parameters[i].ParameterType.ToString().Contains("String"))
-                                parameters[i] = cmdList[0][i + 1].Replace("ref", "").Replace("&", "");
+                                parameters[i] = returnList[i + 1].Replace("ref", "").Replace("&", "");
                             else
                             {
                                 // Without braces a 32-element buffer is allocated as an output
@@ -874,6 +873,7 @@ namespace QualeRio.Main.Tool
                                         break;
 
                                     case "int[]":
+                                    case "Int32[]":
                                         parameters[i] = new int[32];
                                         break;
 
@@ -881,6 +881,7 @@ namespace QualeRio.Main.Tool
                                         parameters[i] = new double[32];
                                         break;
                                     case "Uint[]":
+                                    case "UInt32[]":
                                         parameters[i] = new uint[32];
                                         break;
 
@@ -1012,17 +1013,20 @@ namespace QualeRio.Main.Tool
                                         break;
 
                                     case "int":
+                                    case "Int32":
                                         int[] arrayInt = parameters[i] as int[];
                                         for (int j = 0; j < Device.CurrentMotion.AxisCount; j++)
                                             rtbCmd.AppendText(string.Format("\t\t {0} \r\n", arrayInt[j]));
                                         break;
 
                                     case "Uint":
+                                    case "UInt32":
                                         uint[] arrayUint = parameters[i] as uint[];
                                         for (int j = 0; j < Device.CurrentMotion.AxisCount; j++)
                                             rtbCmd.AppendText(string.Format("\t\t {0} \r\n", arrayUint[j]));
                                         break;
                                     case "double":
+                                    case "Double":
                                         double[] arrayDouble = parameters[i] as double[];
                                         for (int j = 0; j < Device.CurrentMotion.AxisCount; j++)
                                             rtbCmd.AppendText(string.Format("\t\t {0} \r\n", arrayDouble[j]));
@@ -1306,8 +1310,13 @@ namespace QualeRio.Main.Tool
                                 case "SETPARAM":
                                     string param = cmdList[0][1];
                                     string pValue = cmdList[0][2];
-                                    (structure.GetType().GetField(cmdList[0][1])).SetValue(structure, cmdList[0][2]);
-                                    break;
+                                    if (structure != null)
+                                    {
+                                        FieldInfo paramField = structure.GetType().GetField(param);
+                                        paramField.SetValue(structure, Convert.ChangeType(pValue, paramField.FieldType));
+                                    }
+                                    AddCmdLine();
+                                    return;
                             }
                         }
 
@@ -1329,6 +1338,12 @@ namespace QualeRio.Main.Tool
                         {
                             rtbCmd.AppendText("\t Error : Invalid Axis.\r\n");
                             AddCmdLine();
+                            break;
+                        }
+
+                        if (cmdList[0].Count > 2)
+                        {
+                            RunInstruction_IDE(cmdList[0]);
                             break;
                         }
                     }
@@ -1510,21 +1525,19 @@ namespace QualeRio.Main.Tool
                 if (isMicroSec)
                 {
                     elapsedTicks1 = sw.ElapsedTicks * 1000000 / frequency;
-                    // Microsecond busy-wait target: MicroInterval is integer-divided by 1000 and
-                    // then multiplied by 995, so 1000 us gives a target of 995 minus the time
-                    // already spent this cycle minus the previous overshoot. Any value below 1000
-                    // gives a target of 0 or less, so there is no wait at all.
-                    waitTime = (MicroInterval / 1000) * 995 - elapsedTicks1 - delay;
+                    // Microsecond busy-wait target: 99.5% of MicroInterval, so 1000 us gives a
+                    // target of 995 minus the time already spent this cycle minus the previous
+                    // overshoot.
+                    waitTime = MicroInterval * 995L / 1000 - elapsedTicks1 - delay;
 
                     while (sw.ElapsedTicks * 1000000 / frequency < waitTime)
                     {
                         Thread.Sleep(0);
                     }
-                    // The overshoot is measured against a fixed 1000 us and not against
-                    // MicroInterval, and it is subtracted from the next cycle's target. For
-                    // example, a cycle that ends at 1003 us carries a delay of 3 into the next
-                    // wait.
-                    delay = (sw.ElapsedTicks * 1000000 / frequency) - 1000;
+                    // The overshoot is measured against MicroInterval, and it is subtracted from
+                    // the next cycle's target. For example, with 1000 us a cycle that ends at
+                    // 1003 us carries a delay of 3 into the next wait.
+                    delay = (sw.ElapsedTicks * 1000000 / frequency) - MicroInterval;
                 }
                 else
                     Thread.Sleep(miliInterval);
@@ -1618,21 +1631,21 @@ namespace QualeRio.Main.Tool
                             {
                                 //DO(D)GET
                                 if (call[i].paramList[0].ToUpper().Contains("DI") && call[i].paramList[0].ToUpper().Contains("GET"))
-                                    paramStrBuilder.AppendFormat("{0,20}", "DI_" + call[i].paramList[2]);
+                                    paramStrBuilder.AppendFormat("{0,20}", "DI_" + call[i].paramList.ElementAtOrDefault(2));
                                 else if (call[i].paramList[0].ToUpper().Contains("DO") && call[i].paramList[0].ToUpper().Contains("GET"))
-                                    paramStrBuilder.AppendFormat("{0,20}", "DO_" + call[i].paramList[2]);
+                                    paramStrBuilder.AppendFormat("{0,20}", "DO_" + call[i].paramList.ElementAtOrDefault(2));
                                 //POS(SP)GET
                                 else if (call[i].paramList[0].ToUpper().Contains("POS") && call[i].paramList[0].ToUpper().Contains("GET"))
-                                    paramStrBuilder.AppendFormat("{0,20}", (call[i].paramList[3].Equals("0") ? "C." : "F.") + "Position_" + call[i].paramList[2]);
+                                    paramStrBuilder.AppendFormat("{0,20}", ("0".Equals(call[i].paramList.ElementAtOrDefault(3)) ? "C." : "F.") + "Position_" + call[i].paramList.ElementAtOrDefault(2));
                                 else if (call[i].paramList[0].ToUpper().Contains("SP") && call[i].paramList[0].ToUpper().Contains("GET"))
-                                    paramStrBuilder.AppendFormat("{0,20}", (call[i].paramList[3].Equals("0") ? "C." : "F.") + "Speed_" + call[i].paramList[2]);
+                                    paramStrBuilder.AppendFormat("{0,20}", ("0".Equals(call[i].paramList.ElementAtOrDefault(3)) ? "C." : "F.") + "Speed_" + call[i].paramList.ElementAtOrDefault(2));
                                 //TORQ
                                 else if (call[i].paramList[0].ToUpper().Contains("TORQ"))
-                                    paramStrBuilder.AppendFormat("{0,20}", "Torque_" + call[i].paramList[2]);
+                                    paramStrBuilder.AppendFormat("{0,20}", "Torque_" + call[i].paramList.ElementAtOrDefault(2));
                                 else if (call[i].paramList[0].Contains("TouchProbePos"))
-                                    paramStrBuilder.AppendFormat("{0,20}", "TpPosition_" + call[i].paramList[2]);
+                                    paramStrBuilder.AppendFormat("{0,20}", "TpPosition_" + call[i].paramList.ElementAtOrDefault(2));
                                 else
-                                    paramStrBuilder.AppendFormat("{0,20}", "Return_" + call[i].paramList[2]);
+                                    paramStrBuilder.AppendFormat("{0,20}", "Return_" + call[i].paramList.ElementAtOrDefault(2));
                             }
                             break;
                         default:
@@ -1723,18 +1736,18 @@ namespace QualeRio.Main.Tool
                 if (isMicroSec)
                 {
                     elapsedTicks1 = sw.ElapsedTicks * 1000000 / frequency;
-                    // Same wait rule as the queue logger: (MicroInterval / 1000) * 995 uses
-                    // integer division. With MicroInterval = 2500 the target is 2 * 995 = 1990 us
-                    // before the elapsed time and delay are taken off.
-                    waitTime = (MicroInterval / 1000) * 995 - elapsedTicks1 - delay;
+                    // Same wait rule as the queue logger: 99.5% of MicroInterval. With
+                    // MicroInterval = 2500 the target is 2487 us before the elapsed time and
+                    // delay are taken off.
+                    waitTime = MicroInterval * 995L / 1000 - elapsedTicks1 - delay;
 
                     while (sw.ElapsedTicks * 1000000 / frequency < waitTime)
                     {
                         Thread.Sleep(0);
                     }
-                    // The overshoot is measured against 1000 us whatever MicroInterval is. The
-                    // next cycle subtracts it from its target.
-                    delay = (sw.ElapsedTicks * 1000000 / frequency) - 1000;
+                    // The overshoot is measured against MicroInterval. The next cycle subtracts
+                    // it from its target.
+                    delay = (sw.ElapsedTicks * 1000000 / frequency) - MicroInterval;
                 }
                 else
                     Thread.Sleep(miliInterval);
