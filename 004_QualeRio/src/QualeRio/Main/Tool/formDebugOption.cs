@@ -281,6 +281,21 @@ namespace QualeRio.Main.Tool
                     break;
             }
 
+            if (name == "MakeFile")
+            {
+                OpenFileDialog ofd = new OpenFileDialog
+                {
+                    FileName = path
+                };
+
+                if (ofd.ShowDialog() == DialogResult.OK)
+                {
+                    gCodeInfo.makeFilePath = ofd.FileName;
+                    tbxMakeFilePath.Text = gCodeInfo.makeFilePath;
+                }
+                return;
+            }
+
             FolderBrowserDialog fbd = new FolderBrowserDialog
             {
                 SelectedPath = path
@@ -290,11 +305,6 @@ namespace QualeRio.Main.Tool
             {
                 switch (name)
                 {
-                    case "MakeFile":
-                        gCodeInfo.makeFilePath = fbd.SelectedPath;
-                        tbxMakeFilePath.Text = gCodeInfo.makeFilePath;
-                        break;
-
                     case "Source":
                         gCodeInfo.sourceDir = fbd.SelectedPath;
                         tbxSourceDir.Text = gCodeInfo.sourceDir;
