@@ -198,9 +198,10 @@ namespace QualeRio.Main.Tool
                             // in the folder is passed over.
                             if (nav.SelectSingleNode("/EtherCATInfo") == null) { continue; }
 
-                            // Vendor, product and revision are each compared as uppercase hex with
-                            // a substring test. For example, product code 0x1A gives "1A", which
-                            // "#x0001001A" contains once the prefix is stripped.
+                            // Vendor is compared as uppercase hex with a substring test. Product and
+                            // revision are compared as uppercase hex without leading zeros. For
+                            // example, product code 0x1A gives "1A", which equals "#x0001001A" once
+                            // the prefix and leading zeros are stripped.
                             value = Convert.ToString(slaveInfo.slaveCfg.VendId, 16).ToUpper();
                             if (!nav.SelectSingleNode("/EtherCATInfo/Vendor/Id").Value
                                 .Replace("#x", "")
@@ -217,15 +218,15 @@ namespace QualeRio.Main.Tool
                                 if (!nodes.Current.SelectSingleNode("./Type/@ProductCode").Value
                                     .Replace("#", "")
                                     .Replace("x", "")
-                                    .ToUpper()
-                                    .Contains(value)) continue;
+                                    .ToUpper().TrimStart('0')
+                                    .Equals(value.TrimStart('0'))) continue;
 
                                 value = Convert.ToString(slaveInfo.revisionNo, 16).ToUpper();
                                 if (!nodes.Current.SelectSingleNode("./Type/@RevisionNo").Value
                                     .Replace("#", "")
                                     .Replace("x", "")
-                                    .ToUpper()
-                                    .Contains(value)) continue;
+                                    .ToUpper().TrimStart('0')
+                                    .Equals(value.TrimStart('0'))) continue;
 
                                 value = nodes.Current.SelectSingleNode("./Name").Value;
                                 // The name shows the slave position with two digits and the
@@ -283,6 +284,7 @@ namespace QualeRio.Main.Tool
                     if(nodes.Count > 0)
                     {
                         int j = 0;
+                        rxOffset = 0;
 
                         // An assigned index past the end of the RxPdo list falls back to the first
                         // PDO.
@@ -321,15 +323,16 @@ namespace QualeRio.Main.Tool
                                 if (nodesEntry.Current.SelectSingleNode("./BitLen") != null) Int32.TryParse(nodesEntry.Current.SelectSingleNode("./BitLen").Value.Replace("#", "").Replace("x", "0x"), out entryInfo.bitLen);
 
                                 // Size is whole bytes: BitLen 16 gives 2, 32 gives 4, 12 gives 1.
-                                // A BitLen below 8 gives 0, so that entry takes no space and
-                                // shares its offset with the next entry.
+                                // A BitLen below 8 gives 0, so that entry is shown from the byte
+                                // holding it and never written.
                                 entryInfo.size = entryInfo.bitLen >> 3;
-                                // The offset is a running byte sum kept in a form field across
-                                // every entry parsed so far. Entries of 16, 32 and 8 bits get
-                                // offsets 0, 2 and 6. t_Pdo_Tick and the edit handler read and
-                                // write the buffer at these offsets.
-                                entryInfo.offset = rxOffset;
-                                rxOffset += entryInfo.size;
+                                // The offset comes from a running bit sum kept in a form field and
+                                // restarted for each slave; it is the byte holding the entry's first
+                                // bit. Entries of 16, 32 and 8 bits get offsets 0, 2 and 6.
+                                // t_Pdo_Tick and the edit handler read and write the buffer at these
+                                // offsets.
+                                entryInfo.offset = rxOffset >> 3;
+                                rxOffset += entryInfo.bitLen;
 
                                 if (nodesEntry.Current.SelectSingleNode("./Name") != null) entryInfo.name = nodesEntry.Current.SelectSingleNode("./Name").Value.Replace("#", "").Replace("x", "0x");
                                 if (nodesEntry.Current.SelectSingleNode("./DataType") != null) entryInfo.dataType = nodesEntry.Current.SelectSingleNode("./DataType").Value.Replace("#", "").Replace("x", "0x");
@@ -353,6 +356,7 @@ namespace QualeRio.Main.Tool
                     if (nodes.Count > 0)
                     {
                         int j = 0;
+                        txOffset = 0;
 
                         // This is the same fallback as on the Rx side, applied to the assigned
                         // TxPdo index.
@@ -387,8 +391,8 @@ namespace QualeRio.Main.Tool
                                 entryInfo.size = entryInfo.bitLen >> 3;
                                 // This uses the same running-sum rule as the Rx side, with
                                 // txOffset as the counter, for reading the input buffer.
-                                entryInfo.offset = txOffset;
-                                txOffset += entryInfo.size;
+                                entryInfo.offset = txOffset >> 3;
+                                txOffset += entryInfo.bitLen;
 
                                 if (nodesEntry.Current.SelectSingleNode("./Name") != null) entryInfo.name = nodesEntry.Current.SelectSingleNode("./Name").Value.Replace("#", "").Replace("x", "0x");
                                 if (nodesEntry.Current.SelectSingleNode("./DataType") != null) entryInfo.dataType = nodesEntry.Current.SelectSingleNode("./DataType").Value.Replace("#", "").Replace("x", "0x");
@@ -421,8 +425,8 @@ namespace QualeRio.Main.Tool
         //---------------------------------------------------------------------------------
         {
             // Level 1 is a network node, and it sets no slave, so UpdateForm finds nothing. Level
-            // 2 is a slave node; its Index is the slave position and its ImageIndex is the list
-            // position.
+            // 2 is a slave node; its ImageIndex is the list position, and the slave position is
+            // taken from that list entry.
             if (e.Node.Level == 1)
             {
                 netIndex = e.Node.Index;
@@ -431,7 +435,7 @@ namespace QualeRio.Main.Tool
             else if (e.Node.Level == 2)
             {
                 netIndex = e.Node.Parent.Index;
-                slaveIndex = e.Node.Index;
+                slaveIndex = slaveInfoList[e.Node.ImageIndex].slaveIndex;
                 slaveNumber = e.Node.ImageIndex;
             }
 
@@ -557,6 +561,7 @@ namespace QualeRio.Main.Tool
                     var bit = slaveInfoList[slaveNumber].txPdoEntryList[i];
                     switch (bit.size)
                     {
+                        case 0:
                         case 1: tempVal = Marshal.ReadByte(inPdoPtr, bit.offset); break;
                         case 2: tempVal = Marshal.ReadInt16(inPdoPtr, bit.offset); break;
                         case 4: tempVal = Marshal.ReadInt32(inPdoPtr, bit.offset); break;
@@ -572,6 +577,7 @@ namespace QualeRio.Main.Tool
                     var bit = slaveInfoList[slaveNumber].rxPdoEntryList[i];
                     switch (bit.size)
                     {
+                        case 0:
                         case 1: tempVal = Marshal.ReadByte(outPdoPtr, bit.offset); break;
                         case 2: tempVal = Marshal.ReadInt16(outPdoPtr, bit.offset); break;
                         case 4: tempVal = Marshal.ReadInt32(outPdoPtr, bit.offset); break;
@@ -616,8 +622,9 @@ namespace QualeRio.Main.Tool
             if (lvwRxPdo.Items.Count == 0) return;
 
             int rowY = e.Y;
-            // Rows are hit-tested with a fixed 23-pixel header and 25-pixel rows: row 0 spans 23
-            // to 48, and row 1 spans 48 to 73. A click below the last row returns without editing.
+            // Visible rows are hit-tested with a fixed 23-pixel header and 25-pixel rows: the top
+            // visible row spans 23 to 48, and the next spans 48 to 73. The result is then shifted by
+            // the top visible item. A click below the last row returns without editing.
             sum = 23;
             int rowNext = 48;
             for (int i = 0; i < lvwRxPdo.Items.Count; i++)
@@ -633,6 +640,9 @@ namespace QualeRio.Main.Tool
                 sum = rowNext;
                 rowNext = sum + 25;
             }
+
+            tempRow += lvwRxPdo.TopItem.Index;
+            if (tempRow >= lvwRxPdo.Items.Count) return;
 
             if (tempColumn == 6)
             {
