@@ -279,7 +279,7 @@ namespace QualeRio.Main.Tool
             if (!isNew && Directory.Exists(path))
             {
                 string ProjectName = path.Substring(path.LastIndexOf("\\"), path.Length - path.LastIndexOf("\\")).Replace("\\", "");
-                string filePath = string.Format("{0}\\bin\\{1}.gpf", path, ProjectName);
+                string filePath = string.Format("{0}\\{1}.gpf", path, ProjectName);
 
                 if (File.Exists(filePath))
                     project = LoadProject_G(filePath);
@@ -311,14 +311,14 @@ namespace QualeRio.Main.Tool
             if (dlg.ShowDialog() != DialogResult.OK)
                 return;
             string path = dlg.FileName;
-            if (Path.GetExtension(path).ToLower().Equals("gpf"))
+            if (Path.GetExtension(path).ToLower().Equals(".gpf"))
             {
                 MakeGCodeProject(path);
             }
             else
             {
                 NewEditorForm(dlg.FileName);
-                if (project.ProjectType.Equals(ElvaVia.Enums.ProjectType.G))
+                if (project != null && project.ProjectType.Equals(ElvaVia.Enums.ProjectType.G))
                 {
                     project.fileList.Add(dlg.FileName);
                 }
@@ -703,7 +703,7 @@ namespace QualeRio.Main.Tool
         {
             foreach (var dir in directoryInfo.GetDirectories())
                 GetAllFileNames(dir, files);
-            foreach (var file in directoryInfo.GetFiles()) files.Add(file.FullName);
+            foreach (var file in directoryInfo.GetFiles()) if (file.Extension.ToLower().Equals(".cs")) files.Add(file.FullName);
             files.RemoveAll(x => x.Contains(".png"));
         }
 
@@ -878,7 +878,8 @@ namespace QualeRio.Main.Tool
                     formGCodeViewer.Close();
                 }
             }
-            formGCodeViewer.Show();
+            if (rbBtnEmulator.Checked)
+                formGCodeViewer.Show();
         }
         #endregion
 
