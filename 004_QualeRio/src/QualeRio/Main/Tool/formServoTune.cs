@@ -753,11 +753,18 @@ namespace QualeRio.Main.Tool
 				// TreeView에서 체크 상태인지 확인.
 				if (tvwAxisListCheck)
 				{
+					// Slave axes have no node, so the node index counts only the non-slave axes
+					// before this one.
+					int nodeIndex = 0;
+					for (int idx = 0; idx < axisIndex; idx++)
+						if (!WelredexSys.Motion[idx].info.isSlave)
+							nodeIndex++;
+
 					// Records the state before the node is forced on, so that it can be restored
 					// when the selection moves away.
-					selecteedNodeprvState = tvwAxisList.Nodes[0].Nodes[axisIndex].Checked;
-					if(tvwAxisList.Nodes[0].Nodes[axisIndex].Checked == false)
-						tvwAxisList.Nodes[0].Nodes[axisIndex].Checked = true;
+					selecteedNodeprvState = tvwAxisList.Nodes[0].Nodes[nodeIndex].Checked;
+					if(tvwAxisList.Nodes[0].Nodes[nodeIndex].Checked == false)
+						tvwAxisList.Nodes[0].Nodes[nodeIndex].Checked = true;
 				}
 
 				#region DGVList 중에 축의 DGV로 변경 (CSV를 읽지 못했음)
@@ -995,16 +1002,20 @@ namespace QualeRio.Main.Tool
 					pt.X += offsetX;
 					pt.Y += offsetY;
 
-					CheckBox cb = new CheckBox()
+					// The header check box is created once per grid.
+					if (!((DataGridView)sender).Controls.OfType<CheckBox>().Any())
 					{
-						Size = new Size(chkWidth, chkHeight),
-						Location = pt,
-					};
+						CheckBox cb = new CheckBox()
+						{
+							Size = new Size(chkWidth, chkHeight),
+							Location = pt,
+						};
 
-					// Event Add
-					cb.CheckedChanged += new EventHandler(dgvServoParam_CheckedChanged);
+						// Event Add
+						cb.CheckedChanged += new EventHandler(dgvServoParam_CheckedChanged);
 
-					((DataGridView)sender).Controls.Add(cb);
+						((DataGridView)sender).Controls.Add(cb);
+					}
 					e.Handled = true;
 				}
 			}
@@ -1442,15 +1453,15 @@ namespace QualeRio.Main.Tool
 									errorCode = 0;
 								for (int idx = (int)rowItem.Minimum; idx <= (int)rowItem.Value_Display; idx++)
 								{
-									// Both converts only rows whose Unit is H. Cells already
-									// holding "0x" text fail the TryParse above and are left as
-									// they are.
-									if (!long.TryParse(row.Cells[idx].Value.ToString(), out prevNum))
+									// Both shows hex only for rows whose Unit is H. Other rows
+									// holding "0x" text are converted back to decimal.
+									if (!row.Cells[idx].Value.ToString().Contains("0x") && !long.TryParse(row.Cells[idx].Value.ToString(), out prevNum))
 										continue;
 
 									if (WelredexSys.Device.DeviceType == DevType.EtherCAT)
 									{
 										if (row.Cells[(int)rowItem.Unit].Value.Equals("H"))
+										{
 											if (!row.Cells[idx].Value.ToString().Contains("0x"))
 												row.Cells[idx].Value = GetHexaVal
 												(
@@ -1458,7 +1469,8 @@ namespace QualeRio.Main.Tool
 													row.Cells[(int)rowItem.DataType].Value.Equals("I"),
 													Convert.ToInt32(row.Cells[(int)rowItem.DataSize].Value)
 												);
-											else if (row.Cells[idx].Value.ToString().Contains("0x"))
+										}
+										else if (row.Cells[idx].Value.ToString().Contains("0x"))
 												row.Cells[idx].Value = GetDecVal
 												(
 													row.Cells[idx].Value.ToString(),
@@ -1470,6 +1482,7 @@ namespace QualeRio.Main.Tool
 									{
 										// NEMO에서만 HEX 표기
 										if (row.Cells[(int)rowItem.Unit].Value.Equals("H"))
+										{
 											if(!row.Cells[idx].Value.ToString().Contains("0x"))
 												row.Cells[idx].Value = GetHexaVal
 												(
@@ -1477,7 +1490,8 @@ namespace QualeRio.Main.Tool
 													true,
 													4
 												);
-											else if (row.Cells[idx].Value.ToString().Contains("0x"))
+										}
+										else if (row.Cells[idx].Value.ToString().Contains("0x"))
 												row.Cells[idx].Value = GetDecVal
 												(
 													row.Cells[idx].Value.ToString(),
@@ -1641,14 +1655,14 @@ namespace QualeRio.Main.Tool
 			{
 				string filename = dlgOpenFile.FileName.ToString();
 
-				XmlDocument XmlDoc = new XmlDocument();
-				// With no resolver, external resources referenced by the file are not fetched.
-				XmlDoc.XmlResolver = null;
-				XmlDoc.Load(filename);
-
-				XmlNodeList ParameterInfoList = XmlDoc.SelectNodes("Parameter");
 				try
 				{
+					XmlDocument XmlDoc = new XmlDocument();
+					// With no resolver, external resources referenced by the file are not fetched.
+					XmlDoc.XmlResolver = null;
+					XmlDoc.Load(filename);
+
+					XmlNodeList ParameterInfoList = XmlDoc.SelectNodes("Parameter");
 					// Vendor Check
 					string str = ParameterInfoList[0].ChildNodes[0].SelectSingleNode("Vendor").InnerText;
 					// DeviceInfo must be the first child. Enum.Parse is case-sensitive and throws
@@ -1691,7 +1705,7 @@ namespace QualeRio.Main.Tool
 							continue;
 						// Rows with an empty servo cell (never read) were skipped above. The
 						// others are checked and bolded only when the loaded target differs.
-						if (long.Parse(currentView.Rows[idx].Cells[(int)rowItem.Value_Servo].Value.ToString()) == Axes.Axis.paramList[idx].value_Target)
+						if (Axes.Axis.paramList[idx].value_Servo == Axes.Axis.paramList[idx].value_Target)
 							continue;
 						
 						currentView.Rows[idx].Cells[(int)rowItem.CheckBox].Value = true;
@@ -2057,7 +2071,7 @@ namespace QualeRio.Main.Tool
 							slaveIndex = EcatNative.ecmGn_AxisToSlaveIndex(WelredexSys.Motion.ID, WelredexSys.Motion[motionIndex].ID, ref errorCode);
 							Log.Add(new LogInfo(this.Text, "ecmGn_AxisToSlaveIndex", $"NetID : {WelredexSys.Motion.ID}. Axis : {WelredexSys.Motion[motionIndex].AxisName}. SlaveIndex : {slaveIndex}", errorCode, LogLevel.ERROR));
 
-							switch (Axes.Axis.info.servoType)
+							switch (WelredexSys.Motion[motionIndex].info.servoType)
 							{
 								case ServoType.ORIENTAL:
 									val = 0x00000001;
@@ -2082,8 +2096,12 @@ namespace QualeRio.Main.Tool
 					case DevType.MLink2:	// MLink2
 						for (int idx = 0; idx < WelredexSys.Motion.AxisCount; idx++)
 						{
+							// Slave Axis는 skip
+							if (WelredexSys.Motion[idx].info.isSlave)
+								continue;
+
 							// Checked 상태인지 확인.
-							if (!tvwAxisList.Nodes[0].Nodes[idx].Checked)
+							if (!tvwAxisList.Nodes[0].Nodes[checkIdx++].Checked)
 								continue;
 
 							MLink2Native.ServoParamValidate(WelredexSys.Motion.ID, WelredexSys.Motion[idx].ID, 1);
@@ -2193,7 +2211,7 @@ namespace QualeRio.Main.Tool
 		private void CompareToAxis(object sender, EventArgs e)
 		{
 			int slaveAxisID = 0;
-			int.TryParse(((ToolStripMenuItem)sender).Tag.ToString(), out slaveAxisID);
+			slaveAxisID = cmsAxis.Items.IndexOf((ToolStripMenuItem)sender);
 
 			// Both axes must be read and share a vendor. Comparing an axis with itself returns
 			// silently.
@@ -2653,7 +2671,7 @@ namespace QualeRio.Main.Tool
 							lvwParam.Items[tag].SubItems.Add(row.Cells[(int)rowItem.Item].Value.ToString());
 							lvwParam.Items[tag].SubItems.Add(row.Cells[(int)rowItem.Name].Value.ToString());
 
-							isHex = viewMode == ViewMode.Hexa || viewMode == ViewMode.Both && Axes.Axis.paramList[row.Index].isHexForNEMO;
+							isHex = viewMode == ViewMode.Hexa || viewMode == ViewMode.Both && refParam.isHexForNEMO;
 
 							if (isHex)
 							{
@@ -2918,7 +2936,7 @@ namespace QualeRio.Main.Tool
 
 								for (int repeatCount = 0; repeatCount < 3; repeatCount++)
 								{
-									MLink2Native.ServoParamSet(WelredexSys.Motion.ID, WelredexSys.Motion[motionIndex].ID, param.mainIndex, param.dataSize, ref val);
+									errorCode = MLink2Native.ServoParamSet(WelredexSys.Motion.ID, WelredexSys.Motion[motionIndex].ID, param.mainIndex, param.dataSize, ref val);
 									Log.Add(new LogInfo(this.Text, "ServoParamSet", $"Device : {WelredexSys.Motion.ID}. Axis : {Axes.Axis.ID}. ParamNo = {param.mainIndex}. pBuf = {val}", errorCode, LogLevel.ERROR));
 									if (errorCode == 0)
 									{
@@ -2941,7 +2959,7 @@ namespace QualeRio.Main.Tool
 
 								for (int repeatCount = 0; repeatCount < 3; repeatCount++)
 								{
-									WelredexSys.Motion.SetParam(WelredexSys.Motion[motionIndex].ID, param.mainIndex, val);
+									errorCode = WelredexSys.Motion.SetParam(WelredexSys.Motion[motionIndex].ID, param.mainIndex, val);
 									Log.Add(new LogInfo(this.Text, "SetParam", $"Axis : {WelredexSys.Motion[motionIndex].AxisName}. ParamNo = {param.mainIndex}. pBuf = {val}", errorCode, LogLevel.ERROR));
 									if (errorCode == 0)
 									{
@@ -3371,17 +3389,16 @@ namespace QualeRio.Main.Tool
 
 						param.value_Servo = 0;
 
-						// Here the sign handling depends only on size, not on isSigned or the
-						// device. 1-byte values read unsigned (0xFF gives 255), and 2-byte values
-						// read signed (0xFFFE gives -2).
+						// The sign follows isSigned, as in Read One on EtherCAT. For example, 0xFF
+						// gives -1 when signed and 255 when unsigned.
 						switch (param.dataSize)
 						{
 							case 1:
-								param.value_Servo = (byte)pData;
+								param.value_Servo = param.isSigned ? (int)(sbyte)pData : (byte)pData;
 								break;
 
 							case 2:
-								param.value_Servo = (short)pData;
+								param.value_Servo = param.isSigned ? (int)(short)pData : (ushort)pData;
 								break;
 
 							case 4:
