@@ -653,8 +653,8 @@ namespace QualeRio.Monitor
 			{
 				for (int i = 0; i < WelredexSys.Motion.AxisCount; i++)
 				{
-					// An axis is reset when its ID equals the channel value stored for X.
-					if (WelredexSys.Motion[i].ID == this.CH4inGRP[0])
+					// An axis is reset when its index equals the channel value stored for X.
+					if (i == this.CH4inGRP[0])
 					{
 						WelredexSys.Motion[i].CommandPosition = 0.0;
 						WelredexSys.Motion[i].FeedbackPosition = 0.0;
@@ -672,7 +672,7 @@ namespace QualeRio.Monitor
 			{
 				for (int i = 0; i < WelredexSys.Motion.AxisCount; i++)
 				{
-					if (WelredexSys.Motion[i].ID == this.CH4inGRP[1])
+					if (i == this.CH4inGRP[1])
 					{
 						WelredexSys.Motion[i].CommandPosition = 0.0;
 						WelredexSys.Motion[i].FeedbackPosition = 0.0;
@@ -690,7 +690,7 @@ namespace QualeRio.Monitor
 			{
 				for (int i = 0; i < WelredexSys.Motion.AxisCount; i++)
 				{
-					if (WelredexSys.Motion[i].ID == this.CH4inGRP[2])
+					if (i == this.CH4inGRP[2])
 					{
 						WelredexSys.Motion[i].CommandPosition = 0.0;
 						WelredexSys.Motion[i].FeedbackPosition = 0.0;
