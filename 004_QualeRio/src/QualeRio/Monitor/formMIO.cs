@@ -156,7 +156,7 @@ namespace QualeRio.Monitor
             // / 6 = 16.
             column = WelredexSys.Motion.mioItem.Cast<bool>().Count(x => x);
             row = WelredexSys.Motion.axisList.Count(x => x.IsVisible);
-            itemWidth = 100 / column;
+            itemWidth = column > 0 ? 100 / column : 100;
 
             // Beginner mode shows exactly one axis. When several are visible, only axis 0 is kept;
             // when none are visible, axis 0 is shown. row is not raised to 1 in the empty case.
@@ -282,7 +282,10 @@ namespace QualeRio.Monitor
                 String tempText = string.Empty;
 
                 if (mioStateItems == null)
+                {
                     Debug.WriteLine($"mioStateItem null");
+                    mioStateItems = Enumerable.Range(0, WelredexSys.Motion.mioItem.Length).Select(x => x.ToString("00")).ToArray();
+                }
                 for (int i = 0; i < mioStateItems.Length; i++)
                 {
                     if (WelredexSys.Motion.mioItem[i] == true)
@@ -491,7 +494,7 @@ namespace QualeRio.Monitor
         private void axisIndexChangeEvent(object sender, EventArgs e)
         {
             if (AppSetup.t.style.StyleMode != d.StyleMode.Beginner) return;
-            if (itemList.Count == 0) return;
+            if (itemList == null || itemList.Count == 0) return;
             try
             {
                 itemList[0][0].Text = Axes.Axis.AxisName;
