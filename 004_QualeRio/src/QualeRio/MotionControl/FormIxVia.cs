@@ -403,6 +403,13 @@ namespace QualeRio.MotionControl
 
         protected override void btnStart_Click(object sender, EventArgs e)
         {
+            double imsi = 0;             //소수점 체크 용
+
+            if (!double.TryParse(pgSetup.P0_X, out imsi) || !double.TryParse(pgSetup.P0_Y, out imsi) ||
+                !double.TryParse(pgSetup.P1_X, out imsi) || !double.TryParse(pgSetup.P1_Y, out imsi) ||
+                !double.TryParse(pgSetup.NormalRadius, out imsi) || !double.TryParse(pgSetup.MinimumRadius, out imsi))
+                return;
+
             int[] Axes = new int[2];
 
             // Turns the grid's axisIndex positions back into the controller axis IDs that MapAxes
@@ -466,8 +473,8 @@ namespace QualeRio.MotionControl
             {
                 double[] newPosition = new double[2];
 
-                newPosition[0] = Convert.ToDouble(pgSetup.Over_X);
-                newPosition[1] = Convert.ToDouble(pgSetup.Over_Y);
+                if (!double.TryParse(pgSetup.Over_X, out newPosition[0]) || !double.TryParse(pgSetup.Over_Y, out newPosition[1]))
+                    return;
 
                 normalRadius = Convert.ToDouble(pgSetup.NormalRadius);
 
