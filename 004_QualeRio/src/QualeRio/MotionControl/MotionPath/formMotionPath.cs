@@ -208,6 +208,8 @@ namespace QualeRio.MotionControl.MotionPath
 					// This block and the Delete key need an open document, because CurContent
 					// stays null until one is activated.
 					case Keys.A:	// 다 선택
+						if(CurContent == null)
+							break;
 						CurContent.vs.Option		= "Select";
 						CurContent.vs.StartX		= 0;
 						CurContent.vs.StartY		= 0;
@@ -249,7 +251,8 @@ namespace QualeRio.MotionControl.MotionPath
 				{
 					case Keys.Delete:
 						{
-							CurContent.vs.rmSelected();
+							if(CurContent != null)
+								CurContent.vs.rmSelected();
 						}
 						break;
 
@@ -321,6 +324,8 @@ namespace QualeRio.MotionControl.MotionPath
 
 		public void UnDo()
 		{
+			if(CurContent == null)
+				return;
 			CurContent.vs.Undo();
 			rbBtnReDo.Enabled = CurContent.vs.RedoEnabled();
 			rbBtnUnDo.Enabled = CurContent.vs.UndoEnabled();
@@ -334,6 +339,8 @@ namespace QualeRio.MotionControl.MotionPath
 
 		public void ReDo()
 		{
+			if(CurContent == null)
+				return;
 			CurContent.vs.Redo();
 			rbBtnReDo.Enabled = CurContent.vs.RedoEnabled();
 			rbBtnUnDo.Enabled = CurContent.vs.UndoEnabled();
@@ -354,6 +361,8 @@ namespace QualeRio.MotionControl.MotionPath
 
 		private void File_Click(object sender, EventArgs e)
 		{
+			if(CurContent == null)
+				return;
 			switch((sender as RibbonButton).Text)
 			{
 				case "Save":
@@ -766,7 +775,7 @@ namespace QualeRio.MotionControl.MotionPath
 			 this.tsmPenWidth.Name = "tsmPenWidth";
 			 this.tsmPenWidth.Size = new System.Drawing.Size(106, 22);
 			 this.tsmPenWidth.Text = "Width";
-			 this.tsmPenWidth.TextChanged += new System.EventHandler(this.tsmPenWidth_TextChanged);
+			 this.tbxPenWidth.TextChanged += new System.EventHandler(this.tsmPenWidth_TextChanged);
 			 // 
 			 // tbxPenWidth
 			 // 
@@ -961,6 +970,7 @@ namespace QualeRio.MotionControl.MotionPath
 			 this.rbBtnSave.MinimumSize = new System.Drawing.Size(60, 0);
 			 this.rbBtnSave.SmallImage = ((System.Drawing.Image)(resources.GetObject("rbBtnSave.SmallImage")));
 			 this.rbBtnSave.Text = "Save";
+			 this.rbBtnSave.Click += new System.EventHandler(this.File_Click);
 			 // 
 			 // rbBtnLoad
 			 // 
@@ -968,6 +978,7 @@ namespace QualeRio.MotionControl.MotionPath
 			 this.rbBtnLoad.MinimumSize = new System.Drawing.Size(60, 0);
 			 this.rbBtnLoad.SmallImage = ((System.Drawing.Image)(resources.GetObject("rbBtnLoad.SmallImage")));
 			 this.rbBtnLoad.Text = "Load";
+			 this.rbBtnLoad.Click += new System.EventHandler(this.File_Click);
 			 // 
 			 // rbBtnSaveObj
 			 // 
@@ -975,6 +986,7 @@ namespace QualeRio.MotionControl.MotionPath
 			 this.rbBtnSaveObj.MinimumSize = new System.Drawing.Size(60, 0);
 			 this.rbBtnSaveObj.SmallImage = ((System.Drawing.Image)(resources.GetObject("rbBtnSaveObj.SmallImage")));
 			 this.rbBtnSaveObj.Text = "SaveObj";
+			 this.rbBtnSaveObj.Click += new System.EventHandler(this.File_Click);
 			 // 
 			 // rbBtnLoadObj
 			 // 
@@ -982,6 +994,7 @@ namespace QualeRio.MotionControl.MotionPath
 			 this.rbBtnLoadObj.MinimumSize = new System.Drawing.Size(60, 0);
 			 this.rbBtnLoadObj.SmallImage = ((System.Drawing.Image)(resources.GetObject("rbBtnLoadObj.SmallImage")));
 			 this.rbBtnLoadObj.Text = "LoadObj";
+			 this.rbBtnLoadObj.Click += new System.EventHandler(this.File_Click);
 			 // 
 			 // rbPnlInport
 			 // 
