@@ -318,8 +318,7 @@ namespace QualeRio.MotionControl
                             // Writes through masterSlave_MasterAxisID[0] rather than the
                             // MasterSlave_MasterAxisID property used elsewhere.
                             ElvaVia.WelredexSys.Motion[i].masterSlave_MasterAxisID[0] = _temp.ID;
-                            // Goes through the MasterAxis setter with an int ID, and that setter
-                            // compares it against the strings in Item.axisIndex. In the
+                            // Goes through the MasterAxis setter with an int ID. In the
                             // multi-select branch this runs once per selected axis.
                             MasterAxis = _temp.ID;
                             ElvaVia.WelredexSys.Motion[i].MasterSlave_Enable = 1;
@@ -362,9 +361,10 @@ namespace QualeRio.MotionControl
         {
             get
             {
-                // Find returns null when no axis has the stored master ID, so .ID would throw
-                // here. Enabling master/slave first resolves the ID to an existing axis.
-                return ElvaVia.WelredexSys.Motion.axisList.Find(a => a.ID == Axis.MasterSlave_MasterAxisID).ID;
+                // Find returns null when no axis has the stored master ID; the stored ID is then
+                // returned as is. Enabling master/slave first resolves the ID to an existing axis.
+                ElvaVia.Info_Axis master = ElvaVia.WelredexSys.Motion.axisList.Find(a => a.ID == Axis.MasterSlave_MasterAxisID);
+                return master != null ? master.ID : Axis.MasterSlave_MasterAxisID;
             }
 
             set
@@ -375,17 +375,15 @@ namespace QualeRio.MotionControl
                     {
                         if (ElvaVia.WelredexSys.Motion[i].isSelected == false) { continue; }
 
-                        // Stores the index into Item.axisIndex, not an axis ID, and stores -1 when
-                        // no entry matches. The single-axis branch instead maps the index to
-                        // axisList[idx].ID and skips the write when nothing matches.
-                        ElvaVia.WelredexSys.Motion[i].MasterSlave_MasterAxisID = Array.FindIndex<string>(ElvaVia.Item.axisIndex, (a) => a.Equals(value));
+                        // Stores the chosen axis ID. The single-axis branch additionally skips the
+                        // write when no axis in axisList has that ID.
+                        ElvaVia.WelredexSys.Motion[i].MasterSlave_MasterAxisID = value;
                     }
                 }
                 else
                 {
-                    int idx = Array.FindIndex<string>(ElvaVia.Item.axisIndex, (a) => a.Equals(value));
-                    // The idx >= 0 guard keeps a non-matching value from changing the master. This
-                    // relies on axisList and Item.axisIndex sharing the same order.
+                    int idx = ElvaVia.WelredexSys.Motion.axisList.FindIndex(a => a.ID == value);
+                    // The idx >= 0 guard keeps a non-matching value from changing the master.
                     if (idx >= 0) Axis.MasterSlave_MasterAxisID = ElvaVia.WelredexSys.Motion.axisList[idx].ID;
                 }
             }
