@@ -383,9 +383,10 @@ namespace QualeRio.MotionControl
                     WorkerReportsProgress = true,
                     WorkerSupportsCancellation = true
                 };
-                // This form's flag is ORed into the shared run state. StateComplete removes the
-                // same bit.
+                // This form's flag is ORed into both shared states: isRun lets StateMonitor run,
+                // runningState marks the run until StateComplete removes the same bit.
                 v.isRun |= stateFlag;
+                v.runningState |= stateFlag;
                 worker.DoWork += new DoWorkEventHandler(StateMonitor);
                 worker.ProgressChanged += new ProgressChangedEventHandler(StateProgressUpdate);
                 worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(StateComplete);
