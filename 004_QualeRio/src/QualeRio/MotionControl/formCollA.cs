@@ -107,9 +107,9 @@ namespace QualeRio.MotionControl
                 // up to the version 1.4.3.2, ecmCollA_SetEnv, and ecmCollA GetEnv functions must accept 5 arguments.
                 //                            ecmCollA_SetStopMode, ecmCollA_GetStopMode functions are not provided.
 
-                int ver = 0;
-                if (Int32.TryParse(WelredexSys.Device.ver_Lib.Replace(".", ""), out ver))
-                    isMatchVersion = ver >= 1433;
+                Version libVer;
+                if (Version.TryParse(WelredexSys.Device.ver_Lib, out libVer))
+                    isMatchVersion = libVer >= new Version(matchedVersion);
 
                 UpdateInfo();
                 pgItem.SelectedObject = collaItem;
