@@ -242,6 +242,8 @@ namespace QualeRio.MotionControl
         
         void InitForm()
         {
+            PointList.pointListExportEvent -= ExportPointList;
+            PointList.pointListImportEvent -= ImportPointList;
             PointList.pointListExportEvent += ExportPointList;
             PointList.pointListImportEvent += ImportPointList;
 
@@ -800,7 +802,7 @@ namespace QualeRio.MotionControl
             if (chkMode1.Checked)
                 chkMode1.Checked = false;
             RegisterMode = Item.RunMode.PointRegister_PG;
-            // InitForm adds the PointList handlers again on each call.
+            // InitForm replaces the PointList handlers, so each stays subscribed once.
             InitForm();
         }
 
