@@ -180,6 +180,8 @@ namespace QualeRio.MotionControl
             ClientSize = new System.Drawing.Size(545, 404);
             Name = "formExternalSwitch";
             Text = " External Switch (DR)";
+            tlpMain.Controls.Add(chkLogic, 3, 3);
+            tlpMain.Controls.Add(chkFilter, 3, 4);
             ResumeLayout(false);
         }
     }
