@@ -137,6 +137,13 @@ namespace QualeRio.MotionControl
                 {
                     case MoveMode.RELATIVE:
                     case MoveMode.ABSOLUTE:
+                        // A new repeat is refused while an earlier repeat worker is still alive.
+                        if (v.runningState.HasFlag(RunningState.IXLINE))
+                        {
+                            Log.Add(new LogInfo(this.Text, "btnMove_Click", "IxLine repeat is still running"));
+                            return;
+                        }
+
                         // For loop with condition check
                         for (int i = 0; i < WelredexSys.Motion.AxisCount; i++)
                         {
@@ -149,11 +156,17 @@ namespace QualeRio.MotionControl
                             }
                         }
 
+                        // Variable declarations
+                        int repeatInterval;
+                        if (!int.TryParse(tbxRepeat.Text, out repeatInterval))
+                        {
+                            Log.Add(new LogInfo(this.Text, "btnMove_Click", "Invalid repeat interval"));
+                            return;
+                        }
+
                         // Bitwise OR assignment
                         v.isRun |= RunningState.IXLINE;
 
-                        // Variable declarations
-                        int repeatInterval = Convert.ToInt32(tbxRepeat.Text);
                         var ixlineRepeat = new IxLineRepeatMove(MoveMode, repeatMapIndex, ixLineMapMask, dir,
                             repeatInterval, repeatDirection, lblRepeatCount);
 
