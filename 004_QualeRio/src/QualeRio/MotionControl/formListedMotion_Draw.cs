@@ -419,6 +419,7 @@ namespace QualeRio.MotionControl
 
         private void btnStop_Click(object sender, EventArgs e)
         {
+            IsPause = false;
             if (WelredexSys.Device is iListMotion)
                 (WelredexSys.Device as iListMotion).LmStop(lmIndex);
             else if (WelredexSys.Device is iListMotionEx)
