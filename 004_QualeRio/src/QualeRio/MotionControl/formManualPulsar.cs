@@ -78,7 +78,9 @@ namespace QualeRio.MotionControl
 			// continues with "0".
 			if (tbxMaxSpeed.Text == string.Empty) tbxMaxSpeed.Text = "0";
 
-			Axes.Axis.MaxSpeed = Convert.ToDouble(tbxMaxSpeed.Text);
+			double tmpMaxSpeed;
+			if (!double.TryParse(tbxMaxSpeed.Text, out tmpMaxSpeed)) return;
+			Axes.Axis.MaxSpeed = tmpMaxSpeed;
 			// Work speed is MaxSpeed divided by UnitSpeed. For example, 100 / 10 shows 10.
 			double tmpAxisSpeed = Axes.Axis.MaxSpeed / Axes.Axis.UnitSpeed;
 			lblWorkSpeed.Text = tmpAxisSpeed.ToString();
@@ -290,8 +292,8 @@ namespace QualeRio.MotionControl
 				// value back to the board. Gain and division are both read before either text is
 				// set. With this order, the gain write pairs with the division value just read
 				// from the board.
-				cbxInputMode.SelectedIndex = plsrInputMode;
 				chkReverse.Checked = iPlsrReverseDir == 1;
+				cbxInputMode.SelectedIndex = plsrInputMode;
 				tbxGainFactor.Text = plsrGainFactor.ToString();
 				tbxDivisionFactor.Text = plsrDivisionFactor.ToString();
 			}
