@@ -430,17 +430,28 @@ namespace QualeRio.MotionControl
         {
             scOptimize.Panel2Collapsed = false;
             // The whole toolbar and side panel are disabled while the optimizer runs on a pool
-            // thread. Nothing here re-enables them except the optimize button, so they stay
-            // disabled until something else turns them back on.
+            // thread. The controls that were enabled beforehand are turned back on once it ends.
+            var toRestore = tlpMenu.Controls.Cast<Control>().Concat(tlpControl.Controls.Cast<Control>())
+                .Concat(new Control[] { btnFile, btnOpt }).Where(c => c.Enabled).ToList();
             foreach (Control ctr in tlpMenu.Controls)
                 ctr.Enabled = false;
             foreach (Control ctr in tlpControl.Controls)
                 ctr.Enabled = false;
             btnFile.Enabled = false;
             btnOpt.Enabled = false;
-            ThreadPool.QueueUserWorkItem((new WaitCallback(vs.Optimizer)));
-            // This line runs straight after queuing, not when the optimizer finishes.
-            btnOpt.Enabled = true;
+            ThreadPool.QueueUserWorkItem(state =>
+            {
+                try { vs.Optimizer(state); }
+                finally
+                {
+                    if (IsHandleCreated && !IsDisposed)
+                        BeginInvoke(new MethodInvoker(() =>
+                        {
+                            foreach (Control ctr in toRestore)
+                                ctr.Enabled = true;
+                        }));
+                }
+            });
         }
 
         private void chkUnit_CheckedChanged(object sender, EventArgs e)
