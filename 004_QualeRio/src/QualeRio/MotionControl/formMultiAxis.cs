@@ -199,13 +199,18 @@ namespace QualeRio.MotionControl
                             }
                         }
 
+                        // Create repeat motion object
+                        int repeatInterval;
+                        if (!int.TryParse(tbxRepeat.Text, out repeatInterval))
+                        {
+                            Log.Add(new LogInfo(this.Text, "MxMove", "Invalid repeat interval"));
+                            return;
+                        }
+                        // Non-numeric text and values too large are rejected above, before the
+                        // MX flag is set.
+
                         // Set flags
                         v.isRun |= RunningState.MX;
-
-                        // Create repeat motion object
-                        int repeatInterval = Convert.ToInt32(tbxRepeat.Text);
-                        // Convert.ToInt32 throws FormatException on non-numeric text and
-                        // OverflowException on values too large, before the MX flag is set.
                         var mxRepeat = new MxRepeatMove(MoveMode, dir, repeatInterval, repeatDirection, lblRepeatCount);
                         // The repeat loop runs on a pool thread so the UI stays responsive, and it
                         // keeps going until the MX bit is cleared from v.isRun.
