@@ -259,21 +259,26 @@ namespace QualeRio.MotionControl
                     btn.Text = string.Format("{0} {1}", tag, btn.Checked ? "Enable" : "Disable");
                     break;
 
-                // This case and the two below cast the axis to an optional interface, so they need
-                // an axis that implements it.
+                // This case and the two below cast the axis to an optional interface, and write to
+                // the axis only when it implements it.
                 case "InpositionLogic":
-                    (Axes.Axis as iPulseMio).Inposition_Logic = btn.Checked ? 1 : 0;                    
+                    if (Axes.Axis is iPulseMio)
+                        (Axes.Axis as iPulseMio).Inposition_Logic = btn.Checked ? 1 : 0;
                     btn.Text = string.Format("{0} {1}", tag, btn.Checked ? "Logic_B" : "Logic_A");
                     break;
 
                 case "AlarmLogic":
-                    (Axes.Axis as iPulseMio).Alarm_Logic = btn.Checked ? 1 : 0;
+                    if (Axes.Axis is iPulseMio)
+                        (Axes.Axis as iPulseMio).Alarm_Logic = btn.Checked ? 1 : 0;
                     btn.Text = string.Format("{0} {1}", tag, btn.Checked ? "Logic_B" : "Logic_A");
                     break;
 
                 case "AbsMode":
-                    (Axes.Axis as iAbsMode).Mode_Absolute = btn.Checked ? 1 : 0;
-                    btn.Text = string.Format("{0} {1}", tag, ((ElvaVia.Item.AbsMode)(Axes.Axis as iAbsMode).Mode_Absolute).ToString());
+                    if (Axes.Axis is iAbsMode)
+                    {
+                        (Axes.Axis as iAbsMode).Mode_Absolute = btn.Checked ? 1 : 0;
+                        btn.Text = string.Format("{0} {1}", tag, ((ElvaVia.Item.AbsMode)(Axes.Axis as iAbsMode).Mode_Absolute).ToString());
+                    }
                     break;
 
                 case "SoftLimitStop":
@@ -315,6 +320,9 @@ namespace QualeRio.MotionControl
         {
             chkLogic_Nel.Checked = Axes.Axis.EL_N_Logic == 1;
             chkLogic_Pel.Checked = Axes.Axis.EL_P_Logic == 1;
+            chkSoftLimitStop.Checked = Axes.Axis.SoftLimit_StopMode == 1;
+            chkAlarmStop.Checked = Axes.Axis.Alarm_StopMode == 1;
+            chkAbsMode.Checked = (Axes.Axis as iAbsMode)?.Mode_Absolute == 1;
 
             if (WelredexSys.Device.DeviceType == DevType.EtherCAT)
             {
