@@ -186,12 +186,13 @@ namespace QualeRio.MotionControl
             if (tbxWorkSpeed.Text.Length == 0)
                 tbxWorkSpeed.Text = "0";
 
-            if (AppSetup.t.motion.SetAccelOnWorkSpeedChanged)
+            double workSpeed;
+            if (AppSetup.t.motion.SetAccelOnWorkSpeedChanged && double.TryParse(tbxWorkSpeed.Text, out workSpeed))
             {
                 // Accel follows work speed by a configured factor. For example, 1000 × 0.5 gives
                 // 500. Setting tbxAcc fires its own handler, which may copy the value into decel
                 // in turn.
-                tbxAcc.Text = (Convert.ToDouble(tbxWorkSpeed.Text) * AppSetup.t.motion.AccelRatioOnWorkSpeedChanged).ToString();
+                tbxAcc.Text = (workSpeed * AppSetup.t.motion.AccelRatioOnWorkSpeedChanged).ToString();
             }
         }
         internal void tbxAcc_TextChanged(object sender, EventArgs e)
@@ -587,7 +588,7 @@ namespace QualeRio.MotionControl
 
                 // Each changed field is logged with its old and new value before being set, so
                 // unchanged fields leave no log entry.
-                if (Axis.appSpeedMode != cbxSpeedMode.SelectedIndex)
+                if (Axis.axisSpeedMode != cbxSpeedMode.SelectedIndex)
                 {
                     Log.Add(new LogInfo(Text, "btnSpeedSetup_Click", string.Format("Axis : {0}. SpeedMode Changed : {1}  →  {2}", Axis.AxisName, (SpeedMode)Axis.axisSpeedMode, (SpeedMode)cbxSpeedMode.SelectedIndex), 110, LogLevel.SETUPCHANGE));
                     Axis.axisSpeedMode = cbxSpeedMode.SelectedIndex;
@@ -664,7 +665,9 @@ namespace QualeRio.MotionControl
                 if (!double.TryParse(tbxRatio.Text, out ratio)) return;
                 // Stores the shown work speed divided by the current ratio into the axis before
                 // the ratio changes.
-                Axis.axisSpeed[0] = Convert.ToDouble(tbxWorkSpeed.Text) / Axis.speedRatio[0];
+                double workSpeed;
+                if (double.TryParse(tbxWorkSpeed.Text, out workSpeed))
+                    Axis.axisSpeed[0] = workSpeed / Axis.speedRatio[0];
 
                 // Entries outside 1 to 100 fall back to a ratio of 1 (100 %), which keeps the
                 // track bar value inside its range.
