@@ -476,9 +476,8 @@ namespace QualeRio
                         xnodeAI.Attributes.Append(aiNumberAtt);
 
                         XmlNode xnodeAiInfo = xdoc.CreateElement("Info");
-                        xnode = xdoc.CreateElement("DeviceSubType");
+                        xnode = xdoc.CreateElement("AioMode");
                         xnode.InnerText = aiDev.aioMode.ToString();
-                        xnode.InnerText = tempInt.ToString();
                         xnodeAiInfo.AppendChild(xnode);
 
                         xnode = xdoc.CreateElement("FormName");
@@ -1468,23 +1467,23 @@ namespace QualeRio
                                     }
                                     else { Log.Add(new LogInfo(axis.AxisName, "LoadFromXml", $"Node is Null (Node : HomeSpeedMode{i}")); }
                                     
-                                    if (!IsNull(axisNode, $"HomeWorkSpeed{i}")) {
-                                        if (!double.TryParse(axisNode.SelectSingleNode($"HomeWorkSpeed{i}").InnerText, out axis.axisHomeWorkSpeed[i]))
-                                            Log.Add(new LogInfo(axis.AxisName, "LoadFromXml", $"HomeWorkSpeed{i} Load Failed"));
+                                    if (!IsNull(axisNode, $"HomeWorkSpeed0{i}")) {
+                                        if (!double.TryParse(axisNode.SelectSingleNode($"HomeWorkSpeed0{i}").InnerText, out axis.axisHomeWorkSpeed[i]))
+                                            Log.Add(new LogInfo(axis.AxisName, "LoadFromXml", $"HomeWorkSpeed0{i} Load Failed"));
                                     }
-                                    else { Log.Add(new LogInfo(axis.AxisName, "LoadFromXml", $"Node is Null (Node : HomeWorkSpeed{i}")); }
+                                    else { Log.Add(new LogInfo(axis.AxisName, "LoadFromXml", $"Node is Null (Node : HomeWorkSpeed0{i}")); }
                                     
-                                    if (!IsNull(axisNode, $"HomeAccSpeed{i}")) {
-                                        if (!double.TryParse(axisNode.SelectSingleNode($"HomeAccSpeed{i}").InnerText, out axis.axisHomeAccSpeed[i]))
-                                            Log.Add(new LogInfo(axis.AxisName, "LoadFromXml", $"HomeAccSpeed{i} Load Failed"));
+                                    if (!IsNull(axisNode, $"HomeAccSpeed0{i}")) {
+                                        if (!double.TryParse(axisNode.SelectSingleNode($"HomeAccSpeed0{i}").InnerText, out axis.axisHomeAccSpeed[i]))
+                                            Log.Add(new LogInfo(axis.AxisName, "LoadFromXml", $"HomeAccSpeed0{i} Load Failed"));
                                     }
-                                    else { Log.Add(new LogInfo(axis.AxisName, "LoadFromXml", $"Node is Null (Node : HomeAccSpeed{i}")); }
+                                    else { Log.Add(new LogInfo(axis.AxisName, "LoadFromXml", $"Node is Null (Node : HomeAccSpeed0{i}")); }
                                     
-                                    if (!IsNull(axisNode, $"HomeDecSpeed{i}")) {
-                                        if (!double.TryParse(axisNode.SelectSingleNode($"HomeDecSpeed{i}").InnerText, out axis.axisHomeDecSpeed[i]))
-                                            Log.Add(new LogInfo(axis.AxisName, "LoadFromXml", $"HomeDecSpeed{i} Load Failed"));
+                                    if (!IsNull(axisNode, $"HomeDecSpeed0{i}")) {
+                                        if (!double.TryParse(axisNode.SelectSingleNode($"HomeDecSpeed0{i}").InnerText, out axis.axisHomeDecSpeed[i]))
+                                            Log.Add(new LogInfo(axis.AxisName, "LoadFromXml", $"HomeDecSpeed0{i} Load Failed"));
                                     }
-                                    else { Log.Add(new LogInfo(axis.AxisName, "LoadFromXml", $"Node is Null (Node : HomeDecSpeed{i}")); }
+                                    else { Log.Add(new LogInfo(axis.AxisName, "LoadFromXml", $"Node is Null (Node : HomeDecSpeed0{i}")); }
                                 }
                             }
                             else
@@ -1916,7 +1915,7 @@ namespace QualeRio
 
                     foreach (Info_Mot motion in device.motionList)
                     {
-                        XmlNode motionNode = deviceNode.ChildNodes[0].SelectSingleNode($"descendant::Motion[@ID='{device.ID}']");
+                        XmlNode motionNode = deviceNode.ChildNodes[0].SelectSingleNode($"descendant::Motion[@ID='{motion.ID}']");
                         if (motionNode == null) continue;
                         foreach (Info_Axis axis in motion.axisList)
                         {
@@ -2272,7 +2271,7 @@ namespace QualeRio
                                     diCh.Name = chNode.SelectSingleNode("Name").InnerText;
                             
                             if (AppSetup.t.Data.LastDataLoad_NameOnly) continue;
-                            if (!IsNull(chNode, "Logic")) (diCh as ChInfo_DIO).Logic = chNode.SelectSingleNode("Logic").InnerText.Equals("1");
+                            if (!IsNull(chNode, "Logic")) (diCh as ChInfo_DIO).Logic = chNode.SelectSingleNode("Logic").InnerText.Equals("1") || chNode.SelectSingleNode("Logic").InnerText.Equals(bool.TrueString, StringComparison.OrdinalIgnoreCase);
                         }
                     }
 
@@ -2323,6 +2322,7 @@ namespace QualeRio
                             {
                                 // ChildNodes[2] is CustomChannelInfo, the third child of a DO
                                 // element after Info and ChannelInfo.
+                                if (doNode.ChildNodes[2] != null)
                                 foreach (XmlNode customChNode in (doNode.ChildNodes[2] as XmlNode))
                                 {
                                     if (customChNode.Attributes["ID"] == null) continue;
@@ -2386,7 +2386,7 @@ namespace QualeRio
                             // Enum.TryParse writes to the field directly; on failure the field
                             // becomes the enum's default value.
                             if (!IsNull(chNode, "ValueType")) Enum.TryParse(chNode.SelectSingleNode("ValueType").InnerText, out aich.valueType);
-                            if (!IsNull(chNode, "FormulaUsing")) aich.isFormulaUsing = chNode.SelectSingleNode("FormulaUsing").InnerText.Equals("1");
+                            if (!IsNull(chNode, "FormulaUsing")) aich.isFormulaUsing = chNode.SelectSingleNode("FormulaUsing").InnerText.Equals("1") || chNode.SelectSingleNode("FormulaUsing").InnerText.Equals(bool.TrueString, StringComparison.OrdinalIgnoreCase);
                             if (!IsNull(chNode, "Formula")) aich.formula = chNode.SelectSingleNode("Formula").InnerText;
                             if (!IsNull(chNode, "GraphMinimumForAD")) double.TryParse(chNode.SelectSingleNode("GraphMinimumForAD").InnerText, out aich.graphMin_AD);
                             if (!IsNull(chNode, "GraphMaximumForAD")) double.TryParse(chNode.SelectSingleNode("GraphMaximumForAD").InnerText, out aich.graphMax_AD);
@@ -2429,9 +2429,9 @@ namespace QualeRio
                                     aoCh.Name = chNode.SelectSingleNode("Name").InnerText;
 
                             if (AppSetup.t.Data.LastDataLoad_NameOnly) continue;
-                            if (!IsNull(chNode, "RangeMode"))
+                            if (!IsNull(chNode, "OutputMode"))
                             {
-                                int.TryParse(chNode.SelectSingleNode("RangeMode").InnerText, out tempInt);
+                                int.TryParse(chNode.SelectSingleNode("OutputMode").InnerText, out tempInt);
                                 ch_ao.aioMode = (AioMode)tempInt;
                             }
 
