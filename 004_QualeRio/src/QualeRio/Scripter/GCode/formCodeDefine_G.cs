@@ -93,9 +93,9 @@ namespace QualeRio.Scripter.GCode
         #region UI Events
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // Depends on Load having set mi from this same project. Every code is rewritten,
+            // Writes only to the mi Load took from the current project. Every code is rewritten,
             // including those shown in read-only boxes.
-            if (pf.project != null)
+            if (pf.project != null && mi != null && ReferenceEquals(mi, pf.project.machineInfo))
             {
                 mi.rapid.StringValue = SetCode(tbxRapid.Text);
                 mi.linear.StringValue = SetCode(tbxLinear.Text);
