@@ -324,12 +324,12 @@ namespace QualeRio.Scripter
             if (MessageBox.Show(sb.ToString(), "Warning",
                     MessageBoxButtons.OKCancel, MessageBoxIcon.Warning).Equals(DialogResult.OK))
             {
-                // Files are removed before their folders because Directory.Delete without the
-                // recursive flag fails on a folder that is not empty.
+                // Files are removed before their folders, and folders deepest first, because
+                // Directory.Delete without the recursive flag fails on a folder that is not empty.
                 foreach (string fileName in fileList)
                     FileRemove(fileName);
 
-                foreach (string dirName in dirList)
+                foreach (string dirName in dirList.OrderByDescending(d => d.Length))
                 {
                     if (Directory.Exists(dirName))
                         Directory.Delete(dirName);
@@ -381,6 +381,7 @@ namespace QualeRio.Scripter
 			// rather than being skipped by FileAdd's duplicate check.
 			var filePath = nodePath.Substring(0, nodePath.LastIndexOf("."));
 			filePath += ".g";
+			if (filePath.Equals(nodePath, StringComparison.OrdinalIgnoreCase)) return;
 
 			if (File.Exists(filePath)) FileRemove(filePath);
 
