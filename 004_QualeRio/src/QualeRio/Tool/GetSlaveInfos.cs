@@ -76,11 +76,11 @@ namespace QualeRio.Tool
         }
         public void GetSlaveInfoList(object sender, FileSystemEventArgs e)
         {
+            if (v.runningState.HasFlag(d.RunningState.IXLINE))
+                return;
+
             try
             {
-                if (v.runningState.HasFlag(d.RunningState.IXLINE))
-                    return;
-
                 v.runningState |= d.RunningState.IXLINE;
 
                 InitInfo();
@@ -182,6 +182,7 @@ namespace QualeRio.Tool
                         strProdName = ndListDevs.Current.SelectSingleNode("./Type").Value;
                         strProdId = ndListDevs.Current.SelectSingleNode("./Type/@ProductCode").Value;
                         strRev = ndListDevs.Current.SelectSingleNode("./Type/@RevisionNo").Value;
+                        strConfigData = string.Empty;
 
                         if (ndListDevs.Current.SelectSingleNode("./Eeprom") != null
                             && ndListDevs.Current.SelectSingleNode("./Eeprom/ConfigData") != null)
@@ -251,6 +252,8 @@ namespace QualeRio.Tool
                 str = Convert.ToString(slaveInfo.RevisionNo, 16).ToUpper();
 
                 RevisionInfo ri = prodInfo.revisionList.Find(r => r.revisionNo == slaveInfo.RevisionNo);
+                if (ri == null)
+                    return;
                 file = ri.filePath;
                 nodeNo = ri.nodeNo;
             }
