@@ -260,7 +260,12 @@ namespace QualeRio.Tool
                     case "UINT":
                     case "DINT":
                     case "UDINT":
-                        int.TryParse(value, out obj.iVal);
+                        if (!int.TryParse(value, out obj.iVal) && obj.Type.ToUpper() == "UDINT")
+                        {
+                            uint uVal;
+                            if (uint.TryParse(value, out uVal))
+                                obj.iVal = unchecked((int)uVal);
+                        }
                         EtherCAT_ref.ecSlv_WriteCoeSdo((int)obj.info.netID, obj.info.PhysAddr, 
                                     obj.Index, 0, AppState.isComptAccess, obj.BitSize >> 3, ref obj.iVal, ref errorCode, LogLevel.CMD);
                         break;
