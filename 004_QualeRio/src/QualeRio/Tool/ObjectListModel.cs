@@ -94,7 +94,8 @@ namespace QualeRio.Tool
 		#region 변수 선언
 		private BackgroundWorker worker;
 		private List<BaseItem> itemsToRead;
-		private bool isProgressCompt = false;
+		private bool isProgressCompt = true;
+		private readonly object itemsLock = new object();
 		private formDictionary pf;
 		private bool disposed;
 
@@ -111,6 +112,7 @@ namespace QualeRio.Tool
 			this.worker.WorkerReportsProgress = true;
 			this.worker.DoWork += ReadFilesProperties;
 			this.worker.ProgressChanged += ProgressChanged;
+			this.worker.RunWorkerCompleted += ReadFilesCompleted;
 		}
 
 		~ObjectListModel()
@@ -146,15 +148,30 @@ namespace QualeRio.Tool
 		/// </summary>
 		private void ReadFilesProperties(object sender, DoWorkEventArgs e)
 		{
-			while (this.itemsToRead.Count > 0)
+			while (true)
 			{
-				BaseItem item = this.itemsToRead[0];
-				this.itemsToRead.RemoveAt(0);
+				BaseItem item;
+				lock (this.itemsLock)
+				{
+					if (this.itemsToRead.Count == 0) break;
+					item = this.itemsToRead[0];
+					this.itemsToRead.RemoveAt(0);
+				}
 				// Waits for ProgressChanged to set the flag back to true before reporting the next
 				// item.
 				while (isProgressCompt == false)
 					Thread.Sleep(1);
+				this.isProgressCompt = false;
 				this.worker.ReportProgress(0, item);
+			}
+		}
+
+		private void ReadFilesCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			lock (this.itemsLock)
+			{
+				if (this.itemsToRead != null && this.itemsToRead.Count > 0 && this.worker.IsBusy == false)
+					this.worker.RunWorkerAsync();
 			}
 		}
 
@@ -176,7 +193,7 @@ namespace QualeRio.Tool
 		private TreePath GetPath(BaseItem item)
 		{
 			Stack<object> stack = new Stack<object>();
-			// The walk stops at the IndexItem ancestor, which is not part of the path; the item
+			// The walk stops at the IndexItem ancestor, which is the top of the path; the item
 			// needs such an ancestor.
 			while (!(item is IndexItem))
 			{
@@ -185,6 +202,7 @@ namespace QualeRio.Tool
 
 				System.Diagnostics.Debug.WriteLine(string.Format("\t stack push : {0}, Parent : {1}", item.Name, item.Parent));
 			}
+			stack.Push(item);
 
 			// Stack.ToArray returns the last pushed item first, so the path runs from the top
 			// ancestor down to the given item.
@@ -218,12 +236,15 @@ namespace QualeRio.Tool
 						itemsToRead.Add(subChild);
 					}
 
-					this.itemsToRead.AddRange(itemsToRead);
-					if (this.worker.IsBusy == false)
+					lock (this.itemsLock)
 					{
-						// Children are returned at once; the worker then raises NodesChanged for
-						// each to refresh its row.
-						this.worker.RunWorkerAsync();
+						this.itemsToRead.AddRange(itemsToRead);
+						if (this.worker.IsBusy == false)
+						{
+							// Children are returned at once; the worker then raises NodesChanged for
+							// each to refresh its row.
+							this.worker.RunWorkerAsync();
+						}
 					}
 
 					foreach (BaseItem item in itemsToRead)
