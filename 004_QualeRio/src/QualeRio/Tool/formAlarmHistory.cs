@@ -70,6 +70,8 @@ namespace QualeRio.Tool
 				}
 				
 				// 그룹 2개 추가
+				lvwItem.Items.Clear();
+				lvwItem.Groups.Clear();
 				ListViewGroup groupNewest = new ListViewGroup("Newest");
 				ListViewGroup groupHistory = new ListViewGroup("History");
 				lvwItem.Groups.Add(groupNewest);
@@ -137,7 +139,7 @@ namespace QualeRio.Tool
 			// Nothing is read until an axis is selected and connected.
 			if (Axis.ID == -1) return;
 			if (Axis.connectState == 0) return;
-			if (isInit == false) InitForm();
+			if (isInit == false && InitForm() == false) return;
 
 			int slaveIndex = SafeNativeMethods.ecmGn_AxisToSlaveIndex(net, Axis.ID, ref errorCode);
 			Log.Add(new LogInfo(Text, nameof(SafeNativeMethods.ecmGn_AxisToSlaveIndex), string.Format("NetID : {0}. AxisID : {1}. SlaveIndex : {2}", net, Axis.ID, slaveIndex), errorCode, LogLevel.ERROR));
