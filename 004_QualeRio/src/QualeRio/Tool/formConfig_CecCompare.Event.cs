@@ -276,8 +276,8 @@ namespace QualeRio.Tool
                 for (int j = 0; j < _slvInfo.FMMU.Length; j++)
                 {
                     SafeNativeMethods.TEcFmmuCfg _fmmu = _slvInfo.FMMU[j];
-                    _sb.AppendFormat("\t FMMU[{0}] = StaLAddr : {1}, Len : {2}, LStopBit : {3}, StaPAddr : 0x{4:X}, PStaBit : {5}, Type : {6}, Active : {7}\r\n",
-                        j, _fmmu.StaLAddr, _fmmu.Len, _fmmu.LStaBit, _fmmu.LStopBit, _fmmu.StaPAddr, _fmmu.LStaBit, _fmmu.Type, _fmmu.Activate);
+                    _sb.AppendFormat("\t FMMU[{0}] = StaLAddr : {1}, Len : {2}, LStaBit : {3}, LStopBit : {4}, StaPAddr : 0x{5:X}, PStaBit : {6}, Type : {7}, Active : {8}\r\n",
+                        j, _fmmu.StaLAddr, _fmmu.Len, _fmmu.LStaBit, _fmmu.LStopBit, _fmmu.StaPAddr, _fmmu.PStaBit, _fmmu.Type, _fmmu.Activate);
                 }
 
                 #endregion
