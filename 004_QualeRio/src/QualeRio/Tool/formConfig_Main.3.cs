@@ -172,8 +172,8 @@ namespace QualeRio.Tool
             if (!Deserialize(filePath, ref AppList.slaveInfoList))
                 AppList.slaveInfoList.ForEach(x => x.Clear());
 
-            var doList = AppList.slaveInfoList[net].FindAll(x => x.doMapNo > 0);
-            var diList = AppList.slaveInfoList[net].FindAll(x => x.diMapNo > 0);
+            var doList = AppList.slaveInfoList.Count > net ? AppList.slaveInfoList[net].FindAll(x => x.doMapNo > 0) : new List<SlaveInfo>();
+            var diList = AppList.slaveInfoList.Count > net ? AppList.slaveInfoList[net].FindAll(x => x.diMapNo > 0) : new List<SlaveInfo>();
 
             this.diList = diList.OrderBy(x => x.diMapNo).ToList();
             this.doList = doList.OrderBy(x => x.doMapNo).ToList();
@@ -516,7 +516,7 @@ namespace QualeRio.Tool
 
                     passNoScan = true;
                 }
-                else
+                else if (AppList.slaveInfoList != null)
                 {
                     // A vendor or product mismatch does not stop the load by itself; only Cancel
                     // in the prompt stops it, and nothing is downloaded in that case.
