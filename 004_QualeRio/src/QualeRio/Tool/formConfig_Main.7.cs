@@ -488,8 +488,12 @@ namespace QualeRio.Tool
                         slaveInfo.IsCoE = true;
                         slaveInfo.slaveCfg.MbxCoE.IsSupport = 1;
                         if (node.SelectSingleNode("./Mailbox/CoE/@PdoUpload") != null)
+                        {
                             if (uint.TryParse(node.SelectSingleNode("./Mailbox/CoE/@PdoUpload").Value, out support))
                                 slaveInfo.slaveCfg.MbxCoE.IsPdoUpload = support;
+                            else if (bool.TryParse(node.SelectSingleNode("./Mailbox/CoE/@PdoUpload").Value, out value))
+                                slaveInfo.slaveCfg.MbxCoE.IsPdoUpload = (uint)(value ? 1 : 0);
+                        }
                         if (node.SelectSingleNode("./Mailbox/CoE/@PdoAssign") != null)
                         {
                             // The attribute may be written as a number or as "true"/"false". Both
