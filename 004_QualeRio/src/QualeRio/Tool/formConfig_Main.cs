@@ -286,9 +286,8 @@ namespace QualeRio.Tool
                         // that length.
                         netInfo.chInfo.DoChanMap[cn].StaLogAddr = staGlobLine;
                     }
-                    // The bit within the first byte comes from the global channel number. Channel
-                    // 13 gives bit 5.
-                    netInfo.chInfo.DoChanMap[cn].StaLogBit = (byte)(netInfo.chInfo.DoChanMap[cn].StaGlobChan & 0x7);
+                    // Each slave's data starts on a byte boundary, so the first channel is bit 0.
+                    netInfo.chInfo.DoChanMap[cn].StaLogBit = 0;
 
                     foreach (TPdoAttr pdo in si.pdoInfo.Rx)
                     {
@@ -306,11 +305,10 @@ namespace QualeRio.Tool
                     // DoChanMapCnt is overwritten by the next slave.
                     if (bitOfs > 0)
                     {
-                        // A byte cannot hold 256, so 256 channels are stored as 255. The running
-                        // channel number then adds 256 back, so the next slave starts at channel
-                        // +256, not +255.
-                        netInfo.chInfo.DoChanMap[cn].NumChans = (byte)((bitOfs == 256) ? 255 : bitOfs);
-                        staGlobChan += (ushort)((netInfo.chInfo.DoChanMap[cn].NumChans == 255) ? 256 : netInfo.chInfo.DoChanMap[cn].NumChans);
+                        // A byte cannot hold more than 255, so larger counts are stored as 255. The
+                        // running channel number still advances by the full count.
+                        netInfo.chInfo.DoChanMap[cn].NumChans = (byte)((bitOfs > 255) ? 255 : bitOfs);
+                        staGlobChan += bitOfs;
                         netInfo.chInfo.DoChanMapCnt++;
                     }
 
