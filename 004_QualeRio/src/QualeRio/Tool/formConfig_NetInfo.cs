@@ -625,8 +625,8 @@ namespace QualeRio.Tool
                     this.tbxCycleTime.Text = pf.netInfo.netConfig.CycleTime.ToString();
 
                     // Without redundancy support the checkbox is disabled and its Checked state is
-                    // left as it was. Setting Checked raises CheckedChanged, which copies the same
-                    // value back into netConfig.
+                    // left as it was. Setting Checked raises CheckedChanged, which writes nothing
+                    // back as the value is unchanged.
                     var redun = WelredexSys.Device.supportedFunction.HasFlag(SupportedFunction.Redundancy);
                     this.chkRedundancy.Enabled = redun;
                     if (redun)
@@ -689,8 +689,7 @@ namespace QualeRio.Tool
             if (pf.netInfo.netConfig.CycleTime == value) return;
                         
             pf.netInfo.netConfig.CycleTime = value;
-            // Sends the whole netConfig, so a pending redundancy change is written along with the
-            // cycle time.
+            // Sends the whole netConfig.
             SafeNativeMethods.ecCfg_SetNetConfig(pf.net, ref pf.netInfo.netConfig, ref errorCode);
             Log.Add(new LogInfo(this.Text, "ecCfg_SetNetConfig",
                 string.Format("NetID : {0}. CycleTime : {1}", pf.net, pf.netInfo.netConfig.CycleTime), errorCode, LogLevel.ERROR));
@@ -706,8 +705,15 @@ namespace QualeRio.Tool
 
         private void chkRedundancy_CheckedChanged(object sender, EventArgs e)
         {
-            // Only the cached netConfig is changed; no native call is made here.
-            pf.netInfo.netConfig.IsRedundSupport = (uint)(chkRedundancy.Checked ? 1 : 0);
+            // Writes the whole netConfig when the flag differs from the stored one; the echo from
+            // UpdateForm setting Checked returns at the equality check.
+            var redund = (uint)(chkRedundancy.Checked ? 1 : 0);
+            if (pf.netInfo.netConfig.IsRedundSupport == redund) return;
+
+            pf.netInfo.netConfig.IsRedundSupport = redund;
+            SafeNativeMethods.ecCfg_SetNetConfig(pf.net, ref pf.netInfo.netConfig, ref errorCode);
+            Log.Add(new LogInfo(this.Text, "ecCfg_SetNetConfig",
+                string.Format("NetID : {0}. IsRedundSupport : {1}", pf.net, pf.netInfo.netConfig.IsRedundSupport), errorCode, LogLevel.ERROR));
         }
         
         protected override void Dispose(bool disposing)
