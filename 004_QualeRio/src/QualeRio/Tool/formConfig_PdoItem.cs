@@ -62,7 +62,7 @@ namespace QualeRio.Tool
             {
                 if (pdo.subItems.Count == 0)
                 {
-                    // Accepts any mapping string that contains "R"; the Tx side needs exactly "T".
+                    // Accepts any mapping string that contains "R".
                     if (pdo.pdoMapping.Contains("R"))
                         tempPdoList.Add((iObjectItem)pdo);
                 }
@@ -95,9 +95,9 @@ namespace QualeRio.Tool
                 SafeNativeMethods.TPdoAttr attr = pf.curSlave.pdoInfo.Rx[pf.PdoAssign];
                 for (int i = 0; i < attr.NumEntry; i++)
                 {
-                    // Matching is by Index only, so every listed sub-item of an assigned index
-                    // starts checked.
-                    if (item.Index == attr.Entry[i].Index)
+                    // Matching is by Index and SubIndex, so only the assigned sub-items start
+                    // checked.
+                    if (item.Index == attr.Entry[i].Index && item.SubIndex == attr.Entry[i].SubIndex)
                         node.Checked = true;
                 }
             }
@@ -110,8 +110,8 @@ namespace QualeRio.Tool
             {
                 if (pdo.subItems.Count == 0)
                 {
-                    // Only an exact "T" qualifies here.
-                    if (pdo.pdoMapping.Equals("T"))
+                    // Accepts any mapping string that contains "T".
+                    if (pdo.pdoMapping.Contains("T"))
                         tempPdoList.Add((iObjectItem)pdo);
                 }
                 else
@@ -121,7 +121,7 @@ namespace QualeRio.Tool
                     {
                         for (int i = 0; i < dataType.subItems.Count; i++)
                         {
-                            if (dataType.subItems[i].pdoMapping.Equals("T"))
+                            if (dataType.subItems[i].pdoMapping.Contains("T"))
                                 tempPdoList.Add((iObjectItem)pdo.subItems[i]);
                         }
                     }
@@ -138,7 +138,7 @@ namespace QualeRio.Tool
                 SafeNativeMethods.TPdoAttr attr = pf.curSlave.pdoInfo.Tx[pf.PdoAssign];
                 for (int i = 0; i < attr.NumEntry; i++)
                 {
-                    if (item.Index == attr.Entry[i].Index)
+                    if (item.Index == attr.Entry[i].Index && item.SubIndex == attr.Entry[i].SubIndex)
                         node.Checked = true;
                 }
             }
