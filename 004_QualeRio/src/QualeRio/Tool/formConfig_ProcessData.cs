@@ -758,6 +758,7 @@ namespace QualeRio.Tool
 
                             for (int idx = 0; idx < collection.Count; idx++)
                                 GetNewEntry(collection[idx], ref slv.pdoInfo.Rx[PdoIndex_Out].Entry[idx]);
+                            UpdateSmSize(slv);
                         }
                     }
                     else if (smType == 1)
@@ -771,6 +772,7 @@ namespace QualeRio.Tool
 
                             for (int idx = 0; idx < collection.Count; idx++)
                                 GetNewEntry(collection[idx], ref slv.pdoInfo.Tx[PdoIndex_In].Entry[idx]);
+                            UpdateSmSize(slv);
                         }
                     }
                 }
