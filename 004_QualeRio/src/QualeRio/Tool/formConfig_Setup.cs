@@ -139,9 +139,9 @@ namespace QualeRio.Tool
             }
             else
             {
-                // With the box cleared, the old base is subtracted from every alias in this group.
-                // With an old base of 512, alias 515 becomes 3.
-                foreach (SlaveInfo a in dramerixList) a.aliasInfo.Value -= (ushort)baseAddress_prv;
+                // With the box cleared, the old base is subtracted from every alias above it in this
+                // group. With an old base of 512, alias 515 becomes 3.
+                foreach (SlaveInfo a in dramerixList) if (a.aliasInfo.Value > baseAddress_prv) a.aliasInfo.Value -= (ushort)baseAddress_prv;
             }
             List<SlaveInfo> othersList = AppList.slaveInfoList[pf.net].FindAll(x => x.VendorID != 0xaaaaaaaa && ((x.ProfileNo == 402) == false));
             if (AppSetup.IsBaseAddressForOthers)
@@ -154,7 +154,7 @@ namespace QualeRio.Tool
             }
             else
             {
-                foreach (SlaveInfo a in othersList) a.aliasInfo.Value -= (ushort)baseAddress_prv;
+                foreach (SlaveInfo a in othersList) if (a.aliasInfo.Value > baseAddress_prv) a.aliasInfo.Value -= (ushort)baseAddress_prv;
             }
 
             // Every slave, including profile 402 ones, takes its Alias and PhysAddr from
