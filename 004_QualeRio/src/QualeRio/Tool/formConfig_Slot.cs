@@ -57,7 +57,7 @@ namespace QualeRio.Tool
             tvwModule.Nodes.Clear();
             // With module classes, modules are grouped under the classes of slot 0 only. Class
             // nodes have no Tag, and modules without an ident are left out.
-            if(curSlave.slotInfos.isMoudleClassExist) {
+            if(curSlave != null && curSlave.slotInfos.isMoudleClassExist) {
                 foreach(string mc in curSlave.slotInfos.slotList[0].moduleClass) {
                     TreeNode mcNode = new TreeNode(mc);
                     List<SafeNativeMethods.ModuleInfo> tempModules = curSlave.moduleInfos.moduleList.FindAll(x => x.moduleClass.Equals(mc));
@@ -101,11 +101,11 @@ namespace QualeRio.Tool
                 ScanSlots();
 
             List<SafeNativeMethods.SlotInfo> slots = curSlave.slotInfos.slotList;
+            int rxNum = 0;
+            int txNum = 0;
             for (int i = 0; i < slots.Count; i++)
             {
                 TreeNode slotNode = new TreeNode(slots[i].name);
-                int rxNum = 0;
-                int txNum = 0;
 
                 for (int j = 0; j < slots[i].moduleCount; j++)
                 {
@@ -213,7 +213,7 @@ namespace QualeRio.Tool
         public void AddSlot(SlaveInfo slave, int slotIndex, int modIdent)
         {
             Log.Add(new LogInfo(this.Text, "Slot", "AddSlot Start"));
-            SafeNativeMethods.ModuleInfo mod = slave.moduleInfos.moduleList.Find(x => x.moduleIdent == modIdent).Clone();
+            SafeNativeMethods.ModuleInfo mod = slave.moduleInfos.moduleList.Find(x => x.moduleIdent == modIdent)?.Clone();
             if (mod == null)
                 return;
 
@@ -254,6 +254,8 @@ namespace QualeRio.Tool
                 {
                     tpdoList.Insert(addPdoInfoidx, mod.pdoList.Rx[0]);
                     tag = string.Format("rx_{0}", addPdoInfoidx);
+                    if (slave == curSlave)
+                        ShiftTags("rx_", addPdoInfoidx, 1);
                 }
 
                 slave.pdoInfo.Rx = tpdoList.ToArray();
@@ -319,6 +321,8 @@ namespace QualeRio.Tool
                 {
                     tpdoList.Insert(addPdoInfoidx, mod.pdoList.Tx[0]);
                     tag = string.Format("tx_{0}", addPdoInfoidx);
+                    if (slave == curSlave)
+                        ShiftTags("tx_", addPdoInfoidx, 1);
                 }
 
                 slave.pdoInfo.Tx = tpdoList.ToArray();
@@ -361,8 +365,9 @@ namespace QualeRio.Tool
                 Tag = tag
             };
 
-            // AddSlot may run off the UI thread, so the node insertion is marshalled.
-            if (tvwSlot.InvokeRequired)
+            // Only the slave shown here gets a node. AddSlot may run off the UI thread, so the
+            // node insertion is marshalled.
+            if (slave == curSlave && tvwSlot.InvokeRequired)
             {
                 tvwSlot.Invoke(new Action(() =>
                 {
@@ -370,7 +375,7 @@ namespace QualeRio.Tool
                     tvwSlot.ExpandAll();
                 }));
             }
-            else
+            else if (slave == curSlave)
             {
                 tvwSlot.Nodes[slotIndex].Nodes.Add(node);
                 tvwSlot.ExpandAll();
@@ -407,6 +412,24 @@ namespace QualeRio.Tool
             }
         }
 
+        private void ShiftTags(string prefix, int fromIdx, int delta)
+        {
+            if (tvwSlot.InvokeRequired)
+            {
+                tvwSlot.Invoke(new Action(() => ShiftTags(prefix, fromIdx, delta)));
+                return;
+            }
+            foreach (TreeNode slotNode in tvwSlot.Nodes)
+            {
+                foreach (TreeNode n in slotNode.Nodes)
+                {
+                    string t = n.Tag as string;
+                    if (t != null && t.StartsWith(prefix) && int.TryParse(t.Substring(prefix.Length), out int k) && k >= fromIdx)
+                        n.Tag = prefix + (k + delta);
+                }
+            }
+        }
+
         private void btnRemove_Click(object sender, EventArgs e)
         {
             if (tvwSlot.SelectedNode == null)
@@ -434,7 +457,10 @@ namespace QualeRio.Tool
             {
                 List<SafeNativeMethods.TPdoAttr> tpdoList = new List<SafeNativeMethods.TPdoAttr>(curSlave.pdoInfo.Rx);
                 if (tpdoList.Count > addresIdx)
+                {
                     tpdoList.RemoveAt(addresIdx);
+                    ShiftTags("rx_", addresIdx + 1, -1);
+                }
 
                 curSlave.pdoInfo.Rx = tpdoList.ToArray();
                 curSlave.pdoInfo.RxNum = (ushort)tpdoList.Count;
@@ -443,7 +469,10 @@ namespace QualeRio.Tool
             {
                 List<SafeNativeMethods.TPdoAttr> tpdoList = new List<SafeNativeMethods.TPdoAttr>(curSlave.pdoInfo.Tx);
                 if (tpdoList.Count > addresIdx)
+                {
                     tpdoList.RemoveAt(addresIdx);
+                    ShiftTags("tx_", addresIdx + 1, -1);
+                }
 
                 curSlave.pdoInfo.Tx = tpdoList.ToArray();
                 curSlave.pdoInfo.TxNum = (ushort)tpdoList.Count;
