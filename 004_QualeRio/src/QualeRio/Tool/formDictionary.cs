@@ -40,7 +40,7 @@ namespace QualeRio.Tool
             slaveList.SlaveChangeEvent += SlaveChange;
             slaveList.Show();
             scMain.Panel1.Controls.Add(slaveList);
-            Task.Factory.StartNew(() => UpdateList());
+            UpdateList();
             _value.EditorShowing += value_EditorShowing;
             _value_Hex.EditorShowing += value_EditorShowing;
             // Set last, so Load starts polling only after the slave list and editors are wired.
@@ -51,7 +51,7 @@ namespace QualeRio.Tool
 
         private void UpdateList()
         {
-            // Runs on a worker task, so the model is handed to the grid on the UI thread that owns it.
+            // The model is handed to the grid on the UI thread that owns it.
             uiContext.Post(_ => tgvObject.Model = new ObjectListModel(this), null);
         }
 
@@ -106,6 +106,8 @@ namespace QualeRio.Tool
         {
             if (e.KeyCode == Keys.Return)
             {
+                if (tgvObject.CurrentNode == null)
+                    return;
                 switch(tgvObject.CurrentNode.Level)
                 {
                     case 1:
@@ -159,7 +161,6 @@ namespace QualeRio.Tool
         {
             try
             {
-                float a = 0;
                 Debug.WriteLine("Task Start");
                 while (isRun)
                 {
@@ -181,7 +182,7 @@ namespace QualeRio.Tool
                                 break;
                             case "REAL":
                                 EtherCAT_ref.ecSlv_ReadCoeSdo_Float((int)obj.info.netID, obj.info.PhysAddr, obj.Index, 0, AppState.isComptAccess, obj.BitSize >> 3, ref obj.fVal, ref errorCode, LogLevel.CMD);
-                                obj.value = string.Format("{0}", a);
+                                obj.value = string.Format("{0}", obj.fVal);
                                 break;
                             default:
                                 if (obj.Type.Contains("STRING"))
@@ -221,12 +222,12 @@ namespace QualeRio.Tool
                                         break;
                                     case "REAL":
                                         EtherCAT_ref.ecSlv_ReadCoeSdo_Float((int)subObj.parentObject.info.netID, subObj.parentObject.info.PhysAddr, subObj.parentObject.Index, subObj.SubIndex, AppState.isComptAccess, subObj.BitSize >> 3, ref subObj.fVal, ref errorCode, LogLevel.CMD);
-                                        subObj.value = string.Format("{0}", a);
+                                        subObj.value = string.Format("{0}", subObj.fVal);
                                         break;
                                     default:
                                         if (subObj.Type.Contains("STRING"))
                                         {
-                                            b = new byte[subObj.parentObject.BitSize >> 3];
+                                            b = new byte[subObj.BitSize >> 3];
                                             EtherCAT_ref.ecSlv_ReadCoeSdo_Array((int)subObj.parentObject.info.netID, subObj.parentObject.info.PhysAddr, subObj.parentObject.Index, subObj.SubIndex, AppState.isComptAccess, subObj.BitSize >> 3, b, ref errorCode, LogLevel.CMD);
                                             subObj.value = Encoding.Default.GetString(b);
                                         }
@@ -276,7 +277,7 @@ namespace QualeRio.Tool
 
         private void btnUpdate_Click(object sender, EventArgs e)
         {
-            Invalidate();
+            Invalidate(true);
         }
 
         private void tbxUpdateInterval_TextChanged(object sender, EventArgs e)
