@@ -537,7 +537,8 @@ namespace QualeRio.Tool
             Int64 iValue = 0;
             if (tbx.Text.Contains("0x"))
             {
-                if (tbx.Text.Length > 2) iValue = Convert.ToInt64(tbx.Text, 16);
+                try { if (tbx.Text.Length > 2) iValue = Convert.ToInt64(tbx.Text, 16); }
+                catch (FormatException) { iValue = 0; }
             }
             else Int64.TryParse(tbx.Text, out iValue);
 
