@@ -102,7 +102,7 @@ namespace QualeRio.Tool
                     line = edtCmd.ReadLine();
 
                     if (line.Contains(">"))
-                        line = line.Remove(62).Trim();
+                        line = line.Substring(line.IndexOf('>') + 1).Trim();
 
                     if (line.Length > 0)
                     {
@@ -583,7 +583,7 @@ namespace QualeRio.Tool
                         break;
                     }
                     // Three tokens are only used by SETPARAM, which needs an earlier CREAT. The
-                    // value is stored as a string. Afterwards execution still reaches the RunAPI
+                    // value is converted to the field's type. Afterwards execution still reaches the RunAPI
                     // call below.
                     if (cmdList[0].Count == 3)
                     {
@@ -595,7 +595,20 @@ namespace QualeRio.Tool
 
                                     string item = cmdList[0][1];
                                     string value = cmdList[0][2];
-                                    Shell.structure.GetType().GetField(cmdList[0][1]).SetValue(Shell.structure, cmdList[0][2]);
+                                    if (Shell.structure == null)
+                                        edtCmd.WriteLine("Can not find the structure : CREAT first \r\n");
+                                    else
+                                    {
+                                        try
+                                        {
+                                            FieldInfo field = Shell.structure.GetType().GetField(item);
+                                            field.SetValue(Shell.structure, Convert.ChangeType(value, field.FieldType));
+                                        }
+                                        catch (Exception e)
+                                        {
+                                            edtCmd.WriteLine(string.Format("Error : {0} \r\n\r\n", e.Message));
+                                        }
+                                    }
                                 }
                                 break;
 
@@ -609,7 +622,7 @@ namespace QualeRio.Tool
                 case Shell.mode.IDE:
 
                     #region Space 없이 명령어 실행
-                    if (cmdList[0].Count == 1)
+                    if (cmdList[0].Count != 2)
                     {
                         RunInstruction_IDE(cmdList[0]);
                     }
@@ -1026,12 +1039,17 @@ namespace QualeRio.Tool
 
                     break;
                 default:
-                    // A single token that is not an IDE keyword is first tried as a property of
+                    // A line that is not an IDE keyword is first tried as a property of
                     // the selected axis. The value is read from paramList[2], so the list needs at
                     // least three tokens.
                     PropertyInfo pInfo1 = WelredexSys.Motion[Shell.axisIndex].GetType().GetProperty(paramList[0]);
                     if (pInfo1 != null)
                     {
+                        if (paramList.Count < 3)
+                        {
+                            edtCmd.WriteLine(string.Format("{0} : {1} \r\n", pInfo1.Name, pInfo1.GetValue(WelredexSys.Motion[Shell.axisIndex], null)));
+                            break;
+                        }
                         switch (pInfo1.PropertyType.Name)
                         {
                             case "Boolean":
@@ -1135,7 +1153,7 @@ namespace QualeRio.Tool
                         {
                             edtCmd.WriteLine(string.Format("Error : {0} \r\n\r\n", e.ToString()));
                             Log.Add(new LogInfo(this.Text, "RunAPI", e));
-                            break;
+                            return;
                         }
 
                     }
@@ -1151,9 +1169,8 @@ namespace QualeRio.Tool
                             case "Int32&":
                                 // int& arguments can name data0, data1 or data2 to pass the stored
                                 // values set with INT0 to INT2. Any other name leaves the argument
-                                // null. This switch reads the first segment's tokens, not the
-                                // current segment's.
-                                switch (cmdList[0][j + 1].Replace("&", "").Replace("ref", "").Replace(" ", ""))
+                                // null. This switch reads the current segment's tokens.
+                                switch (list[j + 1].Replace("&", "").Replace("ref", "").Replace(" ", ""))
                                 {
                                     case "data0":
                                         param[j] = Shell.data0;
@@ -1171,7 +1188,7 @@ namespace QualeRio.Tool
                             case "Double&":
                                 break;
                             case "String&":
-                                param[j] = cmdList[0][j + 1].Replace("ref", "").Replace("&", "");
+                                param[j] = list[j + 1].Replace("ref", "").Replace("&", "");
                                 break;
                         }
 
@@ -1217,7 +1234,7 @@ namespace QualeRio.Tool
                         }
                         else if (Shell.parameters[j].ParameterType.ToString().Contains("String"))
                         {
-                            param[j] = cmdList[0][j + 1].Replace("ref", "").Replace("&", "");
+                            param[j] = list[j + 1].Replace("ref", "").Replace("&", "");
                         }
 
                         //데이터 값이 없을때
@@ -1229,6 +1246,7 @@ namespace QualeRio.Tool
                                     param[j] = new byte[32];
                                     break;
                                 case "int[]":
+                                case "Int32[]":
                                     param[j] = new int[32];
                                     break;
                                 case "Double[]":
@@ -1404,6 +1422,7 @@ namespace QualeRio.Tool
                                             edtCmd.WriteLine(string.Format("{0} \r\n", btVal[i]));
                                         break;
                                     case "int":
+                                    case "Int32":
                                         int[] iVal = param[j] as int[];
                                         for (int i = 0; i < WelredexSys.Motion.AxisCount; i++)
                                             edtCmd.WriteLine(string.Format("{0} \r\n", iVal[i]));
@@ -1414,6 +1433,7 @@ namespace QualeRio.Tool
                                             edtCmd.WriteLine(string.Format("{0} \r\n", uiVal[i]));
                                         break;
                                     case "double":
+                                    case "Double":
                                         Double[] dVal = param[j] as Double[];
                                         for (int i = 0; i < WelredexSys.Motion.AxisCount; i++)
                                             edtCmd.WriteLine(string.Format("{0} \r\n", dVal[i]));
@@ -1546,11 +1566,10 @@ namespace QualeRio.Tool
                 if (isMicroSec)
                 {
                     ticks = (sw.ElapsedTicks * 1000000 / tickFreq);
-                    // MicroInterval is divided by 1000 with integer division before the 995
-                    // scaling. Example: 1000 us gives 1 * 995 = 995, 2500 us gives 2 * 995 = 1990,
-                    // and anything under 1000 gives 0. The time already spent on the calls (ticks)
+                    // MicroInterval is multiplied by 995 before dividing by 1000. Example: 1000 us
+                    // gives 995, 2500 us gives 2487, and 500 us gives 497. The time already spent on the calls (ticks)
                     // and the carry from the last round (preTick) are subtracted from that target.
-                    long waitTime = (MicroInterval / 1000 * 995 - ticks - preTick);
+                    long waitTime = ((long)MicroInterval * 995 / 1000 - ticks - preTick);
 
                     // Busy-wait with Sleep(0) rather than Sleep(n) because Sleep(n) cannot resolve
                     // sub-millisecond waits. Sleep(0) only gives up the rest of the time slice.
@@ -1755,8 +1774,8 @@ namespace QualeRio.Tool
                 {
                     ticks = (sw.ElapsedTicks * 1000000 / tickFreq);
                     // Same scaling as the queue logger. Example: MicroInterval 2500 gives a target
-                    // of 1990 us before subtracting call time and carry.
-                    long waitTime = (MicroInterval / 1000 * 995 - ticks - preTick);
+                    // of 2487 us before subtracting call time and carry.
+                    long waitTime = ((long)MicroInterval * 995 / 1000 - ticks - preTick);
 
                     while ((sw.ElapsedTicks * 1000000 / tickFreq) < waitTime)
                     {
