@@ -146,14 +146,14 @@ namespace QualeRio.Main.Tool
         }
 
         /// <summary>
-        /// Follows a device change by reloading. Close does not return, so the reload below also
-        /// runs for a non-EtherCAT device.
+        /// Follows a device change by reloading. A non-EtherCAT device closes the form instead.
         /// </summary>
         private void InitForm(object sender, EventArgs e)
         {
             if (Device.CurrentDevice.deviceType != QualeRio.d.DevType.EtherCAT)
             {
                 Close();
+                return;
             }
 
             net = Device.CurrentDevice.ID;
@@ -231,6 +231,7 @@ namespace QualeRio.Main.Tool
         private void btnScan_Click(object sender, EventArgs e)
         {
             btnClose.Enabled = false;
+            btnUpload.Enabled = false;
             btnScan.Enabled = false;
 
             tvwSlave.Nodes.Clear();
@@ -262,7 +263,7 @@ namespace QualeRio.Main.Tool
             formProcessData.smIndex_prv = -1;
             formProcessData.pdoIndex = 0;
 
-            curSlave = slaveInfoList[slaveIndex];
+            curSlave = slaveInfoList.Find(x => x.Index == slaveIndex);
             btnSlot.Visible = curSlave.slotInfos.slotList.Count > 0;
 
             if(curSlave.isModule && !curSlave.slotInfos.isReadInfo) formSlot.UpdateForm();
@@ -314,11 +315,12 @@ namespace QualeRio.Main.Tool
 
         /// <summary>
         /// Rebuilds from the controller's stored configuration instead of scanning. The work runs
-        /// on a pool thread, and that thread re-enables Close and Scan.
+        /// on a pool thread, and that thread re-enables Close, Scan and Upload.
         /// </summary>
         void Upload()
         {
             btnClose.Enabled = false;
+            btnUpload.Enabled = false;
             btnScan.Enabled = false;
 
             tvwSlave.Nodes.Clear();
@@ -1350,6 +1352,7 @@ namespace QualeRio.Main.Tool
                     pgb.Invoke(new Action(() => pgb.Visible = false));
                     btnClose.Invoke(new Action(() => btnClose.Enabled = true));
                     btnScan.Invoke(new Action(() => btnScan.Enabled = true));
+                    btnUpload.Invoke(new Action(() => btnUpload.Enabled = true));
                 }
                 catch (Exception)
                 {
@@ -2718,7 +2721,9 @@ namespace QualeRio.Main.Tool
 
                     if (slaveInfo.DeviceType == DeviceType.SERVO
                         || slaveInfo.DeviceType == DeviceType.AO
-                        || slaveInfo.DeviceType == DeviceType.DO) continue;
+                        || slaveInfo.DeviceType == DeviceType.DO
+                        || slaveInfo.DeviceType == DeviceType.DI
+                        || slaveInfo.DeviceType == DeviceType.AIO) continue;
 
                     netInfo.logMemOut[idx].Type = 15;
 
@@ -3069,9 +3074,7 @@ namespace QualeRio.Main.Tool
                                         netInfo.chInfo.AiChanMap[netInfo.chInfo.AiChanMapCnt].StaLogAddr = (ushort)(netInfo.logMemIn[idx].StartAddr + (startBitAddrIn >> 3));
                                         netInfo.chInfo.AiChanMap[netInfo.chInfo.AiChanMapCnt].StaLogBit = (byte)(startBitAddrIn & 7);
                                     }
-                                    // BitLength here takes numTxItems, the slave's input byte
-                                    // count, not the entry's own BitLen.
-                                    netInfo.chInfo.AiChanMap[netInfo.chInfo.AiChanMapCnt].BitLength = numTxItems;
+                                    netInfo.chInfo.AiChanMap[netInfo.chInfo.AiChanMapCnt].BitLength = pdoEntry.BitLen;
                                     netInfo.chInfo.AiChanMap[netInfo.chInfo.AiChanMapCnt].DataType = slaveInfo.AioDataType;
 
                                     slaveInfo.AioScaleNo = pdoAttr.Entry[0].DScaleNo;
