@@ -3157,7 +3157,8 @@ namespace QualeRio.Main.Tool
 
                     ushort numTxItems = 0;
 
-                    if (slaveInfo.DeviceType == DeviceType.SERVO || slaveInfo.DeviceType == DeviceType.AI || slaveInfo.DeviceType == DeviceType.DI) continue;
+                    if (slaveInfo.DeviceType == DeviceType.SERVO || slaveInfo.DeviceType == DeviceType.AI || slaveInfo.DeviceType == DeviceType.DI
+                        || slaveInfo.DeviceType == DeviceType.DO || slaveInfo.DeviceType == DeviceType.AIO) continue;
 
                     netInfo.logMemIn[idx].Type = 15;
 
