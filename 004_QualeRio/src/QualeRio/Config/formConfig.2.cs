@@ -573,6 +573,7 @@ namespace QualeRio.Config
                         pgb.BeginInvoke(new Action(() => pgb.Value = pgb.Maximum));
                         btnClose.BeginInvoke(new Action(() => btnClose.Enabled = true));
                         btnScan.BeginInvoke(new Action(() => btnScan.Enabled = true));
+                        btnUpload.BeginInvoke(new Action(() => btnUpload.Enabled = true));
                         
                     }
                     catch (Exception) { }

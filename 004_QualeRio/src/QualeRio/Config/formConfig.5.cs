@@ -100,6 +100,7 @@ namespace QualeRio.Config
             }
 
             btnClose.Enabled = false;
+            btnUpload.Enabled = false;
             btnScan.Enabled = false;
             tvwSlave.Nodes.Clear();
 
@@ -200,6 +201,7 @@ namespace QualeRio.Config
         private void Upload()
         {
             btnClose.Enabled = false;
+            btnUpload.Enabled = false;
             btnScan.Enabled = false;
             tvwSlave.Nodes.Clear();
 
