@@ -150,11 +150,9 @@ namespace QualeRio.Main.Tool
                                                 {
                                                     uint.TryParse(profileNode.SelectSingleNode("AddInfo").Value, out res);
                                                     slaveInfo.SubProfileNo = res;
+                                                    slaveInfo.DeviceType_5001 = (DeviceType_5001)slaveInfo.SubProfileNo;
                                                     fisSearched = true;
-                                                    // This break leaves the switch, not the if. That
-                                                    // means DeviceType_5001 is not assigned when AddInfo
-                                                    // is present, and the sub-profile keeps the AddInfo
-                                                    // value.
+                                                    // This break leaves the switch, not the if.
                                                     break;
                                                 }
                                                 slaveInfo.DeviceType_5001 = (DeviceType_5001)slaveInfo.SubProfileNo;
@@ -654,7 +652,7 @@ namespace QualeRio.Main.Tool
                             // A virtual two-port device reports ports 0 and 1 open (23095 sets
                             // bits 9 and 11) unless it is the last device in the list. In that
                             // case only port 0 is open (22039 sets bit 9).
-                            if (slaveInfo.Index < AppList.slaveInfoList[net].Count)
+                            if (slaveInfo.Index < AppList.slaveInfoList[net].Count - 1)
                                 port = 23095;
                             else
                                 port = 22039;
