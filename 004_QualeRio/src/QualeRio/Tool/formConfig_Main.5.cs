@@ -405,13 +405,12 @@ namespace QualeRio.Tool
                     {
                         return false;
                     }
-                    // The failure pattern to compare against depends on the read width. ILSize is
-                    // only ever set to 1 or 2 above, so the width-4 check cannot match.
+                    // The failure pattern to compare against depends on the read width, 1 or 2.
                     if (slaveInfo.aliasInfo.ILSize == 2 && tmp == 0xCCCC)
                     {
                         return false;
                     }
-                    else if (slaveInfo.aliasInfo.ILSize == 4 && tmp == 0xCCCC)
+                    else if (slaveInfo.aliasInfo.ILSize == 1 && tmp == 0xCC)
                     {
                         return false;
                     }
