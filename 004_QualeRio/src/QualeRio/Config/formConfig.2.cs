@@ -738,8 +738,10 @@ namespace QualeRio.Config
                     EC.ecSlv_ReadReg_A(net, (int)slaveInfo.Index, slaveInfo.aliasInfo.ILReg, slaveInfo.aliasInfo.ILSize, ref readValue, ref errorCode, LogLevel.CMD);
                     if (errorCode != 0)
                         return false;
-                    // ILSize here is 1 or 2; a 2-byte read of the 0xCCCC fill pattern is refused.
+                    // ILSize here is 1 or 2; a read of the 0xCC / 0xCCCC fill pattern is refused.
                     if (slaveInfo.aliasInfo.ILSize == 2 && readValue == 0xCCCC)
+                        return false;
+                    if (slaveInfo.aliasInfo.ILSize == 1 && readValue == 0xCC)
                         return false;
                     slaveInfo.aliasInfo.Value = (ushort)readValue;
                 }
