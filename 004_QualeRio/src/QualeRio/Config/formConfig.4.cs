@@ -683,8 +683,12 @@ namespace QualeRio.Config
                         slaveInfo.slaveCfg.MbxCoE.IsSupport = 1;
 
                         if (node.SelectSingleNode("./Mailbox/CoE/@PdoUpload") != null)
+                        {
                             if (uint.TryParse(node.SelectSingleNode("./Mailbox/CoE/@PdoUpload").Value, out tempToInt))
                                 slaveInfo.slaveCfg.MbxCoE.IsPdoUpload = tempToInt;
+                            else if (bool.TryParse(node.SelectSingleNode("./Mailbox/CoE/@PdoUpload").Value, out tempToBool))
+                                slaveInfo.slaveCfg.MbxCoE.IsPdoUpload = (uint)((tempToBool) ? 1 : 0);
+                        }
 
                         if (node.SelectSingleNode("./Mailbox/CoE/@PdoAssign") != null)
                         {
