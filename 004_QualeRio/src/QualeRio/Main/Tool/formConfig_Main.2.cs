@@ -424,8 +424,12 @@ namespace QualeRio.Main.Tool
                         slaveInfo.slaveCfg.MbxCoE.IsSupport = 1;
 
                         if (node.SelectSingleNode("./Mailbox/CoE/@PdoUpload") != null)
+                        {
                             if (uint.TryParse(node.SelectSingleNode("./Mailbox/CoE/@PdoUpload").Value, out res))
                                 slaveInfo.slaveCfg.MbxCoE.IsPdoUpload = res;
+                            else if (bool.TryParse(node.SelectSingleNode("./Mailbox/CoE/@PdoUpload").Value, out isBool))
+                                slaveInfo.slaveCfg.MbxCoE.IsPdoUpload = (uint)(isBool ? 1 : 0);
+                        }
 
                         if (node.SelectSingleNode("./Mailbox/CoE/@PdoAssign") != null)
                         {
