@@ -683,7 +683,7 @@ namespace QualeRio.Tool
                     // length.
                     netInfo.chInfo.DiChanMap[cn].StaLogAddr = (ushort)(netInfo.logMemIn[n].StartAddr + staGlobLine);
                 }
-                netInfo.chInfo.DiChanMap[cn].StaLogBit = (byte)(netInfo.chInfo.DiChanMap[cn].StaGlobChan & 0x7);
+                netInfo.chInfo.DiChanMap[cn].StaLogBit = 0;
 
                 foreach (TPdoAttr pdo in si.pdoInfo.Tx)
                 {
