@@ -130,8 +130,8 @@ namespace QualeRio.Config
                         netInfo.chInfo.DoChanMap[chCnt].StaLogAddr = logDoOffset;
                     }
 
-                    // mapping address
-                    netInfo.chInfo.DoChanMap[chCnt].StaLogBit = (byte)(netInfo.chInfo.DoChanMap[chCnt].StaGlobChan & 0x07);
+                    // Each slave's data starts on a byte boundary, so the first channel is bit 0.
+                    netInfo.chInfo.DoChanMap[chCnt].StaLogBit = 0;
 
                     foreach (var syncManager in slvInfo.pdoInfo.Rx)
                     {
@@ -145,10 +145,10 @@ namespace QualeRio.Config
                     // Slaves with no digital output bits get no row in the channel table.
                     if (bitoff > 0)
                     {
-                        // NumChans is a byte, so a slave with more than 255 bits wraps here.
-                        // DoChans then grows only by the wrapped value.
-                        netInfo.chInfo.DoChanMap[chCnt].NumChans = (byte)bitoff;
-                        DoChans += netInfo.chInfo.DoChanMap[chCnt].NumChans;
+                        // NumChans is a byte, so larger counts are stored as 255. DoChans still
+                        // grows by the full count.
+                        netInfo.chInfo.DoChanMap[chCnt].NumChans = (byte)((bitoff > 255) ? 255 : bitoff);
+                        DoChans += bitoff;
                         netInfo.chInfo.DoChanMapCnt++;
                     }
 
@@ -485,8 +485,8 @@ namespace QualeRio.Config
                     netInfo.chInfo.DiChanMap[chCnt].StaLogAddr = (ushort)(netInfo.logMemIn[lgoIdx].StartAddr + logDiOffset);
                 }
 
-                // mapping address
-                netInfo.chInfo.DiChanMap[chCnt].StaLogBit = (byte)(netInfo.chInfo.DiChanMap[chCnt].StaGlobChan & 0x07);
+                // Each slave's data starts on a byte boundary, so the first channel is bit 0.
+                netInfo.chInfo.DiChanMap[chCnt].StaLogBit = 0;
 
                 // 计算DI通道数目
                 foreach (var syncManager in slvInfo.pdoInfo.Tx)
@@ -503,8 +503,8 @@ namespace QualeRio.Config
 
                 if (bitoff > 0)
                 {
-                    netInfo.chInfo.DiChanMap[chCnt].NumChans = (byte)bitoff;
-                    DiChans += netInfo.chInfo.DiChanMap[chCnt].NumChans;
+                    netInfo.chInfo.DiChanMap[chCnt].NumChans = (byte)((bitoff > 255) ? 255 : bitoff);
+                    DiChans += bitoff;
                     netInfo.chInfo.DiChanMapCnt++;
                 }
 
