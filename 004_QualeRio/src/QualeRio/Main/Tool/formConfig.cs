@@ -2517,9 +2517,8 @@ namespace QualeRio.Main.Tool
                         netInfo.chInfo.DoChanMap[chanIdx].StaGlobChan = startChan;
                         netInfo.chInfo.DoChanMap[chanIdx].StaLogAddr = staLAddr;
                     }
-                    // The bit within the start byte is the global channel number modulo 8.
-                    // Example: channel 13 starts at bit 5.
-                    netInfo.chInfo.DoChanMap[chanIdx].StaLogBit = (byte)(netInfo.chInfo.DoChanMap[chanIdx].StaGlobChan & 0x07);
+                    // Each slave's data starts on a byte boundary, so the first channel is bit 0.
+                    netInfo.chInfo.DoChanMap[chanIdx].StaLogBit = 0;
 
                     ushort numChans = 0;
 
@@ -2545,9 +2544,9 @@ namespace QualeRio.Main.Tool
                                 else numChans += RxEntry.BitLen;
                             }
 
-                    netInfo.chInfo.DoChanMap[chanIdx].NumChans = (byte)numChans;
+                    netInfo.chInfo.DoChanMap[chanIdx].NumChans = (byte)((numChans > 255) ? 255 : numChans);
 
-                    startChan += netInfo.chInfo.DoChanMap[chanIdx].NumChans;
+                    startChan += numChans;
 
                     // The map slot is only kept when it has channels. Otherwise the next DO slave
                     // overwrites the same slot.
@@ -2950,7 +2949,7 @@ namespace QualeRio.Main.Tool
                     netInfo.chInfo.DiChanMap[mapChIdx].StaGlobChan = startChansIn;
                     netInfo.chInfo.DiChanMap[mapChIdx].StaLogAddr = (ushort)(netInfo.logMemIn[idx].StartAddr + staLAddrIn);
                 }
-                netInfo.chInfo.DiChanMap[mapChIdx].StaLogBit = (byte)(netInfo.chInfo.DiChanMap[mapChIdx].StaGlobChan & 0x07);
+                netInfo.chInfo.DiChanMap[mapChIdx].StaLogBit = 0;
 
                 foreach (var pdoAttr in slaveInfo.pdoInfo.Tx)
                 {
@@ -2964,9 +2963,9 @@ namespace QualeRio.Main.Tool
                 // slaves also store their channel counts.
                 if (isTxExist)
                 {
-                    netInfo.chInfo.DiChanMap[mapChIdx].NumChans = (byte)numChans;
+                    netInfo.chInfo.DiChanMap[mapChIdx].NumChans = (byte)((numChans > 255) ? 255 : numChans);
 
-                    startChansIn += netInfo.chInfo.DiChanMap[mapChIdx].NumChans;
+                    startChansIn += numChans;
                     if (numChans > 0)
                         netInfo.chInfo.DiChanMapCnt++;
                 }
