@@ -579,7 +579,8 @@ namespace QualeRio.Tool
             int iValue = 0;
             if (tbx.Text.Contains("0x"))
             {
-                if (tbx.Text.Length > 2) iValue = Convert.ToInt32(tbx.Text, 16);
+                try { if (tbx.Text.Length > 2) iValue = Convert.ToInt32(tbx.Text, 16); }
+                catch (FormatException) { iValue = 0; }
             }
             else int.TryParse(tbx.Text, out iValue);
 
@@ -614,7 +615,8 @@ namespace QualeRio.Tool
             int iValue = 0;
             if (tbx.Text.Contains("0x"))
             {
-                if (tbx.Text.Length > 2) iValue = Convert.ToInt32(tbx.Text, 16);
+                try { if (tbx.Text.Length > 2) iValue = Convert.ToInt32(tbx.Text, 16); }
+                catch (FormatException) { iValue = 0; }
             }
             else Int32.TryParse(tbx.Text, out iValue);
 
