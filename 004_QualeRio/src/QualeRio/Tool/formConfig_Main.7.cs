@@ -174,9 +174,7 @@ namespace QualeRio.Tool
                                     case 5003:
 
                                         // For the 5001 and 5003 profiles, the sub-profile comes
-                                        // from Profile/AddInfo when it is present. In that case
-                                        // the break leaves the switch before DeviceType_5001 is
-                                        // set.
+                                        // from Profile/AddInfo when it is present.
                                         System.Xml.XPath.XPathNavigator manufacturer = node.SelectSingleNode("Profile");
                                         if (manufacturer != null && manufacturer.HasChildren)
                                         {
@@ -192,6 +190,7 @@ namespace QualeRio.Tool
                                             {
                                                 uint.TryParse(manufacturer.SelectSingleNode("AddInfo").Value, out subProfile);
                                                 slaveInfo.SubProfileNo = subProfile;
+                                                slaveInfo.DeviceType_5001 = (DeviceType_5001)slaveInfo.SubProfileNo;
                                                 isSuccess = true;
                                                 break;
                                             }
