@@ -410,8 +410,8 @@ namespace QualeRio.EtherCAT
                     };
 
                     dataType.subItems.Add(subItem);
-                    // The offset advances by the element type's full bitSize on each step.
-                    subBitOffset += rxArrInfo.bitSize;
+                    // The offset advances by the subitem's bitSize on each step.
+                    subBitOffset += rxArrInfo.bitSize / rxArrInfo.arrayInfo.Elements;
                 }
             }
         }
@@ -1168,15 +1168,15 @@ namespace QualeRio.EtherCAT
                             if (_objectList.Current.SelectSingleNode("./Index").Value.Contains("1000"))
                             {
                                 string defaultValue = GetDefaultValue(_objectList.Current);
-                                if (!string.IsNullOrEmpty(defaultValue))
-                                    GetProfileByObject(slaveInfo, defaultValue);
+                                if (!string.IsNullOrEmpty(defaultValue) && GetProfileByObject(slaveInfo, defaultValue))
+                                    profileNoExist = true;
                             }
                         }
                     }
                 }
 
-                // profileNoExist is not changed by the object-list search, so ProfileNo becomes
-                // 401 whenever the Profile node gave none.
+                // profileNoExist is set by the object-list search when it finds a profile, so
+                // ProfileNo becomes 401 only when neither source gave one.
                 if (!profileNoExist)
                 {
                     slaveInfo.ProfileNo = 401;
@@ -1259,7 +1259,7 @@ namespace QualeRio.EtherCAT
                     for (var i = 0; i < slaveInfo.pdoInfo.RxNum; i++) slaveInfo.pdoInfo.Rx[i].IoType = Convert.ToInt16(EIoType.Dig_Out);
                 }
 
-                return slaveInfo.pdoInfo.Rx[0].IoType != 0;
+                return slaveInfo.pdoInfo.RxNum > 0 && slaveInfo.pdoInfo.Rx[0].IoType != 0;
             }
             return false;
         }
