@@ -489,16 +489,9 @@ namespace QualeRio.Config
                 byte SmIdx = 0;
                 int mapDataIdx = 0;
                 int nextAssOffset = 2;
-                // Byte 0 of PdoAssData holds the count of enabled sync managers of type 0 or 1. It
-                // is reset first so that calling this method again does not keep adding to the old
-                // count.
+                // Byte 0 of PdoAssData holds the count of records written below. It is reset first
+                // so that calling this method again does not keep adding to the old count.
                 slave.slaveCfg.PdoAssData[0] = 0;
-
-                foreach (TSmAttr sm in slave.smInfo.Attr)
-                {
-                    if (!sm.Enable) continue;
-                    else if (sm.Type == 0 || sm.Type == 1) slave.slaveCfg.PdoAssData[0]++;
-                }
 
                 // SmIdx counts every sync manager, enabled or not, so PDOs are matched by their
                 // absolute sync manager position rather than by their position among the enabled
@@ -553,6 +546,7 @@ namespace QualeRio.Config
                             // bytes per entry. For example, a first assignment of 3 entries puts
                             // the second at offset 2 + 1 + 1 + 6 = 10.
                             mapDataIdx++;
+                            slave.slaveCfg.PdoAssData[0]++;
                             nextAssOffset += Marshal.SizeOf(PdoAssObj.SmIdx) + Marshal.SizeOf(PdoAssObj.NumAssVals) + (PdoAssObj.NumAssVals * 2);
                             // The copy runs from offset to the end of the 136-byte PdoAssData
                             // block. For example, with offset 2 it copies 134 bytes. Where a
