@@ -561,7 +561,8 @@ namespace QualeRio.EtherCAT
                 case 1:
                     // This reuses the shared SDO size field with the EEPROM size box, so it
                     // overwrites what the SDO tab last set.
-                    size = tbxSize_EEP.Text.Length > 0 ? (tbxSize_EEP.Text.Contains("0x") ? Func.DecToHexInt(tbxSize_EEP.Text) : int.Parse(tbxSize_EEP.Text)) : 2;
+                    int sizeVal;
+                    size = tbxSize_EEP.Text.Length > 0 ? (tbxSize_EEP.Text.Contains("0x") ? Func.DecToHexInt(tbxSize_EEP.Text) : (int.TryParse(tbxSize_EEP.Text, out sizeVal) ? sizeVal : 2)) : 2;
                     string temp = Convert.ToString(iVal, 2).PadLeft(8 * size, '0');
                     for (int i = temp.Length - 1; i > 0; i--)
                     {
@@ -592,7 +593,8 @@ namespace QualeRio.EtherCAT
                 case 0: lblTypeVal_Reg.Text = iVal.ToString(); break;
                 case 1:
                     // This also writes the shared size field, here from the register size box.
-                    size = tbxSize_Reg.Text.Length > 0 ? (tbxSize_Reg.Text.Contains("0x") ? Func.DecToHexInt(tbxSize_Reg.Text) : int.Parse(tbxSize_Reg.Text)) : 2;
+                    int sizeVal;
+                    size = tbxSize_Reg.Text.Length > 0 ? (tbxSize_Reg.Text.Contains("0x") ? Func.DecToHexInt(tbxSize_Reg.Text) : (int.TryParse(tbxSize_Reg.Text, out sizeVal) ? sizeVal : 2)) : 2;
                     string temp = Convert.ToString(iVal, 2).PadLeft(8 * size, '0');
                     for (int i = temp.Length - 1; i > 0; i--)
                     {
