@@ -205,5 +205,26 @@ namespace Tests
             }
             finally { ConfigRestore(kept); }
         }
+
+        // Process Data: the servo drive's input PDO unassigned from SM 3; Download's assignment bytes count only the record written.
+        [Fact]
+        public void ProcessData_InputPdoUnassigned_AssignmentCountsOnlyTheWrittenRecord()
+        {
+            var kept = QualeRio.LazySingleTone<SlaveManager>.t.CopyTo();
+            var cfg = OpenConfigOfTheNetwork();
+            try
+            {
+                ConfigButton(cfg, "rbBtnProcessData");
+                var pd = cfg.formProcessData;
+                ConfigPick(cfg, 0);
+                pd.SmIndex = 3;
+                Form.Get<ListView>(pd, "lvwPdoAssign").Items[0].Checked = false;
+                ConfigDownload(cfg);
+                var ass = Drivers.EcatConfig.Of("EtherCAT", 0).Slaves[0].PdoAssData;
+                Assert.Equal(new byte[] { 1, 0, 2, 1, 0x00, 0x16 }, ass.Take(6));
+                Assert.All(ass.Skip(6), b => Assert.Equal(0, b));
+            }
+            finally { ConfigRestore(kept); }
+        }
     }
 }

@@ -137,5 +137,30 @@ namespace Tests
                 Directory.Delete(QualeRio.Tool.formDeviceInstall.SourcePath, true);
             }
         }
+
+        // Slaves: a value box's hex prefix followed by a non-hex letter, and the bit view with a size box holding a letter,
+        // keep the screen up (the value shows as 0; the bit view takes 2 bytes).
+        [Fact]
+        public void Slaves_ValueBoxesWithBadHexText_KeepTheScreenUp()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var rw = Open<formEcatSlaveRW>("rbBtnSlaveRW");
+            try
+            {
+                ClickSlave(rw.slaveList, 1);
+                Form.Get<TextBox>(rw, "tbxValue_EEP").Text = "0xG";
+                Assert.Equal("0", Form.Get<Label>(rw, "lblTypeVal_EEP").Text);
+                Form.Get<TextBox>(rw, "tbxValue_Reg").Text = "0xG";
+                Assert.Equal("0", Form.Get<Label>(rw, "lblTypeVal_Reg").Text);
+                Form.Get<ComboBox>(rw, "cbxType_SDO").SelectedIndex = 1;
+                Form.Get<TextBox>(rw, "tbxSize_SDO").Text = "a";
+                Form.Get<TextBox>(rw, "tbxValue_SDO").Text = "0xG";
+                Assert.Equal("0000 0000 0000 0000", Form.Get<Label>(rw, "lblTypeVal_SDO").Text);
+                Form.Get<TextBox>(rw, "tbxValue_SDO").Text = "5";
+                Assert.Equal("0000 0000 0000 0101", Form.Get<Label>(rw, "lblTypeVal_SDO").Text);
+            }
+            finally { Close("rbBtnSlaveRW"); }
+        }
     }
 }
