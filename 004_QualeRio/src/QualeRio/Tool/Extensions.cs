@@ -20,9 +20,7 @@ namespace QualeRio.Tool
         {
             Log.Add(new LogInfo("Config", "Slot", "AddSlot Start"));
 
-            // Find returns null for an unknown ident, so Clone would throw before the null check
-            // below; the check only covers Clone itself returning null.
-            SafeNativeMethods.ModuleInfo mod = slave.moduleInfos.moduleList.Find(x => x.moduleIdent == modIdent).Clone();
+            SafeNativeMethods.ModuleInfo mod = slave.moduleInfos.moduleList.Find(x => x.moduleIdent == modIdent)?.Clone();
             if (mod == null)
                 return mod;
 
@@ -45,8 +43,7 @@ namespace QualeRio.Tool
                         mod.pdoList.Rx[i].Entry[j].Index += (ushort) (slave.slotInfos.slotList[slotIndex].moduleCount * slave.slotInfos.SlotIndexIncrement);
 
                     pdoes = slave.pdoInfo.Rx.ToList();
-                    // pos is the first existing PDO with a higher index; it only picks the name
-                    // suffix, because the PDO itself is always appended at the end.
+                    // pos is the first existing PDO with a higher index; the PDO is inserted there.
                     pos = pdoes.FindIndex(x => x.Index > mod.pdoList.Rx[i].Index);
                     if (pos == -1)
                     {
@@ -65,7 +62,7 @@ namespace QualeRio.Tool
                     }
                     else
                     {
-                        pdoes.Add(mod.pdoList.Rx[i]);
+                        pdoes.Insert(pos, mod.pdoList.Rx[i]);
                         mod.name = string.Format("rx_{0}", pos);
                     }
 
@@ -129,7 +126,7 @@ namespace QualeRio.Tool
                     }
                     else
                     {
-                        pdoes.Add(mod.pdoList.Tx[i]);
+                        pdoes.Insert(pos, mod.pdoList.Tx[i]);
                         mod.name = string.Format("tx_{0}", pos);
                     }
 
