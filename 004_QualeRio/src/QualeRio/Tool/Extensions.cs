@@ -202,18 +202,8 @@ namespace QualeRio.Tool
                 // at least 1 Pdo
                 int pdoInfoNum = 0;
                 int nextOffset = 2;
-                // The count covers enabled PDO sync managers even when no PDO is assigned to them,
-                // so it can exceed the number of blocks written.
+                // Counts the blocks written below.
                 slave.slaveCfg.PdoAssData[0] = 0; // Num
-                foreach (var a in slave.smInfo.Attr)
-                {
-                    if (!a.Enable)
-                        continue;
-
-                    if (a.Type == (int)SyncType.PDO_OUT ||
-                        a.Type == (int)SyncType.PDO_IN)
-                        slave.slaveCfg.PdoAssData[0]++;
-                }
 
 
                 // smInfo
@@ -264,6 +254,7 @@ namespace QualeRio.Tool
                         // Attr的有設定到值才增加pdo
                         if (setDataSucc)
                         {
+                            slave.slaveCfg.PdoAssData[0]++;
                             int offset;
                             int size = System.Runtime.InteropServices.Marshal.SizeOf(pdoAssObj);
                             ptr = System.Runtime.InteropServices.Marshal.AllocHGlobal(size);
