@@ -163,8 +163,13 @@ namespace QualeRio.Tool
                     case "DINT":
                     case "UDINT":
                         // Unparsable text leaves iVal at 0, and the write below still runs with
-                        // that 0.
-                        int.TryParse(value, out subObj.iVal);
+                        // that 0. A UDINT above the int range is taken as its uint bits.
+                        if (!int.TryParse(value, out subObj.iVal) && dataType.type.ToUpper() == "UDINT")
+                        {
+                            uint uVal;
+                            if (uint.TryParse(value, out uVal))
+                                subObj.iVal = unchecked((int)uVal);
+                        }
                         // The subindex sent is the one stored on the type member. The byte count
                         // is that member's bitSize / 8, e.g. 32 bits is 4 bytes.
                         EtherCAT_ref.ecSlv_WriteCoeSdo((int)obj.info.netID, obj.info.PhysAddr, obj.Index, dataType.subIndex, AppState.isComptAccess, dataType.bitSize >> 3, ref subObj.iVal, ref errorCode, LogLevel.CMD);
