@@ -1724,7 +1724,7 @@ namespace QualeRio
                             // In name-only mode, channel names are still applied and all other
                             // channel settings are skipped. This check does not depend on isInit.
                             if (AppSetup.t.Data.LastDataLoad_NameOnly) continue;
-                            if (!IsNull(chNode, "Logic")) (diCh as ChInfo_DIO).Logic = (chNode.SelectSingleNode("Logic").InnerText.Equals("1"));
+                            if (!IsNull(chNode, "Logic")) (diCh as ChInfo_DIO).Logic = (chNode.SelectSingleNode("Logic").InnerText.Equals("1") || chNode.SelectSingleNode("Logic").InnerText.Equals(bool.TrueString, StringComparison.OrdinalIgnoreCase));
                         }
                         
                     }
@@ -1758,7 +1758,7 @@ namespace QualeRio
                                     doCh.Name = chNode.SelectSingleNode("Name").InnerText;
                             }
                             if (AppSetup.t.Data.LastDataLoad_NameOnly) continue;
-                            if (!IsNull(chNode, "Logic")) (doCh as ChInfo_DIO).Logic = chNode.SelectSingleNode("Logic").InnerText.Equals("1");
+                            if (!IsNull(chNode, "Logic")) (doCh as ChInfo_DIO).Logic = chNode.SelectSingleNode("Logic").InnerText.Equals("1") || chNode.SelectSingleNode("Logic").InnerText.Equals(bool.TrueString, StringComparison.OrdinalIgnoreCase);
                         }
                         formDIO FormNode = AppList.doFormList.Find(x => x.info.indexOnIoType == doDev.indexOnIoType);
 
@@ -1779,6 +1779,7 @@ namespace QualeRio
                             {
                                 // ChildNodes[2] is CustomChannelInfo, the third child of a DO
                                 // element after Info and ChannelInfo.
+                                if (doNode.ChildNodes[2] != null)
                                 foreach (XmlNode customChNode in (doNode.ChildNodes[2] as XmlNode))
                                 {
                                     // Entries without an ID attribute or a mask element are
@@ -1839,7 +1840,7 @@ namespace QualeRio
                                 int.TryParse(chNode.SelectSingleNode("RangeMode").InnerText, out tempInt);
                                 aich.aioMode = (AioMode)tempInt;
                             }
-                            if (!IsNull(chNode, "FormulaUsing")) aich.isFormulaUsing = chNode.SelectSingleNode("FormulaUsing").InnerText.Equals("1");
+                            if (!IsNull(chNode, "FormulaUsing")) aich.isFormulaUsing = chNode.SelectSingleNode("FormulaUsing").InnerText.Equals("1") || chNode.SelectSingleNode("FormulaUsing").InnerText.Equals(bool.TrueString, StringComparison.OrdinalIgnoreCase);
                             if (!IsNull(chNode, "Formula")) aich.formula = chNode.SelectSingleNode("Formula").InnerText;
                             if (!IsNull(chNode, "GraphMinimumForAD")) double.TryParse(chNode.SelectSingleNode("GraphMinimumForAD").InnerText, out aich.graphMin_AD);
                             if (!IsNull(chNode, "GraphMaximumForAD")) double.TryParse(chNode.SelectSingleNode("GraphMaximumForAD").InnerText, out aich.graphMax_AD);
@@ -1877,8 +1878,8 @@ namespace QualeRio
                             }
                             if (AppSetup.t.Data.LastDataLoad_NameOnly) continue;
 
-                            if (!IsNull(chNode, "RangeMode")) {
-                                int.TryParse(chNode.SelectSingleNode("RangeMode").InnerText, out tempInt);
+                            if (!IsNull(chNode, "OutputMode")) {
+                                int.TryParse(chNode.SelectSingleNode("OutputMode").InnerText, out tempInt);
                                 ch_ao.aioMode = (AioMode)tempInt;
                             }
                         }
@@ -2308,7 +2309,7 @@ namespace QualeRio
                                     doCh.Name = chNode.SelectSingleNode("Name").InnerText;
                             
                             if (AppSetup.t.Data.LastDataLoad_NameOnly) continue;
-                            if (!IsNull(chNode, "Logic")) (doCh as ChInfo_DIO).Logic = chNode.SelectSingleNode("Logic").InnerText.Equals("1");
+                            if (!IsNull(chNode, "Logic")) (doCh as ChInfo_DIO).Logic = chNode.SelectSingleNode("Logic").InnerText.Equals("1") || chNode.SelectSingleNode("Logic").InnerText.Equals(bool.TrueString, StringComparison.OrdinalIgnoreCase);
                         }
                         formDIO FormNode = AppList.doFormList.Find(x => x.info.indexOnIoType == doDev.indexOnIoType);
 
