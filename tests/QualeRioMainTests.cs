@@ -100,5 +100,29 @@ namespace Tests
             }
             finally { Close("rbBtnCmd"); }
         }
+
+        // Shell, IDE mode: "name,axis" picks the axis; a property name with a value sets it on that axis.
+        [Fact]
+        public void Shell_IdeModeSetsAnAxisProperty()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var axis = WelredexSys.Motion.axisList[0];
+            string name = axis.AxisName;
+            var shell = Open<QualeRio.Tool.formShell>("rbBtnCmd");
+            var edt = Form.Get<QualeRio.Tool.ConsoleEditor>(shell, "edtCmd");
+            try
+            {
+                foreach (string line in new[] { "IDE", "AXIS," + axis.ID, "AxisName,=,Gripper", "EXIT" })
+                {
+                    Pump(() => edt.IsReadLineMode);
+                    edt.InsertText(line);
+                    edt.InsertText("\n");
+                    Pump(() => edt.IsReadLineMode);
+                }
+                Assert.Equal("Gripper", axis.AxisName);
+            }
+            finally { Close("rbBtnCmd"); axis.AxisName = name; }
+        }
     }
 }

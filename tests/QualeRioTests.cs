@@ -146,13 +146,18 @@ namespace Tests
             var axis = (Info_Axis_Pulse)WelredexSys.Devices.First(x => x.DeviceType == DevType.PCI_Pulse).Motion.axisList[1];
             axis.AxisName = "Lift";
             axis.Output_Mode = 3;
+            var di = (ElvaVia.IO.ChInfo_DIO)WelredexSys.Devices.First(x => x.DeviceType == DevType.PCI_Pulse).diList[0].chList[0];
+            di.Logic = true;
             WithFile("rbBtnSave", file);
             Assert.Contains("Lift", File.ReadAllText(file));
             axis.AxisName = "Other";
             axis.Output_Mode = 0;
+            di.Logic = false;
             WithFile("rbBtnLoad", file);
             Assert.Equal("Lift", axis.AxisName);
             Assert.Equal(3, axis.Output_Mode);     // read back from the board
+            Assert.True(di.Logic);                 // saved as "True"
+            di.Logic = false;
             Assert.Equal("Lift", AllNodes(((formDevList)Btn("rbBtnDevList").Tag).tvwDevList.Nodes).Single(n => n.Tag == axis).Text);
             File.Delete(file);
         }
