@@ -62,13 +62,13 @@ namespace QualeRio.EtherCAT
             {
                 var ch = netInfo[net].chInfo.DoChanMapCnt;
                 var index = slave.pdoInfo.Rx.ToList().FindIndex(x => x.IoType == (int)PdoIoType.OUTPUT);
-                // Only the first output PDO's position is used: the summed bit sizes of the PDOs
-                // before it are shifted right by 3 to give a byte count, not a bit offset as in
-                // the slot branch.
-                var bitOfs = (byte)(slave.pdoInfo.Rx.ToList().Take(index).Sum(x => x.Size) >> 3);
+                // Only the first output PDO's position is used: the bit sum of the PDOs before it
+                // is split into a byte offset added to the address and a bit position in that byte.
+                var bitSum = slave.pdoInfo.Rx.ToList().Take(index).Sum(x => x.Size);
+                var bitOfs = (byte)(bitSum & 0x07);
                 netInfo[net].chInfo.DoChanMap[ch].SlvIdx = slave.Index;
                 netInfo[net].chInfo.DoChanMap[ch].StaGlobChan = (ushort)(ch == 0 ? 0 : netInfo[net].chInfo.DoChanMap[ch - 1].StaGlobChan + netInfo[net].chInfo.DoChanMap[ch - 1].NumChans);
-                netInfo[net].chInfo.DoChanMap[ch].StaLogAddr = (ushort)(startAddrOfMap);
+                netInfo[net].chInfo.DoChanMap[ch].StaLogAddr = (ushort)(startAddrOfMap + (bitSum >> 3));
                 netInfo[net].chInfo.DoChanMap[ch].StaLogBit = (byte)bitOfs;
                 // Only entries with an index above zero are counted here. In the slot branch
                 // entries with index 0 are also counted.
