@@ -180,7 +180,7 @@ namespace QualeRio.EtherCAT
                         if (pdoSize > 0 && (!registFmmu.ContainsKey(slave) || !registFmmu[slave].Contains(index)))
                         {
                             SetFmmuInfo(slave, index, start + offset, pdoSize);
-                            netInfo[net].logMemIn[typeInt].Length += (ushort)(bitLen >> 3);
+                            netInfo[net].logMemIn[typeInt].Length += GetByteSize.Invoke(bitLen);
                             offset += pdoSize;
                         }
                     }
