@@ -226,5 +226,39 @@ namespace Tests
             }
             finally { ConfigRestore(kept); }
         }
+
+        // Download: the configuration file's ESCD header gives its section's size with the slave sections counted in it.
+        [Fact]
+        public void Download_EscdHeaderCountsTheSlaveSections()
+        {
+            var kept = QualeRio.LazySingleTone<SlaveManager>.t.CopyTo();
+            var cfg = OpenConfigOfTheNetwork();
+            try
+            {
+                ConfigDownload(cfg);
+                var data = File.ReadAllBytes(CecOfTheNetwork);
+                int at = Enumerable.Range(0, data.Length - 3).Last(i => BitConverter.ToInt32(data, i) == 0x50321234);
+                // more than the header's own 12 bytes, no more than the file holds after the signature
+                Assert.InRange(BitConverter.ToInt32(data, at + 4), 13, data.Length - at - 4);
+            }
+            finally { ConfigRestore(kept); }
+        }
+
+        // Process Data: a drive's sync manager 3 selected, then an I/O module (two sync managers) picked: its own PDOs are listed.
+        [Fact]
+        public void ProcessData_AfterADrivesSm3_AnIoModuleListsItsOwnPdos()
+        {
+            var cfg = OpenConfigOfTheNetwork();
+            try
+            {
+                ConfigButton(cfg, "rbBtnProcessData");
+                var pd = cfg.formProcessData;
+                ConfigPick(cfg, 0);
+                pd.SmIndex = 3;
+                ConfigPick(cfg, 4);
+                Assert.Equal(new[] { "Outputs", "Inputs" }, Form.Get<ListView>(pd, "lvwPdoList").Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text));
+            }
+            finally { Close("rbBtnConfig"); }
+        }
     }
 }
