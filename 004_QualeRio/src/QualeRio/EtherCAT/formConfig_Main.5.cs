@@ -618,6 +618,7 @@ namespace QualeRio.EtherCAT
     private void removeModuleToolStripMenuItem_Click(object sender, EventArgs e)
     {
       var moduleInfo = curNode.Tag as SlaveInfo;
+      if (moduleInfo == null) return;
       LazySingleTone<SlaveManager>.t[net].Remove(moduleInfo);
 
       // Indexes are renumbered 0..n-1 right after removal of a virtual slave.
@@ -681,6 +682,7 @@ namespace QualeRio.EtherCAT
     private void addModuleToolStripMenuItem_Click(object sender, EventArgs e)
     {
       SlaveInfo info = tvwSlave.SelectedNode.Tag as SlaveInfo;
+      if (info == null) return;
       if (info.PhysAddr == 0)
       {
         MessageBox.Show("Address setting requied", "Add Module");
