@@ -376,9 +376,9 @@ namespace QualeRio.Tool
                 else configData[2] = "0x0000";
                 if (configData[0].Length > 8) configData[3] = string.Format("0x{0}{1}", configData[0].Substring(10, 2), configData[0].Substring(8, 2));
                 else configData[3] = "0x0000";
-                // Only a full 16-character string supplies the fourth word. Lengths 13 to 15 fall
+                // A string of 16 characters or more supplies the fourth word. Lengths 13 to 15 fall
                 // back to 0x0000.
-                if (configData[0].Length == 16) configData[4] = string.Format("0x{0}{1}", configData[0].Substring(14, 2), configData[0].Substring(12, 2));
+                if (configData[0].Length >= 16) configData[4] = string.Format("0x{0}{1}", configData[0].Substring(14, 2), configData[0].Substring(12, 2));
                 else configData[4] = "0x0000";
                 // Identity values are padded to eight hex digits, so vendor 2 becomes
                 // "0x00000002".
@@ -550,7 +550,7 @@ namespace QualeRio.Tool
                 case 1:
                     // This sets the shared size field. The SDO handlers reparse size before each
                     // use, so the value does not carry over.
-                    if (tbxSize_SDO.Text.Length > 0) size = tbxSize_SDO.Text.Contains("0x") ? Func.DecToHexInt(tbxSize_SDO.Text) : int.Parse(tbxSize_SDO.Text);
+                    if (tbxSize_SDO.Text.Length > 0) size = tbxSize_SDO.Text.Contains("0x") ? Func.DecToHexInt(tbxSize_SDO.Text) : (int.TryParse(tbxSize_SDO.Text, out int sizeVal) ? sizeVal : 2);
                     else size = 2;
 
                     // Binary is padded to 8 digits per byte of the size box, or 16 when the box is
@@ -590,7 +590,7 @@ namespace QualeRio.Tool
                     lblTypeVal_EEP.Text = iValue.ToString();
                     break;
                 case 1:
-                    if (tbxSize_EEP.Text.Length > 0) size = tbxSize_EEP.Text.Contains("0x") ? Func.DecToHexInt(tbxSize_EEP.Text) : int.Parse(tbxSize_EEP.Text);
+                    if (tbxSize_EEP.Text.Length > 0) size = tbxSize_EEP.Text.Contains("0x") ? Func.DecToHexInt(tbxSize_EEP.Text) : (int.TryParse(tbxSize_EEP.Text, out int sizeVal) ? sizeVal : 2);
                     else size = 2;
 
                     string strBin = Convert.ToString(iValue, 2).PadLeft(8 * size, '0');
@@ -626,7 +626,7 @@ namespace QualeRio.Tool
                     lblTypeVal_Reg.Text = iValue.ToString();
                     break;
                 case 1:
-                    if (tbxSize_Reg.Text.Length > 0) size = tbxSize_Reg.Text.Contains("0x") ? Func.DecToHexInt(tbxSize_Reg.Text) : int.Parse(tbxSize_Reg.Text);
+                    if (tbxSize_Reg.Text.Length > 0) size = tbxSize_Reg.Text.Contains("0x") ? Func.DecToHexInt(tbxSize_Reg.Text) : (int.TryParse(tbxSize_Reg.Text, out int sizeVal) ? sizeVal : 2);
                     else size = 2;
 
                     string strBin = Convert.ToString(iValue, 2).PadLeft(8 * size, '0');
