@@ -439,13 +439,12 @@ namespace QualeRio.IO
                             switch (ch.waveFormType)
                             {
                                 case WaveFormType.NONE:
-                                    aoBuffer[i] = ch.AoVolt;
+                                    aoBuffer[i] = ch.aioMode == AioMode.Current ? ch.AoCurrent : ch.aioMode == AioMode.Digit ? ch.AoDigit : ch.AoVolt;
                                     break;
                                 case WaveFormType.Sine:
-                                    // timeBuffer * 0.001 is used as seconds. Adding 360 shifts the
-                                    // phase in radians, not degrees, and no offset is applied
-                                    // here, unlike the other waveforms.
-                                    aoBuffer[i] = ch.waveFormAmplitude * Math.Sin(2 * DEF_PI * ch.waveFormFrequency * (timeBuffer * 0.001) + 360);
+                                    // timeBuffer * 0.001 is used as seconds. The offset is applied
+                                    // as in the other waveforms.
+                                    aoBuffer[i] = ch.waveFormAmplitude * Math.Sin(2 * DEF_PI * ch.waveFormFrequency * (timeBuffer * 0.001)) + ch.waveFormOffset;
                                     break;
                                 case WaveFormType.Square:
                                     // The integer cycle count's low bit picks the level. With a
@@ -618,8 +617,8 @@ namespace QualeRio.IO
                 // and grid are not disposed.
                 dgv.CellValueChanged += (ds, de) =>
                 {
-                    // A cleared cell has a null Value, and ToString would then throw.
-                    string tmp = dgv.Rows[de.RowIndex].Cells[1].Value.ToString();
+                    // A cleared cell has a null Value, which Convert.ToString turns into an empty string.
+                    string tmp = Convert.ToString(dgv.Rows[de.RowIndex].Cells[1].Value);
                     info.chList[de.RowIndex].Name = tmp;
                     tvwChList.Nodes[0].Nodes[de.RowIndex].Text = tmp;
                 };
