@@ -647,9 +647,9 @@ namespace MotionBuilder4
                             case 0: break;
                             case 1:
                                 // Time in seconds is timeBuffer * 0.001. With f = 1 and timeBuffer
-                                // = 250, t is 0.25 and the output is about the full amplitude.
-                                // This case adds no waveFormOffset.
-                                this.chList[i].AoVolt = this.chList[i].waveFormAmplitude * Math.Sin(2 * DEF_PI * this.chList[i].waveFormFrequency * (this.timeBuffer*0.001) + 360.0d);
+                                // = 250, t is 0.25 and the output is the full amplitude plus the
+                                // offset.
+                                this.chList[i].AoVolt = this.chList[i].waveFormAmplitude * Math.Sin(2 * DEF_PI * this.chList[i].waveFormFrequency * (this.timeBuffer*0.001)) + this.chList[i].waveFormOffset;
                                 break;
                             case 2:
                                 // The truncated count of (t * f) is tested for odd or even: odd
