@@ -689,9 +689,9 @@ namespace QualeRio.IO.AO
 
                         case Item.WaveFormType.Sine:
                             // The phase is 2·π·frequency·(timeBuffer·0.001). With frequency 1 and
-                            // timeBuffer 250, the argument is π/2 plus the constant term. Only
-                            // amplitude scales this waveform; waveFormOffset is not added here.
-                            chList[i].AoVolt = chList[i].waveFormAmplitude * Math.Sin(DEF_PI * 2 * chList[i].waveFormFrequency * (this.timeBuffer * 0.001) + 360);
+                            // timeBuffer 250, the argument is π/2. waveFormOffset is added as in
+                            // the other waveforms.
+                            chList[i].AoVolt = chList[i].waveFormAmplitude * Math.Sin(DEF_PI * 2 * chList[i].waveFormFrequency * (this.timeBuffer * 0.001)) + chList[i].waveFormOffset;
                             break;
 
                         case Item.WaveFormType.Square:
