@@ -301,7 +301,7 @@ namespace QualeRio.IO.AO
         /// </summary>
         private void lvwItem_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
-            chList[e.Item.Index].isShow = e.Item.Checked;
+            if (e.Item.Tag is Int32) chList[(Int32)e.Item.Tag].isShow = e.Item.Checked;
 
             Int32 count = this.chList.Count(x => x.isShow);
 
@@ -354,7 +354,9 @@ namespace QualeRio.IO.AO
             }
 
             if (item == 2) {
-                KeyPad.ShowWithValue(this.lvwItem.Items[channel].SubItems[2].Text, false);
+                Int32 row = channel;
+                channel = (Int32)this.lvwItem.Items[row].Tag;
+                KeyPad.ShowWithValue(this.lvwItem.Items[row].SubItems[2].Text, false);
                 value = KeyPad.value;
 
                 // Digit mode rounds the keypad value with Convert.ToInt32, so 2.5 becomes 2 and
@@ -365,7 +367,7 @@ namespace QualeRio.IO.AO
                 case Item.AioMode.Digit: chList[channel].AoDigit = Convert.ToInt32(value); break;
                 }
 
-                this.lvwItem.Items[channel].SubItems[item].Text = value.ToString();
+                this.lvwItem.Items[row].SubItems[item].Text = value.ToString();
             }
         }
 
