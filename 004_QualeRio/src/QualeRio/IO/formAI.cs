@@ -577,7 +577,7 @@ namespace QualeRio.IO
                     // Rows were added in chList order, so the row index is also the channel index
                     // and tree node index.
                     if (de.RowIndex < 0 || de.RowIndex >= info.chList.Count) return;
-                    string name = dgv.Rows[de.RowIndex].Cells[1].Value.ToString();
+                    string name = Convert.ToString(dgv.Rows[de.RowIndex].Cells[1].Value);
                     info.chList[de.RowIndex].Name = name;
                     tvwChList.Nodes[0].Nodes[de.RowIndex].Text = name;
                 };
