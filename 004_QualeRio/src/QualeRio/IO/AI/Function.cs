@@ -116,8 +116,8 @@ namespace QualeRio.IO.AI
 
         /// <summary>
         /// Reads one factor: a group, an optional leading letter (the input value), then digits and
-        /// an optional fraction. A letter followed by digits adds them, so "x5" with input 3 parses
-        /// as 35. An empty string or index at the end reports failure and returns 0.
+        /// an optional fraction. A letter followed by digits multiplies them, so "x5" with input 3
+        /// gives 15. An empty string or index at the end reports failure and returns 0.
         /// </summary>
         public double GetNumber(ref string str, double inputVal, ref int index, ref bool isSuccess) //소수점 단위 계산
         {
@@ -141,6 +141,8 @@ namespace QualeRio.IO.AI
             {
                 ret = (double)inputVal;
                 index++;
+                if (index < str.Length && Char.IsDigit(str, index))
+                    return ret * GetNumber(ref str, inputVal, ref index, ref isSuccess);
             }
             //마지막 자리 탐색(부호조사 포함) => 전체 수 확인
             while (index < str.Length && Char.IsDigit(str, index))
