@@ -1307,6 +1307,9 @@ namespace MotionBuilder4
             {
                 result = inputVal;
                 index++;
+                // Digits after the letter multiply it, so "x3" with inputVal 2 gives 6.
+                if (index < str.Length && char.IsDigit(str, index))
+                    return result * GetNumber(ref str, inputVal, ref index, ref isSuccess);
             }
 
             // 숫자의 int 부분
