@@ -297,35 +297,32 @@ namespace QualeRio.IO
                 case DevType.DAQ_SD:
                     if (info.ioProperty.HasFlag(IoProperty.Counter_Enc))           // Counter_Enc 장착 제품임을 인지
                     {
-                        int j = 0;
-                        // Here j runs in step with viewCount, so row n reads channel n whether or
-                        // not earlier channels were unchecked; with unchecked channels a row can
-                        // show another channel's Z value.
+                        // Each row shows the Z value of the channel in its Tag.
                         while (viewCount < monitorCount)
                         {
-                            if (lvwItem.Items[viewCount].SubItems[3].Text != string.Empty)
-                                lvwItem.Items[viewCount].SubItems[3].Text = (info.chList[j] as ChInfo_CNT).ZValue.ToString();
+                            string zText = (lvwItem.Items[viewCount].Tag as ChInfo_CNT).ZValue.ToString();
+                            if (lvwItem.Items[viewCount].SubItems[3].Text != zText)
+                                lvwItem.Items[viewCount].SubItems[3].Text = zText;
                             viewCount++;
-                            j++;
                         }
                     }
                     break;
                 case DevType.cEIP:
-                    int k = 0;
                     while (viewCount < monitorCount)
                     {
-                        if (lvwItem.Items[viewCount].SubItems[3].Text != ((info.chList[k] as ChInfo_CNT).OverflowFlag == 0 ? "" : "Overflowed"))
-                            lvwItem.Items[viewCount].SubItems[3].Text = (info.chList[k] as ChInfo_CNT).OverflowFlag == 0 ? "" : "Overflowed";
+                        string flagText = (lvwItem.Items[viewCount].Tag as ChInfo_CNT).OverflowFlag == 0 ? "" : "Overflowed";
+                        if (lvwItem.Items[viewCount].SubItems[3].Text != flagText)
+                            lvwItem.Items[viewCount].SubItems[3].Text = flagText;
                         viewCount++;
-                        k++;
                     }
                     break;
                 case DevType.EtherCAT:
                     if(info.chCount == 12)
                     {
-                        int j = 0;
+                        int j;
                         while (viewCount < monitorCount)
                         {
+                            j = info.chList.IndexOf(lvwItem.Items[viewCount].Tag as ChInfo);
                             // tempBool keeps the last alarm state per channel so the Info text is
                             // rewritten only when IsAlarm changes; it holds 12 entries, matching
                             // the chCount == 12 guard above.
@@ -335,7 +332,6 @@ namespace QualeRio.IO
                                 tempBool[j] = (info.chList[j] as ChInfo_CNT).IsAlarm;
                             }
                             viewCount++;
-                            j++;
                         }
                     }
                     break;
