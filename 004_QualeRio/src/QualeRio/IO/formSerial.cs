@@ -313,7 +313,6 @@ namespace QualeRio.IO
                     if (errorCode != 0) break;
 
                     IsOpen = (errorCode == 0);
-                    serialType -= 3;
                     comPort = f.ArrayFind(Item.comPort, pgParam.ComPort, false);
                     
                     // A new worker polls the channel; Disconnect stops it through CancelAsync,
