@@ -575,8 +575,6 @@ namespace QualeRio
 
                         IsOpen = (errorCode == 0) ? true : false;
 
-                        serialType = serialType - 3;
-
                         // The index of the opened entry is remembered for the next setup view.
                         comPort = Item.comPort.ArrayFind(pgParam.ComPort);
                         // A new worker is created for every successful open. It polls the channel
