@@ -441,10 +441,11 @@ namespace QualeRio
                     // UI thread that owns rtbReceive.
                     port.DataReceived += (sender, e) =>
                     {
-                        receiveData = ((SerialPort)sender).ReadExisting();
+                        string data = ((SerialPort)sender).ReadExisting();
+                        receiveData = data;
                         this.BeginInvoke(new EventHandler(delegate
                         {
-                            this.rtbReceive.AppendText(receiveData);
+                            this.rtbReceive.AppendText(data);
                         }));
                     };
                 }
@@ -646,9 +647,10 @@ namespace QualeRio
 
                         // The worker thread cannot touch the control directly, so the append is
                         // queued on the UI thread.
+                        string chunk = tempStr;
                         rtbReceive.BeginInvoke(new EventHandler(delegate
                         {
-                            this.rtbReceive.AppendText(tempStr);
+                            this.rtbReceive.AppendText(chunk);
                         }));
                     }
                     System.Threading.Thread.Sleep(10);
