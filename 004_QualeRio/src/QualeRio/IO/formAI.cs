@@ -241,6 +241,7 @@ namespace QualeRio.IO
             try
             {
                 ElvaVia.IO.ChInfo_AI tag;
+                bool isCheckTime = checkCount > 15;
 
                 for (int i = 0; i < info.chCount; i++)
                 {
@@ -261,7 +262,7 @@ namespace QualeRio.IO
                     // The aging check runs here only while the graph is off; with the graph on,
                     // the worker thread checks instead. Both paths share checkCount and
                     // errorCount.
-                    if (!chkGraph.Checked && tag.agingEnable == ElvaVia.EnableItem.Enable && checkCount > 15)
+                    if (!chkGraph.Checked && tag.agingEnable == ElvaVia.EnableItem.Enable && isCheckTime)
                     {
                         if ((tag.AiValue > tag.agingTargetChannel.AoVolt + tag.agingOffset) || (tag.AiValue < tag.agingTargetChannel.AoVolt - tag.agingOffset))
                         {
@@ -269,9 +270,8 @@ namespace QualeRio.IO
                             Log.Add(new LogInfo(this.Text, string.Format("Aging ({0})", tag.Name), string.Format("Out of range (Count : {0}). target : {1}, value : {2}", errorCount, tag.agingTargetChannel.AoVolt, tag.AiValue), LogLevel.INFO));
                         }
 
-                        // The counter resets inside the channel loop, so only the first
-                        // aging-enabled channel reached after it passes 15 is checked in that
-                        // pass. Later channels wait for the counter to climb again.
+                        // isCheckTime was taken before the loop, so every aging-enabled channel
+                        // is checked in this pass.
                         checkCount = 0;
                     }
                 }
@@ -407,6 +407,7 @@ namespace QualeRio.IO
                 while (v.isRun.HasFlag(d.RunningState.AIGRAPH))
                 {
                     ElvaVia.IO.ChInfo_AI tag;
+                    bool isCheckTime = checkCount > 20;
 
                     for (int i = 0; i < info.chCount; i++)
                     {
@@ -420,7 +421,7 @@ namespace QualeRio.IO
                             aiBuffer[i] = function.MakeExpression(ChannelNumber, ref tag.formula, aiBuffer[i], ref b);
                         }
 
-                        if (tag.agingEnable == ElvaVia.EnableItem.Enable && checkCount > 20)
+                        if (tag.agingEnable == ElvaVia.EnableItem.Enable && isCheckTime)
                         {
                             if ((tag.AiValue > tag.agingTargetChannel.AoVolt + tag.agingOffset) || (tag.AiValue < tag.agingTargetChannel.AoVolt - tag.agingOffset))
                             {
@@ -428,8 +429,8 @@ namespace QualeRio.IO
                                 Log.Add(new LogInfo(this.Text, string.Format("Aging ({0})", tag.Name), string.Format("Out of range (Count : {0}). target : {1}, value : {2}", errorCount, tag.agingTargetChannel.AoVolt, tag.AiValue), LogLevel.INFO));
                             }
 
-                            // Same reset-inside-loop rule as the paint path, but the threshold is
-                            // 20 worker passes of about 50 ms each.
+                            // As in the paint path, but the threshold is 20 worker passes of about
+                            // 50 ms each.
                             checkCount = 0;
                         }
 
