@@ -418,7 +418,7 @@ namespace MotionBuilder4
             tvwChList.Nodes.Add(formName);
             tvwChList.Nodes[0].Checked = true;
 
-            if (channelCount != 0)
+            if (chList.Count != 0)
             {
                 for (int i = 0; i < channelCount; i++)
                 {
