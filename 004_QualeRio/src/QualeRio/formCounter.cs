@@ -253,6 +253,7 @@ namespace QualeRio
 				if (tvwChList.Nodes[0].Nodes[i].Checked)
 				{
 					lvwItem.Items.Add("");
+					lvwItem.Items[monitorCount].Tag = i;
 					lvwItem.Items[monitorCount].SubItems.Add(chList[i].name);
 					lvwItem.Items[monitorCount].SubItems.Add("0");
 					lvwItem.Items[monitorCount++].SubItems.Add("");
@@ -283,10 +284,10 @@ namespace QualeRio
 			if (deviceType == d.DevType.EtherCAT)
 			{
 				TelmeTro.SafeNativeMethods.ecSlv_ReadCoeSdo_A(0, deviceID, 24832, 0, 0, 1, ref pBuf, ref errorCode);
-				for (int num = 0; num < 12; num++)
+				for (int num = 0; num < 12 && num < lvwItem.Items.Count; num++)
 				{
-					// A single read value is written into the Info column of all 12 rows. This
-					// needs at least 12 rows in the list.
+					// A single read value is written into the Info column of the rows 0 to 11
+					// that exist in the list.
 					lvwItem.Items[num].SubItems[3].Text = pBuf.ToString();
 				}
 			}
@@ -373,7 +374,8 @@ namespace QualeRio
 			{
 				return;
 			}
-			selectedItemRowIndex = tempLvItem.Index;
+			// The clear handlers take the channel index stored in the row's Tag.
+			selectedItemRowIndex = (int)tempLvItem.Tag;
 			switch (deviceType)
 			{
 			case d.DevType.cEIP:
@@ -421,6 +423,11 @@ namespace QualeRio
 
 		private void formCounter_Paint(object sender, PaintEventArgs e)
 		{
+			// In setup mode the tree checks may no longer match the rows.
+			if (isSetupMode)
+			{
+				return;
+			}
 			int monitorChCount = 0;
 			switch (deviceType)
 			{
@@ -441,7 +448,7 @@ namespace QualeRio
 					{
 						lvwItem.Items[monitorChCount].SubItems[2].Text = chList[l].CntValue.ToString();
 					}
-					if (lvwItem.Items[monitorChCount].SubItems[3].Text != string.Empty)
+					if (lvwItem.Items[monitorChCount].SubItems[3].Text != ((chList[l].OverflowFlag == 0) ? "" : "Overflowed"))
 					{
 						lvwItem.Items[monitorChCount].SubItems[3].Text = ((chList[l].OverflowFlag == 0) ? "" : "Overflowed");
 					}
