@@ -276,6 +276,26 @@ namespace Tests
             finally { CloseIo(ao); }
         }
 
+        // A channel name cleared in the AO screen's name editor leaves the channel with an empty name.
+        [Fact]
+        public void AoScreen_NameClearedInTheNameEditor_LeavesAnEmptyName()
+        {
+            Scan();
+            var ao = OpenIo<formAO>("rbPnlAo", AppList.aoFormList, DevType.DAQ_DX);
+            try
+            {
+                Form.Get<Button>(ao, "btnSetup").PerformClick();
+                Form.Get<CheckBox>(ao, "chkName").Checked = true;
+                var cell = Form.Get<DataGridView>(ao, "dgv").Rows[1].Cells[1];
+                object name = cell.Value;
+                cell.Value = null;
+                Assert.Equal("", Form.Get<TreeView>(ao, "tvwChList").Nodes[0].Nodes[1].Text);
+                cell.Value = name;
+                Form.Get<CheckBox>(ao, "chkName").Checked = false;
+            }
+            finally { CloseIo(ao); }
+        }
+
         // A pulse generator started from its screen gives pulses, and the board's counter (wired to it) counts them.
         [Fact]
         public void PulseGenerator_GeneratesAndTheCounterCounts()
@@ -435,6 +455,10 @@ namespace Tests
                 Pump(() => received.Text == "hello 42");
                 Assert.Equal("hello 42", received.Text);
                 Assert.Equal("", Form.Get<RichTextBox>(a, "rtbReceive").Text);
+                // Setup after the open shows the port's serial type as it was
+                Form.Get<Button>(a, "btnSetup").PerformClick();
+                var sheet = Form.Get<object>(a, "pgParam");
+                Assert.Equal("RS232", sheet.GetType().GetProperty("SerialType").GetValue(sheet).ToString());
             }
             finally
             {
