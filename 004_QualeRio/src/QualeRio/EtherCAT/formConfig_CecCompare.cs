@@ -276,7 +276,7 @@ namespace QualeRio.EtherCAT
                 for (var j=0; j<slave.FMMU.Length; j++)
                 {
                     var fmmu = slave.FMMU[j];
-                    rlt.AppendFormat(string.Format("\t FMMU[{0}] = StaLAddr : {1}, Len : {2}, LStopBit : {3}, StaPAddr : 0x{4:X}, PStaBit : {5}, Type : {6}, Active : {7}\r\n", j, fmmu.StaLAddr, fmmu.Len, fmmu.LStaBit, fmmu.StaPAddr, fmmu.PStaBit, fmmu.Type, fmmu.Activate));
+                    rlt.AppendFormat(string.Format("\t FMMU[{0}] = StaLAddr : {1}, Len : {2}, LStaBit : {3}, LStopBit : {4}, StaPAddr : 0x{5:X}, PStaBit : {6}, Type : {7}, Active : {8}\r\n", j, fmmu.StaLAddr, fmmu.Len, fmmu.LStaBit, fmmu.LStopBit, fmmu.StaPAddr, fmmu.PStaBit, fmmu.Type, fmmu.Activate));
                 }
 
                 // PdoAssData layout: byte 0 holds the object count and byte 1 is skipped. Each
