@@ -131,30 +131,30 @@ namespace QualeRio.Tool
             {
                 foreach (SlaveInfo a in dramerixList)
                 {
-                    // The old base is removed only from aliases above it. With an old base of 512
+                    // The old base is removed only from aliases at or above it. With an old base of 512
                     // and a new one of 256, alias 515 becomes 3 and then 259.
-                    if (a.aliasInfo.Value > baseAddress_prv) a.aliasInfo.Value -= (ushort)baseAddress_prv;
+                    if (a.aliasInfo.Value >= baseAddress_prv) a.aliasInfo.Value -= (ushort)baseAddress_prv;
                     a.aliasInfo.Value += (ushort)AppSetup.slaveBaseAddress;
                 }
             }
             else
             {
-                // With the box cleared, the old base is subtracted from every alias above it in this
+                // With the box cleared, the old base is subtracted from every alias at or above it in this
                 // group. With an old base of 512, alias 515 becomes 3.
-                foreach (SlaveInfo a in dramerixList) if (a.aliasInfo.Value > baseAddress_prv) a.aliasInfo.Value -= (ushort)baseAddress_prv;
+                foreach (SlaveInfo a in dramerixList) if (a.aliasInfo.Value >= baseAddress_prv) a.aliasInfo.Value -= (ushort)baseAddress_prv;
             }
             List<SlaveInfo> othersList = AppList.slaveInfoList[pf.net].FindAll(x => x.VendorID != 0xaaaaaaaa && ((x.ProfileNo == 402) == false));
             if (AppSetup.IsBaseAddressForOthers)
             {
                 foreach (SlaveInfo a in othersList)
                 {
-                    if (a.aliasInfo.Value > baseAddress_prv) a.aliasInfo.Value -= (ushort)baseAddress_prv;
+                    if (a.aliasInfo.Value >= baseAddress_prv) a.aliasInfo.Value -= (ushort)baseAddress_prv;
                     a.aliasInfo.Value += (ushort)AppSetup.slaveBaseAddress;
                 }
             }
             else
             {
-                foreach (SlaveInfo a in othersList) if (a.aliasInfo.Value > baseAddress_prv) a.aliasInfo.Value -= (ushort)baseAddress_prv;
+                foreach (SlaveInfo a in othersList) if (a.aliasInfo.Value >= baseAddress_prv) a.aliasInfo.Value -= (ushort)baseAddress_prv;
             }
 
             // Every slave, including profile 402 ones, takes its Alias and PhysAddr from
