@@ -792,15 +792,8 @@ namespace QualeRio.Main.Tool
                 IntPtr structPtr = IntPtr.Zero;
                 byte i = 0; int k = 0; int nextIdx = 2;
 
+                // Byte 0 counts the blocks written below.
                 slave.slaveCfg.PdoAssData[0] = 0;
-
-                foreach (var item in slave.smInfo.Attr)
-                {
-                    if (!item.Enable) continue;
-                    // Types 0 and 1 are the process-data SMs (0 with Rx PDOs, 1 with Tx PDOs).
-                    // Mailbox SMs are not counted.
-                    if (item.Type == 0 || item.Type == 1) slave.slaveCfg.PdoAssData[0]++;
-                }
 
                 foreach (var item in slave.smInfo.Attr)
                 {
@@ -856,6 +849,7 @@ namespace QualeRio.Main.Tool
                             // first block of 3 PDOs puts the next at 2 + 1 + 1 + 6 = 10.
                             int startIdx = nextIdx;
                             k++;
+                            slave.slaveCfg.PdoAssData[0]++;
                             nextIdx += Marshal.SizeOf(pdoAssObj.SmIdx) + Marshal.SizeOf(pdoAssObj.NumAssVals) + pdoAssObj.NumAssVals * 2;
                             // Copies everything from startIdx up to byte 136, so the trailing
                             // zeros of the struct also fill the rest of the buffer.
