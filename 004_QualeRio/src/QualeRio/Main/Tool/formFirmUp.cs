@@ -315,7 +315,7 @@ namespace QualeRio.Main.Tool
             // Only the checked device nodes are targets, and their Tag carries the device info.
             foreach (var node in tvwDevice.Nodes[0].Nodes.OfType<TreeNode>()) if (node.Checked) devIdList.Add((node.Tag as Info_Dev).ID);
 
-            foreach (var lbl in tlpMenu.Controls.OfType<Label>()) lbl.Enabled = false;
+            foreach (Control ctrl in tlpMenu.Controls) ctrl.Enabled = false;
                        
             //Create backgroundworker
             worker = new BackgroundWorker() { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
@@ -356,6 +356,7 @@ namespace QualeRio.Main.Tool
                 case DeviceProperty.DPM:
                 case DeviceProperty.NONE:
                 default:
+                    foreach (Control ctrl in tlpMenu.Controls) ctrl.Enabled = true;
                     return;
                 #endregion
             }
@@ -387,10 +388,11 @@ namespace QualeRio.Main.Tool
 
                 filePathToUpload = dlg.FileName;
                 //Target nodes
-                
+                devIdList.Clear();
+                currentDevIndex = 0;
                 foreach (var node in tvwDevice.Nodes[0].Nodes.OfType<TreeNode>()) if (node.Checked) devIdList.Add((node.Tag as Info_Dev).ID);
 
-                foreach (Label label in tlpMenu.Controls.OfType<Label>()) label.Enabled = false;
+                foreach (Control ctrl in tlpMenu.Controls) ctrl.Enabled = false;
 
                 if (WelredexSys.Device.DeviceType == DevType.EtherCAT)
                 {
@@ -592,7 +594,7 @@ namespace QualeRio.Main.Tool
                 flag = state == 0 ? true : false;
 
             }
-            if (flag == false) return;
+            if (flag == false) { e.Cancel = true; return; }
             //***** NOTE!! Every update frames are transferred after FWU bit is set to ON.
 
 
@@ -616,7 +618,7 @@ namespace QualeRio.Main.Tool
                 }
                 flag = state == 1;
             }
-            if (flag == false) return;
+            if (flag == false) { e.Cancel = true; return; }
 
             // Firmware Update Start
             System.Threading.Thread.Sleep(100);
@@ -729,7 +731,7 @@ namespace QualeRio.Main.Tool
 
                 int bootStatus = 0;
 
-                timeCounter.Start();
+                timeCounter.Restart();
                 flag = false;
 
                 // The loop waits up to 10 s for the boot flag, polling every 100 ms. A timeout
@@ -876,15 +878,14 @@ namespace QualeRio.Main.Tool
                     UpdateMessage(string.Format("AdvFwDnFrameVerify : DATA_FRAME ({0} / {1}", i, totalBlocks));
                     Log.Add(new LogInfo(Text, "AdvFwDnFrameVerify", string.Format("block = {0}", i), errorCode));
                     worker.ReportProgress(progressValue++, null);
-
-
-                    pVR[0] = 0xA100;
-                    pVR[1] = buffer[buffer.Length - 8] + ((uint)buffer[buffer.Length - 6] << 16);
-                    pVR[2] = buffer[buffer.Length - 4] + ((uint)buffer[buffer.Length - 2] << 16);
-                    errorCode = WelredexSys.Motion.AdvFwDnFrame(FRAMETYPE_END, pVR, 0x3);
-                    UpdateMessage("AdvFwDnFrame (FRAMETYPE_END");
-                    Log.Add(new LogInfo(Text, "AdvFwDnFrame", "EndFrame", errorCode));
                 }
+
+                pVR[0] = 0xA100;
+                pVR[1] = buffer[buffer.Length - 8] + ((uint)buffer[buffer.Length - 6] << 16);
+                pVR[2] = buffer[buffer.Length - 4] + ((uint)buffer[buffer.Length - 2] << 16);
+                errorCode = WelredexSys.Motion.AdvFwDnFrame(FRAMETYPE_END, pVR, 0x3);
+                UpdateMessage("AdvFwDnFrame (FRAMETYPE_END");
+                Log.Add(new LogInfo(Text, "AdvFwDnFrame", "EndFrame", errorCode));
             }
             catch (Exception ex)
             {
