@@ -311,6 +311,7 @@ namespace QualeRio.Main.Tool
                                 // (-32768..32767) and a 1-byte value becomes 0..255.
                                 case 1: pBuf = (byte)pBuf; break;
                                 case 2: pBuf = (short)pBuf; break;
+                                case 4: break;
                                 default: pBuf = (byte)pBuf; break;
                             }
 
@@ -325,6 +326,7 @@ namespace QualeRio.Main.Tool
                             EntryInfo entry = si.rxPdoEntryList[loop];
                             switch (entry.size)
                             {
+                                case 0:
                                 case 1: pBuf = Marshal.ReadByte(outPdoPtr, entry.offset); break;
                                 case 2: pBuf = Marshal.ReadInt16(outPdoPtr, entry.offset); break;
                                 case 4: pBuf = Marshal.ReadInt32(outPdoPtr, entry.offset); break;
@@ -373,6 +375,7 @@ namespace QualeRio.Main.Tool
             // In the Tx list only the Repeat column (9) acts; values there are read-only.
             if (selectedItemColumnIndex < 9) return;
 
+            if (lvwTxPdo.FocusedItem == null) return;
             selectedItemRowIndex = lvwTxPdo.FocusedItem.Index;
 
             si = AppList.slaveInfoList[slaveList.netIndex].Find(delegate(SlaveInfo s)
@@ -444,6 +447,7 @@ namespace QualeRio.Main.Tool
             // window.
             if (selectedItemColumnIndex < 7) return;
 
+            if (lvwRxPdo.FocusedItem == null) return;
             selectedItemRowIndex = lvwRxPdo.FocusedItem.Index;
 
             si = AppList.slaveInfoList[slaveList.netIndex].Find(delegate(SlaveInfo s)
