@@ -800,15 +800,13 @@ namespace MotionBuilder4
                     if (pgbDown.InvokeRequired)
                         pgbDown.BeginInvoke(new Action(() => this.pgbDown.Value = step++));
                     #endregion
-                    // In verify, the END frame is sent only inside the partial-block branch, so an
-                    // image that is an exact multiple of 1024 words ends without one.
-                    frame[0] = FRAMETYPE_END;
-                    frame[1] = (uint)(buffer[buffer.Length - 8] + (buffer[buffer.Length - 6] << 16));
-                    frame[2] = (uint)(buffer[buffer.Length - 4] + (buffer[buffer.Length - 2] << 16));
-                    errorCode = Device.CurrentMotion.AdvFwDnFrame(FRAMETYPE_END, frame, END_FRAME_SIZE);
-                    lblState.BeginInvoke(new Action(() => lblState.Text = string.Format("AdvFwDnFrame (FRAMETYPE_END")));
-                    ucLogView.sLog.Add("Firmware Verify", "AdvFwDnFrame", "EndFrame", errorCode, 0);
                 }
+                frame[0] = FRAMETYPE_END;
+                frame[1] = (uint)(buffer[buffer.Length - 8] + (buffer[buffer.Length - 6] << 16));
+                frame[2] = (uint)(buffer[buffer.Length - 4] + (buffer[buffer.Length - 2] << 16));
+                errorCode = Device.CurrentMotion.AdvFwDnFrame(FRAMETYPE_END, frame, END_FRAME_SIZE);
+                lblState.BeginInvoke(new Action(() => lblState.Text = string.Format("AdvFwDnFrame (FRAMETYPE_END")));
+                ucLogView.sLog.Add("Firmware Verify", "AdvFwDnFrame", "EndFrame", errorCode, 0);
             }
             catch (Exception Err)
             {
