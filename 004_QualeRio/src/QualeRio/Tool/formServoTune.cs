@@ -98,8 +98,8 @@ namespace QualeRio.Tool
                 DeviceIndexChangeEvent(null, null);
 
                 //AxisTree
-                this.tvwAxisList.SelectedNode = tvwAxisList.Nodes[0].Nodes[Axes.Axis.AxisNumber];
-                tvwAxisList.Nodes[0].Nodes[Axes.Axis.AxisNumber].Checked = true;
+                this.tvwAxisList.SelectedNode = tvwAxisList.Nodes[0].Nodes[NodeIndex(Axes.Axis)];
+                tvwAxisList.Nodes[0].Nodes[NodeIndex(Axes.Axis)].Checked = true;
                 lblAxis.Text = Axes.Axis.ToString();
 
 
@@ -283,9 +283,7 @@ namespace QualeRio.Tool
                     tvwAxisList.Nodes[0].Nodes.Add(node);
                 }
 
-                // This indexes children by AxisNumber. It assumes the selected axis number matches
-                // its node position.
-                tvwAxisList.Nodes[0].Nodes[Axes.Axis.AxisNumber].Checked = true;
+                tvwAxisList.Nodes[0].Nodes[NodeIndex(Axes.Axis)].Checked = true;
                 tvwAxisList.ExpandAll();
             }
             catch (Exception ex)
@@ -303,7 +301,7 @@ namespace QualeRio.Tool
             scParam.Panel2.SuspendLayout();
             lblAxis.Text = Axes.Axis.ToString();
             if (Axes.Axis_prv != null)
-                tvwAxisList.Nodes[0].Nodes[Axes.Axis_prv.AxisNumber].Checked = selecteedNodeprvState;
+                tvwAxisList.Nodes[0].Nodes[NodeIndex(Axes.Axis_prv)].Checked = selecteedNodeprvState;
             GetParamList(Axes.Axis);
             scParam.Panel2.ResumeLayout();
         }
@@ -692,7 +690,7 @@ namespace QualeRio.Tool
         {
             try
             {
-                int axisIndex = axis.AxisNumber;
+                int axisIndex = NodeIndex(axis);
                 if (axis is Info_Axis_EtherCAT_Slave)
                     return;
 
@@ -1894,6 +1892,11 @@ namespace QualeRio.Tool
         public bool isLoadSuccess = false;
         int errorCode = 0;
         bool selecteedNodeprvState = false;
+        /// <summary>
+        /// Tree position of an axis: slave axes get no node, so only the non-slave axes before it
+        /// count.
+        /// </summary>
+        int NodeIndex(Info_Axis axis) => WelredexSys.Motion.axisList.Take(axis.AxisNumber).Count(x => !(x is Info_Axis_EtherCAT_Slave));
         ServoType currentServoType = ServoType.NONE;
         List<DataGridView> dgvList = new List<DataGridView>();
         int slaveIndex = 0;
