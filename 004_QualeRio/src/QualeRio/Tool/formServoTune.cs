@@ -1323,9 +1323,9 @@ namespace QualeRio.Tool
                             {
                                 for (int i = (int)rowItem.Minimum; i < (int)rowItem.Value_Display + 1; i++)
                                 {
-                                    // Both view acts only on numeric cells of rows whose Unit is
-                                    // "H".
-                                    if (!(long.TryParse(row.Cells[i].Value.ToString(), out _))) continue;
+                                    // Both view shows hex only on rows whose Unit is "H"; other
+                                    // rows holding "0x" text go back to decimal.
+                                    if (!row.Cells[i].Value.ToString().Contains("0x") && !(long.TryParse(row.Cells[i].Value.ToString(), out _))) continue;
 
                                     switch (WelredexSys.Device.DeviceType)
                                     {
@@ -1334,18 +1334,18 @@ namespace QualeRio.Tool
                                             {
                                                 if (!(row.Cells[i].Value.ToString().Contains("0x")))
                                                     row.Cells[i].Value = GetHexaVal(row.Cells[i].Value.ToString(), row.Cells[12].Value.Equals("I"), Convert.ToInt32(row.Cells[13].Value));
-                                                else if (row.Cells[i].Value.ToString().Contains("0x"))
-                                                    row.Cells[i].Value = GetDecVal(row.Cells[i].Value.ToString(), row.Cells[12].Value.Equals("I"), Convert.ToInt32(row.Cells[13].Value));
                                             }
+                                            else if (row.Cells[i].Value.ToString().Contains("0x"))
+                                                row.Cells[i].Value = GetDecVal(row.Cells[i].Value.ToString(), row.Cells[12].Value.Equals("I"), Convert.ToInt32(row.Cells[13].Value));
                                             break;
                                         default:
                                             if (row.Cells[(int)rowItem.Unit].Value.Equals("H"))
                                             {
                                                 if (!(row.Cells[i].Value.ToString().Contains("0x")))
                                                     row.Cells[i].Value = GetHexaVal(row.Cells[i].Value.ToString(), true, 4);
-                                                else if (row.Cells[i].Value.ToString().Contains("0x"))
-                                                    row.Cells[i].Value = GetDecVal(row.Cells[i].Value.ToString(), true, 4);
                                             }
+                                            else if (row.Cells[i].Value.ToString().Contains("0x"))
+                                                row.Cells[i].Value = GetDecVal(row.Cells[i].Value.ToString(), true, 4);
                                             break;
                                     }
                                 }
