@@ -2940,16 +2940,16 @@ namespace QualeRio.Tool
             {
                 String FilePath = dlgOpenFile.FileName.ToString();
 
-                XmlDocument doc = new XmlDocument();
-                // A null resolver stops the document from fetching external resources while
-                // loading.
-                doc.XmlResolver = null;
-                doc.Load(FilePath);
-
-                XmlNodeList rootNodes = doc.SelectNodes("Parameter");
-
                 try
                 {
+                    XmlDocument doc = new XmlDocument();
+                    // A null resolver stops the document from fetching external resources while
+                    // loading.
+                    doc.XmlResolver = null;
+                    doc.Load(FilePath);
+
+                    XmlNodeList rootNodes = doc.SelectNodes("Parameter");
+
                     string temp = rootNodes[0].ChildNodes[0].SelectSingleNode("Vendor").InnerText;
                     ServoType vendor = EnumHelper.ToEnum<ServoType>(temp);
 
@@ -2979,7 +2979,7 @@ namespace QualeRio.Tool
                         if (currentView.Rows[i].Cells[7].Value.Equals(string.Empty))
                             continue;
 
-                        if (!(long.Parse(currentView.Rows[i].Cells[7].Value.ToString()) == Axes.Axis.paramList[i].value_Target))
+                        if (!(Axes.Axis.paramList[i].value_Servo == Axes.Axis.paramList[i].value_Target))
                         {
                             // Checked Change
                             currentView.Rows[i].Cells[0].Value = true;
@@ -3111,14 +3111,14 @@ namespace QualeRio.Tool
 
             String FilePath = dlgOpenFile.FileName.ToString();
 
-            XmlDocument doc = new XmlDocument();
-            doc.XmlResolver = null;
-            doc.Load(FilePath);
             string temp = "";
             List<int> axisList = new List<int>();
 
             try
             {
+                XmlDocument doc = new XmlDocument();
+                doc.XmlResolver = null;
+                doc.Load(FilePath);
                 XmlNode axisNode;
                 int idx = 0;
 
