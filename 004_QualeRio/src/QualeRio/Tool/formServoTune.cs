@@ -3320,8 +3320,8 @@ namespace QualeRio.Tool
         }
 
         /// <summary>
-        /// Store-to-memory worker for every checked axis. The EtherCAT command choice follows the
-        /// selected axis's servo type, not each target axis's type.
+        /// Store-to-memory worker for every checked axis. The EtherCAT command choice follows each
+        /// target axis's servo type.
         /// </summary>
         void StateMonitor_EepAll(object sender, DoWorkEventArgs e)
         {
@@ -3350,7 +3350,7 @@ namespace QualeRio.Tool
                             Log.Add(new LogInfo(this.Text, "ecmGn_AxisToSlaveIndex", $"NetID : {WelredexSys.Motion.ID}. Axis : {WelredexSys.Motion[axisNo].AxisName}. SlaveIndex : {slaveIndex}", errorCode, LogLevel.CMD));
 
 
-                            switch (Axes.Axis.info.servoType)
+                            switch (WelredexSys.Motion[axisNo].info.servoType)
                             {
                                 case ServoType.ORIENTAL:
                                     fData = 1;
