@@ -2321,9 +2321,7 @@ namespace QualeRio.Tool
                             lvwParam.Items[itemIndex].SubItems.Add(row.Cells[(int)rowItem.Item].Value.ToString());
                             lvwParam.Items[itemIndex].SubItems.Add(row.Cells[(int)rowItem.Name].Value.ToString());
 
-                            // The hex decision reads isHexForNEMO from the selected axis at the
-                            // same row position.
-                            isHex = viewMode == ViewMode.Hexa || (viewMode == ViewMode.Both && Axes.Axis.paramList[row.Index].isHexForNEMO);
+                            isHex = viewMode == ViewMode.Hexa || (viewMode == ViewMode.Both && dstParam.isHexForNEMO);
 
 
                             if (isHex)
