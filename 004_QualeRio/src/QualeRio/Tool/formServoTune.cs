@@ -1770,16 +1770,15 @@ namespace QualeRio.Tool
 
                         param.value_Servo = 0;
 
-                        // Read All narrows by size without looking at isSigned: size 1 is taken as
-                        // a byte and size 2 as a short. For example, a raw 0xFFFE with size 2 is
-                        // stored as -2.
+                        // Read All narrows by size and isSigned. For example, a raw 0xFFFE with
+                        // size 2 is stored as -2 when signed and 65534 when unsigned.
                         switch (param.dataSize)
                         {
                             case 1:
-                                param.value_Servo = (byte)pData;
+                                param.value_Servo = param.isSigned ? (sbyte)pData : (byte)pData;
                                 break;
                             case 2:
-                                param.value_Servo = (short)pData;
+                                param.value_Servo = param.isSigned ? (short)pData : (ushort)pData;
                                 break;
                             case 4:
                                 param.value_Servo = pData;
