@@ -2295,15 +2295,15 @@ namespace MotionBuilder4
             if (dlgOpenFile.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 string fileName = dlgOpenFile.FileName.ToString();
-                XmlDocument doc = new XmlDocument();
-                // A null XmlResolver stops the document from fetching external entities or DTDs
-                // while loading.
-                doc.XmlResolver = null;
-                doc.Load(fileName);
-
-                XmlNodeList viewNodes = doc.SelectNodes("Parameter");
                 try
                 {
+                    XmlDocument doc = new XmlDocument();
+                    // A null XmlResolver stops the document from fetching external entities or DTDs
+                    // while loading.
+                    doc.XmlResolver = null;
+                    doc.Load(fileName);
+
+                    XmlNodeList viewNodes = doc.SelectNodes("Parameter");
                     // This expects Parameter/DeviceInfo as the first child, with Vendor inside it,
                     // as btnSave_Click writes it. Enum.Parse throws on an unknown vendor name, and
                     // the catch below logs it.
@@ -2467,12 +2467,12 @@ namespace MotionBuilder4
             if (dlgOpenFile.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
 
             string fileName = dlgOpenFile.FileName.ToString();
-            XmlDocument doc = new XmlDocument();
-            doc.XmlResolver = null;
-            doc.Load(fileName);
             string xmlValue = "";
             try
             {
+                XmlDocument doc = new XmlDocument();
+                doc.XmlResolver = null;
+                doc.Load(fileName);
                 for (int i = 0; i < Device.CurrentMotion.AxisCount; i++)
                 {
                     // Axes are matched to the project file by their ID attribute, so a file from a
