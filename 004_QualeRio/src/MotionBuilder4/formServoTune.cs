@@ -2155,9 +2155,8 @@ namespace MotionBuilder4
                     slaveIndex = TelmeTro.SafeNativeMethods.ecmGn_AxisToSlaveIndex(Device.CurrentMotion.ID, Device.CurrentMotion[i].ID, ref errorCode);
                     ucLogView.sLog.Add(Device.CurrentMotion[i].AxisName, "ecmGn_AxisToSlaveIndex", string.Format("slaveIndex = {0}", slaveIndex), errorCode, (int)ucLogView.nLogType.fac);
 
-                    // The vendor is taken from the viewed axis, not from axis i, so every checked
-                    // axis gets the index set chosen for the viewed axis's vendor.
-                    switch (Axis.CurrentAxis.vendorID)
+                    // The store command follows the vendor of axis i.
+                    switch (Device.CurrentMotion[i].vendorID)
                     {
                         case 702:
                             pBufEEP = 0x00000001;
