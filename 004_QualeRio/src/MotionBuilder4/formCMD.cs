@@ -304,7 +304,7 @@ namespace MotionBuilder4
                 case "DEVICEPROPERTY":
                 case "DPROPERTY":
                 case "DP":
-                    foreach (PropertyInfo prop in Device.CurrentMotion.GetType().GetProperties())
+                    foreach (PropertyInfo prop in Device.CurrentMotion.GetType().GetProperties().Where(pi => pi.GetIndexParameters().Length == 0))
                     {
                         rtbCmd.AppendText(string.Format("\t {0} : {1} \r\n", prop.Name, prop.GetValue(Device.CurrentMotion, null)));
                     }
