@@ -873,25 +873,25 @@ namespace MotionBuilder4
                     List<int> l = new List<int>();
 
                     // Column titles are derived from the function name only for EtherCAT devices.
-                    // Those titles read paramList[2], and the position and speed titles also read
-                    // paramList[3].
+                    // Those titles use paramList[2], and the position and speed titles also
+                    // paramList[3], when given.
                     switch (Device.CurrentDevice.deviceType)
                     {
                         case d.DevType.EtherCAT:
                             if (methodList[i].paramList[0].Contains("ecdi"))
-                                stringBuilder.Append(string.Format("{0,20}", "DI_" + methodList[i].paramList[2]));
+                                stringBuilder.Append(string.Format("{0,20}", "DI_" + methodList[i].paramList.ElementAtOrDefault(2)));
                             else if (methodList[i].paramList[0].Contains("ecdo"))
-                                stringBuilder.Append(string.Format("{0,20}", "DO_" + methodList[i].paramList[2]));
+                                stringBuilder.Append(string.Format("{0,20}", "DO_" + methodList[i].paramList.ElementAtOrDefault(2)));
                             else if (methodList[i].paramList[0].Contains("GetPosition"))
-                                stringBuilder.Append(string.Format("{0,20}", (methodList[i].paramList[3].Equals("0") ? "C." : "F.") + "Position_" + methodList[i].paramList[2]));
+                                stringBuilder.Append(string.Format("{0,20}", ("0".Equals(methodList[i].paramList.ElementAtOrDefault(3)) ? "C." : "F.") + "Position_" + methodList[i].paramList.ElementAtOrDefault(2)));
                             else if (methodList[i].paramList[0].Contains("CurSpeed"))
-                                stringBuilder.Append(string.Format("{0,20}", (methodList[i].paramList[3].Equals("0") ? "C." : "F.") + "Speed_" + methodList[i].paramList[2]));
+                                stringBuilder.Append(string.Format("{0,20}", ("0".Equals(methodList[i].paramList.ElementAtOrDefault(3)) ? "C." : "F.") + "Speed_" + methodList[i].paramList.ElementAtOrDefault(2)));
                             else if (methodList[i].paramList[0].Contains("Torque"))
-                                stringBuilder.Append(string.Format("{0,20}", "Torque_" + methodList[i].paramList[2]));
+                                stringBuilder.Append(string.Format("{0,20}", "Torque_" + methodList[i].paramList.ElementAtOrDefault(2)));
                             else if (methodList[i].paramList[0].Contains("TouchProbePos"))
-                                stringBuilder.Append(string.Format("{0,20}", "TpPosition_" + methodList[i].paramList[2]));
+                                stringBuilder.Append(string.Format("{0,20}", "TpPosition_" + methodList[i].paramList.ElementAtOrDefault(2)));
                             else
-                                stringBuilder.Append(string.Format("{0,20}", "Return_" + methodList[i].paramList[2]));
+                                stringBuilder.Append(string.Format("{0,20}", "Return_" + methodList[i].paramList.ElementAtOrDefault(2)));
                             break;
                         default:
                             stringBuilder.Append(string.Format("{0,20}", "ErrorCode"));
