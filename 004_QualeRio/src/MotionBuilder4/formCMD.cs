@@ -350,12 +350,12 @@ namespace MotionBuilder4
                     break;
 
                 default:
-                    // The property is looked up on the selected axis object (axisNumber is set by
-                    // an earlier "name, axisID" line). The new value is taken from paramList[2],
-                    // so the command needs at least three tokens.
+                    // The property is looked up on the axis selected by the "name axisID value"
+                    // line. The new value is taken from paramList[2], so the command needs at
+                    // least three tokens.
                     PropertyInfo property = Device.CurrentMotion[axisNumber].GetType().GetProperty(paramList[0]);
 
-                    if (property != null)
+                    if (property != null && paramList.Count > 2)
                     {
                         switch (property.PropertyType.Name)
                         {
@@ -687,6 +687,12 @@ namespace MotionBuilder4
                         {
                             rtbCmd.AppendText("\t Error : Invalid Axis.\r\n");
                             rtbCmd.AppendText("IDE〉");
+                            break;
+                        }
+
+                        if (cmdList[0].Count > 2)
+                        {
+                            RunInstruction_IDE(cmdList[0]);
                             break;
                         }
                     }
