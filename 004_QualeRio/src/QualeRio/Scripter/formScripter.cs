@@ -768,7 +768,7 @@ namespace QualeRio.Scripter
         }
 
         /// <summary>
-        /// Saves every open editor, then compiles every file under the project folder, recursively,
+        /// Saves every open editor, then compiles every .cs file under the project folder, recursively,
         /// into &lt;ProjectPath&gt;\bin\&lt;ProjectName&gt;.exe. Unsafe code is allowed and
         /// warnings count as errors. Returns true only when no errors are reported.
         /// </summary>
@@ -907,7 +907,7 @@ namespace QualeRio.Scripter
         }
 
         /// <summary>
-        /// Collects file paths depth first, subfolders before the folder's own files. Any path
+        /// Collects .cs file paths depth first, subfolders before the folder's own files. Any path
         /// containing ".png" is dropped.
         /// </summary>
         private void GetAllFileNames(DirectoryInfo directoryInfo, List<string> files)
@@ -916,7 +916,7 @@ namespace QualeRio.Scripter
                 GetAllFileNames(di, files);
 
             foreach (FileInfo fi in directoryInfo.GetFiles())
-                files.Add(fi.FullName);
+                if (fi.Extension.EqualsEx(".cs")) files.Add(fi.FullName);
 
             files.RemoveAll(x => x.Contains(".png"));
         }
