@@ -94,5 +94,28 @@ namespace Tests
             Assert.Contains("No motion block", Output(s));
             Btn("rbBtnScripter").PerformClick();
         }
+
+        // Convert, offered for a G-code file whose name holds "dxf", leaves that file and its text as they were.
+        [Fact]
+        public void Scripter_ConvertOfAGFileNamedWithDxf_KeepsItsText()
+        {
+            var s = OpenScripter();
+            string dir = Path.Combine(Path.GetTempPath(), "scripter-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            s.MakeGCodeProject(dir, true);
+            Form.Modal(() => s.formProject.ShowNewForm(), dlg =>
+            {
+                ((formNewFile)dlg).tbxName.Text = "dxfnotes";
+                ((IButtonControl)dlg.AcceptButton).PerformClick();
+            });
+            var ed = formScripter.TbList.Last();
+            ed.tbEditor.AppendText("G0 X5 Y5\n");
+            ed.Save();
+            var tree = Form.Get<TreeView>(s.formProject, "tvwProject");
+            tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "dxfnotes.g");
+            Form.Get<ToolStripMenuItem>(s.formProject, "tsConvertToGCode").PerformClick();
+            Assert.Equal("G0 X5 Y5\n", File.ReadAllText(Path.Combine(dir, "dxfnotes.g")));
+            Btn("rbBtnScripter").PerformClick();
+        }
     }
 }
