@@ -148,5 +148,22 @@ namespace Tests
             }
             finally { Close("rbBtnServoTune"); }
         }
+
+        // From the hex view back to the mixed one (the default), the rows whose unit is no H show in decimal again.
+        [Fact]
+        public void ServoTune_BackFromTheHexView_ShowsTheDecimalRowsInDecimal()
+        {
+            var servo = OpenServoTuneOn(DevType.EtherCAT);
+            try
+            {
+                var grid = Form.Get<DataGridView>(servo, "currentView");
+                PressServoTuneButton(servo, "btnReadOne");
+                Form.Get<RadioButton>(servo, "rdoHex").PerformClick();
+                Assert.StartsWith("0x", grid.Rows[6].Cells[7].Value.ToString());
+                Form.Get<RadioButton>(servo, "rdoDecHex").PerformClick();
+                Assert.Equal("131", grid.Rows[6].Cells[7].Value.ToString());
+            }
+            finally { Close("rbBtnServoTune"); }
+        }
     }
 }
