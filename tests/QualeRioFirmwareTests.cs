@@ -121,5 +121,28 @@ namespace Tests
             Scan();
             FwNemoDownload(DevType.SSCNET3, "SSCNET3", 2, 1, 1, 6, 0);
         }
+
+        // While a NEMO download runs, the screen's buttons cannot start a second one; they come back when it ends.
+        [Fact]
+        public void Fw_WhileADownloadRuns_ItsButtonsAreLocked()
+        {
+            string file = FwFile(".dat", 4096 + 8, 1, 5, 2, 3);
+            try
+            {
+                Scan();
+                Select(DevType.RTEX);
+                var fw = Open<formFirmUp>("rbBtnFwUpdater");
+                FwWithFile(fw, "btnLoad", file);
+                FwRun(fw, () =>
+                {
+                    Form.Get<Button>(fw, "btnDown").PerformClick();
+                    Assert.False(Form.Get<Button>(fw, "btnDown").Enabled);
+                    Assert.False(Form.Get<Button>(fw, "btnLoad").Enabled);
+                });
+                Assert.Equal("Complete", Form.Get<Label>(fw, "lblState").Text);
+                Assert.True(Form.Get<Button>(fw, "btnDown").Enabled);
+            }
+            finally { Close("rbBtnFwUpdater"); File.Delete(file); }
+        }
     }
 }
