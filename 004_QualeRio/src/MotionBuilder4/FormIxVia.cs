@@ -121,6 +121,12 @@ namespace MotionBuilder4
 
         private void btnStart_Click(object sender, EventArgs e)
         {
+            double result = 0.0;
+            if (!double.TryParse(pgIxVia.P0_X, out result) || !double.TryParse(pgIxVia.P0_Y, out result) ||
+                !double.TryParse(pgIxVia.P1_X, out result) || !double.TryParse(pgIxVia.P1_Y, out result) ||
+                !double.TryParse(pgIxVia.NormalRadius, out result) || !double.TryParse(pgIxVia.MinimumRadius, out result))
+                return;
+
             int[] axes = new int[2];
 
             axes[0] = Convert.ToInt32(pgIxVia.Axis0.Substring(1, pgIxVia.Axis0.IndexOf("]") - 1));
@@ -131,8 +137,6 @@ namespace MotionBuilder4
             SafeNativeMethods.ecmIxCfg_MapAxes(Device.CurrentMotion.ID, 0, 2, axes, ref errorCode);
             ucLogView.sLog.Add("0", "ecmIxCfg_MapAxes", $"netID = {Device.CurrentMotion.ID}. numAxes = 2", errorCode, 1);
 
-            // The values are converted without TryParse, so text that was not registered or
-            // modified can throw a FormatException here.
             P0[0] = Convert.ToDouble(pgIxVia.P0_X);
             P0[1] = Convert.ToDouble(pgIxVia.P0_Y);
 
