@@ -160,6 +160,8 @@ namespace QualeRio.MotionControl
         /// </summary>
         private void InitForm()
         {
+            PointList.pointListExportEvent -= ExportPointList;
+            PointList.pointListImportEvent -= ImportPointList;
             PointList.pointListExportEvent += ExportPointList;
             PointList.pointListImportEvent += ImportPointList;
 
@@ -859,8 +861,7 @@ namespace QualeRio.MotionControl
             // line then sets PointRegister_PG.
             if (chkMode1.Checked) chkMode1.Checked = false;
             RegisterMode = Item.RunMode.PointRegister_PG;
-            // InitForm adds the point list handlers again on every Clear, so each Clear adds
-            // another subscription to the same events.
+            // InitForm replaces the point list handlers, so each stays subscribed once.
             InitForm();
         }
         protected override void lvwItem_Click(object sender, EventArgs e)
