@@ -538,5 +538,28 @@ namespace Tests
             }
             finally { CloseScreens(); }
         }
+
+        // DR: the Logic and Filter buttons show on the screen (a click at their place reaches them); Logic sets the axis's DR logic.
+        [Fact]
+        public void Dr_ShowsLogicAndFilter_AndLogicSetsTheAxis()
+        {
+            try
+            {
+                var f = OpenOn<formExternalSwitch>(DevType.PCI_Pulse, "rbBtnDr");
+                Axes.Axis = WelredexSys.Motion[2];
+                foreach (string name in new[] { "chkLogic", "chkFilter" })
+                {
+                    var chk = Ctl(f, name);
+                    Control hit = f;
+                    var p = f.PointToClient(chk.PointToScreen(new System.Drawing.Point(chk.Width / 2, chk.Height / 2)));
+                    for (Control c; (c = hit.GetChildAtPoint(p)) != null; hit = c) p = c.PointToClient(hit.PointToScreen(p));
+                    Assert.Same(chk, hit);
+                }
+                int was = ((iPulseMio)WelredexSys.Motion[2]).DR_Logic;
+                Press(Ctl(f, "chkLogic"));
+                Assert.Equal(1 - was, ((iPulseMio)WelredexSys.Motion[2]).DR_Logic);
+            }
+            finally { CloseScreens(); }
+        }
     }
 }
