@@ -561,5 +561,28 @@ namespace Tests
             }
             finally { CloseScreens(); }
         }
+
+        // MIO: every signal unchecked in the column menu leaves the monitor refreshing; a signal checked again comes back as its column.
+        [Fact]
+        public void Mio_AllSignalsUnchecked_ThenOneChecked_ShowsThatColumn()
+        {
+            try
+            {
+                var f = OpenOn<QualeRio.Monitor.formMIO>(DevType.PCI_Pulse, "rbBtnMIO");
+                var menu = Form.Get<ContextMenuStrip>(f, "cmsMenuItem");
+                menu.Show(f, System.Drawing.Point.Empty);
+                var on = menu.Items.Cast<ToolStripMenuItem>().Where(i => i.Checked).ToList();
+                foreach (var i in on) i.PerformClick();
+                menu.Close();
+                Form.DoEvents();
+                Assert.False(f.IsUpdating);
+                menu.Show(f, System.Drawing.Point.Empty);
+                on[0].PerformClick();
+                menu.Close();
+                Form.DoEvents();
+                Assert.Equal(on[0].Text.Substring(0, 3), Form.Get<List<Label>>(f, "menuList").Single().Text);
+            }
+            finally { CloseScreens(); }
+        }
     }
 }
