@@ -324,10 +324,10 @@ namespace MotionBuilder4
             // Setting these controls fires their change handlers, so the values just read from the
             // controller are written straight back to it as set calls; the gain handler runs first
             // and uses the division factor already read, so the pair stays consistent.
-            cmbInputMode.SelectedIndex = inputMode;
             // Changing the check box sends nothing to the controller; the reverse flag is only
             // sent when the input mode selection changes.
             chkReverse.Checked = temp_reverse == 1;
+            cmbInputMode.SelectedIndex = inputMode;
             edtGainFactor.Text = plsrGainFactor.ToString();
             edtDivisionFactor.Text = plsrDivisionFactor.ToString();
         }
