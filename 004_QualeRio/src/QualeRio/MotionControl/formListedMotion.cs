@@ -1875,6 +1875,7 @@ namespace QualeRio.MotionControl
         /// </summary>
         private void btnStop_Click(object sender, EventArgs e)
         {
+            isPause = false;
             if (worker != null) worker.CancelAsync();
 
             if (WelredexSys.Device == null || !WelredexSys.Device.HasMotion) return;
