@@ -3594,6 +3594,7 @@ namespace MotionBuilder4
         /// </summary>
         private void btnStop_Click(object sender, EventArgs e)
         {
+            isPause = false;
             if (worker != null)
                 worker.CancelAsync();
 
