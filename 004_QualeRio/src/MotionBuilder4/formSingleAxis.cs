@@ -610,6 +610,12 @@ namespace MotionBuilder4
                                         return;
                                     }
                                 }
+                                // A new line repeat is refused while the earlier repeat worker is still alive.
+                                if (v.runningState.HasFlag(d.RunningState.IXLINE))
+                                {
+                                    ucLogView.sLog.Add("IxLine", "btnMove_Click", "IxLine repeat is still running", 100);
+                                    return;
+                                }
                                 Device.CurrentMotion.isRepeatIxLine = true;
 
                                 Int32 repeatInterval = Convert.ToInt32(edtInterval.Text);
