@@ -237,6 +237,9 @@ namespace MotionBuilder4
             // Check box Limit(-)
             chkLogic_Nel.Checked = Axis.CurrentAxis.Logic_NEL;
             chkLogic_Pel.Checked = Axis.CurrentAxis.Logic_PEL;
+            this.chkSoftLimitStop.Checked = Axis.CurrentAxis.SoftLimitStopMode;
+            this.chkAlarmStop.Checked = Axis.CurrentAxis.AlarmStopMode;
+            chkAbsMode.Checked = Axis.CurrentAxis.AbsMode == 1;
 
             // Check box Limit(+)        
             if (Device.CurrentMotion.deviceType == DevType.EtherCAT) // For ECAT
