@@ -128,11 +128,12 @@ namespace MotionBuilder4
             if (edtWorkSpeed.Text.Length == 0)
                 edtWorkSpeed.Text = "0";
 
-            if (AppSetup.setAccelOnWorkSpeedChanged)
+            double workSpeed;
+            if (AppSetup.setAccelOnWorkSpeedChanged && double.TryParse(edtWorkSpeed.Text, out workSpeed))
             {
                 // Optionally derives acceleration from the work speed; for example, with a ratio
-                // setting of 10, a work speed of 200 gives 2000. Non-numeric text throws here.
-                edtAcc.Text = (Convert.ToDouble(edtWorkSpeed.Text) * AppSetup.AccelRatioOnWorkSpeedChanged).ToString();
+                // setting of 10, a work speed of 200 gives 2000. Non-numeric text is skipped.
+                edtAcc.Text = (workSpeed * AppSetup.AccelRatioOnWorkSpeedChanged).ToString();
             }
         }
 
