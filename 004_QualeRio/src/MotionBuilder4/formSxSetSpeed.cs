@@ -565,7 +565,7 @@ namespace MotionBuilder4
                 Axis.CurrentAxis.speedRatio_f = Axis.CurrentAxis.speedRatio;
 
                 // Speed Mode
-                if (Axis.CurrentAxis.appSpeedMode != cmbSpeedMode.SelectedIndex)
+                if (Axis.CurrentAxis.axisSpeedMode != cmbSpeedMode.SelectedIndex)
                 {
                     if (ucLogView.sLog.logLevel > 2)
                         ucLogView.sLog.Add(Axis.CurrentAxis.AxisName, "btnSpeedSetup_Click", string.Format("SpeedMode Changed : {0}  →  {1}", (d.SpeedMode)Axis.CurrentAxis.axisSpeedMode, (d.SpeedMode)cmbSpeedMode.SelectedIndex), 100, 2);
