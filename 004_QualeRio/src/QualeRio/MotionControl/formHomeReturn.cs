@@ -484,7 +484,11 @@ namespace QualeRio.MotionControl
       Axes.Axis.touchProbeValue[tpTarget] = SafeNativeMethods.ecmSxCfg_GetTouchProbeFunc(WelredexSys.Motion.ID, Axes.Axis.ID, (byte)tpTarget, ref errorCode);
       Log.Add(new LogInfo(Axes.Axis.AxisName, "ecmSxCfg_GetTouchProbeFunc", $"tpTarget : {tpTarget}. touchProbeValue : {Axes.Axis.touchProbeValue[tpTarget]}", errorCode, LogLevel.CMD));
 
+      chkEnable.CheckedChanged -= chkEnable_CheckedChanged;
       chkEnable.Checked         = (Axes.Axis.touchProbeValue[tpTarget] & 0x01) == 0x01;
+      chkEnable.CheckedChanged += chkEnable_CheckedChanged;
+      chkEnable.BackColor       = chkEnable.Checked ? Color.SlateGray : Color.White;
+      chkEnable.ForeColor       = chkEnable.Checked ? Color.White : Color.SlateGray;
 
       eventMode                 = (Axes.Axis.touchProbeValue[tpTarget] >> 1) & 0x01;
       triggerSignal             = (Axes.Axis.touchProbeValue[tpTarget] >> 2) & 0x01;
