@@ -421,7 +421,11 @@ namespace MotionBuilder4
             cmbEventMode.SelectedIndex = eventMode;
             cmbTriggerSignal.SelectedIndex = triggerSignal;
             cmbTriggerEdge.SelectedIndex = triggerEdge == 3 ? 0 : triggerEdge;
+            chkEnable.CheckedChanged -= chkEnable_CheckedChanged;
             chkEnable.Checked = (Axis.CurrentAxis.touchProbeValue[tpTarget] & 1) == 1;
+            chkEnable.CheckedChanged += chkEnable_CheckedChanged;
+            chkEnable.BackColor = chkEnable.Checked ? System.Drawing.Color.SlateGray : System.Drawing.Color.White;
+            chkEnable.ForeColor = chkEnable.Checked ? System.Drawing.Color.White : System.Drawing.Color.SlateGray;
         }
         private void chkEnable_CheckedChanged(object sender, EventArgs e)
         {
