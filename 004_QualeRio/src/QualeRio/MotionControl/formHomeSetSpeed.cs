@@ -323,10 +323,10 @@ namespace QualeRio.MotionControl {
 
                         WelredexSys.Motion[i].axisHomeSpeedMode[1] = speedMode;
                         WelredexSys.Motion[i].axisHomeWorkSpeed[1] = Convert.ToDouble(speedText[3]);
-                        // Phase 1 accel and decel are taken as ten times the reverse speed of the
-                        // current Axis, not of axis i, so every axis gets the same value.
-                        WelredexSys.Motion[i].axisHomeAccSpeed[1]  = Axis.axisHomeWorkSpeed[1] * 10;
-                        WelredexSys.Motion[i].axisHomeDecSpeed[1]  = Axis.axisHomeWorkSpeed[1] * 10;
+                        // Phase 1 accel and decel are taken as ten times the reverse speed just
+                        // set on axis i, so every axis gets the same value.
+                        WelredexSys.Motion[i].axisHomeAccSpeed[1]  = WelredexSys.Motion[i].axisHomeWorkSpeed[1] * 10;
+                        WelredexSys.Motion[i].axisHomeDecSpeed[1]  = WelredexSys.Motion[i].axisHomeWorkSpeed[1] * 10;
 
                         // Phase 2 mirrors phase 1 on every axis, matching the single-axis path in
                         // ApplySpeed.
