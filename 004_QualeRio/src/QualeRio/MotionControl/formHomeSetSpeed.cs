@@ -158,10 +158,11 @@ namespace QualeRio.MotionControl {
             // on empty text.
             if (tbxWorkSpeed.Text.Length == 0) tbxWorkSpeed.Text = "0";
 
-            if (AppSetup.t.motion.SetAccelOnWorkSpeedChanged) {
+            double workSpeed;
+            if (AppSetup.t.motion.SetAccelOnWorkSpeedChanged && Double.TryParse(tbxWorkSpeed.Text, out workSpeed)) {
                 // Accel follows work speed by a fixed factor; with factor 10, work 300 sets accel
                 // 3000, which in turn may copy to decel through tbxAcc_TextChanged.
-                tbxAcc.Text = (Convert.ToDouble(tbxWorkSpeed.Text) * AppSetup.t.motion.AccelRatioOnWorkSpeedChanged).ToString();
+                tbxAcc.Text = (workSpeed * AppSetup.t.motion.AccelRatioOnWorkSpeedChanged).ToString();
             }
         }
 
