@@ -173,6 +173,7 @@ namespace QualeRio.MotionControl
                         case DevType.MLink3:
                         case DevType.SSCNET3: 
                             {
+                                this.mapMask = 0x0;
                                 for (int idx = 0; idx < 3; idx++)
                                 {
                                     if (formAxisList.helAxesList[idx] == -1)
@@ -186,6 +187,8 @@ namespace QualeRio.MotionControl
                                     // bits are added to the mask.
                                     this.mapMask |= 1 << WelredexSys.Motion[formAxisList.helAxesList[idx]].ID;
                                 }
+                                angle = -Convert.ToDouble(tbxAngle.Text);
+                                IxHelMove(null, posList4PulseType, angle);
                             }
                             break;
 
@@ -230,6 +233,7 @@ namespace QualeRio.MotionControl
                         case DevType.MLink3:
                         case DevType.SSCNET3:
                             {
+                                this.mapMask = 0x0;
                                 for (int i = 0; i < 3; i++)
                                 {
                                     if (formAxisList.helAxesList[i] == -1)
@@ -238,8 +242,10 @@ namespace QualeRio.MotionControl
                                         return;
                                     }
 
-                                    this.mapMask |= 1 << formAxisList.helAxesList[i];
+                                    this.mapMask |= 1 << WelredexSys.Motion[formAxisList.helAxesList[i]].ID;
                                 }
+                                angle = Convert.ToDouble(tbxAngle.Text);
+                                IxHelMove(null, posList4PulseType, angle);
                             }
                             break;
 
@@ -261,8 +267,14 @@ namespace QualeRio.MotionControl
             {
                 if (formAxisList.helAxesList[i] == -1) continue;
 
-                this.mapMask |= 1 << formAxisList.helAxesList[i];
+                this.mapMask |= 1 << WelredexSys.Motion[formAxisList.helAxesList[i]].ID;
                 count++;
+            }
+
+            if (count < 3)
+            {
+                Log.Add(new LogInfo("IxHelical", "Helical_ECAT", "Select more Axis to run the Helical"));
+                return;
             }
 
             WelredexSys.Device.Motion.IxMapAxes(mapIndex, mapMask, 0, ref errorCode);
@@ -391,7 +403,7 @@ namespace QualeRio.MotionControl
                             // 400, 400 and 200. With no tail (arcAngle 0), Z is split evenly
                             // across all multi turns.
                             double distU = posList4PulseType[2];
-                            double remainUnit = arcAngle / angle * distU;                          
+                            double remainUnit = arcAngle / Math.Abs(angle) * distU;
                             double arcUnit = arcAngle == 0 ? (distU - remainUnit) / multi : (distU - remainUnit) / (multi - 1);
 
                             double accel = WelredexSys.Motion.IxSpeed[mapIndex][1];
@@ -415,7 +427,7 @@ namespace QualeRio.MotionControl
                                     // this segment. It is overwritten before every call, so after
                                     // the loop it no longer holds the Z value the user typed.
                                     posList4PulseType[2] = arcUnit;
-                                    errorCode = ElvaVia.CMM.SafeNativeMethods.cmmIxxHelOnce(this.helID, 4, ref formAxisList.helAxesList[0], ref posList4PulseType[0], 360, ref travelDist, 0);
+                                    errorCode = ElvaVia.CMM.SafeNativeMethods.cmmIxxHelOnce(this.helID, 4, ref axisList[0], ref posList4PulseType[0], 360, ref travelDist, 0);
                                     Log.Add(new LogInfo(this.helID.ToString(), "cmmIxxHelOnce", string.Format("arcAngle = 360. distU = {0}. isBlocking = false",
                                         travelDist), errorCode, LogLevel.CMD));
                                 }
@@ -432,7 +444,7 @@ namespace QualeRio.MotionControl
                                     // remainUnit.
                                     posList4PulseType[2] = (arcAngle == 0) ? arcUnit : remainUnit;
                                     arcAngle = (arcAngle == 0) ? 360 : arcAngle;
-                                    errorCode = ElvaVia.CMM.SafeNativeMethods.cmmIxxHelOnce(this.helID, 4, ref formAxisList.helAxesList[0], ref posList4PulseType[0], arcAngle, ref travelDist, 0);
+                                    errorCode = ElvaVia.CMM.SafeNativeMethods.cmmIxxHelOnce(this.helID, 4, ref axisList[0], ref posList4PulseType[0], arcAngle, ref travelDist, 0);
                                     Log.Add(new LogInfo(this.helID.ToString(), "cmmIxxHelOnce", string.Format("arcAngle = {0}. distU = {1}. isBlocking = false", arcAngle,
                                         travelDist), errorCode, LogLevel.CMD));
                                 }
@@ -445,7 +457,7 @@ namespace QualeRio.MotionControl
                                         0),
                                         errorCode, LogLevel.CMD));
                                     posList4PulseType[2] = arcUnit;
-                                    errorCode = ElvaVia.CMM.SafeNativeMethods.cmmIxxHelOnce(this.helID, 4, ref formAxisList.helAxesList[0], ref posList4PulseType[0], 360, ref travelDist, 0);
+                                    errorCode = ElvaVia.CMM.SafeNativeMethods.cmmIxxHelOnce(this.helID, 4, ref axisList[0], ref posList4PulseType[0], 360, ref travelDist, 0);
                                     Log.Add(new LogInfo(this.helID.ToString(), "cmmIxxHelOnce", string.Format("arcAngle = {0}. distU = {1}. isBlocking = false", 360,
                                         travelDist), errorCode, LogLevel.CMD));
                                 }
