@@ -248,8 +248,8 @@ namespace QualeRio.MotionControl
             for (int i = 0; i < this.axisList.Count; i++)
             {
                 double val = 0;
-                // Only the axis values are parsed here. The time at index 0 is checked just for
-                // being empty, in the loop below.
+                // Only the axis values are parsed here. The time at index 0 is checked in the loop
+                // below.
                 if (!double.TryParse(customPropertyList[i + 1].Value.ToString(), out val))
                 {
                     customPropertyList[i + 1].Value = "";
@@ -261,10 +261,11 @@ namespace QualeRio.MotionControl
             bool isNull = false;
             int nullIndex = 0;
             // Index 0 is the time and indices 1 through axisCount are the positions. Any empty
-            // entry blocks adding the row.
+            // or non-numeric entry blocks adding the row.
             for (int i = 0; i < axisList.Count + 1; i++)
             {
-                if (customPropertyList[i].Value.ToString().Length == 0)
+                double parsed;
+                if (customPropertyList[i].Value.ToString().Length == 0 || !double.TryParse(customPropertyList[i].Value.ToString(), out parsed))
                 {
                     isNull = true;
                     nullIndex = i;
@@ -787,6 +788,7 @@ namespace QualeRio.MotionControl
 
                     customPropertyList.Add(new CustomProperty("Unit", "10000", false, true));
                     customClass.Add(customPropertyList[4]);
+                    pgItem.SelectedObject = customClass;
                     pgItem.Refresh();
                     lvwItem.Refresh();
                     chkMode2.BackColor = Color.SlateGray;
