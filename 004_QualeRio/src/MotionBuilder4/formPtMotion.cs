@@ -236,7 +236,7 @@ namespace MotionBuilder4
                         //체크3-------------------------------------------------
                         for (int i = 0; i < axesList.Count + 1; i++)
                         {
-                            if (customPropertyList[i].Value.ToString().Length == 0)
+                            if (customPropertyList[i].Value.ToString().Length == 0 || !double.TryParse(customPropertyList[i].Value.ToString(), out pos))
                             {
                                 flag = true;
                                 ix = i;
