@@ -950,8 +950,8 @@ namespace QualeRio.MotionControl
 
       ElvaVia.WelredexSys.Motion.IxSetSpeedPattern(map);
 
-      pgbStepUpdate.Value = 0;
-      pgbUpdate.Value = 0;
+      pgbStepUpdate.Invoke(new Action(() => pgbStepUpdate.Value = 0));
+      pgbUpdate.Invoke(new Action(() => pgbUpdate.Value = 0));
 
       int motState1 = 0;
       int motState2 = 0;
@@ -963,11 +963,11 @@ namespace QualeRio.MotionControl
       if (!isOneShot)
       {
         positionList = new List<List<List<double>>>();
-        lvwMicroStepItem.Items.Clear();
+        lvwMicroStepItem.Invoke(new Action(() => lvwMicroStepItem.Items.Clear()));
       }
       else
       {
-        startStep = lvwItem.SelectedItems[0].Index;
+        lvwItem.Invoke(new Action(() => { startStep = lvwItem.SelectedItems[0].Index; }));
       }
 
       // A one-shot run covers exactly one row. A full run covers the start row plus stepCount
@@ -1607,11 +1607,12 @@ namespace QualeRio.MotionControl
 
           // This averages every sample of this row so far. After the forward pass of repeat r
           // there are 2r+1 samples, so r = 1 averages columns 0 to 2 and divides by 3.
+          // The last row gets no backward samples, so only its forward columns are counted.
           sum = posList[seqID, 0];
           for (int j = 1; j < (repeatCnt * 2 + 1); j++)
-            sum += posList[seqID, j];
+            if (seqID < stepCount || j % 2 == 0) sum += posList[seqID, j];
 
-          pos_avg = sum / (repeatCnt * 2 + 1);
+          pos_avg = sum / (seqID < stepCount ? repeatCnt * 2 + 1 : repeatCnt + 1);
 
           lvwItem.Invoke(new Action(() => lvwItem.Items[seqID].SubItems[2].Text = pos_avg.ToString()));
         }
@@ -1823,6 +1824,7 @@ namespace QualeRio.MotionControl
       this.lvwItem.Items.Remove(this.lvwItem.FocusedItem);
       if (selectedRowIndex < targetPosition.Count) targetPosition.RemoveAt(selectedRowIndex);
       if (selectedRowIndex < positionList.Count) positionList.RemoveAt(selectedRowIndex);
+      stepCount = lvwItem.Items.Count - 1;
 
       if (selectedRowIndex >= lvwItem.Items.Count) selectedRowIndex = lvwItem.Items.Count - 1;
       if (selectedRowIndex < 0) return;
@@ -1946,6 +1948,19 @@ namespace QualeRio.MotionControl
               }
               positionList.Add(itemList);
             }
+
+            // The run uses the loaded settings and one step per loaded row.
+            stepCount = lvwItem.Items.Count - 1;
+            startPosition = Convert.ToDouble(pgTorque.StepStartPosition);
+            initPosition = startPosition;
+            stepDistance = Convert.ToDouble(pgTorque.StepDistance);
+            microStepCount = Convert.ToInt32(pgTorque.MicroStepCount);
+            microStepCountLimit = Convert.ToInt32(pgTorque.MicroStepCountLimit);
+            microStepDistance = Convert.ToDouble(pgTorque.MicroStepDistance);
+            searchDelay = Convert.ToInt32(pgTorque.SearchDelay);
+            torqueLimit = Convert.ToDouble(pgTorque.TorqueLimit);
+            torqueWarn = Convert.ToDouble(pgTorque.TorqueWarning);
+            passCondition = Convert.ToInt32(pgTorque.PassCondition);
 
             for (int i = 1; i < maxItem; i++)
               lvwMicroStepItem.Columns.Add(new ColumnHeader()
@@ -2304,11 +2319,11 @@ namespace QualeRio.MotionControl
             itemListNode.AppendChild(itemSlave);
 
             XmlNode itemTorque = xmlDoc.CreateElement("Torque");
-            itemTorque.InnerText = lvwItem.Items[i].SubItems[3].Text;
+            itemTorque.InnerText = lvwItem.Items[i].SubItems.Count > 3 ? lvwItem.Items[i].SubItems[3].Text : string.Empty;
             itemListNode.AppendChild(itemTorque);
             XmlNode itemMicroStep = xmlDoc.CreateElement("MicroStep");
-            // positionList must have one entry for each list row when the file is saved.
-            for (int j = 0; j < positionList[i].Count; j++)
+            // Rows without an entry in positionList are saved with an empty MicroStep list.
+            for (int j = 0; i < positionList.Count && j < positionList[i].Count; j++)
             {
               XmlNode microStepNode = xmlDoc.CreateElement("MicroStep");
               XmlAttribute microStepNodeAttri = xmlDoc.CreateAttribute("Number");
