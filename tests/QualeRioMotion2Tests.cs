@@ -399,5 +399,29 @@ namespace Tests
             }
             finally { Close("rbBtnListMotion"); }
         }
+
+        // Gantry teaching after a step row is deleted: the run covers the rows left and completes.
+        [Fact]
+        public void Gantry_AfterARowIsDeleted_TeachesTheRowsLeft()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var f = Open<formGantry>("rbBtnGantry");
+            try
+            {
+                WelredexSys.Motion[0].IsServoOn = true;
+                EcatAxes()[0].Vel = 1000000;
+                Type(Form.Get<PropertyGrid>(f, "pgItem"), "StepCount", "2");
+                Push(f, "btnRegister");
+                var lvw = Form.Get<ListView>(f, "lvwItem");
+                lvw.FocusedItem = lvw.Items[2];
+                Push(f, "btnDelete");
+                var log = Logged(() => { Push(f, "btnStart"); Pump(() => !Form.Get<System.ComponentModel.BackgroundWorker>(f, "worker").IsBusy); });
+                Assert.Contains(log, l => l.details == "Gantry-Teaching Complete");
+                Assert.Equal(2, Rows(lvw).Count);
+                Assert.Equal(new[] { 100000.0, 100000.0 }, EcatAxes().Take(2).Select(a => a.Command));
+            }
+            finally { WelredexSys.Motion[0].IsServoOn = false; Close("rbBtnGantry"); }
+        }
     }
 }
