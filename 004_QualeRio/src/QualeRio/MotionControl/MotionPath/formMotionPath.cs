@@ -501,9 +501,13 @@ namespace QualeRio.MotionControl.MotionPath
 		{
 			rbBtnOpt.Enabled = false;
 			// QueueUserWorkItem returns at once. Optimizer runs on a pool thread with a null state
-			// argument.
-			System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(CurContent.vs.Optimizer));
-			rbBtnOpt.Enabled = true;
+			// argument; the button comes back on once it ends.
+			var vs = CurContent.vs;
+			System.Threading.ThreadPool.QueueUserWorkItem(state =>
+			{
+				try { vs.Optimizer(state); }
+				finally { if (IsHandleCreated && !IsDisposed) BeginInvoke(new MethodInvoker(() => rbBtnOpt.Enabled = true)); }
+			});
 		}
 
 		private void dockPanel_ActiveContentChanged(object sender, EventArgs e)
