@@ -512,7 +512,7 @@ namespace QualeRio.MotionControl
             this.tsmPenWidth.Name = "tsmPenWidth";
             this.tsmPenWidth.Size = new System.Drawing.Size(106, 22);
             this.tsmPenWidth.Text = "Width";
-            this.tsmPenWidth.TextChanged += new System.EventHandler(this.tsmPenWidth_TextChanged);
+            this.tbxPenWidth.TextChanged += new System.EventHandler(this.tsmPenWidth_TextChanged);
             // 
             // tbxPenWidth
             // 
