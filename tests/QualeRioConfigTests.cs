@@ -94,6 +94,10 @@ namespace Tests
                 Assert.Empty(Form.Get<List<ConfigError>>(cfg, "deviceConfigError"));
                 Assert.True(File.Exists(CecOfTheNetwork));
                 Assert.Contains(log, l => l.title == "ecCfgFile_Download" && l.errorCode == 0);
+                // the ESCD header's size counts the slave sections: more than its own 12 bytes, no more than follows the signature
+                var data = File.ReadAllBytes(CecOfTheNetwork);
+                int at = Enumerable.Range(0, data.Length - 3).Last(i => BitConverter.ToInt32(data, i) == 0x50321234);
+                Assert.InRange(BitConverter.ToInt32(data, at + 4), 13, data.Length - at - 4);
             }
             finally { ConfigRestore(kept); }
         }
@@ -223,23 +227,6 @@ namespace Tests
                 var ass = Drivers.EcatConfig.Of("EtherCAT", 0).Slaves[0].PdoAssData;
                 Assert.Equal(new byte[] { 1, 0, 2, 1, 0x00, 0x16 }, ass.Take(6));
                 Assert.All(ass.Skip(6), b => Assert.Equal(0, b));
-            }
-            finally { ConfigRestore(kept); }
-        }
-
-        // Download: the configuration file's ESCD header gives its section's size with the slave sections counted in it.
-        [Fact]
-        public void Download_EscdHeaderCountsTheSlaveSections()
-        {
-            var kept = QualeRio.LazySingleTone<SlaveManager>.t.CopyTo();
-            var cfg = OpenConfigOfTheNetwork();
-            try
-            {
-                ConfigDownload(cfg);
-                var data = File.ReadAllBytes(CecOfTheNetwork);
-                int at = Enumerable.Range(0, data.Length - 3).Last(i => BitConverter.ToInt32(data, i) == 0x50321234);
-                // more than the header's own 12 bytes, no more than the file holds after the signature
-                Assert.InRange(BitConverter.ToInt32(data, at + 4), 13, data.Length - at - 4);
             }
             finally { ConfigRestore(kept); }
         }

@@ -475,11 +475,15 @@ namespace Tests
                 foreach (var a in EcatAxes()) a.SetCommand(0);
                 WelredexSys.Motion.axisList.ForEach(a => a.isSelected = false);
                 Axes.Axis = WelredexSys.Motion[3];
-                ClickAxes(0, 0, 1, 1, 2, 2);
+                ClickAxes(0, 0, 1, 1);
                 Ctl(hel, "tbxPosX0").Text = "1000";
                 Ctl(hel, "tbxPosY0").Text = "0";
                 Ctl(hel, "tbxPosX1").Text = "500";
                 Ctl(hel, "tbxAngle").Text = "180";
+                // with X and Y alone the screen asks for a third axis and nothing moves
+                Assert.Contains(Logged(() => Press(Ctl(hel, "btnMoveP"))), l => l.details == "Select more Axis to run the Helical");
+                Assert.All(EcatAxes().Take(3), a => Assert.Equal(0.0, a.Command));
+                ClickAxes(2, 2);
                 Press(Ctl(hel, "btnMoveP"));
                 foreach (var a in EcatAxes()) a.Wait();
                 Assert.Equal(new[] { 2000, 0, 500.0 }, EcatAxes().Take(3).Select(a => Math.Round(a.Command, 6)));
@@ -581,32 +585,6 @@ namespace Tests
                 menu.Close();
                 Form.DoEvents();
                 Assert.Equal(on[0].Text.Substring(0, 3), Form.Get<List<Label>>(f, "menuList").Single().Text);
-            }
-            finally { CloseScreens(); }
-        }
-
-        // IxHelical on the EtherCAT network with only X and Y picked: the screen asks for a third axis and nothing moves.
-        [Fact]
-        public void IxHelical_OnEtherCAT_WithTwoAxesPicked_AsksForMore()
-        {
-            try
-            {
-                Scan();
-                Select(DevType.EtherCAT);
-                Open<formAxisList>("rbBtnAxisList");
-                var hel = Open<formIxArc>("rbBtnIxHelical");
-                foreach (var a in EcatAxes()) a.SetCommand(0);
-                WelredexSys.Motion.axisList.ForEach(a => a.isSelected = false);
-                Axes.Axis = WelredexSys.Motion[3];
-                ClickAxes(0, 0, 1, 1);
-                Ctl(hel, "tbxPosX0").Text = "1000";
-                Ctl(hel, "tbxPosY0").Text = "0";
-                Ctl(hel, "tbxPosX1").Text = "500";
-                Ctl(hel, "tbxAngle").Text = "180";
-                var log = Logged(() => Press(Ctl(hel, "btnMoveP")));
-                Assert.Contains(log, l => l.details == "Select more Axis to run the Helical");
-                foreach (var a in EcatAxes()) a.Wait();
-                Assert.Equal(new[] { 0, 0, 0.0 }, EcatAxes().Take(3).Select(a => a.Command));
             }
             finally { CloseScreens(); }
         }
