@@ -232,6 +232,8 @@ namespace Tests
                 Assert.Equal(vector.Checked ? 1 : 0, MotionBoard.Sim.Read().Ix[map].IsVector);
                 Btn("rbBtnIxSetSpeed").PerformClick();
                 Assert.Equal("12345", Open<formIxSetSpeed>("rbBtnIxSetSpeed").tbxWorkSpeed.Text);
+                // the Setup press's long-press wait (0.6 s) and button flash run out here, not in a later test's log
+                for (var end = DateTime.Now.AddSeconds(1); DateTime.Now < end; System.Threading.Thread.Sleep(10)) Form.DoEvents();
             }
             finally { CloseScreens(); }
         }
