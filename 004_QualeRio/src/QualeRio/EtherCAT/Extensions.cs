@@ -554,11 +554,9 @@ namespace QualeRio.EtherCAT
                 byte index = 0;
                 int offset = sizeof(byte) * 2;
 
+                // Byte 0 counts the records written below, from byte 2 on: one for each enabled
+                // sync manager of type 0 or 1 that has PDOs.
                 slave.slaveCfg.PdoAssData[0] = 0;
-                // Byte 0 holds the number of enabled sync managers of type 0 or 1 that actually
-                // have PDOs. Their records follow from byte 2 on.
-                slave.slaveCfg.PdoAssData[0] = (byte)slave.smInfo.Attr.ToList().Select((x, i) => new { x, i }).Count(p => p.x.Enable &&
-                    ((p.x.Type == 0 && slave.pdoInfo.Rx.Any(r => r.IsSm && r.SmIdx == p.i)) || (p.x.Type == 1 && slave.pdoInfo.Tx.Any(t => t.IsSm && t.SmIdx == p.i))));
                 
                 foreach (var item in slave.smInfo.Attr)
                 {
@@ -622,6 +620,7 @@ namespace QualeRio.EtherCAT
                             // move the next record to 2 + 2 + 6 = 10.
                             offset += sizeof(byte) * 2;
                             offset += obj.NumAssVals * sizeof(ushort);
+                            slave.slaveCfg.PdoAssData[0]++;
                         }
                     }
 
