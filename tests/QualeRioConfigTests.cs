@@ -199,6 +199,16 @@ namespace Tests
                 Assert.Equal(6, servo.slaveCfg.SM[2].Len);
                 ConfigDownload(cfg);
                 Assert.Equal(new[] { 0x60400010, 0x607A0020 }, Drivers.EcatConfig.Of("EtherCAT", 0).Entries(0, 0x1600));
+                // its input PDO unassigned from SM 3; with SM 3 selected, the I/O module (two sync managers) lists its own PDOs
+                pd.SmIndex = 3;
+                Form.Get<ListView>(pd, "lvwPdoAssign").Items[0].Checked = false;
+                ConfigPick(cfg, 4);
+                Assert.Equal(new[] { "Outputs", "Inputs" }, Form.Get<ListView>(pd, "lvwPdoList").Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text));
+                // the drive's assignment bytes count only the record written
+                ConfigDownload(cfg);
+                ass = Drivers.EcatConfig.Of("EtherCAT", 0).Slaves[0].PdoAssData;
+                Assert.Equal(new byte[] { 1, 0, 2, 1, 0x00, 0x16 }, ass.Take(6));
+                Assert.All(ass.Skip(6), b => Assert.Equal(0, b));
 
                 ConfigPick(cfg, 4);
                 pd.SmIndex = 0;
@@ -208,44 +218,6 @@ namespace Tests
                 Assert.Equal("Can not edit : Fixed PDO", refused);
             }
             finally { ConfigRestore(kept); }
-        }
-
-        // Process Data: the servo drive's input PDO unassigned from SM 3; Download's assignment bytes count only the record written.
-        [Fact]
-        public void ProcessData_InputPdoUnassigned_AssignmentCountsOnlyTheWrittenRecord()
-        {
-            var kept = QualeRio.LazySingleTone<SlaveManager>.t.CopyTo();
-            var cfg = OpenConfigOfTheNetwork();
-            try
-            {
-                ConfigButton(cfg, "rbBtnProcessData");
-                var pd = cfg.formProcessData;
-                ConfigPick(cfg, 0);
-                pd.SmIndex = 3;
-                Form.Get<ListView>(pd, "lvwPdoAssign").Items[0].Checked = false;
-                ConfigDownload(cfg);
-                var ass = Drivers.EcatConfig.Of("EtherCAT", 0).Slaves[0].PdoAssData;
-                Assert.Equal(new byte[] { 1, 0, 2, 1, 0x00, 0x16 }, ass.Take(6));
-                Assert.All(ass.Skip(6), b => Assert.Equal(0, b));
-            }
-            finally { ConfigRestore(kept); }
-        }
-
-        // Process Data: a drive's sync manager 3 selected, then an I/O module (two sync managers) picked: its own PDOs are listed.
-        [Fact]
-        public void ProcessData_AfterADrivesSm3_AnIoModuleListsItsOwnPdos()
-        {
-            var cfg = OpenConfigOfTheNetwork();
-            try
-            {
-                ConfigButton(cfg, "rbBtnProcessData");
-                var pd = cfg.formProcessData;
-                ConfigPick(cfg, 0);
-                pd.SmIndex = 3;
-                ConfigPick(cfg, 4);
-                Assert.Equal(new[] { "Outputs", "Inputs" }, Form.Get<ListView>(pd, "lvwPdoList").Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text));
-            }
-            finally { Close("rbBtnConfig"); }
         }
     }
 }
