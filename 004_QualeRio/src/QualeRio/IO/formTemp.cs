@@ -180,9 +180,9 @@ namespace QualeRio.IO
                 {
                     lvwItem.Items.Add("");
                     lvwItem.Items[i].SubItems.Add(info.chList[idx].Name);
+                    lvwItem.Items[i].Tag = info.chList[idx];
                     lvwItem.Items[i].Checked = true;
                     lvwItem.Items[i].SubItems.Add("0");
-                    lvwItem.Items[i].Tag = info.chList[idx];
                     i++;
                 }
             }
@@ -201,15 +201,8 @@ namespace QualeRio.IO
 
         private void lvwItem_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
-            int row = -1;
-            for (int a = 0; a < info.chCount; a++)
-            {
-                if (tvwChList.Nodes[0].Nodes[a].Checked && ++row == e.Item.Index)
-                {
-                    info.chList[a].IsVisible = e.Item.Checked;
-                    break;
-                }
-            }
+            // The row's Tag is its channel, set before the row is checked.
+            ((ChInfo)e.Item.Tag).IsVisible = e.Item.Checked;
         }
 
         private void lvwItem_Click(object sender, EventArgs e)
