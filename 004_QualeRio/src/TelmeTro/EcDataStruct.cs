@@ -143,6 +143,7 @@ namespace TelmeTro
 		public uint LogBitAddr;
 
 		[FieldOffset(4)]
+		[MarshalAs(UnmanagedType.U1)]
 		public bool InvertLogic;
 
 		[FieldOffset(5)]
