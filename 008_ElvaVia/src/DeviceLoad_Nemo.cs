@@ -81,6 +81,7 @@ namespace ElvaVia
 
             for (int i = 0; i < devCount; i++)
             {
+                AppState.loadingDeviceType = deviceType;
                 int nodeCount = 0;
                 int axesMap = 0;
                 string name = string.Empty;
@@ -163,7 +164,7 @@ namespace ElvaVia
                             int aiNum = 0;
                             int aoNum = 0;
                             // From here on, logs and new sub-devices are tagged with the node
-                            // type. This persists for later boards and the final log.
+                            // type. This persists for the rest of this board and its final log.
                             AppState.loadingDeviceType = deviceType + 20;
                             Info_Dev_NEMO subDev = new Info_Dev_NEMO(name1, AppState.loadingDeviceType, devIDs[i]);
                             subDev.parent = dev;
