@@ -137,6 +137,18 @@ namespace ElvaVia.GCode
                             case 103: return RunBlock_G103(words);
                             case 104: return RunBlock_G104(words);
                             case 105: return RunBlock_G105(words);
+                            case 4  : return RunBlock_G04(words);
+                            case 17 : return RunBlock_G17();
+                            case 18 : return RunBlock_G18();
+                            case 19 : return RunBlock_G19();
+                            case 59 : return RunBlock_G59(words);
+                            case 90 : return RunBlock_G90(words);
+                            case 91 : return RunBlock_G91();
+                            case 94 : return RunBlock_G94(words);
+                            case 95 : return RunBlock_G95(words);
+                            case 96 : return RunBlock_G96(words);
+                            case 97 : return RunBlock_G97(words);
+                            default : return ErrorCode.UNKNOWN_GCODE;
                         }
                         break;
                 }
@@ -183,11 +195,12 @@ namespace ElvaVia.GCode
         {
             GSource gSource = new GSource();
             compileErrorList.Clear();
-            if(!File.Exists(filePath)) compileErrorList.Add(line, ErrorCode.INVALID_FILE);
+            if(!File.Exists(filePath)) { compileErrorList.Add(line, ErrorCode.INVALID_FILE); return ErrorCode.COMPILE_ERROR; }
 
             string s = File.ReadAllText(filePath);
             if(string.IsNullOrEmpty(s))                 return ErrorCode.EMPTY_FILE;
-            else if(compileErrorList.Count > 0)         return ErrorCode.COMPILE_ERROR;
+            GetBlockList(s, gSource.blockList);
+            if(compileErrorList.Count > 0)              return ErrorCode.COMPILE_ERROR;
             else if(gSource.blockList.Count == 0) return ErrorCode.EMPTY_BLOCK;
             
             gSource.blockCount = gSource.blockList.Count;
@@ -212,7 +225,7 @@ namespace ElvaVia.GCode
                 if(isCommentBlock && !blockSource.Contains("*/")) continue;
                 if(blockSource.StartsWith("//")) continue;
 
-                if(blockSource.Contains("/*"))  { isCommentBlock = true;  blockSource = blockSource.Substring(0, blockSource.IndexOf("/")); }
+                if(blockSource.Contains("/*"))  { isCommentBlock = !blockSource.Substring(blockSource.IndexOf("/*")).Contains("*/");  blockSource = blockSource.Substring(0, blockSource.IndexOf("/")); }
                 if(blockSource.Contains("*/"))  { isCommentBlock = false; blockSource = blockSource.Substring(blockSource.IndexOf("/") + 1, blockSource.Length - blockSource.IndexOf("/") - 1);     }
                 if(string.IsNullOrEmpty(blockSource)) continue;
 
@@ -228,6 +241,7 @@ namespace ElvaVia.GCode
 
                 if(regex_Axis.IsMatch(block.words[0].code.ToString()))
                 {
+                    if(blockList.Count == 0) { compileErrorList.Add(line, ErrorCode.INVALID_PARAM); continue; }
                     Word lastWord = blockList[blockList.Count - 1].words[0];
                     block.words.Insert(0, new Word(){ code = lastWord.code, val = lastWord.val });
                 } 
@@ -302,7 +316,7 @@ namespace ElvaVia.GCode
             string no = string.Empty;
             if(words.Length > 1 && words[1][0].Equals('F'))
             {
-                no = regex_str.Replace(words[1], "");
+                no = regex_no.Replace(words[1], "");
                 workSpeedRatio = Double.Parse(no);
                 WelredexSys.LmxSetNextItemId(mapIndex, lmCount++);
                 foreach(Info_Axis axis in WelredexSys.Motion.axisList)
@@ -322,7 +336,7 @@ namespace ElvaVia.GCode
             string no = string.Empty;
             if(words.Length > 1 && words[1][0].Equals('F'))
             {
-                no = regex_str.Replace(words[1], "");
+                no = regex_no.Replace(words[1], "");
                 workSpeed = Double.Parse(no);
                 WelredexSys.LmxSetNextItemId(mapIndex, lmCount++);
                 foreach(Info_Axis axis in WelredexSys.Motion.axisList)
@@ -342,7 +356,7 @@ namespace ElvaVia.GCode
             string no = string.Empty;
             if(words.Length > 1 && words[1][0].Equals('F'))
             {
-                no = regex_str.Replace(words[1], "");
+                no = regex_no.Replace(words[1], "");
                 workSpeedRatio_Ix = Double.Parse(no);
                 WelredexSys.LmxSetNextItemId(mapIndex, lmCount++);
                 WelredexSys.IxSetSpeedPattern(mapIndex, 0, ixSpeedMode, workSpeedRatio_Ix, 100, 100, ref errorCode);   
@@ -358,7 +372,7 @@ namespace ElvaVia.GCode
             string no = string.Empty;
             if(words.Length > 1 && words[1][0].Equals('F'))
             {
-                no = regex_str.Replace(words[1], "");
+                no = regex_no.Replace(words[1], "");
                 workSpeed_Ix = Double.Parse(no);
                 WelredexSys.LmxSetNextItemId(mapIndex, lmCount++);
                 WelredexSys.IxSetSpeedPattern(mapIndex, 1, ixSpeedMode, workSpeed_Ix, workSpeed_Ix * 10, workSpeed_Ix * 10, ref errorCode);   
@@ -450,6 +464,7 @@ namespace ElvaVia.GCode
             string name = string.Empty;
             string no = string.Empty;
             if(words.Length > 2) return ErrorCode.WORDS_TOO_MUCH;
+            if(words.Length < 2) return ErrorCode.INVALID_PARAM;
             if(ParamCheck_Int(words) != ErrorCode.ERROR_NONE) return ErrorCode.PARSING_FAILED_TO_INT;
 
             ixSpeedMode = (int)Char.GetNumericValue(words[1][1]);
@@ -846,8 +861,7 @@ namespace ElvaVia.GCode
             if(!isSeconds && words[1][0] != 'P') return ErrorCode.INVALID_PARAM;
 
             string no = regex_no.Replace(words[1], "");
-            int ms = int.Parse(no);
-            if(isSeconds) ms *= 1000;
+            int ms = (int)(Double.Parse(no) * (isSeconds ? 1000 : 1));
 
             WelredexSys.LmDelay(lmIndex, ms);
             return ErrorCode.ERROR_NONE;
@@ -916,8 +930,8 @@ namespace ElvaVia.GCode
 
         private int remCount            = 0;
 
-        private Regex regex_str = new Regex(@"\d");
-        private Regex regex_no = new Regex(@"\D");
+        private Regex regex_str = new Regex(@"[\d.+\s-]");
+        private Regex regex_no = new Regex(@"[^\d.+-]");
         private Regex regex_cmd = new Regex(@"[a-z]");
         private uint line = 0;
         public Dictionary<uint, ErrorCode> compileErrorList = new Dictionary<uint, ErrorCode>();
