@@ -1302,11 +1302,10 @@ namespace ElvaVia
             {
                 try
                 {
-                    // The incoming value is sent as the input mode and the cached reverse flag is
-                    // resent unchanged, yet the cache records the value as the reverse flag. So
-                    // the device and the cache can disagree after this setter.
-                    errorCode = SafeNativeMethods.PmCfgSetInMode(motInfo.ID, info.nodeID, ID, value, isReverse[0]);
-                    Log.Add(new LogInfo(axisName, "PmCfgSetInMode", string.Format("deviceID = {0}. nodeID = {1}. inMode = {2}. isReverse[0] = {3}", motInfo.ID, info.nodeID, value, isReverse[0]), errorCode, LogLevel.CMD));
+                    // The input mode is resent from the cache so that only the reverse flag
+                    // changes.
+                    errorCode = SafeNativeMethods.PmCfgSetInMode(motInfo.ID, info.nodeID, ID, mode_Input[0], value);
+                    Log.Add(new LogInfo(axisName, "PmCfgSetInMode", string.Format("deviceID = {0}. nodeID = {1}. inMode = {2}. isReverse[0] = {3}", motInfo.ID, info.nodeID, mode_Input[0], value), errorCode, LogLevel.CMD));
                     if (errorCode == 0) isReverse[0] = value;
                 }
                 catch (Exception ex) { Log.Add(new LogInfo(axisName, "isReverse_Set", ex)); }
