@@ -149,14 +149,15 @@ namespace ElvaVia {
         public override double MinSpeed { get; }
         /// <summary>
         /// On every read, the getter moves the cached state into the history slot and then queries
-        /// the controller. It returns the cached state in slot 0, and only that setter changes slot
-        /// 0. The log entry is written only when the controller's answer differs from the cache.
+        /// the controller. It returns slot 0, which is refreshed from the controller's answer when
+        /// the query succeeds. The log entry is written only when the controller's answer differs from the cache.
         /// </summary>
         public override bool IsServoOn {
             get {
                 servoOnState[1] = servoOnState[0];
                 errorCode = SafeNativeMethods.PmGnGetServoOn(motInfo.ID, NodeID, ID, ref tempServoOn);
                 if (servoOnState[0] != (tempServoOn == 1)) Log.Add(new LogInfo(axisName, "PmGnGetServoOn", string.Format("deviceID : {0}. nodeID : {1}. axisID : {2}. isOn : {3} → {4}", motInfo.ID,  NodeID, ID, servoOnState[1],tempServoOn == 1), errorCode, LogLevel.ALL));
+                if (errorCode == 0) servoOnState[0] = tempServoOn == 1;
                 return servoOnState[0];
             }
             // The command is sent first. The cache shifts only when errorCode is 0, so a rejected
