@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -139,7 +140,7 @@ namespace ElvaVia
 
         /// <summary>
         /// Returns the driver's result code, where 0 means success. If the native call throws, the
-        /// return value is whatever errorCode held from an earlier call, and nothing is logged.
+        /// exception is logged and a nonzero code derived from it is returned.
         /// </summary>
         public int AdvFwSetFwuBit(int isAnswer, int value)
         {
@@ -151,8 +152,10 @@ namespace ElvaVia
 
                 return errorCode;
             }
-            catch
+            catch (Exception ex)
             {
+                Log.Add(new LogInfo(Name, "AdvFwSetFwuBit", ex));
+                errorCode = Marshal.GetHRForException(ex);
                 return errorCode;
             }
         }
@@ -178,7 +181,8 @@ namespace ElvaVia
         }
 
         /// <summary>
-        /// Same error and logging rule as AdvFwSetFwuBit.
+        /// Same logging rule as AdvFwSetFwuBit. If the native call throws, the errorCode from an
+        /// earlier call is returned and nothing is logged.
         /// </summary>
         public int AdvFwSetBootFlag(int value)
         {
@@ -214,7 +218,7 @@ namespace ElvaVia
 
         /// <summary>
         /// isEnable is passed through unchanged to the driver. The result code is returned, with
-        /// the same rule on exceptions as the other firmware calls.
+        /// the same rule on exceptions as AdvFwSetBootFlag.
         /// </summary>
         public int AdvFwUpdateMode(int isEnable)
         {
@@ -246,8 +250,10 @@ namespace ElvaVia
 
                 return errorCode;
             }
-            catch
+            catch (Exception ex)
             {
+                Log.Add(new LogInfo(Name, "AdvFwDnFrame", ex));
+                errorCode = Marshal.GetHRForException(ex);
                 return errorCode;
             }
         }
