@@ -37,10 +37,6 @@ namespace ElvaVia
         {
             int fwVerMs = 0, fwVerLs = 0;
 
-            // The subclass read runs first. The switch below then reads the version again for the
-            // known device types.
-            ReadFwVersionInfo(ref fwVerMs, ref fwVerLs);
-
             switch (this.DeviceType)
             {
                 case DevType.RTEX:
@@ -59,11 +55,13 @@ namespace ElvaVia
                     errorCode = WelredexMLink2.SafeNativeMethods.AdvFwGetVersion(this.ID, ref fwVerMs, ref fwVerLs);
                     break;
 
-                // Unknown device types return without updating the version strings or writing to
-                // the log.
+                // Unknown device types rely on the subclass read below.
                 default:
-                    return;
+                    break;
             }
+
+            // The subclass read runs after the driver read, so an override supplies the version.
+            ReadFwVersionInfo(ref fwVerMs, ref fwVerLs);
 
             this.ver_Fw = String.Format("{0}.{1}.{2}.{3}", fwVerMs & 0xFFFF, fwVerMs >> 16 & 0xFFFF, fwVerLs & 0xFFFF, fwVerLs >> 16 & 0xFFFF);
             this.tempVer_FW = String.Format("{0:00}.{1:00}.{2:00}.{3:00}", fwVerMs & 0xFFFF, fwVerMs >> 16 & 0xFFFF, fwVerLs & 0xFFFF, fwVerLs >> 16 & 0xFFFF);
