@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -122,16 +123,19 @@ namespace ElvaVia
         /// <param name="isAnswer">1 : Answer Mode. 0 : Command Mode</param>
         public int AdvFwSetFwuBit(int isAnswer, int value)
         {
-            // The firmware wrappers below never throw. If the native call or logging fails, they
-            // return the last errorCode, which may still belong to the previous call.
+            // The firmware wrappers below do not rethrow. If the native call or logging throws, this
+            // one and AdvFwDnFrame log the exception and return a nonzero code derived from it; the
+            // others return the last errorCode, which may still belong to the previous call.
             try
             {
                 errorCode = SafeNativeMethods.AdvFwSetFwuBit(this.ID, isAnswer, value);
                 Log.Add(new LogInfo(Name, "AdvFwSetFwuBit", String.Format("deviceID : {0}. isAnswer : {1}. Value : {2}", this.ID, isAnswer, value), errorCode, LogLevel.CMD));
                 return errorCode;
             }
-            catch
+            catch (Exception ex)
             {
+                Log.Add(new LogInfo(Name, "AdvFwSetFwuBit", ex));
+                errorCode = Marshal.GetHRForException(ex);
                 return errorCode;
             }
         }
@@ -204,8 +208,10 @@ namespace ElvaVia
                 Log.Add(new LogInfo(Name, "AdvFwDnFrame", String.Format("deviceID : {0}. frameType : {1}, frameSize : {2}", this.ID, frameType, frameSize), errorCode, LogLevel.CMD));
                 return errorCode;
             }
-            catch
+            catch (Exception ex)
             {
+                Log.Add(new LogInfo(Name, "AdvFwDnFrame", ex));
+                errorCode = Marshal.GetHRForException(ex);
                 return errorCode;
             }
         }
