@@ -141,7 +141,8 @@ namespace ElvaVia
         public void LmStop(int lmIndex)
         {
             // 실행 중인 List Motion Stop동작.
-            SafeNativeMethods.cemLmStop(lmIndex, 0, 1, 1); // cemLmStop(int lmIndex, int stopMode, int clearMode, int nextMotionClear)
+            errorCode = SafeNativeMethods.cemLmStop(lmIndex, 0, 1, 1); // cemLmStop(int lmIndex, int stopMode, int clearMode, int nextMotionClear)
+            Log.Add(new LogInfo(lmIndex.ToString(), @"cemLmStop", errorCode, LogLevel.CMD));
             // stopMode(0 : 감속정지, 1 : 급정지, 2 : 기구 원점 검색 정지), clearMode(0 : 연계모션 클리어 하지 않음, 1 : 연계모션 클리어), nextMotionClear(Motor0 : 연계 모션 클리어 하지 않음, 1 : 연계 모션 클리어)
         }
 
