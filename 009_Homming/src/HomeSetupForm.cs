@@ -7,15 +7,15 @@ namespace Homming
 	public partial class HomeSetupForm : Form
 	{
 		/// <summary>
-		/// These fields are static, so every open instance of this form shares one set of values,
-		/// and the last constructor call decides the axis.
+		/// Each open instance of this form keeps its own values, for the axis given to its
+		/// constructor.
 		/// </summary>
-		static int nAxis = 0;
-		static int nHomeMode = 0, nHomeClearMode = 0, nOrgLogic = 0, nEzLogic = 0, nEzCount = 0, nErrOut = 0;
-		static double fEscDist = 0.0, fOffDist = 0.0;
+		int nAxis = 0;
+		int nHomeMode = 0, nHomeClearMode = 0, nOrgLogic = 0, nEzLogic = 0, nEzCount = 0, nErrOut = 0;
+		double fEscDist = 0.0, fOffDist = 0.0;
 
-		static int nSpeedMode = 2;
-		static double fWorkSpeed = 0, fRvSpeed = 0, fAcceleration = 0, fDeceleration = 0;
+		int nSpeedMode = 2;
+		double fWorkSpeed = 0, fRvSpeed = 0, fAcceleration = 0, fDeceleration = 0;
 
 		public HomeSetupForm(int p_nAxis)
 		{
