@@ -35,13 +35,12 @@ namespace BelteNo
 		cmMS_Triangle,
 		cmMS_SymbolX,
 		/// <summary>
-		/// cmMS_SymbolCross, cmMS_Asterisk and cmMS_None all hold 5, so code cannot tell them apart
-		/// once stored. A switch cannot have a case for more than one of them, and ToString or
-		/// Enum.GetName returns a single name for all three.
+		/// cmMS_SymbolCross, cmMS_Asterisk and cmMS_None are 5, 6 and 7, the numbers the control
+		/// takes for them, as in the native graph library's eCgMarkerStyle (003_ComiControl).
 		/// </summary>
 		cmMS_SymbolCross = 5,
-		cmMS_Asterisk = 5,
-		cmMS_None = 5,
+		cmMS_Asterisk = 6,
+		cmMS_None = 7,
 	}
 
 	/// <summary>
