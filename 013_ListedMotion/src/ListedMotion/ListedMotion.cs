@@ -430,6 +430,7 @@ namespace ListedMotion
 				if( CMDLL.cmmLmIsDone( LM_MAP_IDX, ref isdone ) != 0 || isdone != 0 )
 				{
 					s = "Not active";
+					isdone = 1;
 				}
 				else
 				{
@@ -439,7 +440,7 @@ namespace ListedMotion
                     s = "SEQ #" + (idx+1).ToString();
                 }
 
-				ss = lblSeqIdx.Text;
+				ss = g_sSeq;
                 
 				if( ss != s )
 				{
