@@ -212,6 +212,8 @@ namespace IxLinear
 			}
 
 			// Mst
+			if (!IsNumber(txtXAxisPos.Text) || !IsNumber(txtYAxisPos.Text)) return;
+
 			if (Convert.ToDouble(txtXAxisPos.Text) >= Convert.ToDouble(txtYAxisPos.Text))
 			{
 				txtMstAxisCompare.Text = "Master 축은 X 축입니다.";
@@ -301,6 +303,17 @@ namespace IxLinear
 			if (nXAxis == nYAxis)
 			{
 				MessageBox.Show("Error: X and Y axes must be different from each other!", "Error",
+								MessageBoxButtons.OK, MessageBoxIcon.Error);
+				btnGo.Enabled = true;
+				return;
+			}
+
+			bool bValid = rdoVecSpdMode.Checked
+				? (IsNumber(txtVecVelSpd.Text) && IsNumber(txtVecAccSpd.Text) && IsNumber(txtVecDecSpd.Text))
+				: (IsNumber(txtMstVelSpd.Text) && IsNumber(txtMstAccSpd.Text) && IsNumber(txtMstDecSpd.Text));
+			if (!bValid || !IsNumber(txtXAxisPos.Text) || !IsNumber(txtYAxisPos.Text))
+			{
+				MessageBox.Show("Error: Speed and position values must be numbers!", "Error",
 								MessageBoxButtons.OK, MessageBoxIcon.Error);
 				btnGo.Enabled = true;
 				return;
@@ -409,6 +422,12 @@ namespace IxLinear
 			}
 		}
 
+
+		private bool IsNumber(string strText)
+		{
+			double fValue;
+			return double.TryParse(strText, out fValue);
+		}
 
 		private int m_nNumWorkCh = 2;
 		private int m_nOpMode = 0;
