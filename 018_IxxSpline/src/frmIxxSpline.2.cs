@@ -45,15 +45,23 @@ namespace IxxSpline
 			// it.
 			btnMoveStart.Enabled = false;
 
+			if (!Information.IsNumeric(txtPrecision.Text)) {
+				btnMoveStart.Enabled = true;
+				return;
+			}
 			nPrecision = (int)Math.Round(Conversion.Int(Conversions.ToDouble(txtPrecision.Text)));
+			if (nPrecision < 1) {
+				btnMoveStart.Enabled = true;
+				return;
+			}
 
 			if (!(Information.IsNothing(g_fPosXList) | Information.IsNothing(g_fPosYList))) {
 
 				// With precision 10, 5 * 10 gives 50 spline points.
 				nArrSize = Convert.ToInt32(MAX_ARRSIZE * nPrecision);
 
-				// The buffers hold nArrSize + 1 entries, but only 0 to nArrSize - 1 are sent. A
-				// precision of 0 makes index nArrSize - 1 equal -1 below, which throws.
+				// The buffers hold nArrSize + 1 entries, but only 0 to nArrSize - 1 are sent. The
+				// precision is at least 1 here, so index nArrSize - 1 below is never negative.
 				fPosXBuf = new double[nArrSize + 1];
 				fPosYBuf = new double[nArrSize + 1];
 
