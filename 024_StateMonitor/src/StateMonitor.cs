@@ -495,11 +495,13 @@ namespace StateMonitor
         private void btnARMReset_MouseDown(object sender, MouseEventArgs e)
         {
             pbxALMR.BackColor = System.Drawing.Color.Blue;
+
+            Shared.CMDLL.cmmGnSetAlarmRes(cmbAxis.SelectedIndex, 1);
         }
 
         /// <summary>
-        /// The reset is sent only on mouse release. While the button is held, the ALMR lamp stays
-        /// blue.
+        /// The reset signal goes on at press and off on release, so it is held as long as the
+        /// button, as in frmStateMonitor. While the button is held, the ALMR lamp stays blue.
         /// </summary>
         private void btnARMReset_MouseUp(object sender, MouseEventArgs e)
         {
