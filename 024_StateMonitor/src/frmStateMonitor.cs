@@ -2080,6 +2080,7 @@ namespace StateMonitor
 			// it, because the poll updates lamps 0 to 16 only. 0xff0000 in OLE order is blue,
 			// shown while the button is held down.
 			shpLed[17].BackColor = ColorTranslator.FromOle(0xff0000);
+			Cmmsdk.cmmGnSetAlarmRes(g_nAxis, 1);
 		}
 		private void btnARMReset_MouseUp(object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
 		{
@@ -2088,10 +2089,11 @@ namespace StateMonitor
 			float X = Convert.ToSingle(Microsoft.VisualBasic.Compatibility.VB6.Support.PixelsToTwipsX(eventArgs.X));
 			float Y = Convert.ToSingle(Microsoft.VisualBasic.Compatibility.VB6.Support.PixelsToTwipsY(eventArgs.Y));
 			shpLed[17].BackColor = ColorTranslator.FromOle(0xc0c0c0);
-			// The reset is sent on release, after the lamp goes back to grey. MouseUp is raised on
-			// this button for any mouse button, and also when the pointer is released outside it.
-			// Space or Enter raise only Click, which has no handler here, so the keyboard does not
-			// send the reset.
+			// The reset signal, turned on at press, is turned off here on release, after the lamp
+			// goes back to grey. MouseDown and MouseUp are raised on this button for any mouse
+			// button, and MouseUp also when the pointer is released outside it, so the signal does
+			// not stay on. Space or Enter raise only Click, which has no handler here, so the
+			// keyboard does not send the reset.
 			Cmmsdk.cmmGnSetAlarmRes(g_nAxis, 0);
 		}
 		private void btnERCOut_Click(object eventSender, System.EventArgs eventArgs)
