@@ -60,8 +60,8 @@ namespace SxMotion
 
 			filename = path + "\\" + "Default.cme2";
 
-			// A nonzero return means failure. Even after a failed load, the code below still reads
-			// the defined axis count and switches those servos on.
+			// A nonzero return means failure. After a failed load or an axis count mismatch,
+			// no servo is switched on.
 			bool bError = Shared.CMDLL.cmmGnInitFromFile(filename) != 0;
 			if (bError)
 			{
@@ -86,6 +86,9 @@ namespace SxMotion
 					MessageBox.Show("현재 장착되어 있는 모션 축 수가 정의된 축 수와 일치하지 않습니다", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 			}
+
+			if (bError)
+				return;
 
 			// get number of defined axis
 			int nCount = 0;
@@ -700,7 +703,13 @@ namespace SxMotion
 				if(SELOPMODE == 1)
 				{
 					// Gets the move distance
-					double fDist = System.Convert.ToDouble(txtDist.Text);
+					double fDist;
+					if(!double.TryParse(txtDist.Text, out fDist))
+					{
+						btnPlus.Enabled = true;
+						btnMinus.Enabled = true;
+						return;
+					}
 					// The minus button passes direction 1, which is turned into a negative
 					// distance. For example, a distance of 10000 moves -10000 on Move (-) and
 					// +10000 on Move (+).
@@ -716,8 +725,13 @@ namespace SxMotion
 				else if(SELOPMODE == 2)
 				{
 					// Gets the target posision
-					double fPos1 = System.Convert.ToDouble(txtPos1.Text);
-					double fPos2 = System.Convert.ToDouble(txtPos2.Text);
+					double fPos1, fPos2;
+					if(!double.TryParse(txtPos1.Text, out fPos1) || !double.TryParse(txtPos2.Text, out fPos2))
+					{
+						btnPlus.Enabled = true;
+						btnMinus.Enabled = true;
+						return;
+					}
 
 					// Reads target coordinates.
 					double fRelDist = (nDirection == 1 ? fPos1 : fPos2);
@@ -768,7 +782,7 @@ namespace SxMotion
 
 				// Names are read for the axis count returned by the device load, which can differ
 				// from the count in the configuration file. InitMotionDevices warns about that
-				// mismatch but goes on anyway.
+				// mismatch and switches no servo on, but the list is still filled.
 				for(int i=0;i < nAvailAxis;i++)
 				{
 					// Gets the axis name and add to the Axis list box.
