@@ -48,10 +48,12 @@ namespace Tests
             Assert.Equal(1, Sim.Read().Axes[1].ErcOutCount);
             Assert.Equal(6, Sim.Read().Axes[1].Mio[24]);
             Cmmsdk.cmmGnSetAlarmRes(1, 1);
+            Sim.SetSensor(1, Sim.MIO_ALM, true);
             Form.Call(f, "btnARMReset_MouseDown", Press);
             Assert.Equal(Color.Blue.ToArgb(), f.shpLed[17].BackColor.ToArgb());
             Form.Call(f, "btnARMReset_MouseUp", Press);
             Assert.Equal(0, Sim.Read().Axes[1].AlarmRes);
+            Assert.Equal(0, Sim.Read().Axes[1].Sensors & 1 << Sim.MIO_ALM);
         }
 
         // The poll shows servo, motion state, positions, speeds and one lamp per MIO bit (ALM red, others green).
@@ -92,6 +94,10 @@ namespace Tests
             Sim.SetSensor(1, Sim.MIO_ALM, true);
             Form.Call(f, "timer1_Tick");
             Assert.Equal(Color.Red, Form.Get<Control>(f, "pbxALM").BackColor);
+            Form.Call(f, "btnARMReset_MouseDown", Press);
+            Form.Call(f, "btnARMReset_MouseUp", Press);
+            Form.Call(f, "timer1_Tick");
+            Assert.Equal(Color.Silver, Form.Get<Control>(f, "pbxALM").BackColor);
         }
 
         static int Unused;
