@@ -159,6 +159,7 @@ namespace QualeRio
 					// before the first refresh.
 					WelredexDx.SafeNativeMethods.DX_CntStart(hDevice, m);
 				}
+				pgParam = new CntParameter_SDLXDX();
 				overflowClearToolStripMenuItem.Visible = false;
 				break;
 			}
@@ -956,7 +957,7 @@ namespace QualeRio
 		}
 
 		/// <summary>
-		/// Model used for DAQ_LX. It has no filter or edge entries, so the reflection checks skip
+		/// Model used for DAQ_LX and DAQ_DX. It has no filter or edge entries, so the reflection checks skip
 		/// them.
 		/// </summary>
 		private class CntParameter_SDLXDX
