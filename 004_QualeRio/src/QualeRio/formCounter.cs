@@ -354,7 +354,7 @@ namespace QualeRio
 				{
 					for (int i = 0; i < tvwChList.SelectedNodes.Count; i++)
 					{
-						chList[tvwChList.SelectedNodes[i].Index].FilterFreq = (int)Enum.Parse(typeof(Item.Edge), text);
+						chList[tvwChList.SelectedNodes[i].Index].EdgeMode = (uint)(Item.Edge)Enum.Parse(typeof(Item.Edge), text);
 					}
 					break;
 				}
