@@ -384,6 +384,7 @@ namespace QualeRio.IO
             | System.Windows.Forms.AnchorStyles.Right)));
             this.rtbReceive.BackColor = System.Drawing.Color.White;
             this.rtbReceive.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.rtbReceive.ContextMenuStrip = this.cmsMenu;
             this.rtbReceive.DetectUrls = false;
             this.rtbReceive.ForeColor = System.Drawing.SystemColors.WindowText;
             this.rtbReceive.Location = new System.Drawing.Point(3, 3);

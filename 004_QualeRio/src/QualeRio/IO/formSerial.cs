@@ -81,9 +81,8 @@ namespace QualeRio.IO
                     for (int i = 0; i < AppSetup.t.platforms.cEIP.SerialModuleCount * 4; i++)
                     {
                         // With an "IP" device present the cEIP channels are numbered from 01;
-                        // without one every entry is shown as COM00. Two modules give eight
-                        // entries, four per module.
-                        ports.Add(String.Format("[Node {0:00}] COM{1:00}", this.node, flag ? i + 1 : 0));
+                        // without one from 00. Two modules give eight entries, four per module.
+                        ports.Add(String.Format("[Node {0:00}] COM{1:00}", this.node, flag ? i + 1 : i));
                     }
                 }
             }
@@ -173,6 +172,7 @@ namespace QualeRio.IO
                 case "Stop Bit": stopBit = EnumHelper.ToEnum<StopBits>(value); break;
                 case "Parity Bit": parityBit = EnumHelper.ToEnum<Parity>(value); break;
                 case "HandShake": handshake = EnumHelper.ToEnum<Handshake>(value); break;
+                case "\t\tSerialType": serialType = (int)EnumHelper.ToEnum<SerialType>(value); break;
                 case "TextZoom":
                     textZoom = Convert.ToInt32(value);
                     this.rtbReceive.ZoomFactor = textZoom;
@@ -267,6 +267,18 @@ namespace QualeRio.IO
 
         private void btnConnect_Click(object sender, EventArgs e)
         {           
+            // A port left as the grid preselected it was never reported by a change, so its open
+            // path is read from the entry here, as pgSetup_PropertyValueChanged does.
+            if (deviceType == SerialDeviceType.NONE && pgParam.ComPort != null)
+            {
+                string entry = pgParam.ComPort;
+                if (!entry.Contains("Node")) deviceType = SerialDeviceType.COM;
+                else if (int.TryParse(entry.Substring(entry.IndexOf("]") - 2, 2), out node))
+                {
+                    deviceType = SerialDeviceType.cEIP;
+                    int.TryParse(entry.Substring(entry.Length - 2, 2), out ch);
+                }
+            }
             switch (deviceType)
             {
                 case SerialDeviceType.COM:
@@ -286,6 +298,7 @@ namespace QualeRio.IO
                             Port.Open();
 
                             IsOpen = true;
+                            comPort = f.ArrayFind(Item.comPort, pgParam.ComPort, false);
                             Mode = FormMode.State;
                             formName = pgParam.ComPort.ToString();
                             this.Text = formName;
