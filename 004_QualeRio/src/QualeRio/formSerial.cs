@@ -225,7 +225,7 @@ namespace QualeRio
         {
             Mode = FormMode.Setup;
 
-            // comPort is an index into Item.comPort, saved after a networked open, so the grid
+            // comPort is an index into Item.comPort, saved after a successful open, so the grid
             // reselects the same entry. Index 0 is the first listed port.
             pgParam.ComPort = Item.comPort[comPort];
             pgParam.BaudRate = baudRate;
@@ -333,6 +333,11 @@ namespace QualeRio
                         // parse fails and returns, and ch keeps its previous value.
                         if (!int.TryParse(temp.Substring(temp.IndexOf("]") - 2, 2), out node)) return;
                         if (!int.TryParse(temp.Substring(temp.Length - 2, 2), out ch)) return;
+                    }
+                    break;
+                case "\t\tSerialType":
+                    {
+                        serialType = (int)(SerialType)Enum.Parse(typeof(SerialType), str);
                     }
                     break;
                 case "\tBaud Rate":
@@ -499,9 +504,9 @@ namespace QualeRio
                     for (int i = 0; i < AppSetup.serialModuleCount*4; i++)
                     {
                         // Each serial module adds four channel entries, so serialModuleCount = 2
-                        // adds 8 entries. Channel numbers count from 01 only when the IP entry was
-                        // added; otherwise every entry reads COM00.
-                        l.Add(string.Format("[Node {0:00}] COM{1:00}", node, bAddIP ? i + 1 : 0));
+                        // adds 8 entries. Channel numbers count from 01 when the IP entry was
+                        // added, otherwise from 00.
+                        l.Add(string.Format("[Node {0:00}] COM{1:00}", node, bAddIP ? i + 1 : i));
                     }
                 }
             }
@@ -518,6 +523,18 @@ namespace QualeRio
 
         private void btnConnect_Click(object sender, EventArgs e)
         {
+            // A port left as the grid preselected it was never reported by a change, so its open
+            // path is read from the entry here, as pgSetup_PropertyValueChanged does.
+            if (deviceType == SerialDeviceType.NONE && pgParam.ComPort != null)
+            {
+                string temp = pgParam.ComPort;
+                if (!temp.Contains("Node")) deviceType = SerialDeviceType.COM;
+                else if (int.TryParse(temp.Substring(temp.IndexOf("]") - 2, 2), out node))
+                {
+                    deviceType = SerialDeviceType.cEIP;
+                    int.TryParse(temp.Substring(temp.Length - 2, 2), out ch);
+                }
+            }
             switch(deviceType)
             {
     
@@ -537,6 +554,7 @@ namespace QualeRio
                             {
                                 Port.Open();
                                 IsOpen = true;
+                                comPort = Item.comPort.ArrayFind(pgParam.ComPort);
                                 Mode = FormMode.State;
 
                                 formName = pgParam.ComPort.ToString();
@@ -632,6 +650,7 @@ namespace QualeRio
                         // The builder is cleared so one read never carries text from the previous
                         // read.
                         stringBuilder.Clear();
+                        stringBuilder.EnsureCapacity((int)unreadSize);
                         CEDLL.SafeNativeMethods.cesReadString(node, ch, (int)unreadSize, stringBuilder, ref readSize);
                         tempStr = stringBuilder.ToString();
                         // The buffer can hold more characters than readSize reports, so the text
@@ -1125,6 +1144,7 @@ namespace QualeRio
             this.rtbReceive.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.rtbReceive.BackColor = System.Drawing.Color.White;
             this.rtbReceive.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.rtbReceive.ContextMenuStrip = this.cmsMenu;
             this.rtbReceive.DetectUrls = false;
             this.rtbReceive.ForeColor = System.Drawing.SystemColors.WindowText;
             this.rtbReceive.Location = new System.Drawing.Point(3, 3);
