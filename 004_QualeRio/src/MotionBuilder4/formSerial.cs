@@ -58,7 +58,7 @@ namespace MotionBuilder4
 
         #region Field
         /// <summary>
-        /// Stays NONE until a ComPort choice sets it. In that state, Connect, Disconnect and Send
+        /// Stays NONE until a ComPort choice or Connect sets it. In that state, Disconnect and Send
         /// fall through every case and do nothing.
         /// </summary>
         private SerialDeviceType deviceType = SerialDeviceType.NONE;
@@ -364,7 +364,19 @@ namespace MotionBuilder4
         /// </summary>
         private void btnConnect_Click(object sender, EventArgs e)
         {
-            // Each device kind has its own open path. NONE does nothing.
+            // A port left as the grid preselected it was never reported by a change, so its open
+            // path is read from the entry here, as pgSetup_PropertyValueChanged does.
+            if (deviceType == SerialDeviceType.NONE && pgParam.ComPort != null)
+            {
+                string cs = pgParam.ComPort;
+                if (!cs.Contains("Node")) deviceType = SerialDeviceType.COM;
+                else if (int.TryParse(cs.Substring(cs.IndexOf("]") - 2, 2), out node))
+                {
+                    deviceType = SerialDeviceType.cEIP;
+                    int.TryParse(cs.Substring(cs.Length - 2, 2), out ch);
+                }
+            }
+            // Each device kind has its own open path.
             switch (deviceType)
             {
                 case SerialDeviceType.COM:
@@ -386,6 +398,7 @@ namespace MotionBuilder4
                             Port.Open();
 
                             IsOpen = true;
+                            comPort = Item.ArrayFind(Item.comPort, pgParam.ComPort);
 
                             Mode = FormMode.State;
                             formName = pgParam.ComPort.ToString();
@@ -1453,6 +1466,7 @@ namespace MotionBuilder4
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.rtbReceive.BackColor = System.Drawing.Color.White;
             this.rtbReceive.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.rtbReceive.ContextMenuStrip = this.cmsMenu;
             this.rtbReceive.DetectUrls = false;
             this.rtbReceive.ForeColor = System.Drawing.SystemColors.WindowText;
             this.rtbReceive.Location = new System.Drawing.Point(3, 3);
