@@ -459,6 +459,12 @@ namespace Tests
                 Form.Get<Button>(a, "btnSetup").PerformClick();
                 var sheet = Form.Get<object>(a, "pgParam");
                 Assert.Equal("RS232", sheet.GetType().GetProperty("SerialType").GetValue(sheet).ToString());
+                // a serial type chosen on the grid is the one the port opens with
+                Form.Get<Button>(a, "btnDisconnect").PerformClick();
+                Form.Call(a, "pgSetup_PropertyValueChanged", new PropertyValueChangedEventArgs(new Row("\t\tSerialType", formSerial.SerialType.RS485), null));
+                Form.Get<Button>(a, "btnConnect").PerformClick();
+                Form.Get<Button>(a, "btnSetup").PerformClick();
+                Assert.Equal("RS485", sheet.GetType().GetProperty("SerialType").GetValue(sheet).ToString());
             }
             finally
             {
