@@ -39,6 +39,42 @@ namespace Tests
             Info_Dev sscnet = WelredexSys.Devices.Single(d => d.DeviceType == DevType.SSCNET3);
             Assert.Equal(4, sscnet.Motion.AxisCount);
             Assert.IsType<Info_Axis_SSCNET>(sscnet.Motion.axisList[3]);
+
+            // two boards of a type, each with an I/O node: the second board keeps the board's type, not the node's
+            WelredexSys.devices.Clear();
+            Drivers.Machine.Reset(TempFile("machine.txt", "MLink2 0 4 16 16 2 2 5\nMLink2 1 4 16 16 2 2 5"));
+            try
+            {
+                DeviceLoad_Nemo.T.DeviceLoad(DevType.MLink2);
+                Assert.Equal(new[] { DevType.MLink2, DevType.MLink2 }, WelredexSys.Devices.Where(d => d.parent == null).Select(d => d.DeviceType).ToArray());
+            }
+            finally { Drivers.Machine.Reset(); }
+        }
+
+        // Pulse axes on a node: on MLink3 the input mode and the reverse flag are set apart, each read back from the board;
+        // on RTEX the servo turned off on the board reads back off.
+        [Fact]
+        public void NodePulseAxes_ReadBackWhatTheBoardHolds()
+        {
+            WelredexSys.devices.Clear();
+            List.moduleList.Add(new[] { "ML3", "NMC3", "MLink3" });
+            DeviceLoad_Nemo.T.DeviceLoad(DevType.MLink3);
+            Info_Dev board = WelredexSys.Devices.Single(d => d.DeviceType == DevType.MLink3);
+            var node = new Info_Dev_NEMO("[4] node", DevType.MLink3_Slave, board.ID) { parent = board };
+            var axis = (Info_Axis_MLink3_Pulse)new Info_Mot_MLink3(node, 2, 0, "MC02P", 4).axisList[1];
+            axis.Input_Mode = 2;
+            axis.Input_IsReverse = 1;
+            Assert.Equal(2, axis.Input_Mode);
+            Assert.Equal(1, axis.Input_IsReverse);
+
+            List.moduleList.Add(new[] { "RTX", "NMC1", "RTEX" });
+            DeviceLoad_Nemo.T.DeviceLoad(DevType.RTEX);
+            board = WelredexSys.Devices.Single(d => d.DeviceType == DevType.RTEX);
+            node = new Info_Dev_NEMO("[4] node", DevType.RTEX_Slave, board.ID) { parent = board };
+            var rtex = new Info_Mot_RTEX(node, 2, 0, "MC02P", 4).axisList[1];
+            rtex.IsServoOn = true;
+            WelredexRTEX.SafeNativeMethods.PmGnSetServoOn(board.ID, 4, 1, 0);
+            Assert.False(rtex.IsServoOn);
         }
 
         // Loading Soft EtherCAT: one device whose DI/DO blocks follow the scanned modules.
