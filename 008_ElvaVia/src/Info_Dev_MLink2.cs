@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -120,8 +121,8 @@ namespace ElvaVia
         #region FW downloader
 
         /// <summary>
-        /// Returns the driver's result code. If the native call throws, the errorCode from an
-        /// earlier call is returned and nothing is logged.
+        /// Returns the driver's result code. If the native call throws, the exception is logged and
+        /// a nonzero code derived from it is returned.
         /// </summary>
         public int AdvFwSetFwuBit(int isAnswer, int value)
         {
@@ -133,8 +134,10 @@ namespace ElvaVia
 
                 return errorCode;
             }
-            catch
+            catch (Exception ex)
             {
+                Log.Add(new LogInfo(Name, "AdvFwSetFwuBit", ex));
+                errorCode = Marshal.GetHRForException(ex);
                 return errorCode;
             }
         }
@@ -159,7 +162,8 @@ namespace ElvaVia
         }
 
         /// <summary>
-        /// Same error and logging rule as AdvFwSetFwuBit.
+        /// Same logging rule as AdvFwSetFwuBit. If the native call throws, the errorCode from an
+        /// earlier call is returned and nothing is logged.
         /// </summary>
         public int AdvFwSetBootFlag(int value)
         {
@@ -226,8 +230,10 @@ namespace ElvaVia
 
                 return errorCode;
             }
-            catch
+            catch (Exception ex)
             {
+                Log.Add(new LogInfo(Name, "AdvFwDnFrame", ex));
+                errorCode = Marshal.GetHRForException(ex);
                 return errorCode;
             }
         }
