@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 using WelredexSSCNET3;
 
 namespace ElvaVia
@@ -87,8 +88,9 @@ namespace ElvaVia
 
         #region "Fw Control"
         /// <summary>
-        /// The firmware-control methods return the native error code. When the call throws, they
-        /// return the previous errorCode without logging anything.
+        /// The firmware-control methods return the native error code. When the call throws,
+        /// AdvFwSetFwuBit and AdvFwDnFrame log the exception and return a nonzero code derived from
+        /// it; the others return the previous errorCode without logging anything.
         /// </summary>
         public int AdvFwSetFwuBit(int isAnswer, int value)
         {
@@ -99,8 +101,10 @@ namespace ElvaVia
 
                 return errorCode;
             }
-            catch
+            catch (Exception ex)
             {
+                Log.Add(new LogInfo(Name, @"AdvFwSetFwuBit", ex));
+                errorCode = Marshal.GetHRForException(ex);
                 return errorCode;
             }
         }
@@ -178,8 +182,10 @@ namespace ElvaVia
 
                 return errorCode;
             }
-            catch
+            catch (Exception ex)
             {
+                Log.Add(new LogInfo(Name, @"AdvFwDnFrame", ex));
+                errorCode = Marshal.GetHRForException(ex);
                 return errorCode;
             }
         }
