@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using WelredexRTEX;
 
@@ -125,13 +126,13 @@ namespace MotionBuilder4
                         errorCode = WelredexMLink2.SafeNativeMethods.AdvFwSetFwuBit(deviceID, isAnswer, value);
                         break;
                 }
-                // Both the normal path and the catch return the shared errorCode field, so a
-                // thrown exception comes back as the previous call's result.
+                // A device type with no case returns the shared errorCode as an earlier call left it.
                 return errorCode;
             }
-            catch
+            catch (Exception exp)
             {
-                return errorCode;
+                ucLogView.sLog.Add(Name, "AdvFwSetFwuBit", exp.Message.ToString(), 100, 0);
+                return errorCode = Marshal.GetHRForException(exp);
             }
         }
         /// <summary>
@@ -281,9 +282,10 @@ namespace MotionBuilder4
                 }
                 return errorCode;
             }
-            catch
+            catch (Exception exp)
             {
-                return errorCode;
+                ucLogView.sLog.Add(Name, "AdvFwDnFrame", exp.Message.ToString(), 100, 0);
+                return errorCode = Marshal.GetHRForException(exp);
             }
         }
         /// <summary>
