@@ -403,8 +403,9 @@ namespace QualeRio
         #region Define.FW
 
         /// <summary>
-        /// errorCode is a shared field. For device types not listed here, or when the native call
-        /// throws, the method returns whatever code the last call left behind.
+        /// errorCode is a shared field. For device types not listed here, the method returns
+        /// whatever code the last call left behind; when the native call throws, the exception is
+        /// logged and a nonzero code derived from it is returned.
         /// </summary>
         public int AdvFwSetFwuBit(int isAnswer, int value)
         {
@@ -434,9 +435,10 @@ namespace QualeRio
                 // only by the code itself.
                 return errorCode;
             }
-            catch
+            catch (Exception ex)
             {
-                return errorCode;
+                ucLogView.log.Add(Name, "AdvFwSetFwuBit", ex);
+                return errorCode = System.Runtime.InteropServices.Marshal.GetHRForException(ex);
             }
         }
 
@@ -602,9 +604,10 @@ namespace QualeRio
 
                 return errorCode;
             }
-            catch
+            catch (Exception ex)
             {
-                return errorCode;
+                ucLogView.log.Add(Name, "AdvFwDnFrame", ex);
+                return errorCode = System.Runtime.InteropServices.Marshal.GetHRForException(ex);
             }
         }
 
