@@ -44,6 +44,16 @@ namespace IxLinear
 				return;
 			}
 
+			bool bValid = rdoVecSpdMode.Checked
+				? (IsNumber(txtVecVelSpd.Text) && IsNumber(txtVecAccSpd.Text) && IsNumber(txtVecDecSpd.Text))
+				: (IsNumber(txtMstVelSpd.Text) && IsNumber(txtMstAccSpd.Text) && IsNumber(txtMstDecSpd.Text));
+			if (!bValid || !IsNumber(txtXAxisPos.Text) || !IsNumber(txtYAxisPos.Text))
+			{
+				Interaction.MsgBox("Error: Speed and position values must be numbers!", MsgBoxStyle.OkOnly, null);
+				btnGo.Enabled = true;
+				return;
+			}
+
 			nMstList = 0;
 			nSlvList = 0;
 
@@ -334,7 +344,7 @@ namespace IxLinear
 			{
 				txtMstAxisCompare.Text = "Master 축 확인";
 			}
-			else
+			else if (IsNumber(txtXAxisPos.Text) && IsNumber(txtYAxisPos.Text))
 			{
 				// The larger target is named master, and a tie gives X. For example, X 10000 and Y
 				// 5000 give X.
@@ -347,6 +357,12 @@ namespace IxLinear
 					txtMstAxisCompare.Text = "Master 축은 Y축 입니다.";
 				}
 			}
+		}
+
+		private bool IsNumber(string strText)
+		{
+			double dValue;
+			return double.TryParse(strText, out dValue);
 		}
 
 		private void frmIxLinear_FormClosed(System.Object eventSender, System.Windows.Forms.FormClosedEventArgs eventArgs)
