@@ -36,6 +36,11 @@ namespace Tests
             Assert.Equal("5000", f.lblFeedYAxis.Text);
             Assert.Equal("Master 축은 Y축 입니다.", f.txtMstAxisCompare.Text);
             Assert.True(f.btnGo.Enabled);
+            // A position box left empty: the tick names no master, GO is refused with a box and stays usable.
+            f.txtYAxisPos.Text = "";
+            Form.Call(f, "Timer1_Tick");
+            Assert.Equal(1, Form.Modal(() => Form.Call(f, "btnGo_Click")));
+            Assert.True(f.btnGo.Enabled);
         }
 
         // Vector speed, relative: each GO moves on by the coordinates.
@@ -108,6 +113,9 @@ namespace Tests
             Form.Call(f, "btnResetPos_Click");
             Form.Call(f, "timer1_Tick");
             Assert.Equal("0", Form.Get<Label>(f, "txtCmdYAxis").Text);
+            Form.Get<TextBox>(f, "txtXAxisPos").Text = "";
+            Assert.Equal(1, Form.Modal(() => Form.Call(f, "btnGo_Click")));
+            Assert.True(Form.Get<Button>(f, "btnGo").Enabled);
         }
     }
 }
