@@ -716,8 +716,8 @@ namespace QualeRio.MotionControl
             {
                 case "OutCountPerPoint":
                     // TryParse writes 0 to the field on failure, so the default is set again
-                    // afterwards.
-                    if (!int.TryParse(data, out outCountPerPoint))
+                    // afterwards; a count below 1 builds no spline and gets the default too.
+                    if (!int.TryParse(data, out outCountPerPoint) || outCountPerPoint < 1)
                     {   //사전 설정된 기본값으로 초기화하는 부분 : 10
                         outCountPerPoint = 10;
                         switch (WelredexSys.Device.DeviceType)
