@@ -228,7 +228,7 @@ namespace MotionBuilder4
                             return;
                         }
 
-                        if (!int.TryParse(customPropertyList[1].Value.ToString(), out outCountPerPoint))
+                        if (!int.TryParse(customPropertyList[1].Value.ToString(), out outCountPerPoint) || outCountPerPoint < 1)
                         {
                             outCountPerPoint = 10;
                         }
