@@ -28,6 +28,12 @@ namespace Tests
         public void MoveStart_RunsSplineList()
         {
             var f = Open();
+            foreach (var bad in new[] { "", "-1" })   // refused: Move Start stays usable, nothing is listed
+            {
+                f.txtPrecision.Text = bad;
+                Form.Call(f, "btnMoveStart_Click");
+                Assert.True(f.btnMoveStart.Enabled);
+            }
             f.txtPrecision.Text = "4";
             Form.Call(f, "btnMoveStart_Click");
             var items = Sim.Read().Lists[0].Items;
