@@ -27,6 +27,9 @@ namespace Tests
             using (var f = Open(3))
             {
                 var list = Form.Get<ComboBox>(f, "cmbAxisList");
+                // No Default.cme2 in Environment.SystemDirectory here: the failed load lists the axes but switches no servo on.
+                Assert.Contains("not found", Sim.LastShownError);
+                Assert.All(Sim.Read().Axes, a => Assert.Equal(0, a.Servo));
                 Assert.Equal(3, list.Items.Count);
                 Assert.Equal("Axis2", list.Items[2].ToString().TrimEnd('\0'));
                 Cmm.StSetPosition(1, 0, 1500);
@@ -81,6 +84,10 @@ namespace Tests
             using (var f = Open())
             {
                 Form.Get<RadioButton>(f, "rdoRelPosMove").Checked = true;
+                Form.Get<TextBox>(f, "txtDist").Text = "";
+                Form.Call(f, "btnPlus_MouseDown", Press);   // no distance: no move, the buttons stay usable
+                Assert.True(Done(0) && Form.Get<Button>(f, "btnPlus").Enabled);
+                Form.Get<TextBox>(f, "txtDist").Text = "10000";
                 Form.Call(f, "btnPlus_MouseDown", Press);
                 Form.Call(f, "btnPlus_MouseUp", Press);
                 Assert.False(Done(0));
