@@ -39,11 +39,11 @@ namespace AlbeDex
             systemInfo = System.Environment.SystemDirectory;
             cfgFileFullPath = systemInfo + @"\Default.cme2";
 
-            // On load failure the error is shown, but the code still goes on and switches on the
-            // servos for every defined axis.
+            // On load failure the error is shown and no servo is switched on.
             if (Shared.CMDLL.cmmGnInitFromFile(cfgFileFullPath) != 0)
             {
                 Shared.CMDLL.cmmErrShowLast(IntPtr.Zero);
+                return;
             }
             else
             {
@@ -53,10 +53,11 @@ namespace AlbeDex
                 Shared.CMDLL.cmmAdvGetNumAvailAxes(ref validAxes);
                 Shared.CMDLL.cmmAdvGetNumDefinedAxes(ref definedAxes);
 
-                // This only warns about the mismatch; it does not stop the setup.
+                // On a mismatch the warning is shown and no servo is switched on.
                 if (validAxes != definedAxes)
                 {
                     MessageBox.Show("현재 장착되어 있는 모션 축 수가 정의된 축 수와 일치하지 않습니다", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
             }
 
