@@ -37,8 +37,7 @@ namespace IxLinear
 			// 모션 라이브러리 및 모션 장치 초기화
 			//---------------------------------------------------
 			bool bResult = (CMDLL.cmmGnInitFromFile(strFilePath) == 0);
-			// If init fails, the error is shown and servo-on still runs below, with whatever axis
-			// count the library reports.
+			// If init fails, the error is shown and no servo is switched on.
 			if (bResult == false)
 			{
 				CMDLL.cmmErrShowLast(IntPtr.Zero);
@@ -54,8 +53,7 @@ namespace IxLinear
 				CMDLL.cmmAdvGetNumAvailAxes(ref nNumAvailAxes);		// 실제 장착된 모션 장치 축수
 				CMDLL.cmmAdvGetNumDefinedAxes(ref nNumDefinedAxes);	// cme2 파일에 정의된 축수
 
-				// A count mismatch only warns the user. Start-up carries on, and the servo loop
-				// below uses the defined count.
+				// A count mismatch warns the user, and no servo is switched on.
 				bResult = (nNumAvailAxes == nNumDefinedAxes);
 				if (bResult == false)
 				{
@@ -63,6 +61,9 @@ namespace IxLinear
 									"Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 			}
+
+			if (bResult == false)
+				return;
 
 			//------------------------------------------------------
 			// 모든 축 Servo On
