@@ -508,6 +508,7 @@ namespace Logging
             {
                 // 오류 메시지 박스 출력
                 CMDLL.cmmErrShowLast(IntPtr.Zero);
+                return;
             }
             else
             {
@@ -518,15 +519,18 @@ namespace Logging
                 CMDLL.cmmAdvGetNumAvailAxes(ref nAvailAxes);
                 CMDLL.cmmAdvGetNumDefinedAxes(ref nDefAxes);
 
-                // This is a warning only, and the servo-on step still follows.
+                // On a mismatch the warning is shown and no servo is switched on.
                 if (nAvailAxes != nDefAxes)
+                {
                     MessageBox.Show("현재 장착되어 있는 모션 축 수가 정의된 축 수와 일치하지 않습니다", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
 
             }
 
             
-            // This runs whether or not the file loaded, and the count is read again because the
-            // earlier reading sits inside the success branch.
+            // This runs only after a good load with matching counts; the count is read again
+            // because the earlier reading sits inside the success branch.
             int nDefinedAxes = 0;
             CMDLL.cmmAdvGetNumDefinedAxes(ref nDefinedAxes);
 
