@@ -639,13 +639,15 @@ namespace Logging
 
         private void btnMoveN_Click(object sender, EventArgs e)
         {
+            // An empty or non-numeric box starts nothing and leaves both Move buttons usable.
+            if (!SetMotionValues())
+                return;
             this.btnMoveN.Enabled = false;
             this.btnMoveP.Enabled = false;
 
             this.g_nDir = 0;
             this.g_bThreadStop = false;
 
-            SetMotionValues();
             // Starting from zero makes the first move go in the chosen direction.
             this.g_nRunCount = 0;
 
@@ -666,12 +668,13 @@ namespace Logging
 
         private void btnMoveP_Click(object sender, EventArgs e)
         {
+            if (!SetMotionValues())
+                return;
             this.btnMoveN.Enabled = false;
             this.btnMoveP.Enabled = false;
             g_nDir = 1;
             g_bThreadStop = false;
 
-            SetMotionValues();
             g_nRunCount = 0;
 
             Thread th = new Thread(ThSxMove);
@@ -780,14 +783,13 @@ namespace Logging
         }
 
         
-        private void SetMotionValues()
+        private bool SetMotionValues()
         {
             this.g_nAxis = this.cmbAxis.SelectedIndex;
-            this.g_fWork = Convert.ToDouble(this.txtWork.Text);
-            this.g_fAcc = Convert.ToDouble(this.txtAcc.Text);
-            this.g_fDec = Convert.ToDouble(this.txtDec.Text);
-            this.g_fDist = Convert.ToDouble(this.txtDist.Text);
-            this.g_uIntv = int.Parse(this.txtIntv.Text);
+            if (!double.TryParse(this.txtWork.Text, out this.g_fWork) || !double.TryParse(this.txtAcc.Text, out this.g_fAcc)
+                || !double.TryParse(this.txtDec.Text, out this.g_fDec) || !double.TryParse(this.txtDist.Text, out this.g_fDist)
+                || !int.TryParse(this.txtIntv.Text, out this.g_uIntv))
+                return false;
             // The index doubles as the pattern code: 0 CONSTANT, 1 TRAPEZOIDAL, 2 S-CURVE.
             this.g_nSpeedMode = this.cmbSpeedMode.SelectedIndex;
 
@@ -797,6 +799,7 @@ namespace Logging
             // Motion 속도 패턴 설정
             // 0 : CONSTANT, 1 : TRAPEZOIDAL, 2 : S-CURVE
             CMDLL.cmmCfgSetSpeedPattern(g_nAxis, g_nSpeedMode, g_fWork, g_fAcc, g_fDec);
+            return true;
         }
 
         // 프로그램 종료
