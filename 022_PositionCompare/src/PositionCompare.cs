@@ -46,12 +46,14 @@ namespace PositionCompare
             int nNumAxes;
             int nNumDefinedAxes;
 
-            // Any non-zero return means failure; the last error is shown with no owner window.
+            // Any non-zero return means failure; the last error is shown with no owner window and
+            // no servo is switched on.
             ret = Shared.CMDLL.cmmGnInitFromFile(szFullPath);
             // Show error when fail to initialize
             if (ret != 0)
             {
                 Shared.CMDLL.cmmErrShowLast(IntPtr.Zero);
+                return;
             }
             else
             {
@@ -62,10 +64,11 @@ namespace PositionCompare
                 Shared.CMDLL.cmmAdvGetNumAvailAxes(ref nNumAxes);
                 Shared.CMDLL.cmmAdvGetNumDefinedAxes(ref nNumDefinedAxes);
 
-                // A mismatch only warns; setup continues with the defined axis count.
+                // A mismatch warns, and no servo is switched on.
                 if (nNumAxes != nNumDefinedAxes)
                 {
                     System.Windows.Forms.MessageBox.Show("현재 장착되어 있는 모션 축 수가 정의된 축 수와 일치하지 않습니다", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
             }
 
