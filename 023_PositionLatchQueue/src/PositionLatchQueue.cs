@@ -19,11 +19,11 @@ namespace PositionLatchQueue
         {
             string sSettingPath = Environment.SystemDirectory + "\\Default.cme2";
 
-            // Without a valid settings file, the error is shown and the axes are still servoed on
-            // using whatever the driver already holds.
+            // Without a valid settings file, the error is shown and no servo is switched on.
             if (Shared.CMDLL.cmmGnInitFromFile(sSettingPath) != 0)
             {
                 Shared.CMDLL.cmmErrShowLast(IntPtr.Zero);
+                return;
             }
             else
             {
@@ -32,11 +32,11 @@ namespace PositionLatchQueue
                 Shared.CMDLL.cmmAdvGetNumAvailAxes(ref nNumAvail);
                 Shared.CMDLL.cmmAdvGetNumDefinedAxes(ref nNumDefined);
 
-                // A mismatch is only a warning. Initialisation continues with the defined axis
-                // count.
+                // A mismatch is warned about, and no servo is switched on.
                 if (nNumAvail != nNumDefined)
                 {
                     MessageBox.Show("현재 장착되어 있는 모션 축 수가 정의된 축 수와 일치하지 않습니다", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
             }
 
