@@ -55,6 +55,9 @@ namespace UsingSequenceMode
             // Index 1 is absolute mode. In that mode this button takes its value from Pos1 instead
             // of Distance.
             int nSeqMode = cmbMoveMode.SelectedIndex;
+            // An empty or non-numeric box starts no move and changes nothing.
+            if (!Information.IsNumeric(txtDist.Text) || (nSeqMode == 1 && !Information.IsNumeric(txtPos1.Text)))
+                return;
             // 단방향 이동 수행 시 (-) 방향 이송 명령
             g_nMoveDir = 0;
             // This is read before the refusal check, so a refused click still overwrites
@@ -94,6 +97,8 @@ namespace UsingSequenceMode
         private void btnMoveP_Click(System.Object eventSender, System.EventArgs eventArgs)
         {
             int nSeqMode = cmbMoveMode.SelectedIndex;
+            if (!Information.IsNumeric(txtDist.Text) || (nSeqMode == 1 && !Information.IsNumeric(txtPos2.Text)))
+                return;
             // 단방향 이동 수행 시 (+) 방향 이송 명령
             g_nMoveDir = 1;
             g_fDistance = Conversions.ToDouble(txtDist.Text);
