@@ -63,6 +63,16 @@ namespace IxArc
             int nBitAxis = 0;
             int lBitMask = 0;
 
+            // A box this move reads that is empty or not a number starts nothing.
+            TextBox[] aSpeed = cmbSpeedMode.SelectedIndex == 0
+                ? new[] { txtMaxX, txtInitX, txtMaxY, txtInitY, txtMaxVec, txtWorkX, txtAccX, txtDecX, txtWorkY, txtAccY, txtDecY }
+                : new[] { txtMaxX, txtInitX, txtMaxY, txtInitY, txtMaxVec, txtWorkVec, txtAccVec, txtDecVec };
+            TextBox[] aArc = tabArcMethod.SelectedIndex == 0 ? new[] { txtAngCenAxisX, txtAngCenAxisY, txtAngEndDeg }
+                : tabArcMethod.SelectedIndex == 1 ? new[] { txtPntCenAxisX, txtPntCenAxisY, txtPntEndAxisX, txtPntEndAxisY }
+                : new[] { txt3PntP2AxisX, txt3PntP2AxisY, txt3PntP3AxisX, txt3PntP3AxisY, txtP3Angle };
+            foreach (TextBox t in aSpeed) if (!Information.IsNumeric(t.Text)) return btnMove;
+            foreach (TextBox t in aArc) if (!Information.IsNumeric(t.Text)) return btnMove;
+
             // 모터 설정에 사용될 축들
             if (Conversions.ToDouble(AxisX) < Conversions.ToDouble(32))
             {
@@ -113,8 +123,8 @@ namespace IxArc
             object AxisX = cmbAxisX.SelectedIndex;
             int AxisY = cmbAxisY.SelectedIndex;
 
-            // All fields are parsed before any card call. Text that is not a number throws
-            // InvalidCastException, and no setting has changed yet.
+            // All fields are parsed before any card call; btnMove has already checked that they
+            // are numbers.
             dbMasMaxSpdX = Conversions.ToDouble(txtMaxX.Text);
             dbMasIniSpdX = Conversions.ToDouble(txtInitX.Text);
             dbMasMaxSpdY = Conversions.ToDouble(txtMaxY.Text);
