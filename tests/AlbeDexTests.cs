@@ -32,12 +32,13 @@ namespace Tests
         }
 
         [Fact]
-        public void Load_ListsTheAxesAndSwitchesEveryServoOn()
+        public void Load_ListsTheAxes_AndAFailedConfigLoadSwitchesNoServoOn()
         {
             var axes = Form.Get<ComboBox>(f, "cmbAxis");
             Assert.Equal(new[] { "Axis0", "Axis1", "Axis2", "Axis3" }, axes.Items.Cast<string>());
             Assert.Equal(0, axes.SelectedIndex);
-            Assert.All(Sim.Read().Axes, a => Assert.Equal(1, a.Servo));
+            // No Default.cme2 in Environment.SystemDirectory here: the failed config load switches no servo on.
+            Assert.All(Sim.Read().Axes, a => Assert.Equal(0, a.Servo));
         }
 
         [Fact]

@@ -55,6 +55,8 @@ namespace Tests
         {
             using (F f = Open())
             {
+                f.txtPntEndAxisX.Text = "";
+                Assert.Equal(new[] { 0.0, 0 }, Move(f, "btnMoveP_Click", 1));   // an empty end point starts nothing
                 f.txtPntEndAxisX.Text = "10";
                 f.txtPntEndAxisY.Text = "5";
                 Assert.Equal(new[] { 10.0, 5 }, Move(f, "btnMoveP_Click", 1));

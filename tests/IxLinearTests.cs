@@ -105,6 +105,7 @@ namespace Tests
             Board.Fresh(4);
             var f = Form.Open(new IxLinear.IxLinear());
             Form.Get<Timer>(f, "timer1").Stop();
+            Assert.All(Sim.Read().Axes, a => Assert.Equal(0, a.Servo));   // its config load fails here: no servo on
             Form.Get<RadioButton>(f, "rdoVecSpdMode").Checked = true;
             Form.Call(f, "btnGo_Click");
             Assert.Equal(3, Sim.Read().Ix[0].Mask);

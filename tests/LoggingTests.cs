@@ -42,6 +42,7 @@ namespace Tests
         [Fact]
         public void MovePlus_OnePass_MovesAndLogsTheErrorTextAndPosition_TimerShowsThem()
         {
+            Assert.All(Sim.Read().Axes, a => Assert.Equal(0, a.Servo));   // its config load fails here: no servo on
             Form.Get<CheckBox>(f, "chkRepeat").Checked = false;
             Form.Call(f, "btnMoveP_Click");
             Assert.False(Form.Get<Button>(f, "btnMoveP").Enabled);

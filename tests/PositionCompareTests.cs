@@ -33,6 +33,7 @@ namespace Tests
         public void SetCmp_OnePoint_SetsOneDatum()
         {
             Open();
+            Assert.All(Sim.Read().Axes, a => Assert.Equal(0, a.Servo));   // its config load fails here: no servo on
             C<ComboBox>("cmbAxis").SelectedIndex = 2;
             C<ComboBox>("cmbCmpSource").SelectedIndex = 1;
             C<ComboBox>("cmbMethod1").SelectedIndex = 1;

@@ -34,6 +34,7 @@ namespace Tests
         {
             using (var f = Open())
             {
+                Assert.All(Sim.Read().Axes, a => Assert.Equal(0, a.Servo));   // its config load fails here: no servo on
                 C<ComboBox>(f, "cmbLtcLogic").SelectedIndex = 1;
                 C<ComboBox>(f, "cmbLtcSource").SelectedIndex = 1;
                 Cmmsdk.cmmStSetPosition(0, 1, 5);

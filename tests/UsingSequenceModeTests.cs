@@ -40,6 +40,9 @@ namespace Tests
         {
             using (var f = Open())
             {
+                f.txtDist.Text = "";
+                Click(f, "btnMoveP_Click");   // no distance: no move, no error
+                f.txtDist.Text = "50000";
                 Click(f, "btnMoveP_Click");
                 Sim.FinishMotion();
                 Assert.Equal(50000, Sim.CommandPosition(0));
