@@ -262,20 +262,7 @@ namespace MotionBuilder4
             switch (e.ChangedItem.Label)
             {
                 case "\t\t\tComPort":
-                    // Labels without "Node" are local ports. Those set deviceType to COM.
-                    if (!label.Contains("Node")) { deviceType = SerialDeviceType.COM; return; }
-
-                    deviceType = SerialDeviceType.cEIP;
-
-                    string cs = pgParam.ComPort;
-
-                    // The node is the two characters before "]". For example, "[Node 03] COM05"
-                    // has "]" at index 8, so Substring(6,2) gives "03" and node 3.
-                    if (!int.TryParse(cs.Substring(cs.IndexOf("]") - 2, 2), out node)) return;
-                    // The channel is the last two characters, so "...COM05" gives ch 5. For the
-                    // "(IP)" entry these characters are "P)", the parse fails and the method
-                    // returns with ch unchanged.
-                    if (!int.TryParse(cs.Substring(cs.Length - 2, 2), out ch)) return;
+                    SetComPort(label);
                     break;
                 case "\tBaud Rate":
                     baudRate = Item.ArrayFind(Item.baudRate, label);
@@ -360,22 +347,32 @@ namespace MotionBuilder4
 
 
         /// <summary>
+        /// Reads the open path from a ComPort entry: a local port, or a cEIP node and channel.
+        /// </summary>
+        private void SetComPort(string cs)
+        {
+            // Labels without "Node" are local ports. Those set deviceType to COM.
+            if (!cs.Contains("Node")) { deviceType = SerialDeviceType.COM; return; }
+
+            deviceType = SerialDeviceType.cEIP;
+
+            // The node is the two characters before "]". For example, "[Node 03] COM05"
+            // has "]" at index 8, so Substring(6,2) gives "03" and node 3.
+            if (!int.TryParse(cs.Substring(cs.IndexOf("]") - 2, 2), out node)) return;
+            // The channel is the last two characters, so "...COM05" gives ch 5. For the
+            // "(IP)" entry these characters are "P)", the parse fails and the method
+            // returns with ch unchanged.
+            if (!int.TryParse(cs.Substring(cs.Length - 2, 2), out ch)) return;
+        }
+
+        /// <summary>
         /// 연결 버튼 이벤트
         /// </summary>
         private void btnConnect_Click(object sender, EventArgs e)
         {
             // A port left as the grid preselected it was never reported by a change, so its open
             // path is read from the entry here, as pgSetup_PropertyValueChanged does.
-            if (deviceType == SerialDeviceType.NONE && pgParam.ComPort != null)
-            {
-                string cs = pgParam.ComPort;
-                if (!cs.Contains("Node")) deviceType = SerialDeviceType.COM;
-                else if (int.TryParse(cs.Substring(cs.IndexOf("]") - 2, 2), out node))
-                {
-                    deviceType = SerialDeviceType.cEIP;
-                    int.TryParse(cs.Substring(cs.Length - 2, 2), out ch);
-                }
-            }
+            if (deviceType == SerialDeviceType.NONE && pgParam.ComPort != null) SetComPort(pgParam.ComPort);
             // Each device kind has its own open path.
             switch (deviceType)
             {

@@ -315,25 +315,7 @@ namespace QualeRio
                 // order, so changing a DisplayName without changing its case here silently drops
                 // that setting.
                 case "\t\t\tComPort":
-                    {
-                        // Entries without "Node" are local ports from SerialPort.GetPortNames, so
-                        // they are opened through the SerialPort object. node and ch are left as
-                        // they were.
-                        if (!str.Contains("Node"))
-                        {
-                            deviceType = SerialDeviceType.COM;
-                            return;
-                        }
-                        deviceType = SerialDeviceType.cEIP;
-                        string temp = pgParam.ComPort;
-                        // The node number is the two characters just before "]", and the channel
-                        // is the last two characters of the entry. For example, "[Node 03] COM05"
-                        // gives IndexOf("]") = 8, so Substring(6, 2) is "03" and node is 3; the
-                        // tail "05" gives ch = 5. The "(IP)" entry ends in "P)", so the channel
-                        // parse fails and returns, and ch keeps its previous value.
-                        if (!int.TryParse(temp.Substring(temp.IndexOf("]") - 2, 2), out node)) return;
-                        if (!int.TryParse(temp.Substring(temp.Length - 2, 2), out ch)) return;
-                    }
+                    SetComPort(str);
                     break;
                 case "\t\tSerialType":
                     {
@@ -521,20 +503,34 @@ namespace QualeRio
             formNumber = List.serialDevice.Count;
         }
 
+        /// <summary>
+        /// Reads the open path from a ComPort entry: a local port, or a cEIP node and channel.
+        /// </summary>
+        private void SetComPort(string temp)
+        {
+            // Entries without "Node" are local ports from SerialPort.GetPortNames, so
+            // they are opened through the SerialPort object. node and ch are left as
+            // they were.
+            if (!temp.Contains("Node"))
+            {
+                deviceType = SerialDeviceType.COM;
+                return;
+            }
+            deviceType = SerialDeviceType.cEIP;
+            // The node number is the two characters just before "]", and the channel
+            // is the last two characters of the entry. For example, "[Node 03] COM05"
+            // gives IndexOf("]") = 8, so Substring(6, 2) is "03" and node is 3; the
+            // tail "05" gives ch = 5. The "(IP)" entry ends in "P)", so the channel
+            // parse fails and returns, and ch keeps its previous value.
+            if (!int.TryParse(temp.Substring(temp.IndexOf("]") - 2, 2), out node)) return;
+            if (!int.TryParse(temp.Substring(temp.Length - 2, 2), out ch)) return;
+        }
+
         private void btnConnect_Click(object sender, EventArgs e)
         {
             // A port left as the grid preselected it was never reported by a change, so its open
             // path is read from the entry here, as pgSetup_PropertyValueChanged does.
-            if (deviceType == SerialDeviceType.NONE && pgParam.ComPort != null)
-            {
-                string temp = pgParam.ComPort;
-                if (!temp.Contains("Node")) deviceType = SerialDeviceType.COM;
-                else if (int.TryParse(temp.Substring(temp.IndexOf("]") - 2, 2), out node))
-                {
-                    deviceType = SerialDeviceType.cEIP;
-                    int.TryParse(temp.Substring(temp.Length - 2, 2), out ch);
-                }
-            }
+            if (deviceType == SerialDeviceType.NONE && pgParam.ComPort != null) SetComPort(pgParam.ComPort);
             switch(deviceType)
             {
     

@@ -163,7 +163,7 @@ namespace QualeRio.IO
             // The grid hands back every value as a string, so each case below parses it back into
             // its own type.
             string value = e.ChangedItem.Value.ToString(); if (value == null) return;
-            string node, prop = e.ChangedItem.Label;
+            string prop = e.ChangedItem.Label;
 
             switch (prop)
             {
@@ -182,23 +182,7 @@ namespace QualeRio.IO
                 // The property grid labels carry leading tabs to force their sort order, so these
                 // case strings must match the DisplayName attributes exactly, tabs included.
                 case "\t\t\tComPort":
-                    if (!value.Contains("Node"))
-                    {
-                        deviceType = SerialDeviceType.COM;
-                        break;
-                    }
-
-                    deviceType = SerialDeviceType.cEIP;
-                    node = pgParam.ComPort;
-
-                    // The node number is read as the two characters just before "]", e.g. "[Node
-                    // 03] COM05" gives node 3; if parsing fails the method stops early with
-                    // this.node already overwritten by TryParse.
-                    if (!int.TryParse(node.Substring(node.IndexOf("]") - 2, 2), out this.node)) break;
-                    // The channel is the last two characters of the entry, e.g. "[Node 03] COM05"
-                    // gives ch 5.
-                    if (!int.TryParse(node.Substring(node.Length - 2, 2), out ch)) break;
-
+                    SetComPort(value);
                     break;
             }
 
@@ -265,20 +249,33 @@ namespace QualeRio.IO
             }
         }
 
+        /// <summary>
+        /// Reads the open path from a ComPort entry: a local port, or a cEIP node and channel.
+        /// </summary>
+        private void SetComPort(string entry)
+        {
+            if (!entry.Contains("Node"))
+            {
+                deviceType = SerialDeviceType.COM;
+                return;
+            }
+
+            deviceType = SerialDeviceType.cEIP;
+
+            // The node number is read as the two characters just before "]", e.g. "[Node
+            // 03] COM05" gives node 3; if parsing fails the method stops early with
+            // node already overwritten by TryParse.
+            if (!int.TryParse(entry.Substring(entry.IndexOf("]") - 2, 2), out node)) return;
+            // The channel is the last two characters of the entry, e.g. "[Node 03] COM05"
+            // gives ch 5.
+            if (!int.TryParse(entry.Substring(entry.Length - 2, 2), out ch)) return;
+        }
+
         private void btnConnect_Click(object sender, EventArgs e)
         {           
             // A port left as the grid preselected it was never reported by a change, so its open
             // path is read from the entry here, as pgSetup_PropertyValueChanged does.
-            if (deviceType == SerialDeviceType.NONE && pgParam.ComPort != null)
-            {
-                string entry = pgParam.ComPort;
-                if (!entry.Contains("Node")) deviceType = SerialDeviceType.COM;
-                else if (int.TryParse(entry.Substring(entry.IndexOf("]") - 2, 2), out node))
-                {
-                    deviceType = SerialDeviceType.cEIP;
-                    int.TryParse(entry.Substring(entry.Length - 2, 2), out ch);
-                }
-            }
+            if (deviceType == SerialDeviceType.NONE && pgParam.ComPort != null) SetComPort(pgParam.ComPort);
             switch (deviceType)
             {
                 case SerialDeviceType.COM:
