@@ -36,24 +36,24 @@ namespace QualeRio
                         // released with 0. errorCode therefore ends up holding the result of the
                         // release call, and the result of the assert call appears only in the log.
                         errorCode = CEDLL.SafeNativeMethods.cemGnAlarmReset(axisList[axisNumber].ID, 1);
-                        ucLogView.log.Add(axisList[axisNumber].AxisName, "cemGnAlarmReset", string.Format("isReset = 1"), errorCode);
+                        ucLogView.log.Add(axisList[axisNumber].AxisName, "cemGnAlarmReset", "isReset = 1", errorCode);
                         // This sleep blocks the calling thread for the whole 100 ms, so when
                         // AlarmReset is called from the UI thread, the form stops responding for
                         // that time.
                         Thread.Sleep(100);
 
                         errorCode = CEDLL.SafeNativeMethods.cemGnAlarmReset(axisList[axisNumber].ID, 0);
-                        ucLogView.log.Add(axisList[axisNumber].AxisName, "cemGnAlarmReset", string.Format("isReset = 0"), errorCode);
+                        ucLogView.log.Add(axisList[axisNumber].AxisName, "cemGnAlarmReset", "isReset = 0", errorCode);
 
                         break;
 
                     case d.DevType.PCI_Pulse:
                         errorCode = CMDLL.SafeNativeMethods.cmmGnSetAlarmRes(axisList[axisNumber].ID, 1);
-                        ucLogView.log.Add(axisList[axisNumber].AxisName, "cmmGnSetAlarmRes", string.Format("isReset = 1"), errorCode);
+                        ucLogView.log.Add(axisList[axisNumber].AxisName, "cmmGnSetAlarmRes", "isReset = 1", errorCode);
                         Thread.Sleep(100);
 
                         errorCode = CMDLL.SafeNativeMethods.cmmGnSetAlarmRes(axisList[axisNumber].ID, 0);
-                        ucLogView.log.Add(axisList[axisNumber].AxisName, "cmmGnSetAlarmRes", string.Format("isReset = 0"), errorCode);
+                        ucLogView.log.Add(axisList[axisNumber].AxisName, "cmmGnSetAlarmRes", "isReset = 0", errorCode);
                         break;
 
                     case d.DevType.RTEX:

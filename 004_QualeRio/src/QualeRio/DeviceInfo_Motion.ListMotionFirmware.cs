@@ -248,7 +248,7 @@ namespace QualeRio
                             // EtherCAT has no suspend call here. The pause is a stop that first
                             // finishes the current step and uses a deceleration time of 0.
                             TelmeTro.SafeNativeMethods.ecmLmCtl_Stop(deviceID, lmIndex, true, 0, ref errorCode);
-                            ucLogView.log.Add(lmIndex.ToString(), "ecmLmCtl_Stop", String.Format("IsComptCurStep = true, DecelTime = 0"), errorCode, 2);
+                            ucLogView.log.Add(lmIndex.ToString(), "ecmLmCtl_Stop", "IsComptCurStep = true, DecelTime = 0", errorCode, 2);
                         }
                         break;
                 }
