@@ -332,7 +332,7 @@ namespace QualeRio.Config
                     Log.Add(new LogInfo("Config", "Changed Slaves Check",
                         string.Format("slaveIndex : {0}, VendorID : 0x{1:X4}. ProductCode : 0x{2:X4}", i, slaveConfig.VendId, slaveConfig.ProdCode), LogLevel.INFO));
                     Log.Add(new LogInfo("Config", "Changed Slaves Check",
-                        string.Format("Alias update successful", new object[0]), LogLevel.INFO));
+                        "Alias update successful", LogLevel.INFO));
                 }
 
                 SafeNativeMethods.ecNet_SetAlState(this.net, SafeNativeMethods.EEcAlState.OP, ref this.errorCode);
@@ -342,7 +342,7 @@ namespace QualeRio.Config
                 // renewed.
                 if (changed)
                 {
-                    MessageBox.Show(string.Format("Re-Power the changed module"), "Search", MessageBoxButtons.OK);
+                    MessageBox.Show("Re-Power the changed module", "Search", MessageBoxButtons.OK);
                 }
             }
             catch (Exception ex)

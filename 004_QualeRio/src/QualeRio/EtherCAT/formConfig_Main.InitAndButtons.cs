@@ -434,7 +434,7 @@ namespace QualeRio.EtherCAT
                 // expected to hold at least NumSlaves entries.
                 if (LazySingleTone<SlaveManager>.t == null && !isApply)
                 {
-                    string strLogMsg = string.Format("SCAN 이 수행되지 않아 Slave의 정보 비교가 되지 않습니다");
+                    string strLogMsg = "SCAN 이 수행되지 않아 Slave의 정보 비교가 되지 않습니다";
                     Log.Add(new LogInfo(this.Text, "Load", strLogMsg, LogLevel.INFO));
                     if (MessageBox.Show(strLogMsg + "\r\n 진행하겠습니까?", "Error", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                         return;

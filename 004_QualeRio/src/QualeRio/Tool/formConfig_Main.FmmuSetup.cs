@@ -371,7 +371,7 @@ namespace QualeRio.Tool
             }
             Log.Add(new LogInfo(this.Text, "Alias Setup", "Success"));
 
-            Debug.WriteLine(string.Format("\t\t AlState change"));
+            Debug.WriteLine("\t\t AlState change");
         }
 
 

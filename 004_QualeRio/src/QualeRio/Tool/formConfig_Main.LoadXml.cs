@@ -119,7 +119,7 @@ namespace QualeRio.Tool
                 // Error Handling
                 if (slaveCount == 0)
                 {
-                    Log.Add(new LogInfo("SCAN", "ScanSlaves", string.Format("Scanned Slave Count : 0. Check the connections")));
+                    Log.Add(new LogInfo("SCAN", "ScanSlaves", "Scanned Slave Count : 0. Check the connections"));
                     return false;
                 }
 
