@@ -10,7 +10,7 @@ using static ElvaVia.Item;
 namespace QualeRio
 {
     /// <summary>
-    /// The handlers the designer wires (frmMain.3.cs) that no file of the tree defines: the start and end of the main
+    /// The handlers the designer wires (frmMain.InitializeComponent.cs) that no file of the tree defines: the start and end of the main
     /// window, stopping all motion, and the Style tab's dock and colour buttons. The shortest that does what their names
     /// and callers say.
     /// </summary>
