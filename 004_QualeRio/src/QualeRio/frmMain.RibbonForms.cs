@@ -342,15 +342,15 @@ namespace QualeRio
                 // The first click opens the new panel, and the Setup click opens its settings
                 // right after creation.
                 AppList.customDiBtnList[deviceNumber].PerformClick();
-                (AppList.diCustomDevice[deviceNumber] as formCustomIO).btnSetup.PerformClick();
+                AppList.diCustomDevice[deviceNumber].btnSetup.PerformClick();
 
-                (AppList.diCustomDevice[deviceNumber] as formCustomIO).FormNameChangeEvent += (s, ne) =>
+                AppList.diCustomDevice[deviceNumber].FormNameChangeEvent += (s, ne) =>
                 {
                     int index = (s as formCustomIO).deviceNumber;
                     AppList.customDiBtnList[index].ToolTip = ne.name;
                     AppList.customDiBtnList[index].Text = ne.name;
                 };
-                (AppList.diCustomDevice[deviceNumber] as formCustomIO).FormClosing += (s, ce) =>
+                AppList.diCustomDevice[deviceNumber].FormClosing += (s, ce) =>
                 {
                     // Closing the form clicks its ribbon button so the button's Checked state
                     // toggles and the panel is hidden through the button's own handler; a form
@@ -358,7 +358,7 @@ namespace QualeRio
                     int index = AppList.diCustomDevice.IndexOf(s as formCustomIO);
                     if (index >= 0) AppList.customDiBtnList[index].PerformClick();
                 };
-                (AppList.diCustomDevice[deviceNumber] as formCustomIO).FormDisposeEvent += FormDispose;
+                AppList.diCustomDevice[deviceNumber].FormDisposeEvent += FormDispose;
             }
             catch (Exception ex)
             {
@@ -400,20 +400,20 @@ namespace QualeRio
                 AppList.doCustomDevice.Add(new formCustomIO(IoType.CustomDO, deviceNumber));
 
                 AppList.customDoBtnList[deviceNumber].PerformClick();
-                (AppList.doCustomDevice[deviceNumber] as formCustomIO).btnSetup.PerformClick();
+                AppList.doCustomDevice[deviceNumber].btnSetup.PerformClick();
 
-                (AppList.doCustomDevice[deviceNumber] as formCustomIO).FormNameChangeEvent += (s, ne) =>
+                AppList.doCustomDevice[deviceNumber].FormNameChangeEvent += (s, ne) =>
                 {
                     int index = (s as formCustomIO).deviceNumber;
                     AppList.customDoBtnList[index].ToolTip = ne.name;
                     AppList.customDoBtnList[index].Text = ne.name;
                 };
-                (AppList.doCustomDevice[deviceNumber] as formCustomIO).FormClosing += (s, ce) =>
+                AppList.doCustomDevice[deviceNumber].FormClosing += (s, ce) =>
                 {
                     int index = AppList.doCustomDevice.IndexOf(s as formCustomIO);
                     if (index >= 0) AppList.customDoBtnList[index].PerformClick();
                 };
-                (AppList.doCustomDevice[deviceNumber] as formCustomIO).FormDisposeEvent += FormDispose;
+                AppList.doCustomDevice[deviceNumber].FormDisposeEvent += FormDispose;
             }
             catch (Exception ex)
             {
@@ -446,7 +446,7 @@ namespace QualeRio
                 for (int i = 0; i < BtnList.Count; i++)
                 {
                     BtnList[i].Tag = i.ToString();
-                    (FormList[i] as formCustomIO).deviceNumber = i;
+                    FormList[i].deviceNumber = i;
                 }
 
             }
