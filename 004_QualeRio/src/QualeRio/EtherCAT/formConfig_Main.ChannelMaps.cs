@@ -69,7 +69,7 @@ namespace QualeRio.EtherCAT
                 netInfo[net].chInfo.DoChanMap[ch].SlvIdx = slave.Index;
                 netInfo[net].chInfo.DoChanMap[ch].StaGlobChan = (ushort)(ch == 0 ? 0 : netInfo[net].chInfo.DoChanMap[ch - 1].StaGlobChan + netInfo[net].chInfo.DoChanMap[ch - 1].NumChans);
                 netInfo[net].chInfo.DoChanMap[ch].StaLogAddr = (ushort)(startAddrOfMap + (bitSum >> 3));
-                netInfo[net].chInfo.DoChanMap[ch].StaLogBit = (byte)bitOfs;
+                netInfo[net].chInfo.DoChanMap[ch].StaLogBit = bitOfs;
                 // Only entries with an index above zero are counted here. In the slot branch
                 // entries with index 0 are also counted.
                 var bitLen = (ushort)slave.pdoInfo.Rx.Where(pdo => pdo.IsSm && (pdo.IoType == (int)PdoIoType.OUTPUT)).Sum(x => x.Entry.Where(e => e.Index > 0).Where(e => !string.IsNullOrEmpty(e.Name) && (!e.Name.ContainsEx("STATE") && !e.Name.ContainsEx("Pad"))).Sum(e => e.BitLen));
@@ -239,7 +239,7 @@ namespace QualeRio.EtherCAT
                 netInfo[net].chInfo.DiChanMap[ch].SlvIdx = slave.Index;
                 netInfo[net].chInfo.DiChanMap[ch].StaGlobChan = (ushort)(ch == 0 ? 0 : netInfo[net].chInfo.DiChanMap[ch - 1].StaGlobChan + netInfo[net].chInfo.DiChanMap[ch - 1].NumChans);
                 netInfo[net].chInfo.DiChanMap[ch].StaLogAddr = (ushort)(startAddrOfMap + (bitSum >> 3));
-                netInfo[net].chInfo.DiChanMap[ch].StaLogBit = (byte)bitOfs;
+                netInfo[net].chInfo.DiChanMap[ch].StaLogBit = bitOfs;
                 var bitLen = (ushort)slave.pdoInfo.Tx.Where(pdo => pdo.IsSm && (pdo.IoType == (int)PdoIoType.INPUT)).Sum(x => x.Entry.Where(e => e.Index > 0).Where(e => !string.IsNullOrEmpty(e.Name) && (!e.Name.ContainsEx("STATE") && !e.Name.ContainsEx("Pad"))).Sum(e => e.BitLen));
                 if (bitLen > 0)
                 {
