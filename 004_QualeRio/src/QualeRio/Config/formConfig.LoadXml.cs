@@ -300,12 +300,12 @@ namespace QualeRio.Config
                     if (isScan)
                     {
                         // A scan also writes the found count back as the configured slave count.
-                        slaveCount = CM.ecNet_ScanSlaves((int)net, ref errorCode);
-                        CM.ecNet_SetCfgSlaveCount((int)net, slaveCount, ref errorCode);                                                
+                        slaveCount = CM.ecNet_ScanSlaves(net, ref errorCode);
+                        CM.ecNet_SetCfgSlaveCount(net, slaveCount, ref errorCode);                                                
                     }
                     else
                     {                        
-                        slaveCount = CM.ecNet_GetCfgSlaveCount((int)net, ref errorCode);
+                        slaveCount = CM.ecNet_GetCfgSlaveCount(net, ref errorCode);
                     }
                     
                     // Each slave found adds 10 to the progress bar. The maximum is set to 10 per
