@@ -287,50 +287,50 @@ namespace MotionBuilder4
                     diDevCntOnNode += allNodeInfo.Node[i].DIOModule[k].nChannelCount;
                 }
                 // The analog and counter offsets each run separately from the DIO offset.
-                for (int num8 = 0; num8 < allNodeInfo.Node[i].TotalAIModule; num8++)
+                for (int aiModule = 0; aiModule < allNodeInfo.Node[i].TotalAIModule; aiModule++)
                 {
-                    v.deviceName = string.Format("[{0:00}] {1}", allNodeInfo.Node[i].AIModule[num8].nModuleNumber, this.GetNodeType(eMaster, (d.functionType) allNodeInfo.Node[i].AIModule[num8].nModuleType, allNodeInfo.Node[i].AIModule[num8].nChannelCount));
+                    v.deviceName = string.Format("[{0:00}] {1}", allNodeInfo.Node[i].AIModule[aiModule].nModuleNumber, this.GetNodeType(eMaster, (d.functionType) allNodeInfo.Node[i].AIModule[aiModule].nModuleType, allNodeInfo.Node[i].AIModule[aiModule].nChannelCount));
                     child.Nodes.Add(new TreeNode { 
                         Name = string.Format("AI_{0:00}", this.aiBtnList.Count), 
                         Text = v.deviceName, 
                         Tag = List.device.Count
                     });
-                    item.aiList.Add(new formAI(d.DevType.cEIP, 5, this.aiBtnList.Count, allNodeInfo.Node[i].ID, allNodeInfo.Node[i].AIModule[num8].nChannelCount, aiDevCntOnNode, IntPtr.Zero));
+                    item.aiList.Add(new formAI(d.DevType.cEIP, 5, this.aiBtnList.Count, allNodeInfo.Node[i].ID, allNodeInfo.Node[i].AIModule[aiModule].nChannelCount, aiDevCntOnNode, IntPtr.Zero));
                     this.aiBtnList.Add(new RibbonButton { 
                         CheckOnClick = true, 
                         Image = MotionBuilder4.Properties.Resources.AI, 
                         Text = v.deviceName.Substring(v.deviceName.IndexOf(" ") + 1, 7)
                     });
-                    aiDevCntOnNode += allNodeInfo.Node[i].AIModule[num8].nChannelCount;
+                    aiDevCntOnNode += allNodeInfo.Node[i].AIModule[aiModule].nChannelCount;
                     this.rbPnlAi.Items.Add(this.aiBtnList[this.aiBtnList.Count - 1]);
                 }
-                for (int num9 = 0; num9 < allNodeInfo.Node[i].TotalAOModule; num9++)
+                for (int aoModule = 0; aoModule < allNodeInfo.Node[i].TotalAOModule; aoModule++)
                 {
-                    v.deviceName = string.Format("[{0:00}] {1}", allNodeInfo.Node[i].AOModule[num9].nModuleNumber, this.GetNodeType(eMaster, (d.functionType) allNodeInfo.Node[i].AOModule[num9].nModuleType, allNodeInfo.Node[i].AOModule[num9].nChannelCount));
+                    v.deviceName = string.Format("[{0:00}] {1}", allNodeInfo.Node[i].AOModule[aoModule].nModuleNumber, this.GetNodeType(eMaster, (d.functionType) allNodeInfo.Node[i].AOModule[aoModule].nModuleType, allNodeInfo.Node[i].AOModule[aoModule].nChannelCount));
                     child.Nodes.Add(new TreeNode { 
                         Name = string.Format("AO_{0:00}", this.aoBtnList.Count), 
                         Text = v.deviceName, 
                         Tag = List.device.Count
                     });
-                    item.aoList.Add(new formAO(d.DevType.cEIP, 5, this.aoBtnList.Count, allNodeInfo.Node[i].ID, allNodeInfo.Node[i].AOModule[num9].nChannelCount, aoDevCntOnNode, IntPtr.Zero));
+                    item.aoList.Add(new formAO(d.DevType.cEIP, 5, this.aoBtnList.Count, allNodeInfo.Node[i].ID, allNodeInfo.Node[i].AOModule[aoModule].nChannelCount, aoDevCntOnNode, IntPtr.Zero));
                     this.aoBtnList.Add(new RibbonButton { 
                         CheckOnClick = true, 
                         Image = MotionBuilder4.Properties.Resources.AO, 
                         Text = v.deviceName.Substring(v.deviceName.IndexOf(" ") + 1, 7)
                     });
-                    aoDevCntOnNode += allNodeInfo.Node[i].AOModule[num9].nChannelCount;
+                    aoDevCntOnNode += allNodeInfo.Node[i].AOModule[aoModule].nChannelCount;
                     this.rbPnlAo.Items.Add(this.aoBtnList[this.aoBtnList.Count - 1]);
                 }
-                for (int num10 = 0; num10 < allNodeInfo.Node[i].TotalCNTModule; num10++)
+                for (int cntModule = 0; cntModule < allNodeInfo.Node[i].TotalCNTModule; cntModule++)
                 {
-                    v.deviceName = string.Format("[{0:00}] {1}", allNodeInfo.Node[i].CNTModule[num10].nModuleNumber, this.GetNodeType(eMaster, (d.functionType) allNodeInfo.Node[i].CNTModule[num10].nModuleType, allNodeInfo.Node[i].CNTModule[num10].nChannelCount));
+                    v.deviceName = string.Format("[{0:00}] {1}", allNodeInfo.Node[i].CNTModule[cntModule].nModuleNumber, this.GetNodeType(eMaster, (d.functionType) allNodeInfo.Node[i].CNTModule[cntModule].nModuleType, allNodeInfo.Node[i].CNTModule[cntModule].nChannelCount));
                     child.Nodes.Add(new TreeNode { 
                         Name = string.Format("CNT_{0:00}", this.cntBtnList.Count), 
                         Text = v.deviceName, 
                         Tag = List.device.Count
                     });
                     // The cnet offset counts counter channels, not CNET slaves.
-                    item.cntList.Add(new formCounter(d.DevType.cEIP, this.cntBtnList.Count, allNodeInfo.Node[i].ID, 5, allNodeInfo.Node[i].CNTModule[num10].nChannelCount, cnetDevCntOnNode, IntPtr.Zero));
+                    item.cntList.Add(new formCounter(d.DevType.cEIP, this.cntBtnList.Count, allNodeInfo.Node[i].ID, 5, allNodeInfo.Node[i].CNTModule[cntModule].nChannelCount, cnetDevCntOnNode, IntPtr.Zero));
                     // Next(6,7) always gives image 6.
                     this.cntBtnList.Add(new RibbonButton { 
                         CheckOnClick = true, 
@@ -338,38 +338,38 @@ namespace MotionBuilder4
                         SmallImage = this.imgList[11], 
                         Text = v.deviceName.Substring(v.deviceName.IndexOf(" ") + 1, 7)
                     });
-                    cnetDevCntOnNode += allNodeInfo.Node[i].CNTModule[num10].nChannelCount;
+                    cnetDevCntOnNode += allNodeInfo.Node[i].CNTModule[cntModule].nChannelCount;
                     this.rbPnlCounter.Items.Add(this.cntBtnList[this.cntBtnList.Count - 1]);
                 }
-                for (int num11 = 0; num11 < allNodeInfo.Node[i].TotalCNETMasterModule; num11++)
+                for (int cnetMaster = 0; cnetMaster < allNodeInfo.Node[i].TotalCNETMasterModule; cnetMaster++)
                 {
                     // This master node has no Name. Its slaves are nested under it through
                     // child.LastNode, so nothing may be added to child between here and the slave
                     // loop.
                     child.Nodes.Add(new TreeNode { 
-                        Text = string.Format("[{0:00}] {1}CM01A", allNodeInfo.Node[i].CNETMasterModule[num11].nModuleNumber, AppSetup.isAllNet ? "aNS-" : "ce"),
+                        Text = string.Format("[{0:00}] {1}CM01A", allNodeInfo.Node[i].CNETMasterModule[cnetMaster].nModuleNumber, AppSetup.isAllNet ? "aNS-" : "ce"),
                         Tag = List.device.Count
                     });
                     // The input and output offsets restart at 0 for each master module, apart from
                     // the node's own DIO numbering.
                     int inCnt = 0;
                     int outCnt = 0;
-                    for (int n = 0; n < allNodeInfo.Node[i].CNETMasterModule[num11].nTotalCNetModule; n++)
+                    for (int n = 0; n < allNodeInfo.Node[i].CNETMasterModule[cnetMaster].nTotalCNetModule; n++)
                     {
                         // Slaves are matched on the display string returned for their type. A type
                         // whose string is not listed here is skipped and does not advance either
                         // offset.
-                        switch (this.GetCNetSlaveType(allNodeInfo.Node[i].CNETMasterModule[num11].CNetModule[n].nModuleType))
+                        switch (this.GetCNetSlaveType(allNodeInfo.Node[i].CNETMasterModule[cnetMaster].CNetModule[n].nModuleType))
                         {
                             case "32-00 (DI)":
                             case "16-00 (DI)":
-                                v.deviceName = string.Format("[{0:00}] {1}", allNodeInfo.Node[i].CNETMasterModule[num11].CNetModule[n].nModuleNumber, this.GetCNetSlaveType(allNodeInfo.Node[i].CNETMasterModule[num11].CNetModule[n].nModuleType));
+                                v.deviceName = string.Format("[{0:00}] {1}", allNodeInfo.Node[i].CNETMasterModule[cnetMaster].CNetModule[n].nModuleNumber, this.GetCNetSlaveType(allNodeInfo.Node[i].CNETMasterModule[cnetMaster].CNetModule[n].nModuleType));
                                 child.LastNode.Nodes.Add(new TreeNode { 
                                     Name = string.Format("DI_{0:00}", this.diBtnList.Count), 
                                     Text = v.deviceName, 
                                     Tag = List.device.Count
                                 });
-                                item.diList.Add(new formDIO(d.DevType.ceCM01A, d.IoSubType.NONE, false, this.diBtnList.Count, item.diList.Count, allNodeInfo.Node[i].ID, allNodeInfo.Node[i].CNETMasterModule[num11].CNetModule[n].nChannelCount, inCnt, IntPtr.Zero));
+                                item.diList.Add(new formDIO(d.DevType.ceCM01A, d.IoSubType.NONE, false, this.diBtnList.Count, item.diList.Count, allNodeInfo.Node[i].ID, allNodeInfo.Node[i].CNETMasterModule[cnetMaster].CNetModule[n].nChannelCount, inCnt, IntPtr.Zero));
                                 this.diBtnList.Add(new RibbonButton { 
                                     CheckOnClick = true, 
                                     Image = this.imgList[this.rnd.Next(0, 2)], 
@@ -377,19 +377,19 @@ namespace MotionBuilder4
                                     Text = v.deviceName.Substring(v.deviceName.IndexOf(" ") + 1, 5)
                                 });
                                 this.rbPnlDi.Items.Add(this.diBtnList[this.diBtnList.Count - 1]);
-                                inCnt += allNodeInfo.Node[i].CNETMasterModule[num11].CNetModule[n].nChannelCount;
+                                inCnt += allNodeInfo.Node[i].CNETMasterModule[cnetMaster].CNetModule[n].nChannelCount;
                                 break;
 
                             case "00-32 (DO)":
                             case "00-16 (DO)":
                             case "00-24 (DO)":
-                                v.deviceName = string.Format("[{0:00}] {1}", allNodeInfo.Node[i].CNETMasterModule[num11].CNetModule[n].nModuleNumber, this.GetCNetSlaveType(allNodeInfo.Node[i].CNETMasterModule[num11].CNetModule[n].nModuleType));
+                                v.deviceName = string.Format("[{0:00}] {1}", allNodeInfo.Node[i].CNETMasterModule[cnetMaster].CNetModule[n].nModuleNumber, this.GetCNetSlaveType(allNodeInfo.Node[i].CNETMasterModule[cnetMaster].CNetModule[n].nModuleType));
                                 child.LastNode.Nodes.Add(new TreeNode { 
                                     Name = string.Format("DO_{0:00}", this.doBtnList.Count), 
                                     Text = v.deviceName, 
                                     Tag = List.device.Count
                                 });
-                                item.doList.Add(new formDIO(d.DevType.ceCM01A, d.IoSubType.NONE, true, this.doBtnList.Count, item.doList.Count, allNodeInfo.Node[i].ID, allNodeInfo.Node[i].CNETMasterModule[num11].CNetModule[n].nChannelCount, outCnt, IntPtr.Zero));
+                                item.doList.Add(new formDIO(d.DevType.ceCM01A, d.IoSubType.NONE, true, this.doBtnList.Count, item.doList.Count, allNodeInfo.Node[i].ID, allNodeInfo.Node[i].CNETMasterModule[cnetMaster].CNetModule[n].nChannelCount, outCnt, IntPtr.Zero));
                                 this.doBtnList.Add(new RibbonButton { 
                                     CheckOnClick = true, 
                                     Image = this.imgList[this.rnd.Next(3, 5)], 
@@ -397,20 +397,20 @@ namespace MotionBuilder4
                                     Text = v.deviceName.Substring(v.deviceName.IndexOf(" ") + 1, 5)
                                 });
                                 this.rbPnlDo.Items.Add(this.doBtnList[this.doBtnList.Count - 1]);
-                                outCnt += allNodeInfo.Node[i].CNETMasterModule[num11].CNetModule[n].nChannelCount;
+                                outCnt += allNodeInfo.Node[i].CNETMasterModule[cnetMaster].CNetModule[n].nChannelCount;
                                 break;
 
                             // A mixed slave is listed as one DI entry and one DO entry, both built
                             // with the slave's full channel count.
                             case "16-16 (DIO)":
                             case "08-08 (DIO)":
-                                v.deviceName = string.Format("[{0:00}] {1}", allNodeInfo.Node[i].CNETMasterModule[num11].CNetModule[n].nModuleNumber, this.GetCNetSlaveType(allNodeInfo.Node[i].CNETMasterModule[num11].CNetModule[n].nModuleType));
+                                v.deviceName = string.Format("[{0:00}] {1}", allNodeInfo.Node[i].CNETMasterModule[cnetMaster].CNetModule[n].nModuleNumber, this.GetCNetSlaveType(allNodeInfo.Node[i].CNETMasterModule[cnetMaster].CNetModule[n].nModuleType));
                                 child.LastNode.Nodes.Add(new TreeNode { 
                                     Name = string.Format("DI_{0:00}", this.diBtnList.Count), 
                                     Text = v.deviceName, 
                                     Tag = List.device.Count
                                 });
-                                item.diList.Add(new formDIO(d.DevType.ceCM01A, d.IoSubType.NONE, false, this.diBtnList.Count, item.diList.Count, allNodeInfo.Node[i].ID, allNodeInfo.Node[i].CNETMasterModule[num11].CNetModule[n].nChannelCount, inCnt, IntPtr.Zero));
+                                item.diList.Add(new formDIO(d.DevType.ceCM01A, d.IoSubType.NONE, false, this.diBtnList.Count, item.diList.Count, allNodeInfo.Node[i].ID, allNodeInfo.Node[i].CNETMasterModule[cnetMaster].CNetModule[n].nChannelCount, inCnt, IntPtr.Zero));
                                 this.diBtnList.Add(new RibbonButton { 
                                     CheckOnClick = true, 
                                     Image = this.imgList[this.rnd.Next(0, 2)], 
@@ -421,14 +421,14 @@ namespace MotionBuilder4
                                 // The full channel count advances the input offset, as it does the
                                 // output offset below. For a count of 32, inCnt and outCnt each
                                 // grow by 32.
-                                inCnt += allNodeInfo.Node[i].CNETMasterModule[num11].CNetModule[n].nChannelCount;
-                                v.deviceName = string.Format("[{0:00}] {1}", allNodeInfo.Node[i].CNETMasterModule[num11].CNetModule[n].nModuleNumber, this.GetCNetSlaveType(allNodeInfo.Node[i].CNETMasterModule[num11].CNetModule[n].nModuleType));
+                                inCnt += allNodeInfo.Node[i].CNETMasterModule[cnetMaster].CNetModule[n].nChannelCount;
+                                v.deviceName = string.Format("[{0:00}] {1}", allNodeInfo.Node[i].CNETMasterModule[cnetMaster].CNetModule[n].nModuleNumber, this.GetCNetSlaveType(allNodeInfo.Node[i].CNETMasterModule[cnetMaster].CNetModule[n].nModuleType));
                                 child.LastNode.Nodes.Add(new TreeNode { 
                                     Name = string.Format("DO_{0:00}", this.doBtnList.Count), 
                                     Text = v.deviceName, 
                                     Tag = List.device.Count
                                 });
-                                item.doList.Add(new formDIO(d.DevType.ceCM01A, d.IoSubType.NONE, true, this.doBtnList.Count, item.doList.Count, allNodeInfo.Node[i].ID, allNodeInfo.Node[i].CNETMasterModule[num11].CNetModule[n].nChannelCount, outCnt, IntPtr.Zero));
+                                item.doList.Add(new formDIO(d.DevType.ceCM01A, d.IoSubType.NONE, true, this.doBtnList.Count, item.doList.Count, allNodeInfo.Node[i].ID, allNodeInfo.Node[i].CNETMasterModule[cnetMaster].CNetModule[n].nChannelCount, outCnt, IntPtr.Zero));
                                 this.doBtnList.Add(new RibbonButton { 
                                     CheckOnClick = true, 
                                     Image = this.imgList[this.rnd.Next(3, 5)], 
@@ -436,7 +436,7 @@ namespace MotionBuilder4
                                     Text = v.deviceName.Substring(v.deviceName.IndexOf(" ") + 1, 5)
                                 });
                                 this.rbPnlDo.Items.Add(this.doBtnList[this.doBtnList.Count - 1]);
-                                outCnt += allNodeInfo.Node[i].CNETMasterModule[num11].CNetModule[n].nChannelCount;
+                                outCnt += allNodeInfo.Node[i].CNETMasterModule[cnetMaster].CNetModule[n].nChannelCount;
                                 break;
                         }
                     }
@@ -450,9 +450,9 @@ namespace MotionBuilder4
                         // The channel count is split into 8-channel modules at offsets 0, 8, 16
                         // and so on. Integer division drops the remainder, so 20 channels give 2
                         // modules.
-                        int num16 = (localAiCount == 0) ? 0 : (localAiCount / 8);
-                        int num17 = 0;
-                        for (int num18 = 0; num18 < num16; num18++)
+                        int localAiModules = (localAiCount == 0) ? 0 : (localAiCount / 8);
+                        int localAiOffset = 0;
+                        for (int localAiModule = 0; localAiModule < localAiModules; localAiModule++)
                         {
                             v.deviceName = string.Format("[--] cnAI08A", new object[0]);
                             // Local analog modules are added to the controller node itself, not
@@ -462,23 +462,23 @@ namespace MotionBuilder4
                                 Text = v.deviceName, 
                                 Tag = List.device.Count
                             });
-                            item.aiList.Add(new formAI(d.DevType.ceCM01A, 7, this.aiBtnList.Count, allNodeInfo.Node[i].ID, 8, num17, IntPtr.Zero));
+                            item.aiList.Add(new formAI(d.DevType.ceCM01A, 7, this.aiBtnList.Count, allNodeInfo.Node[i].ID, 8, localAiOffset, IntPtr.Zero));
                             this.aiBtnList.Add(new RibbonButton { 
                                 CheckOnClick = true, 
                                 Image = MotionBuilder4.Properties.Resources.AI, 
                                 Text = v.deviceName.Substring(v.deviceName.IndexOf(" ") + 1, 5)
                             });
                             this.rbPnlAi.Items.Add(this.aiBtnList[this.aiBtnList.Count - 1]);
-                            num17 += 8;
+                            localAiOffset += 8;
                         }
                         int localAoCount = 0;
                         this.errorCode = SafeNativeMethods.cecnetLocalAoNumChannels_Get(allNodeInfo.Node[i].ID, ref localAoCount);
                         ucLogView.sLog.Add(allNodeInfo.Node[i].ID.ToString(), "cecnetLocalAoNumChannels_Get", string.Format("aoChCount = {0}", (object)localAoCount), (int) errorCode, 1);
                         // This uses 4-channel modules in the same way. For example, 10 channels
                         // give 2 modules at offsets 0 and 4.
-                        int num19 = (localAoCount == 0) ? 0 : (localAoCount / 4);
-                        int num20 = 0;
-                        for (int num21 = 0; num21 < num19; num21++)
+                        int localAoModules = (localAoCount == 0) ? 0 : (localAoCount / 4);
+                        int localAoOffset = 0;
+                        for (int localAoModule = 0; localAoModule < localAoModules; localAoModule++)
                         {
                             v.deviceName = string.Format("[--] cnAO04V", new object[0]);
                             child.Nodes.Add(new TreeNode { 
@@ -486,14 +486,14 @@ namespace MotionBuilder4
                                 Text = v.deviceName, 
                                 Tag = List.device.Count
                             });
-                            item.aoList.Add(new formAO(d.DevType.ceCM01A, 7, this.aoBtnList.Count, allNodeInfo.Node[i].ID, 4, num20, IntPtr.Zero));
+                            item.aoList.Add(new formAO(d.DevType.ceCM01A, 7, this.aoBtnList.Count, allNodeInfo.Node[i].ID, 4, localAoOffset, IntPtr.Zero));
                             this.aoBtnList.Add(new RibbonButton { 
                                 CheckOnClick = true, 
                                 Image = MotionBuilder4.Properties.Resources.AO, 
                                 Text = v.deviceName.Substring(v.deviceName.IndexOf(" ") + 1, 5)
                             });
                             this.rbPnlAo.Items.Add(this.aoBtnList[this.aoBtnList.Count - 1]);
-                            num20 += 4;
+                            localAoOffset += 4;
                         }
                     }
                     catch (Exception exception)
