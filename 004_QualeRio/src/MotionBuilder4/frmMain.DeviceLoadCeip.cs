@@ -32,13 +32,13 @@ namespace MotionBuilder4
                 // If the library load fails, the method returns without adding a cEIP root to the
                 // tree.
                 errorCode = SafeNativeMethods.ceGnLoad();
-                ucLogView.sLog.Add("-", "ceGnLoad", (int) errorCode, 1);
+                ucLogView.sLog.Add("-", "ceGnLoad", errorCode, 1);
                 if (errorCode == 0)
                 {
                     // A non-zero flag means an earlier search already ran, so the re-search entry
                     // point is used instead of a fresh search.
                     errorCode = SafeNativeMethods.ceGnIsSearchedDevice(ref isSearchedDev);
-                    ucLogView.sLog.Add("cEIP", "ceGnIsSearchedDevice", string.Format("isSearchedDev = {0}", (object)isSearchedDev), (int) errorCode, 1);
+                    ucLogView.sLog.Add("cEIP", "ceGnIsSearchedDevice", string.Format("isSearchedDev = {0}", isSearchedDev), errorCode, 1);
                     Thread.Sleep(10);
                     if (isSearchedDev == 0)
                     {
@@ -46,12 +46,12 @@ namespace MotionBuilder4
                         // resultNode receives the number of nodes found and bounds the node loop
                         // below.
                         errorCode = SafeNativeMethods.ceGnSearchDevice(AppSetup.nodeCountForScan, AppSetup.nodeScanTimeOut, 0, ref resultNode);
-                        ucLogView.sLog.Add("cEIP", "ceGnSearchDevice", string.Format("realNode = {0}. timeOut = {1}. isblocking = false. resultNode = {2}", AppSetup.nodeCountForScan, AppSetup.nodeScanTimeOut, resultNode), (int) errorCode, 1);
+                        ucLogView.sLog.Add("cEIP", "ceGnSearchDevice", string.Format("realNode = {0}. timeOut = {1}. isblocking = false. resultNode = {2}", AppSetup.nodeCountForScan, AppSetup.nodeScanTimeOut, resultNode), errorCode, 1);
                     }
                     else
                     {
                         errorCode = SafeNativeMethods.ceGnReSearchDevice(AppSetup.nodeCountForScan, AppSetup.nodeScanTimeOut, 0, ref resultNode);
-                        ucLogView.sLog.Add("-", "ceGnReSearchDevice", string.Format("realNode = {0}. timeOut = {1}. isblocking = false. resultNode = {2}", AppSetup.nodeCountForScan, AppSetup.nodeScanTimeOut, resultNode), (int) errorCode, 1);
+                        ucLogView.sLog.Add("-", "ceGnReSearchDevice", string.Format("realNode = {0}. timeOut = {1}. isblocking = false. resultNode = {2}", AppSetup.nodeCountForScan, AppSetup.nodeScanTimeOut, resultNode), errorCode, 1);
                     }
                     // No nodes found means nothing to list, and no root node is added.
                     if (resultNode == 0)
@@ -85,7 +85,7 @@ namespace MotionBuilder4
             // The node array is indexed by 0..resultNode-1, so the search count and this table
             // must describe the same nodes.
             errorCode = SafeNativeMethods.cemAdvGetAllNodeInformation(ref allNodeInfo);
-            ucLogView.sLog.Add("-", "cemAdvGetAllNodeInformation", (int) errorCode, 1);
+            ucLogView.sLog.Add("-", "cemAdvGetAllNodeInformation", errorCode, 1);
             // These channel offsets are declared outside the node loop. They keep growing across
             // nodes and are never reset for each node.
             int diDevCntOnNode = 0;
@@ -103,7 +103,7 @@ namespace MotionBuilder4
                 // single motion entry.
                 int motChAccumulation = 0;
                 errorCode = SafeNativeMethods.ceGnModuleCount_Dio(allNodeInfo.Node[i].ID, ref dioModuleCount);
-                ucLogView.sLog.Add(allNodeInfo.Node[i].ID.ToString(), "ceGnModuleCount_Dio", string.Format("dioModuleCount = {0}", (object)dioModuleCount), (int) errorCode, 1);
+                ucLogView.sLog.Add(allNodeInfo.Node[i].ID.ToString(), "ceGnModuleCount_Dio", string.Format("dioModuleCount = {0}", dioModuleCount), errorCode, 1);
                 // With no DIO module, or a first DIO module whose number is not 0, the type comes
                 // from the raw enum values 10 or 8, chosen by AppSetup.isAllNet. An 8-channel
                 // module 0 gives aNM_SE and a 16-channel (0x10) one gives ceNM_SE.
@@ -272,7 +272,7 @@ namespace MotionBuilder4
                             for (int m = diDevCntOnNode; m < (diDevCntOnNode + allNodeInfo.Node[i].DIOModule[k].nChannelCount); m++)
                             {
                                 SafeNativeMethods.cedioMode_Get(m, ref dirValue);
-                                ucLogView.sLog.Add(m.ToString(), "cedioMode_Get", string.Format("dioMode = {0}", (object)dirValue), (int) this.errorCode, 1);
+                                ucLogView.sLog.Add(m.ToString(), "cedioMode_Get", string.Format("dioMode = {0}", dirValue), this.errorCode, 1);
                                 // A non-zero mode marks the channel as output, and both halves are
                                 // set alike so they stay in step.
                                 dio[m - diDevCntOnNode].IsDO = dirValue != 0;
@@ -446,7 +446,7 @@ namespace MotionBuilder4
                     try
                     {
                         this.errorCode = SafeNativeMethods.cecnetLocalAiNumChannels_Get(allNodeInfo.Node[i].ID, ref localAiCount);
-                        ucLogView.sLog.Add(allNodeInfo.Node[i].ID.ToString(), "cecnetLocalAiNumChannels_Get", string.Format("aiChCount = {0}", (object)localAiCount), (int) errorCode, 1);
+                        ucLogView.sLog.Add(allNodeInfo.Node[i].ID.ToString(), "cecnetLocalAiNumChannels_Get", string.Format("aiChCount = {0}", localAiCount), errorCode, 1);
                         // The channel count is split into 8-channel modules at offsets 0, 8, 16
                         // and so on. Integer division drops the remainder, so 20 channels give 2
                         // modules.
@@ -473,7 +473,7 @@ namespace MotionBuilder4
                         }
                         int localAoCount = 0;
                         this.errorCode = SafeNativeMethods.cecnetLocalAoNumChannels_Get(allNodeInfo.Node[i].ID, ref localAoCount);
-                        ucLogView.sLog.Add(allNodeInfo.Node[i].ID.ToString(), "cecnetLocalAoNumChannels_Get", string.Format("aoChCount = {0}", (object)localAoCount), (int) errorCode, 1);
+                        ucLogView.sLog.Add(allNodeInfo.Node[i].ID.ToString(), "cecnetLocalAoNumChannels_Get", string.Format("aoChCount = {0}", localAoCount), errorCode, 1);
                         // This uses 4-channel modules in the same way. For example, 10 channels
                         // give 2 modules at offsets 0 and 4.
                         int localAoModules = (localAoCount == 0) ? 0 : (localAoCount / 4);
@@ -500,7 +500,7 @@ namespace MotionBuilder4
                     {
                         // This logs any failure from either the AI or the AO query under the AI
                         // call name, with the last errorCode assigned.
-                        ucLogView.sLog.Add(allNodeInfo.Node[i].ID.ToString(), "cecnetLocalAiNumChannels_Get", exception.Message.ToString(), (int) errorCode, 1);
+                        ucLogView.sLog.Add(allNodeInfo.Node[i].ID.ToString(), "cecnetLocalAiNumChannels_Get", exception.Message.ToString(), errorCode, 1);
                     }
                 }
                 // The tree node and the DeviceInfo are added together, which keeps each Tag equal
