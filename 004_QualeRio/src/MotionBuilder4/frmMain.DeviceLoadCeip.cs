@@ -24,7 +24,7 @@ namespace MotionBuilder4
             // This is set before any driver call, so it already names cEIP while loading and when
             // an early return leaves the tree unbuilt.
             Device.loadingDeviceType = d.DevType.cEIP;
-            Loading.UpdateText(string.Format("Device loading.. (cEIP)", new object[0]));
+            Loading.UpdateText("Device loading.. (cEIP)");
             int isSearchedDev = 0;
             int resultNode = 0;
             try
@@ -454,7 +454,7 @@ namespace MotionBuilder4
                         int localAiOffset = 0;
                         for (int localAiModule = 0; localAiModule < localAiModules; localAiModule++)
                         {
-                            v.deviceName = string.Format("[--] cnAI08A", new object[0]);
+                            v.deviceName = "[--] cnAI08A";
                             // Local analog modules are added to the controller node itself, not
                             // under the master node.
                             child.Nodes.Add(new TreeNode { 
@@ -480,7 +480,7 @@ namespace MotionBuilder4
                         int localAoOffset = 0;
                         for (int localAoModule = 0; localAoModule < localAoModules; localAoModule++)
                         {
-                            v.deviceName = string.Format("[--] cnAO04V", new object[0]);
+                            v.deviceName = "[--] cnAO04V";
                             child.Nodes.Add(new TreeNode { 
                                 Name = string.Format("AO_{0:00}", this.aoBtnList.Count), 
                                 Text = v.deviceName, 
