@@ -47,8 +47,8 @@ namespace MotionBuilder4
                     switch (e.ChangedItem.Label)
                     {
                         // ----- 펄스 
-                        case "Pulse Output Mode": Device.CurrentMotion[i].OutMode = (int)(Item.outputMode.ArrayFind(changedValue)); break;
-                        case "Encoder Input Mode": Device.CurrentMotion[i].InMode = (int)(Item.inputMode.ArrayFind(changedValue)); break;
+                        case "Pulse Output Mode": Device.CurrentMotion[i].OutMode = Item.outputMode.ArrayFind(changedValue); break;
+                        case "Encoder Input Mode": Device.CurrentMotion[i].InMode = Item.inputMode.ArrayFind(changedValue); break;
                         // Choice items compare against the second entry of their option list
                         // (index 1) as the "on" value; any other text, including the first entry,
                         // counts as off.

@@ -157,7 +157,7 @@ namespace MotionBuilder4
                     // When the module is marked "e", DI and DO share the same channels, so each
                     // form gets the sum. For example, 16 DI and 16 DO give 32 channels for both
                     // forms.
-                    tmpChNum = (int)(isCombine ? devList.DevInfo[i].nNumDiChan + devList.DevInfo[i].nNumDoChan : devList.DevInfo[i].nNumDiChan);
+                    tmpChNum = isCombine ? devList.DevInfo[i].nNumDiChan + devList.DevInfo[i].nNumDoChan : devList.DevInfo[i].nNumDiChan;
 
                     formDIO diChild = new formDIO(devType, SubType, false, diBtnList.Count - 1, currentDevice.diList.Count, devList.DevInfo[i].nInstance, tmpChNum, 0, hDevice);
                     if (isCombine)
@@ -174,7 +174,7 @@ namespace MotionBuilder4
                     rbPnlDo.Items.Add(doBtnList[doBtnList.Count - 1]);
 
                     treeNode.Nodes.Add(new TreeNode() { Name = string.Format("DO_{0:00}", doBtnList.Count - 1), Text = "Digital Out", Tag = List.device.Count });
-                    tmpChNum = (int)(isCombine ? devList.DevInfo[i].nNumDiChan + devList.DevInfo[i].nNumDoChan : devList.DevInfo[i].nNumDoChan);
+                    tmpChNum = isCombine ? devList.DevInfo[i].nNumDiChan + devList.DevInfo[i].nNumDoChan : devList.DevInfo[i].nNumDoChan;
 
                     var doChild = new formDIO(devType, SubType, true, doBtnList.Count - 1, currentDevice.doList.Count, devList.DevInfo[i].nInstance, tmpChNum, 0, hDevice);
 

@@ -88,22 +88,22 @@ namespace MotionBuilder4
                 switch (deviceType)
                 {
                     case d.DevType.RTEX:
-                        v.deviceName    = string.Format("[{0}] WELREDEX-LX520 (RTEX)", (int)deviceNumber[i]);
+                        v.deviceName    = string.Format("[{0}] WELREDEX-LX520 (RTEX)", deviceNumber[i]);
                         errorCode       = WelredexRTEX.SafeNativeMethods.GnGetAxisMap(deviceNumber[i], ref axisMapMask);
                         break;
 
                     case d.DevType.MLink3:
-                        v.deviceName    = string.Format("[{0}] WELREDEX-LX530 (MLink3)", (int)deviceNumber[i]);
+                        v.deviceName    = string.Format("[{0}] WELREDEX-LX530 (MLink3)", deviceNumber[i]);
                         errorCode       = ZalbeRel.SafeNativeMethods.GnGetAxisMap(deviceNumber[i], ref axisMapMask);
                         break;
 
                     case d.DevType.SSCNET3:
-                        v.deviceName    = string.Format("[{0}] WELREDEX-LX540 (SSCNET3)", (int)deviceNumber[i]);
+                        v.deviceName    = string.Format("[{0}] WELREDEX-LX540 (SSCNET3)", deviceNumber[i]);
                         errorCode       = WelredexSSCNET3.SafeNativeMethods.GnGetAxisMap(deviceNumber[i], ref axisMapMask);
                         break;
 
                     case d.DevType.MLink2:
-                        v.deviceName    = string.Format("[{0}] WELREDEX-LX530S (MLink2)", (int)deviceNumber[i]);
+                        v.deviceName    = string.Format("[{0}] WELREDEX-LX530S (MLink2)", deviceNumber[i]);
                         errorCode       = WelredexMLink2.SafeNativeMethods.GnGetAxisMap(deviceNumber[i], ref axisMapMask);
                         break;
                 }
