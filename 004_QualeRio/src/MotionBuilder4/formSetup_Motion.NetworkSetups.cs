@@ -699,11 +699,11 @@ namespace MotionBuilder4
 
         public partial class SetupSS : formSetup_Motion.SetupNetworkMotion
         {
-            private string wf;
-            private string wg;
-            private string wh;
-            private string wi;
-            private string wj;
+            private string ringCounterMaxValue;
+            private string ringCounterMinValue;
+            private string positionTorqueLimitNValue;
+            private string positionTorqueLimitPValue;
+            private string torqueVelocityLimit;
 
             // Signal
             [System.ComponentModel.Category("\t\t\t\t\t\t\tSignal")]

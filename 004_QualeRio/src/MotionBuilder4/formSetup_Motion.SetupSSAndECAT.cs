@@ -38,15 +38,15 @@ namespace MotionBuilder4
             {
                 // Stored and returned as text with no parsing or range check here. Any conversion
                 // to a number happens wherever the value is read.
-                get { return wf; }
-                set { wf = value; }
+                get { return ringCounterMaxValue; }
+                set { ringCounterMaxValue = value; }
             }
 
             [Category("\t\t\tRingCounter"), DisplayName("RingCounter Minimum"), Description("RingCounter 최소값을 설정합니다.")]
             public string RingCounterMinValue
             {
-                get { return wg; }
-                set { wg = value; }
+                get { return ringCounterMinValue; }
+                set { ringCounterMinValue = value; }
             }
 
             [Category("\t\t\tControlMode"), DisplayName("RingCounter Enable"), Description("이송모드(위치/속도/토크)를 설정합니다."), TypeConverter(typeof(ControlModeConverter))]
@@ -84,22 +84,22 @@ namespace MotionBuilder4
             [Category("\t\t\tControlMode"), DisplayName("PositionTorqueLimit_N"), Description("위치이송 시 (-)토크제한 값을 설정합니다.")]
             public string PositionTorqueLimitNValue
             {
-                get { return wh; }
-                set { wh = value; }
+                get { return positionTorqueLimitNValue; }
+                set { positionTorqueLimitNValue = value; }
             }
 
             [Category("\t\t\tControlMode"), DisplayName("PositionTorqueLimit_P"), Description("위치이송 시 (+)토크제한 값을 설정합니다.")]
             public string PositionTorqueLimitPValue
             {
-                get { return wi; }
-                set { wi = value; }
+                get { return positionTorqueLimitPValue; }
+                set { positionTorqueLimitPValue = value; }
             }
 
             [Category("\t\t\tControlMode"), DisplayName("TorqueVelocityLimit"), Description("토크모드 사용 시 속도제한값을 설정합니다.")]
             public string TorqueVelocityLimit
             {
-                get { return wj; }
-                set { wj = value; }
+                get { return torqueVelocityLimit; }
+                set { torqueVelocityLimit = value; }
             }
         }
 
