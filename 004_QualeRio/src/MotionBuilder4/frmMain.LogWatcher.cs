@@ -42,27 +42,27 @@ static bool IsEthernetIpDevice(DeviceInfo x) { return x.deviceType == d.DevType.
             add
             {
                 LogWatcherEventHandler handler = textChanged;
-                LogWatcherEventHandler handler2;
+                LogWatcherEventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    LogWatcherEventHandler value2 = (LogWatcherEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<LogWatcherEventHandler>(ref textChanged, value2, handler2);
+                    expected = handler;
+                    LogWatcherEventHandler updated = (LogWatcherEventHandler)System.Delegate.Combine(expected, value);
+                    handler = System.Threading.Interlocked.CompareExchange<LogWatcherEventHandler>(ref textChanged, updated, expected);
                 }
-                while (handler != handler2);
+                while (handler != expected);
             }
             // Same retry loop as add, using Remove, so concurrent unsubscribes are not lost.
             remove
             {
                 LogWatcherEventHandler handler = textChanged;
-                LogWatcherEventHandler handler2;
+                LogWatcherEventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    LogWatcherEventHandler value2 = (LogWatcherEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange<LogWatcherEventHandler>(ref textChanged, value2, handler2);
+                    expected = handler;
+                    LogWatcherEventHandler updated = (LogWatcherEventHandler)System.Delegate.Remove(expected, value);
+                    handler = System.Threading.Interlocked.CompareExchange<LogWatcherEventHandler>(ref textChanged, updated, expected);
                 }
-                while (handler != handler2);
+                while (handler != expected);
             }
         }
 
