@@ -96,8 +96,7 @@ static bool IsEthernetIpDevice(DeviceInfo x) { return x.deviceType == d.DevType.
             // ReadToEnd continues from the reader's current position, so each event returns only
             // text added since the previous read. Watchers often raise several events for one
             // write; a later one may return an empty string.
-            String x = this.Reader.ReadToEnd();
-            LogWatcherEventArgs ne = new LogWatcherEventArgs(x);
+            LogWatcherEventArgs ne = new LogWatcherEventArgs(this.Reader.ReadToEnd());
             // Runs on a thread-pool thread chosen by FileSystemWatcher, so handlers that touch
             // controls must marshal to the UI thread.
             if (textChanged != null) 

@@ -442,8 +442,7 @@ namespace MotionBuilder4
           {
             foreach (DeviceInfo dev in List.device)
             {
-              DeviceInfo item = dev;
-              item.Dispose();
+              dev.Dispose();
             }
             List.device = null;
           }
