@@ -159,14 +159,14 @@ namespace ElvaVia
                         {
                             // With isAllNet the enum is offset by 20, so the NodeMaster name shown
                             // matches the all-net variant.
-                            string name1 = string.Format("[{0}] {1}", j, (NodeMaster)(WelredexSys.DeviceLoadOption.isAllNet ? deviceType + 20 : deviceType));
+                            string nodeName = string.Format("[{0}] {1}", j, (NodeMaster)(WelredexSys.DeviceLoadOption.isAllNet ? deviceType + 20 : deviceType));
                             int di = 0;
                             int aiNum = 0;
                             int aoNum = 0;
                             // From here on, logs and new sub-devices are tagged with the node
                             // type. This persists for the rest of this board and its final log.
                             AppState.loadingDeviceType = deviceType + 20;
-                            Info_Dev_NEMO subDev = new Info_Dev_NEMO(name1, AppState.loadingDeviceType, devIDs[i]);
+                            Info_Dev_NEMO subDev = new Info_Dev_NEMO(nodeName, AppState.loadingDeviceType, devIDs[i]);
                             subDev.parent = dev;
                             WelredexSys.devices.Add(subDev);
 
@@ -186,12 +186,12 @@ namespace ElvaVia
                                 // The offset of 10 applies only to the display name. The switch
                                 // below still uses the raw module type.
                                 mdType = WelredexSys.DeviceLoadOption.isAllNet ? mdType + 10 : mdType;
-                                string name2 = string.Format("[{0}] {1}", idx, (SlaveNodeType_NEMO)mdType);
+                                string moduleName = string.Format("[{0}] {1}", idx, (SlaveNodeType_NEMO)mdType);
 
                                 switch (node.ModuleType[idx])
                                 {
                                     case 5: // MDES/MPDE/MPEE
-                                        name2 = string.Format("[{0}] {1}", idx, (SlaveNodeType_NEMO)mdType);
+                                        moduleName = string.Format("[{0}] {1}", idx, (SlaveNodeType_NEMO)mdType);
 
                                         Info_Mot axis = null;
 
@@ -201,13 +201,13 @@ namespace ElvaVia
                                                 // Each motor module adds a 2-axis entry whose first
                                                 // axis is the running axisCnt. For example, three
                                                 // modules give entries starting at 0, 2 and 4.
-                                                axis = new Info_Mot_RTEX(subDev, 2, axisCnt, name2, j); break;
+                                                axis = new Info_Mot_RTEX(subDev, 2, axisCnt, moduleName, j); break;
                                             case DevType.MLink2:
-                                                axis = new Info_Mot_MLink2(subDev, 2, axisCnt, name2, j); break;
+                                                axis = new Info_Mot_MLink2(subDev, 2, axisCnt, moduleName, j); break;
                                             case DevType.MLink3:
-                                                axis = new Info_Mot_MLink3(subDev, 2, axisCnt, name2, j); break;
+                                                axis = new Info_Mot_MLink3(subDev, 2, axisCnt, moduleName, j); break;
                                             case DevType.SSCNET3:
-                                                axis = new Info_Mot_SSCNET(subDev, 2, axisCnt, name2, j); break;
+                                                axis = new Info_Mot_SSCNET(subDev, 2, axisCnt, moduleName, j); break;
                                         }
 
                                         subDev.motionList.Add(axis);
@@ -219,7 +219,7 @@ namespace ElvaVia
                                         DevInfo_IO diInfo = new DevInfo_IO(subDev, 32, di, IoType.DI, j, AioMode.Volt);
                                         diInfo.indexOnIoType = WelredexSys.devices.Sum(x => x.diList.Count);
                                         diInfo.indexOnDevice = subDev.diList.Count;
-                                        diInfo.name = name2;
+                                        diInfo.name = moduleName;
                                         diInfo.ioProperty = IoProperty.HasParent | IoProperty.IsEIP | IoProperty.IsNEMO;
 
                                         subDev.diList.Add(diInfo);
@@ -233,7 +233,7 @@ namespace ElvaVia
                                         DevInfo_IO doInfo = new DevInfo_IO(subDev, 32, di, IoType.DO, j, AioMode.Volt);
                                         doInfo.indexOnIoType = WelredexSys.devices.Sum(x => x.doList.Count);
                                         doInfo.indexOnDevice = subDev.doList.Count;
-                                        doInfo.name = name2;
+                                        doInfo.name = moduleName;
                                         doInfo.ioProperty = IoProperty.HasParent | IoProperty.IsEIP | IoProperty.IsNEMO;
 
                                         subDev.doList.Add(doInfo);
@@ -246,7 +246,7 @@ namespace ElvaVia
                                         DevInfo_IO ioInfo = new DevInfo_IO(subDev, 16, di, IoType.DI, j, AioMode.Volt);
                                         ioInfo.indexOnIoType = WelredexSys.devices.Sum(x => x.diList.Count);
                                         ioInfo.indexOnDevice = subDev.diList.Count;
-                                        ioInfo.name = name2;
+                                        ioInfo.name = moduleName;
                                         ioInfo.ioProperty = IoProperty.DioMode | IoProperty.HasParent | IoProperty.IsEIP | IoProperty.IsNEMO;
 
                                         subDev.diList.Add(ioInfo);
@@ -254,7 +254,7 @@ namespace ElvaVia
                                         ioInfo = new DevInfo_IO(subDev, 16, di, IoType.DO, j, AioMode.Volt);
                                         ioInfo.indexOnIoType = WelredexSys.devices.Sum(x => x.doList.Count);
                                         ioInfo.indexOnDevice = subDev.doList.Count;
-                                        ioInfo.name = name2;
+                                        ioInfo.name = moduleName;
                                         ioInfo.ioProperty = IoProperty.DioMode | IoProperty.HasParent | IoProperty.IsEIP | IoProperty.IsNEMO;
 
                                         subDev.doList.Add(ioInfo);
@@ -264,7 +264,7 @@ namespace ElvaVia
                                     case 3: // AI
                                         DevInfo_IO aiInfo = new DevInfo_IO(subDev, 8, aiNum, IoType.AI, j, AioMode.Volt);
                                         aiInfo.indexOnIoType = WelredexSys.devices.Sum(x => x.aiList.Count);
-                                        aiInfo.name = name2;
+                                        aiInfo.name = moduleName;
                                         aiInfo.ioProperty = IoProperty.AioMode | IoProperty.AioRange | IoProperty.AioDigit | IoProperty.AioVolt | IoProperty.AioCurrent | IoProperty.HasParent | IoProperty.IsEIP | IoProperty.IsNEMO;
 
                                         subDev.aiList.Add(aiInfo);
@@ -275,7 +275,7 @@ namespace ElvaVia
                                     case 4: // AO
                                         DevInfo_IO aoInfo = new DevInfo_IO(subDev, 4, aoNum, IoType.AO, j, AioMode.Volt);
                                         aoInfo.indexOnIoType = WelredexSys.devices.Sum(x => x.aoList.Count);
-                                        aoInfo.name = name2;
+                                        aoInfo.name = moduleName;
                                         aoInfo.ioProperty = IoProperty.AioDigit | IoProperty.AioVolt | IoProperty.AioCurrent | IoProperty.HasParent | IoProperty.IsEIP | IoProperty.IsNEMO;
 
                                         subDev.aoList.Add(aoInfo);
