@@ -323,8 +323,8 @@ namespace ElvaVia
                     ver_Drv = Func.fileVersionInfo(drvPath);
                 // If the driver file was missing, ver_Drv stays empty, and int.Parse throws on it;
                 // the exception aborts GetVersion.
-                var split0 = ver_Drv.Split('.');
-                string calVer_Drv = String.Format("{0:00}{1:00}{2:00}{3:00}", int.Parse(split0[0]), int.Parse(split0[1]), int.Parse(split0[2]), int.Parse(split0[3]));
+                var drvParts = ver_Drv.Split('.');
+                string calVer_Drv = String.Format("{0:00}{1:00}{2:00}{3:00}", int.Parse(drvParts[0]), int.Parse(drvParts[1]), int.Parse(drvParts[2]), int.Parse(drvParts[3]));
 
                 int.TryParse(calVer_Drv, out curVer_Drv);
             }
@@ -332,10 +332,10 @@ namespace ElvaVia
             if (File.Exists(libPath))
                 ver_Lib = (Func.fileVersionInfo(libPath)).Replace(",", ".").Replace(" ", "");
 
-            var split1 = ver_Lib.Split('.');
+            var libParts = ver_Lib.Split('.');
             // Needs exactly four or more numeric parts; fewer parts throw
             // IndexOutOfRangeException.
-            string calVer_Lib = String.Format("{0:00}{1:00}{2:00}{3:00}", int.Parse(split1[0]), int.Parse(split1[1]), int.Parse(split1[2]), int.Parse(split1[3]));
+            string calVer_Lib = String.Format("{0:00}{1:00}{2:00}{3:00}", int.Parse(libParts[0]), int.Parse(libParts[1]), int.Parse(libParts[2]), int.Parse(libParts[3]));
 
             // On overflow TryParse leaves curVer_Lib at 0 without throwing.
             int.TryParse(calVer_Lib, out curVer_Lib);
