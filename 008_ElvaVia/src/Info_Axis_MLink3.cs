@@ -44,9 +44,9 @@ namespace ElvaVia
                     motInfo.ID, ID, axisSpeedMode, axisSpeed[0], axisSpeed[1], axisSpeed[2], axisSpeed[3], axisSpeed[4]), errorCode, LogLevel.ALL));
 
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {
-                Log.Add(new LogInfo(axisName, "SpeedPattern_Get", ex1));
+                Log.Add(new LogInfo(axisName, "SpeedPattern_Get", ex));
             }
         }
 
@@ -63,9 +63,9 @@ namespace ElvaVia
                 Log.Add(new LogInfo(axisName, "CfgSetSpeedPattern", String.Format("deviceID = {0}. speedMode = {1}. workSpeed = {2}. accel = {3}. decel = {4}. init = {5}. end = {6}",
                     motInfo.ID, axisSpeedMode, axisSpeed[0], axisSpeed[1], axisSpeed[2], axisSpeed[3], axisSpeed[4]), errorCode, LogLevel.CMD));
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {
-                Log.Add(new LogInfo(axisName, "SpeedPattern_Set", ex1));
+                Log.Add(new LogInfo(axisName, "SpeedPattern_Set", ex));
             }
         }
 
@@ -83,9 +83,9 @@ namespace ElvaVia
                 Log.Add(new LogInfo(axisName, "CfgGetSpeedPattern_T", String.Format("deviceID = {0}. speedMode = {1}. workSpeed = {2}. accelTime = {3}. decelTime = {4}. init = {5}. end = {6}",
                    motInfo.ID, axisSpeedMode, axisSpeed[0], axisSpeed[1], axisSpeed[2], axisSpeed[3], axisSpeed[4]), errorCode, LogLevel.ALL));
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {
-                Log.Add(new LogInfo(axisName, "GetSpeedPattern_T", ex1));
+                Log.Add(new LogInfo(axisName, "GetSpeedPattern_T", ex));
             }
         }
 
@@ -115,9 +115,9 @@ namespace ElvaVia
                 // profile.
                 Axes.AxisSpeedChange();
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {
-                Log.Add(new LogInfo(axisName, "SetSpeedPattern_T", ex1));
+                Log.Add(new LogInfo(axisName, "SetSpeedPattern_T", ex));
             }
         }
 
@@ -181,9 +181,9 @@ namespace ElvaVia
                     Log.Add(new LogInfo(axisName, "StReadMioStatuses", String.Format("deviceID = {0}. mioState = {1}", 
                         motInfo.ID, mioState), nRetVal, LogLevel.ALL));
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "MioState_Get", ex1));
+                    Log.Add(new LogInfo(axisName, "MioState_Get", ex));
                 }
                 return mioState;
             }
@@ -208,9 +208,9 @@ namespace ElvaVia
                     //Error가 오는경우 상태 오버라이딩
                     if (errorCode != 0) motorState[1] = errorCode;
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "MioState_Get", ex1));
+                    Log.Add(new LogInfo(axisName, "MioState_Get", ex));
                 }
 
                 return motorState[1];
@@ -238,9 +238,9 @@ namespace ElvaVia
                         Log.Add(new LogInfo(axisName, "CfgGetUnitDist", String.Format("deviceID = {0}. unitDistance = {1} → {2}",
                             motInfo.ID, unitDistance[1], unitDistance[0]), nRetVal, LogLevel.SETUPCHANGE));
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "UnitDistance_Get", ex1));
+                    Log.Add(new LogInfo(axisName, "UnitDistance_Get", ex));
                 }
 
                 return unitDistance[0];
@@ -259,9 +259,9 @@ namespace ElvaVia
                     if (errorCode == 0)
                         unitDistance[0] = value;
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "UnitDistance_Set", ex1));
+                    Log.Add(new LogInfo(axisName, "UnitDistance_Set", ex));
                 }
             }
 
@@ -284,9 +284,9 @@ namespace ElvaVia
                         Log.Add(new LogInfo(axisName, "CfgGetUnitSpeed", String.Format("deviceID = {0}. unitSpeed = {1} → {2}",
                             motInfo.ID, unitSpeed[1], unitSpeed[0]), errorCode, LogLevel.SETUPCHANGE));
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "UniSpeed_Get", ex1));
+                    Log.Add(new LogInfo(axisName, "UniSpeed_Get", ex));
                 }
 
                 return unitSpeed[0];
@@ -302,9 +302,9 @@ namespace ElvaVia
                     if (errorCode == 0)
                         unitSpeed[0] = value;
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "UniSpeed_Set", ex1));
+                    Log.Add(new LogInfo(axisName, "UniSpeed_Set", ex));
                 }
             }
         }
@@ -325,9 +325,9 @@ namespace ElvaVia
                     Log.Add(new LogInfo(axisName, "StGetPosition", String.Format("deviceID = {0}. source : 0. commandPosition = {1}", 
                         motInfo.ID, commandPosition), errorCode, LogLevel.ALL));
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "commandPosition_Get", ex1));
+                    Log.Add(new LogInfo(axisName, "commandPosition_Get", ex));
                 }
 
                 return commandPosition;
@@ -346,9 +346,9 @@ namespace ElvaVia
                         commandPosition = value;
 
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "commandPosition_Set", ex1));
+                    Log.Add(new LogInfo(axisName, "commandPosition_Set", ex));
                 }
             }
         }
@@ -368,9 +368,9 @@ namespace ElvaVia
                         motInfo.ID, feedbackPosition), errorCode, LogLevel.ALL));
 
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "feedbackPosition_Get", ex1));
+                    Log.Add(new LogInfo(axisName, "feedbackPosition_Get", ex));
                 }
 
                 return feedbackPosition;
@@ -389,9 +389,9 @@ namespace ElvaVia
                         feedbackPosition = value;
 
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "feedbackPosition_Set", ex1));
+                    Log.Add(new LogInfo(axisName, "feedbackPosition_Set", ex));
                 }
             }
         }
@@ -417,9 +417,9 @@ namespace ElvaVia
                         Log.Add(new LogInfo(axisName, "StGetPosition_Corr", String.Format("netID = {0}. source : 0. commandPosition_preCorr = {1}", motInfo.ID, commandPosition_preCorr), errorCode, LogLevel.ALL));
                     }
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "ecmSxSt_GetPosition", ex1));
+                    Log.Add(new LogInfo(axisName, "ecmSxSt_GetPosition", ex));
                 }
 
                 return commandPosition_preCorr;
@@ -445,9 +445,9 @@ namespace ElvaVia
                         Log.Add(new LogInfo(axisName, "StGetPosition_Corr", String.Format("netID = {0}. source : 1. feedbackPosition_preCorr = {1}", motInfo.ID, feedbackPosition_preCorr), errorCode, LogLevel.ALL));
                     }
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "ecmSxSt_GetPosition", ex1));
+                    Log.Add(new LogInfo(axisName, "ecmSxSt_GetPosition", ex));
                 }
 
                 return feedbackPosition_preCorr;
@@ -470,9 +470,9 @@ namespace ElvaVia
                         motInfo.ID, commandCount), errorCode, LogLevel.ALL));
                     
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "commandCount_Get", ex1));
+                    Log.Add(new LogInfo(axisName, "commandCount_Get", ex));
                 }
 
                 return commandCount;
@@ -489,9 +489,9 @@ namespace ElvaVia
                         commandCount = value;
 
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "commandCount_Set", ex1));
+                    Log.Add(new LogInfo(axisName, "commandCount_Set", ex));
                 }
             }
         }
@@ -512,9 +512,9 @@ namespace ElvaVia
                         motInfo.ID, feedbackCount), errorCode, LogLevel.ALL));
 
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "feedbackCount_Get", ex1));
+                    Log.Add(new LogInfo(axisName, "feedbackCount_Get", ex));
                 }
 
                 return feedbackCount;
@@ -531,9 +531,9 @@ namespace ElvaVia
                         feedbackCount = value;
 
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "feedbackCount_Set", ex1));
+                    Log.Add(new LogInfo(axisName, "feedbackCount_Set", ex));
                 }
             }
         }
@@ -557,9 +557,9 @@ namespace ElvaVia
                         Log.Add(new LogInfo(axisName, "StGetCount_Corr", String.Format("netID = {0}. source : 0. commandCount_preCorr = {1}", motInfo.ID, commandCount_preCorr), errorCode, LogLevel.ALL));
                     }
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "ecmSxSt_GetCount", ex1));
+                    Log.Add(new LogInfo(axisName, "ecmSxSt_GetCount", ex));
                 }
 
                 return commandCount_preCorr;
@@ -585,9 +585,9 @@ namespace ElvaVia
                         Log.Add(new LogInfo(axisName, "StGetCount_Corr", String.Format("netID = {0}. source : 1. feedbackCount_preCorr = {1}", motInfo.ID, feedbackCount_preCorr), errorCode, LogLevel.ALL));
                     }
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "ecmSxSt_GetCount", ex1));
+                    Log.Add(new LogInfo(axisName, "ecmSxSt_GetCount", ex));
                 }
 
                 return feedbackCount_preCorr;
@@ -608,9 +608,9 @@ namespace ElvaVia
                     Log.Add(new LogInfo(axisName, "StGetSpeed", String.Format("deviceID = {0}. source : 0. commandSpeed = {1}", 
                         motInfo.ID, commandSpeed), errorCode, LogLevel.ALL));
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "commandSpeed_Get", ex1));
+                    Log.Add(new LogInfo(axisName, "commandSpeed_Get", ex));
                 }
                 return commandSpeed;
             }
@@ -631,9 +631,9 @@ namespace ElvaVia
                     Log.Add(new LogInfo(axisName, "StGetSpeed", String.Format("deviceID = {0}. source : 1. feedbackSpeed = {1}", 
                         motInfo.ID, feedbackSpeed), errorCode, LogLevel.ALL));
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "feedbackSpeed_Get", ex1));
+                    Log.Add(new LogInfo(axisName, "feedbackSpeed_Get", ex));
                 }
 
                 return feedbackSpeed;
@@ -659,9 +659,9 @@ namespace ElvaVia
                     if (logic_NEL[1] != logic_NEL[0])
                         Log.Add(new LogInfo(axisName, "CfgGetMioProperty", String.Format("deviceID = {0}. propID = NEL_LOGIC. propVal = {1} → {2}", motInfo.ID, logic_NEL[1], logic_NEL[0]), nRetVal, LogLevel.SETUPCHANGE));
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "MioState_Get(NEL_LOGIC)", ex1));
+                    Log.Add(new LogInfo(axisName, "MioState_Get(NEL_LOGIC)", ex));
                 }
                 return logic_NEL[0];
             }
@@ -683,9 +683,9 @@ namespace ElvaVia
                         logic_PEL[0] = logic_NEL[0];
                     }
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "MioState_Set(NEL_LOGIC)", ex1));
+                    Log.Add(new LogInfo(axisName, "MioState_Set(NEL_LOGIC)", ex));
                 }
             }
         }
@@ -706,9 +706,9 @@ namespace ElvaVia
                     if (logic_PEL[1] != logic_PEL[0])
                         Log.Add(new LogInfo(axisName, "CfgGetMioProperty", String.Format("deviceID = {0}. propID = PEL_LOGIC. propVal = {1} → {2}", motInfo.ID, logic_PEL[1], logic_PEL[0]), nRetVal, LogLevel.SETUPCHANGE));
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "MioState_Get(PEL_LOGIC)", ex1));
+                    Log.Add(new LogInfo(axisName, "MioState_Get(PEL_LOGIC)", ex));
                 }
                 return logic_PEL[0];
             }
@@ -729,9 +729,9 @@ namespace ElvaVia
                         logic_NEL[0] = logic_PEL[0];
                     }
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "MioState_Set(PEL_LOGIC)", ex1));
+                    Log.Add(new LogInfo(axisName, "MioState_Set(PEL_LOGIC)", ex));
                 }
             }
         }
@@ -753,9 +753,9 @@ namespace ElvaVia
                     if (mode_EL[1] != mode_EL[0])
                         Log.Add(new LogInfo(axisName, "CfgGetMioProperty", String.Format("deviceID = {0}. propID = EL_MODE. propVal = {1} → {2}", motInfo.ID, mode_EL[1], mode_EL[0]), nRetVal, LogLevel.SETUPCHANGE));
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "MioState_Get(EL_MODE)", ex1));
+                    Log.Add(new LogInfo(axisName, "MioState_Get(EL_MODE)", ex));
                 }
                 return mode_EL[0];
             }
@@ -771,9 +771,9 @@ namespace ElvaVia
                     if (errorCode == 0)
                         mode_EL[0] = value;
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "MioState_Set(EL_MODE)", ex1));
+                    Log.Add(new LogInfo(axisName, "MioState_Set(EL_MODE)", ex));
                 }
             }
         }
@@ -795,9 +795,9 @@ namespace ElvaVia
                     if (enable_INP[1] != enable_INP[0])
                         Log.Add(new LogInfo(axisName, "CfgGetMioProperty", String.Format("deviceID = {0}. propID = INP_EN. propVal = {1} → {2}", motInfo.ID, enable_INP[1], enable_INP[0]), nRetVal, LogLevel.SETUPCHANGE));
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "MioState_Get(INP_Enable)", ex1));
+                    Log.Add(new LogInfo(axisName, "MioState_Get(INP_Enable)", ex));
                 }
                 return enable_INP[0];
             }
@@ -812,9 +812,9 @@ namespace ElvaVia
                     if (errorCode == 0)
                         enable_INP[0] = value;
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "MioState_Set(INP_Enable)", ex1));
+                    Log.Add(new LogInfo(axisName, "MioState_Set(INP_Enable)", ex));
                 }
             }
         }
@@ -836,9 +836,9 @@ namespace ElvaVia
                     if (logic_ORG[1] != logic_ORG[0])
                         Log.Add(new LogInfo(axisName, "CfgGetMioProperty", String.Format("deviceID = {0}. propID = ORG_LOGIC. propVal = {1} → {2}", motInfo.ID, logic_ORG[1], logic_ORG[0]), nRetVal, LogLevel.SETUPCHANGE));
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "MioState_Get(ORG_Logic)", ex1));
+                    Log.Add(new LogInfo(axisName, "MioState_Get(ORG_Logic)", ex));
                 }
                 return logic_ORG[0];
             }
@@ -853,9 +853,9 @@ namespace ElvaVia
                     if (errorCode == 0)
                         logic_ORG[0] = value;
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "MioState_Set(ORG_Logic)", ex1));
+                    Log.Add(new LogInfo(axisName, "MioState_Set(ORG_Logic)", ex));
                 }
             }
         }
@@ -879,9 +879,9 @@ namespace ElvaVia
                     if (softLimit_Enable[1] != softLimit_Enable[0])
                         Log.Add(new LogInfo(axisName, "CfgGetSoftLimit", String.Format("deviceID = {0}. softLimitEnable = {1} → {2}. softLimitN = {3}, softLimitP = {4}", motInfo.ID, softLimit_Enable[1], softLimit_Enable[0], softLimit_N[0], softLimit_P[0]), nRetVal, LogLevel.SETUPCHANGE));
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "SoftLimitEnable_Get", ex1));
+                    Log.Add(new LogInfo(axisName, "SoftLimitEnable_Get", ex));
                 }
                 return softLimit_Enable[0];
             }
@@ -901,9 +901,9 @@ namespace ElvaVia
                     if (errorCode == 0)
                         softLimit_Enable[0] = value;
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "SoftLimitEnable_Set", ex1));
+                    Log.Add(new LogInfo(axisName, "SoftLimitEnable_Set", ex));
                 }
             }
         }
@@ -924,9 +924,9 @@ namespace ElvaVia
                     if (softLimit_N[1] != softLimit_N[0])
                         Log.Add(new LogInfo(axisName, "CfgGetSoftLimit", String.Format("deviceID = {0}. softLimitEnable = {1}. softLimitN = {2}  → {3}, softLimitP = {4}", motInfo.ID, softLimit_Enable[0], softLimit_N[1], softLimit_N[0], softLimit_P[0]), nRetVal, LogLevel.SETUPCHANGE));
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "SoftLimitN_Get", ex1));
+                    Log.Add(new LogInfo(axisName, "SoftLimitN_Get", ex));
                 }
                 return softLimit_N[0];
             }
@@ -941,9 +941,9 @@ namespace ElvaVia
                     if (errorCode == 0)
                         softLimit_N[0] = value;
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "SoftLimitN_Set", ex1));
+                    Log.Add(new LogInfo(axisName, "SoftLimitN_Set", ex));
                 }
             }
         }
@@ -964,9 +964,9 @@ namespace ElvaVia
                     if (softLimit_P[1] != softLimit_P[0])
                         Log.Add(new LogInfo(axisName, "CfgGetSoftLimit", String.Format("deviceID = {0}. softLimitEnable = {1}. softLimitN = {2}, softLimitP = {3} → {4}", motInfo.ID, softLimit_Enable[0], softLimit_N[0], softLimit_P[1], softLimit_P[0]), nRetVal, LogLevel.SETUPCHANGE));
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "SoftLimitP_Get", ex1));
+                    Log.Add(new LogInfo(axisName, "SoftLimitP_Get", ex));
                 }
                 return softLimit_P[0];
             }
@@ -981,9 +981,9 @@ namespace ElvaVia
                     if (errorCode == 0)
                         softLimit_P[0] = value;
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "SoftLimitP_Set", ex1));
+                    Log.Add(new LogInfo(axisName, "SoftLimitP_Set", ex));
                 }
             }
         }
@@ -1042,9 +1042,9 @@ namespace ElvaVia
                     if (mode_Control[1] != mode_Control[0])
                         Log.Add(new LogInfo(axisName, "GnGetControlMode", String.Format("deviceID = {0}. controlMode = {1} → {2}", motInfo.ID, mode_Control[1], mode_Control[0]), errorCode, LogLevel.SETUPCHANGE));
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "controlMode_Get", ex1));
+                    Log.Add(new LogInfo(axisName, "controlMode_Get", ex));
                 }
                 return mode_Control[0];
             }
@@ -1059,9 +1059,9 @@ namespace ElvaVia
                     if (errorCode == 0)
                         mode_Control[0] = value;
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "controlMode_Set", ex1));
+                    Log.Add(new LogInfo(axisName, "controlMode_Set", ex));
                 }
             }
         }
@@ -1083,9 +1083,9 @@ namespace ElvaVia
                     if (mode_Absolute[1] != mode_Absolute[0])
                         Log.Add(new LogInfo(axisName, "GnGetABSMode", String.Format("deviceID = {0}. absMode = {1} → {2}", motInfo.ID, mode_Absolute[1], mode_Absolute[0]), errorCode, LogLevel.SETUPCHANGE));
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "absMode_Get", ex1));
+                    Log.Add(new LogInfo(axisName, "absMode_Get", ex));
                 }
                 return mode_Absolute[0];
             }
@@ -1100,9 +1100,9 @@ namespace ElvaVia
                     if (errorCode == 0)
                         mode_Absolute[0] = value;
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "absMode_Set", ex1));
+                    Log.Add(new LogInfo(axisName, "absMode_Set", ex));
                 }
             }
         }
@@ -1121,9 +1121,9 @@ namespace ElvaVia
                 Log.Add(new LogInfo(axisName, "GnSetABSHome", String.Format("deviceID = {0}", motInfo.ID), 
                     errorCode, LogLevel.CMD));
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {
-                Log.Add(new LogInfo(axisName, "SetAbsHome", ex1));
+                Log.Add(new LogInfo(axisName, "SetAbsHome", ex));
             }
         }
 
@@ -1147,9 +1147,9 @@ namespace ElvaVia
                     if (home_Mode[1] != home_Mode[0])
                         Log.Add(new LogInfo(axisName, "HomeGetConfig", String.Format("deviceID = {0}. homeMode = {1} → {2}", motInfo.ID, home_Mode[1], home_Mode[0]), nRetVal, LogLevel.SETUPCHANGE));
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "homeMode_Get", ex1));
+                    Log.Add(new LogInfo(axisName, "homeMode_Get", ex));
                 }
                 return home_Mode[0];
             }
@@ -1164,9 +1164,9 @@ namespace ElvaVia
                     if (errorCode == 0)
                         home_Mode[0] = value;
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "homeMode_Set", ex1));
+                    Log.Add(new LogInfo(axisName, "homeMode_Set", ex));
                 }
             }
         }
@@ -1187,9 +1187,9 @@ namespace ElvaVia
                     if (home_Direction[1] != home_Direction[0])
                         Log.Add(new LogInfo(axisName, "HomeGetConfig", String.Format("deviceID = {0}. homeDir = {1} → {2}", motInfo.ID, home_Direction[1], home_Direction[0]), nRetVal, LogLevel.SETUPCHANGE));
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "homeDirection_Get", ex1));
+                    Log.Add(new LogInfo(axisName, "homeDirection_Get", ex));
                 }
                 return home_Direction[0];
             }
@@ -1204,9 +1204,9 @@ namespace ElvaVia
                     if (errorCode == 0)
                         home_Direction[0] = value;
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "homeDirection_Set", ex1));
+                    Log.Add(new LogInfo(axisName, "homeDirection_Set", ex));
                 }
             }
         }
@@ -1228,9 +1228,9 @@ namespace ElvaVia
                     if (home_EzCount[1] != home_EzCount[0])
                         Log.Add(new LogInfo(axisName, "HomeGetConfig", String.Format("deviceID = {0}. homeEzCount = {1} → {2}", motInfo.ID, home_EzCount[1], home_EzCount[0]), errorCode, LogLevel.SETUPCHANGE));
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "homeEzCount_Get", ex1));
+                    Log.Add(new LogInfo(axisName, "homeEzCount_Get", ex));
                 }
                 return home_EzCount[0];
             }
@@ -1245,9 +1245,9 @@ namespace ElvaVia
                     if (errorCode == 0)
                         home_EzCount[0] = value;
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "homeEzCount_Set", ex1));
+                    Log.Add(new LogInfo(axisName, "homeEzCount_Set", ex));
                 }
             }
         }
@@ -1269,9 +1269,9 @@ namespace ElvaVia
                     if (home_Offset[1] != home_Offset[0])
                         Log.Add(new LogInfo(axisName, "HomeGetOffset", String.Format("deviceID = {0}. homeOffset = {1} → {2}", motInfo.ID, home_Offset[1], home_Offset[0]), errorCode, LogLevel.SETUPCHANGE));
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "homeOffset_Get", ex1));
+                    Log.Add(new LogInfo(axisName, "homeOffset_Get", ex));
                 }
                 return home_Offset[0];
             }
@@ -1286,9 +1286,9 @@ namespace ElvaVia
                     if (errorCode == 0)
                         home_Offset[0] = value;
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "homeOffset_Set", ex1));
+                    Log.Add(new LogInfo(axisName, "homeOffset_Set", ex));
                 }
             }
         }
@@ -1309,9 +1309,9 @@ namespace ElvaVia
                     Log.Add(new LogInfo(axisName, "HomeIsBusy", String.Format("deviceID = {0}. homeIsBusy = {1}.",
                         motInfo.ID, homeIsBusy), errorCode, LogLevel.ALL));
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "homeIsBusy_Get", ex1));
+                    Log.Add(new LogInfo(axisName, "homeIsBusy_Get", ex));
                 }
                 return homeIsBusy;
             }
@@ -1332,9 +1332,9 @@ namespace ElvaVia
                     Log.Add(new LogInfo(axisName, "HomeGetSuccess", String.Format("deviceID = {0}. homeSuccess = {1}.",
                         motInfo.ID, homeSuccess), errorCode, LogLevel.ALL));
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "homeSuccess_Get", ex1));
+                    Log.Add(new LogInfo(axisName, "homeSuccess_Get", ex));
                 }
                 return homeSuccess;
             }
@@ -1351,9 +1351,9 @@ namespace ElvaVia
                     if (errorCode == 0)
                         homeSuccess = value;
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "homeSuccess_Set", ex1));
+                    Log.Add(new LogInfo(axisName, "homeSuccess_Set", ex));
                 }
             }
 
@@ -1376,9 +1376,9 @@ namespace ElvaVia
                         motInfo.ID, i, axisHomeSpeedMode[i], axisHomeWorkSpeed[i], axisHomeAccSpeed[i], axisHomeDecSpeed[i]), errorCode, LogLevel.ALL));
                 }
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {
-                Log.Add(new LogInfo(axisName, "HomeSpeed_Get", ex1));
+                Log.Add(new LogInfo(axisName, "HomeSpeed_Get", ex));
             }
         }
 
@@ -1418,9 +1418,9 @@ namespace ElvaVia
                 // The change notification runs whether or not the app copies were updated.
                 Axes.AxisHomeSpeedChange();
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {
-                Log.Add(new LogInfo(axisName, "HomeSpeed_Set", ex1));
+                Log.Add(new LogInfo(axisName, "HomeSpeed_Set", ex));
             }
 
             // This runs after the catch block, so the flag is cleared on every path that does not
@@ -1445,9 +1445,9 @@ namespace ElvaVia
                 Log.Add(new LogInfo(axisName, "HomeMove", String.Format("deviceID = {0}. isBlocking = {1}", 
                     motInfo.ID, isBlocking), errorCode, LogLevel.CMD));
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {
-                Log.Add(new LogInfo(axisName, "HomeMove", ex1));
+                Log.Add(new LogInfo(axisName, "HomeMove", ex));
             }
 
         }
@@ -1467,9 +1467,9 @@ namespace ElvaVia
                 Log.Add(new LogInfo(axisName, "HomeMoveStart",
                     String.Format("deviceID = {0}",motInfo.ID), errorCode, LogLevel.CMD));
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {
-                Log.Add(new LogInfo(axisName, "HomeMoveStart", ex1));
+                Log.Add(new LogInfo(axisName, "HomeMoveStart", ex));
             }
 
         }
@@ -1495,9 +1495,9 @@ namespace ElvaVia
                     if(masterSlave_Enable[1] != masterSlave_Enable[0])
                         Log.Add(new LogInfo(axisName, "MsGetMasterAxis", String.Format("deviceID = {0}. masterSlaveEnable = {1} → {2}", motInfo.ID, masterSlave_Enable[1], masterSlave_Enable[0]), errorCode, LogLevel.SETUPCHANGE));
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "masterSlaveEnable_Get", ex1));
+                    Log.Add(new LogInfo(axisName, "masterSlaveEnable_Get", ex));
                 }
                 return masterSlave_Enable[0];
             }
@@ -1527,9 +1527,9 @@ namespace ElvaVia
                             masterSlave_Enable[0] = 0;
                     }
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "masterSlaveEnable_Set", ex1));
+                    Log.Add(new LogInfo(axisName, "masterSlaveEnable_Set", ex));
                 }
             }
         }
@@ -1550,9 +1550,9 @@ namespace ElvaVia
                     if (masterSlave_MasterAxisID[1] != masterSlave_MasterAxisID[0])
                         Log.Add(new LogInfo(axisName, "MsGetMasterAxis", String.Format("deviceID = {0}. masterAxis = {1} → {2}", motInfo.ID, masterSlave_MasterAxisID[1], masterSlave_MasterAxisID[0]), errorCode, LogLevel.SETUPCHANGE));
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "masterAxis_Get", ex1));
+                    Log.Add(new LogInfo(axisName, "masterAxis_Get", ex));
                 }
                 return masterSlave_MasterAxisID[0];
             }
@@ -1589,9 +1589,9 @@ namespace ElvaVia
                     if (torque_Limit_Enable[1] != torque_Limit_Enable[0])
                         Log.Add(new LogInfo(axisName, "GnGetPositionTorqueMode", String.Format("deviceID = {0}. isEnable = {1} → {2}", motInfo.ID, torque_Limit_Enable[1], torque_Limit_Enable[0]), errorCode, LogLevel.SETUPCHANGE));
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "positionTorqueLimitEnable_Get", ex1));
+                    Log.Add(new LogInfo(axisName, "positionTorqueLimitEnable_Get", ex));
                 }
                 return torque_Limit_Enable[0];
             }
@@ -1606,9 +1606,9 @@ namespace ElvaVia
                     if (errorCode == 0)
                         torque_Limit_Enable[0] = value;
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "positionTorqueLimitEnable_Set", ex1));
+                    Log.Add(new LogInfo(axisName, "positionTorqueLimitEnable_Set", ex));
                 }
             }
         }
@@ -1630,9 +1630,9 @@ namespace ElvaVia
                     if (torque_LimitN[1] != torque_LimitN[0])
                         Log.Add(new LogInfo(axisName, "StGetTorqueLimit", String.Format("deviceID = {0}. dir = 0.  torqueLimitN = {1} → {2}", motInfo.ID, torque_LimitN[1], torque_LimitN[0]), nRetVal, LogLevel.SETUPCHANGE));
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "torqueLimitN_Get", ex1));
+                    Log.Add(new LogInfo(axisName, "torqueLimitN_Get", ex));
                 }
                 return torque_LimitN[0];
             }
@@ -1647,9 +1647,9 @@ namespace ElvaVia
                     if (errorCode == 0)
                         torque_LimitN[0] = value;
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "torqueLimitN_Set", ex1));
+                    Log.Add(new LogInfo(axisName, "torqueLimitN_Set", ex));
                 }
             }
         }
@@ -1671,9 +1671,9 @@ namespace ElvaVia
                     if (torque_LimitP[1] != torque_LimitP[0])
                         Log.Add(new LogInfo(axisName, "StGetTorqueLimit", String.Format("deviceID = {0}. dir = 1.  torqueLimitP = {1} → {2}", motInfo.ID, torque_LimitP[1], torque_LimitP[0]), errorCode, LogLevel.SETUPCHANGE));
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "torqueLimitP_Get", ex1));
+                    Log.Add(new LogInfo(axisName, "torqueLimitP_Get", ex));
                 }
                 return torque_LimitP[0];
             }
@@ -1688,9 +1688,9 @@ namespace ElvaVia
                     if (errorCode == 0)
                         torque_LimitP[0] = value;
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "torqueLimitP_Set", ex1));
+                    Log.Add(new LogInfo(axisName, "torqueLimitP_Set", ex));
                 }
             }
         }
@@ -1712,9 +1712,9 @@ namespace ElvaVia
                     if (torque_VelocityLimit[1] != torque_VelocityLimit[0])
                         Log.Add(new LogInfo(axisName, "StGetTorqueVelLimit", String.Format("deviceID = {0}. torqueVelocityLimit = {1} → {2}", motInfo.ID, torque_VelocityLimit[1], torque_VelocityLimit[0]), errorCode, LogLevel.SETUPCHANGE));
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "torqueVelocityLimit_Get", ex1));
+                    Log.Add(new LogInfo(axisName, "torqueVelocityLimit_Get", ex));
                 }
                 return torque_VelocityLimit[0];
             }
@@ -1742,9 +1742,9 @@ namespace ElvaVia
                     if (nRetVal == 0)
                         torque_VelocityLimit[0] = value;
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "torqueVelocityLimit_Set", ex1));
+                    Log.Add(new LogInfo(axisName, "torqueVelocityLimit_Set", ex));
                 }
             }
         }
@@ -1764,9 +1764,9 @@ namespace ElvaVia
                         motInfo.ID, tempInt), errorCode, LogLevel.ALL));
 
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "torque_Get", ex1));
+                    Log.Add(new LogInfo(axisName, "torque_Get", ex));
                 }
                 // The driver returns torque as an int. It is widened to double here, outside the
                 // try. If the call throws, the previous tempInt is what gets returned.
@@ -1792,9 +1792,9 @@ namespace ElvaVia
                     }
 
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "torque_Set", ex1));
+                    Log.Add(new LogInfo(axisName, "torque_Set", ex));
                 }
             }
         }
@@ -1815,9 +1815,9 @@ namespace ElvaVia
                         motInfo.ID, velocity), errorCode, LogLevel.ALL));
 
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "velocity_Get", ex1));
+                    Log.Add(new LogInfo(axisName, "velocity_Get", ex));
                 }
                 return velocity;
             }
@@ -1838,9 +1838,9 @@ namespace ElvaVia
                         targetVelocity = value;
                     }
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    Log.Add(new LogInfo(axisName, "velocity_Set", ex1));
+                    Log.Add(new LogInfo(axisName, "velocity_Set", ex));
                 }
             }
         }
@@ -2037,9 +2037,9 @@ namespace ElvaVia
                 Log.Add(new LogInfo(AxisName, "GnGetNodeInfo", String.Format("deviceID = {0}. slaveInfo.nNumModule = {1}. slaveInfo.nSlaveType = {2}",
                     motInfo.ID, slaveInfo.nNumModule, slaveInfo.nSlaveType), errorCode, LogLevel.CMD));
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {
-                Log.Add(new LogInfo(AxisName, "GnGetNodeInfo", ex1));
+                Log.Add(new LogInfo(AxisName, "GnGetNodeInfo", ex));
             }
             // If the driver call throws, errorCode is not reassigned. The value returned is then
             // whatever the previous call left.
