@@ -213,13 +213,13 @@ namespace ElvaVia {
         public override double UnitDistance {
             get {
                 try {
-                    int numState = 0;
+                    int err = 0;
                     unitDistance[1] = unitDistance[0];
-                    // The result goes into the local numState, not errorCode, so this read leaves
+                    // The result goes into the local err, not errorCode, so this read leaves
                     // the shared errorCode untouched.
-                    numState = SafeNativeMethods.PmCfgGetUnitDist(motInfo.ID, info.nodeID, ID, ref unitDistance[0]);
+                    err = SafeNativeMethods.PmCfgGetUnitDist(motInfo.ID, info.nodeID, ID, ref unitDistance[0]);
                     if (unitDistance[1] != unitDistance[0])
-                        Log.Add(new LogInfo(axisName, "PmCfgGetUnitDist", string.Format("deviceID = {0}. nodeID = {1}. unitDistance[0] = {2} → {3}", motInfo.ID, info.nodeID, unitDistance[1], unitDistance[0]), numState, LogLevel.SETUPCHANGE));
+                        Log.Add(new LogInfo(axisName, "PmCfgGetUnitDist", string.Format("deviceID = {0}. nodeID = {1}. unitDistance[0] = {2} → {3}", motInfo.ID, info.nodeID, unitDistance[1], unitDistance[0]), err, LogLevel.SETUPCHANGE));
                 } catch (Exception ex) { Log.Add(new LogInfo(axisName, "UnitDistance_Get", ex)); }
                 return unitDistance[0];
             }
@@ -464,16 +464,16 @@ namespace ElvaVia {
         }
 
         /// <summary>
-        /// Property ID 1. Reads go into numState, so errorCode is left untouched on the get path.
+        /// Property ID 1. Reads go into err, so errorCode is left untouched on the get path.
         /// </summary>
         public override int Alarm_StopMode {
             get {
                 try {
-                    int numState = 0;
+                    int err = 0;
                     mode_Alarm[1] = mode_Alarm[0];
-                    numState = SafeNativeMethods.PmCfgGetMioProperty(motInfo.ID, info.nodeID, ID, 1, ref mode_Alarm[0]);
+                    err = SafeNativeMethods.PmCfgGetMioProperty(motInfo.ID, info.nodeID, ID, 1, ref mode_Alarm[0]);
                     if (mode_Alarm[1] != mode_Alarm[0])
-                        Log.Add(new LogInfo(axisName, "PmCfgGetMioProperty", string.Format("deviceID = {0}. nodeID = {1}. propID = PM_ALM_MODE. propVal = {2} → {3}", motInfo.ID, info.nodeID, mode_Alarm[1], mode_Alarm[0]), numState, LogLevel.SETUPCHANGE));
+                        Log.Add(new LogInfo(axisName, "PmCfgGetMioProperty", string.Format("deviceID = {0}. nodeID = {1}. propID = PM_ALM_MODE. propVal = {2} → {3}", motInfo.ID, info.nodeID, mode_Alarm[1], mode_Alarm[0]), err, LogLevel.SETUPCHANGE));
                 } catch (Exception ex) { Log.Add(new LogInfo(axisName, "MioState_Get(ALM_MODE)", ex)); }
                 return mode_Alarm[0];
             }
@@ -492,11 +492,11 @@ namespace ElvaVia {
         public override int CMP_Logic {
             get {
                 try {
-                    int numState = 0;
+                    int err = 0;
                     logic_CMP[1] = logic_CMP[0];
-                    numState = SafeNativeMethods.PmCfgGetMioProperty(motInfo.ID, info.nodeID, ID, 2, ref logic_CMP[0]);
+                    err = SafeNativeMethods.PmCfgGetMioProperty(motInfo.ID, info.nodeID, ID, 2, ref logic_CMP[0]);
                     if (logic_CMP[1] != logic_CMP[0])
-                        Log.Add(new LogInfo(axisName, "PmCfgGetMioProperty", string.Format("deviceID = {0}. nodeID = {1}. propID = PM_CMP_LOGIC. propVal = {2} → {3}", motInfo.ID, info.nodeID, logic_CMP[1], logic_CMP[0]), numState, LogLevel.SETUPCHANGE));
+                        Log.Add(new LogInfo(axisName, "PmCfgGetMioProperty", string.Format("deviceID = {0}. nodeID = {1}. propID = PM_CMP_LOGIC. propVal = {2} → {3}", motInfo.ID, info.nodeID, logic_CMP[1], logic_CMP[0]), err, LogLevel.SETUPCHANGE));
                 } catch (Exception ex) { Log.Add(new LogInfo(axisName, "MioState_Get(CMP_Logic)", ex)); }
                 return logic_CMP[0];
             }
@@ -515,11 +515,11 @@ namespace ElvaVia {
         public override int DR_Logic {
             get {
                 try {
-                    int numState = 0;
+                    int err = 0;
                     logic_DR[1] = logic_DR[0];
-                    numState = SafeNativeMethods.PmCfgGetMioProperty(motInfo.ID, info.nodeID, ID, 3, ref logic_DR[0]);
+                    err = SafeNativeMethods.PmCfgGetMioProperty(motInfo.ID, info.nodeID, ID, 3, ref logic_DR[0]);
                     if (logic_DR[1] != logic_DR[0])
-                        Log.Add(new LogInfo(axisName, "PmCfgGetMioProperty", string.Format("deviceID = {0}. nodeID = {1}. propID = PM_DR_LOGIC. propVal = {2} → {3}", motInfo.ID, info.nodeID, logic_DR[1], logic_DR[0]), numState, LogLevel.SETUPCHANGE));
+                        Log.Add(new LogInfo(axisName, "PmCfgGetMioProperty", string.Format("deviceID = {0}. nodeID = {1}. propID = PM_DR_LOGIC. propVal = {2} → {3}", motInfo.ID, info.nodeID, logic_DR[1], logic_DR[0]), err, LogLevel.SETUPCHANGE));
                 } catch (Exception ex) { Log.Add(new LogInfo(axisName, "MioState_Get(DR_Logic)", ex)); }
                 return logic_DR[0];
             }
@@ -568,11 +568,11 @@ namespace ElvaVia {
         public override int EL_P_Logic {
             get {
                 try {
-                    int numState = 0;
+                    int err = 0;
                     logic_PEL[1] = logic_PEL[0];
-                    numState = SafeNativeMethods.PmCfgGetMioProperty(motInfo.ID, info.nodeID, ID, 4, ref logic_PEL[0]);
+                    err = SafeNativeMethods.PmCfgGetMioProperty(motInfo.ID, info.nodeID, ID, 4, ref logic_PEL[0]);
                     if (logic_PEL[1] != logic_PEL[0])
-                        Log.Add(new LogInfo(axisName, "PmCfgGetMioProperty", string.Format("deviceID = {0}. nodeID = {1}. propID = PM_EL_LOGIC. propVal = {2} → {3}", motInfo.ID, info.nodeID, logic_PEL[1], logic_PEL[0]), numState, LogLevel.SETUPCHANGE));
+                        Log.Add(new LogInfo(axisName, "PmCfgGetMioProperty", string.Format("deviceID = {0}. nodeID = {1}. propID = PM_EL_LOGIC. propVal = {2} → {3}", motInfo.ID, info.nodeID, logic_PEL[1], logic_PEL[0]), err, LogLevel.SETUPCHANGE));
                 } catch (Exception ex) { Log.Add(new LogInfo(axisName, "MioState_Get(PEL_LOGIC)", ex)); }
                 return logic_PEL[0];
             }
@@ -596,11 +596,11 @@ namespace ElvaVia {
         public override int EL_StopMode {
             get {
                 try {
-                    int numState = 0;
+                    int err = 0;
                     mode_EL[1] = mode_EL[0];
-                    numState = SafeNativeMethods.PmCfgGetMioProperty(motInfo.ID, info.nodeID, ID, 5, ref mode_EL[0]);
+                    err = SafeNativeMethods.PmCfgGetMioProperty(motInfo.ID, info.nodeID, ID, 5, ref mode_EL[0]);
                     if (mode_EL[1] != mode_EL[0])
-                        Log.Add(new LogInfo(axisName, "PmCfgGetMioProperty", string.Format("deviceID = {0}. nodeID = {1}. propID = PM_EL_MODE. propVal = {2} → {3}", motInfo.ID, info.nodeID, mode_EL[1], mode_EL[0]), numState, LogLevel.SETUPCHANGE));
+                        Log.Add(new LogInfo(axisName, "PmCfgGetMioProperty", string.Format("deviceID = {0}. nodeID = {1}. propID = PM_EL_MODE. propVal = {2} → {3}", motInfo.ID, info.nodeID, mode_EL[1], mode_EL[0]), err, LogLevel.SETUPCHANGE));
                 } catch (Exception ex) { Log.Add(new LogInfo(axisName, "MioState_Get(EL_MODE)", ex)); }
                 return mode_EL[0];
             }
@@ -619,11 +619,11 @@ namespace ElvaVia {
         public override int ERC_Logic {
             get {
                 try {
-                    int numState = 0;
+                    int err = 0;
                     logic_ERC[1] = logic_ERC[0];
-                    numState = SafeNativeMethods.PmCfgGetMioProperty(motInfo.ID, info.nodeID, ID, 6, ref logic_ERC[0]);
+                    err = SafeNativeMethods.PmCfgGetMioProperty(motInfo.ID, info.nodeID, ID, 6, ref logic_ERC[0]);
                     if (logic_ERC[1] != logic_ERC[0])
-                        Log.Add(new LogInfo(axisName, "PmCfgGetMioProperty", string.Format("deviceID = {0}. nodeID = {1}. propID = PM_ERC_LOGIC. propVal = {2} → {3}", motInfo.ID, info.nodeID, logic_ERC[1], logic_ERC[0]), numState, LogLevel.SETUPCHANGE));
+                        Log.Add(new LogInfo(axisName, "PmCfgGetMioProperty", string.Format("deviceID = {0}. nodeID = {1}. propID = PM_ERC_LOGIC. propVal = {2} → {3}", motInfo.ID, info.nodeID, logic_ERC[1], logic_ERC[0]), err, LogLevel.SETUPCHANGE));
                 } catch (Exception ex) { Log.Add(new LogInfo(axisName, "MioState_Get(ERC_Logic)", ex)); }
                 return logic_ERC[0];
             }
@@ -642,11 +642,11 @@ namespace ElvaVia {
         public override int ERC_Out {
             get {
                 try {
-                    int numState = 0;
+                    int err = 0;
                     out_ERC[1] = out_ERC[0];
-                    numState = SafeNativeMethods.PmCfgGetMioProperty(motInfo.ID, info.nodeID, ID, 7, ref out_ERC[0]);
+                    err = SafeNativeMethods.PmCfgGetMioProperty(motInfo.ID, info.nodeID, ID, 7, ref out_ERC[0]);
                     if (out_ERC[1] != out_ERC[0])
-                        Log.Add(new LogInfo(axisName, "PmCfgGetMioProperty", string.Format("deviceID = {0}. nodeID = {1}. propID = PM_ERC_OUT. propVal = {2} → {3}", motInfo.ID, info.nodeID, out_ERC[1], out_ERC[0]), numState, LogLevel.SETUPCHANGE));
+                        Log.Add(new LogInfo(axisName, "PmCfgGetMioProperty", string.Format("deviceID = {0}. nodeID = {1}. propID = PM_ERC_OUT. propVal = {2} → {3}", motInfo.ID, info.nodeID, out_ERC[1], out_ERC[0]), err, LogLevel.SETUPCHANGE));
                 } catch (Exception ex) { Log.Add(new LogInfo(axisName, "MioState_Get(ERC_OUT)", ex)); }
                 return out_ERC[0];
             }
@@ -665,11 +665,11 @@ namespace ElvaVia {
         public override int EZ_Logic {
             get {
                 try {
-                    int numState = 0;
+                    int err = 0;
                     logic_EZ[1] = logic_EZ[0];
-                    numState = SafeNativeMethods.PmCfgGetMioProperty(motInfo.ID, info.nodeID, ID, 8, ref logic_EZ[0]);
+                    err = SafeNativeMethods.PmCfgGetMioProperty(motInfo.ID, info.nodeID, ID, 8, ref logic_EZ[0]);
                     if (logic_EZ[1] != logic_EZ[0])
-                        Log.Add(new LogInfo(axisName, "PmCfgGetMioProperty", string.Format("deviceID = {0}. nodeID = {1}. propID = PM_EZ_LOGIC. propVal = {2} → {3}", motInfo.ID, info.nodeID, logic_EZ[1], logic_EZ[0]), numState, LogLevel.SETUPCHANGE));
+                        Log.Add(new LogInfo(axisName, "PmCfgGetMioProperty", string.Format("deviceID = {0}. nodeID = {1}. propID = PM_EZ_LOGIC. propVal = {2} → {3}", motInfo.ID, info.nodeID, logic_EZ[1], logic_EZ[0]), err, LogLevel.SETUPCHANGE));
                 } catch (Exception ex) { Log.Add(new LogInfo(axisName, "MioState_Get(EZ_Logic)", ex)); }
                 return logic_EZ[0];
             }
@@ -690,11 +690,11 @@ namespace ElvaVia {
             get {
 
                 try {
-                    int numState = 0;
+                    int err = 0;
                     enable_INP[1] = enable_INP[0];
-                    numState = SafeNativeMethods.PmCfgGetMioProperty(motInfo.ID, info.nodeID, ID, 9, ref enable_INP[0]);
+                    err = SafeNativeMethods.PmCfgGetMioProperty(motInfo.ID, info.nodeID, ID, 9, ref enable_INP[0]);
                     if (enable_INP[1] != enable_INP[0])
-                        Log.Add(new LogInfo(axisName, "PmCfgGetMioProperty", string.Format("deviceID = {0}. nodeID = {1}. propID = INP_EN. propVal = {2} → {3}", motInfo.ID, info.nodeID, enable_INP[1], enable_INP[0]), numState, LogLevel.SETUPCHANGE));
+                        Log.Add(new LogInfo(axisName, "PmCfgGetMioProperty", string.Format("deviceID = {0}. nodeID = {1}. propID = INP_EN. propVal = {2} → {3}", motInfo.ID, info.nodeID, enable_INP[1], enable_INP[0]), err, LogLevel.SETUPCHANGE));
                 } catch (Exception ex) { Log.Add(new LogInfo(axisName, "MioState_Get(INP_Enable)", ex)); }
                 return enable_INP[0];
             }
@@ -714,11 +714,11 @@ namespace ElvaVia {
         public override int Inposition_Logic {
             get {
                 try {
-                    int numState = 0;
+                    int err = 0;
                     logic_INP[1] = logic_INP[0];
-                    numState = SafeNativeMethods.PmCfgGetMioProperty(motInfo.ID, info.nodeID, ID, 10, ref logic_INP[0]);
+                    err = SafeNativeMethods.PmCfgGetMioProperty(motInfo.ID, info.nodeID, ID, 10, ref logic_INP[0]);
                     if (logic_INP[1] != logic_INP[0])
-                        Log.Add(new LogInfo(axisName, "PmCfgGetMioProperty", string.Format("deviceID = {0}. nodeID = {1}. propID = PM_INP_LOGIC. propVal = {2} → {3}", motInfo.ID, info.nodeID, logic_INP[1], logic_INP[0]), numState, LogLevel.SETUPCHANGE));
+                        Log.Add(new LogInfo(axisName, "PmCfgGetMioProperty", string.Format("deviceID = {0}. nodeID = {1}. propID = PM_INP_LOGIC. propVal = {2} → {3}", motInfo.ID, info.nodeID, logic_INP[1], logic_INP[0]), err, LogLevel.SETUPCHANGE));
                 } catch (Exception ex) { Log.Add(new LogInfo(axisName, "MioState_Get(INP_LOGIC)", ex)); }
                 return logic_INP[0];
             }
@@ -737,11 +737,11 @@ namespace ElvaVia {
         public override int LTC_Logic {
             get {
                 try {
-                    int numState = 0;
+                    int err = 0;
                     logic_LTC[1] = logic_LTC[0];
-                    numState = SafeNativeMethods.PmCfgGetMioProperty(motInfo.ID, info.nodeID, ID, 11, ref logic_LTC[0]);
+                    err = SafeNativeMethods.PmCfgGetMioProperty(motInfo.ID, info.nodeID, ID, 11, ref logic_LTC[0]);
                     if (logic_LTC[1] != logic_LTC[0])
-                        Log.Add(new LogInfo(axisName, "PmCfgGetMioProperty", string.Format("deviceID = {0}. nodeID = {1}. propID = PM_LTC_LOGIC. propVal = {2} → {3}", motInfo.ID, info.nodeID, logic_LTC[1], logic_LTC[0]), numState, LogLevel.SETUPCHANGE));
+                        Log.Add(new LogInfo(axisName, "PmCfgGetMioProperty", string.Format("deviceID = {0}. nodeID = {1}. propID = PM_LTC_LOGIC. propVal = {2} → {3}", motInfo.ID, info.nodeID, logic_LTC[1], logic_LTC[0]), err, LogLevel.SETUPCHANGE));
                 } catch (Exception ex) { Log.Add(new LogInfo(axisName, "MioState_Get(Inp_Logic)", ex)); }
                 return logic_LTC[0];
             }
