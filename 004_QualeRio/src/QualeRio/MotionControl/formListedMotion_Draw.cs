@@ -254,7 +254,7 @@ namespace QualeRio.MotionControl
             cppSb.AppendLine(string.Format("ecmLmCtl_Run({0}, {1}, &ErrCode);", netID, lmMapIndex));
             // This line is a placeholder marking where a completion check belongs in the sample.
             // It is not a call.
-            cppSb.AppendLine(string.Format("완료 체크", new object[0]));
+            cppSb.AppendLine("완료 체크");
             cppSb.AppendLine(string.Format("ecmLmCtl_End({0}, {1}, &ErrCode);", netID, lmMapIndex));
             string cppCode = cppSb.ToString();
 
@@ -319,7 +319,7 @@ namespace QualeRio.MotionControl
             int runStepID = 0;
             int runStepState = 0;
             bool isSuccess = false;
-            cppSb.AppendLine(string.Format("완료 체크", new object[0]));
+            cppSb.AppendLine("완료 체크");
             cppSb.AppendLine(string.Format("ecmLmCtl_End({0}, {1}, &ErrCode);", netID, lmMapIndex));
             string cppCode = cppSb.ToString();
 
