@@ -502,7 +502,7 @@ namespace QualeRio.MotionControl
 		private void ChangeCmpAxisList()
 		{
 			// An axis already in the list is updated in place. A new axis also gets a list column.
-			CmpAxis axis = AxisList.Find(x => x.axisIndex == (int)cmpAxisIndex);
+			CmpAxis axis = AxisList.Find(x => x.axisIndex == cmpAxisIndex);
 
 			if (axis != null)
 			{
