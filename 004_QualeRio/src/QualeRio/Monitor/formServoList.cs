@@ -21,8 +21,8 @@ namespace QualeRio.Monitor
         private bool isMouseDown = true, isMouseDownEvent = false;
         private readonly object mouseLock = new object();
         private int mouseDownSeq = 0;
-        private int isLm = -1;
-        private int isPt = -1;
+        private int lmMapIndex = -1;
+        private int ptMapIndex = -1;
 
         private List<Button> servoList;
         private EventHandler timer_Start, timer_Stop;
@@ -299,8 +299,8 @@ namespace QualeRio.Monitor
         {
             try
             {
-                isLm = -1;
-                isPt = -1;
+                lmMapIndex = -1;
+                ptMapIndex = -1;
                 for (int i = 0; i < WelredexSys.Motion.AxisCount; i++)
                 {
                     if (WelredexSys.Motion[i].IsVisible == false)
@@ -384,12 +384,12 @@ namespace QualeRio.Monitor
                                     // the map lookup.
                                     if (!(WelredexSys.Motion[i] is Info_Axis_EtherCAT_Slave) && canLmCheck)
                                     {
-                                        isLm = TelmeTro.SafeNativeMethods.ecmSxSt_GetLmMapIdx(WelredexSys.Motion.ID, WelredexSys.Motion[i].ID, ref errorCode);
-                                        isPt = TelmeTro.SafeNativeMethods.ecmSxSt_GetPtmMapIdx(WelredexSys.Motion.ID, WelredexSys.Motion[i].ID, ref errorCode);
+                                        lmMapIndex = TelmeTro.SafeNativeMethods.ecmSxSt_GetLmMapIdx(WelredexSys.Motion.ID, WelredexSys.Motion[i].ID, ref errorCode);
+                                        ptMapIndex = TelmeTro.SafeNativeMethods.ecmSxSt_GetPtmMapIdx(WelredexSys.Motion.ID, WelredexSys.Motion[i].ID, ref errorCode);
 
-                                        if (isLm > -1)
+                                        if (lmMapIndex > -1)
                                             servoList[i].Text = string.Format("{0}\r\n{1}", WelredexSys.Motion[i].AxisName, "ON (LM Included)");
-                                        else if (isPt > -1)
+                                        else if (ptMapIndex > -1)
                                             servoList[i].Text = string.Format("{0}\r\n{1}", WelredexSys.Motion[i].AxisName, "ON (PT Included)");
                                         else
                                             servoList[i].Text = string.Format("{0}\r\n{1}", WelredexSys.Motion[i].AxisName, "ON");
