@@ -336,7 +336,7 @@ namespace QualeRio.Monitor
                 itemList = new List<List<Label>>();
                 // Wide forms draw a three-block cell and narrow ones a single block.
                 // formMIO_Resize swaps them at the same 45-pixel threshold.
-                string isOdd = Width > 45 ? "▀▀▀" : "▀";
+                string stateMark = Width > 45 ? "▀▀▀" : "▀";
                 List<Label> templbl;
                 int tempNo = 0;
 
@@ -361,7 +361,7 @@ namespace QualeRio.Monitor
                         Label lblItem = new Label()
                         {
                             Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right),
-                            Text = isOdd,
+                            Text = stateMark,
                             Font = new Font("Arial", 9F, FontStyle.Bold),
                             TextAlign = ContentAlignment.MiddleCenter,
                             Margin = new Padding(0),
