@@ -266,8 +266,7 @@ namespace QualeRio.MotionControl
             // Each C++ line becomes a C# line with the ec. prefix and &ErrCode replaced by ref
             // errorCode. Splitting on '\n' leaves a trailing '\r' on each piece and an empty last
             // piece, which also gets the prefix.
-            var temp = cppSb.ToString().Split('\n');
-            foreach (var item in temp)
+            foreach (var item in cppSb.ToString().Split('\n'))
                 csharp.AppendLine(item.Insert(0, "\t\t\tec.").Replace("&ErrCode", "ref errorCode") + "\r\n");
             // Drops the last three characters, the "\r\n" added by the final AppendLine together
             // with one more character before it.
@@ -328,8 +327,7 @@ namespace QualeRio.MotionControl
             csharp.AppendLine("namespace Test\r\n{");
             csharp.AppendLine("\tClass ListMotion\r\n\t{");
             csharp.AppendLine("\t\tpublic Void ListMotionTest()\r\n\t\t{");
-            var temp = cppSb.ToString().Split('\n');
-            foreach (var item in temp)
+            foreach (var item in cppSb.ToString().Split('\n'))
                 csharp.AppendLine(item.Insert(0, "\t\t\tec.").Replace("&ErrCode", "ref errorCode") + "\r\n");
             csharp.Remove(csharp.Length - 3, 3);
             csharp.AppendLine("\t\t}\r\n\t}\r\n}");
