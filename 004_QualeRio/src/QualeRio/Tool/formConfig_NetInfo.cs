@@ -305,14 +305,14 @@ namespace QualeRio.Tool
                 // Must be refilled by section 0 before the later sections read it, as in the
                 // output version.
                 this.registeredSlave.Clear();
-                var num = 0;
-                ushort num1 = 0;
-                uint num2 = 0;
+                var sec = 0;
+                ushort size1 = 0;
+                uint size2 = 0;
                 foreach (TEcLogMemSectCfg item in pf.netInfo.logMemIn)
                 {
-                    ListViewGroup lmt = new ListViewGroup(((LMS_IN)num).ToString());
+                    ListViewGroup lmt = new ListViewGroup(((LMS_IN)sec).ToString());
                     //Cyclic Process Data I/O For ALL Channels
-                    if (num == 0)
+                    if (sec == 0)
                     {
                         lvwLogicIn.Groups.Add(lmt);
                         //Read Channel Map For Input Module
@@ -321,41 +321,41 @@ namespace QualeRio.Tool
                             var li = new ListViewItem("") { Group = lmt };
 
                             TEcDiChanMap item3 = pf.netInfo.chInfo.DiChanMap.ToList().Find(x => x.SlvIdx == item2.Index);
-                            num1 = 0;
+                            size1 = 0;
                             foreach (var item4 in item2.pdoInfo.Tx)
                             {
                                 if (!item4.IsSm) continue;
                                 // Counts a Tx PDO only when I/O typing is off or the PDO is typed
                                 // as IoType 1.
                                 if (item4.usingIoType == 0 || item4.IoType == 1)
-                                    num1 += (ushort)item4.Entry.ToList().Sum(x => x.BitLen);
+                                    size1 += (ushort)item4.Entry.ToList().Sum(x => x.BitLen);
                             }
-                            if (num1 == 0) continue;
+                            if (size1 == 0) continue;
                             // Bits to bytes rounded up, as for outputs: 9 bits gives 2 bytes.
-                            num2 = (uint)(num1 >> 3);
-                            num2 += (uint)((num1 & 7) > 0 ? 1 : 0);
+                            size2 = (uint)(size1 >> 3);
+                            size2 += (uint)((size1 & 7) > 0 ? 1 : 0);
 
                             // Relative to the input base: a StaLogAddr of base + 16 is shown as
                             // 16.
                             li.SubItems.Add((item3.StaLogAddr - pf.ecINPDO_BASE_LOGIC_ADDR).ToString());
-                            li.SubItems.Add(num2.ToString());
+                            li.SubItems.Add(size2.ToString());
                             li.SubItems.Add(((LogMemSectType)item.Type).ToString());
                             li.SubItems.Add(item2.NodeName);
                             li.SubItems.Add((item2.AutoAddress * -1).ToString());
                             li.SubItems.Add(Func.DecIntToHex(item2.Alias));
                             lvwLogicIn.Items.Add(li);
 
-                            this.registeredSlave.Add(item2, num2);
+                            this.registeredSlave.Add(item2, size2);
                         }
-                        num++;
+                        sec++;
                     }
                     //Cyclic Process Data I/O For Slave App Use
                     else
                     {
-                        num++;
+                        sec++;
                         if (item.Length == 0) continue;
 
-                        uint num3 = 0;
+                        uint nextAddr = 0;
                         List<SlaveInfo> list;
                         if (pf.IsSortByAddress)
                             list = AppList.slaveInfoList[pf.net].OrderBy(x => x.PhysAddr).ToList();
@@ -363,22 +363,22 @@ namespace QualeRio.Tool
                             list = AppList.slaveInfoList[pf.net].OrderBy(x => x.Index).ToList();
                         foreach (var item2 in list)
                         {
-                            var flag = false;
+                            var isAddr = false;
                             foreach (TEcFmmuCfg item3 in item2.slaveCfg.FMMU)
                             {
                                 if (item3.Type != 1) continue;
                                 if (item3.Len <= 0) continue;
-                                if (flag == false)
+                                if (isAddr == false)
                                 {
-                                    num3 = (uint)item3.StaLAddr;
+                                    nextAddr = (uint)item3.StaLAddr;
                                     if (this.registeredSlave.ContainsKey(item2))
-                                        num3 +=  this.registeredSlave[item2];
-                                    flag = true;
+                                        nextAddr +=  this.registeredSlave[item2];
+                                    isAddr = true;
                                     break;
                                 }
                             }
 
-                            num1 = 0;
+                            size1 = 0;
                             foreach (var item4 in item2.pdoInfo.Tx)
                             {
                                 if (!item4.IsSm) continue;
@@ -387,12 +387,12 @@ namespace QualeRio.Tool
 
                                 foreach (var item5 in item4.Entry)
                                 {
-                                    num1 += item5.BitLen;
+                                    size1 += item5.BitLen;
                                 }
                             }
-                            if (num1 == 0) continue;
-                            num2 = (uint)(num1 >> 3);
-                            num2 += (uint)((num1 & 7) > 0 ? 1 : 0);
+                            if (size1 == 0) continue;
+                            size2 = (uint)(size1 >> 3);
+                            size2 += (uint)((size1 & 7) > 0 ? 1 : 0);
 
                             // Input section rules. Profile 0 goes only in section 2, and profile
                             // 402 only in section 3. Profiles 401 and 5001 go to section 0 when
@@ -401,22 +401,22 @@ namespace QualeRio.Tool
                             switch (item2.ProfileNo)
                             {
                                 case 0:
-                                    if (num - 1 != 2) continue;
+                                    if (sec - 1 != 2) continue;
                                     break;
                                 case 401:
-                                    if ((num - 1 == 0) && !item2.DeviceType_401.HasFlag(DeviceType_401.DI)) continue;
-                                    if ((num - 1 == 1) && !item2.DeviceType_401.HasFlag(DeviceType_401.AI)) continue;
-                                    if ((num - 1 == 2) && (item2.DeviceType_401.HasFlag(DeviceType_401.DI) || item2.DeviceType_401.HasFlag(DeviceType_401.AI))) continue;
-                                    if ((num - 1 == 3)) continue;
+                                    if ((sec - 1 == 0) && !item2.DeviceType_401.HasFlag(DeviceType_401.DI)) continue;
+                                    if ((sec - 1 == 1) && !item2.DeviceType_401.HasFlag(DeviceType_401.AI)) continue;
+                                    if ((sec - 1 == 2) && (item2.DeviceType_401.HasFlag(DeviceType_401.DI) || item2.DeviceType_401.HasFlag(DeviceType_401.AI))) continue;
+                                    if ((sec - 1 == 3)) continue;
                                     break;
                                 case 402:
-                                    if ((num - 1 != 3)) continue;
+                                    if ((sec - 1 != 3)) continue;
                                     break;
                                 case 5001:
-                                    if (num - 1 == 0 && item2.DeviceType_5001 != DeviceType_5001.DI) continue;
-                                    if (num - 1 == 1 && item2.DeviceType_5001 != DeviceType_5001.AI) continue;
-                                    if (num - 1 == 2 && (item2.DeviceType_5001 == DeviceType_5001.DI || item2.DeviceType_5001 == DeviceType_5001.AI)) continue;
-                                    if (num - 1 == 3) continue;
+                                    if (sec - 1 == 0 && item2.DeviceType_5001 != DeviceType_5001.DI) continue;
+                                    if (sec - 1 == 1 && item2.DeviceType_5001 != DeviceType_5001.AI) continue;
+                                    if (sec - 1 == 2 && (item2.DeviceType_5001 == DeviceType_5001.DI || item2.DeviceType_5001 == DeviceType_5001.AI)) continue;
+                                    if (sec - 1 == 3) continue;
                                     break;
                             }
 
@@ -424,8 +424,8 @@ namespace QualeRio.Tool
                             var lvi = new ListViewItem("") { Group = lmt };
                             // A zero address is shown as 0 rather than being made relative to the
                             // base.
-                            lvi.SubItems.Add((num3 == 0 ? num3 : num3 - pf.ecINPDO_BASE_LOGIC_ADDR).ToString());
-                            lvi.SubItems.Add(num2.ToString());
+                            lvi.SubItems.Add((nextAddr == 0 ? nextAddr : nextAddr - pf.ecINPDO_BASE_LOGIC_ADDR).ToString());
+                            lvi.SubItems.Add(size2.ToString());
                             lvi.SubItems.Add(((LogMemSectType)item.Type).ToString());
                             lvi.SubItems.Add(item2.NodeName);
                             lvi.SubItems.Add((item2.AutoAddress * -1).ToString());
