@@ -315,7 +315,7 @@ namespace QualeRio.Tool
         {
             try
             {
-                bool flag = false;
+                bool isLayoutLoaded = false;
 
                 foreach (Info_Axis axis in WelredexSys.Motion.axisList)
                 {
@@ -350,7 +350,7 @@ namespace QualeRio.Tool
                     // If it is missing, the grid stays empty and only a log entry is written.
                     string path = $@"{Application.StartupPath}\Data\ServoParam\{axis.info.servoType}.csv";
 
-                    flag = InitLayout(dgvParam, path);
+                    isLayoutLoaded = InitLayout(dgvParam, path);
                     dgvList.Add(dgvParam);
                 }
 
