@@ -157,12 +157,12 @@ namespace QualeRio.Tool
                     }
                     else
                     {
-                        // Entries are split evenly between sub axes. With 20 entries and 2 axes, a
-                        // = 10, and sub axis 1 shows entries 10..19. Integer division drops any
-                        // remainder.
-                        var a = si.txPdoEntryList.Count / si.subAxisCount;
-                        slaveList.startindex = a * slaveList.subAxis;
-                        slaveList.endIndex = (slaveList.subAxis + 1) * a;
+                        // Entries are split evenly between sub axes. With 20 entries and 2 axes,
+                        // entriesPerAxis = 10, and sub axis 1 shows entries 10..19. Integer division drops
+                        // any remainder.
+                        var entriesPerAxis = si.txPdoEntryList.Count / si.subAxisCount;
+                        slaveList.startindex = entriesPerAxis * slaveList.subAxis;
+                        slaveList.endIndex = (slaveList.subAxis + 1) * entriesPerAxis;
                     }
 
                     // Rows start at 0 whatever startindex is, so the timer maps entry i to row i -
@@ -174,10 +174,10 @@ namespace QualeRio.Tool
                         item.SubItems.Add(string.Empty);
                         item.SubItems.Add(string.Empty);
                         item.SubItems.Add("" + si.txPdoEntryList[j].bitLen);
-                        var b5 = "" + si.txPdoEntryList[j].offset; ;
+                        var offsetText = "" + si.txPdoEntryList[j].offset; ;
                         if (si.txPdoEntryList[j].bitLen < 8)
-                            b5 += ":" + (si.txPdoEntryList[j].bitOffset - si.txPdoEntryList[j].offset * 8);
-                        item.SubItems.Add(b5);
+                            offsetText += ":" + (si.txPdoEntryList[j].bitOffset - si.txPdoEntryList[j].offset * 8);
+                        item.SubItems.Add(offsetText);
                         item.SubItems.Add(si.txPdoEntryList[j].name);
                         item.SubItems.Add(string.Empty);//data type.
                         item.SubItems.Add(string.Empty);
@@ -195,10 +195,10 @@ namespace QualeRio.Tool
                         item.SubItems.Add(string.Format("0x{0:X4}", entryInfo.index));
                         item.SubItems.Add(string.Format("0x{0:X2}", entryInfo.subIndex));
                         item.SubItems.Add("" + entryInfo.bitLen);
-                        var b1 = "" + entryInfo.offset;
+                        var offsetText = "" + entryInfo.offset;
                         if (entryInfo.bitLen < 8)
-                            b1 += ":" + (entryInfo.bitOffset - entryInfo.offset * 8);
-                        item.SubItems.Add(b1);
+                            offsetText += ":" + (entryInfo.bitOffset - entryInfo.offset * 8);
+                        item.SubItems.Add(offsetText);
                         item.SubItems.Add(entryInfo.name);
                         item.SubItems.Add(entryInfo.dataType);
                         item.SubItems.Add(string.Empty);
@@ -225,11 +225,11 @@ namespace QualeRio.Tool
             if (si.rxPdoEntryList.Count > 0)
             {
                 var axisIndex = slaveList.subAxis;
-                var b = slaveList.subAxis == 0 ? si.rxPdoName : si.rxPdoName.Replace("0", axisIndex.ToString());
+                var pdoName = slaveList.subAxis == 0 ? si.rxPdoName : si.rxPdoName.Replace("0", axisIndex.ToString());
                 // Puts the axis digit in place of the second-to-last character. "0x1600" on axis 1
                 // becomes "0x1610", and axis 0 leaves it unchanged.
-                var a = si.rxPdoIndex.Insert(si.rxPdoIndex.Length - 2, axisIndex.ToString()).Remove(si.rxPdoIndex.Length - 1, 1);
-                lblRxPdo.Text = string.Format("{0} ({1})", a, b);
+                var pdoIndex = si.rxPdoIndex.Insert(si.rxPdoIndex.Length - 2, axisIndex.ToString()).Remove(si.rxPdoIndex.Length - 1, 1);
+                lblRxPdo.Text = string.Format("{0} ({1})", pdoIndex, pdoName);
                 foreach (var entryInfo in si.rxPdoEntryList)
                 {
                     ListViewItem item;
@@ -238,10 +238,10 @@ namespace QualeRio.Tool
                     item.SubItems.Add(string.Format("0x{0:X4}", entryInfo.index + 2048 * slaveList.subAxis));
                     item.SubItems.Add(string.Format("0x{0:X2}", entryInfo.subIndex));
                     item.SubItems.Add("" + entryInfo.bitLen);
-                    var b1 = "" + entryInfo.offset;
+                    var offsetText = "" + entryInfo.offset;
                     if (entryInfo.bitLen < 8)
-                        b1 += ":" + (entryInfo.bitOffset - entryInfo.offset * 8);
-                    item.SubItems.Add(b1);
+                        offsetText += ":" + (entryInfo.bitOffset - entryInfo.offset * 8);
+                    item.SubItems.Add(offsetText);
                     item.SubItems.Add(entryInfo.name);
                     item.SubItems.Add(entryInfo.dataType);
                     item.SubItems.Add(string.Empty);
