@@ -370,7 +370,7 @@ namespace QualeRio.Tool
                                 if (item3.Len <= 0) continue;
                                 if (isAddr == false)
                                 {
-                                    nextAddr = (uint)item3.StaLAddr;
+                                    nextAddr = item3.StaLAddr;
                                     if (this.registeredSlave.ContainsKey(item2))
                                         nextAddr +=  this.registeredSlave[item2];
                                     isAddr = true;
