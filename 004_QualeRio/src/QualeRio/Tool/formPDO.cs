@@ -264,9 +264,9 @@ namespace QualeRio.Tool
 
             SafeNativeMethods.EEcAlState alState = SafeNativeMethods.ecSlv_GetAlState(
                 (int)si.netID, si.PhysAddr, ref errorCode);
-            // No value is read unless the AL state is at least 4. The rows then keep the last
+            // No value is read unless the AL state is at least SAFEOP. The rows then keep the last
             // values they showed.
-            if ((int)alState < 4) return;
+            if (alState < SafeNativeMethods.EEcAlState.SAFEOP) return;
             try
             {
                 if (si.txPdoEntryList.Count > 0)

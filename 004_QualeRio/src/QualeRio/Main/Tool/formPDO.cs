@@ -233,9 +233,9 @@ namespace QualeRio.Main.Tool
             si = AppList.slaveInfoList[slaveList.netIndex][slaveList.slaveIndex];
             SafeNativeMethods.EEcAlState state = SafeNativeMethods.ecSlv_GetAlState((int)si.netID, si.PhysAddr, ref errorCode);
             
-            // Values refresh only while the slave's AL state, as an integer, is 4 or higher.
+            // Values refresh only while the slave's AL state is SAFEOP or higher.
             // Otherwise the last shown text stays.
-            if ((int)state < 4) return;
+            if (state < SafeNativeMethods.EEcAlState.SAFEOP) return;
 
             try
             {
