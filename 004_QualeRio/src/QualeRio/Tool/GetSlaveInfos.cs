@@ -440,15 +440,15 @@ namespace QualeRio.Tool
                     int offset_sum = 0;
                     for (int i = 1; i < subAixsCount; i++)
                     {
-                        int axis1 = SafeNativeMethods.ecmSxCfg_GetMioProp(
+                        int subAxisInPdoType = SafeNativeMethods.ecmSxCfg_GetMioProp(
                         si.netID,
                         axis + i,
                         SafeNativeMethods.EEcmMioPropId.ecmMPID_INPUTPDO_TYPE,
                         ref errorCode);
 
-                        if (axis1 != si.axisInPDOType)
+                        if (subAxisInPdoType != si.axisInPDOType)
                         {
-                            switch (axis1)
+                            switch (subAxisInPdoType)
                             {
                                 case 0:
                                     inPdoFields = typeof(SafeNativeMethods.TEcmInPDO_AxisType0).GetFields(
