@@ -173,9 +173,9 @@ namespace QualeRio.Tool
                 // reports 0.
                 if (prevProcTotal != TimeSpan.MinValue)
                 {
-                    sysKernelDiff = SubtractTimes((FILETIME)sysKernel, prevSysKernel);
-                    sysUserDiff = SubtractTimes((FILETIME)sysUser, prevSysUser);
-                    sysIdleDiff = SubtractTimes((FILETIME)sysIdle, prevSysIdle);
+                    sysKernelDiff = SubtractTimes(sysKernel, prevSysKernel);
+                    sysUserDiff = SubtractTimes(sysUser, prevSysUser);
+                    sysIdleDiff = SubtractTimes(sysIdle, prevSysIdle);
 
                     sysTotal = sysKernelDiff + sysUserDiff;
                     // GetSystemTimes counts idle time inside kernel time, so idle is taken out to
@@ -332,7 +332,7 @@ namespace QualeRio.Tool
                 for (int i = 0; i < coreCount; i++)
                 {
                     coreList.Add(new CoreInfo(new[] { "Processor", "% Processor Time", i.ToString() },true));
-                    pgbUpdate.BeginInvoke(new Action(() => pgbUpdate.Value = 30 + (int)(60/coreCount * i)));
+                    pgbUpdate.BeginInvoke(new Action(() => pgbUpdate.Value = 30 + (60/coreCount * i)));
                 }
                 coreList.Add(new CoreInfo(new[] { "Processor", "% Processor Time", "_Total" },true));
                 coreList.Add(new CoreInfo(new[] { "Memory", "Available MBytes", ""},false));
