@@ -163,7 +163,7 @@ namespace QualeRio.Tool
 			Log.Add(new LogInfo(Text, nameof(SafeNativeMethods.ecSlv_ReadCoeSdo_A), string.Format("NetID : {0}. SlaveIndex : {1}. Index : 0x10F3. SubIndex : 0x2. IsComptAcess : 1. DataSize : 2. pBuf : {2}", net, slaveIndex, pBuf), errorCode, LogLevel.ERROR));
 
 			// Only the low byte is kept, as the sub-index of the newest history entry.
-			newestIndex = (int)(((Int64)(IntPtr)pBuf) & 0xFF);
+			newestIndex = (int)(((Int64)pBuf) & 0xFF);
 
 			for (int i = 0; i < 14; i++)
 			{
@@ -171,7 +171,7 @@ namespace QualeRio.Tool
 				SafeNativeMethods.ecSlv_ReadCoeSdo_A_Ptr(net, slaveIndex, 0x10F3, i + 6, AppState.isComptAccess, 8, ref pBuf, ref errorCode);
 				Log.Add(new LogInfo(Text, nameof(SafeNativeMethods.ecSlv_ReadCoeSdo_A), string.Format("NetID : {0}. SlaveIndex : {1}. Index : 0x10F3. SubIndex : 0x{2:X}. IsComptAcess : 1. DataSize : 2. pBuf : {3}", net, slaveIndex, i + 6, pBuf), errorCode, LogLevel.ERROR));
 				
-				pBufVal = (Int64)(IntPtr)pBuf;
+				pBufVal = (Int64)pBuf;
 
 				// A reading equal to this value is shown as NULL in every column.
 				if (pBufVal == -3689348814741910324)
