@@ -344,7 +344,7 @@ namespace QualeRio.Tool
                             // otherwise the mode name's length + 2. For example, a 3-letter mode
                             // gives column 5.
                             Place p = new Place((pf.CmdMode == Shell.mode.NORMAL ?
-                                2 : (int)pf.CmdMode.ToString().Length + 2), Range.End.LineIndex);
+                                2 : pf.CmdMode.ToString().Length + 2), Range.End.LineIndex);
                             this.Selection = new Range(this, p, Range.End);
                             if (!Selection.IsEmpty)
                                 ClearSelected();
