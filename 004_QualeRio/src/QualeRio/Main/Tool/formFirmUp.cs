@@ -657,7 +657,7 @@ namespace QualeRio.Main.Tool
                 for (i = 0; i < NumberofBlocks; i++)
                 {
                     VR[0] = (uint)FRAMETYPE_DATA;
-                    VR[1] = (uint)i;
+                    VR[1] = i;
                     // A data frame is [type, block index, word count, up to 1024 data words],
                     // which is 1027 words inside the 1028-word VR. In Erase mode every data word
                     // is sent as 0xFFFFFFFF.
@@ -681,7 +681,7 @@ namespace QualeRio.Main.Tool
                     Array.Clear(VR, 0, VR.Length); //Because,  VR[2] has already been assigned by 0x00000400; 
 
                     VR[0] = (uint)FRAMETYPE_DATA;
-                    VR[1] = (uint)i;
+                    VR[1] = i;
                     VR[2] = (uint)numberofRemainBytes;
                     for (int x = 0; x < numberofRemainBytes; x++) VR[x+3] = (uint)dataBuffer[dataIndex + x];
                     
@@ -851,7 +851,7 @@ namespace QualeRio.Main.Tool
                 pVR[2] = 0x400;
                 for (i = 0; i < NumberofBlocks; i++)
                 {
-                    pVR[1] = (uint)i;
+                    pVR[1] = i;
                     for (int p = 0; p < DATA_FIELD_MAX_SIZE; p++) pVR[p + 3] = (uint)dataBuffer[dataIndex + p];
 
                     dataIndex += DATA_FIELD_MAX_SIZE;
@@ -869,7 +869,7 @@ namespace QualeRio.Main.Tool
                 {
                     Array.Clear(pVR, 0, pVR.Length);
                     pVR[0] = 0x5010;
-                    pVR[1] = (uint)i;
+                    pVR[1] = i;
                     pVR[2] = (uint)numberofRemainBytes;
                     for (int k = 0; k < numberofRemainBytes; k++) pVR[k + 3] = (uint)dataBuffer[dataIndex + k];
 
