@@ -130,10 +130,10 @@ namespace QualeRio.Main.Tool
                         item.SubItems.Add(string.Empty);
                         item.SubItems.Add(string.Empty);
                         item.SubItems.Add(string.Format("{0}", si.txPdoEntryList[i].bitLen));
-                        string _temp = string.Format("{0}", si.txPdoEntryList[i].offset);
+                        string offsetText = string.Format("{0}", si.txPdoEntryList[i].offset);
                         if (si.txPdoEntryList[i].bitLen < 8)
-                            _temp = _temp + string.Format(":{0}", si.txPdoEntryList[i].bitOffset - si.txPdoEntryList[i].offset * 8);
-                        item.SubItems.Add(_temp);
+                            offsetText = offsetText + string.Format(":{0}", si.txPdoEntryList[i].bitOffset - si.txPdoEntryList[i].offset * 8);
+                        item.SubItems.Add(offsetText);
                         item.SubItems.Add(si.txPdoEntryList[i].name);
                         item.SubItems.Add(string.Empty);
                         item.SubItems.Add(string.Empty);
@@ -152,10 +152,10 @@ namespace QualeRio.Main.Tool
                         item.SubItems.Add(string.Format("0x{0:X4}", entry.index));
                         item.SubItems.Add(string.Format("0x{0:X2}", entry.subIndex));
                         item.SubItems.Add(string.Format("{0}", entry.bitLen));
-                        string _temp = string.Format("{0}", entry.offset);
+                        string offsetText = string.Format("{0}", entry.offset);
                         if (entry.bitLen < 8)
-                            _temp = _temp + string.Format(":{0}", entry.bitOffset - entry.offset * 8);
-                        item.SubItems.Add(_temp);
+                            offsetText = offsetText + string.Format(":{0}", entry.bitOffset - entry.offset * 8);
+                        item.SubItems.Add(offsetText);
                         item.SubItems.Add(entry.name);
                         item.SubItems.Add(entry.dataType);
                         item.SubItems.Add(string.Empty);
@@ -203,10 +203,10 @@ namespace QualeRio.Main.Tool
                     item.SubItems.Add(string.Format("0x{0:X4}", entry.index + (slaveList.subAxis*2048)));
                     item.SubItems.Add(string.Format("0x{0:X2}", entry.subIndex));
                     item.SubItems.Add(string.Format("{0}", entry.bitLen));
-                    string _temp = string.Format("{0}", entry.offset);
+                    string offsetText = string.Format("{0}", entry.offset);
                     if (entry.bitLen < 8)
-                        _temp = _temp + string.Format(":{0}", entry.bitOffset - entry.offset * 8);
-                    item.SubItems.Add(_temp);                    
+                        offsetText = offsetText + string.Format(":{0}", entry.bitOffset - entry.offset * 8);
+                    item.SubItems.Add(offsetText);                    
                     item.SubItems.Add(entry.name);
                     item.SubItems.Add(entry.dataType);
                     item.SubItems.Add(string.Empty);
