@@ -1323,7 +1323,7 @@ namespace QualeRio.Tool
                                 // stopwatch restarted, not the time of one call. Subtracting the
                                 // previous cumulative value gives one call's duration, converted
                                 // to microseconds. preResultTick holds that duration only until
-                                // line 1174, where it becomes the raw cumulative value for the
+                                // the end of this pass, where it becomes the raw cumulative value for the
                                 // next round. Example: with Frequency = 10,000,000 and entries
                                 // 25,000 then 47,000, the calls took 2,500 us and 2,200 us. On the
                                 // first pass preResultTick is 0, so the first duration is the
