@@ -1304,7 +1304,7 @@ namespace QualeRio.Tool
                             // for any run shorter than one second.
                             long elapsedTimeTick = swGetTime.ElapsedTicks * 1000000 / Stopwatch.Frequency;
 
-                            long resultTick1 = 0;
+                            long cumulativeTick = 0;
                             long preResultTick = 0;
                             long minVal = 0;
                             // The minimum starts at 10000 us, so the reported minimum is never
@@ -1318,7 +1318,7 @@ namespace QualeRio.Tool
 
                             while (timeQueue.Count > 0)
                             {
-                                resultTick1 = timeQueue.Dequeue();
+                                cumulativeTick = timeQueue.Dequeue();
                                 // Each entry in timeQueue is the cumulative tick count since the
                                 // stopwatch restarted, not the time of one call. Subtracting the
                                 // previous cumulative value gives one call's duration, converted
@@ -1328,7 +1328,7 @@ namespace QualeRio.Tool
                                 // 25,000 then 47,000, the calls took 2,500 us and 2,200 us. On the
                                 // first pass preResultTick is 0, so the first duration is the
                                 // first entry itself.
-                                preResultTick = (resultTick1 - preResultTick) * 1000000 / Stopwatch.Frequency;
+                                preResultTick = (cumulativeTick - preResultTick) * 1000000 / Stopwatch.Frequency;
 
                                 if (preResultTick < minLimit)
                                     minLimit = preResultTick;
@@ -1339,7 +1339,7 @@ namespace QualeRio.Tool
                                 sumVal += preResultTick;
                                 // Store the raw cumulative tick, not the duration, so the next
                                 // subtraction measures only the next call.
-                                preResultTick = resultTick1;
+                                preResultTick = cumulativeTick;
 
                                 index++;
                             }
