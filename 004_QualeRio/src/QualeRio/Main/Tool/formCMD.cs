@@ -1483,7 +1483,7 @@ namespace QualeRio.Main.Tool
             object temp = null;
 
             long frequency = Stopwatch.Frequency;
-            long elapsedTicks1 = 0;
+            long elapsedMicroSec = 0;
             long waitTime = 0;
             long delay = 0;
 
@@ -1524,11 +1524,11 @@ namespace QualeRio.Main.Tool
 
                 if (isMicroSec)
                 {
-                    elapsedTicks1 = sw.ElapsedTicks * 1000000 / frequency;
+                    elapsedMicroSec = sw.ElapsedTicks * 1000000 / frequency;
                     // Microsecond busy-wait target: 99.5% of MicroInterval, so 1000 us gives a
                     // target of 995 minus the time already spent this cycle minus the previous
                     // overshoot.
-                    waitTime = MicroInterval * 995L / 1000 - elapsedTicks1 - delay;
+                    waitTime = MicroInterval * 995L / 1000 - elapsedMicroSec - delay;
 
                     while (sw.ElapsedTicks * 1000000 / frequency < waitTime)
                     {
@@ -1692,7 +1692,7 @@ namespace QualeRio.Main.Tool
             object temp = null;
 
             long frequency = Stopwatch.Frequency;
-            long elapsedTicks1 = 0;
+            long elapsedMicroSec = 0;
             long waitTime = 0;
             long delay = 0;
 
@@ -1735,11 +1735,11 @@ namespace QualeRio.Main.Tool
 
                 if (isMicroSec)
                 {
-                    elapsedTicks1 = sw.ElapsedTicks * 1000000 / frequency;
+                    elapsedMicroSec = sw.ElapsedTicks * 1000000 / frequency;
                     // Same wait rule as the queue logger: 99.5% of MicroInterval. With
                     // MicroInterval = 2500 the target is 2487 us before the elapsed time and
                     // delay are taken off.
-                    waitTime = MicroInterval * 995L / 1000 - elapsedTicks1 - delay;
+                    waitTime = MicroInterval * 995L / 1000 - elapsedMicroSec - delay;
 
                     while (sw.ElapsedTicks * 1000000 / frequency < waitTime)
                     {
