@@ -241,14 +241,12 @@ namespace QualeRio.Config
 
                 foreach (TEcAioChanMap s in netInfo.chInfo.AiChanMap)
                 {
-                    TEcAioChanMap chan = s;
-                    data = AddArray(data, chan);
+                    data = AddArray(data, s);
                 }
 
                 foreach (TEcAioChanMap s in netInfo.chInfo.AoChanMap)
                 {
-                    TEcAioChanMap chan = s;
-                    data = AddArray(data, chan);
+                    data = AddArray(data, s);
                 }
                 UpdateProgress(order++);
                 Debug.WriteLine("Data Create Compt");

@@ -623,13 +623,11 @@ namespace QualeRio.Main.Tool
                 }
                 foreach (var item in netInfo.chInfo.AiChanMap)
                 {
-                    var addData = item;
-                    data = AddArray(data, addData);
+                    data = AddArray(data, item);
                 }
                 foreach (var item in netInfo.chInfo.AoChanMap)
                 {
-                    var addData = item;
-                    data = AddArray(data, addData);
+                    data = AddArray(data, item);
                 }
 
                 pgbDown.Invoke(new Action(() => pgbDown.Value = 3));
