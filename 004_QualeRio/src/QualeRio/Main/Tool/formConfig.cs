@@ -733,8 +733,7 @@ namespace QualeRio.Main.Tool
                 
                 foreach (var item in slaveInfoList)
                 {
-                    SlaveInfo si = item;
-                    si.Index = index++;
+                    item.Index = index++;
                 }
                 SafeNativeMethods.ecNet_SetAlState(net, SafeNativeMethods.EEcAlState.OP, ref errorCode);
                 ucLogView.log.Add(Text, "ecNet_SetAlState", "Alstate : EEcAlState.OP.", errorCode, 2);
@@ -3415,8 +3414,7 @@ namespace QualeRio.Main.Tool
             ushort index = 0;
             foreach (var item in slaveInfoList)
             {
-                SlaveInfo si = item;
-                si.Index_Cur = index++;
+                item.Index_Cur = index++;
             }
 
             SetFmmu();
@@ -3447,8 +3445,7 @@ namespace QualeRio.Main.Tool
             ushort index = 0;
             foreach (var item in slaveInfoList)
             {
-                SlaveInfo si = item;
-                si.Index_Cur = index++;
+                item.Index_Cur = index++;
             }
 
             SetFmmu();
