@@ -467,14 +467,14 @@ namespace QualeRio.Tool
                         // If no slave has this SlvIdx, di is null. The NodeName access below then
                         // throws, the catch logs it, and the remaining entries are not listed.
                         SlaveInfo di = AppList.slaveInfoList[pf.net].Find(x => x.Index == item2.SlvIdx);
-                        lvi.SubItems.Add(((ushort)item2.StaGlobChan).ToString()); //Start Channel
-                        lvi.SubItems.Add(((byte)item2.NumChans).ToString()); //Channel Count
+                        lvi.SubItems.Add(item2.StaGlobChan.ToString()); //Start Channel
+                        lvi.SubItems.Add(item2.NumChans.ToString()); //Channel Count
                         // Inputs are shown relative to pf.ecINPDO_BASE_LOGIC_ADDR; the DO rows
                         // below show StaLogAddr unchanged.
                         lvi.SubItems.Add((item2.StaLogAddr - pf.ecINPDO_BASE_LOGIC_ADDR).ToString()); //StaLogAddr
-                        lvi.SubItems.Add(((byte)item2.StaLogBit).ToString()); //Start Bit
+                        lvi.SubItems.Add(item2.StaLogBit.ToString()); //Start Bit
                         lvi.SubItems.Add(di.NodeName); //Device                        
-                        lvi.SubItems.Add(((ushort)item2.SlvIdx).ToString()); // Index
+                        lvi.SubItems.Add(item2.SlvIdx.ToString()); // Index
                         lvi.SubItems.Add(Func.DecIntToHex(di.Alias));  //Alias
 
                         this.lvwDio.Items.Add(lvi);
@@ -494,12 +494,12 @@ namespace QualeRio.Tool
                         var lvi = new ListViewItem("") { Group = gp };
 
                         SlaveInfo do2 = AppList.slaveInfoList[pf.net].Find(x => x.Index == item2.SlvIdx);
-                        lvi.SubItems.Add(((ushort)item2.StaGlobChan).ToString()); //Start Channel
-                        lvi.SubItems.Add(((byte)item2.NumChans).ToString()); //Channel Count
-                        lvi.SubItems.Add(((ushort)item2.StaLogAddr).ToString()); //StaLAddr
-                        lvi.SubItems.Add(((byte)item2.StaLogBit).ToString()); //Start Bit
+                        lvi.SubItems.Add(item2.StaGlobChan.ToString()); //Start Channel
+                        lvi.SubItems.Add(item2.NumChans.ToString()); //Channel Count
+                        lvi.SubItems.Add(item2.StaLogAddr.ToString()); //StaLAddr
+                        lvi.SubItems.Add(item2.StaLogBit.ToString()); //Start Bit
                         lvi.SubItems.Add(do2.NodeName); //Device                
-                        lvi.SubItems.Add(((ushort)item2.SlvIdx).ToString()); // Index                        
+                        lvi.SubItems.Add(item2.SlvIdx.ToString()); // Index                        
                         lvi.SubItems.Add(Func.DecIntToHex(do2.Alias));  //Alias
 
                         this.lvwDio.Items.Add(lvi);
