@@ -464,18 +464,18 @@ namespace QualeRio.Tool
                         if (item2.NumChans == 0) continue;
                         var lvi = new ListViewItem("") { Group = gp };
 
-                        // If no slave has this SlvIdx, di is null. The NodeName access below then
-                        // throws, the catch logs it, and the remaining entries are not listed.
-                        SlaveInfo di = AppList.slaveInfoList[pf.net].Find(x => x.Index == item2.SlvIdx);
+                        // If no slave has this SlvIdx, diSlave is null. The NodeName access below
+                        // then throws, the catch logs it, and the remaining entries are not listed.
+                        SlaveInfo diSlave = AppList.slaveInfoList[pf.net].Find(x => x.Index == item2.SlvIdx);
                         lvi.SubItems.Add(item2.StaGlobChan.ToString()); //Start Channel
                         lvi.SubItems.Add(item2.NumChans.ToString()); //Channel Count
                         // Inputs are shown relative to pf.ecINPDO_BASE_LOGIC_ADDR; the DO rows
                         // below show StaLogAddr unchanged.
                         lvi.SubItems.Add((item2.StaLogAddr - pf.ecINPDO_BASE_LOGIC_ADDR).ToString()); //StaLogAddr
                         lvi.SubItems.Add(item2.StaLogBit.ToString()); //Start Bit
-                        lvi.SubItems.Add(di.NodeName); //Device                        
+                        lvi.SubItems.Add(diSlave.NodeName); //Device                        
                         lvi.SubItems.Add(item2.SlvIdx.ToString()); // Index
-                        lvi.SubItems.Add(Func.DecIntToHex(di.Alias));  //Alias
+                        lvi.SubItems.Add(Func.DecIntToHex(diSlave.Alias));  //Alias
 
                         this.lvwDio.Items.Add(lvi);
                     }
@@ -493,14 +493,14 @@ namespace QualeRio.Tool
                         if (item2.NumChans == 0) continue;
                         var lvi = new ListViewItem("") { Group = gp };
 
-                        SlaveInfo do2 = AppList.slaveInfoList[pf.net].Find(x => x.Index == item2.SlvIdx);
+                        SlaveInfo doSlave = AppList.slaveInfoList[pf.net].Find(x => x.Index == item2.SlvIdx);
                         lvi.SubItems.Add(item2.StaGlobChan.ToString()); //Start Channel
                         lvi.SubItems.Add(item2.NumChans.ToString()); //Channel Count
                         lvi.SubItems.Add(item2.StaLogAddr.ToString()); //StaLAddr
                         lvi.SubItems.Add(item2.StaLogBit.ToString()); //Start Bit
-                        lvi.SubItems.Add(do2.NodeName); //Device                
+                        lvi.SubItems.Add(doSlave.NodeName); //Device                
                         lvi.SubItems.Add(item2.SlvIdx.ToString()); // Index                        
-                        lvi.SubItems.Add(Func.DecIntToHex(do2.Alias));  //Alias
+                        lvi.SubItems.Add(Func.DecIntToHex(doSlave.Alias));  //Alias
 
                         this.lvwDio.Items.Add(lvi);
                     }
