@@ -778,7 +778,7 @@ namespace MotionBuilder4
             rtbSearchAll.Clear();
             searchString = cbxSearch.Text;
             lblFindAll.Text = $"Finding...";
-            var num = NumberOfVisibleLines;
+            var numLines = NumberOfVisibleLines;
             Thread.Sleep(10);
             AddSearcahText();
             Thread.Sleep(0);
@@ -889,18 +889,18 @@ namespace MotionBuilder4
             int index = rtbLog.GetLineFromCharIndex(startIndex);
             // Reading NumberOfVisibleLines also refreshes topLine and bottomLine, which the check
             // below depends on.
-            int num = NumberOfVisibleLines;
+            int numLines = NumberOfVisibleLines;
             if (index < topLine || index > bottomLine)
             {
                 int st = 0;
                 // When the match is off screen, the view scrolls so the match sits about one third
                 // down the visible area. With 30 visible lines and a match on line 100, line 90 is
                 // moved to the top.
-                int num2 = index - (num / 3);
-                num2 = num2 > 0 ? num2 : 0;
-                if (num2 < rtbLog.Lines.Length)
+                int newTopLine = index - (numLines / 3);
+                newTopLine = newTopLine > 0 ? newTopLine : 0;
+                if (newTopLine < rtbLog.Lines.Length)
                 {
-                    st = rtbLog.GetFirstCharIndexFromLine(num2);
+                    st = rtbLog.GetFirstCharIndexFromLine(newTopLine);
                     rtbLog.Select(st, 0);
                     rtbLog.ScrollToCaret();
                     rtbLog.Select(startIndex, endIndex);
@@ -1050,11 +1050,11 @@ namespace MotionBuilder4
             if (mouseIndex < topLine || mouseIndex > bottomLine)
             {//if target line is not displayed, scroll
                 int st = 0;
-                int num2 = mouseIndex - (numLines / 3);
-                num2 = num2 > 0 ? num2 : 0;
-                if (num2 < rtbLog.Lines.Length)
+                int newTopLine = mouseIndex - (numLines / 3);
+                newTopLine = newTopLine > 0 ? newTopLine : 0;
+                if (newTopLine < rtbLog.Lines.Length)
                 {
-                    st = rtbLog.GetFirstCharIndexFromLine(num2);
+                    st = rtbLog.GetFirstCharIndexFromLine(newTopLine);
                     rtbLog.Select(st, 0);
                     rtbLog.ScrollToCaret();
                 }
