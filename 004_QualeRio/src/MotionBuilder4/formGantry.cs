@@ -1213,7 +1213,7 @@ namespace MotionBuilder4
                 return;
 
             TelmeTro.SafeNativeMethods.ecmSxCfg_PosCorr_SetEnable(Device.CurrentMotion.ID, Device.CurrentMotion[slaveAxis].ID, true, ref this.errorCode);
-            ucLogView.sLog.Add(Device.CurrentMotion[slaveAxis].AxisName, "ecmSxCfg_PosCorr_SetEnable", string.Format("Enable : true"), this.errorCode, 1);
+            ucLogView.sLog.Add(Device.CurrentMotion[slaveAxis].AxisName, "ecmSxCfg_PosCorr_SetEnable", "Enable : true", this.errorCode, 1);
 
             // The slave follows the master only after the table has been enabled.
             Device.CurrentMotion[slaveAxis].MasterAxis = masterAxis;
@@ -1231,7 +1231,7 @@ namespace MotionBuilder4
             if (enable)
             {
                 TelmeTro.SafeNativeMethods.ecmSxCfg_PosCorr_SetEnable(Device.CurrentMotion.ID, Device.CurrentMotion[slaveAxis].ID, false, ref this.errorCode);
-                ucLogView.sLog.Add(Device.CurrentMotion[slaveAxis].AxisName, "ecmSxCfg_PosCorr_SetEnable", string.Format("Enable : false"), this.errorCode, 1);
+                ucLogView.sLog.Add(Device.CurrentMotion[slaveAxis].AxisName, "ecmSxCfg_PosCorr_SetEnable", "Enable : false", this.errorCode, 1);
             }
 
             Device.CurrentMotion[slaveAxis].MasterSlaveEnable = 0;

@@ -717,9 +717,9 @@ namespace MotionBuilder4
                     continue;
                 }
                 if (chList[idx].IsActive)
-                    lvwItem.Items[i].SubItems[4].Text = String.Format("RUN");
+                    lvwItem.Items[i].SubItems[4].Text = "RUN";
                 else
-                    lvwItem.Items[i].SubItems[4].Text = String.Format("STOP");
+                    lvwItem.Items[i].SubItems[4].Text = "STOP";
                 i++;
             }
         }

@@ -287,27 +287,27 @@ namespace MotionBuilder4
                 {
                     case d.DevType.PCI_Pulse:
                         errorCode = CMDLL.SafeNativeMethods.cmmDlogSetup((int)d_NEMO.LogLevel.LOG_LEVEL_DISABLE, filePath);
-                        ucLogView.sLog.Add("-", "cmmDlogSetup", $"level = 0", errorCode, 1);
+                        ucLogView.sLog.Add("-", "cmmDlogSetup", "level = 0", errorCode, 1);
                         break;
                     case d.DevType.RTEX:
                         errorCode = WelredexRTEX.SafeNativeMethods.GnSetLogMode((int)d_NEMO.LogMode.LOG_DISABLE);
-                        ucLogView.sLog.Add("-", "GnSetLogMode", $"logMode = LOG_DISABLE", errorCode, 1);
+                        ucLogView.sLog.Add("-", "GnSetLogMode", "logMode = LOG_DISABLE", errorCode, 1);
                         break;
                     case d.DevType.MLink2:
                         errorCode = WelredexMLink2.SafeNativeMethods.GnSetLogMode((int)d_NEMO.LogMode.LOG_DISABLE);
-                        ucLogView.sLog.Add("-", "GnSetLogMode", $"logMode = LOG_DISABLE", errorCode, 1);
+                        ucLogView.sLog.Add("-", "GnSetLogMode", "logMode = LOG_DISABLE", errorCode, 1);
                         break;
                     case d.DevType.MLink3:
                         errorCode = ZalbeRel.SafeNativeMethods.GnSetLogMode((int)d_NEMO.LogMode.LOG_DISABLE);
-                        ucLogView.sLog.Add("-", "GnSetLogMode", $"logMode = LOG_DISABLE", errorCode, 1);
+                        ucLogView.sLog.Add("-", "GnSetLogMode", "logMode = LOG_DISABLE", errorCode, 1);
                         break;
                     case d.DevType.SSCNET3:
                         errorCode = WelredexSSCNET3.SafeNativeMethods.GnSetLogMode((int)d_NEMO.LogMode.LOG_DISABLE);
-                        ucLogView.sLog.Add("-", "GnSetLogMode", $"logMode = LOG_DISABLE", errorCode, 1);
+                        ucLogView.sLog.Add("-", "GnSetLogMode", "logMode = LOG_DISABLE", errorCode, 1);
                         break;
                     case d.DevType.EtherCAT:
                         TelmeTro.SafeNativeMethods.ecDlog_SetLogLevel(0, ref errorCode);
-                        ucLogView.sLog.Add("-", "ecDlog_SetLogLevel", $"logLevel = ecDLOG_LEVEL_DISALBE", errorCode, 1);
+                        ucLogView.sLog.Add("-", "ecDlog_SetLogLevel", "logLevel = ecDLOG_LEVEL_DISALBE", errorCode, 1);
                         break;
                 }
             }
@@ -377,7 +377,7 @@ namespace MotionBuilder4
             }
             catch (Exception e)
             {
-                ucLogView.sLog.Add($"DLL Log", "UpdateLatestLog", e.Message, 100, 0);
+                ucLogView.sLog.Add("DLL Log", "UpdateLatestLog", e.Message, 100, 0);
             }
         }
 
@@ -777,7 +777,7 @@ namespace MotionBuilder4
             scLog.SplitterDistance = scLog.Height - 210;
             rtbSearchAll.Clear();
             searchString = cbxSearch.Text;
-            lblFindAll.Text = $"Finding...";
+            lblFindAll.Text = "Finding...";
             var numLines = NumberOfVisibleLines;
             Thread.Sleep(10);
             AddSearcahText();
