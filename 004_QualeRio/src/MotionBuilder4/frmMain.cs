@@ -347,7 +347,7 @@ namespace MotionBuilder4
             if (List.device.Count == 0) return;
             // ResetDockPanel clicks every checked ribbon button, which also unchecks the
             // device-install button. Its state is saved here and restored at the end.
-            bool flag = rbBtnDeviceInstall.Checked;
+            bool deviceInstallChecked = rbBtnDeviceInstall.Checked;
 
             string path = String.Format("{0}\\Style\\MotionMulti.config", Application.StartupPath);
             if (File.Exists(path))
@@ -394,7 +394,7 @@ namespace MotionBuilder4
                     // In the multi view isMotionOne is false, so the second pane of the servo list
                     // is shown.
                     if (ServoList != null) ServoList.scMain.Panel2Collapsed = !AppSetup.isMotionOne;
-                    rbBtnDeviceInstall.Checked = flag;
+                    rbBtnDeviceInstall.Checked = deviceInstallChecked;
                 }
                 catch (System.Exception ex)
                 {
@@ -410,7 +410,7 @@ namespace MotionBuilder4
         private void rbBtnMotionOne_Click(object sender, EventArgs e)
         {
             if (List.device.Count == 0) return;
-            bool flag = rbBtnDeviceInstall.Checked;
+            bool deviceInstallChecked = rbBtnDeviceInstall.Checked;
             string path = String.Format("{0}\\Style\\MotionOne.config", Application.StartupPath);
             if (File.Exists(path))
             {
@@ -449,7 +449,7 @@ namespace MotionBuilder4
                     v.isMainStateRun = true;
                     isMotionInitComplete = true;
 
-                    rbBtnDeviceInstall.Checked = flag;
+                    rbBtnDeviceInstall.Checked = deviceInstallChecked;
                 }
                 catch (System.Exception ex)
                 {
@@ -470,7 +470,7 @@ namespace MotionBuilder4
         {
             pauseEvent.Reset();
             v.isMainStateRun = false;
-            bool flag = rbBtnDeviceInstall.Checked;
+            bool deviceInstallChecked = rbBtnDeviceInstall.Checked;
             var theme = dockPanel.Theme;
 
             ResetDockPanel();
@@ -503,7 +503,7 @@ namespace MotionBuilder4
                 // Brought to the front so that, with Dock = Fill, it takes the space left after
                 // the docked ribbon instead of lying under it.
                 dockPanel.BringToFront();
-                rbBtnDeviceInstall.Checked = flag;
+                rbBtnDeviceInstall.Checked = deviceInstallChecked;
 
                 pauseEvent.Set();
                 v.isMainStateRun = true;
@@ -520,7 +520,7 @@ namespace MotionBuilder4
         /// </summary>
         private void rbBtnTheme_Click(object sender, EventArgs e)
         {
-            bool flag = rbBtnDeviceInstall.Checked;
+            bool deviceInstallChecked = rbBtnDeviceInstall.Checked;
             switch (((RibbonButton)sender).Text)
             {
                 case "Gray":
@@ -547,7 +547,7 @@ namespace MotionBuilder4
 
             // The reload handlers restore this flag themselves, but they return early when there
             // is no device. Setting it again here covers that path.
-            rbBtnDeviceInstall.Checked = flag;
+            rbBtnDeviceInstall.Checked = deviceInstallChecked;
         }
 
         /// <summary>
