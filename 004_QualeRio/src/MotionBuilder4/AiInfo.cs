@@ -14,7 +14,7 @@ namespace MotionBuilder4
         protected double aiValue;
         protected int aiRangeMode;
         public string formula = "";
-        public int graphSource = (int)0;
+        public int graphSource = 0;
         /// <summary>
         /// These are the graph's A/D axis limits, ±10 by default. The EtherCAT range getter changes
         /// them to ±1000.
@@ -23,7 +23,7 @@ namespace MotionBuilder4
         public double graphMax_AD = 10.0;
         public double graphMin_F = 0.0;
         public double graphMax_F = 0.0;
-        public int aiDigit = (int)0;
+        public int aiDigit = 0;
         /// <summary>
         /// The defaults of -10 and 10 match the first pair the getter checks, so a new DAQ_SD or
         /// DAQ_LX channel on slaveInfo 1 or 2 reports mode 0.
@@ -353,7 +353,7 @@ namespace MotionBuilder4
                                     // Pressure is derived from the voltage as (v - 1) * -25, so 1
                                     // V gives 0, 0.2 V gives 20 and 3 V gives -50; aiValue holds
                                     // the raw voltage only until this line overwrites it.
-                                    aiValue = (((double)aiValue - 1) * (-25));
+                                    aiValue = ((aiValue - 1) * (-25));
                                     ucLogView.sLog.Add(name, "ceaiVolt_Get", string.Format("channel = {0}. value = {1}", channel, aiValue), errorCode, 3);
                                     break;
                             }

@@ -292,7 +292,7 @@ namespace MotionBuilder4
                                         ucLogView.sLog.Add("IxHelical", "btnMoveP_Click", "Select more Axis to run the Helical", 100, 0);
                                         return;
                                     }
-                                    motionChip[i] = (int)formAxisList.helAxesList[i] >> 2;
+                                    motionChip[i] = formAxisList.helAxesList[i] >> 2;
                                 }
 
                                 bool isOk = false;
