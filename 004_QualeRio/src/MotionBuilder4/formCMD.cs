@@ -1035,8 +1035,7 @@ namespace MotionBuilder4
             DateTime nowTime = DateTime.Now;
             // "hh" is the 12-hour clock with no AM/PM marker, so a morning and an evening time
             // give the same text.
-            string strDateTime = string.Format("[ {0}:{1:000} ]", nowTime.ToString("hh:mm:ss"), nowTime.Millisecond);
-            return strDateTime;
+            return string.Format("[ {0}:{1:000} ]", nowTime.ToString("hh:mm:ss"), nowTime.Millisecond);
         }
 
         //////////////////////////////EventHandler///////////////////////////////////

@@ -337,8 +337,7 @@ namespace MotionBuilder4
             DateTime dt = DateTime.Now;
             // hh is a 12-hour clock with no AM/PM, so morning and evening times look the same;
             // e.g. 14:05:03.007 is written "[ 02:05:03:007 ]".
-            string ret = string.Format("[ {0}:{1:000} ]", dt.ToString("hh:mm:ss"), dt.Millisecond);
-            return ret;
+            return string.Format("[ {0}:{1:000} ]", dt.ToString("hh:mm:ss"), dt.Millisecond);
         }
 
         #endregion
