@@ -186,8 +186,7 @@ namespace MotionBuilder4
                 int listIndex = selectedAxisList.IndexOf(interuptAxis);
 
                 // 현재시간 표시
-                DateTime dd = DateTime.Now;
-                displayTime = string.Format("{0}", dd.ToString("HH:mm:ss.fff"));
+                displayTime = string.Format("{0}", DateTime.Now.ToString("HH:mm:ss.fff"));
 
                 if (cmmIntReadErrorStatus(interuptAxis, ref nErrState) == 0 && nErrState < 0)
                 {
