@@ -142,7 +142,7 @@ namespace MotionBuilder4
                     // LOG_VIEWER is shown as index 3 when viewer output is also saved to file, so
                     // that the combo box reflects the isLogViewerToFile setting.
                     if (logType == (int) d_NEMO.LogMode.LOG_VIEWER)
-                        cbxLogType.SelectedIndex = AppSetup.isLogViewerToFile ? 3 : (int)d_NEMO.LogMode.LOG_VIEWER;
+                        cbxLogType.SelectedIndex = AppSetup.isLogViewerToFile ? (int)d_NEMO.LogMode.LOG_VIEWER_FILE : (int)d_NEMO.LogMode.LOG_VIEWER;
                     else
                         cbxLogType.SelectedIndex = logType;
                 }
