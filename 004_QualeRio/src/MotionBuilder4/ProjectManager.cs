@@ -26,9 +26,8 @@ namespace MotionBuilder4
                 // i walks devices, j walks motions or I/O groups, and k walks axes or channels; j
                 // and k are reused by each section in turn.
                 int i, j, k;
-                // This scratch integer holds counts, offsets and modes before they are written. It
-                // is not a bit mask despite its name.
-                int _Mask = 0;
+                // This scratch integer holds counts, offsets and modes before they are written.
+                int _Value = 0;
                 string _Display = string.Empty;
 
                 XmlDocument projectFile = new XmlDocument();
@@ -727,13 +726,13 @@ namespace MotionBuilder4
                         nodeDIInfo.AppendChild(nodeFormName);
 
                         XmlNode nodeChCount = projectFile.CreateElement("ChannelCount");
-                        _Mask = List.device[i].diList[j].channelCount;
-                        nodeChCount.InnerText = _Mask.ToString();
+                        _Value = List.device[i].diList[j].channelCount;
+                        nodeChCount.InnerText = _Value.ToString();
                         nodeDIInfo.AppendChild(nodeChCount);
 
                         XmlNode nodeChOffset = projectFile.CreateElement("ChannelOffset");
-                        _Mask = List.device[i].diList[j].channelOffset;
-                        nodeChOffset.InnerText = _Mask.ToString();
+                        _Value = List.device[i].diList[j].channelOffset;
+                        nodeChOffset.InnerText = _Value.ToString();
                         nodeDIInfo.AppendChild(nodeChOffset);
 
                         XmlNode nodeIoChannelDisplayType = projectFile.CreateElement("DisplayType");
@@ -797,13 +796,13 @@ namespace MotionBuilder4
                         nodeDOInfo.AppendChild(nodeFormName);
 
                         XmlNode nodeChCount = projectFile.CreateElement("ChannelCount");
-                        _Mask = List.device[i].doList[j].channelCount;
-                        nodeChCount.InnerText = _Mask.ToString();
+                        _Value = List.device[i].doList[j].channelCount;
+                        nodeChCount.InnerText = _Value.ToString();
                         nodeDOInfo.AppendChild(nodeChCount);
 
                         XmlNode nodeChOffset = projectFile.CreateElement("ChannelOffset");
-                        _Mask = List.device[i].doList[j].channelOffset;
-                        nodeChOffset.InnerText = _Mask.ToString();
+                        _Value = List.device[i].doList[j].channelOffset;
+                        nodeChOffset.InnerText = _Value.ToString();
                         nodeDOInfo.AppendChild(nodeChOffset);
 
                         XmlNode nodeIoChannelDisplayType = projectFile.CreateElement("DisplayType");
@@ -878,8 +877,8 @@ namespace MotionBuilder4
                         // For analog groups, "DeviceSubType" holds the integer slaveInfo, not an
                         // IoSubType name as in DI/DO.
                         XmlNode node_chSlaveInfo = projectFile.CreateElement("DeviceSubType");
-                        _Mask = List.device[i].aiList[j].slaveInfo;
-                        node_chSlaveInfo.InnerText = _Mask.ToString();
+                        _Value = List.device[i].aiList[j].slaveInfo;
+                        node_chSlaveInfo.InnerText = _Value.ToString();
                         nodeAIInfo.AppendChild(node_chSlaveInfo);
 
                         XmlNode nodeFormName = projectFile.CreateElement("FormName");
@@ -887,13 +886,13 @@ namespace MotionBuilder4
                         nodeAIInfo.AppendChild(nodeFormName);
 
                         XmlNode nodeChCount = projectFile.CreateElement("ChannelCount");
-                        _Mask = List.device[i].aiList[j].channelCount;
-                        nodeChCount.InnerText = _Mask.ToString();
+                        _Value = List.device[i].aiList[j].channelCount;
+                        nodeChCount.InnerText = _Value.ToString();
                         nodeAIInfo.AppendChild(nodeChCount);
 
                         XmlNode nodeChOffset = projectFile.CreateElement("ChannelOffset");
-                        _Mask = List.device[i].aiList[j].channelOffset;
-                        nodeChOffset.InnerText = _Mask.ToString();
+                        _Value = List.device[i].aiList[j].channelOffset;
+                        nodeChOffset.InnerText = _Value.ToString();
                         nodeAIInfo.AppendChild(nodeChOffset);
 
                         nodeAI.AppendChild(nodeAIInfo);
@@ -969,8 +968,8 @@ namespace MotionBuilder4
 
                         XmlNode nodeAOInfo = projectFile.CreateElement("Info");
                         XmlNode node_chSlaveInfo = projectFile.CreateElement("DeviceSubType");
-                        _Mask = List.device[i].aoList[j].slaveInfo;
-                        node_chSlaveInfo.InnerText = _Mask.ToString();
+                        _Value = List.device[i].aoList[j].slaveInfo;
+                        node_chSlaveInfo.InnerText = _Value.ToString();
                         nodeAOInfo.AppendChild(node_chSlaveInfo);
 
                         XmlNode nodeFormName = projectFile.CreateElement("FormName");
@@ -978,13 +977,13 @@ namespace MotionBuilder4
                         nodeAOInfo.AppendChild(nodeFormName);
 
                         XmlNode nodeChCount = projectFile.CreateElement("ChannelCount");
-                        _Mask = List.device[i].aoList[j].channelCount;
-                        nodeChCount.InnerText = _Mask.ToString();
+                        _Value = List.device[i].aoList[j].channelCount;
+                        nodeChCount.InnerText = _Value.ToString();
                         nodeAOInfo.AppendChild(nodeChCount);
 
                         XmlNode nodeChOffset = projectFile.CreateElement("ChannelOffset");
-                        _Mask = List.device[i].aoList[j].channelOffset;
-                        nodeChOffset.InnerText = _Mask.ToString();
+                        _Value = List.device[i].aoList[j].channelOffset;
+                        nodeChOffset.InnerText = _Value.ToString();
                         nodeAOInfo.AppendChild(nodeChOffset);
 
                         nodeAO.AppendChild(nodeAOInfo);
@@ -1004,8 +1003,8 @@ namespace MotionBuilder4
 
                             XmlNode nodeChOutputMode = projectFile.CreateElement("OutputMode");
                             // aioMode is cast to int, so OutputMode holds the numeric enum value.
-                            _Mask = (int)List.device[i].aoList[j].chList[k].aioMode;
-                            nodeChOutputMode.InnerText = _Mask.ToString();
+                            _Value = (int)List.device[i].aoList[j].chList[k].aioMode;
+                            nodeChOutputMode.InnerText = _Value.ToString();
                             nodeCh.AppendChild(nodeChOutputMode);
 
                             XmlNode nodeWaveFormType = projectFile.CreateElement("WaveFormType");
