@@ -473,20 +473,16 @@ namespace MotionBuilder4
                                     // An array argument typed without braces becomes a zero-filled
                                     // buffer of 32 elements, which the function can fill. Later
                                     // only the first AxisCount elements are printed.
-                                    byte[] byArray2 = new byte[32];
-                                    parameters[i] = byArray2;
+                                    parameters[i] = new byte[32];
                                     break;
                                 case "Int32[]":
-                                    int[] iArray2 = new int[32];
-                                    parameters[i] = iArray2;
+                                    parameters[i] = new int[32];
                                     break;
                                 case "UInt32[]":
-                                    uint[] uArray2 = new uint[32];
-                                    parameters[i] = uArray2;
+                                    parameters[i] = new uint[32];
                                     break;
                                 case "Double[]":
-                                    double[] dArray2 = new double[32];
-                                    parameters[i] = dArray2;
+                                    parameters[i] = new double[32];
                                     break;
                             }
                         }
