@@ -1536,14 +1536,14 @@ namespace MotionBuilder4
                 // when a page adds no title.
                 this.msg = msg;
                 {
-                    var withBlock = new Label();
-                    withBlock.Text = title;
-                    withBlock.Dock = DockStyle.Fill;
-                    withBlock.TextAlign = ContentAlignment.MiddleCenter;
-                    withBlock.BackColor = System.Drawing.Color.Gainsboro;
-                    withBlock.Font = new System.Drawing.Font("Arial", 9.5f, System.Drawing.FontStyle.Bold);
-                    withBlock.Padding = new Padding(3, 3, 3, 3);
-                    withBlock.Margin = new Padding(3, 3, 0, 0);
+                    var titleLabel = new Label();
+                    titleLabel.Text = title;
+                    titleLabel.Dock = DockStyle.Fill;
+                    titleLabel.TextAlign = ContentAlignment.MiddleCenter;
+                    titleLabel.BackColor = System.Drawing.Color.Gainsboro;
+                    titleLabel.Font = new System.Drawing.Font("Arial", 9.5f, System.Drawing.FontStyle.Bold);
+                    titleLabel.Padding = new Padding(3, 3, 3, 3);
+                    titleLabel.Margin = new Padding(3, 3, 0, 0);
                     var infoLabel = new Label();
                     infoLabel.Text = msg;
                     infoLabel.Dock = DockStyle.Fill;
@@ -1556,26 +1556,26 @@ namespace MotionBuilder4
                     // and the hint row.
                     tlpNavi.RowStyles.Add(new RowStyle(SizeType.Absolute, 50));
                     tlpNavi.RowStyles.Add(new RowStyle(SizeType.Absolute, 20));
-                    tlpNavi.Controls.Add(withBlock, 0, tlpNavi.RowCount);
+                    tlpNavi.Controls.Add(titleLabel, 0, tlpNavi.RowCount);
                     // The post-increment places the info label on the same row as the title, then
                     // advances RowCount for the hint row.
                     tlpNavi.Controls.Add(infoLabel, 1, tlpNavi.RowCount++);
-                    var withBlock1 = new Label();
-                    withBlock1.Text = "Double Click this, for more info.";
-                    withBlock1.Dock = DockStyle.Fill;
-                    withBlock1.BackColor = System.Drawing.Color.SlateGray;
-                    withBlock1.ForeColor = Color.White;
-                    withBlock1.Font = new Font("Arial", 8.5f, System.Drawing.FontStyle.Bold);
-                    withBlock1.TextAlign = ContentAlignment.MiddleCenter;
-                    withBlock1.Margin = new Padding(3, 0, 3, 3);
+                    var hintLabel = new Label();
+                    hintLabel.Text = "Double Click this, for more info.";
+                    hintLabel.Dock = DockStyle.Fill;
+                    hintLabel.BackColor = System.Drawing.Color.SlateGray;
+                    hintLabel.ForeColor = Color.White;
+                    hintLabel.Font = new Font("Arial", 8.5f, System.Drawing.FontStyle.Bold);
+                    hintLabel.TextAlign = ContentAlignment.MiddleCenter;
+                    hintLabel.Margin = new Padding(3, 0, 3, 3);
                     // Only this hint label opens help. The topic is chosen from msg at click time,
                     // not from this page's own title.
-                    withBlock1.DoubleClick += Help_DoubleClick;
-                    tlpNavi.Controls.Add(withBlock1, 0, tlpNavi.RowCount);
+                    hintLabel.DoubleClick += Help_DoubleClick;
+                    tlpNavi.Controls.Add(hintLabel, 0, tlpNavi.RowCount);
                     {
                         // The hint spans both columns, and RowCount is advanced past it so the
                         // next helper starts on a fresh row.
-                        tlpNavi.SetColumnSpan(withBlock1, 2);
+                        tlpNavi.SetColumnSpan(hintLabel, 2);
                         tlpNavi.RowCount += 1;
                     }
                 }
@@ -1595,14 +1595,13 @@ namespace MotionBuilder4
                 // of the table.
                 use = new PictureBox();
                 {
-                    var withBlock = use;
-                    withBlock.Image = Properties.Resources.use;
-                    withBlock.SizeMode = PictureBoxSizeMode.CenterImage;
+                    use.Image = Properties.Resources.use;
+                    use.SizeMode = PictureBoxSizeMode.CenterImage;
                     // Stripes by pairs of rows. (RowCount >> 1) & 1 is 0 for rows 0–1, 1 for rows
                     // 2–3, and 0 again for rows 4–5. The shift binds tighter than &.
-                    withBlock.BackColor = (tlpNavi.RowCount >> 1 & 1) == 0 ? Color.WhiteSmoke : Color.White;
-                    withBlock.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right);
-                    withBlock.Margin = new Padding(3, 0, 0, 0);
+                    use.BackColor = (tlpNavi.RowCount >> 1 & 1) == 0 ? Color.WhiteSmoke : Color.White;
+                    use.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right);
+                    use.Margin = new Padding(3, 0, 0, 0);
                 }
                 var infoLabel = new Label();
                 infoLabel.Text = msg;
@@ -1636,16 +1635,16 @@ namespace MotionBuilder4
             try
             {
                 {
-                    var withBlock = new Label();
-                    withBlock.Text = title;
-                    withBlock.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right);
-                    withBlock.TextAlign = ContentAlignment.MiddleCenter;
-                    withBlock.Padding = new Padding(3, 12, 3, 12);
-                    withBlock.Margin = new Padding(3, 0, 0, 0);
+                    var titleLabel = new Label();
+                    titleLabel.Text = title;
+                    titleLabel.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right);
+                    titleLabel.TextAlign = ContentAlignment.MiddleCenter;
+                    titleLabel.Padding = new Padding(3, 12, 3, 12);
+                    titleLabel.Margin = new Padding(3, 0, 0, 0);
                     // Reading RowCount before the increment below gives both cells of this row the
                     // same stripe.
-                    withBlock.BackColor = (tlpNavi.RowCount >> 1 & 1) == 0 ? Color.WhiteSmoke : Color.White;
-                    withBlock.AutoSize = true;
+                    titleLabel.BackColor = (tlpNavi.RowCount >> 1 & 1) == 0 ? Color.WhiteSmoke : Color.White;
+                    titleLabel.AutoSize = true;
                     var infoLabel = new Label();
                     infoLabel.Text = msg;
                     infoLabel.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right);
@@ -1655,7 +1654,7 @@ namespace MotionBuilder4
                     infoLabel.BackColor = (tlpNavi.RowCount >> 1 & 1) == 0 ? Color.WhiteSmoke : Color.White;
                     infoLabel.AutoSize = true;
                     tlpNavi.RowStyles.Add(new RowStyle());
-                    tlpNavi.Controls.Add(withBlock, 0, tlpNavi.RowCount);
+                    tlpNavi.Controls.Add(titleLabel, 0, tlpNavi.RowCount);
                     tlpNavi.Controls.Add(infoLabel, 1, tlpNavi.RowCount++);
                 }
             }
@@ -1671,18 +1670,18 @@ namespace MotionBuilder4
             try
             {
                 {
-                    var withBlock = new Label();
-                    withBlock.Text = msg;
-                    withBlock.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right);
-                    withBlock.TextAlign = ContentAlignment.MiddleLeft;
-                    withBlock.Padding = new Padding(3, 12, 3, 12);
-                    withBlock.Margin = new Padding(1, 0, 3, 0);
-                    withBlock.BackColor = (tlpNavi.RowCount >> 1 & 1) == 0 ? Color.WhiteSmoke : Color.White;
-                    withBlock.AutoSize = true;
+                    var infoLabel = new Label();
+                    infoLabel.Text = msg;
+                    infoLabel.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right);
+                    infoLabel.TextAlign = ContentAlignment.MiddleLeft;
+                    infoLabel.Padding = new Padding(3, 12, 3, 12);
+                    infoLabel.Margin = new Padding(1, 0, 3, 0);
+                    infoLabel.BackColor = (tlpNavi.RowCount >> 1 & 1) == 0 ? Color.WhiteSmoke : Color.White;
+                    infoLabel.AutoSize = true;
                     tlpNavi.RowStyles.Add(new RowStyle());
                     // Column 1 only. Column 0 of this row is expected to be covered by a preceding
                     // AddUse span.
-                    tlpNavi.Controls.Add(withBlock, 1, tlpNavi.RowCount++);
+                    tlpNavi.Controls.Add(infoLabel, 1, tlpNavi.RowCount++);
                 }
             }
             catch (Exception ex)
@@ -1697,16 +1696,16 @@ namespace MotionBuilder4
             try
             {
                 {
-                    var withBlock = new PictureBox();
+                    var imageBox = new PictureBox();
                     // Drawn as a zoomed background image, so any resource size is scaled to fit
                     // the 70-pixel first column.
-                    withBlock.BackgroundImage = image;
-                    withBlock.BackgroundImageLayout = ImageLayout.Zoom;
-                    withBlock.SizeMode = PictureBoxSizeMode.CenterImage;
-                    withBlock.BackColor = (tlpNavi.RowCount >> 1 & 1) == 0 ? Color.WhiteSmoke : Color.White;
-                    withBlock.Padding = new Padding(3, 12, 3, 12);
-                    withBlock.Margin = new Padding(3, 0, 0, 0);
-                    withBlock.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right);
+                    imageBox.BackgroundImage = image;
+                    imageBox.BackgroundImageLayout = ImageLayout.Zoom;
+                    imageBox.SizeMode = PictureBoxSizeMode.CenterImage;
+                    imageBox.BackColor = (tlpNavi.RowCount >> 1 & 1) == 0 ? Color.WhiteSmoke : Color.White;
+                    imageBox.Padding = new Padding(3, 12, 3, 12);
+                    imageBox.Margin = new Padding(3, 0, 0, 0);
+                    imageBox.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right);
                     var infoLabel = new Label();
                     infoLabel.Text = msg;
                     infoLabel.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right);
@@ -1716,7 +1715,7 @@ namespace MotionBuilder4
                     infoLabel.BackColor = (tlpNavi.RowCount >> 1 & 1) == 0 ? Color.WhiteSmoke : Color.White;
                     infoLabel.AutoSize = true;
                     tlpNavi.RowStyles.Add(new RowStyle());
-                    tlpNavi.Controls.Add(withBlock, 0, tlpNavi.RowCount);
+                    tlpNavi.Controls.Add(imageBox, 0, tlpNavi.RowCount);
                     tlpNavi.Controls.Add(infoLabel, 1, tlpNavi.RowCount++);
                 }
             }
@@ -1732,17 +1731,17 @@ namespace MotionBuilder4
             try
             {
                 {
-                    var withBlock = new Button();
-                    withBlock.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right);
+                    var button = new Button();
+                    button.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right);
                     // The fixed size is only a starting point; the four-sided anchor stretches the
                     // button to its cell.
-                    withBlock.Size = new System.Drawing.Size(60, 40);
-                    withBlock.FlatStyle = FlatStyle.System;
-                    withBlock.BackColor = System.Drawing.SystemColors.Control;
-                    withBlock.Text = btnText;
-                    withBlock.TextAlign = ContentAlignment.MiddleCenter;
-                    withBlock.Padding = new Padding(3, 12, 3, 12);
-                    withBlock.Margin = new Padding(3, 0, 0, 0);
+                    button.Size = new System.Drawing.Size(60, 40);
+                    button.FlatStyle = FlatStyle.System;
+                    button.BackColor = System.Drawing.SystemColors.Control;
+                    button.Text = btnText;
+                    button.TextAlign = ContentAlignment.MiddleCenter;
+                    button.Padding = new Padding(3, 12, 3, 12);
+                    button.Margin = new Padding(3, 0, 0, 0);
                     var infoLabel = new Label();
                     infoLabel.Text = msg;
                     infoLabel.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right);
@@ -1752,7 +1751,7 @@ namespace MotionBuilder4
                     infoLabel.BackColor = (tlpNavi.RowCount >> 1 & 1) == 0 ? Color.WhiteSmoke : Color.White;
                     infoLabel.AutoSize = true;
                     tlpNavi.RowStyles.Add(new RowStyle());
-                    tlpNavi.Controls.Add(withBlock, 0, tlpNavi.RowCount);
+                    tlpNavi.Controls.Add(button, 0, tlpNavi.RowCount);
                     tlpNavi.Controls.Add(infoLabel, 1, tlpNavi.RowCount++);
                 }
             }
@@ -1769,15 +1768,15 @@ namespace MotionBuilder4
             {
                 {
                     // Display-only, like the buttons: no CheckedChanged handler is attached.
-                    var withBlock = new CheckBox();
-                    withBlock.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right);
-                    withBlock.Size = new System.Drawing.Size(60, 40);
-                    withBlock.FlatStyle = FlatStyle.System;
-                    withBlock.BackColor = System.Drawing.SystemColors.Control;
-                    withBlock.Text = chkText;
-                    withBlock.TextAlign = ContentAlignment.MiddleCenter;
-                    withBlock.Padding = new Padding(3, 12, 3, 12);
-                    withBlock.Margin = new Padding(3, 0, 0, 0);
+                    var checkBox = new CheckBox();
+                    checkBox.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right);
+                    checkBox.Size = new System.Drawing.Size(60, 40);
+                    checkBox.FlatStyle = FlatStyle.System;
+                    checkBox.BackColor = System.Drawing.SystemColors.Control;
+                    checkBox.Text = chkText;
+                    checkBox.TextAlign = ContentAlignment.MiddleCenter;
+                    checkBox.Padding = new Padding(3, 12, 3, 12);
+                    checkBox.Margin = new Padding(3, 0, 0, 0);
                     var infoLabel = new Label();
                     infoLabel.Text = msg;
                     infoLabel.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right);
@@ -1787,7 +1786,7 @@ namespace MotionBuilder4
                     infoLabel.BackColor = (tlpNavi.RowCount >> 1 & 1) == 0 ? Color.WhiteSmoke : Color.White;
                     infoLabel.AutoSize = true;
                     tlpNavi.RowStyles.Add(new RowStyle());
-                    tlpNavi.Controls.Add(withBlock, 0, tlpNavi.RowCount);
+                    tlpNavi.Controls.Add(checkBox, 0, tlpNavi.RowCount);
                     tlpNavi.Controls.Add(infoLabel, 1, tlpNavi.RowCount++);
                 }
             }
