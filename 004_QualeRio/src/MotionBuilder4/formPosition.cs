@@ -27,7 +27,7 @@ namespace MotionBuilder4
 
         private Stopwatch sw = new Stopwatch();
 
-        int tempAxisCount = 0;
+        int axisIndex = 0;
 
         string[] menuItemList_S = { "C.Pos", "F.Pos", "C.Cnt", "F.Cnt", "C.Spd", "F.Spd", "Torq", "C.Low", "F.Low" };
         string[] menuItemList_L = { "C.Position", "F.Position", "C.Count", "F.Count", "C.Speed", "F.Speed", "Torque", "C.LowPosition", "F.LowPosition" };
@@ -500,16 +500,16 @@ namespace MotionBuilder4
         {
             try
             {
-                // tempAxisCount holds the device axis index of the axis being written, and it
+                // axisIndex holds the device axis index of the axis being written, and it
                 // selects the PositionList row that ChangeForm placed in the table for that axis.
-                tempAxisCount = 0;
+                axisIndex = 0;
 
                 for (int n = 0; n < axisCount; n++)
                 {
                     if (!Device.CurrentMotion[n].isVisible)
                         continue;
 
-                    tempAxisCount = n;
+                    axisIndex = n;
 
                     // j is the index into positionItem and also picks the label PositionList[..][j
                     // + 1]. Slot 0 of each row is the axis-name label, so values start at slot 1.
@@ -526,39 +526,39 @@ namespace MotionBuilder4
                             switch (j)
                             {
                                 case 0:
-                                    PositionList[tempAxisCount][j + 1].Text = string.Format("{0:### ### ### ##0}", Device.CurrentMotion[n].CommandPosition);
+                                    PositionList[axisIndex][j + 1].Text = string.Format("{0:### ### ### ##0}", Device.CurrentMotion[n].CommandPosition);
                                     break;
 
                                 case 1:
-                                    PositionList[tempAxisCount][j + 1].Text = string.Format("{0:### ### ### ##0}", Device.CurrentMotion[n].FeedbackPosition);
+                                    PositionList[axisIndex][j + 1].Text = string.Format("{0:### ### ### ##0}", Device.CurrentMotion[n].FeedbackPosition);
                                     break;
 
                                 case 2:
-                                    PositionList[tempAxisCount][j + 1].Text = string.Format("{0:### ### ### ##0}", Device.CurrentMotion[n].CommandCount);
+                                    PositionList[axisIndex][j + 1].Text = string.Format("{0:### ### ### ##0}", Device.CurrentMotion[n].CommandCount);
                                     break;
 
                                 case 3:
-                                    PositionList[tempAxisCount][j + 1].Text = string.Format("{0:### ### ### ##0}", Device.CurrentMotion[n].FeedbackCount);
+                                    PositionList[axisIndex][j + 1].Text = string.Format("{0:### ### ### ##0}", Device.CurrentMotion[n].FeedbackCount);
                                     break;
 
                                 case 4:
-                                    PositionList[tempAxisCount][j + 1].Text = string.Format("{0:### ### ### ##0}", Device.CurrentMotion[n].CommandSpeed);
+                                    PositionList[axisIndex][j + 1].Text = string.Format("{0:### ### ### ##0}", Device.CurrentMotion[n].CommandSpeed);
                                     break;
 
                                 case 5:
-                                    PositionList[tempAxisCount][j + 1].Text = string.Format("{0:### ### ### ##0}", Device.CurrentMotion[n].FeedbackSpeed);
+                                    PositionList[axisIndex][j + 1].Text = string.Format("{0:### ### ### ##0}", Device.CurrentMotion[n].FeedbackSpeed);
                                     break;
 
                                 case 6:
-                                    PositionList[tempAxisCount][j + 1].Text = string.Format("{0:### ##0.0}", Device.CurrentMotion[n].Torque);
+                                    PositionList[axisIndex][j + 1].Text = string.Format("{0:### ##0.0}", Device.CurrentMotion[n].Torque);
                                     break;
 
                                 case 7:
-                                    PositionList[tempAxisCount][j + 1].Text = string.Format("{0:### ### ### ##0}", Device.CurrentMotion[n].CommandPosition_Low);
+                                    PositionList[axisIndex][j + 1].Text = string.Format("{0:### ### ### ##0}", Device.CurrentMotion[n].CommandPosition_Low);
                                     break;
 
                                 case 8:
-                                    PositionList[tempAxisCount][j + 1].Text = string.Format("{0:### ### ### ##0}", Device.CurrentMotion[n].FeedbackPosition_Low);
+                                    PositionList[axisIndex][j + 1].Text = string.Format("{0:### ### ### ##0}", Device.CurrentMotion[n].FeedbackPosition_Low);
                                     break;
                             }
                         }
@@ -567,45 +567,45 @@ namespace MotionBuilder4
                             switch (j)
                             {
                                 case 0:
-                                    PositionList[tempAxisCount][j + 1].Text = string.Format("{0:### ### ### ##0.000}", Device.CurrentMotion[n].CommandPosition);
+                                    PositionList[axisIndex][j + 1].Text = string.Format("{0:### ### ### ##0.000}", Device.CurrentMotion[n].CommandPosition);
                                     break;
 
                                 case 1:
-                                    PositionList[tempAxisCount][j + 1].Text = string.Format("{0:### ### ### ##0.000}", Device.CurrentMotion[n].FeedbackPosition);
+                                    PositionList[axisIndex][j + 1].Text = string.Format("{0:### ### ### ##0.000}", Device.CurrentMotion[n].FeedbackPosition);
                                     break;
 
                                 case 2:
-                                    PositionList[tempAxisCount][j + 1].Text = string.Format("{0:### ### ### ##0}", Device.CurrentMotion[n].CommandCount);
+                                    PositionList[axisIndex][j + 1].Text = string.Format("{0:### ### ### ##0}", Device.CurrentMotion[n].CommandCount);
                                     break;
 
                                 case 3:
-                                    PositionList[tempAxisCount][j + 1].Text = string.Format("{0:### ### ### ##0}", Device.CurrentMotion[n].FeedbackCount);
+                                    PositionList[axisIndex][j + 1].Text = string.Format("{0:### ### ### ##0}", Device.CurrentMotion[n].FeedbackCount);
                                     break;
 
                                 case 4:
-                                    PositionList[tempAxisCount][j + 1].Text = string.Format("{0:### ### ### ##0.000}", Device.CurrentMotion[n].CommandSpeed);
+                                    PositionList[axisIndex][j + 1].Text = string.Format("{0:### ### ### ##0.000}", Device.CurrentMotion[n].CommandSpeed);
                                     break;
 
                                 case 5:
-                                    PositionList[tempAxisCount][j + 1].Text = string.Format("{0:### ### ### ##0.000}", Device.CurrentMotion[n].FeedbackSpeed);
+                                    PositionList[axisIndex][j + 1].Text = string.Format("{0:### ### ### ##0.000}", Device.CurrentMotion[n].FeedbackSpeed);
                                     break;
 
                                 case 6:
-                                    PositionList[tempAxisCount][j + 1].Text = string.Format("{0:### ##0.0}", Device.CurrentMotion[n].Torque);
+                                    PositionList[axisIndex][j + 1].Text = string.Format("{0:### ##0.0}", Device.CurrentMotion[n].Torque);
                                     break;
 
                                 case 7:
-                                    PositionList[tempAxisCount][j + 1].Text = string.Format("{0:### ### ### ##0}", Device.CurrentMotion[n].CommandPosition_Low);
+                                    PositionList[axisIndex][j + 1].Text = string.Format("{0:### ### ### ##0}", Device.CurrentMotion[n].CommandPosition_Low);
                                     break;
 
                                 case 8:
-                                    PositionList[tempAxisCount][j + 1].Text = string.Format("{0:### ### ### ##0}", Device.CurrentMotion[n].FeedbackPosition_Low);
+                                    PositionList[axisIndex][j + 1].Text = string.Format("{0:### ### ### ##0}", Device.CurrentMotion[n].FeedbackPosition_Low);
                                     break;
                             }
                         }
                     }
 
-                    tempAxisCount++;
+                    axisIndex++;
                 }
             }
             catch (Exception ex)
