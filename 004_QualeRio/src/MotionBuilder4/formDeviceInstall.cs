@@ -41,18 +41,18 @@ namespace MotionBuilder4
         private CheckBox chkIgnoreInstall;
 
         /// <summary>
-        /// One bundled file queued for install. ver holds the full source path, not a version
-        /// string. isIgnore is true when the device already had that driver or library installed,
+        /// One bundled file queued for install: path is its full source path.
+        /// isIgnore is true when the device already had that driver or library installed,
         /// so the "keep existing version" box can skip it.
         /// </summary>
         public struct VersionToInstall
         {
-            public string ver;
+            public string path;
             public bool isIgnore;
 
-            public VersionToInstall(string ver, bool isIgnore)
+            public VersionToInstall(string path, bool isIgnore)
             {
-                this.ver = ver;
+                this.path = path;
                 this.isIgnore = isIgnore;
             }
         }
@@ -453,7 +453,7 @@ namespace MotionBuilder4
 
                         // This is the path just queued, reused to show the bundled library
                         // version.
-                        string newLibPath = libListToInstall[libListToInstall.Count - 1].ver;
+                        string newLibPath = libListToInstall[libListToInstall.Count - 1].path;
                         if (File.Exists(newLibPath)) lvwDevList.Items[tabCnt].SubItems[5].Text = Func.fileVersionInfo(newLibPath);
                         else lvwDevList.Items[tabCnt].SubItems[5].Text = "File not found";
                     }
@@ -629,8 +629,8 @@ namespace MotionBuilder4
                 {
                     if (!lvwDevList.Items[drvRowList[i]].Checked) continue;
 
-                    FileInfo fInfo = new FileInfo(drvListToInstall[i].ver);
-                    if (File.Exists(drvListToInstall[i].ver))
+                    FileInfo fInfo = new FileInfo(drvListToInstall[i].path);
+                    if (File.Exists(drvListToInstall[i].path))
                     {
                         // With the box ticked, drivers for devices that already had one are left
                         // as they are.
@@ -639,7 +639,7 @@ namespace MotionBuilder4
                         // Stage the .inf into the driver store. SP_COPY_NEWER asks Windows not to
                         // replace a newer staged copy.
                         isResult = SafeNativeMethods.SetupCopyOEMInf(
-                                                                        drvListToInstall[i].ver, null, SafeNativeMethods.OemSourceMediaType.SPOST_NONE,
+                                                                        drvListToInstall[i].path, null, SafeNativeMethods.OemSourceMediaType.SPOST_NONE,
                                                                         SafeNativeMethods.OemCopyStyle.SP_COPY_NEWER, null, 0, ref stypeOut, null
                                                                     );
                         if (!isResult)
@@ -652,7 +652,7 @@ namespace MotionBuilder4
                         {
                             // Bind the staged driver to devices matching this hardware ID.
                             // isNeedReboot is filled in by the call but not read here.
-                            isResult = SafeNativeMethods.UpdateDriverForPlugAndPlayDevices(IntPtr.Zero, devIdList[drvRowList[i]], drvListToInstall[i].ver, 0u, ref isNeedReboot);
+                            isResult = SafeNativeMethods.UpdateDriverForPlugAndPlayDevices(IntPtr.Zero, devIdList[drvRowList[i]], drvListToInstall[i].path, 0u, ref isNeedReboot);
                             if (!isResult)
                             {
                                 ucLogView.sLog.Add("Device Install", "UpdateDriverForPlugAndPlayDevices", "Failed", 100, 0);
@@ -702,8 +702,8 @@ namespace MotionBuilder4
                         // already gone.
                         if (fInfo.Exists) File.Delete(libListOnSystem[i]);
 
-                        fInfo = new FileInfo(libListToInstall[i].ver);
-                        if (fInfo.Exists) File.Copy(libListToInstall[i].ver, libListOnSystem[i]);
+                        fInfo = new FileInfo(libListToInstall[i].path);
+                        if (fInfo.Exists) File.Copy(libListToInstall[i].path, libListOnSystem[i]);
                         else ucLogView.sLog.Add("Device Install", "Can not find the file", libListToInstall[i].ToString(), 100, 0);
                     }
                     catch (UnauthorizedAccessException exUA)
