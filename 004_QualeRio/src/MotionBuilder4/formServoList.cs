@@ -143,8 +143,8 @@ namespace MotionBuilder4
                 case d.DevType.RTEX: case d.DevType.MLink2: case d.DevType.MLink3: case d.DevType.SSCNET3: alarmNumber = 5; break;
                 case d.DevType.EtherCAT:
                     alarmNumber = 3;
-                    int num = 0;
-                    if (Int32.TryParse(Device.CurrentDevice.ver_Lib.Replace(".", ""), out num)) this.canLmCheck = (num < 1404) ? false : true;
+                    int libVersion = 0;
+                    if (Int32.TryParse(Device.CurrentDevice.ver_Lib.Replace(".", ""), out libVersion)) this.canLmCheck = (libVersion < 1404) ? false : true;
                     break;
                 case d.DevType.RTEX_Pulse: case d.DevType.ML2_Pulse: case d.DevType.ML3_Pulse: case d.DevType.SS3_Pulse: alarmNumber = 1; break;
             }
@@ -211,8 +211,8 @@ namespace MotionBuilder4
                     }
                     // TabIndex was set to the axis index in InitItem, so it indexes
                     // Device.CurrentMotion directly.
-                    int num = ((Button)sender).TabIndex;
-                    bool isOn = Device.CurrentMotion[num].IsServoOn;
+                    int axisIndex = ((Button)sender).TabIndex;
+                    bool isOn = Device.CurrentMotion[axisIndex].IsServoOn;
 
                     // Every axis takes the same target state, taken from the pressed axis before
                     // any change. Mixed on/off axes therefore all end up equal.
@@ -387,7 +387,7 @@ namespace MotionBuilder4
 
             try
             {
-                int num = 0;
+                int rowsNeeded = 0;
                 // prvWidth starts at 0. Resizes that stay under 800 px never change the grid,
                 // because that layout comes from DeviceNumberChangeEvent.
                 if (prvWidth < 800 && this.Size.Width < 800) return;
@@ -408,11 +408,11 @@ namespace MotionBuilder4
                     // Rows needed for all created buttons, rounded up. For example, 16 buttons in
                     // 5 columns need 4 rows. The grid shrinks rows only on widening and grows them
                     // only on narrowing.
-                    if (tlpServoList.ColumnCount != 0) num = servoList.Count % tlpServoList.ColumnCount == 0 ? servoList.Count / tlpServoList.ColumnCount : servoList.Count / tlpServoList.ColumnCount + 1;
-                    else num = 1;
-                    if (num < tlpServoList.RowCount)
+                    if (tlpServoList.ColumnCount != 0) rowsNeeded = servoList.Count % tlpServoList.ColumnCount == 0 ? servoList.Count / tlpServoList.ColumnCount : servoList.Count / tlpServoList.ColumnCount + 1;
+                    else rowsNeeded = 1;
+                    if (rowsNeeded < tlpServoList.RowCount)
                     {
-                        tlpServoList.RowCount -= tlpServoList.RowCount - num;
+                        tlpServoList.RowCount -= tlpServoList.RowCount - rowsNeeded;
                         tlpServoList.RowStyles.Clear();
                         for (int i = 0; i < tlpServoList.RowCount; i++)
                         {
@@ -429,11 +429,11 @@ namespace MotionBuilder4
                         tlpServoList.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100 / tlpServoList.ColumnCount));
                     }
 
-                    if (tlpServoList.ColumnCount != 0) num = servoList.Count % tlpServoList.ColumnCount == 0 ? servoList.Count / tlpServoList.ColumnCount : servoList.Count / tlpServoList.ColumnCount + 1;
-                    else num = 1;
-                    if (num > tlpServoList.RowCount)
+                    if (tlpServoList.ColumnCount != 0) rowsNeeded = servoList.Count % tlpServoList.ColumnCount == 0 ? servoList.Count / tlpServoList.ColumnCount : servoList.Count / tlpServoList.ColumnCount + 1;
+                    else rowsNeeded = 1;
+                    if (rowsNeeded > tlpServoList.RowCount)
                     {
-                        tlpServoList.RowCount += num - tlpServoList.RowCount;
+                        tlpServoList.RowCount += rowsNeeded - tlpServoList.RowCount;
                         tlpServoList.RowStyles.Clear();
                         for (int i = 0; i < tlpServoList.RowCount; i++)
                         {
