@@ -39,7 +39,7 @@ namespace MotionBuilder4
                 int x = 100 + (int)(Math.Max(-1, Math.Min(1, pos / 10000.0)) * w / 2) + w / 2;
                 g.DrawString(axis.AxisName, Font, Brushes.Black, 4, y);
                 g.DrawLine(Pens.Gray, 100, y + 8, 100 + w, y + 8);
-                g.FillRectangle(axis.motorState == 0 ? Brushes.SteelBlue : Brushes.OrangeRed, x - 10, y, 20, 16);
+                g.FillRectangle(axis.motorState == d.MotorState.STOP ? Brushes.SteelBlue : Brushes.OrangeRed, x - 10, y, 20, 16);
                 g.DrawString(pos.ToString("0.###"), Font, Brushes.Black, 100 + w + 4, y);
             }
         }

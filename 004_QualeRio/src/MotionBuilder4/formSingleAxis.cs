@@ -663,7 +663,7 @@ namespace MotionBuilder4
 
             while (isAxisRun)
             {
-                if (Axis.CurrentAxis.motorState == 0) isAxisRun = false;
+                if (Axis.CurrentAxis.motorState == d.MotorState.STOP) isAxisRun = false;
                 else
                     Thread.Sleep(10);
             }
