@@ -437,7 +437,7 @@ namespace MotionBuilder4
                 if (inPdoType == 0)
                 {
                     SafeNativeMethods.ecmSxCfg_SetMioProp(Device.CurrentMotion.ID, Axis.CurrentAxis.ID, SafeNativeMethods.EEcmMioPropId.ecmMPID_INPUTPDO_TYPE, 1, ref errorCode);
-                    ucLogView.sLog.Add(Axis.CurrentAxis.AxisName, "ecmSxCfg_SetMioProp", string.Format("ecmMPID_INPUTPDO_TYPE : 1"), errorCode, 1);
+                    ucLogView.sLog.Add(Axis.CurrentAxis.AxisName, "ecmSxCfg_SetMioProp", "ecmMPID_INPUTPDO_TYPE : 1", errorCode, 1);
                 }
                 eventMode = cmbEventMode.SelectedIndex;
                 triggerSignal = cmbTriggerSignal.SelectedIndex;

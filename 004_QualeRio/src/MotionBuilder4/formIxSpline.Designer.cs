@@ -573,11 +573,11 @@ namespace MotionBuilder4
                     ucLogView.sLog.Add(lmIndex.ToString(), "cmmLmAbortMotion", "", errorCode, 1);
 
                     errorCode = CMDLL.SafeNativeMethods.cmmIxStop(ixIndex, 0, 1);
-                    ucLogView.sLog.Add(lmIndex.ToString(), "cmmIxStop", string.Format("isWaitCompt = 0. isBlocking = 1"), errorCode, 1);
+                    ucLogView.sLog.Add(lmIndex.ToString(), "cmmIxStop", "isWaitCompt = 0. isBlocking = 1", errorCode, 1);
                     break;
                 case d.DevType.EtherCAT:
                     TelmeTro.SafeNativeMethods.ecmIxMot_Stop(Device.CurrentMotion.ID, ixIndex, 1, 0, ref errorCode);
-                    ucLogView.sLog.Add(ixIndex.ToString(), "ecmIxMot_Stop", string.Format("isDecelStop = 1. isWaitCompt = 1"), errorCode, 1);
+                    ucLogView.sLog.Add(ixIndex.ToString(), "ecmIxMot_Stop", "isDecelStop = 1. isWaitCompt = 1", errorCode, 1);
                     break;
             }
         }
