@@ -78,10 +78,9 @@ namespace MasterSlave
 			int argnAxis = (int) (Microsoft.VisualBasic.Conversion.Val(nAxis));
 			Cmmsdk.cmmMsGetMasterAxis(argAxis, ref argnAxis);
 			nAxis = argnAxis;
-			int argAxisIndex = (int) (Microsoft.VisualBasic.Conversion.Val(nAxis));
 			// The speed ratio is reapplied on every press, so slider changes take effect at the
 			// next jog.
-			Cmmsdk.cmmSxSetSpeedRatio(argAxisIndex, - 1, g_fRatio, 100, 100);
+			Cmmsdk.cmmSxSetSpeedRatio((int) (Microsoft.VisualBasic.Conversion.Val(nAxis)), - 1, g_fRatio, 100, 100);
 			if (Cmmsdk.cmmSxVMoveStart((int) (Microsoft.VisualBasic.Conversion.Val(nAxis)), nDirection) != 0)
 				Cmmsdk.cmmErrShowLast(Handle.ToInt32());
 			return functionReturnValue;
@@ -95,10 +94,9 @@ namespace MasterSlave
 			int argnAxis = (int) (Microsoft.VisualBasic.Conversion.Val(nAxis));
 			Cmmsdk.cmmMsGetMasterAxis(argAxis, ref argnAxis);
 			nAxis = argnAxis;
-			int argAxisIndex = (int) (Microsoft.VisualBasic.Conversion.Val(nAxis));
 			// Stops the master axis when the button is released. Like the start, it acts on the
 			// master, not the selected slave.
-			Cmmsdk.cmmSxStop(argAxisIndex, 0, 0);
+			Cmmsdk.cmmSxStop((int) (Microsoft.VisualBasic.Conversion.Val(nAxis)), 0, 0);
 			return functionReturnValue;
 		}
 		
@@ -132,14 +130,10 @@ namespace MasterSlave
 			int argnMstAxis = (int) (Microsoft.VisualBasic.Conversion.Val(nMstAxis));
 			Cmmsdk.cmmMsGetMasterAxis(argAxis, ref argnMstAxis);
 			nMstAxis = argnMstAxis;
-			int argAxisIndex = cmbSlvAxis.SelectedIndex;
-			Cmmsdk.cmmStSetPosition(argAxisIndex, 0, 0);
-			int argAxisIndex1 = cmbSlvAxis.SelectedIndex;
-			Cmmsdk.cmmStSetPosition(argAxisIndex1, 1, 0);
-			int argAxisIndex2 = (int) (Microsoft.VisualBasic.Conversion.Val(nMstAxis));
-			Cmmsdk.cmmStSetPosition(argAxisIndex2, 0, 0);
-			int argAxisIndex3 = (int) (Microsoft.VisualBasic.Conversion.Val(nMstAxis));
-			Cmmsdk.cmmStSetPosition(argAxisIndex3, 1, 0);
+			Cmmsdk.cmmStSetPosition(cmbSlvAxis.SelectedIndex, 0, 0);
+			Cmmsdk.cmmStSetPosition(cmbSlvAxis.SelectedIndex, 1, 0);
+			Cmmsdk.cmmStSetPosition((int) (Microsoft.VisualBasic.Conversion.Val(nMstAxis)), 0, 0);
+			Cmmsdk.cmmStSetPosition((int) (Microsoft.VisualBasic.Conversion.Val(nMstAxis)), 1, 0);
 		}
 		
 		private void btnUnregSlave_Click(System.Object eventSender, System.EventArgs eventArgs)
@@ -305,10 +299,9 @@ namespace MasterSlave
 					break;
 			}
 			lblSlvState.Text = Strings.LTrim(strSlvState);
-			int argAxis1 = (int) (Microsoft.VisualBasic.Conversion.Val(nMstAxis));
 			// Fills the 31-byte buffer, which is copied into the master axis label one character
 			// per byte.
-			Cmmsdk.cmmAdvGetString(argAxis1, 0, ref szResult[0]);
+			Cmmsdk.cmmAdvGetString((int) (Microsoft.VisualBasic.Conversion.Val(nMstAxis)), 0, ref szResult[0]);
 			
 			for (i = 0; i <= 30; i++)
 			{
@@ -318,28 +311,16 @@ namespace MasterSlave
 			}
 			lblMstAxis.Text = strMstAxis;
 			
-			int argAxisIndex = nAxis;
-			double argPosPos = fPosition;
 			// Index 0 is shown as the commanded position and index 1 as the feedback position,
 			// both here and when reset.
-			Cmmsdk.cmmStGetPosition(argAxisIndex, 0, ref argPosPos);
-			fPosition = argPosPos;
+			Cmmsdk.cmmStGetPosition(nAxis, 0, ref fPosition);
 			lblSlvPosC.Text = Strings.LTrim(Conversion.Str(fPosition));
-			int argAxisIndex1 = nAxis;
-			double argPosPos1 = fPosition;
-			Cmmsdk.cmmStGetPosition(argAxisIndex1, 1, ref argPosPos1);
-			fPosition = argPosPos1;
+			Cmmsdk.cmmStGetPosition(nAxis, 1, ref fPosition);
 			lblSlvPosF.Text = Strings.LTrim(Conversion.Str(fPosition));
 			
-			int argAxisIndex2 = (int) (Microsoft.VisualBasic.Conversion.Val(nMstAxis));
-			double argPosPos2 = fPosition;
-			Cmmsdk.cmmStGetPosition(argAxisIndex2, 0, ref argPosPos2);
-			fPosition = argPosPos2;
+			Cmmsdk.cmmStGetPosition((int) (Microsoft.VisualBasic.Conversion.Val(nMstAxis)), 0, ref fPosition);
 			lblMstPosC.Text = Strings.LTrim(Conversion.Str(fPosition));
-			int argAxisIndex3 = (int) (Microsoft.VisualBasic.Conversion.Val(nMstAxis));
-			double argPosPos3 = fPosition;
-			Cmmsdk.cmmStGetPosition(argAxisIndex3, 1, ref argPosPos3);
-			fPosition = argPosPos3;
+			Cmmsdk.cmmStGetPosition((int) (Microsoft.VisualBasic.Conversion.Val(nMstAxis)), 1, ref fPosition);
 			lblMstPosF.Text = Strings.LTrim(Conversion.Str(fPosition));
 		}
 		
