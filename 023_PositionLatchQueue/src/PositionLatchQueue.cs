@@ -374,7 +374,7 @@ namespace PositionLatchQueue
 
             // Bit 14 of the event status is the same bit enabled in the mask; 14 % 16 is 14, so a
             // status of 0x4000 gives 1 and a status of 0 gives 0.
-            m_nLatchStatus = (int)((nEventStatus >> (14 % 16)) & 0x1);  //LTC 상태
+            m_nLatchStatus = (nEventStatus >> (14 % 16)) & 0x1;  //LTC 상태
 
             if (m_nLatchStatus == 1)      //LTC 상태가 1일때 LTC 발생
             {
