@@ -441,7 +441,7 @@ namespace QualeRio
                         MonitorAxis.prvAxisMask += 1 << (i + axisOffset);
                         axisToIndex.Add(i + axisOffset, i);
                         errorCode = CEDLL.SafeNativeMethods.cemCfgActSpdCheck_Set(i + axisOffset, 1, 50);
-                        ucLogView.log.Add((i + axisOffset).ToString(), "cemCfgActSpdCheck_Set", string.Format("isEnable = 1. interval = 50"), errorCode, 2);
+                        ucLogView.log.Add((i + axisOffset).ToString(), "cemCfgActSpdCheck_Set", "isEnable = 1. interval = 50", errorCode, 2);
                     }
                     // cEIP and PCI_Pulse leave out position item 6.
                     this.positionItem[6] = false;
@@ -450,7 +450,7 @@ namespace QualeRio
                     break;
                 case d.DevType.PCI_Pulse:
                     errorCode = CMDLL.SafeNativeMethods.cmmCfgSetActSpdCheck(1, 50);
-                    ucLogView.log.Add(deviceID.ToString(), "cmmCfgSetActSpdCheck", string.Format("isEnable = 1. interval = 50"), errorCode, 2);
+                    ucLogView.log.Add(deviceID.ToString(), "cmmCfgSetActSpdCheck", "isEnable = 1. interval = 50", errorCode, 2);
                     for (int i = 0; i < axisCount; i++)
                     {
                         axisList.Add(new AxisInfo(d.DevType.PCI_Pulse, deviceID, i, i + axisOffset, false, 0, 0));

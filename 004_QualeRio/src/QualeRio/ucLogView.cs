@@ -145,11 +145,11 @@ namespace QualeRio
             }
             catch (System.IO.IOException ex)
             {
-                FileLog.proc.Info(string.Format("LogView_AddLog"), ex);
+                FileLog.proc.Info("LogView_AddLog", ex);
             }
             catch (Exception ex)
             {
-                FileLog.proc.Info(string.Format("LogView_AddLog"), ex);
+                FileLog.proc.Info("LogView_AddLog", ex);
             }
         }
 
