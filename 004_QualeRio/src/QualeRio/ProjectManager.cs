@@ -1780,7 +1780,7 @@ namespace QualeRio
                                 // ChildNodes[2] is CustomChannelInfo, the third child of a DO
                                 // element after Info and ChannelInfo.
                                 if (doNode.ChildNodes[2] != null)
-                                foreach (XmlNode customChNode in (doNode.ChildNodes[2] as XmlNode))
+                                foreach (XmlNode customChNode in doNode.ChildNodes[2])
                                 {
                                     // Entries without an ID attribute or a mask element are
                                     // skipped. The remaining entries take positions in document
@@ -2324,7 +2324,7 @@ namespace QualeRio
                                 // ChildNodes[2] is CustomChannelInfo, the third child of a DO
                                 // element after Info and ChannelInfo.
                                 if (doNode.ChildNodes[2] != null)
-                                foreach (XmlNode customChNode in (doNode.ChildNodes[2] as XmlNode))
+                                foreach (XmlNode customChNode in doNode.ChildNodes[2])
                                 {
                                     if (customChNode.Attributes["ID"] == null) continue;
                                     if (customChNode.SelectSingleNode("CustomMapMask") == null) continue;
