@@ -2051,7 +2051,7 @@ namespace DigitalIO
         {
             // GetIndex returns the 0–7 index given by SetIndex in InitializeComponent. This index
             // is used directly as the board's output channel number.
-            short Index = (short)chkOuput.GetIndex((CheckBox)eventSender);
+            short Index = chkOuput.GetIndex((CheckBox)eventSender);
 
             int nIdx = Conversion.Int(Index);
 
