@@ -706,7 +706,7 @@ namespace Logging
 
                 // Together with the sleep at the end of the loop, one pass waits twice the
                 // interval, so 500 ms gives about one second between moves.
-                Thread.Sleep((int)g_uIntv);
+                Thread.Sleep(g_uIntv);
 
                 // 히스토리 보여줄 라인 수 증가 (화면에 오래 보지는 못 함)
                 g_nRunCount++;
@@ -778,7 +778,7 @@ namespace Logging
                     break;
                 }
 
-                Thread.Sleep((int)g_uIntv);
+                Thread.Sleep(g_uIntv);
             }// while
         }
 
