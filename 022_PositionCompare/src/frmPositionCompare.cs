@@ -1464,7 +1464,7 @@ namespace PositionCompare
 			}
 
 			Cmmsdk.cmmGnDeviceIsLoaded(ref nLoaded);
-			if (nLoaded != (int) 1)
+			if (nLoaded != 1)
 			{
 				Interaction.MsgBox("디바이스 로드를 실패하였습니다", MsgBoxStyle.OkOnly);
 				ProjectData.EndApp();
