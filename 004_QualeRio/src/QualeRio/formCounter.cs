@@ -142,8 +142,8 @@ namespace QualeRio
 					// stays empty, and Load would index chList[0] and fail.
 					if (channelCount == 12)
 					{
-						int num = TelmeTro.SafeNativeMethods.ecSlv_SlvIdx2PhysAddr(deviceID, (ushort)slaveID, ref errorCode);
-						chList.Add(new CounterInfo_ECATRPM(deviceType, deviceID, num, l));
+						int physAddr = TelmeTro.SafeNativeMethods.ecSlv_SlvIdx2PhysAddr(deviceID, (ushort)slaveID, ref errorCode);
+						chList.Add(new CounterInfo_ECATRPM(deviceType, deviceID, physAddr, l));
 					}
 				}
 				pgParam = new CntParameter_ECATRPM();
@@ -285,11 +285,11 @@ namespace QualeRio
 			if (deviceType == d.DevType.EtherCAT)
 			{
 				TelmeTro.SafeNativeMethods.ecSlv_ReadCoeSdo_A(0, deviceID, 24832, 0, 0, 1, ref pBuf, ref errorCode);
-				for (int num = 0; num < 12 && num < lvwItem.Items.Count; num++)
+				for (int row = 0; row < 12 && row < lvwItem.Items.Count; row++)
 				{
 					// A single read value is written into the Info column of the rows 0 to 11
 					// that exist in the list.
-					lvwItem.Items[num].SubItems[3].Text = pBuf.ToString();
+					lvwItem.Items[row].SubItems[3].Text = pBuf.ToString();
 				}
 			}
 			pgSetup.Refresh();
@@ -302,8 +302,8 @@ namespace QualeRio
 
 		private void pgSetup_PropertyValueChanged(object sender, PropertyValueChangedEventArgs e)
 		{
-			string text = e.ChangedItem.Value.ToString();
-			if (text == null)
+			string value = e.ChangedItem.Value.ToString();
+			if (value == null)
 			{
 				return;
 			}
@@ -315,14 +315,14 @@ namespace QualeRio
 				switch (label)
 				{
 				case "Form Name":
-					formName = text;
+					formName = value;
 					Text = formName;
 					// This raises the event without a null check, so a subscriber must be attached
 					// before the name is edited.
 					FormNameChangeEvent(this, new NameChangeEventArgs(formName));
 					return;
 				case "Channel Name":
-					chList[channelNumber].name = text;
+					chList[channelNumber].name = value;
 					tvwChList.Nodes[0].Nodes[channelNumber].Text = chList[channelNumber].name;
 					return;
 				case "Filter Frequency":
@@ -331,7 +331,7 @@ namespace QualeRio
 					// the grid. The string is mapped back to its index in Item.filterFreq.
 					for (int j = 0; j < tvwChList.SelectedNodes.Count; j++)
 					{
-						chList[tvwChList.SelectedNodes[j].Index].FilterFreq = f.ArrayFind(Item.filterFreq, text);
+						chList[tvwChList.SelectedNodes[j].Index].FilterFreq = f.ArrayFind(Item.filterFreq, value);
 					}
 					return;
 				}
@@ -339,7 +339,7 @@ namespace QualeRio
 				{
 					// Input that is not a number falls back to 50. It is written back to the grid
 					// so the shown value matches the one in use.
-					if (!int.TryParse(text, out v.cntUpdateInterval))
+					if (!int.TryParse(value, out v.cntUpdateInterval))
 					{
 						v.cntUpdateInterval = 50;
 						pgParam.GetType().GetProperty("UpdateInterval").SetValue(pgParam, v.cntUpdateInterval.ToString(), null);
@@ -354,7 +354,7 @@ namespace QualeRio
 				{
 					for (int i = 0; i < tvwChList.SelectedNodes.Count; i++)
 					{
-						chList[tvwChList.SelectedNodes[i].Index].EdgeMode = (uint)(Item.Edge)Enum.Parse(typeof(Item.Edge), text);
+						chList[tvwChList.SelectedNodes[i].Index].EdgeMode = (uint)(Item.Edge)Enum.Parse(typeof(Item.Edge), value);
 					}
 					break;
 				}
