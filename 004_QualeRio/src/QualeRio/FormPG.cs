@@ -546,10 +546,10 @@ namespace QualeRio
 
         private void lvwItem_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
-            int num;
+            int channelIndex;
             if (e.Item.Checked)
             {
-                num = (int)e.Item.Tag;
+                channelIndex = (int)e.Item.Tag;
                 switch (deviceType)
                 {
    
@@ -557,17 +557,17 @@ namespace QualeRio
                         // The pending frequency, duty and pulse count are written before the
                         // start, so the channel runs with the values edited in setup mode. The
                         // channel number of the row's list entry is passed as the device channel.
-                        errorCode = WelredexDx.SafeNativeMethods.DX_PgSetConfig(hDevice, chList[num].Channel, chList[num].SetupFrequency, chList[num].Duty, chList[num].Number);
-                        ucLogView.log.Add(chList[num].name, "DX_PgSetConfig", errorCode, 1);
-                        errorCode = WelredexDx.SafeNativeMethods.DX_PgStart(hDevice, chList[num].Channel);
+                        errorCode = WelredexDx.SafeNativeMethods.DX_PgSetConfig(hDevice, chList[channelIndex].Channel, chList[channelIndex].SetupFrequency, chList[channelIndex].Duty, chList[channelIndex].Number);
+                        ucLogView.log.Add(chList[channelIndex].name, "DX_PgSetConfig", errorCode, 1);
+                        errorCode = WelredexDx.SafeNativeMethods.DX_PgStart(hDevice, chList[channelIndex].Channel);
                         
                         // Sub-item 3 is the actual frequency column and 4 is the state column.
                         // Column 0 is a hidden blank with width 0.
-                        lvwItem.Items[e.Item.Index].SubItems[3].Text = chList[num].ActualFrequency.ToString();
+                        lvwItem.Items[e.Item.Index].SubItems[3].Text = chList[channelIndex].ActualFrequency.ToString();
                         lvwItem.Items[e.Item.Index].SubItems[4].Text = "RUN";
                         break;
                 }
-                ucLogView.log.Add(chList[num].name, "PG Start", errorCode, 1);
+                ucLogView.log.Add(chList[channelIndex].name, "PG Start", errorCode, 1);
         
 
             }
