@@ -51,8 +51,7 @@ namespace QualeRio
             int i = SafeNativeMethods.GetPrivateProfileSection(Section, temp, 1024, iniPath);
             // The whole buffer is converted, trailing nulls included. The split therefore ends
             // with empty strings that callers must skip.
-            string str1 = new string(temp);
-            return str1.Split(new char[1] { '\0' });
+            return new string(temp).Split(new char[1] { '\0' });
         }
         /// <summary>
         /// 写入INI文件指定项目
