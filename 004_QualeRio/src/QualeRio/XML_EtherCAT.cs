@@ -216,8 +216,7 @@ namespace QualeRio
             get { return string.Format("0x{0:X}", address); }
             set
             {
-                var value2 = System.Convert.ToInt32(value, 16);
-                address = value2;
+                address = System.Convert.ToInt32(value, 16);
             }
         }
     }
