@@ -167,7 +167,6 @@ namespace QualeRio
             {
                 get
                 {
-                    bool tmp = this.isActive;
                     int actState = 0;
                     switch (deviceType)
                     {
