@@ -397,16 +397,13 @@ namespace IxArc
             }
 
             // 모터 설정
-            var _with1 = this;
             for (int k = vbZero, loopTo = g_nNumAxes - 1; k <= loopTo; k++)
             {
                 // If an axis fails, its error is shown and the loop goes on to the next axis.
                 if (Cmmsdk.cmmGnSetServoOn(k, Cmmsdk.cmTRUE) != Cmmsdk.cmERR_NONE)
                 {
-                    var _with2 = _with1;
                     // 에러 발생시, 에러메시지를 보여준다
-                    var hWnd = _with2.Handle;
-                    Cmmsdk.cmmErrShowLast(hWnd.ToInt32());
+                    Cmmsdk.cmmErrShowLast(Handle.ToInt32());
                 }
             }
             for (int j = vbZero, loopTo1 = g_nNumAxes - 1; j <= loopTo1; j++)
