@@ -9,14 +9,13 @@ namespace IxArc
     partial class frmIxArc
     {
         /// <summary>
-        /// These values match the tabArcMethod page order, which the switches in MoveArc test as
-        /// the literals 0, 1 and 2.
+        /// These values match the tabArcMethod page order, which the switches in MoveArc test.
         /// </summary>
         private const short ARC_ANGLE = 0;
         private const short ARC_POINT = 1;
         private const short ARC_3POINT = 2;
         /// <summary>
-        /// Every cmmIx call in this file passes map index 0 directly.
+        /// The IX map index that every cmmIx call in this file passes.
         /// </summary>
         private const short IX_MAP_IDX = 0;
 
@@ -67,8 +66,8 @@ namespace IxArc
             TextBox[] aSpeed = cmbSpeedMode.SelectedIndex == 0
                 ? new[] { txtMaxX, txtInitX, txtMaxY, txtInitY, txtMaxVec, txtWorkX, txtAccX, txtDecX, txtWorkY, txtAccY, txtDecY }
                 : new[] { txtMaxX, txtInitX, txtMaxY, txtInitY, txtMaxVec, txtWorkVec, txtAccVec, txtDecVec };
-            TextBox[] aArc = tabArcMethod.SelectedIndex == 0 ? new[] { txtAngCenAxisX, txtAngCenAxisY, txtAngEndDeg }
-                : tabArcMethod.SelectedIndex == 1 ? new[] { txtPntCenAxisX, txtPntCenAxisY, txtPntEndAxisX, txtPntEndAxisY }
+            TextBox[] aArc = tabArcMethod.SelectedIndex == ARC_ANGLE ? new[] { txtAngCenAxisX, txtAngCenAxisY, txtAngEndDeg }
+                : tabArcMethod.SelectedIndex == ARC_POINT ? new[] { txtPntCenAxisX, txtPntCenAxisY, txtPntEndAxisX, txtPntEndAxisY }
                 : new[] { txt3PntP2AxisX, txt3PntP2AxisY, txt3PntP3AxisX, txt3PntP3AxisY, txtP3Angle };
             foreach (TextBox t in aSpeed) if (!Information.IsNumeric(t.Text)) return btnMove;
             foreach (TextBox t in aArc) if (!Information.IsNumeric(t.Text)) return btnMove;
@@ -99,7 +98,7 @@ namespace IxArc
             }
 
             // IX 맵을 만든다
-            if (Cmmsdk.cmmIxMapAxes(0, Conversions.ToInteger(lBitMask), nAxis) == Cmmsdk.cmERR_NONE)
+            if (Cmmsdk.cmmIxMapAxes(IX_MAP_IDX, Conversions.ToInteger(lBitMask), nAxis) == Cmmsdk.cmERR_NONE)
             {
                 // The map is rebuilt on every click. The result only sets this flag; the speed
                 // setup and the move below run either way.
@@ -170,13 +169,13 @@ namespace IxArc
                     Conversions.ToDouble(txtWorkY.Text), Conversions.ToDouble(txtAccY.Text), Conversions.ToDouble(txtDecY.Text));
                 // The second argument is 0 here and cmbSpeedMode.SelectedIndex (1) in the vector
                 // branch, so it follows the selected speed mode.
-                Cmmsdk.cmmIxSetSpeedPattern(0, 0, cmbSpeedPattern.SelectedIndex, 100.0, 100.0, 100.0);
+                Cmmsdk.cmmIxSetSpeedPattern(IX_MAP_IDX, 0, cmbSpeedPattern.SelectedIndex, 100.0, 100.0, 100.0);
             }
             else
             {
                 Cmmsdk.cmmCfgSetSpeedRange(Conversions.ToInteger(AxisX), Conversions.ToDouble(txtMaxVec.Text));
                 Cmmsdk.cmmCfgSetSpeedRange(AxisY, Conversions.ToDouble(txtMaxVec.Text));
-                Cmmsdk.cmmIxSetSpeedPattern(0, cmbSpeedMode.SelectedIndex,
+                Cmmsdk.cmmIxSetSpeedPattern(IX_MAP_IDX, cmbSpeedMode.SelectedIndex,
                                     cmbSpeedPattern.SelectedIndex, Conversions.ToDouble(txtWorkVec.Text), Conversions.ToDouble(txtAccVec.Text), Conversions.ToDouble(txtDecVec.Text));
             }
 
@@ -187,36 +186,36 @@ namespace IxArc
                 // value it multiplies.
                 switch (tabArcMethod.SelectedIndex)
                 {
-                    case 0:
+                    case ARC_ANGLE:
                         // The end angle in degrees is passed without the nDirectionCal factor.
-                        Cmmsdk.cmmIxArcAStart(0,
+                        Cmmsdk.cmmIxArcAStart(IX_MAP_IDX,
                             Conversions.ToDouble(txtAngCenAxisX.Text) * nDirectionCal,
                             Conversions.ToDouble(txtAngCenAxisY.Text) * nDirectionCal,
                             Conversions.ToDouble(txtAngEndDeg.Text));
                         // Each start is followed by cmmIxWaitDone on map 0 before the handler
                         // returns.
-                        Cmmsdk.cmmIxWaitDone(0, 0);
+                        Cmmsdk.cmmIxWaitDone(IX_MAP_IDX, 0);
                         break;
-                    case 1:
+                    case ARC_POINT:
                         // The end Y is passed without the factor. nDirection, which is always 1
                         // from the buttons, is the last argument.
-                        Cmmsdk.cmmIxArcPStart(0,
+                        Cmmsdk.cmmIxArcPStart(IX_MAP_IDX,
                             Conversions.ToDouble(txtPntCenAxisX.Text) * nDirectionCal,
                             Conversions.ToDouble(txtPntCenAxisY.Text) * nDirectionCal,
                             Conversions.ToDouble(txtPntEndAxisX.Text) * nDirectionCal,
                             Conversions.ToDouble(txtPntEndAxisY.Text), nDirection);
-                        Cmmsdk.cmmIxWaitDone(0, 0);
+                        Cmmsdk.cmmIxWaitDone(IX_MAP_IDX, 0);
                         break;
-                    case 2:
+                    case ARC_3POINT:
                         // P1 is not passed; its boxes only show the counts written by Timer1_Tick.
                         // The form's note says an angle of 0 runs the arc to P3.
-                        Cmmsdk.cmmIxArc3PStart(0,
+                        Cmmsdk.cmmIxArc3PStart(IX_MAP_IDX,
                             Conversions.ToDouble(txt3PntP2AxisX.Text) * nDirectionCal,
                             Conversions.ToDouble(txt3PntP2AxisY.Text) * nDirectionCal,
                             Conversions.ToDouble(txt3PntP3AxisX.Text) * nDirectionCal,
                             Conversions.ToDouble(txt3PntP3AxisY.Text),
                             Conversions.ToDouble(txtP3Angle.Text));
-                        Cmmsdk.cmmIxWaitDone(0, 0);
+                        Cmmsdk.cmmIxWaitDone(IX_MAP_IDX, 0);
                         break;
                 }
             }
@@ -226,29 +225,29 @@ namespace IxArc
                 // of the calls differ.
                 switch (tabArcMethod.SelectedIndex)
                 {
-                    case 0:
-                        Cmmsdk.cmmIxArcAToStart(0,
+                    case ARC_ANGLE:
+                        Cmmsdk.cmmIxArcAToStart(IX_MAP_IDX,
                             Conversions.ToDouble(txtAngCenAxisX.Text) * nDirectionCal,
                             Conversions.ToDouble(txtAngCenAxisY.Text) * nDirectionCal,
                             Conversions.ToDouble(txtAngEndDeg.Text));
-                        Cmmsdk.cmmIxWaitDone(0, 0);
+                        Cmmsdk.cmmIxWaitDone(IX_MAP_IDX, 0);
                         break;
-                    case 1:
-                        Cmmsdk.cmmIxArcPToStart(0,
+                    case ARC_POINT:
+                        Cmmsdk.cmmIxArcPToStart(IX_MAP_IDX,
                             Conversions.ToDouble(txtPntCenAxisX.Text) * nDirectionCal,
                             Conversions.ToDouble(txtPntCenAxisY.Text) * nDirectionCal,
                             Conversions.ToDouble(txtPntEndAxisX.Text) * nDirectionCal,
                             Conversions.ToDouble(txtPntEndAxisY.Text), nDirection);
-                        Cmmsdk.cmmIxWaitDone(0, 0);
+                        Cmmsdk.cmmIxWaitDone(IX_MAP_IDX, 0);
                         break;
-                    case 2:
-                        Cmmsdk.cmmIxArc3PToStart(0,
+                    case ARC_3POINT:
+                        Cmmsdk.cmmIxArc3PToStart(IX_MAP_IDX,
                             Conversions.ToDouble(txt3PntP2AxisX.Text) * nDirectionCal,
                             Conversions.ToDouble(txt3PntP2AxisY.Text) * nDirectionCal,
                             Conversions.ToDouble(txt3PntP3AxisX.Text) * nDirectionCal,
                             Conversions.ToDouble(txt3PntP3AxisY.Text),
                             Conversions.ToDouble(txtP3Angle.Text));
-                        Cmmsdk.cmmIxWaitDone(0, 0);
+                        Cmmsdk.cmmIxWaitDone(IX_MAP_IDX, 0);
                         break;
                 }
             }
@@ -259,14 +258,14 @@ namespace IxArc
         private void btnStop_Click(Object eventSender, EventArgs eventArgs)
         {
             // On failure, the card's last error is shown in a box owned by this form.
-            if (Cmmsdk.cmmIxStop(0, 1, 0) != Cmmsdk.cmERR_NONE)
+            if (Cmmsdk.cmmIxStop(IX_MAP_IDX, 1, 0) != Cmmsdk.cmERR_NONE)
                 Cmmsdk.cmmErrShowLast(Handle.ToInt32());
         }
 
 
         private void btnStopEmg_Click(Object eventSender, EventArgs eventArgs)
         {
-            if (Cmmsdk.cmmIxStopEmg(0) != Cmmsdk.cmERR_NONE)
+            if (Cmmsdk.cmmIxStopEmg(IX_MAP_IDX) != Cmmsdk.cmERR_NONE)
                 Cmmsdk.cmmErrShowLast(Handle.ToInt32());
         }
 
