@@ -54,7 +54,7 @@ namespace IxArc
         {
             // Maps the two selected axes, applies the speed settings, then runs the arc. It
             // returns null in every path.
-            object btnMove = default;
+            object functionReturnValue = default;
 
             object AxisX = cmbAxisX.SelectedIndex;
             object AxisY = cmbAxisY.SelectedIndex;
@@ -69,8 +69,8 @@ namespace IxArc
             TextBox[] aArc = tabArcMethod.SelectedIndex == ARC_ANGLE ? new[] { txtAngCenAxisX, txtAngCenAxisY, txtAngEndDeg }
                 : tabArcMethod.SelectedIndex == ARC_POINT ? new[] { txtPntCenAxisX, txtPntCenAxisY, txtPntEndAxisX, txtPntEndAxisY }
                 : new[] { txt3PntP2AxisX, txt3PntP2AxisY, txt3PntP3AxisX, txt3PntP3AxisY, txtP3Angle };
-            foreach (TextBox t in aSpeed) if (!Information.IsNumeric(t.Text)) return btnMove;
-            foreach (TextBox t in aArc) if (!Information.IsNumeric(t.Text)) return btnMove;
+            foreach (TextBox t in aSpeed) if (!Information.IsNumeric(t.Text)) return functionReturnValue;
+            foreach (TextBox t in aArc) if (!Information.IsNumeric(t.Text)) return functionReturnValue;
 
             // 모터 설정에 사용될 축들
             if (Conversions.ToDouble(AxisX) < Conversions.ToDouble(32))
@@ -110,12 +110,12 @@ namespace IxArc
             CommSetSpeedPattern();      // 선택한 축들의 속도관련 설정
             MoveArc(ref nDirection, ref nDirectionCal);
 
-            return btnMove;
+            return functionReturnValue;
         }
 
         private object CommSetSpeedPattern()
         {
-            object btnMove = default, dbMasMaxSpdX, dbMasIniSpdX;
+            object functionReturnValue = default, dbMasMaxSpdX, dbMasIniSpdX;
             double dbMasMaxSpdVec;
             object dbMasMaxSpdY, dbMasIniSpdY;
 
@@ -147,12 +147,12 @@ namespace IxArc
                 Cmmsdk.cmmCfgSetSpeedRange(AxisY, dbMasMaxSpdVec);
             }
 
-            return btnMove;
+            return functionReturnValue;
         }
 
         private object MoveArc(ref int nDirection, ref int nDirectionCal)
         {
-            object btnMove = default;
+            object functionReturnValue = default;
             object AxisX = cmbAxisX.SelectedIndex;
             int AxisY = cmbAxisY.SelectedIndex;
 
@@ -251,7 +251,7 @@ namespace IxArc
                         break;
                 }
             }
-            return btnMove;
+            return functionReturnValue;
         }
 
 
