@@ -2215,8 +2215,7 @@ namespace DigitalIO
             SetOutputStatusBtn();
 
             // Callers ignore this value, and it is always null.
-            object functionReturnValue = null;
-            return functionReturnValue;
+            return null;
 
         }
 
@@ -2265,8 +2264,7 @@ namespace DigitalIO
             }
 
             // Callers ignore this value, and it is always null.
-            object functionReturnValue = null;
-            return functionReturnValue;
+            return null;
         }
 
         /// <summary>
