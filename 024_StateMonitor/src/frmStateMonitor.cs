@@ -2472,8 +2472,7 @@ namespace StateMonitor
 						break;
 				}
 			}
-			object functionReturnValue = null;
-			return functionReturnValue;
+			return null;
 		}
 		private void frmStateMonitor_FormClosed(object eventSender, System.Windows.Forms.FormClosedEventArgs eventArgs)
 		{
