@@ -2585,9 +2585,9 @@ namespace CalcTaktTime
 		private void btnIntvApply_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
 			int interval;
-			string tmp = txtThreadIntv.Text;
+			string intervalText = txtThreadIntv.Text;
 			// Empty text falls back to 100 ms.
-			if (tmp == "")
+			if (intervalText == "")
 			{
 				interval = 100;
 			}
@@ -2596,7 +2596,7 @@ namespace CalcTaktTime
 				// The text is read as a double and rounded to an integer. Str adds a leading
 				// space, which ToInteger accepts. For example, "15.6" becomes 16. Non-numeric text
 				// throws.
-				interval = Conversions.ToInteger(Conversion.Str(Conversions.ToDouble(tmp)));
+				interval = Conversions.ToInteger(Conversion.Str(Conversions.ToDouble(intervalText)));
 			}
 
 			g_dwThreadInterval = interval;
