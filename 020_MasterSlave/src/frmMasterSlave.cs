@@ -113,7 +113,7 @@ namespace MasterSlave
 			nMstAxis = argnMstAxis;
 			// The master's output mode is set before the slave is registered.
 			Cmmsdk.cmmCfgSetOutMode((int) (Microsoft.VisualBasic.Conversion.Val(nMstAxis)), 4);
-			if (chkSlvInverse.CheckState != 0)
+			if (chkSlvInverse.CheckState != CheckState.Unchecked)
 				nSlvInverse = 1;
 			
 			if (Cmmsdk.cmmMsRegisterSlave(nSlvAxis, fSlvMaxSpeed, nSlvInverse) != 0)
