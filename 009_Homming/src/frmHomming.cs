@@ -741,12 +741,11 @@ namespace Homming
             FixedLengthString str = new FixedLengthString(256);
 			FixedLengthString str_Renamed = new FixedLengthString(1000);
 
-			FixedLengthString tempRefParam = str;
-			string tempValue = tempRefParam.Value;
+			string tempValue = str.Value;
 			// The buffer holds 256 characters. The returned length excludes the terminator, and 0
 			// means failure.
 			int nLength = Cmmsdk.GetSystemDirectory(ref tempValue, Strings.Len(str.Value));
-			tempRefParam.Value = tempValue;
+			str.Value = tempValue;
 			Size = checked((short)nLength);
 
 			if (Size == 0)
