@@ -738,14 +738,14 @@ namespace Homming
 		{
 			string path = null;
             short Size = 0;
-            FixedLengthString str = new FixedLengthString(256);
-			FixedLengthString str_Renamed = new FixedLengthString(1000);
+            FixedLengthString sysDir = new FixedLengthString(256);
+			FixedLengthString cmeFile = new FixedLengthString(1000);
 
-			string tempValue = str.Value;
+			string sysDirValue = sysDir.Value;
 			// The buffer holds 256 characters. The returned length excludes the terminator, and 0
 			// means failure.
-			int nLength = Cmmsdk.GetSystemDirectory(ref tempValue, Strings.Len(str.Value));
-			str.Value = tempValue;
+			int nLength = Cmmsdk.GetSystemDirectory(ref sysDirValue, Strings.Len(sysDir.Value));
+			sysDir.Value = sysDirValue;
 			Size = checked((short)nLength);
 
 			if (Size == 0)
@@ -754,9 +754,9 @@ namespace Homming
 			// Only the returned length is kept, which drops the padding. For example, 19 gives the
 			// first 19 characters plus "\Default.cme2". After a failure the path is just
 			// "\Default.cme2".
-			str_Renamed.Value = Strings.Left(str.Value, Size) + "\\Default.cme2";
+			cmeFile.Value = Strings.Left(sysDir.Value, Size) + "\\Default.cme2";
 
-			path = str_Renamed.Value;
+			path = cmeFile.Value;
             return path;
 		}
 
