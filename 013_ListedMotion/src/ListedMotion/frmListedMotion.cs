@@ -96,9 +96,9 @@ namespace ListedMotion
 			Microsoft.VisualBasic.Compatibility.VB6.FixedLengthString szSystemDir = new Microsoft.VisualBasic.Compatibility.VB6.FixedLengthString(256);
 			Microsoft.VisualBasic.Compatibility.VB6.FixedLengthString szFullCmeName = new Microsoft.VisualBasic.Compatibility.VB6.FixedLengthString(1000);
 
-			string __string = szSystemDir.Value;
-			nLen = (short)Cmmsdk.GetSystemDirectory(ref __string, Strings.Len(szSystemDir.Value));
-			szSystemDir.Value = __string;
+			string sysDirValue = szSystemDir.Value;
+			nLen = (short)Cmmsdk.GetSystemDirectory(ref sysDirValue, Strings.Len(szSystemDir.Value));
+			szSystemDir.Value = sysDirValue;
 
 			if (nLen == 0)
 			{
