@@ -340,10 +340,10 @@ namespace PositionCompare
         private void btnExit_Click(object sender, EventArgs e)
         {
             int nAxis = cmbAxis.SelectedIndex;
-            int nStop = 0;
+            int nMotionState = 0;
 
 
-            if (Shared.CMDLL.cmmStReadMotionState(nAxis, ref nStop) == 0 && nStop != 0)
+            if (Shared.CMDLL.cmmStReadMotionState(nAxis, ref nMotionState) == 0 && nMotionState != 0)
             {
                 Shared.CMDLL.cmmSxStop(nAxis, 1, 0);
             }
@@ -355,9 +355,9 @@ namespace PositionCompare
         private void PositionCompare_FormClosing(object sender, FormClosingEventArgs e)
         {
             int nAxis = cmbAxis.SelectedIndex;
-            int nStop = 0;
+            int nMotionState = 0;
 
-            if (Shared.CMDLL.cmmStReadMotionState(nAxis, ref nStop) == 0 && nStop != 0)
+            if (Shared.CMDLL.cmmStReadMotionState(nAxis, ref nMotionState) == 0 && nMotionState != 0)
             {
                 Shared.CMDLL.cmmSxStop(nAxis, 1, 0);
             }

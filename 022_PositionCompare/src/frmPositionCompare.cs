@@ -1335,11 +1335,11 @@ namespace PositionCompare
 		private void btnExit_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
 
-			int nServoOn = 0;
+			int nMotionState = 0;
 
 			// Only the axis selected in cmbAxis is stopped here. The other axes switched on in
 			// Load are left as they are.
-			if (Cmmsdk.cmmStReadMotionState(g_nAxis, ref nServoOn) == 0 && nServoOn != 0)
+			if (Cmmsdk.cmmStReadMotionState(g_nAxis, ref nMotionState) == 0 && nMotionState != 0)
 			{
 				Cmmsdk.cmmSxStop(g_nAxis, 1, 0);
 			}
@@ -1652,10 +1652,10 @@ namespace PositionCompare
 		private void frmPositionCompare_FormClosed(System.Object eventSender, FormClosedEventArgs eventArgs)
 		{
 
-			int nServoOn = 0;
+			int nMotionState = 0;
 
 			// Stops only the selected axis, and then unloads the device that Load opened.
-			if (Cmmsdk.cmmStReadMotionState(g_nAxis, ref nServoOn) == 0 && nServoOn != 0)
+			if (Cmmsdk.cmmStReadMotionState(g_nAxis, ref nMotionState) == 0 && nMotionState != 0)
 			{
 				Cmmsdk.cmmSxStop(g_nAxis, 1, 0);
 			}
