@@ -131,7 +131,7 @@ namespace UsingSequenceMode
         {
             // 10ms 마다 카운트 확인 및 시퀀스 동작 수행
             double fDistance;
-            int nRunningFlag = 0;
+            int nIsDone = 0;
             // Index 0 means cmmSxMoveStart and any other index means cmmSxMoveToStart. The mode is
             // read on every tick, so changing it while a move is pending changes how that distance
             // is applied.
@@ -186,9 +186,9 @@ namespace UsingSequenceMode
                 if (g_bThread2 & !g_bThreadWorking)
                 {
                     // 이송 중 확인
-                    Cmmsdk.cmmSxIsDone(g_nAxis, ref nRunningFlag);
+                    Cmmsdk.cmmSxIsDone(g_nAxis, ref nIsDone);
                     // 이송 중이지 않으면
-                    if (nRunningFlag == 1)
+                    if (nIsDone == 1)
                     {
                         // 이동 방향에 따라 이송 거리 계산
                         if (g_nMoveDir == 0 && (int)lSeqMode == 0)
