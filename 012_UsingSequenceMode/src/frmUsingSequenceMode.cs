@@ -140,7 +140,7 @@ namespace UsingSequenceMode
             // The index equals the mode number shown in the list (0 skip, 1 wait). It is the same
             // value passed to cmmCfgSetSeqMode.
             int lSeqBuf = cmbSeqMode.SelectedIndex;
-            var argwndHwnd = Handle;
+            var hWnd = Handle;
             // 단방향 이동 수행시
             // 이동 방향에 따라 이송 거리 계산
             checked
@@ -172,7 +172,7 @@ namespace UsingSequenceMode
                     if (Microsoft.VisualBasic.CompilerServices.Operators.ConditionalCompareObjectNotEqual(nRetValue, (short)0, false))
                     {
                         // 에러 코드 값 표시
-                        Cmmsdk.cmmErrShowLast(argwndHwnd.ToInt32());
+                        Cmmsdk.cmmErrShowLast(hWnd.ToInt32());
                         // g_bThread1 stays true, so the move is retried on every 10 ms tick and
                         // the error is shown each time.
                         return;
@@ -224,7 +224,7 @@ namespace UsingSequenceMode
                             if (Microsoft.VisualBasic.CompilerServices.Operators.ConditionalCompareObjectNotEqual(nRetValue, (short)-5170, false))
                             {
                                 // 에러 코드 값 표시
-                                Cmmsdk.cmmErrShowLast(argwndHwnd.ToInt32());
+                                Cmmsdk.cmmErrShowLast(hWnd.ToInt32());
                                 // Returning leaves g_bThreadWorking false, so the next tick polls
                                 // and issues the move again. g_nThreadCountFlag is already
                                 // cleared, so a new click is accepted in the meantime.
@@ -397,14 +397,14 @@ namespace UsingSequenceMode
             // Servo On 설정
             checked
             {
-                var argnHwnd = Handle;
+                var hWnd = Handle;
                 for (i = 0; i <= g_nNumAxes - 1; ++i)
                 {
                     // A failure is shown, but the loop goes on to the remaining axes.
                     if (Cmmsdk.cmmGnSetServoOn(i, 1) != 0)
                     {
                         // 에러 코드 값 표시
-                        Cmmsdk.cmmErrShowLast(argnHwnd.ToInt32());
+                        Cmmsdk.cmmErrShowLast(hWnd.ToInt32());
                     }
                 }
             }
