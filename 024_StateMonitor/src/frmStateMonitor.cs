@@ -97,16 +97,16 @@ namespace StateMonitor
 			get { return _btnARMReset; }
 			[global::System.Diagnostics.DebuggerNonUserCode(), global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			set {
-				global::System.Windows.Forms.MouseEventHandler obj = btnARMReset_MouseUp;
-				global::System.Windows.Forms.MouseEventHandler obj1 = btnARMReset_MouseDown;
+				global::System.Windows.Forms.MouseEventHandler mouseUpHandler = btnARMReset_MouseUp;
+				global::System.Windows.Forms.MouseEventHandler mouseDownHandler = btnARMReset_MouseDown;
 				if (_btnARMReset != null) {
-					_btnARMReset.MouseUp -= obj;
-					_btnARMReset.MouseDown -= obj1;
+					_btnARMReset.MouseUp -= mouseUpHandler;
+					_btnARMReset.MouseDown -= mouseDownHandler;
 				}
 				_btnARMReset = value;
 				if (_btnARMReset != null) {
-					_btnARMReset.MouseUp += obj;
-					_btnARMReset.MouseDown += obj1;
+					_btnARMReset.MouseUp += mouseUpHandler;
+					_btnARMReset.MouseDown += mouseDownHandler;
 				}
 			}
 		}
