@@ -306,8 +306,8 @@ namespace MotionBuilder4
             try
             {
                 // Reset every refresh, so a value read for a previous axis is never shown.
-                isLm = -1;
-                isPt = -1;
+                lmMapIndex = -1;
+                ptMapIndex = -1;
                 for (int i = 0; i < Device.CurrentMotion.AxisCount; i++)
                 {
                     // Hidden buttons are not refreshed. Their text and colour stay as last set.
@@ -360,10 +360,10 @@ namespace MotionBuilder4
                                     {
                                         if (this.canLmCheck)
                                         {
-                                            isLm = TelmeTro.SafeNativeMethods.ecmSxSt_GetLmMapIdx(Device.CurrentMotion.ID, Device.CurrentMotion[i].ID, ref errorCode);
-                                            isPt = TelmeTro.SafeNativeMethods.ecmSxSt_GetPtmMapIdx(Device.CurrentMotion.ID, Device.CurrentMotion[i].ID, ref errorCode);
-                                            if (isLm > -1) servoList[i].Text = string.Format("{0}\r\n{1}", Device.CurrentMotion[i].AxisName, "ON (LM Included)");
-                                            else if (isPt > -1) servoList[i].Text = string.Format("{0}\r\n{1}", Device.CurrentMotion[i].AxisName, "ON (PT Included)");
+                                            lmMapIndex = TelmeTro.SafeNativeMethods.ecmSxSt_GetLmMapIdx(Device.CurrentMotion.ID, Device.CurrentMotion[i].ID, ref errorCode);
+                                            ptMapIndex = TelmeTro.SafeNativeMethods.ecmSxSt_GetPtmMapIdx(Device.CurrentMotion.ID, Device.CurrentMotion[i].ID, ref errorCode);
+                                            if (lmMapIndex > -1) servoList[i].Text = string.Format("{0}\r\n{1}", Device.CurrentMotion[i].AxisName, "ON (LM Included)");
+                                            else if (ptMapIndex > -1) servoList[i].Text = string.Format("{0}\r\n{1}", Device.CurrentMotion[i].AxisName, "ON (PT Included)");
                                             else servoList[i].Text = string.Format("{0}\r\n{1}", Device.CurrentMotion[i].AxisName, "ON");
                                         }
                                         else servoList[i].Text = string.Format("{0}\r\n{1}", Device.CurrentMotion[i].AxisName, "ON");
@@ -519,8 +519,8 @@ namespace MotionBuilder4
         private bool isMouseDownEvent = false;
         private readonly object mouseLock = new object();
         private int mouseDownSeq = 0;
-        private int isLm = -1;
-        private int isPt = -1;
+        private int lmMapIndex = -1;
+        private int ptMapIndex = -1;
         private IContainer components = null;
 
         protected override void Dispose(bool disposing)
