@@ -14,7 +14,7 @@ namespace stdole
 namespace BelteNo
 {
 	/// <summary>
-	/// The properties of the dispatch interface (its methods are in Interop.BelteNo.2.cs). Colours
+	/// The properties of the dispatch interface (its methods are in Interop.BelteNo.Methods.cs). Colours
 	/// are OLE_COLOR values (0x00BBGGRR); the Target* properties choose which X axis, Y axis or
 	/// channel the XAxis*, YAxis* and Channel* properties read and write.
 	/// </summary>
@@ -194,7 +194,7 @@ namespace BelteNo
 	}
 
 	/// <summary>
-	/// The coclass's properties and events (its methods are in Interop.BelteNo.2.cs), each bound by
+	/// The coclass's properties and events (its methods are in Interop.BelteNo.Methods.cs), each bound by
 	/// the same DispId as on _DSolvoVan.
 	/// </summary>
 	public partial class SolvoVanClass

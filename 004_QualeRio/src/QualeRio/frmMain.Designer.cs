@@ -6,7 +6,7 @@ using QualeRio.IO;
 namespace QualeRio
 {
     /// <summary>
-    /// The designer's part that the tree lacks: the constructor that runs InitializeComponent (frmMain.3.cs) and the fields it
+    /// The designer's part that the tree lacks: the constructor that runs InitializeComponent (frmMain.InitializeComponent.cs) and the fields it
     /// assigns, with the fields the other parts of frmMain use.
     /// </summary>
     public partial class frmMain
