@@ -774,7 +774,7 @@ namespace QualeRio.Scripter
         /// </summary>
         private bool Build_CS()
         {
-            formOutput.Output(string.Format("Compile Start"), formOutput.infoStyle);
+            formOutput.Output("Compile Start", formOutput.infoStyle);
 
             TbList.ForEach(x => x.Save());
 
@@ -856,7 +856,7 @@ namespace QualeRio.Scripter
             }
             else
             {
-                formOutput.Output(string.Format("\r\n\tCompile Success\r\n\r\n"), formOutput.infoStyle);
+                formOutput.Output("\r\n\tCompile Success\r\n\r\n", formOutput.infoStyle);
             }
 
             return !cr.Errors.HasErrors;
@@ -871,7 +871,7 @@ namespace QualeRio.Scripter
         {
             formOutput.Clear();
 
-            formOutput.Output(string.Format("Compile Start"), formOutput.infoStyle);
+            formOutput.Output("Compile Start", formOutput.infoStyle);
 
             GCompiler.T.SetProject(project);
 
@@ -893,7 +893,7 @@ namespace QualeRio.Scripter
                 foreach (GCompiler.CompileError err in cw)
                     this.formOutput.Output(string.Format("[Warning] {0}", err.msg), this.formOutput.warningStyle);
 
-                this.formOutput.Output(string.Format("Compile Success"), this.formOutput.infoStyle);
+                this.formOutput.Output("Compile Success", this.formOutput.infoStyle);
             }
             else
             {
@@ -931,11 +931,11 @@ namespace QualeRio.Scripter
 
             if (!File.Exists(exePath))
             {
-                this.formOutput.Output(string.Format("Compile, First"), this.formOutput.errorStyle);
+                this.formOutput.Output("Compile, First", this.formOutput.errorStyle);
                 return;
             }
 
-            this.formOutput.Output(string.Format("Debug, Start"), this.formOutput.infoStyle);
+            this.formOutput.Output("Debug, Start", this.formOutput.infoStyle);
 
             ProcessStartInfo info = new ProcessStartInfo()
             {
@@ -981,7 +981,7 @@ namespace QualeRio.Scripter
 
             if (interpreter.Init())
             {
-                formOutput.Output(string.Format("Interpreter Init Success"), formOutput.infoStyle);
+                formOutput.Output("Interpreter Init Success", formOutput.infoStyle);
             }
             else
             {
@@ -1654,7 +1654,7 @@ namespace QualeRio.Scripter
         {
             if (interpreter == null)
             {
-                this.formOutput.Output(string.Format("Build, First.\r\n"), formOutput.infoStyle);
+                this.formOutput.Output("Build, First.\r\n", formOutput.infoStyle);
                 return;
             }
 
@@ -1665,7 +1665,7 @@ namespace QualeRio.Scripter
         {
             if (interpreter == null)
             {
-                this.formOutput.Output(string.Format("Build, First.\r\n"), formOutput.infoStyle);
+                this.formOutput.Output("Build, First.\r\n", formOutput.infoStyle);
                 return;
             }
 
@@ -1678,7 +1678,7 @@ namespace QualeRio.Scripter
         private void rbBtnHomingStart_Click(object sender, EventArgs e)
         {
             MachineInfo info = project.machineInfo;
-            this.formOutput.Output(string.Format("HomeMoveStart.\r\n"), formOutput.infoStyle);
+            this.formOutput.Output("HomeMoveStart.\r\n", formOutput.infoStyle);
             bool excuted = interpreter.HomeMoveStart(info.homeMode, info.homeWorkSpeed, info.homeReverseSpeed, info.homingTimeOut);
             this.formOutput.Output(string.Format("HomeMove {0}.\r\n", excuted ? "Success" : "Failed"), excuted ? this.formOutput.infoStyle : this.formOutput.errorStyle);
         }

@@ -61,7 +61,7 @@ namespace QualeRio.Scripter.GCode
             // If there is no project, the boxes stay empty and an error line goes to the output
             // pane.
             if (pf.project == null || mi == null)
-                pf.formOutput.Output(string.Format("Project is null "), pf.formOutput.errorStyle);
+                pf.formOutput.Output("Project is null ", pf.formOutput.errorStyle);
             else
             {
                 tbxRapid.Text = GetCode(mi.rapid);

@@ -63,7 +63,7 @@ namespace QualeRio.Scripter.GCode
         private void LoadInfo()
         {
             if (pf.project == null || mi == null)
-                pf.formOutput.Output(string.Format("Project is null "), pf.formOutput.errorStyle);
+                pf.formOutput.Output("Project is null ", pf.formOutput.errorStyle);
             else
             {
                 nudHomeMode.Value = mi.homeMode;
