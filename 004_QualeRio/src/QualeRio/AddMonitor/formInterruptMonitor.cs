@@ -314,7 +314,7 @@ namespace QualeRio.AddMonitor
                     errorCode = SafeNativeMethods.cmmIntHandlerSetup_MSG(0, Handle, WMU_MotInterrupt, Handle);
                     Log.Add(new LogInfo(this.Text, "cmmIntHandlerSetup", string.Format("HandlerType : Message. Handler : {0}. Message : {1}. lParam : {2}", Handle, WMU_MotInterrupt, Handle), errorCode, LogLevel.ALL));
                     errorCode = SafeNativeMethods.cmmIntHandlerEnable(1);
-                    Log.Add(new LogInfo(this.Text, "cmmIntHandlerEnable", string.Format("IsEnable : 1"), errorCode, LogLevel.CMD));
+                    Log.Add(new LogInfo(this.Text, "cmmIntHandlerEnable", "IsEnable : 1", errorCode, LogLevel.CMD));
 
                     foreach (var item in chkIntpEventMask) item.Enabled = false;
                     chkExpand.Enabled = true;
@@ -322,7 +322,7 @@ namespace QualeRio.AddMonitor
                 else
                 {
                     errorCode = SafeNativeMethods.cmmIntHandlerEnable(0);
-                    Log.Add(new LogInfo(this.Text, "cmmIntHandlerEnable", string.Format("IsEnable : 0"), errorCode, LogLevel.CMD));
+                    Log.Add(new LogInfo(this.Text, "cmmIntHandlerEnable", "IsEnable : 0", errorCode, LogLevel.CMD));
 
                     foreach (var item in chkIntpEventMask) item.Enabled = true;
                     chkExpand.Enabled = false;

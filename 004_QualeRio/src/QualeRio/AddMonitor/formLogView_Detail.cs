@@ -327,7 +327,7 @@ namespace QualeRio.AddMonitor
             {
                 ElvaVia.EtherCAT.SafeNativeMethods.ecDlog_SetLogLevel((int)LogLevel.ecDLOG_LEVEL_DISALBE, ref errorCode);
                 Log.Add(new LogInfo(this.Text, "ecDlog_SetLogLevel",
-                                  string.Format("logLevel : ecDLOG_LEVEL_DISALBE"), errorCode, LogLevel.CMD));
+                                  "logLevel : ecDLOG_LEVEL_DISALBE", errorCode, LogLevel.CMD));
             }
 
             // Unsubscribe before Dispose so a late message does not reach a handler on a disposed
@@ -654,7 +654,7 @@ namespace QualeRio.AddMonitor
             rtbSearchAll.Clear();
             searchString = cbxSearch.Text;
 
-            lblFindAll.Text = string.Format("Finding...");
+            lblFindAll.Text = "Finding...";
             int lineCnt = NumberOfVisibleLines;
             System.Threading.Thread.Sleep(10);
 

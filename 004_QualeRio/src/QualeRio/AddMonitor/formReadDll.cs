@@ -828,7 +828,7 @@ AppSetup.t.Data.Log.BufferSize);
             if (!IsClosing)
             {
                 SafeNativeMethods.ecDlog_SetLogLevel(0, ref errorCode);
-                ElvaVia.Log.Add(new LogInfo(this.Text, "ecDlog_SetLogLevel", string.Format("logLevel : ecDLOG_LEVEL_DISALBE"), errorCode, ElvaVia.LogLevel.CMD));
+                ElvaVia.Log.Add(new LogInfo(this.Text, "ecDlog_SetLogLevel", "logLevel : ecDLOG_LEVEL_DISALBE", errorCode, ElvaVia.LogLevel.CMD));
             }
 
             // The handler is detached before the pipe is disposed so no message reaches a released
