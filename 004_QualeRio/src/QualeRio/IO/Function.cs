@@ -75,7 +75,7 @@ namespace QualeRio.IO
         /// </summary>
         public double Sentence(ref string str, double inputVal, ref int index, ref bool isSuccess)
         {
-            double num1 = GetNumber(ref str, inputVal, ref index, ref isSuccess);
+            double rst = GetNumber(ref str, inputVal, ref index, ref isSuccess);
             if (!isSuccess)
                 return 0;
 
@@ -84,23 +84,23 @@ namespace QualeRio.IO
                 if (str[index] == '*')
                 {
                     index++;
-                    num1 *= GetNumber(ref str, inputVal, ref index, ref isSuccess);
+                    rst *= GetNumber(ref str, inputVal, ref index, ref isSuccess);
                 }
                 else if (str[index] == '/')
                 {
                     index = index + 1;
-                    num1 /= GetNumber(ref str, inputVal, ref index, ref isSuccess);
+                    rst /= GetNumber(ref str, inputVal, ref index, ref isSuccess);
                 }
                 else if (char.IsLetter(str[index]))   // if ch =  x
                 {
                     index = index + 1;
-                    num1 *= inputVal;
+                    rst *= inputVal;
                 }
                 else if (str[index] == '(')
                 {
                     index = index + 1;
                     string Sub_str = GetSubstring(ref str, ref index);
-                    num1 *= MakeExpression(chNo, ref Sub_str, inputVal, ref isSuccess);
+                    rst *= MakeExpression(chNo, ref Sub_str, inputVal, ref isSuccess);
                 }
                 else 
                 {
@@ -108,7 +108,7 @@ namespace QualeRio.IO
                 }
             }
 
-            return num1;
+            return rst;
         }
         
         /// <summary>
@@ -146,12 +146,12 @@ namespace QualeRio.IO
             }
             if (index != str.Length && str[index] == '.')
             {
-                double num2 = 1;
+                double rate = 1;
                 index = index + 1;
                 while (index < str.Length && char.IsDigit(str, index))
                 {
-                    num2 *= 0.1;
-                    rst += Char.GetNumericValue(str[index]) * num2;
+                    rate *= 0.1;
+                    rst += Char.GetNumericValue(str[index]) * rate;
                     index = index + 1;
                 }
             }
