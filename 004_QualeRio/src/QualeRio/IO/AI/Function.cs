@@ -139,7 +139,7 @@ namespace QualeRio.IO.AI
             //문자는 입력값으로 변환
             if (char.IsLetter(str[index]))
             {
-                ret = (double)inputVal;
+                ret = inputVal;
                 index++;
                 if (index < str.Length && Char.IsDigit(str, index))
                     return ret * GetNumber(ref str, inputVal, ref index, ref isSuccess);

@@ -368,12 +368,12 @@ namespace QualeRio.IO.AI
                         // The formula-unit graph limits come from running the AD limits through
                         // the formula. For example, AD limits 0 and 10 map to whatever the formula
                         // gives for 0 and 10.
-                        chList[channelNumber].graphMax_F = (double)function.MakeExpression(
+                        chList[channelNumber].graphMax_F = function.MakeExpression(
                             channelNumber,
                             ref chList[channelNumber].formula,
                             chList[channelNumber].graphMax_AD,
                             ref UseFormula);
-                        chList[channelNumber].graphMin_F = (double)function.MakeExpression(
+                        chList[channelNumber].graphMin_F = function.MakeExpression(
                             channelNumber,
                             ref chList[channelNumber].formula,
                             chList[channelNumber].graphMin_AD,
@@ -436,7 +436,7 @@ namespace QualeRio.IO.AI
                     {
                         if (!double.TryParse(value, out chList[channelNumber].graphMin_F))
                         {
-                            chList[channelNumber].graphMin_F = (double)function.MakeExpression(
+                            chList[channelNumber].graphMin_F = function.MakeExpression(
                                 channelNumber,
                                 ref chList[channelNumber].formula,
                                 chList[channelNumber].vMin,
@@ -472,7 +472,7 @@ namespace QualeRio.IO.AI
                     {
                         if (! double.TryParse(value, out chList[channelNumber].graphMax_F))
                         {
-                            chList[channelNumber].graphMax_F = (double)function.MakeExpression(
+                            chList[channelNumber].graphMax_F = function.MakeExpression(
                                 channelNumber,
                                 ref chList[channelNumber].formula,
                                 chList[channelNumber].vMax,
@@ -819,7 +819,7 @@ namespace QualeRio.IO.AI
                         /* Graph & Set : Formula */
                         if (chList[i].graphSource == Item.AiGraphSource.Formula)
                         {
-                            aiBuffer[i] = (double)function.MakeExpression(
+                            aiBuffer[i] = function.MakeExpression(
                                 channelNumber,
                                 ref chList[i].formula,
                                 aiBuffer[i],
