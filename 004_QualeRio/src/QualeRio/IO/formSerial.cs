@@ -59,7 +59,7 @@ namespace QualeRio.IO
             InitializeComponent();
 
             var ports = new List<string>(SerialPort.GetPortNames());
-            var node = WelredexSys.Devices.Find(x => (int)x.DeviceType == 0 && x.Name.Contains("IP"));
+            var node = WelredexSys.Devices.Find(x => x.DeviceType == DevType.cEIP && x.Name.Contains("IP"));
             bool flag = false;
 
             pgSetup.SetParent(this);
