@@ -355,7 +355,7 @@ namespace QualeRio.DataObject
                     {
                         case 1: System.Runtime.InteropServices.Marshal.WriteByte(outPdoPtr, offset, (byte)keyval); break;
                         case 2: System.Runtime.InteropServices.Marshal.WriteInt16(outPdoPtr, offset, (Int16)keyval); break;
-                        case 4: System.Runtime.InteropServices.Marshal.WriteInt32(outPdoPtr, offset, (Int32)keyval); break;
+                        case 4: System.Runtime.InteropServices.Marshal.WriteInt32(outPdoPtr, offset, keyval); break;
                     }
                 }
             }
