@@ -178,7 +178,7 @@ namespace QualeRio.EtherCAT
                     unMatchCount++;
                     sw.Restart();
                 }
-                System.Threading.Thread.Sleep((int)(repeatCycle>>1));
+                System.Threading.Thread.Sleep(repeatCycle>>1);
             }
 
             // Second stage: each pass flips the expected value and gives the input one repeatCycle
@@ -216,7 +216,7 @@ namespace QualeRio.EtherCAT
                         break;
                     }
 
-                    System.Threading.Thread.Sleep((int)(repeatCycle >>2));
+                    System.Threading.Thread.Sleep(repeatCycle >>2);
                 }
             }
         }
