@@ -60,7 +60,7 @@ namespace QualeRio.IO
 
             var ports = new List<string>(SerialPort.GetPortNames());
             var node = WelredexSys.Devices.Find(x => x.DeviceType == DevType.cEIP && x.Name.Contains("IP"));
-            bool flag = false;
+            bool hasIpNode = false;
 
             pgSetup.SetParent(this);
 
@@ -69,7 +69,7 @@ namespace QualeRio.IO
                 // This entry contains "Node", so choosing it in the grid switches the form to the
                 // cEIP path rather than a local COM port.
                 ports.Add(String.Format("[Node {0:00}] COM00 (IP)", node.ID));
-                flag = true;
+                hasIpNode = true;
             }
 
             if (AppSetup.t.platforms.cEIP.SerialModuleCount != 0)
@@ -82,7 +82,7 @@ namespace QualeRio.IO
                     {
                         // With an "IP" device present the cEIP channels are numbered from 01;
                         // without one from 00. Two modules give eight entries, four per module.
-                        ports.Add(String.Format("[Node {0:00}] COM{1:00}", this.node, flag ? i + 1 : i));
+                        ports.Add(String.Format("[Node {0:00}] COM{1:00}", this.node, hasIpNode ? i + 1 : i));
                     }
                 }
             }
