@@ -47,7 +47,7 @@ namespace QualeRio.IO
                 int num = (value.Equals("NONE"))? (int)CmcChannel.NONE : (int)value;
 
                 // 다른 항목에 이미 할당 되어 있을 경우 에러 처리
-                if (num != -1 && pinAssignList.Exists(x => x == num))
+                if (num != (int)CmcChannel.NONE && pinAssignList.Exists(x => x == num))
                 {
                     // A pin may serve only one function, so a pin already held by any slot is
                     // rejected silently and nothing is written.
@@ -72,7 +72,7 @@ namespace QualeRio.IO
                 int num = (value.Equals("NONE")) ? (int)CmcChannel.NONE : (int)value;
 
                 // 다른 항목에 이미 할당 되어 있을 경우 에러 처리
-                if (num != -1 && pinAssignList.Exists(x => x == num))
+                if (num != (int)CmcChannel.NONE && pinAssignList.Exists(x => x == num))
                 {
                     return;
                 }
@@ -93,7 +93,7 @@ namespace QualeRio.IO
                 int num = (value.Equals("NONE")) ? (int)CmcChannel.NONE : (int)value;
 
                 // 다른 항목에 이미 할당 되어 있을 경우 에러 처리
-                if (num != -1 && pinAssignList.Exists(x => x == num))
+                if (num != (int)CmcChannel.NONE && pinAssignList.Exists(x => x == num))
                 {
                     return;
                 }
@@ -114,7 +114,7 @@ namespace QualeRio.IO
                 int num = (value.Equals("NONE")) ? (int)CmcChannel.NONE : (int)value;
 
                 // 다른 항목에 이미 할당 되어 있을 경우 에러 처리
-                if (num != -1 && pinAssignList.Exists(x => x == num))
+                if (num != (int)CmcChannel.NONE && pinAssignList.Exists(x => x == num))
                 {
                     return;
                 }
@@ -135,7 +135,7 @@ namespace QualeRio.IO
                 int num = (value.Equals("NONE")) ? (int)CmcChannel.NONE : (int)value;
 
                 // 다른 항목에 이미 할당 되어 있을 경우 에러 처리
-                if (num != -1 && pinAssignList.Exists(x => x == num))
+                if (num != (int)CmcChannel.NONE && pinAssignList.Exists(x => x == num))
                 {
                     return;
                 }
