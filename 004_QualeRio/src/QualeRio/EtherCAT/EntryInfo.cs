@@ -133,7 +133,7 @@ namespace QualeRio.EtherCAT
         void RepeatInPDO()
         {
             // The first stage waits for the input to equal value before toggling starts.
-            int v_2 = value;
+            int expected = value;
             int errCode = 0;
             int v = 0;
             // The counter is reset only here, when a new loop starts.
@@ -169,7 +169,7 @@ namespace QualeRio.EtherCAT
                         break;
                 }
 
-                if (v == v_2) break;
+                if (v == expected) break;
 
                 // While waiting for the first match, one mismatch is counted per elapsed
                 // repeatCycle, not per poll.
@@ -185,11 +185,11 @@ namespace QualeRio.EtherCAT
             // to reach it.
             while (isRepeat)
             {
-                v_2 = v_2 == value ? value2 : value;
+                expected = expected == value ? value2 : value;
                 sw.Restart();
                 // If v already equals the new expectation, for example when value equals value2,
                 // the pass does no read and loops at once.
-                while (v != v_2)
+                while (v != expected)
                 {
                     switch (size)
                     {
@@ -206,7 +206,7 @@ namespace QualeRio.EtherCAT
                             break;
                     }
 
-                    if (v == v_2) break;
+                    if (v == expected) break;
 
                     // A timeout counts one mismatch and moves on to the next expected value
                     // without waiting longer.
