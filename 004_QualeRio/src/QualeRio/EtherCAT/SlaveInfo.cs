@@ -155,14 +155,14 @@ namespace QualeRio.EtherCAT
                 DateTime creationTime =  logConfig.CreationTime;
 
                 int i = 1;
-                string logConfigFile2 = string.Empty;
+                string backupFile = string.Empty;
                 while (i > 0)
                 {
-                    logConfigFile2 = configLogFile.Replace(".cpf", string.Format("_{0}_{1:00}.cpf", creationTime.ToString("yyyyMMdd"), i++));
-                    if (!File.Exists(logConfigFile2))
+                    backupFile = configLogFile.Replace(".cpf", string.Format("_{0}_{1:00}.cpf", creationTime.ToString("yyyyMMdd"), i++));
+                    if (!File.Exists(backupFile))
                     {
-                        File.Move(configLogFile, logConfigFile2);
-                        Log.Add(new LogInfo("SlaveManager", "ConfigData Backup", logConfigFile2, LogLevel.CMD));
+                        File.Move(configLogFile, backupFile);
+                        Log.Add(new LogInfo("SlaveManager", "ConfigData Backup", backupFile, LogLevel.CMD));
                         i = 0;
                     }
                 }
