@@ -320,28 +320,28 @@ namespace QualeRio.IO.AO
             this.tempLvwItem = this.lvwItem.GetItemAt(e.X, e.Y);
 
             Int32 item = 0, channel = 0;
-            Int32 val1 = e.X, val2 = 0, val3 = this.lvwItem.Columns[1].Width;
+            Int32 mousePos = e.X, startPos = 0, endPos = this.lvwItem.Columns[1].Width;
 
             // Column bounds are found by adding up column widths as the loop moves left to right.
             // item stays 0 when no range matches.
             for (int i = 0; i < this.lvwItem.Columns.Count; i++) {
-                if (val1 > val2 && val1 < val3) {
+                if (mousePos > startPos && mousePos < endPos) {
                     item = i;
                     break;
                 }
-                val2 = val3;
-                val3 += this.lvwItem.Columns[i].Width;
+                startPos = endPos;
+                endPos += this.lvwItem.Columns[i].Width;
             }
 
             // Row hit-testing assumes a 23 px header and 25 px rows. Row 0 spans 23–48 and row 1
             // spans 48–73.
-            val1 = e.Y;
-            val2 = 23;
-            val3 = 48;
+            mousePos = e.Y;
+            startPos = 23;
+            endPos = 48;
 
             for (int i = 0; i < channelCount; i++) // searching row in lvwItem.Items
             {
-                if (val1 > val2 && val1 < val3) {
+                if (mousePos > startPos && mousePos < endPos) {
                     channel = i;
                     break;
                 }
@@ -349,8 +349,8 @@ namespace QualeRio.IO.AO
                 // The row search gives up after the last channel row without a match.
                 if (i == this.lvwItem.Items.Count - 1) return;
 
-                val2 = val3;
-                val3 = val2 + 25;
+                startPos = endPos;
+                endPos = startPos + 25;
             }
 
             if (item == 2) {
