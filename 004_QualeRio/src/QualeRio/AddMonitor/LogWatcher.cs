@@ -26,32 +26,32 @@ namespace QualeRio.AddMonitor
         {
             add
             {
-                LogWatcherEventHandler handler1 = alh;
-                LogWatcherEventHandler handler2;
+                LogWatcherEventHandler current = alh;
+                LogWatcherEventHandler original;
                 do
                 {
-                    handler2 = handler1;
-                    LogWatcherEventHandler handler3 = handler2 + value;
+                    original = current;
+                    LogWatcherEventHandler updated = original + value;
                     // The swap only succeeds if alh still holds the delegate that was combined.
                     // Otherwise another thread changed it, and the loop retries with the newer
                     // value.
-                    handler1 = Interlocked.CompareExchange(ref alh, handler3, handler2);
+                    current = Interlocked.CompareExchange(ref alh, updated, original);
                 }
-                while (handler1 != handler2);
+                while (current != original);
             }
             remove
             {
-                LogWatcherEventHandler handler1 = alh;
-                LogWatcherEventHandler handler2;
+                LogWatcherEventHandler current = alh;
+                LogWatcherEventHandler original;
                 do
                 {
-                    handler2 = handler1;
+                    original = current;
                     // Removing a handler that was never added leaves the delegate unchanged, so
                     // the swap still succeeds and the loop ends.
-                    LogWatcherEventHandler handler3 = handler2 - value;
-                    handler1 = Interlocked.CompareExchange(ref alh, handler3, handler2);
+                    LogWatcherEventHandler updated = original - value;
+                    current = Interlocked.CompareExchange(ref alh, updated, original);
                 }
-                while (handler1 != handler2);
+                while (current != original);
             }
         }
 
