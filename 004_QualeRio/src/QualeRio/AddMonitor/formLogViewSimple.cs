@@ -218,19 +218,19 @@ namespace QualeRio.AddMonitor
 
 					//Get list of Axes
 					byte[] axes = new byte[32];
-					int num = SafeNativeMethods.ecmGn_GetAxisList(info.ID, axes, 32, ref errorCode);
+					int axisCount = SafeNativeMethods.ecmGn_GetAxisList(info.ID, axes, 32, ref errorCode);
 					// A network with no axes gets no tree node.
-					if (num > 0)   // If there are any axis
+					if (axisCount > 0)   // If there are any axis
 					{
 						List<string> list = new List<string>();
-						for (int j = 0; j < num; j++)
+						for (int j = 0; j < axisCount; j++)
 						{
 							list.Add(axes[j].ToString());
 
-							TreeNode node2 = new TreeNode(string.Format("Axis {0}", axes[j])); // axis treenode
-							node2.Tag = axes[j].ToString();
-							node2.Checked = true;
-							node.Nodes.Add(node2);
+							TreeNode axisNode = new TreeNode(string.Format("Axis {0}", axes[j])); // axis treenode
+							axisNode.Tag = axes[j].ToString();
+							axisNode.Checked = true;
+							node.Nodes.Add(axisNode);
 						}
 
 						axisList.Add(info.ID.ToString(), list);
