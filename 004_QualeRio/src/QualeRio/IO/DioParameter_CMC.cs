@@ -44,21 +44,21 @@ namespace QualeRio.IO
             // UpdateInfo.
             get { return EnumHelper.ToEnum<CmcChannel>(pinAssignList[0].ToString()); }
             set {
-                int num = (value.Equals("NONE"))? (int)CmcChannel.NONE : (int)value;
+                int pin = (value.Equals("NONE"))? (int)CmcChannel.NONE : (int)value;
 
                 // 다른 항목에 이미 할당 되어 있을 경우 에러 처리
-                if (num != (int)CmcChannel.NONE && pinAssignList.Exists(x => x == num))
+                if (pin != (int)CmcChannel.NONE && pinAssignList.Exists(x => x == pin))
                 {
                     // A pin may serve only one function, so a pin already held by any slot is
                     // rejected silently and nothing is written.
                     return;
                 }
 
-                if (pinAssignList[0] == num) { return; }
-                pinAssignList[0] = num;
+                if (pinAssignList[0] == pin) { return; }
+                pinAssignList[0] = pin;
                 // The cache is updated before the write, so the grid shows the new pin even if the
                 // SDO write reports an error.
-                EtherCAT_ref.ecSlv_WriteCoeSdo(info.devInfo.ID, physAddr, 0x200A, 1, AppState.isComptAccess, 1, ref num, ref errorCode, LogLevel.CMD);
+                EtherCAT_ref.ecSlv_WriteCoeSdo(info.devInfo.ID, physAddr, 0x200A, 1, AppState.isComptAccess, 1, ref pin, ref errorCode, LogLevel.CMD);
             }
         }
 
@@ -69,17 +69,17 @@ namespace QualeRio.IO
         {
             get { return EnumHelper.ToEnum<CmcChannel>(pinAssignList[1].ToString()); }
             set {
-                int num = (value.Equals("NONE")) ? (int)CmcChannel.NONE : (int)value;
+                int pin = (value.Equals("NONE")) ? (int)CmcChannel.NONE : (int)value;
 
                 // 다른 항목에 이미 할당 되어 있을 경우 에러 처리
-                if (num != (int)CmcChannel.NONE && pinAssignList.Exists(x => x == num))
+                if (pin != (int)CmcChannel.NONE && pinAssignList.Exists(x => x == pin))
                 {
                     return;
                 }
 
-                if (pinAssignList[1] == num) { return; }
-                pinAssignList[1] = num;
-                EtherCAT_ref.ecSlv_WriteCoeSdo(info.devInfo.ID, physAddr, 0x200A, 2, AppState.isComptAccess, 1, ref num, ref errorCode, LogLevel.CMD);
+                if (pinAssignList[1] == pin) { return; }
+                pinAssignList[1] = pin;
+                EtherCAT_ref.ecSlv_WriteCoeSdo(info.devInfo.ID, physAddr, 0x200A, 2, AppState.isComptAccess, 1, ref pin, ref errorCode, LogLevel.CMD);
             }
         }
 
@@ -90,17 +90,17 @@ namespace QualeRio.IO
         {
             get { return EnumHelper.ToEnum<CmcChannel>(pinAssignList[2].ToString()); }
             set {
-                int num = (value.Equals("NONE")) ? (int)CmcChannel.NONE : (int)value;
+                int pin = (value.Equals("NONE")) ? (int)CmcChannel.NONE : (int)value;
 
                 // 다른 항목에 이미 할당 되어 있을 경우 에러 처리
-                if (num != (int)CmcChannel.NONE && pinAssignList.Exists(x => x == num))
+                if (pin != (int)CmcChannel.NONE && pinAssignList.Exists(x => x == pin))
                 {
                     return;
                 }
 
-                if (pinAssignList[2] == num) { return; }
-                pinAssignList[2] = num;
-                EtherCAT_ref.ecSlv_WriteCoeSdo(info.devInfo.ID, physAddr, 0x200A, 3, AppState.isComptAccess, 1, ref num, ref errorCode, LogLevel.CMD);
+                if (pinAssignList[2] == pin) { return; }
+                pinAssignList[2] = pin;
+                EtherCAT_ref.ecSlv_WriteCoeSdo(info.devInfo.ID, physAddr, 0x200A, 3, AppState.isComptAccess, 1, ref pin, ref errorCode, LogLevel.CMD);
             }
         }
 
@@ -111,17 +111,17 @@ namespace QualeRio.IO
         {
             get { return EnumHelper.ToEnum<CmcChannel>(pinAssignList[3].ToString()); }
             set {
-                int num = (value.Equals("NONE")) ? (int)CmcChannel.NONE : (int)value;
+                int pin = (value.Equals("NONE")) ? (int)CmcChannel.NONE : (int)value;
 
                 // 다른 항목에 이미 할당 되어 있을 경우 에러 처리
-                if (num != (int)CmcChannel.NONE && pinAssignList.Exists(x => x == num))
+                if (pin != (int)CmcChannel.NONE && pinAssignList.Exists(x => x == pin))
                 {
                     return;
                 }
 
-                if (pinAssignList[3] == num) { return; }
-                pinAssignList[3] = num;
-                EtherCAT_ref.ecSlv_WriteCoeSdo(info.devInfo.ID, physAddr, 0x200A, 4, AppState.isComptAccess, 1, ref num, ref errorCode, LogLevel.CMD);
+                if (pinAssignList[3] == pin) { return; }
+                pinAssignList[3] = pin;
+                EtherCAT_ref.ecSlv_WriteCoeSdo(info.devInfo.ID, physAddr, 0x200A, 4, AppState.isComptAccess, 1, ref pin, ref errorCode, LogLevel.CMD);
             }
         }
 
@@ -132,17 +132,17 @@ namespace QualeRio.IO
         {
             get { return EnumHelper.ToEnum<CmcChannel>(pinAssignList[4].ToString()); }
             set {
-                int num = (value.Equals("NONE")) ? (int)CmcChannel.NONE : (int)value;
+                int pin = (value.Equals("NONE")) ? (int)CmcChannel.NONE : (int)value;
 
                 // 다른 항목에 이미 할당 되어 있을 경우 에러 처리
-                if (num != (int)CmcChannel.NONE && pinAssignList.Exists(x => x == num))
+                if (pin != (int)CmcChannel.NONE && pinAssignList.Exists(x => x == pin))
                 {
                     return;
                 }
 
-                if (pinAssignList[4] == num) { return; }
-                pinAssignList[4] = num;
-                EtherCAT_ref.ecSlv_WriteCoeSdo(info.devInfo.ID, physAddr, 0x200A, 5, AppState.isComptAccess, 1, ref num, ref errorCode, LogLevel.CMD);
+                if (pinAssignList[4] == pin) { return; }
+                pinAssignList[4] = pin;
+                EtherCAT_ref.ecSlv_WriteCoeSdo(info.devInfo.ID, physAddr, 0x200A, 5, AppState.isComptAccess, 1, ref pin, ref errorCode, LogLevel.CMD);
             }
         }
         #endregion
@@ -157,8 +157,8 @@ namespace QualeRio.IO
             // shown value changes after the next UpdateInfo.
             get { return (Logic)pinAssignLogicList[0]; }
             set {
-                int num = (int)value;
-                EtherCAT_ref.ecSlv_WriteCoeSdo(info.devInfo.ID, physAddr, 0x200B, 1, AppState.isComptAccess, 1, ref num, ref errorCode, LogLevel.CMD);
+                int logic = (int)value;
+                EtherCAT_ref.ecSlv_WriteCoeSdo(info.devInfo.ID, physAddr, 0x200B, 1, AppState.isComptAccess, 1, ref logic, ref errorCode, LogLevel.CMD);
             }
         }
 
@@ -169,8 +169,8 @@ namespace QualeRio.IO
         {
             get { return (Logic)pinAssignLogicList[1]; }
             set {
-                int num = (int)value;
-                EtherCAT_ref.ecSlv_WriteCoeSdo(info.devInfo.ID, physAddr, 0x200B, 2, AppState.isComptAccess, 1, ref num, ref errorCode, LogLevel.CMD);
+                int logic = (int)value;
+                EtherCAT_ref.ecSlv_WriteCoeSdo(info.devInfo.ID, physAddr, 0x200B, 2, AppState.isComptAccess, 1, ref logic, ref errorCode, LogLevel.CMD);
             }
         }
 
@@ -181,8 +181,8 @@ namespace QualeRio.IO
         {
             get { return (Logic)pinAssignLogicList[2]; }
             set {
-                int num = (int)value;
-                EtherCAT_ref.ecSlv_WriteCoeSdo(info.devInfo.ID, physAddr, 0x200B, 3, AppState.isComptAccess, 1, ref num, ref errorCode, LogLevel.CMD);
+                int logic = (int)value;
+                EtherCAT_ref.ecSlv_WriteCoeSdo(info.devInfo.ID, physAddr, 0x200B, 3, AppState.isComptAccess, 1, ref logic, ref errorCode, LogLevel.CMD);
             }
         }
 
@@ -193,8 +193,8 @@ namespace QualeRio.IO
         {
             get { return (Logic)pinAssignLogicList[3]; }
             set {
-                int num = (int)value;
-                EtherCAT_ref.ecSlv_WriteCoeSdo(info.devInfo.ID, physAddr, 0x200B, 4, AppState.isComptAccess, 1, ref num, ref errorCode, LogLevel.CMD);
+                int logic = (int)value;
+                EtherCAT_ref.ecSlv_WriteCoeSdo(info.devInfo.ID, physAddr, 0x200B, 4, AppState.isComptAccess, 1, ref logic, ref errorCode, LogLevel.CMD);
             }
         }
 
@@ -205,8 +205,8 @@ namespace QualeRio.IO
         {
             get { return (Logic)pinAssignLogicList[4]; }
             set {
-                int num = (int)value;
-                EtherCAT_ref.ecSlv_WriteCoeSdo(info.devInfo.ID, physAddr, 0x200B, 5, AppState.isComptAccess, 1, ref num, ref errorCode, LogLevel.CMD);
+                int logic = (int)value;
+                EtherCAT_ref.ecSlv_WriteCoeSdo(info.devInfo.ID, physAddr, 0x200B, 5, AppState.isComptAccess, 1, ref logic, ref errorCode, LogLevel.CMD);
             }
         }
         #endregion
