@@ -68,7 +68,7 @@ namespace QualeRio.DataObject
                     case "UINT":
                         return ((UInt16)iVal).ToString();
                     case "DINT":
-                        return ((Int32)iVal).ToString();
+                        return iVal.ToString();
                     case "UDINT":
                         return ((UInt32)iVal).ToString();
                     default:
