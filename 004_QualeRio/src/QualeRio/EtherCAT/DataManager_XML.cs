@@ -98,8 +98,8 @@ namespace QualeRio.EtherCAT
                 // the failure.
                 if (!GetPdoList(slaveInfo, idx.Current))
                 {
-                    Array.Resize(ref slaveInfo.pdoInfo.Rx, (int)slaveInfo.pdoInfo.RxNum);
-                    Array.Resize(ref slaveInfo.pdoInfo.Tx, (int)slaveInfo.pdoInfo.TxNum);
+                    Array.Resize(ref slaveInfo.pdoInfo.Rx, slaveInfo.pdoInfo.RxNum);
+                    Array.Resize(ref slaveInfo.pdoInfo.Tx, slaveInfo.pdoInfo.TxNum);
                 }
 
                 // GetProfile comes after the PDO read because it writes IoType into pdoInfo.Rx and
@@ -438,7 +438,7 @@ namespace QualeRio.EtherCAT
                 // by SlotIndexIncrement, times slotIndex. For example, 0x1A00 with increment 0x10
                 // and slotIndex 2 becomes 0x1A20.
                 if (slave.IsSlotModule)
-                    item.Index += item.Index < 0x2000 ? (int)slave.slotInfos.SlotPdoIncrement * slotIndex : (int)slave.slotInfos.SlotIndexIncrement * slotIndex;
+                    item.Index += item.Index < 0x2000 ? slave.slotInfos.SlotPdoIncrement * slotIndex : slave.slotInfos.SlotIndexIncrement * slotIndex;
 
                 // 2. 서브 항목 정보
                 XPathNodeIterator subItemNodes = nodes.Current.Select("./Info/SubItem");
@@ -619,8 +619,8 @@ namespace QualeRio.EtherCAT
                 {
                     var slotInfo = new SafeNativeMethods.SlotInfo()
                     {
-                        minInstances = (int)GetNodeValue_I4(nodes.Current, "@MinInstances"),
-                        maxInstances = (int)GetNodeValue_I4(nodes.Current, "@MaxInstances"),
+                        minInstances = GetNodeValue_I4(nodes.Current, "@MinInstances"),
+                        maxInstances = GetNodeValue_I4(nodes.Current, "@MaxInstances"),
                         name = GetNodeValue_Str(nodes.Current, "Name"),
                     };
 
@@ -727,7 +727,7 @@ namespace QualeRio.EtherCAT
                     }
                     // The length sums the bit sizes of the PDOs assigned to a sync manager and
                     // passes that bit total to Func.GetByteSize.
-                    int nSize = (int)moduleInfo.pdoList.Rx.ToList().Where(x => x.IsSm == true).Sum(x => x.Size);
+                    int nSize = moduleInfo.pdoList.Rx.ToList().Where(x => x.IsSm == true).Sum(x => x.Size);
                     moduleInfo.pdoList.RxLength = Func.GetByteSize(nSize);
 
                     pdos = nodes.Current.Select("TxPdo");
@@ -769,7 +769,7 @@ namespace QualeRio.EtherCAT
                         }
                         ++j;
                     }
-                    nSize = (int)moduleInfo.pdoList.Tx.ToList().Where(x => x.IsSm == true).Sum(x => x.Size);
+                    nSize = moduleInfo.pdoList.Tx.ToList().Where(x => x.IsSm == true).Sum(x => x.Size);
                     moduleInfo.pdoList.TxLength = Func.GetByteSize(nSize);
 
                     slaveInfo.moduleInfos.moduleList.Add(moduleInfo);
@@ -827,7 +827,7 @@ namespace QualeRio.EtherCAT
                     }
                     j++;
                 }
-                var nSize = (int)slaveInfo.pdoInfo.Rx.ToList().Where(x => x.IsSm == true).Sum(x => x.Size);
+                var nSize = slaveInfo.pdoInfo.Rx.ToList().Where(x => x.IsSm == true).Sum(x => x.Size);
 
                 slaveInfo.pdoInfo.RxLength = Func.GetByteSize(nSize);
 
@@ -870,7 +870,7 @@ namespace QualeRio.EtherCAT
                     }
                     j++;
                 }
-                nSize = (int)slaveInfo.pdoInfo.Tx.ToList().Where(x => x.IsSm == true).Sum(x => x.Size);
+                nSize = slaveInfo.pdoInfo.Tx.ToList().Where(x => x.IsSm == true).Sum(x => x.Size);
                 slaveInfo.pdoInfo.TxLength = Func.GetByteSize(nSize);
 
                 // True only when at least one RxPdo or TxPdo exists. The arrays are assigned even
