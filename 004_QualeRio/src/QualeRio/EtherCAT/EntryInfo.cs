@@ -113,7 +113,7 @@ namespace QualeRio.EtherCAT
                             System.Runtime.InteropServices.Marshal.WriteInt16(outPdoPtr, offset, (short)v);
                             break;
                         case 4:
-                            System.Runtime.InteropServices.Marshal.WriteInt32(outPdoPtr, offset, (int)v);
+                            System.Runtime.InteropServices.Marshal.WriteInt32(outPdoPtr, offset, v);
                             break;
                         default:
                             break;
