@@ -349,13 +349,13 @@ namespace QualeRio.IO
                     SafeNativeMethods.cgcSetFrameAttribute(hGraph, 3, 0);
                     SafeNativeMethods.cgcSetFrameAttribute(hGraph, 4, 0);
                     errorCode = SafeNativeMethods.cgcSetYAxisAttribute(hGraph, 0, 0, 1);
-                    SafeNativeMethods.cgcSetFrameAttribute(hGraph, 1, (int)SafeNativeMethods.RGB(255, 255, 255));
-                    SafeNativeMethods.cgcSetPlotAttribute(hGraph, 0, 11, (int)SafeNativeMethods.RGB(255, 255, 255));
-                    SafeNativeMethods.cgcSetGridAttribute(hGraph, 1, (int)SafeNativeMethods.RGB(0, 0, 0));
-                    SafeNativeMethods.cgcSetXAxisAttribute(hGraph, 0, 7, (int)SafeNativeMethods.RGB(0, 0, 0));
-                    SafeNativeMethods.cgcSetYAxisAttribute(hGraph, 0, 7, (int)SafeNativeMethods.RGB(0, 0, 0));
+                    SafeNativeMethods.cgcSetFrameAttribute(hGraph, 1, SafeNativeMethods.RGB(255, 255, 255));
+                    SafeNativeMethods.cgcSetPlotAttribute(hGraph, 0, 11, SafeNativeMethods.RGB(255, 255, 255));
+                    SafeNativeMethods.cgcSetGridAttribute(hGraph, 1, SafeNativeMethods.RGB(0, 0, 0));
+                    SafeNativeMethods.cgcSetXAxisAttribute(hGraph, 0, 7, SafeNativeMethods.RGB(0, 0, 0));
+                    SafeNativeMethods.cgcSetYAxisAttribute(hGraph, 0, 7, SafeNativeMethods.RGB(0, 0, 0));
                     SafeNativeMethods.cgcSetLegendAttribute(hGraph, 5, 0);
-                    SafeNativeMethods.cgcSetLegendAttribute(hGraph, 4, (int)SafeNativeMethods.RGB(0, 0, 0));
+                    SafeNativeMethods.cgcSetLegendAttribute(hGraph, 4, SafeNativeMethods.RGB(0, 0, 0));
                     errorCode = SafeNativeMethods.cgcSetFrameAttribute(hGraph, 10, 1);
                     errorCode = SafeNativeMethods.cgcSetFrameAttribute(hGraph, 11, 1);
                     errorCode = SafeNativeMethods.cgcSetCursorAttribute(hGraph, 2, 7, 1);
@@ -376,7 +376,7 @@ namespace QualeRio.IO
                     int color;
                     for (int a = 0; a < info.chCount; a++)
                     {
-                        color = (int)SafeNativeMethods.RGB(rnd.Next(0, 256), rnd.Next(0, 256), rnd.Next(0, 256));
+                        color = SafeNativeMethods.RGB(rnd.Next(0, 256), rnd.Next(0, 256), rnd.Next(0, 256));
                         (info.chList[a] as ChInfo_AIO).color = color;
                         errorCode = SafeNativeMethods.cgcAddPlotChannel(hGraph, 0, 0, color);
 
