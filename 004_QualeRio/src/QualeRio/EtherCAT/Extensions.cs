@@ -245,7 +245,7 @@ namespace QualeRio.EtherCAT
                         // Each mapping covers whole bytes, from bit 0 to bit 7.
                         slave.slaveCfg.FMMU[fmmuIndex].LStaBit = 0;
                         slave.slaveCfg.FMMU[fmmuIndex].LStopBit = 7;
-                        slave.slaveCfg.FMMU[fmmuIndex].StaPAddr = (ushort) slave.smInfo.Attr[i].StartAddress;
+                        slave.slaveCfg.FMMU[fmmuIndex].StaPAddr = slave.smInfo.Attr[i].StartAddress;
                         slave.slaveCfg.FMMU[fmmuIndex].PStaBit = 0;
                         slave.slaveCfg.FMMU[fmmuIndex].Activate = (byte) (slave.smInfo.Attr[i].Enable ? 1 : 0);
                         
@@ -275,7 +275,7 @@ namespace QualeRio.EtherCAT
                     }
 
                     slave.slaveCfg.SM[i].Len = slave.smInfo.Attr[i].DefaultSize;
-                    slave.slaveCfg.SM[i].StaAddr = (ushort) slave.smInfo.Attr[i].StartAddress;
+                    slave.slaveCfg.SM[i].StaAddr = slave.smInfo.Attr[i].StartAddress;
                     slave.slaveCfg.SM[i].CtlByte = (byte) slave.smInfo.Attr[i].ControlByte;
                     slave.slaveCfg.SM[i].ActByte = (byte) (slave.smInfo.Attr[i].Enable ? 1 : 0);
                 }
