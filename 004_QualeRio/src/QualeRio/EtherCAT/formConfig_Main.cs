@@ -303,7 +303,7 @@ namespace QualeRio.EtherCAT
                             SetFmmuInfo(slave, idx, startAddr + fmmuStartAddr, fmmuLen);
                             // Length is summed in bits and turned into bytes through GetByteSize,
                             // the same rounding as fmmuLen; 16 bits adds 2 bytes to the section.
-                            netInfo[net].logMemOut[lms].Length += (ushort)Length.GetByteSize();
+                            netInfo[net].logMemOut[lms].Length += Length.GetByteSize();
                             fmmuStartAddr += fmmuLen;
                         }
                     }
