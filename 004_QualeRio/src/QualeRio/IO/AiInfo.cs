@@ -152,16 +152,15 @@ namespace QualeRio.IO
                             break;
                         case Device.DevType.EtherCAT:
                         case Device.DevType.Soft_EtherCAT:
-                            // Zeroed first so that a failed SDO read yields 0, which selects mode
-                            // 0.
+                            // Zeroed first so that a failed SDO read yields 0, which selects Volt.
                             eepAiType = 0;
                             // CoE object 0x8000 + localCh * 16 is the per-channel settings object;
                             // for example, localCh 2 gives 0x8020. Subindex 3 holds the input
-                            // type: 0 maps to AioMode 0 and any other value maps to AioMode 1.
+                            // type: 0 maps to AioMode.Volt and any other value maps to AioMode.Current.
                             // Reading it here keeps aioMode in step with the slave, so AiValue
                             // picks the matching read call.
                             TelmeTro_ref.ecSlv_ReadCoeSdo_A(Device.CurrentDevice.ID, this.slaveIndex, 0x8000 + this.localCh * 16, 3, 0, 1, ref eepAiType, ref errorCode);
-                            aioMode = (Item.AioMode)(eepAiType == 0 ? 0 : 1);
+                            aioMode = eepAiType == 0 ? Item.AioMode.Volt : Item.AioMode.Current;
                             // Subindex 9 of the same object holds the range code. It is read into
                             // rangeMode directly, so a failed read leaves the previous value or
                             // whatever the call wrote.
@@ -353,7 +352,7 @@ namespace QualeRio.IO
                             // Codes 0..4 are voltage ranges and 5..7 are current ranges. The input
                             // type written to subindex 3 must agree with the range, so it is
                             // derived from the code rather than taken from the caller.
-                            aioMode = (Item.AioMode)(rangeMode < 5 ? 0 : 1);
+                            aioMode = rangeMode < 5 ? Item.AioMode.Volt : Item.AioMode.Current;
                             mode = (int)aioMode;
                             TelmeTro_ref.ecSlv_WriteCoeSdo_A(Device.CurrentDevice.ID, this.slaveIndex, 0x8000 + this.localCh * 16, 3, 0, 1, ref mode, ref errorCode, RequestMethod.Turn);
                             type = 0;
