@@ -227,7 +227,7 @@ namespace QualeRio.IO
                 // With latch support, the device state replaces the cached value on every read.
                 // Without it, the last value set is returned.
                 if (isLatchSupported)
-                    latchEnable = (EnableItem)(SafeNativeMethods.ecdiLtc_IsAddedChannel(info.devInfo.ID, (ushort)(info.chOffset + channelNumber), ref errorCode) == true ? 1 : 0);
+                    latchEnable = SafeNativeMethods.ecdiLtc_IsAddedChannel(info.devInfo.ID, (ushort)(info.chOffset + channelNumber), ref errorCode) ? EnableItem.Enable : EnableItem.Disable;
                 return latchEnable;
             }
             // Writes only the channel shown, not every selected node. The device channel is
@@ -298,7 +298,7 @@ namespace QualeRio.IO
         [Browsable(true)]
         public EnableItem LatchLogicInvert
         {
-            get { return (EnableItem)(SafeNativeMethods.ecdiLtc_GetLogicInvert(info.devInfo.ID, (ushort)(info.chOffset + channelNumber), ref errorCode) == true ? 1 : 0); }
+            get { return SafeNativeMethods.ecdiLtc_GetLogicInvert(info.devInfo.ID, (ushort)(info.chOffset + channelNumber), ref errorCode) ? EnableItem.Enable : EnableItem.Disable; }
             set
             {
                 bool isInvert = value.Equals(EnableItem.Enable);
