@@ -203,7 +203,7 @@ namespace QualeRio.EtherCAT
                     // Accepts "0x1001", "1001h" or "1001", which all parse to 4097. Non-hex text
                     // or a value above FFFF throws before any field is changed.
                     item = item.ToUpper().Replace("0X", "").Replace("H", "");
-                    UInt16 uint16 = Convert.ToUInt16(item, 16);
+                    UInt16 physAddr = Convert.ToUInt16(item, 16);
 
                     TreeNode tn = pf.FindNode(curSlave, pf.tvwSlave.Nodes, false);
 
@@ -211,12 +211,12 @@ namespace QualeRio.EtherCAT
                     // the edit is dropped.
                     if (tn != null)
                     {
-                        curSlave.PhysAddr = uint16;
-                        curSlave.Alias = uint16;
+                        curSlave.PhysAddr = physAddr;
+                        curSlave.Alias = physAddr;
 
                         // AliasILValue follows the new address only when FPRWAddrMode is not 1.
                         if (curSlave.slaveCfg.FPRWAddrMode != 1)
-                            curSlave.slaveCfg.AliasILValue = uint16;
+                            curSlave.slaveCfg.AliasILValue = physAddr;
 
                         // Produces a label such as "#03  " followed by the slave's text for Index
                         // 3.
