@@ -562,12 +562,12 @@ namespace QualeRio.EtherCAT
                 {
                     int cnt = 0;
                     bool found = false;
-                    if (item.Enable && (item.Type == 0 || item.Type == 1))
+                    if (item.Enable && (item.Type == (int)TS.Outputs || item.Type == (int)TS.Inputs))
                     {
                         obj.SmIdx = index;
                         obj.NumAssVals = 0;
 
-                        if (item.Type == 0)
+                        if (item.Type == (int)TS.Outputs)
                         {
                             int pdoCnt = 0;
                             foreach (var pdo in slave.pdoInfo.Rx)
@@ -582,7 +582,7 @@ namespace QualeRio.EtherCAT
                             }
                             obj.NumAssVals = (byte)pdoCnt;
                         }
-                        else if (item.Type == 1)
+                        else if (item.Type == (int)TS.Inputs)
                         {
                             int pdoCnt = 0;
                             foreach (var pdo in slave.pdoInfo.Tx)
