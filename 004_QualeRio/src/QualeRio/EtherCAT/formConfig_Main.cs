@@ -285,7 +285,7 @@ namespace QualeRio.EtherCAT
                 for (int idx = 0; idx < slave.fmmuInfo.num; idx++)
                 {
                     // Only FMMUs of type 2 are mapped in this output pass.
-                    if (slave.slaveCfg.FMMU[idx].Type == 2)
+                    if (slave.slaveCfg.FMMU[idx].Type == (byte)TF.OUT)
                     {
                         List<TPdoAttr> pdoList = slave.pdoInfo.Rx.ToList().FindAll(pdo => pdo.IsSm && pdo.SmIdx == slave.fmmuInfo.Attr[idx].Sm);
                         int totalByteSize = pdoList.Sum(pdo => pdo.Size);
