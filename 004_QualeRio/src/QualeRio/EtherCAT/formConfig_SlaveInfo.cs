@@ -121,7 +121,7 @@ namespace QualeRio.EtherCAT
 
                     // For attribute type 1 the logical start is shown relative to
                     // pf.ecINPDO_BASE_LOGIC_ADDR. Every other type shows cfg.StaLAddr as it is.
-                    tmpStaLAddr = curSlave.fmmuInfo.Attr[j].Type == 1 ? cfg.StaLAddr - pf.ecINPDO_BASE_LOGIC_ADDR : cfg.StaLAddr;
+                    tmpStaLAddr = curSlave.fmmuInfo.Attr[j].Type == (int)TF.IN ? cfg.StaLAddr - pf.ecINPDO_BASE_LOGIC_ADDR : cfg.StaLAddr;
 
                     newItem.SubItems.Add(tmpStaLAddr.ToString());
                     newItem.SubItems.Add(cfg.Len.ToString());
