@@ -180,33 +180,33 @@ namespace QualeRio.IO
 
             int index = 0;
             lvwItem.Items.Clear();
-            ElvaVia.IO.ChInfo_AO tmp;
+            ElvaVia.IO.ChInfo_AO ch;
             for (int i = 0; i < tvwChList.Nodes[0].Nodes.Count; i++)
             {
                 // Only checked tree nodes get list rows. The index counter therefore tracks list
                 // rows, not channel numbers.
                 if (!tvwChList.Nodes[0].Nodes[i].Checked) continue;
-                tmp = info.chList[i] as ElvaVia.IO.ChInfo_AO;
+                ch = info.chList[i] as ElvaVia.IO.ChInfo_AO;
                 var lv_item = new ListViewItem("");
                 lv_item.SubItems.Add(info.chList[i].Name);
                 lv_item.Checked = info.chList[i].IsVisible;
-                lv_item.Tag = tmp;
+                lv_item.Tag = ch;
                 lvwItem.Items.Add(lv_item);
-                switch (tmp.aioMode)
+                switch (ch.aioMode)
                 {
                     case AioMode.Volt:
                     // Any is displayed as voltage, matching t_AO_Tick.
                     case AioMode.Any:
-                        lvwItem.Items[index].SubItems.Add(tmp.AoVolt.ToString());
+                        lvwItem.Items[index].SubItems.Add(ch.AoVolt.ToString());
                         break;
                     case AioMode.Current:
-                        lvwItem.Items[index].SubItems.Add(tmp.AoCurrent.ToString());
+                        lvwItem.Items[index].SubItems.Add(ch.AoCurrent.ToString());
                         break;
                     case AioMode.Digit:
-                        lvwItem.Items[index].SubItems.Add(tmp.AoDigit.ToString());
+                        lvwItem.Items[index].SubItems.Add(ch.AoDigit.ToString());
                         break;
                 }
-                lvwItem.Items[index].SubItems.Add(tmp.aioMode.ToString());
+                lvwItem.Items[index].SubItems.Add(ch.aioMode.ToString());
                 index++;
             }
 
@@ -644,21 +644,21 @@ namespace QualeRio.IO
                 {
                     // Reads values from the channel object stored in each row's Tag, so the
                     // display does not depend on row and channel indices matching.
-                    ElvaVia.IO.ChInfo_AO tmp = lvwItem.Items[i].Tag as ElvaVia.IO.ChInfo_AO;
-                    switch (tmp.aioMode)
+                    ElvaVia.IO.ChInfo_AO ch = lvwItem.Items[i].Tag as ElvaVia.IO.ChInfo_AO;
+                    switch (ch.aioMode)
                     {
                         case AioMode.Volt:
                         case AioMode.Any:
-                            lvwItem.Items[i].SubItems[2].Text = tmp.AoVolt.ToString();
+                            lvwItem.Items[i].SubItems[2].Text = ch.AoVolt.ToString();
                             break;
                         case AioMode.Current:
-                            lvwItem.Items[i].SubItems[2].Text = tmp.AoCurrent.ToString();
+                            lvwItem.Items[i].SubItems[2].Text = ch.AoCurrent.ToString();
                             break;
                         case AioMode.Digit:
-                            lvwItem.Items[i].SubItems[2].Text = tmp.AoDigit.ToString();
+                            lvwItem.Items[i].SubItems[2].Text = ch.AoDigit.ToString();
                             break;
                     }
-                    lvwItem.Items[i].SubItems[3].Text = tmp.aioMode.ToString();
+                    lvwItem.Items[i].SubItems[3].Text = ch.aioMode.ToString();
                 }
 
                 v.runningState &= ~QualeRio.d.RunningState.AOGRAPH;
