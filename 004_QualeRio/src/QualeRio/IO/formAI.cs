@@ -234,7 +234,7 @@ namespace QualeRio.IO
             // j is the list row index and advances only for checked tree nodes, matching how
             // btnState_Click built the rows.
             int j = 0;
-            bool b = true;
+            bool isSuccess = true;
 
             if (isSetupMode) return;
 
@@ -254,7 +254,7 @@ namespace QualeRio.IO
                     }
                     else
                     {
-                            lvwItem.Items[j].SubItems[2].Text = string.Format("{0:0.0000}", function.MakeExpression(ChannelNumber, ref tag.formula, tag.AiValue, ref b));
+                            lvwItem.Items[j].SubItems[2].Text = string.Format("{0:0.0000}", function.MakeExpression(ChannelNumber, ref tag.formula, tag.AiValue, ref isSuccess));
                     }
 
                     j++;
@@ -397,7 +397,7 @@ namespace QualeRio.IO
         void UpdateGraph(Object obj)
         {
             v.runningState |= d.RunningState.AIGRAPH;
-            bool b = false;
+            bool isSuccess = false;
             checkCount = 0;
             try
             {
@@ -418,7 +418,7 @@ namespace QualeRio.IO
 
                         if (tag.graphSource == AiGraphSource.Formula)
                         {
-                            aiBuffer[i] = function.MakeExpression(ChannelNumber, ref tag.formula, aiBuffer[i], ref b);
+                            aiBuffer[i] = function.MakeExpression(ChannelNumber, ref tag.formula, aiBuffer[i], ref isSuccess);
                         }
 
                         if (tag.agingEnable == ElvaVia.EnableItem.Enable && isCheckTime)
