@@ -197,8 +197,8 @@ namespace QualeRio.DataObject
         {
             try
             {
-                int ax = ElvaVia.WelredexSys.Device.ID;
-                int axis = SafeNativeMethods.ecmGn_SlaveIndexToAxis(ax, slave, ref errorCode);
+                int netID = ElvaVia.WelredexSys.Device.ID;
+                int axis = SafeNativeMethods.ecmGn_SlaveIndexToAxis(netID, slave, ref errorCode);
                 slaveInfo_simple.axisInPDOType = SafeNativeMethods.ecmSxCfg_GetMioProp(ElvaVia.WelredexSys.Motion.ID, axis, SafeNativeMethods.EEcmMioPropId.ecmMPID_INPUTPDO_TYPE, ref errorCode);
                 FieldInfo[] fieldInfo = null;
                 PropertyInfo[] propertyInfo = null;
