@@ -7,12 +7,12 @@ using Xunit;
 
 namespace Tests
 {
-    // Issue 41, items 7 and 8 (item 6 in Dlls_ListTheDriverLibrariesOfTheScannedBoards): DLLs lists no row with the runtime's
-    // own file; Setup on EtherCAT shows the drive's work speed and a write of it leaves the drive's Acc and Dec.
+    // DLLs lists no row with the runtime's own file (its driver rows: Dlls_ListTheDriverLibrariesOfTheScannedBoards); Setup on
+    // EtherCAT shows the drive's work speed and a write of it leaves the drive's Acc and Dec.
     public partial class MotionBuilder4Tests
     {
         [Fact]
-        public void Issue41_Setup_OpensWithTheDrivesWorkSpeedAndAWriteKeepsAccDec()
+        public void Setup_OpensWithTheDrivesWorkSpeedAndAWriteKeepsAccDec()
         {
             Select(d.DevType.EtherCAT);         // a fresh machine: the drives hold 10000 / 100000 / 100000
             FormType.CurrentFormType = d.formType.NONE;
@@ -43,7 +43,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Issue41_Dlls_ListNoRowWithTheRuntimesFileWhileAnotherMonoProgramRuns()
+        public void Dlls_ListNoRowWithTheRuntimesFileWhileAnotherMonoProgramRuns()
         {
             Scan();
             string drivers = typeof(Drivers.Machine).Assembly.Location, runtime = Process.GetCurrentProcess().MainModule.FileName;

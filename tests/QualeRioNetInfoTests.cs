@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Net Info of the EtherCAT configurator after Downloads, without opening the configurator again (issue 41, items 1 and 2).
+    // Net Info of the EtherCAT configurator after Downloads, without opening the configurator again.
     public partial class QualeRioTests
     {
         // Net Info's rows (item and value), the pane opened by its button.

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Tests
 {
-    // QualeRio's EtherCAT tools (issue 41): the ESC window's register list at its opening size, and Slave RW's SDO on the
+    // QualeRio's EtherCAT tools: the ESC window's register list at its opening size, and Slave RW's SDO on the
     // Soft EtherCAT device.
     public partial class QualeRioTests
     {
