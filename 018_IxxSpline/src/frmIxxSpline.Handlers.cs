@@ -65,7 +65,7 @@ namespace IxxSpline
 				fPosXBuf = new double[nArrSize + 1];
 				fPosYBuf = new double[nArrSize + 1];
 
-				fMotFactor[LIST_MAP_IDX] = 0;
+				fMotFactor[AXIS_X] = 0;
 				fMotFactor[AXIS_Y] = 0;
 
 				Cmmsdk.cmmIxxSplineBuild(ref g_fPosXList[0], MAX_ARRSIZE, ref fPosXBuf[0], nArrSize);
@@ -184,23 +184,20 @@ namespace IxxSpline
 		private string GetCmeFilePath()
 		{
 			short retval = 0;
-			FixedLengthString retval1 = new FixedLengthString(1000);
+			FixedLengthString cmeFile = new FixedLengthString(1000);
 			FixedLengthString dirname = new FixedLengthString(256);
 
-			{
-				var withBlock = dirname;
-				string dirValue = withBlock.Value;
-				// GetSystemDirectory returns the copied length, which is then used to cut the
-				// padded buffer.
-				retval = Convert.ToInt16(Cmmsdk.GetSystemDirectory(ref dirValue, Strings.Len(dirname.Value)));
-				withBlock.Value = dirValue;
-			}
+			string dirValue = dirname.Value;
+			// GetSystemDirectory returns the copied length, which is then used to cut the
+			// padded buffer.
+			retval = Convert.ToInt16(Cmmsdk.GetSystemDirectory(ref dirValue, Strings.Len(dirname.Value)));
+			dirname.Value = dirValue;
 			if (retval == 0)
 				Interaction.MsgBox("GetSystemDirectory has been failed", MsgBoxStyle.OkOnly);
 			// "C:\Windows\system32" becomes "C:\Windows\system32\Default.cme2". With retval 0 the
 			// path is just "\Default.cme2".
-			retval1.Value = Strings.Left(dirname.Value, retval) + ("\\" + "Default.cme2");
-			return retval1.Value;
+			cmeFile.Value = Strings.Left(dirname.Value, retval) + ("\\" + "Default.cme2");
+			return cmeFile.Value;
 
 		}
 
