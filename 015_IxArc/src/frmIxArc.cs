@@ -54,7 +54,6 @@ namespace IxArc
         {
             // Maps the two selected axes, applies the speed settings, then runs the arc. It
             // returns null in every path.
-            object functionReturnValue = default;
 
             object AxisX = cmbAxisX.SelectedIndex;
             object AxisY = cmbAxisY.SelectedIndex;
@@ -69,8 +68,8 @@ namespace IxArc
             TextBox[] aArc = tabArcMethod.SelectedIndex == ARC_ANGLE ? new[] { txtAngCenAxisX, txtAngCenAxisY, txtAngEndDeg }
                 : tabArcMethod.SelectedIndex == ARC_POINT ? new[] { txtPntCenAxisX, txtPntCenAxisY, txtPntEndAxisX, txtPntEndAxisY }
                 : new[] { txt3PntP2AxisX, txt3PntP2AxisY, txt3PntP3AxisX, txt3PntP3AxisY, txtP3Angle };
-            foreach (TextBox t in aSpeed) if (!Information.IsNumeric(t.Text)) return functionReturnValue;
-            foreach (TextBox t in aArc) if (!Information.IsNumeric(t.Text)) return functionReturnValue;
+            foreach (TextBox t in aSpeed) if (!Information.IsNumeric(t.Text)) return null;
+            foreach (TextBox t in aArc) if (!Information.IsNumeric(t.Text)) return null;
 
             // 모터 설정에 사용될 축들
             if (Conversions.ToDouble(AxisX) < Conversions.ToDouble(32))
@@ -110,12 +109,12 @@ namespace IxArc
             CommSetSpeedPattern();      // 선택한 축들의 속도관련 설정
             MoveArc(ref nDirection, ref nDirectionCal);
 
-            return functionReturnValue;
+            return null;
         }
 
         private object CommSetSpeedPattern()
         {
-            object functionReturnValue = default, dbMasMaxSpdX, dbMasIniSpdX;
+            object dbMasMaxSpdX, dbMasIniSpdX;
             double dbMasMaxSpdVec;
             object dbMasMaxSpdY, dbMasIniSpdY;
 
@@ -147,12 +146,11 @@ namespace IxArc
                 Cmmsdk.cmmCfgSetSpeedRange(AxisY, dbMasMaxSpdVec);
             }
 
-            return functionReturnValue;
+            return null;
         }
 
         private object MoveArc(ref int nDirection, ref int nDirectionCal)
         {
-            object functionReturnValue = default;
             object AxisX = cmbAxisX.SelectedIndex;
             int AxisY = cmbAxisY.SelectedIndex;
 
@@ -251,7 +249,7 @@ namespace IxArc
                         break;
                 }
             }
-            return functionReturnValue;
+            return null;
         }
 
 
