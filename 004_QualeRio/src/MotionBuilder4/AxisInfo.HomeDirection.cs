@@ -67,9 +67,10 @@ namespace MotionBuilder4
 
                         case d.DevType.ML2_Pulse:
                             // Also refreshes homeMode and homeEzCount as a side effect; escape
-                            // distance and offset go to the temp fields and only appear in the
-                            // log.
+                            // distance and offset come back in the temp fields and a successful
+                            // read copies them into the fields the setter sends.
                             errorCode = WelredexMLink2.SafeNativeMethods.PmHomeGetConfig(deviceID, nodeID, axisID, ref homeMode, ref homeDir, ref homeEzCount, ref tempInt, ref tempDouble);
+                            if (errorCode == 0) { homeEscapeDistance = tempInt; homeOffset = tempDouble; }
                             if (homeDir_f != homeDir)
                             {
                                 ucLogView.sLog.Add(axisName, "PmHomeGetConfig", string.Format("deviceID = {0}. nodeID = {1}. homeMode = {2}. homeDir = {3} → {4}. homeEzCount = {5}. homeEscapeDistance = {6}. homeOffset = {7}", deviceID, nodeID, homeMode, homeDir_f, homeDir, homeEzCount, tempInt, tempDouble), errorCode, MessageType.Suc);
@@ -78,6 +79,7 @@ namespace MotionBuilder4
 
                         case d.DevType.ML3_Pulse:
                             errorCode = ZalbeRel.SafeNativeMethods.PmHomeGetConfig(deviceID, nodeID, axisID, ref homeMode, ref homeDir, ref homeEzCount, ref tempInt, ref tempDouble);
+                            if (errorCode == 0) { homeEscapeDistance = tempInt; homeOffset = tempDouble; }
                             if (homeDir_f != homeDir)
                             {
                                 ucLogView.sLog.Add(axisName, "PmHomeGetConfig", string.Format("deviceID = {0}. nodeID = {1}. homeMode = {2}. homeDir = {3} → {4}. homeEzCount = {5}. homeEscapeDistance = {6}. homeOffset = {7}", deviceID, nodeID, homeMode, homeDir_f, homeDir, homeEzCount, tempInt, tempDouble), errorCode, MessageType.Suc);
@@ -86,6 +88,7 @@ namespace MotionBuilder4
 
                         case d.DevType.RTEX_Pulse:
                             errorCode = WelredexRTEX.SafeNativeMethods.PmHomeGetConfig(deviceID, nodeID, axisID, ref homeMode, ref homeDir, ref homeEzCount, ref tempInt, ref tempDouble);
+                            if (errorCode == 0) { homeEscapeDistance = tempInt; homeOffset = tempDouble; }
                             if (homeDir_f != homeDir)
                             {
                                 ucLogView.sLog.Add(axisName, "PmHomeGetConfig", string.Format("deviceID = {0}. nodeID = {1}. homeMode = {2}. homeDir = {3} → {4}. homeEzCount = {5}. homeEscapeDistance = {6}. homeOffset = {7}", deviceID, nodeID, homeMode, homeDir_f, homeDir, homeEzCount, tempInt, tempDouble), errorCode, MessageType.Suc);
@@ -233,8 +236,10 @@ namespace MotionBuilder4
 
                         case d.DevType.ML2_Pulse:
                             // Refreshes homeMode and homeDir as a side effect; escape distance and
-                            // offset go only to the temp fields.
+                            // offset come back in the temp fields and a successful read copies
+                            // them into the fields the setter sends.
                             errorCode = WelredexMLink2.SafeNativeMethods.PmHomeGetConfig(deviceID, nodeID, axisID, ref homeMode, ref homeDir, ref homeEzCount, ref tempInt, ref tempDouble);
+                            if (errorCode == 0) { homeEscapeDistance = tempInt; homeOffset = tempDouble; }
                             if (homeEzCount_f != homeEzCount)
                             {
                                 ucLogView.sLog.Add(axisName, "PmHomeGetConfig", string.Format("deviceID = {0}. nodeID = {1}. homeMode = {2}. homeDir = {3}. homeEzCount = {4} → {5}. homeEscapeDistance = {6}. homeOffset = {7}", deviceID, nodeID, homeMode, homeDir, homeEzCount_f, homeEzCount, tempInt, tempDouble), errorCode, MessageType.Suc);
@@ -243,6 +248,7 @@ namespace MotionBuilder4
 
                         case d.DevType.ML3_Pulse:
                             errorCode = ZalbeRel.SafeNativeMethods.PmHomeGetConfig(deviceID, nodeID, axisID, ref homeMode, ref homeDir, ref homeEzCount, ref tempInt, ref tempDouble);
+                            if (errorCode == 0) { homeEscapeDistance = tempInt; homeOffset = tempDouble; }
                             if (homeEzCount_f != homeEzCount)
                             {
                                 ucLogView.sLog.Add(axisName, "PmHomeGetConfig", string.Format("deviceID = {0}. nodeID = {1}. homeMode = {2}. homeDir = {3}. homeEzCount = {4} → {5}. homeEscapeDistance = {6}. homeOffset = {7}", deviceID, nodeID, homeMode, homeDir, homeEzCount_f, homeEzCount, tempInt, tempDouble), errorCode, MessageType.Suc);
@@ -251,6 +257,7 @@ namespace MotionBuilder4
 
                         case d.DevType.RTEX_Pulse:
                             errorCode = WelredexRTEX.SafeNativeMethods.PmHomeGetConfig(deviceID, nodeID, axisID, ref homeMode, ref homeDir, ref homeEzCount, ref tempInt, ref tempDouble);
+                            if (errorCode == 0) { homeEscapeDistance = tempInt; homeOffset = tempDouble; }
                             if (homeEzCount_f != homeEzCount)
                             {
                                 ucLogView.sLog.Add(axisName, "PmHomeGetConfig", string.Format("deviceID = {0}. nodeID = {1}. homeMode = {2}. homeDir = {3}. homeEzCount = {4} → {5}. homeEscapeDistance = {6}. homeOffset = {7}", deviceID, nodeID, homeMode, homeDir, homeEzCount_f, homeEzCount, tempInt, tempDouble), errorCode, MessageType.Suc);

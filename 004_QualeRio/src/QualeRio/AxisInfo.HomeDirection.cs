@@ -80,11 +80,12 @@ namespace QualeRio
                             break;
 
                         case d.DevType.ML2_Pulse:
-                            // Escape distance and offset are read into tempInt and tempDouble, not
-                            // into the cached fields. The cached homeEscapeDistance and homeOffset
-                            // therefore stay as they were, while homeMode and homeEzCount are
-                            // overwritten. The log reports the temp values under the field names.
+                            // Escape distance and offset are read into tempInt and tempDouble, and
+                            // a successful read copies them into the cached homeEscapeDistance and
+                            // homeOffset that the setter sends; homeMode and homeEzCount are
+                            // overwritten too. The log reports the temp values under the field names.
                             this.errorCode = WelredexMLink2.SafeNativeMethods.PmHomeGetConfig(this.deviceID, this.nodeID, this.axisID, ref this.homeMode, ref this.homeDir, ref this.homeEzCount, ref this.tempInt, ref this.tempDouble);
+                            if (this.errorCode == 0) { this.homeEscapeDistance = this.tempInt; this.homeOffset = this.tempDouble; }
                             if (this.homeDir_f != this.homeDir)
                             {
                                 ucLogView.log.Add(this.axisName, "PmHomeGetConfig", string.Format("deviceID = {0}. nodeID = {1}. homeMode = {2}. homeDir = {3} → {4}. homeEzCount = {5}. homeEscapeDistance = {6}. homeOffset = {7}", new object[] { this.deviceID, this.nodeID, this.homeMode, this.homeDir_f, this.homeDir, this.homeEzCount, this.tempInt, this.tempDouble }), this.errorCode, 3);
@@ -93,6 +94,7 @@ namespace QualeRio
 
                         case d.DevType.ML3_Pulse:
                             this.errorCode = ZalbeRel.SafeNativeMethods.PmHomeGetConfig(this.deviceID, this.nodeID, this.axisID, ref this.homeMode, ref this.homeDir, ref this.homeEzCount, ref this.tempInt, ref this.tempDouble);
+                            if (this.errorCode == 0) { this.homeEscapeDistance = this.tempInt; this.homeOffset = this.tempDouble; }
                             if (this.homeDir_f != this.homeDir)
                             {
                                 ucLogView.log.Add(this.axisName, "PmHomeGetConfig", string.Format("deviceID = {0}. nodeID = {1}. homeMode = {2}. homeDir = {3} → {4}. homeEzCount = {5}. homeEscapeDistance = {6}. homeOffset = {7}", new object[] { this.deviceID, this.nodeID, this.homeMode, this.homeDir_f, this.homeDir, this.homeEzCount, this.tempInt, this.tempDouble }), this.errorCode, 3);
@@ -101,6 +103,7 @@ namespace QualeRio
 
                         case d.DevType.RTEX_Pulse:
                             this.errorCode = WelredexRTEX.SafeNativeMethods.PmHomeGetConfig(this.deviceID, this.nodeID, this.axisID, ref this.homeMode, ref this.homeDir, ref this.homeEzCount, ref this.tempInt, ref this.tempDouble);
+                            if (this.errorCode == 0) { this.homeEscapeDistance = this.tempInt; this.homeOffset = this.tempDouble; }
                             if (this.homeDir_f != this.homeDir)
                             {
                                 ucLogView.log.Add(this.axisName, "PmHomeGetConfig", string.Format("deviceID = {0}. nodeID = {1}. homeMode = {2}. homeDir = {3} → {4}. homeEzCount = {5}. homeEscapeDistance = {6}. homeOffset = {7}", new object[] { this.deviceID, this.nodeID, this.homeMode, this.homeDir_f, this.homeDir, this.homeEzCount, this.tempInt, this.tempDouble }), this.errorCode, 3);
@@ -274,9 +277,11 @@ namespace QualeRio
                             break;
 
                         case d.DevType.ML2_Pulse:
-                            // As in HomeDir, escape distance and offset land in the temp fields. A
-                            // count read still overwrites the cached homeMode and homeDir.
+                            // As in HomeDir, escape distance and offset land in the temp fields and
+                            // a successful read copies them into the cached fields. A count read
+                            // also overwrites the cached homeMode and homeDir.
                             this.errorCode = WelredexMLink2.SafeNativeMethods.PmHomeGetConfig(this.deviceID, this.nodeID, this.axisID, ref this.homeMode, ref this.homeDir, ref this.homeEzCount, ref this.tempInt, ref this.tempDouble);
+                            if (this.errorCode == 0) { this.homeEscapeDistance = this.tempInt; this.homeOffset = this.tempDouble; }
                             if (this.homeEzCount_f != this.homeEzCount)
                             {
                                 ucLogView.log.Add(this.axisName, "PmHomeGetConfig", string.Format("deviceID = {0}. nodeID = {1}. homeMode = {2}. homeDir = {3}. homeEzCount = {4} → {5}. homeEscapeDistance = {6}. homeOffset = {7}", new object[] { this.deviceID, this.nodeID, this.homeMode, this.homeDir, this.homeEzCount_f, this.homeEzCount, this.tempInt, this.tempDouble }), this.errorCode, 3);
@@ -285,6 +290,7 @@ namespace QualeRio
 
                         case d.DevType.ML3_Pulse:
                             this.errorCode = ZalbeRel.SafeNativeMethods.PmHomeGetConfig(this.deviceID, this.nodeID, this.axisID, ref this.homeMode, ref this.homeDir, ref this.homeEzCount, ref this.tempInt, ref this.tempDouble);
+                            if (this.errorCode == 0) { this.homeEscapeDistance = this.tempInt; this.homeOffset = this.tempDouble; }
                             if (this.homeEzCount_f != this.homeEzCount)
                             {
                                 ucLogView.log.Add(this.axisName, "PmHomeGetConfig", string.Format("deviceID = {0}. nodeID = {1}. homeMode = {2}. homeDir = {3}. homeEzCount = {4} → {5}. homeEscapeDistance = {6}. homeOffset = {7}", new object[] { this.deviceID, this.nodeID, this.homeMode, this.homeDir, this.homeEzCount_f, this.homeEzCount, this.tempInt, this.tempDouble }), this.errorCode, 3);
@@ -293,6 +299,7 @@ namespace QualeRio
 
                         case d.DevType.RTEX_Pulse:
                             this.errorCode = WelredexRTEX.SafeNativeMethods.PmHomeGetConfig(this.deviceID, this.nodeID, this.axisID, ref this.homeMode, ref this.homeDir, ref this.homeEzCount, ref this.tempInt, ref this.tempDouble);
+                            if (this.errorCode == 0) { this.homeEscapeDistance = this.tempInt; this.homeOffset = this.tempDouble; }
                             if (this.homeEzCount_f != this.homeEzCount)
                             {
                                 ucLogView.log.Add(this.axisName, "PmHomeGetConfig", string.Format("deviceID = {0}. nodeID = {1}. homeMode = {2}. homeDir = {3}. homeEzCount = {4} → {5}. homeEscapeDistance = {6}. homeOffset = {7}", new object[] { this.deviceID, this.nodeID, this.homeMode, this.homeDir, this.homeEzCount_f, this.homeEzCount, this.tempInt, this.tempDouble }), this.errorCode, 3);
