@@ -117,8 +117,8 @@ namespace QualeRio.EtherCAT
                 ListViewItem item = new ListViewItem((no++).ToString());
 
                 item.SubItems.Add(info.Index.ToString());
-                item.SubItems.Add(string.Format("0x{0:X}",info.PhysAddr));
                 item.SubItems.Add(string.Format("0x{0:X}",info.tempVal));
+                item.SubItems.Add(string.Format("0x{0:X}",info.PhysAddr));
                 item.SubItems.Add(info.ToString());
                 item.Tag = info;
 
