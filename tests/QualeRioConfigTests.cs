@@ -157,6 +157,30 @@ namespace Tests
             finally { ConfigRestore(kept); }
         }
 
+        // M.Change: a slave whose alias kept in its EEPROM differs from the configured one is listed with that stored alias
+        // under Alias and its station address under Address.
+        [Fact]
+        public void ModuleChange_ListsTheStoredAliasUnderAlias_AndTheAddressUnderAddress()
+        {
+            var kept = QualeRio.LazySingleTone<SlaveManager>.t.CopyTo();
+            var cfg = OpenConfigOfTheNetwork();
+            try
+            {
+                var slave = (SlaveInfo)cfg.tvwSlave.Nodes[5].Tag;
+                slave.Alias = 7;
+                Drivers.Machine.Board("EtherCAT", 0).Slaves[5].Eeprom[8] = 3;
+                string[] row = null;
+                Assert.Equal(1, Form.Modal(() => ConfigButton(cfg, "rbBtnModuleChange"), d =>
+                {
+                    var list = Form.Get<ListView>(d, "lvwItem");
+                    for (int i = 0; i < 500 && list.Items.Count == 0; i++) { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
+                    row = list.Items.Cast<ListViewItem>().Single(r => r.Tag == slave).SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
+                }));
+                Assert.Equal(new[] { "5", "0x3", "0x1006" }, row.Skip(1).Take(3));
+            }
+            finally { ConfigRestore(kept); }
+        }
+
         // Process Data: the servo drive's output PDO without 0x607A and with it again (contents, sync manager size, bit size);
         // Download takes the changed mapping and the drive's PDO assignment; the I/O module's fixed PDO is refused.
         [Fact]
