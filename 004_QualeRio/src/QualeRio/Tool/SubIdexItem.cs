@@ -138,12 +138,9 @@ namespace QualeRio.Tool
                             subObj.value = string.Format("{0}", subObj.fVal);
                             break;
                         default:
-                            if (dataType.type.Contains("STRING"))
-                            {
-                                bVal = new byte[subObj.BitSize >> 3];
-                                subObj.value = Encoding.Default.GetString(bVal);
-                            }
-                            else
+                            // A STRING keeps the text the polling loop in formDictionary decoded
+                            // from the bytes read from the device.
+                            if (!dataType.type.Contains("STRING"))
                                 subObj.value = string.Format("{0}", subObj.iVal);
                             break;
                     }
