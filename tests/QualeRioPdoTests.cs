@@ -103,6 +103,36 @@ namespace Tests
             finally { Close("rbBtnDictionary"); }
         }
 
+        // A STRING subindex shows the text read from the slave (the identity's serial number taken as a 4-byte string).
+        [Fact]
+        public void Dictionary_StringSubindexShowsTheTextRead()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var dic = Open<formDictionary>("rbBtnDictionary");
+            SubIdexItem serial = null;
+            string type = null;
+            try
+            {
+                var tree = dic.tgvObject;
+                for (int i = 0; i < 200 && tree.VisibleNodes.Count == 0; i++) { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
+                tree.Expand(tree.VisibleNodes[2], true);
+                serial = (SubIdexItem)tree.VisibleNodes[7].Tag;
+                Assert.Equal("Serial number", serial.Name);
+                type = serial.dataType.type;
+                serial.dataType.type = serial.obj.subItems[4].Type = "STRING(4)";
+                Drivers.Machine.Board("EtherCAT", 0).Slaves[0].Serial = 0x31565244;   // "DRV1"
+                string value = serial.Value;
+                for (int i = 0; i < 300 && value != "DRV1"; i++) { Form.DoEvents(); System.Threading.Thread.Sleep(10); value = serial.Value; }
+                Assert.Equal("DRV1", value);
+            }
+            finally
+            {
+                if (type != null) serial.dataType.type = serial.obj.subItems[4].Type = type;
+                Close("rbBtnDictionary");
+            }
+        }
+
         // With no device selected both screens open with their controls off and no slave list.
         [Fact]
         public void PdoAndDictionary_WithNoDevice_OpenDisabled()
