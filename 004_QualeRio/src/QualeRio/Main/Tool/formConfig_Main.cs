@@ -616,7 +616,8 @@ namespace QualeRio.Main.Tool
                             for (int j = 0; j < slaveInfo.slotInfos.slotList[i].maxInstances; j++)
                             {
                                 EtherCAT_ref.ecSlv_ReadCoeSdo_A(net, slaveInfo.Index, MDP_SlotConfigurationIndex + i, (ushort)(j + 1), AppState.isComptAccess, 4, ref pBuf, ref errorCode);
-                                if (errorCode != 0 || pBuf == 0) return;
+                                // A zero is an unused instance of this slot and is skipped below.
+                                if (errorCode != 0) return;
                                 int moduleID = (int)pBuf;
                                 if (moduleID > 0)
                                     AddSlotInfo(slaveInfo, i, moduleID);
