@@ -24,6 +24,7 @@ namespace QualeRio.MotionControl
         private int timeLimit = 1000;
 
         private int limitMask = 0;
+        private bool isLoading = false;
 
         public formAutoTorque()
         {
@@ -66,9 +67,11 @@ namespace QualeRio.MotionControl
             else
             {
                 // Assigning Checked raises chkAutoTorqueEnable_CheckedChanged whenever the driver
-                // state differs from the box. A refresh can therefore send the whole
-                // configuration, or a disable.
+                // state differs from the box. isLoading keeps that call from sending anything to
+                // the axis just read.
+                isLoading = true;
                 chkAutoTorqueEnable.Checked = SafeNativeMethods.ecmSxCfg_AutoTorq_GetEnable(WelredexSys.Device.ID, Axes.Axis.ID, ref isOneShotMode, ref errorCode);
+                isLoading = false;
                 Log.Add(new LogInfo(Axes.Axis.AxisName, "ecmSxCfg_AutoTorq_GetEnable", string.Format("isOneShot = {0}", isOneShotMode), errorCode, LogLevel.CMD));
             }
         }
@@ -118,8 +121,9 @@ namespace QualeRio.MotionControl
         {
             if (chkAutoTorqueEnable.Checked)
             {
-                // With no steps, nothing is sent to the driver.
-                if (lvwItem.Items.Count == 0)
+                // With no steps, or while UpdateForm shows an axis's state, nothing is sent to the
+                // driver.
+                if (lvwItem.Items.Count == 0 || isLoading)
                     return;
 
                 foreach (Control item in tlpAutoTorque.Controls)
@@ -170,8 +174,11 @@ namespace QualeRio.MotionControl
             }
             else
             {
-                SafeNativeMethods.ecmSxCfg_AutoTorq_SetEnable(WelredexSys.Device.ID, Axes.Axis.ID, false, isOneShotMode, ref errorCode);
-                Log.Add(new LogInfo(Axes.Axis.AxisName, "ecmSxCfg_AutoTorq_SetEnable", string.Format("Enable : false. isOneShotMode : {0}", isOneShotMode), errorCode, LogLevel.CMD));
+                if (!isLoading)
+                {
+                    SafeNativeMethods.ecmSxCfg_AutoTorq_SetEnable(WelredexSys.Device.ID, Axes.Axis.ID, false, isOneShotMode, ref errorCode);
+                    Log.Add(new LogInfo(Axes.Axis.AxisName, "ecmSxCfg_AutoTorq_SetEnable", string.Format("Enable : false. isOneShotMode : {0}", isOneShotMode), errorCode, LogLevel.CMD));
+                }
 
                 foreach (Control item in tlpAutoTorque.Controls)
                 {
