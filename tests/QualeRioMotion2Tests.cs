@@ -228,6 +228,26 @@ namespace Tests
             finally { Form.Get<CheckBox>(f, "chkAutoTorqueEnable").Checked = false; Close("rbBtnAutoTorque"); }
         }
 
+        // AutoTrq: moving to an axis whose AutoTorque is already on shows it on, and sends that axis nothing of this form's.
+        [Fact]
+        public void AutoTorque_ShowsAnEnabledAxisWithoutWritingIt()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var f = Open<formAutoTorque>("rbBtnAutoTorque");
+            try
+            {
+                Axes.Axis = WelredexSys.Motion[1];
+                Push(f, "btnAdd");
+                int err = 0;
+                ElvaVia.EtherCAT.SafeNativeMethods.ecmSxCfg_AutoTorq_SetEnable(WelredexSys.Device.ID, WelredexSys.Motion[0].ID, true, false, ref err);
+                var log = Logged(() => Axes.Axis = WelredexSys.Motion[0]);
+                Assert.True(Form.Get<CheckBox>(f, "chkAutoTorqueEnable").Checked);
+                Assert.DoesNotContain(log, l => l.title.StartsWith("ecmSxCfg_AutoTorq_Set"));
+            }
+            finally { Form.Get<CheckBox>(f, "chkAutoTorqueEnable").Checked = false; Close("rbBtnAutoTorque"); }
+        }
+
         // Gantry teaching by torque (EtherCAT, the lead's servo on): the pair goes through the steps, and each row gets the
         // follower's position where the drives' torques differ least.
         [Fact]
