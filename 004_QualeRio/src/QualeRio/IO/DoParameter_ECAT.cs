@@ -22,8 +22,8 @@ namespace QualeRio.IO
         private bool isDriverDo = false;
         public EnableItem   driverDoEnable  = EnableItem.Disable;
         /// <summary>
-        /// Holds the last mask read by the getter. The setter sends it back unchanged, so only the
-        /// enable flag is altered.
+        /// Holds the last mask read from the device. The setter reads it first and sends it back
+        /// unchanged, so only the enable flag is altered.
         /// </summary>
         public int          bitMask         = 0;
 
@@ -49,10 +49,10 @@ namespace QualeRio.IO
             }
             set
             {
+                SafeNativeMethods.ecmSxDO_GetBitMask(info.devInfo.ID, info.axisID, ref isDriverDo, ref bitMask, ref errorCode);
                 driverDoEnable = value;
                 isDriverDo = driverDoEnable.Equals(EnableItem.Enable);
-                // Sends the cached bitMask, so a read before any write keeps the device's existing
-                // mask.
+                // Sends the bitMask just read, so the device's existing mask is kept.
                 SafeNativeMethods.ecmSxDO_SetBitMask(info.devInfo.ID, info.axisID, isDriverDo, bitMask, ref errorCode);
                 Log.Add(new LogInfo(info.Name, "ecmSxDO_SetBitMask", $"netID = {info.devInfo.ID}. axisID = {info.axisID}. isEnable= {driverDoEnable}. bitMask = {bitMask}", errorCode, LogLevel.CMD));
             }
