@@ -473,5 +473,20 @@ namespace Tests
                 AppSetup.t = null;
             }
         }
+
+        // A drive's built-in DO enabled from code, on a fresh sheet: the enable changes, the drive's output mask stays.
+        [Fact]
+        public void DriverDoEnable_KeepsTheDrivesOutputMask()
+        {
+            Scan();
+            var ecat = WelredexSys.Devices.First(x => x.DeviceType == DevType.EtherCAT);
+            int err = 0, mask = 0;
+            bool on = false;
+            ElvaVia.EtherCAT.SafeNativeMethods.ecmSxDO_SetBitMask(ecat.ID, 0, false, 5, ref err);
+            new DoParameter_ECAT(new DevInfo_IO(ecat, 4, 0, Item.IoType.DO, 0, Item.AioMode.Volt), null).DriverDoEnable = EnableItem.Enable;
+            ElvaVia.EtherCAT.SafeNativeMethods.ecmSxDO_GetBitMask(ecat.ID, 0, ref on, ref mask, ref err);
+            Assert.True(on);
+            Assert.Equal(5, mask);
+        }
     }
 }
