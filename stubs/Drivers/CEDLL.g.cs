@@ -261,6 +261,13 @@ namespace CEDLL
             return Api.Ret<int>(v_, e_, true);
         }
 
+        public static int cecnetDOOne_Put(int channel, int doState)
+        {
+            var a_ = new object[] { channel, doState };
+            var v_ = Api.Call(Bus, "cecnetDOOne_Put", a_, 0, 1, out int e_);
+            return Api.Ret<int>(v_, e_, true);
+        }
+
         public static int cecnetLocalAiCurrent_Get(int deviceID, int channel, ref double aiValue)
         {
             var a_ = new object[] { deviceID, channel, aiValue };

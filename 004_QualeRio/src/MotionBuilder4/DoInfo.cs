@@ -172,8 +172,8 @@ namespace MotionBuilder4
                             ucLogView.sLog.Add(this.name, "COMILX_DO_PutOne", string.Format("channel = {0}. state = {1}", this.channel, value ? 1 : 0), this.errorCode);
                             break;
                         case d.DevType.ceCM01A:
-                            this.errorCode = CEDLL.SafeNativeMethods.cedioOne_Put(this.channel, value ? 1 : 0);
-                            ucLogView.sLog.Add(this.name, "cedioOne_Put", string.Format("channel = {0}. state = {1}", this.channel, value ? 1 : 0), this.errorCode);
+                            this.errorCode = CEDLL.SafeNativeMethods.cecnetDOOne_Put(this.channel, value ? 1 : 0);
+                            ucLogView.sLog.Add(this.name, "cecnetDOOne_Put", string.Format("channel = {0}. state = {1}", this.channel, value ? 1 : 0), this.errorCode);
                             break;
                         case d.DevType.CNet:
                             this.errorCode = CNet.SafeNativeMethods.cmnDoPutOne(this.channel, value ? 1 : 0);
