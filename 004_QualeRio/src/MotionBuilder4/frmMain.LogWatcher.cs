@@ -71,9 +71,6 @@ static bool IsEthernetIpDevice(DeviceInfo x) { return x.deviceType == d.DevType.
             this.Path = System.IO.Path.GetDirectoryName(fileName);
             this.NotifyFilter = System.IO.NotifyFilters.Size | System.IO.NotifyFilters.LastWrite;
             this.Filter = System.IO.Path.GetFileName(fileName);
-            // Events are enabled before Stream is opened, so a change in that window reaches
-            // OnChanged while Reader is still null.
-            this.EnableRaisingEvents = true;
 
             this.Changed += new System.IO.FileSystemEventHandler(OnChanged);
 
@@ -84,6 +81,8 @@ static bool IsEthernetIpDevice(DeviceInfo x) { return x.deviceType == d.DevType.
             // Seek to the end so the first Changed event reports only lines written after the
             // watcher was created, not the existing contents.
             this.Stream.Position = this.Stream.Length;
+            // Events are enabled only now, so OnChanged never runs before Reader is open.
+            this.EnableRaisingEvents = true;
         }
 
         /// <summary>
