@@ -63,8 +63,6 @@ namespace QualeRio.AddMonitor
             // can raise several events.
             NotifyFilter = NotifyFilters.Size | NotifyFilters.LastWrite;
             Filter = System.IO.Path.GetFileName(fileName);
-            // Events start flowing from here, before the stream below is opened.
-            EnableRaisingEvents = true;
 
             Changed += OnChanged;
 
@@ -76,6 +74,8 @@ namespace QualeRio.AddMonitor
             // Starting at the end means only text written after construction is reported, not the
             // existing contents.
             Stream.Position = Stream.Length;
+            // Events start flowing from here, once the reader above is open.
+            EnableRaisingEvents = true;
         }
 
         public void ClearStreamPosition()
