@@ -465,10 +465,13 @@ namespace QualeRio
                     ProjectManager.LoadFromXml(filePath, fileType, false);
                     if (ElvaVia.WelredexSys.Devices.Count > 0) ElvaVia.WelredexSys.Device = ElvaVia.WelredexSys.Devices[0];
                 }
+            }
+            catch (Exception ex) { Log.Add(new LogInfo("Main", "rbBtnLoad_Click", ex)); }
+            finally
+            {
                 ElvaVia.AppState.IsLoading = false;
                 pauseEvent.Set();
             }
-            catch (Exception ex) { Log.Add(new LogInfo("Main", "rbBtnLoad_Click", ex)); }
 
         }
         private void rbBtnFwReset_Click(object sender, EventArgs e)
