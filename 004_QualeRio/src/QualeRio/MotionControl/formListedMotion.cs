@@ -821,7 +821,7 @@ namespace QualeRio.MotionControl
                         case "IxArcPTo":
                             ixMapIndex = Convert.ToInt32(lvwItem.Items[i].SubItems[2].Text);
                             isBlocking = lvwItem.Items[i].SubItems[8].Text.Equals(EnableItem.Enable.ToString()) ? 1 : 0;
-                            WelredexSys.Motion.IxArcP(ixMapIndex,
+                            WelredexSys.Motion.IxArcPTo(ixMapIndex,
                                 Convert.ToDouble(lvwItem.Items[i].SubItems[3].Text),
                                 Convert.ToDouble(lvwItem.Items[i].SubItems[4].Text),
                                 Convert.ToDouble(lvwItem.Items[i].SubItems[5].Text),
