@@ -2389,7 +2389,7 @@ namespace MotionBuilder4
                         case "IxArcPTo":
                             ixMapIndex = Convert.ToInt32(lvwItem.Items[j].SubItems[2].Text);
                             isBlocking = lvwItem.Items[j].SubItems[8].Text == Item.enable[(int)d.EnableMode.enable] ? 1 : 0;
-                            Device.CurrentMotion.IxArcP(ixMapIndex,
+                            Device.CurrentMotion.IxArcPTo(ixMapIndex,
                                                         Convert.ToDouble(lvwItem.Items[j].SubItems[3].Text), // xCent
                                                         Convert.ToDouble(lvwItem.Items[j].SubItems[4].Text), // yCent
                                                         Convert.ToDouble(lvwItem.Items[j].SubItems[5].Text), // xEnd
