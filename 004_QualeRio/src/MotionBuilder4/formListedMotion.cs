@@ -1413,23 +1413,23 @@ namespace MotionBuilder4
                             case d.DevType.MLink2:
                             case d.DevType.MLink3:
                             case d.DevType.SSCNET3:
-                                // The same Pulse-editor fields are blanked on failure here as in
+                                // The failing field of the NEMO editor is blanked here, as in
                                 // the Pulse branch.
                                 if (!double.TryParse(sxSetSpeed_NEMO.WorkSpeed.ToString(), out temp))
                                 {
-                                    sxSetSpeed_Pulse.WorkSpeed = "";
+                                    sxSetSpeed_NEMO.WorkSpeed = "";
                                     pgItem.Refresh();
                                     return;
                                 }
                                 if (!double.TryParse(sxSetSpeed_NEMO.Accel.ToString(), out temp))
                                 {
-                                    sxSetSpeed_Pulse.Accel = "";
+                                    sxSetSpeed_NEMO.Accel = "";
                                     pgItem.Refresh();
                                     return;
                                 }
                                 if (!double.TryParse(sxSetSpeed_NEMO.Decel.ToString(), out temp))
                                 {
-                                    sxSetSpeed_Pulse.Decel = "";
+                                    sxSetSpeed_NEMO.Decel = "";
                                     pgItem.Refresh();
                                     return;
                                 }
@@ -1461,19 +1461,19 @@ namespace MotionBuilder4
                             case d.DevType.EtherCAT:
                                 if (!double.TryParse(sxSetSpeed_NEMO.WorkSpeed.ToString(), out temp))
                                 {
-                                    sxSetSpeed_Pulse.WorkSpeed = "";
+                                    sxSetSpeed_NEMO.WorkSpeed = "";
                                     pgItem.Refresh();
                                     return;
                                 }
                                 if (!double.TryParse(sxSetSpeed_NEMO.Accel.ToString(), out temp))
                                 {
-                                    sxSetSpeed_Pulse.Accel = "";
+                                    sxSetSpeed_NEMO.Accel = "";
                                     pgItem.Refresh();
                                     return;
                                 }
                                 if (!double.TryParse(sxSetSpeed_NEMO.Decel.ToString(), out temp))
                                 {
-                                    sxSetSpeed_Pulse.Decel = "";
+                                    sxSetSpeed_NEMO.Decel = "";
                                     pgItem.Refresh();
                                     return;
                                 }
