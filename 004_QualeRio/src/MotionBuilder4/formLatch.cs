@@ -569,7 +569,6 @@ namespace MotionBuilder4
                     {
                         if (latchAxis == latchAxisList[i])
                         {
-                            latchAxis = i;
                             isFind = true;
                             break;
                         }
@@ -628,8 +627,8 @@ namespace MotionBuilder4
 
                     // The mode sent is the position of the chosen text in Item.latchMode.
                     ltcMode = f.ArrayFind(Item.latchMode, latch_Dx.LtcMode);
-                    errorCode = WelredexDx.SafeNativeMethods.DX_LtcSetMode(hDevice, latchAxis, ltcMode);
-                    ucLogView.sLog.Add(latchAxis.ToString(), "DX_LtcSetMode", string.Format("ltcMode = {0}", ltcMode), errorCode, 1);
+                    errorCode = WelredexDx.SafeNativeMethods.DX_LtcSetMode(hDevice, latchAxisList[latchAxis], ltcMode);
+                    ucLogView.sLog.Add(latchAxisList[latchAxis].ToString(), "DX_LtcSetMode", string.Format("ltcMode = {0}", ltcMode), errorCode, 1);
                     break;
                 default:
                     break;
