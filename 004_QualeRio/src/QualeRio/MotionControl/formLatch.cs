@@ -591,6 +591,7 @@ namespace QualeRio.MotionControl
                         break;
                     case DevType.EtherCAT:
                         v.runningState &= ~d.RunningState.LATCH;
+                        v.isRun &= ~d.RunningState.LATCH;
 
                         for (int i = 0; i < 2; i++)
                         {
