@@ -341,6 +341,27 @@ namespace Tests
             Btn("rbBtnListMotion").PerformClick();
         }
 
+        // LIST (MLink2): an IxArcPTo row ends at its end position (absolute), so a second same row stays there.
+        [Fact]
+        public void List_IxArcPTo_EndsAtItsEndPosition()
+        {
+            Select(d.DevType.MLink2);
+            Device.CurrentMotion = Device.CurrentDevice.motionList[0];
+            Open("rbBtnListMotion");
+            var list = Window<formListedMotion>("ListedMotion");
+            var combo = Form.Get<ComboBox>(list, "cmbLmItemFunction");
+            foreach (var name in new[] { "IxMapAxes", "IxArcPTo", "IxArcPTo" })
+            {
+                combo.SelectedItem = combo.Items.Cast<object>().First(o => o.ToString() == name);
+                Form.Call(list, "btnRegister_Click");
+            }
+            Form.Call(list, "btnStart_Click");
+            Ends(Form.Get<System.ComponentModel.BackgroundWorker>(list, "worker"));
+            Reaches(BoardAxis("MLink2", 0, 0), 20000);
+            Reaches(BoardAxis("MLink2", 0, 1), 20000);
+            Btn("rbBtnListMotion").PerformClick();
+        }
+
         // MPR2X (EtherCAT): Start runs the registered path (relative points) and ends at its last point.
         [Fact]
         public void Mpr2X_StartEndsAtTheLastPoint()

@@ -110,6 +110,27 @@ namespace Tests
             finally { Close("rbBtnListMotion"); }
         }
 
+        // LIST: an IxArcPTo row ends at its end position (absolute), so a second same row stays there.
+        [Fact]
+        public void List_IxArcPTo_EndsAtItsEndPosition()
+        {
+            var f = OnPulse<formListedMotion>("rbBtnListMotion");
+            try
+            {
+                var cbx = Form.Get<ComboBox>(f, "cbxLmItemFunction");
+                foreach (var item in new[] { "IxMapAxes", "IxArcPTo", "IxArcPTo" })
+                {
+                    cbx.SelectedIndex = cbx.Items.Cast<object>().ToList().FindIndex(x => x.ToString() == item);
+                    Push(f, "btnRegister");
+                }
+                Push(f, "btnStart");
+                Wait();
+                Assert.Equal(new[] { 20000.0, 20000.0 }, new[] { At(0), At(1) });
+                Pump(() => Form.Get<System.ComponentModel.BackgroundWorker>(f, "worker").IsBusy == false);
+            }
+            finally { Close("rbBtnListMotion"); }
+        }
+
         // CMP: the setup's axis, then three points; Start loads them into the board's compare table.
         [Fact]
         public void Cmp_LoadsItsCompareTableIntoTheBoard()
