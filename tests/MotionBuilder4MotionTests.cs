@@ -341,6 +341,24 @@ namespace Tests
             Btn("rbBtnListMotion").PerformClick();
         }
 
+        // LIST (MLink2): a speed pattern whose speed is not a number is not registered; its speed field is emptied.
+        [Fact]
+        public void List_SpeedPatternWithAWrongSpeed_EmptiesTheField()
+        {
+            Select(d.DevType.MLink2);
+            Device.CurrentMotion = Device.CurrentDevice.motionList[0];
+            Open("rbBtnListMotion");
+            var list = Window<formListedMotion>("ListedMotion");
+            var combo = Form.Get<ComboBox>(list, "cmbLmItemFunction");
+            combo.SelectedItem = combo.Items.Cast<object>().First(o => o.ToString() == "SxSetSpeedPattern");
+            var item = Form.Get<object>(list, "sxSetSpeed_NEMO");
+            Form.Set(item, "WorkSpeed", "fast");
+            Form.Call(list, "btnRegister_Click");
+            Assert.Empty(Form.Get<ListView>(list, "lvwItem").Items);
+            Assert.Equal("", Form.Get<string>(item, "WorkSpeed"));
+            Btn("rbBtnListMotion").PerformClick();
+        }
+
         // LIST (MLink2): an IxArcPTo row ends at its end position (absolute), so a second same row stays there.
         [Fact]
         public void List_IxArcPTo_EndsAtItsEndPosition()
