@@ -108,6 +108,26 @@ namespace Tests
             finally { Btn("rbBtnLatch").PerformClick(); }
         }
 
+        // Setup pressed again for an axis already in the latch list writes its logic to that axis, not to the one at its list position.
+        [Fact]
+        public void Latch_SetupAgain_WritesTheListedAxis()
+        {
+            Pulse();
+            Btn("rbBtnLatch").PerformClick();
+            var latch = Window<formLatch>("Latch");
+            try
+            {
+                object setup = Form.Get<object>(latch, "latch_Pulse");
+                Form.Set(setup, "AxisNumber", Item.axisNumber[1]);
+                MotionBoard.Sim.Read().Axes[0].Mio.TryGetValue(11, out int axis0);
+                foreach (int logic in new[] { 0, 1 }) { Form.Set(setup, "Logic", Item.logic[logic]); Form.Call(latch, "btnSetup_Click"); }
+                Assert.Equal(1, MotionBoard.Sim.Read().Axes[1].Mio[11]);
+                MotionBoard.Sim.Read().Axes[0].Mio.TryGetValue(11, out int after);
+                Assert.Equal(axis0, after);
+            }
+            finally { Btn("rbBtnLatch").PerformClick(); }
+        }
+
         // CMP hands the points registered for an axis to the board's compare queue, which keeps them all.
         [Fact]
         public void Cmp_OnThePulseBoard_QueuesItsTable()
