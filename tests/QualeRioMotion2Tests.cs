@@ -173,6 +173,25 @@ namespace Tests
             finally { File.Delete(Path.Combine(MotionBoard.Sim.Dir, "inputs.txt")); Close("rbBtnLatch"); }
         }
 
+        // Touch probe (EtherCAT): Stop ends the polling that Start began.
+        [Fact]
+        public void Latch_OnEtherCAT_StopEndsThePolling()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var f = Open<formLatch>("rbBtnLatch");
+            try
+            {
+                Push(f, "btnStart");
+                Pump(() => v.runningState.HasFlag(QualeRio.d.RunningState.LATCH));
+                Push(f, "btnStop");
+                Wait();
+                Assert.False(v.isRun.HasFlag(QualeRio.d.RunningState.LATCH));
+                Assert.False(v.runningState.HasFlag(QualeRio.d.RunningState.LATCH));
+            }
+            finally { Close("rbBtnLatch"); }
+        }
+
         // DR: the distance typed in Rel mode is what the external-switch move goes.
         [Fact]
         public void Dr_MovesTheDistanceTyped()
