@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 
 namespace QualeRio
@@ -31,6 +34,39 @@ namespace QualeRio
                 stream.Seek(0, SeekOrigin.Begin);
                 return (T)formatter.Deserialize(stream);
             }
+        }
+    }
+
+    /// <summary>
+    /// Lets a BinaryFormatter read back only the types a saved file holds: the types given, and over and over the types of
+    /// their serialized fields (base classes' too), generic arguments and array elements. Any other type named in the file
+    /// stops the read before it is built.
+    /// </summary>
+    public class SavedTypesBinder : SerializationBinder
+    {
+        readonly HashSet<Type> types = new HashSet<Type>();
+
+        public SavedTypesBinder(params Type[] fileTypes)
+        {
+            foreach (Type type in fileTypes) Add(type);
+        }
+
+        void Add(Type type)
+        {
+            if (type == null || !types.Add(type) || !type.IsSerializable) return;
+            Add(type.BaseType);
+            Add(type.GetElementType());
+            foreach (Type arg in type.GetGenericArguments()) Add(arg);
+            foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                if (!field.IsNotSerialized) Add(field.FieldType);
+        }
+
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            Type type = Type.GetType(string.Format("{0}, {1}", typeName, assemblyName));
+            if (type == null || !types.Contains(type))
+                throw new SerializationException(string.Format("{0} is not a type of this file", typeName));
+            return type;
         }
     }
 }

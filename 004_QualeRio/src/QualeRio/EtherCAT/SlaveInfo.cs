@@ -204,6 +204,9 @@ namespace QualeRio.EtherCAT
             {                
                 CPF cpf = new CPF();
                 BinaryFormatter bf = new BinaryFormatter();
+                // the file's types; the dictionaries write their pairs and key comparer, the slave images are Bitmaps
+                bf.Binder = new SavedTypesBinder(typeof(CPF), typeof(KeyValuePair<int, List<SlaveInfo>>), typeof(KeyValuePair<int, string>),
+                    EqualityComparer<int>.Default.GetType(), typeof(System.Drawing.Bitmap));
                 using (FileStream progConfig = new FileStream(filePath, FileMode.Open))
                 {
                     cpf = (CPF)bf.Deserialize(progConfig);
