@@ -102,6 +102,29 @@ namespace Tests
             finally { ConfigRestore(kept); }
         }
 
+        // The configuration file (as Save writes it) reads back with the slaves it holds; a file holding another type is refused
+        // by that type, not read and then failed on the cast.
+        [Fact]
+        public void ConfigFile_ReadsBackItsSlaves_AndRefusesAnotherType()
+        {
+            OpenConfigOfTheNetwork();
+            Close("rbBtnConfig");
+            var slaves = QualeRio.LazySingleTone<SlaveManager>.t;
+            string path = Path.Combine(Path.GetTempPath(), "config-" + Guid.NewGuid().ToString("N") + ".cpf");
+            try
+            {
+                slaves.Serialize(path);
+                var read = new Dictionary<int, List<SlaveInfo>>();
+                Assert.True(slaves.Deserialize(path, ref read));
+                Assert.NotEmpty(read[0]);
+                Assert.Equal(slaves[0].Select(x => x.NodeName), read[0].Select(x => x.NodeName));
+                using (var fs = File.Create(path)) new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(fs, new Version(1, 0));
+                var log = Logged(() => Assert.False(slaves.Deserialize(path, ref read)));
+                Assert.Contains(log, l => l.title == "Deserialize" && l.errorString != null && l.errorString.Contains("System.Version"));
+            }
+            finally { File.Delete(path); }
+        }
+
         // Net Info after a Download (the configurator opened again): the network's configuration as the master keeps it and each
         // slave's PDO entries; a second Download with a slave's address changed gives the master (and the slave) the new address.
         [Fact]
