@@ -1640,6 +1640,7 @@ namespace QualeRio.Scripter
             string path = string.Format(@"{0}\WorkData\ProjectTest.ttt", Application.StartupPath);
 
             BinaryFormatter formatter = new BinaryFormatter();
+            formatter.Binder = new SavedTypesBinder(typeof(List<formEditor>));
             using (FileStream fs = new FileStream(path, FileMode.Open))
             {
                 TbList = (List<formEditor>)formatter.Deserialize(fs);

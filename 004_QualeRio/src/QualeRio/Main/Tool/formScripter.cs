@@ -420,6 +420,7 @@ namespace QualeRio.Main.Tool
         GProject LoadProject_G(string filePath)
         {
             var bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            bf.Binder = new SavedTypesBinder(typeof(GProject));
             using (FileStream fs = new FileStream(filePath, FileMode.Open))
             {
                 var project = (GProject)bf.Deserialize(fs);
@@ -1310,6 +1311,7 @@ namespace QualeRio.Main.Tool
         {
             string path = string.Format(@"{0}\WorkData\ProjectTest.ttt", Application.StartupPath);
             var bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            bf.Binder = new SavedTypesBinder(typeof(List<formEditor>));
             using (FileStream fs = new FileStream(path, FileMode.Open))
             {
                 TbList = (List<formEditor>) bf.Deserialize(fs);
