@@ -732,7 +732,7 @@ namespace QualeRio.Scripter
         /// <summary>
         /// With a project, a project folder with no top-level files is skipped. Otherwise the build
         /// follows the project type. Without a project, the active file is saved first and only a
-        /// .G file is built.
+        /// .G file is built: the project of its folder is opened (as Open does) and the file added.
         /// </summary>
         public void Compile()
         {
@@ -760,6 +760,9 @@ namespace QualeRio.Scripter
 
                 if (fi.Extension.EqualsEx(".G"))
                 {
+                    MakeGCodeProject(fi.DirectoryName);
+                    if (!project.fileInfoList.Exists(x => x.filePath.Equals(filePath)))
+                        project.fileInfoList.Add(new GFileInfo(filePath, true));
                     Build_GCode();
                     project.ProjectType = ElvaVia.Enums.ProjectType.G;
                 }
