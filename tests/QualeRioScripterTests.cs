@@ -95,6 +95,23 @@ namespace Tests
             Btn("rbBtnScripter").PerformClick();
         }
 
+        // Compile with no project open builds the active .g file (opened on its own), in the project of its folder.
+        [Fact]
+        public void Scripter_CompileOfAGFileWithNoProject_BuildsIt()
+        {
+            var s = OpenScripter();
+            s.ClearGCodeProject();
+            string dir = Path.Combine(Path.GetTempPath(), "scripter-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string file = Path.Combine(dir, "loose.g");
+            File.WriteAllText(file, "G0 X0 Y0\nG1 X20 Y0 F100\n");
+            s.NewEditorForm(file);
+            SBtn(s, "rbBtnCompile").PerformClick();
+            Assert.Contains("Compile Success", Output(s));
+            Assert.Equal(2, s.project.motionBlockList.Count);
+            Btn("rbBtnScripter").PerformClick();
+        }
+
         // Convert, offered for a G-code file whose name holds "dxf", leaves that file and its text as they were.
         [Fact]
         public void Scripter_ConvertOfAGFileNamedWithDxf_KeepsItsText()
