@@ -426,10 +426,10 @@ namespace MotionBuilder4
                 {
                     for (int i = 0; i < 6; i++)
                     {
+                        Thread.Sleep(100);
+
                         if (isMouseUp)
                             return;
-
-                        Thread.Sleep(100);
                     }
 
                     // Set before validation so that the MouseUp arriving after a long press

@@ -451,9 +451,9 @@ namespace QualeRio.MotionControl
                 int speedMode = cbxSpeedMode.SelectedIndex;
                 for(int i=0 ;i<6 ; i++)
                 {
-                    if (isMouseUp) return;
-
                     await Task.Delay(100);
+
+                    if (isMouseUp) return;
                 }
 
                 ChangeSpeedAll(speedMode);
