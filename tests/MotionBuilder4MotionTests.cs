@@ -45,6 +45,26 @@ namespace Tests
             Reaches(BoardAxis("MLink2", 0, 1), 1500);
         }
 
+        // A press of SxSetSpeed's Setup let go just before the long-press time (600 ms) sets the current axis's speed only.
+        [Fact]
+        public void SxSetSpeed_ShortPressSetsTheCurrentAxisOnly()
+        {
+            Select(d.DevType.MLink2);
+            Device.CurrentMotion = Device.CurrentDevice.motionList[0];
+            Axis.CurrentAxis = Device.CurrentMotion[0];
+            Open("rbBtnSxSetSpeed");
+            var sx = Window<formSxSetSpeed>("SxSetSpeed");
+            double other = Device.CurrentMotion[1].axisSpeed[0];
+            sx.edtSpeed[0].Text = (other + 1000).ToString();
+            var e = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+            Form.Call(sx, "btnSetup_MouseDown", e);
+            Thread.Sleep(550);
+            Form.Call(sx, "btnSetup_MouseUp", e);
+            for (var t = DateTime.Now.AddMilliseconds(300); DateTime.Now < t;) { Form.DoEvents(); Thread.Sleep(5); }
+            Assert.Equal(other + 1000, Device.CurrentMotion[0].axisSpeed[0]);
+            Assert.Equal(other, Device.CurrentMotion[1].axisSpeed[0]);
+        }
+
         // IxLine moves the axes picked in the axis list (a second click on the current axis picks it) together, each to
         // the absolute position typed while it was current.
         [Fact]

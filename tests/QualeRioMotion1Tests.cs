@@ -175,6 +175,34 @@ namespace Tests
             finally { CloseScreens(); }
         }
 
+        // A press of Setup let go just before the long-press time (600 ms) writes the speed to the current axis only.
+        [Fact]
+        public void SxSpeed_ShortPressWritesTheCurrentAxisOnly()
+        {
+            var ui = System.Threading.SynchronizationContext.Current;
+            try
+            {
+                var sx = OpenOn<formSxSetSpeed>(DevType.PCI_Pulse, "rbBtnSxSetSpeed");
+                string board = MotionBoard.Sim.Read().Axes[0].WorkSpeed.ToString();
+                Pump(() => sx.tbxWorkSpeed.Text == board);
+                double other = MotionBoard.Sim.Read().Axes[1].WorkSpeed;
+                sx.tbxWorkSpeed.Text = (other + 1000).ToString();
+                Action<string> mouse = m => typeof(Control).GetMethod(m, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sx.btnSetup, new object[] { Left });
+                // the press's wait goes on off this thread, on time, while the test sleeps through it (three presses)
+                System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+                for (int i = 0; i < 3; i++)
+                {
+                    mouse("OnMouseDown");
+                    System.Threading.Thread.Sleep(550);
+                    mouse("OnMouseUp");
+                    for (var t = DateTime.Now.AddMilliseconds(300); DateTime.Now < t;) { Form.DoEvents(); System.Threading.Thread.Sleep(5); }
+                    Assert.Equal(other + 1000, MotionBoard.Sim.Read().Axes[0].WorkSpeed);
+                    Assert.Equal(other, MotionBoard.Sim.Read().Axes[1].WorkSpeed);
+                }
+            }
+            finally { System.Threading.SynchronizationContext.SetSynchronizationContext(ui); CloseScreens(); }
+        }
+
         // Single moves the current axis: Rel by Distance 1 (+), Abs to Position 0 (-).
         [Fact]
         public void Single_MovesTheCurrentAxisRelativeAndAbsolute()
