@@ -63,7 +63,7 @@ namespace QualeRio.MotionControl
         /// EtherCAT 기반 Setup 변수
         /// </summary>
         private IntPtr obj = IntPtr.Zero;
-        private Int32 coordinateType = 0;
+        private Int32 coordinateType = (int)Item.CoordinateType.Relative;
         private EnableItem isReverse = EnableItem.Disable;
         private Item.JerkSmoothingType jerkSmoothingType = Item.JerkSmoothingType.Disable;
         private double decelTime = 300, lowVelRatio = 0.4, duration = 5, jsThreshHold = 1e+7;
@@ -241,7 +241,7 @@ namespace QualeRio.MotionControl
                 // These resets match the field initial values, so each return to INIT starts from
                 // the same setup defaults.
                 outCountPerPoint = 10;
-                coordinateType = 0;
+                coordinateType = (int)Item.CoordinateType.Relative;
                 jerkSmoothingType = Item.JerkSmoothingType.Disable;
                 isReverse = EnableItem.Disable;
                 decelTime = 300; lowVelRatio = 0.4; duration = 5; jsThreshHold = 1e+7;
@@ -500,10 +500,10 @@ namespace QualeRio.MotionControl
                     isError = errorCode != 0;
 
                     // Each build creates a new spline object in the cleared pool; obj keeps it for
-                    // Setup, Start, and the reads in Mode_Setup. coordinateType 1 selects absolute
-                    // mode, though the log text always says false.
+                    // Setup, Start, and the reads in Mode_Setup. Only the Absolute coordinate type
+                    // selects absolute mode, though the log text always says false.
                     obj = ElvaVia.EtherCAT.SafeNativeMethods.ecmIxCfg_Spline_AddNewObj(WelredexSys.Motion.ID, ixIndex, (uint)itemCount,
-                                                                               coordinateType == 1, ref errorCode);
+                                                                               coordinateType == (int)Item.CoordinateType.Absolute, ref errorCode);
                     Log.Add(new LogInfo(Text, "ecmIxCfg_Spline_AddNewObj", string.Format("netID = {0}. numRefPoint = {1}. isAbsPosMode = false" , 
                                         WelredexSys.Motion.ID, itemCount),
                                         errorCode, LogLevel.CMD));
@@ -736,13 +736,7 @@ namespace QualeRio.MotionControl
                 // Labels with leading tabs match the DisplayName values in SplineSetup_ECAT; the
                 // tabs place those items first in the property grid order.
                 case "\t\tCoordinateType":
-                    if (!int.TryParse(data, out coordinateType))
-                    {
-                        // An unparsable coordinate type falls back to 1, which is absolute mode in
-                        // PointBuild, not the 0 used at init.
-                        coordinateType = 1;
-                        splineSetup_ECAT.CoordinateType = (Item.CoordinateType)coordinateType;
-                    }
+                    coordinateType = data.ToEnumInt<Item.CoordinateType>();
                     break;
 
                 case "\t\tIsReverse":
