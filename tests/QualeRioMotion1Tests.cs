@@ -547,6 +547,37 @@ namespace Tests
             finally { CloseScreens(); }
         }
 
+        // The coordinate type picked in the grid is the one the spline is built in: Relative ends from where the axes stood,
+        // Absolute at the point itself.
+        [Fact]
+        public void Spline_OnEtherCAT_BuildsInTheCoordinateTypePicked()
+        {
+            try
+            {
+                foreach (var type in new[] { Item.CoordinateType.Relative, Item.CoordinateType.Absolute })
+                {
+                    var f = OpenOn<formIxSpline>(DevType.EtherCAT, "rbBtnIxSpline");
+                    foreach (var a in EcatAxes()) a.SetCommand(1000);
+                    Form.Call(f, "pgItem_PropertyValueChanged", new PropertyValueChangedEventArgs(new Row("\t\tCoordinateType", type), null));
+                    Press(Ctl(f, "btnRegister"));
+                    var props = Form.Get<List<CustomProperty>>(f, "customPropertyList");
+                    foreach (var pt in new[] { new[] { 100, 50 }, new[] { 300, 100 } })
+                    {
+                        props[0].Value = pt[0].ToString(); props[1].Value = pt[1].ToString();
+                        Press(Ctl(f, "btnRegister"));
+                    }
+                    var start = Ctl(f, "btnStart");
+                    Press(Ctl(f, "btnFunc1"));
+                    Pump(() => start.Enabled);
+                    Press(start); Pump(() => !v.runningState.HasFlag(QualeRio.d.RunningState.SPLINE)); Form.DoEvents();
+                    double from = type == Item.CoordinateType.Relative ? 1000 : 0;
+                    Assert.Equal(new double[] { from + 300, from + 100 }, EcatAxes().Take(2).Select(a => a.Command));
+                    CloseScreens();
+                }
+            }
+            finally { CloseScreens(); }
+        }
+
         // PT on the EtherCAT network: each point registered is queued with its time after the one before; the run completes
         // at the last point.
         [Fact]
