@@ -52,17 +52,31 @@ namespace Tests
             Select(d.DevType.MLink2);
             Device.CurrentMotion = Device.CurrentDevice.motionList[0];
             Axis.CurrentAxis = Device.CurrentMotion[0];
-            Open("rbBtnSxSetSpeed");
-            var sx = Window<formSxSetSpeed>("SxSetSpeed");
-            double other = Device.CurrentMotion[1].axisSpeed[0];
-            sx.edtSpeed[0].Text = (other + 1000).ToString();
-            var e = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
-            Form.Call(sx, "btnSetup_MouseDown", e);
-            Thread.Sleep(550);
-            Form.Call(sx, "btnSetup_MouseUp", e);
-            for (var t = DateTime.Now.AddMilliseconds(300); DateTime.Now < t;) { Form.DoEvents(); Thread.Sleep(5); }
-            Assert.Equal(other + 1000, Device.CurrentMotion[0].axisSpeed[0]);
-            Assert.Equal(other, Device.CurrentMotion[1].axisSpeed[0]);
+            var speeds = Device.CurrentMotion[0].axisSpeed.ToArray();
+            var appSpeeds = Device.CurrentMotion[0].appSpeed.ToArray();
+            var board = BoardAxis("MLink2", 0, 0);
+            var profile = new[] { board.Vel, board.Acc, board.Dec };
+            try
+            {
+                Open("rbBtnSxSetSpeed");
+                var sx = Window<formSxSetSpeed>("SxSetSpeed");
+                double other = Device.CurrentMotion[1].axisSpeed[0];
+                sx.edtSpeed[0].Text = (other + 1000).ToString();
+                var e = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+                Form.Call(sx, "btnSetup_MouseDown", e);
+                Thread.Sleep(550);
+                Form.Call(sx, "btnSetup_MouseUp", e);
+                for (var t = DateTime.Now.AddMilliseconds(300); DateTime.Now < t;) { Form.DoEvents(); Thread.Sleep(5); }
+                Assert.Equal(other + 1000, Device.CurrentMotion[0].axisSpeed[0]);
+                Assert.Equal(other, Device.CurrentMotion[1].axisSpeed[0]);
+            }
+            finally
+            {
+                // the next tests move this axis at the speed it had
+                speeds.CopyTo(Device.CurrentMotion[0].axisSpeed, 0);
+                appSpeeds.CopyTo(Device.CurrentMotion[0].appSpeed, 0);
+                board.Vel = profile[0]; board.Acc = profile[1]; board.Dec = profile[2];
+            }
         }
 
         // IxLine moves the axes picked in the axis list (a second click on the current axis picks it) together, each to
