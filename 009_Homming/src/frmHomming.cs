@@ -724,7 +724,7 @@ namespace Homming
 			for (nAxis = 0; nAxis <= nDev - 1; nAxis++)
 			{
 				// Str leaves a leading space for the sign, so 3 becomes " 3", and LTrim turns that
-				// into "Axis3". One entry is added per loaded device count nDev.
+				// into "Axis3". One entry is added per axis: cmmGnDeviceLoad returns the axis count in nDev.
 				cmbAxis.Items.Add("Axis" + Strings.LTrim(Conversion.Str(nAxis)));
 			}
 

@@ -341,8 +341,8 @@ namespace QualeRio.MotionControl
                 }
 
                 // Firing stops once the hardware compare count reaches the number of listed
-                // points. targetCount is set through BeginInvoke on the UI thread, so the first
-                // passes may read it before it is assigned. The bar is forced to its maximum
+                // points. targetCount is set by btnStart_Click (formBase_Adv) before the worker
+                // starts; the BeginInvoke above sets it again. The bar is forced to its maximum
                 // because ReportProgress only ever carried the raw count.
                 if (cmpStatus.CmpCnt >= targetCount) { pgbUpdate.BeginInvoke(new Action(() => { pgbUpdate.Value = (pgbUpdate.Maximum); })); isRun = false; break; }
 
