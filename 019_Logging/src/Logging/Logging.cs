@@ -18,6 +18,7 @@ namespace Logging
         /// It starts true while no move thread runs. The UI writes it and the worker reads it.
         /// </summary>
         bool g_bThreadStop = true;
+        Thread g_thMove = null; // the current run's worker; an older one leaves at its next loop check
         int g_nDir = 0; // 0 Negative Dir, 1 Positive Dir
         int g_nAxis = 0;
         int g_nSpeedMode = 0; // 0 Constant, 1 TRAPEZOIDAL, 2 S-CURVE
@@ -653,7 +654,7 @@ namespace Logging
 
             // A new Thread is a foreground thread by default, so the process stays alive until
             // this loop sees the stop flag.
-            Thread th = new Thread(ThSxMove);
+            Thread th = g_thMove = new Thread(ThSxMove);
             th.Start();
         }
 
@@ -677,7 +678,7 @@ namespace Logging
 
             g_nRunCount = 0;
 
-            Thread th = new Thread(ThSxMove);
+            Thread th = g_thMove = new Thread(ThSxMove);
             th.Start();
         }
 
@@ -690,7 +691,7 @@ namespace Logging
 
             // Each pass moves g_fDist with a sign that flips on odd run counts, so with 10000 and
             // positive direction the commands are +10000, -10000, +10000 and so on.
-            while (!g_bThreadStop)
+            while (!g_bThreadStop && g_thMove == Thread.CurrentThread)
             {
                 // 양방향 이송값 계산
                 cmd_pos = g_fDist * (g_nDir == 1 ? 1 : -1);
@@ -709,7 +710,8 @@ namespace Logging
                 Thread.Sleep(g_uIntv);
 
                 // 히스토리 보여줄 라인 수 증가 (화면에 오래 보지는 못 함)
-                g_nRunCount++;
+                if (g_thMove == Thread.CurrentThread)
+                    g_nRunCount++;
 
                 // 파일로 로깅
                 if (this.chkFileLogging.Checked)
