@@ -72,6 +72,22 @@ namespace Tests
         }
 
         [Fact]
+        public void StopThenMoveAgain_WhileTheOldRunSleeps_OnlyTheNewRunMovesBackAndForth()
+        {
+            Form.Get<TextBox>(f, "txtWork").Text = "1000000";
+            Form.Get<TextBox>(f, "txtIntv").Text = "100";
+            Form.Call(f, "btnMoveP_Click");
+            System.Threading.Thread.Sleep(40);
+            Form.Call(f, "btnStop_Click");
+            Form.Call(f, "btnMoveN_Click");
+            for (int i = 0; i < 400 && Form.Get<int>(f, "g_nRunCount") < 4; i++) System.Threading.Thread.Sleep(5);
+            Form.Call(f, "btnStop_Click");
+            System.Threading.Thread.Sleep(300);
+            int runs = Form.Get<int>(f, "g_nRunCount");
+            Assert.Equal(runs % 2 == 1 ? 0 : 10000, Pos(0));
+        }
+
+        [Fact]
         public void Move_OnABusyAxis_LogsTheDriverErrorText()
         {
             Form.Get<CheckBox>(f, "chkRepeat").Checked = false;
