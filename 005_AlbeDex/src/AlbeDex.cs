@@ -192,12 +192,13 @@ namespace AlbeDex
         private void btnStop_Click(object sender, EventArgs e)
         {
             // Sets the flag first so the demo thread stops queuing moves. The list motion is then
-            // aborted and an emergency stop is issued, but only X_AXIS gets the emergency stop.
+            // aborted and both axes get an emergency stop.
             g_bDemoStop = true;
             Shared.CMDLL.cmmLmAbortMotion(LMIDX0);
 
             //현재구동중지
             Shared.CMDLL.cmmSxStopEmg(X_AXIS);
+            Shared.CMDLL.cmmSxStopEmg(Y_AXIS);
 
             // 이동작
             btnGoHome.Enabled = true;
@@ -1145,6 +1146,7 @@ namespace AlbeDex
 
             //현재구동중지
             Shared.CMDLL.cmmSxStopEmg(X_AXIS);
+            Shared.CMDLL.cmmSxStopEmg(Y_AXIS);
 
             Shared.CMDLL.cmmGnDeviceUnload();
         }
