@@ -74,8 +74,8 @@ namespace IxArc
             // 모터 설정에 사용될 축들
             if (Conversions.ToDouble(AxisX) < Conversions.ToDouble(32))
             {
-                // Axes below 32 add 1 shifted by their index to lBitMask. The default axes 0 and 1
-                // give 1 + 2 = 3.
+                // Axes below 32 set the bit of their index in lBitMask. The default axes 0 and 1
+                // give 1 | 2 = 3.
                 Cmmsdk.cmmGnBitShift(1, Conversions.ToInteger(AxisX), ref nBitAxis);
                 lBitMask = nBitAxis;
             }
@@ -88,12 +88,12 @@ namespace IxArc
             if (Conversions.ToDouble(AxisY) < Conversions.ToDouble(32))
             {
                 Cmmsdk.cmmGnBitShift(1, Conversions.ToInteger(AxisY), ref nBitAxis);
-                lBitMask += nBitAxis;
+                lBitMask |= nBitAxis;
             }
             else
             {
                 Cmmsdk.cmmGnBitShift(1, Conversions.ToInteger(AxisY) - 32, ref nBitAxis);
-                nAxis += nBitAxis;
+                nAxis |= nBitAxis;
             }
 
             // IX 맵을 만든다
