@@ -338,7 +338,15 @@ namespace IxLinear
 			else lAxis32to63mask |= (1 << (nYAxis - 32));
 
 			// 선형보간 축 지정
+			// A failed map shows the error and moves nothing, so the axes of an earlier map are not
+			// moved in place of the selected ones.
 			if (CMDLL.cmmIxMapAxes(IX_MAP_IDX, lAxis0to31mask, lAxis32to63mask) == 0) m_bIsIxMapValid = true;
+			else
+			{
+				CMDLL.cmmErrShowLast(this.Handle);
+				btnGo.Enabled = true;
+				return;
+			}
 
 			// 보간 축 속도 패턴 지정
 			if (rdoVecSpdMode.Checked == true)

@@ -83,10 +83,17 @@ namespace IxLinear
 			}
 
 			// The flag is set only on success and is not cleared here, so Stop stays usable after
-			// any earlier successful map.
+			// any earlier successful map. A failed map shows the error and moves nothing, so the
+			// axes of an earlier map are not moved in place of the selected ones.
 			if (Cmmsdk.cmmIxMapAxes(IX_MAP_IDX, nMstList, nSlvList) == 0) // IX_MAP_IDX 0번째 Ix에 X, Y축을 맵핑합니다.
 			{
 				g_bIsIxMapValid = true;
+			}
+			else
+			{
+				Cmmsdk.cmmErrShowLast(Handle.ToInt32());
+				btnGo.Enabled = true;
+				return;
 			}
 
 			// Second argument 1 selects vector speed and 0 selects master speed. nSpdType is the
