@@ -99,9 +99,14 @@ namespace IxArc
             // IX 맵을 만든다
             if (Cmmsdk.cmmIxMapAxes(IX_MAP_IDX, Conversions.ToInteger(lBitMask), nAxis) == Cmmsdk.cmERR_NONE)
             {
-                // The map is rebuilt on every click. The result only sets this flag; the speed
-                // setup and the move below run either way.
+                // The map is rebuilt on every click. A failed map shows the error and moves
+                // nothing, so the axes of an earlier map are not moved in place of the selected ones.
                 g_bIsIxMapValid = true;
+            }
+            else
+            {
+                Cmmsdk.cmmErrShowLast(Handle.ToInt32());
+                return null;
             }
 
             // Speed ranges and initial speeds are set here, before MoveArc sets the patterns and
