@@ -113,7 +113,16 @@ namespace PositionCompare
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
+				EventHandler obj = lstVoluntary_DoubleClick;
+				if (_lstVoluntary != null)
+				{
+					_lstVoluntary.DoubleClick -= obj;
+				}
 				_lstVoluntary = value;
+				if (_lstVoluntary != null)
+				{
+					_lstVoluntary.DoubleClick += obj;
+				}
 			}
 		}
 
@@ -1549,9 +1558,9 @@ namespace PositionCompare
 
 		}
 
-		private void lstVoluntary_DoubleClick()
+		private void lstVoluntary_DoubleClick(System.Object eventSender, System.EventArgs eventArgs)
 		{
-			if (lstVoluntary.Items.Count > 0)
+			if (lstVoluntary.Items.Count > 0 && lstVoluntary.SelectedIndex >= 0)
 				lstVoluntary.Items.RemoveAt(lstVoluntary.SelectedIndex);
 		}
 
