@@ -103,6 +103,21 @@ namespace Tests
             Assert.False(Sim.IsLoaded);
         }
 
+        // The VB copy: a double-click on the list removes the selected item; with none selected it removes nothing.
+        [Fact]
+        public void VbCopy_DoubleClickOnList_RemovesSelectedItem()
+        {
+            Board.Fresh(4);
+            var v = Form.Open(new frmPositionCompare());
+            var dbl = typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            foreach (var p in new[] { "1000", "2500" }) { v.txtPosition.Text = p; Form.Call(v, "btnAddItem_Click"); }
+            dbl.Invoke(v.lstVoluntary, new object[] { System.EventArgs.Empty });
+            v.lstVoluntary.SelectedIndex = 0;
+            dbl.Invoke(v.lstVoluntary, new object[] { System.EventArgs.Empty });
+            Assert.Equal(new object[] { "2500" }, v.lstVoluntary.Items.Cast<object>());
+            v.Close();
+        }
+
         // The VB copy of the screen: a one-point Set CMP, and closing stops the moving axis.
         [Fact]
         public void VbCopy_SetCmpAndCloseStopsAxis()
