@@ -142,6 +142,21 @@ namespace Tests
             }
         }
 
+        // The same axis picked as X and Y maps that axis alone: no other axis is mapped, and the axes of the map
+        // before it are not moved again.
+        [Fact]
+        public void Move_SameAxisAsXAndY_MapsAndMovesNoOtherAxis()
+        {
+            using (F f = Open())
+            {
+                Assert.Equal(new[] { 2000.0, 2000 }, Move(f, "btnMoveP_Click", 0), new Near());
+                f.cmbAxisX.SelectedIndex = 3;
+                f.cmbAxisY.SelectedIndex = 3;
+                Assert.Equal(new[] { 2000.0, 2000 }, Move(f, "btnMoveP_Click", 0), new Near());
+                Assert.Equal(8, Sim.Read().Ix[0].Mask);
+            }
+        }
+
         class Near : System.Collections.Generic.IEqualityComparer<double>
         {
             public bool Equals(double a, double b) => System.Math.Abs(a - b) < 1e-6;
