@@ -157,6 +157,23 @@ namespace Tests
             }
         }
 
+        // A map the board refuses (axis 3 after the board was set up again with 2 axes) shows its error and moves
+        // nothing: the axes of the map left from before stay where they are.
+        [Fact]
+        public void Move_MapRefused_ShowsTheErrorAndMovesNoAxisOfTheEarlierMap()
+        {
+            using (F f = Open())
+            {
+                Board.Fresh(2);
+                int n = 0;
+                Cmm.GnDeviceLoad(0, ref n);
+                Cmm.IxMapAxes(0, 3, 0);
+                f.cmbAxisY.SelectedIndex = 3;
+                Assert.Equal(new[] { 0.0, 0 }, Move(f, "btnMoveP_Click", 0));
+                Assert.Contains(Sim.ErrorText(Sim.ERR_AXIS), Sim.LastShownError);
+            }
+        }
+
         class Near : System.Collections.Generic.IEqualityComparer<double>
         {
             public bool Equals(double a, double b) => System.Math.Abs(a - b) < 1e-6;

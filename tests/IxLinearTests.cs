@@ -98,6 +98,27 @@ namespace Tests
             Assert.True(f.btnGo.Enabled);
         }
 
+        // A map the board refuses (axis 3 after the board was set up again with 2 axes) shows its error and GO moves
+        // nothing: the axes of the map left from before stay where they are (the program and its C# copy).
+        [Fact]
+        public void Go_MapRefused_ShowsTheErrorAndMovesNoAxisOfTheEarlierMap()
+        {
+            foreach (var f in new System.Windows.Forms.Form[] { Open(), Form.Open(new IxLinear.IxLinear()) })
+            {
+                Form.Get<Timer>(f, f is frmIxLinear ? "Timer1" : "timer1").Stop();
+                Board.Fresh(2);
+                int n = 0;
+                Cmm.GnDeviceLoad(0, ref n);
+                Cmm.IxMapAxes(0, 3, 0);
+                Form.Get<ComboBox>(f, "cmbYAxis").SelectedIndex = 3;
+                Form.Call(f, "btnGo_Click");
+                Sim.FinishMotion();
+                Assert.Equal(new[] { 0.0, 0 }, new[] { Sim.CommandPosition(0), Sim.CommandPosition(1) });
+                Assert.Contains(Sim.ErrorText(Sim.ERR_AXIS), Sim.LastShownError);
+                Assert.True(Form.Get<Button>(f, "btnGo").Enabled);
+            }
+        }
+
         // The C# copy of the screen: GO maps the axes and moves them, STOP halts, Reset zeroes.
         [Fact]
         public void CSharpCopy_GoStopReset()
