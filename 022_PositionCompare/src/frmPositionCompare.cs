@@ -1413,9 +1413,8 @@ namespace PositionCompare
 					{
 						Interaction.MsgBox("Item list is now empty", MsgBoxStyle.OkOnly);
 						btnSetCmp.Enabled = true;
-						// This break leaves the switch only, so the closing message at the end of
-						// the method is still shown after this one.
-						break;
+						// Nothing was set, so the closing message at the end of the method is not shown.
+						return;
 					}
 
 					int nIndex = 0;
