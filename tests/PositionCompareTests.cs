@@ -118,6 +118,20 @@ namespace Tests
             v.Close();
         }
 
+        // The VB copy: Set CMP with an empty list shows only the empty-list message, not the one that says the trigger is set.
+        [Fact]
+        public void VbCopy_SetCmp_EmptyList_ShowsOnlyTheEmptyMessage()
+        {
+            Board.Fresh(4);
+            var v = Form.Open(new frmPositionCompare());
+            v.rdoVoluntaryPoint.PerformClick();
+            string text = null;
+            Assert.Equal(1, Form.Modal(() => Form.Call(v, "btnSetCmp_Click"), b => text = Form.BoxText(b)));
+            Assert.Equal("Item list is now empty", text);
+            Assert.True(v.btnSetCmp.Enabled);
+            v.Close();
+        }
+
         // The VB copy of the screen: a one-point Set CMP, and closing stops the moving axis.
         [Fact]
         public void VbCopy_SetCmpAndCloseStopsAxis()
