@@ -167,16 +167,16 @@ namespace QualeRio.Tool
                             if (uint.TryParse(value, out uVal))
                                 subObj.iVal = unchecked((int)uVal);
                         }
-                        // The subindex sent is the one stored on the type member. The byte count
-                        // is that member's bitSize / 8, e.g. 32 bits is 4 bytes.
-                        EtherCAT_ref.ecSlv_WriteCoeSdo((int)obj.info.netID, obj.info.PhysAddr, obj.Index, dataType.subIndex, AppState.isComptAccess, dataType.bitSize >> 3, ref subObj.iVal, ref errorCode, LogLevel.CMD);
+                        // The subindex sent is this row's own. The byte count is its type's
+                        // bitSize / 8, e.g. 32 bits is 4 bytes.
+                        EtherCAT_ref.ecSlv_WriteCoeSdo((int)obj.info.netID, obj.info.PhysAddr, obj.Index, subObj.SubIndex, AppState.isComptAccess, dataType.bitSize >> 3, ref subObj.iVal, ref errorCode, LogLevel.CMD);
                         // Only the returned error code is logged. The displayed value changes on
                         // the next poll, not here.
                         Log.Add(new LogInfo("Dictionary", "ecSlv_WriteCoeSdo", errorCode, LogLevel.CMD));
                         break;
                     case "REAL":
                         float.TryParse(value, out subObj.fVal);
-                        EtherCAT_ref.ecSlv_WriteCoeSdo_Float((int)obj.info.netID, obj.info.PhysAddr,obj.Index, dataType.subIndex, AppState.isComptAccess,dataType.bitSize >> 3, ref subObj.fVal, ref errorCode, LogLevel.CMD);
+                        EtherCAT_ref.ecSlv_WriteCoeSdo_Float((int)obj.info.netID, obj.info.PhysAddr,obj.Index, subObj.SubIndex, AppState.isComptAccess,dataType.bitSize >> 3, ref subObj.fVal, ref errorCode, LogLevel.CMD);
                         Log.Add(new LogInfo("Dictionary", "ecSlv_WriteCoeSdo", errorCode, LogLevel.CMD));
                         break;
                     default:
@@ -184,13 +184,13 @@ namespace QualeRio.Tool
                             // The byte array length follows the text. The declared size goes
                             // separately as bitSize / 8.
                             bVal = Encoding.UTF8.GetBytes(value);
-                            EtherCAT_ref.ecSlv_WriteCoeSdo_Array((int)obj.info.netID, obj.info.PhysAddr, obj.Index, dataType.subIndex, AppState.isComptAccess, dataType.bitSize >> 3, bVal, ref errorCode, LogLevel.CMD);
+                            EtherCAT_ref.ecSlv_WriteCoeSdo_Array((int)obj.info.netID, obj.info.PhysAddr, obj.Index, subObj.SubIndex, AppState.isComptAccess, dataType.bitSize >> 3, bVal, ref errorCode, LogLevel.CMD);
                             Log.Add(new LogInfo("Dictionary", "ecSlv_WriteCoeSdo", errorCode, LogLevel.CMD));
                         }
                         else
                         {
                             int.TryParse(value, out subObj.iVal);
-                            EtherCAT_ref.ecSlv_WriteCoeSdo((int)obj.info.netID, obj.info.PhysAddr, obj.Index, dataType.subIndex, AppState.isComptAccess, dataType.bitSize >> 3, ref subObj.iVal, ref errorCode, LogLevel.CMD);
+                            EtherCAT_ref.ecSlv_WriteCoeSdo((int)obj.info.netID, obj.info.PhysAddr, obj.Index, subObj.SubIndex, AppState.isComptAccess, dataType.bitSize >> 3, ref subObj.iVal, ref errorCode, LogLevel.CMD);
                             Log.Add(new LogInfo("Dictionary", "ecSlv_WriteCoeSdo", errorCode, LogLevel.CMD));
                         }
                         break;
