@@ -133,6 +133,43 @@ namespace Tests
             }
         }
 
+        // A subindex whose name its object's type does not list (its type then taken from the type's second member), edited
+        // in its Value cell, is written to its own subindex, not to the one of the type it was given.
+        [Fact]
+        public void Dictionary_EditedSubindexOfAnUnlistedNameIsWrittenToItsOwnSubindex()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var dic = Open<formDictionary>("rbBtnDictionary");
+            ObjectSubItem output = null;
+            string name = null;
+            try
+            {
+                var tree = dic.tgvObject;
+                Click(dic.slaveList, 4);
+                for (int i = 0; i < 200 && (tree.VisibleNodes.Count != 3 || ((BaseItem)tree.VisibleNodes[2].Tag).Index != "0x7000"); i++) { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
+                output = ((BaseItem)tree.VisibleNodes[2].Tag).obj.subItems[1];
+                name = output.Name;
+                output.Name = "Output word";
+                tree.Expand(tree.VisibleNodes[2], true);
+                var node = tree.VisibleNodes[4];
+                Assert.Equal("0x7000 : 1", ((BaseItem)node.Tag).Index);
+                var sdo = Drivers.Machine.Board("EtherCAT", 0).Slaves[4].Sdo;
+                sdo.Remove(0x7000 << 8 | 1);
+                tree.SelectedNode = node;
+                tree.BeginEdit(Form.Get<WelredexControl.NodeControls.NodeTextBox>(dic, "_value"), node);
+                tree.Controls.OfType<TextBox>().Single().Text = "4660";
+                tree.EndEdit(true);
+                Assert.True(sdo.TryGetValue(0x7000 << 8 | 1, out long value));
+                Assert.Equal(4660, value);
+            }
+            finally
+            {
+                if (name != null) output.Name = name;
+                Close("rbBtnDictionary");
+            }
+        }
+
         // With no device selected both screens open with their controls off and no slave list.
         [Fact]
         public void PdoAndDictionary_WithNoDevice_OpenDisabled()
