@@ -2464,12 +2464,12 @@ namespace CalcTaktTime
 			int lValue = default;
 			object lInp = default;
 			// Property 9 is the one chkInpEnable writes. On every tick, a value of 1 read back
-			// here is written as 0.
+			// here is written again from the checkbox, so INP stays as the box shows.
 			Cmmsdk.cmmCfgGetMioProperty(hIoDev, nInAdd, ref lValue);
 			lInp = lValue;
 			if (Operators.ConditionalCompareObjectEqual(lInp, 1, false))
 			{
-				Cmmsdk.cmmCfgSetMioProperty(0, 9, 0);
+				Cmmsdk.cmmCfgSetMioProperty(0, 9, Convert.ToInt32(chkInpEnable.CheckState));
 			}
 
 			// The speed pattern is reapplied on every tick from the text boxes times the slider
