@@ -2456,8 +2456,11 @@ namespace CalcTaktTime
 			int i = default, dTime2 = default;
 			int nSpeedMode = cmbSpeedMode.SelectedIndex;
 
-			dSpeed = Conversions.ToDouble(txtWorkSpeed.Text);
-			dAccSpeed = Conversions.ToDouble(txtAccSpeed.Text);
+			// A box that is not a number (e.g. cleared to type a new value) leaves the speed
+			// pattern as it was.
+			bool bSpeedText = Information.IsNumeric(txtWorkSpeed.Text) && Information.IsNumeric(txtAccSpeed.Text);
+			dSpeed = bSpeedText ? Conversions.ToDouble(txtWorkSpeed.Text) : 0d;
+			dAccSpeed = bSpeedText ? Conversions.ToDouble(txtAccSpeed.Text) : 0d;
 
 			int hIoDev = 0;
 			int nInAdd = 9;
@@ -2476,7 +2479,10 @@ namespace CalcTaktTime
 			// multipliers, so edits take effect on the next move. For example, work speed 100000
 			// with velocity multiplier 3 gives 300000. Acceleration and deceleration get the same
 			// value.
-			Cmmsdk.cmmCfgSetSpeedPattern(0, nSpeedMode, System.Convert.ToDouble(dSpeed) * g_nVelSpeedMultiply, dAccSpeed * g_nAccSpeedMultiply, dAccSpeed * g_nAccSpeedMultiply);
+			if (bSpeedText)
+			{
+				Cmmsdk.cmmCfgSetSpeedPattern(0, nSpeedMode, System.Convert.ToDouble(dSpeed) * g_nVelSpeedMultiply, dAccSpeed * g_nAccSpeedMultiply, dAccSpeed * g_nAccSpeedMultiply);
+			}
 
 			// A false flag means the axis is free for the next move. btnStart and the done check
 			// below clear it, and starting a move sets it again. So each move is commanded once
@@ -2485,7 +2491,11 @@ namespace CalcTaktTime
 			{
 				if ((g_bCannotRunState == false))
 				{
-					g_fDist = Conversions.ToDouble(txtDistance.Text);
+					// A distance box that is not a number keeps the last distance.
+					if (Information.IsNumeric(txtDistance.Text))
+					{
+						g_fDist = Conversions.ToDouble(txtDistance.Text);
+					}
 
 					// Direction alternates on every move, so the axis shuttles back and forth
 					// relative to where it is. g_nDir is 1 after load, so the first move is
