@@ -12,6 +12,7 @@ namespace Tests
         static F Open()
         {
             Board.Fresh();
+            Sim.SetSensor(0, Sim.MIO_INP, true);   // the drive is in position: INP Enable (checked on load) waits for it
             F f = Form.Open(new F());
             f.Timer1.Stop();
             f.Timer2.Stop();
@@ -120,6 +121,36 @@ namespace Tests
         }
 
         [Fact]
+        public void InpEnable_StaysOnWhileTheBoxIsChecked()
+        {
+            using (F f = Open())
+            {
+                Form.Call(f, "Timer2_Tick");
+                Assert.True(f.chkInpEnable.Checked);
+                Assert.Equal(1, Axis0.Mio[9]);
+            }
+        }
+
+        // A box cleared to type a new value keeps the last speed pattern and distance while the cycle runs.
+        [Fact]
+        public void ClearedSpeedOrDistanceBox_KeepsTheLastValues()
+        {
+            using (F f = Open())
+            {
+                f.txtWorkSpeed.Text = "1000";
+                Form.Call(f, "btnStart_Click");
+                Form.Call(f, "Timer2_Tick");
+                f.txtWorkSpeed.Text = f.txtAccSpeed.Text = f.txtDistance.Text = "";
+                Sim.FinishMotion();
+                Form.Call(f, "Timer2_Tick");
+                Form.Call(f, "Timer2_Tick");
+                Assert.Equal(new[] { 1000.0, 1000000.0 }, new[] { Axis0.WorkSpeed, Axis0.Accel });
+                Sim.FinishMotion();
+                Assert.Equal(0, Sim.CommandPosition(0));
+            }
+        }
+
+        [Fact]
         public void Sliders_MultiplyTheSpeedPattern()
         {
             using (F f = Open())
@@ -139,7 +170,7 @@ namespace Tests
             {
                 Sim.SetSensor(0, Sim.MIO_PEL, true);
                 Cmm.StSetPosition(0, 0, 250);
-                Form.Call(f, "Timer2_Tick");   // the running form's tick, which writes INP Enable back to 0 (no wait for INP)
+                Form.Call(f, "Timer2_Tick");   // the running form's tick
                 Form.Call(f, "Timer1_Tick");
                 Assert.True(f.chkMachineX[2].Checked);
                 Assert.False(f.chkMachineX[1].Checked);
