@@ -2596,16 +2596,15 @@ namespace CalcTaktTime
 		{
 			int interval;
 			string intervalText = txtThreadIntv.Text;
-			// Empty text falls back to 100 ms.
-			if (intervalText == "")
+			// Empty or non-numeric text falls back to 100 ms.
+			if (!Information.IsNumeric(intervalText))
 			{
 				interval = 100;
 			}
 			else
 			{
 				// The text is read as a double and rounded to an integer. Str adds a leading
-				// space, which ToInteger accepts. For example, "15.6" becomes 16. Non-numeric text
-				// throws.
+				// space, which ToInteger accepts. For example, "15.6" becomes 16.
 				interval = Conversions.ToInteger(Conversion.Str(Conversions.ToDouble(intervalText)));
 			}
 
