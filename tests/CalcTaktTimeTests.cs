@@ -73,7 +73,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Apply_SetsTheIntervalRoundedOr100WhenEmpty()
+        public void Apply_SetsTheIntervalRoundedOr100WhenEmptyOrNotANumber()
         {
             using (F f = Open())
             {
@@ -81,6 +81,9 @@ namespace Tests
                 Form.Call(f, "btnIntvApply_Click");
                 Assert.Equal(16, f.g_dwThreadInterval);
                 f.txtThreadIntv.Text = "";
+                Form.Call(f, "btnIntvApply_Click");
+                Assert.Equal(100, f.g_dwThreadInterval);
+                f.txtThreadIntv.Text = "1O";   // a letter O typed for a zero
                 Form.Call(f, "btnIntvApply_Click");
                 Assert.Equal(100, f.g_dwThreadInterval);
             }
