@@ -374,7 +374,7 @@ namespace ComiControl
         public static extern int cgcSetXAxisTarget(System.IntPtr hGraph, int AxisIdx);
 
         [DllImport("SolvoVan.dll", EntryPoint = "cgcGetXAxisTitle", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall, BestFitMapping = false)]
-        public static extern int cgcGetXAxisTitle(System.IntPtr hGraph, int AxisIdx, [MarshalAs(UnmanagedType.LPStr)]string Title, int Size);
+        public static extern int cgcGetXAxisTitle(System.IntPtr hGraph, int AxisIdx, [MarshalAs(UnmanagedType.LPStr)]System.Text.StringBuilder Title, int Size);
 
         [DllImport("Library\\SolvoVan_x64.dll", EntryPoint = "cgcGetXAxisRangeMin", CallingConvention = CallingConvention.StdCall)]
         public static extern int cgcGetXAxisRangeMin_x64(System.IntPtr hGraph, int AxisIdx, ref double Min);
@@ -410,7 +410,7 @@ namespace ComiControl
         public static extern int cgcSetYAxisTarget(System.IntPtr hGraph, int AxisIdx);
 
         [DllImport("SolvoVan.dll", EntryPoint = "cgcGetYAxisTitle", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall, BestFitMapping = false)]
-        public static extern int cgcGetYAxisTitle(System.IntPtr hGraph, int AxisIdx, [MarshalAs(UnmanagedType.LPStr)]string Title, int Size);
+        public static extern int cgcGetYAxisTitle(System.IntPtr hGraph, int AxisIdx, [MarshalAs(UnmanagedType.LPStr)]System.Text.StringBuilder Title, int Size);
 
         [DllImport("SolvoVan.dll", EntryPoint = "cgcSetYAxisRangeMin", CallingConvention = CallingConvention.StdCall)]
         public static extern int cgcSetYAxisRangeMin(System.IntPtr hGraph, int AxisIdx, double Min);
