@@ -664,10 +664,10 @@ namespace ComiControl
         private static extern int cgcSetPlotAttribute_x64(IntPtr hGraph, int ChannelIdx, int AttrID, int AttrValue);
 
         [DllImport("Library\\SolvoVan_x86.dll", EntryPoint = "cgcGetChannelTitle", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall, BestFitMapping = false)]
-        private static extern int cgcGetChannelTitle_x86(IntPtr hGraph, int ChannelIdx, [MarshalAs(UnmanagedType.LPStr)]string Title,int Size);
+        private static extern int cgcGetChannelTitle_x86(IntPtr hGraph, int ChannelIdx, [MarshalAs(UnmanagedType.LPStr)]System.Text.StringBuilder Title,int Size);
 
         [DllImport("Library\\SolvoVan_x64.dll", EntryPoint = "cgcGetChannelTitle", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall, BestFitMapping = false)]
-        private static extern int cgcGetChannelTitle_x64(IntPtr hGraph, int ChannelIdx, [MarshalAs(UnmanagedType.LPStr)]string Title, int Size);
+        private static extern int cgcGetChannelTitle_x64(IntPtr hGraph, int ChannelIdx, [MarshalAs(UnmanagedType.LPStr)]System.Text.StringBuilder Title, int Size);
 
         /// <summary>
         /// The channel title follows the same ANSI conversion as the axis titles, with '?' for
@@ -1240,7 +1240,7 @@ namespace ComiControl
             return (IntPtr.Size == 8) ? cgcSetPlotAttribute_x64(hGraph, channelIdx, AttrID, AttrValue) : cgcSetPlotAttribute_x86(hGraph, channelIdx, AttrID, AttrValue);
         }
 
-        public static int cgcGetChannelTitle(System.IntPtr hGraph, int channelIdx, string title, int size)
+        public static int cgcGetChannelTitle(System.IntPtr hGraph, int channelIdx, System.Text.StringBuilder title, int size)
         {
             return (IntPtr.Size == 8) ? cgcGetChannelTitle_x64(hGraph, channelIdx, title, size) : cgcGetChannelTitle_x86(hGraph, channelIdx, title, size);
         }

@@ -161,8 +161,12 @@ namespace Graph
             if (AttrID == 5) ch.LineWidth = AttrValue;
             g.Invalidate();
         });
-        /// <summary>The title buffer is passed in only (a copy of the string), so nothing comes back through it.</summary>
-        public static int cgcGetChannelTitle_x64(IntPtr hGraph, int ChannelIdx, string Title, int Size) => With(hGraph, g => GC.KeepAlive(g.Channels[ChannelIdx]));
+        /// <summary>Writes the channel's title into the buffer, cut to Size - 1 characters (room for the native NUL).</summary>
+        public static int cgcGetChannelTitle_x64(IntPtr hGraph, int ChannelIdx, System.Text.StringBuilder Title, int Size) => With(hGraph, g =>
+        {
+            string title = g.Channels[ChannelIdx].Title ?? "";
+            Title.Clear().Append(title, 0, Math.Max(0, Math.Min(title.Length, Size - 1)));
+        });
         public static int cgcSetChannelTitle_x64(IntPtr hGraph, int ChannelIdx, string Title) => With(hGraph, g => { g.Channels[ChannelIdx].Title = Title; g.Invalidate(); });
         public static int cgcGetChannelPlotDatas_x64(IntPtr hGraph, int channelIdx, ref int Count) { int v = Count; int r = With(hGraph, g => v = g.GetPlotaDataNum(channelIdx)); Count = v; return r; }
         public static int cgcGetChannelPlotXData_x64(IntPtr hGraph, int channelIdx, double[] buffer, int InCount, ref int OutCount) { int v = OutCount; int r = With(hGraph, g => v = g.GetPlotDataX(channelIdx, ref buffer[0], Math.Min(InCount, buffer.Length))); OutCount = v; return r; }
@@ -256,7 +260,7 @@ namespace Graph
         public static int cgcAddPlotChannel_x86(IntPtr hGraph, int XAxisIdx, int YAxisIdx, int LineColor) => cgcAddPlotChannel_x64(hGraph, XAxisIdx, YAxisIdx, LineColor);
         public static int cgcDeletePlotChannel_x86(IntPtr hGraph, int ChannelIdx) => cgcDeletePlotChannel_x64(hGraph, ChannelIdx);
         public static int cgcSetPlotAttribute_x86(IntPtr hGraph, int ChannelIdx, int AttrID, int AttrValue) => cgcSetPlotAttribute_x64(hGraph, ChannelIdx, AttrID, AttrValue);
-        public static int cgcGetChannelTitle_x86(IntPtr hGraph, int ChannelIdx, string Title, int Size) => cgcGetChannelTitle_x64(hGraph, ChannelIdx, Title, Size);
+        public static int cgcGetChannelTitle_x86(IntPtr hGraph, int ChannelIdx, System.Text.StringBuilder Title, int Size) => cgcGetChannelTitle_x64(hGraph, ChannelIdx, Title, Size);
         public static int cgcSetChannelTitle_x86(IntPtr hGraph, int ChannelIdx, string Title) => cgcSetChannelTitle_x64(hGraph, ChannelIdx, Title);
         public static int cgcGetChannelPlotDatas_x86(IntPtr hGraph, int channelIdx, ref int Count) => cgcGetChannelPlotDatas_x64(hGraph, channelIdx, ref Count);
         public static int cgcGetChannelPlotXData_x86(IntPtr hGraph, int channelIdx, double[] buffer, int InCount, ref int OutCount) => cgcGetChannelPlotXData_x64(hGraph, channelIdx, buffer, InCount, ref OutCount);
