@@ -126,6 +126,20 @@ namespace Tests
             }
         }
 
+        // 003's graph library (the one behind this graph) gives a channel's title back in the caller's buffer.
+        [Fact]
+        public void GraphLibrary_GivesAChannelTitleBack()
+        {
+            using (VG f = Open(2))
+            {
+                IntPtr h = Graph(f).Handle;
+                ComiControl.SafeNativeMethods.cgcSetChannelTitle(h, 1, "Feed X");
+                var title = new System.Text.StringBuilder(32);
+                Assert.Equal(0, ComiControl.SafeNativeMethods.cgcGetChannelTitle(h, 1, title, title.Capacity));
+                Assert.Equal("Feed X", title.ToString());
+            }
+        }
+
         [Fact]
         public void Load_OnAOneAxisBoard_PutsBothChannelsOnAxis0()
         {
