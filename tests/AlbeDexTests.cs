@@ -102,7 +102,8 @@ namespace Tests
             Cmm.StSetPosition(0, 0, 22000);
             Cmm.StSetPosition(1, 0, 9350);
             Form.Call(f, "btnDemoRun_Click");
-            System.Threading.Thread.Sleep(150);
+            // the demo thread starts the list; on a busy machine that can take longer than a moment
+            for (int i = 0; i < 200 && !(Sim.Read().Lists[0].Items.Count == 10 && Sim.Read().Lists[0].Items[0].T0 > 0); i++) System.Threading.Thread.Sleep(10);
             Assert.False(Form.Get<Button>(f, "btnDemoRun").Enabled);
             var list = Sim.Read().Lists[0];
             Assert.Equal(10, list.Items.Count);
