@@ -706,14 +706,13 @@ namespace QualeRio.MotionControl
                     if (!int.TryParse(latch_Pulse.QueSize, out queSize))
                         return;
 
-                    // If the axis is already in the list, LatchAxis is switched from the axis
-                    // number to its position in the list, and no column is added.
+                    // If the axis is already in the list, no column is added. LatchAxis stays the
+                    // axis number, which the queue setup and the grid's Logic address.
                     LatchAxis = latch_Pulse.AxisIndex;
                     for (int i = 0; i < latchAxisList.Count; i++)
                     {
                         if (LatchAxis == latchAxisList[i])
                         {
-                            LatchAxis = i;
                             ch_result = true;
                             break;
                         }
@@ -733,7 +732,6 @@ namespace QualeRio.MotionControl
                         lvItem.Columns.Add(string.Format("Axis{0}", LatchAxis), 100, HorizontalAlignment.Center);
                         
                         queCountList.Add(0);
-                        LatchAxis = latchAxisList.Count - 1;
 
 
                         for (int i = 0; i < lvItem.Items.Count; i++)
@@ -771,8 +769,8 @@ namespace QualeRio.MotionControl
                     }
 
                     ltcMode = (int)latch_Dx.LtcMode;
-                    errorCode = WelredexDx.SafeNativeMethods.DX_LtcSetMode(deviceHandle, LatchAxis, ltcMode);
-                    Log.Add(new LogInfo(LatchAxis.ToString(), "DX_LtcSetMode", string.Format("ltcMode = {0}", ltcMode), errorCode, LogLevel.CMD));
+                    errorCode = WelredexDx.SafeNativeMethods.DX_LtcSetMode(deviceHandle, latchAxisList[LatchAxis], ltcMode);
+                    Log.Add(new LogInfo(latchAxisList[LatchAxis].ToString(), "DX_LtcSetMode", string.Format("ltcMode = {0}", ltcMode), errorCode, LogLevel.CMD));
                     break;
                 case DevType.EtherCAT:
                     for (int i = 0; i < 2; i++)
