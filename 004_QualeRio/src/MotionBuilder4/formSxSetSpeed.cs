@@ -416,8 +416,9 @@ namespace MotionBuilder4
                 isSetupAll = false;
 
                 // Read on the UI thread before the worker starts, so every axis receives the mode
-                // that was selected at the moment of the press.
+                // and the values that were shown at the moment of the press.
                 int speedMode = cmbSpeedMode.SelectedIndex;
+                string[] speedText = Array.ConvertAll(edtSpeed, x => x.Text);
 
                 // The long-press worker runs off the UI thread: it waits six 100 ms steps (about
                 // 600 ms) and gives up as soon as MouseUp sets isMouseUp, so a short press never
@@ -441,7 +442,7 @@ namespace MotionBuilder4
 
                     for (int i = 0; i < 5; i++)
                     {
-                        if (!double.TryParse(edtSpeed[i].Text, out dummyValue))
+                        if (!double.TryParse(speedText[i], out dummyValue))
                         {
                             // Text boxes may only be touched on the UI thread, so the clearing is
                             // marshalled with BeginInvoke; the lambda captures the loop variable
@@ -471,21 +472,21 @@ namespace MotionBuilder4
 
                         for (int i = 0; i < 5; i++)
                         {
-                            if (Device.CurrentMotion[n].axisSpeed[i] != Convert.ToDouble(edtSpeed[i].Text))
+                            if (Device.CurrentMotion[n].axisSpeed[i] != Convert.ToDouble(speedText[i]))
                             {
                                 if (ucLogView.sLog.logLevel > 2)
-                                    ucLogView.sLog.Add(Device.CurrentMotion[n].AxisName, "btnSpeedSetupAll_Click", string.Format("{0} Changed : {1:### ### ### ###}  →  {2:### ### ### ###}", (d.speedPattern)i, Device.CurrentMotion[n].appSpeed[i], Convert.ToDouble(edtSpeed[i].Text)), 100, 2);
-                                Device.CurrentMotion[n].axisSpeed[i] = Convert.ToDouble(edtSpeed[i].Text);
+                                    ucLogView.sLog.Add(Device.CurrentMotion[n].AxisName, "btnSpeedSetupAll_Click", string.Format("{0} Changed : {1:### ### ### ###}  →  {2:### ### ### ###}", (d.speedPattern)i, Device.CurrentMotion[n].appSpeed[i], Convert.ToDouble(speedText[i])), 100, 2);
+                                Device.CurrentMotion[n].axisSpeed[i] = Convert.ToDouble(speedText[i]);
                             }
                         }
 
                         if (Device.CurrentMotion.deviceType == d.DevType.EtherCAT)
                         {
-                            if (Device.CurrentMotion[n].axisSpeed[5] != Convert.ToDouble(edtSpeed[5].Text))
+                            if (Device.CurrentMotion[n].axisSpeed[5] != Convert.ToDouble(speedText[5]))
                             {
                                 if (ucLogView.sLog.logLevel > 2)
-                                    ucLogView.sLog.Add(Device.CurrentMotion[n].AxisName, "btnSpeedSetupAll_Click", string.Format("{0} Changed : {1}  →  {2}", (d.SpeedMode)5, Device.CurrentMotion[n].appSpeed[5], Convert.ToDouble(edtSpeed[5].Text)), 100, 2);
-                                Device.CurrentMotion[n].axisSpeed[5] = Convert.ToDouble(edtSpeed[5].Text);
+                                    ucLogView.sLog.Add(Device.CurrentMotion[n].AxisName, "btnSpeedSetupAll_Click", string.Format("{0} Changed : {1}  →  {2}", (d.SpeedMode)5, Device.CurrentMotion[n].appSpeed[5], Convert.ToDouble(speedText[5])), 100, 2);
+                                Device.CurrentMotion[n].axisSpeed[5] = Convert.ToDouble(speedText[5]);
                             }
                         }
 
@@ -516,7 +517,8 @@ namespace MotionBuilder4
                     btnSetup.BeginInvoke(new Action(() => btnSetup.ForeColor = System.Drawing.Color.Black));
                 });
 
-                Thread thread = new Thread(threadDelegate);
+                // What the worker throws is logged here; left to the thread it would end the program.
+                Thread thread = new Thread(() => { try { threadDelegate(); } catch (Exception ex) { ucLogView.sLog.Add("ServoList", "btnAxis_MouseDown", ex.Message.ToString(), 100, 0); } });
                 thread.Start();         
             }
             catch (Exception ex)
