@@ -173,6 +173,53 @@ namespace Tests
             finally { File.Delete(Path.Combine(MotionBoard.Sim.Dir, "inputs.txt")); Close("rbBtnLatch"); }
         }
 
+        // Latch: Setup for axis 1 leaves the Logic typed after it on axis 1; Setup again for axis 1 (listed second of
+        // two) gives axis 1 the new queue size.
+        [Fact]
+        public void Latch_SetupWritesThePickedAxis()
+        {
+            var f = OnPulse<formLatch>("rbBtnLatch");
+            try
+            {
+                var pg = Form.Get<PropertyGrid>(f, "pgSetup");
+                int logic0 = MotionBoard.Sim.Read().Axes[0].Mio.TryGetValue(11, out int l0) ? l0 : 0;
+                Type(pg, "AxisIndex", 1);
+                Push(f, "btnSetup");
+                Type(pg, "Logic", logic0 == 0 ? Item.Logic.LogicB : Item.Logic.LogicA);
+                Assert.Equal(1 - logic0, MotionBoard.Sim.Read().Axes[1].Mio[11]);
+                Type(pg, "AxisIndex", 0);
+                Push(f, "btnSetup");
+                int size0 = MotionBoard.Sim.Read().Axes[0].LtcQueSize;
+                Type(pg, "AxisIndex", 1);
+                Type(pg, "QueSize", (size0 + 7).ToString());
+                Push(f, "btnSetup");
+                Assert.Equal(size0 + 7, MotionBoard.Sim.Read().Axes[1].LtcQueSize);
+                Assert.Equal(size0, MotionBoard.Sim.Read().Axes[0].LtcQueSize);
+                Assert.Equal(logic0, MotionBoard.Sim.Read().Axes[0].Mio.TryGetValue(11, out int l) ? l : 0);
+            }
+            finally { Close("rbBtnLatch"); }
+        }
+
+        // Latch on the DX board: Setup sets the mode of the channel picked (here channel 1, the first one listed).
+        [Fact]
+        public void Latch_OnDx_SetupSetsThePickedChannel()
+        {
+            Scan();
+            Select(DevType.DAQ_DX);
+            var f = Open<formLatch>("rbBtnLatch");
+            try
+            {
+                var pg = Form.Get<PropertyGrid>(f, "pgSetup");
+                Type(pg, "AxisIndex", 1);
+                Type(pg, "LtcMode", Item.LatchMode.Continuous);
+                Push(f, "btnSetup");
+                int[] mode = new int[2];
+                for (int ch = 0; ch < 2; ch++) WelredexDx.SafeNativeMethods.DX_LtcGetMode(WelredexSys.Device.DeviceHandle, ch, ref mode[ch]);
+                Assert.Equal(new[] { 0, (int)Item.LatchMode.Continuous }, mode);
+            }
+            finally { Close("rbBtnLatch"); }
+        }
+
         // Touch probe (EtherCAT): Stop ends the polling that Start began.
         [Fact]
         public void Latch_OnEtherCAT_StopEndsThePolling()
