@@ -79,6 +79,31 @@ namespace Tests
             }
         }
 
+        // A long press of SxSetSpeed's Setup on EtherCAT with a jerk ratio that is not a number is logged as an error
+        // (as a short press is); the program goes on.
+        [Fact]
+        public void SxSetSpeed_LongPressWithABadJerkRatioIsLogged()
+        {
+            Ecat();
+            Axis.CurrentAxis = Device.CurrentMotion[0];
+            var speeds = Device.CurrentMotion[0].axisSpeed.ToArray();
+            try
+            {
+                Open("rbBtnSxSetSpeed");
+                var sx = Window<formSxSetSpeed>("SxSetSpeed");
+                sx.edtSpeed[5].Text = "1.5x";
+                var e = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+                var log = Logged(() =>
+                {
+                    Form.Call(sx, "btnSetup_MouseDown", e);
+                    for (var t = DateTime.Now.AddMilliseconds(900); DateTime.Now < t;) { Form.DoEvents(); Thread.Sleep(5); }
+                    Form.Call(sx, "btnSetup_MouseUp", e);
+                });
+                Assert.Contains(log, l => l.Command == "btnAxis_MouseDown" && l.ErrorCode == "100");
+            }
+            finally { speeds.CopyTo(Device.CurrentMotion[0].axisSpeed, 0); }
+        }
+
         // IxLine moves the axes picked in the axis list (a second click on the current axis picks it) together, each to
         // the absolute position typed while it was current.
         [Fact]
