@@ -199,10 +199,10 @@ namespace MotionBuilder4
                             for (i = 0; i < axisCount; i++)
                             {
                                 ((dynamic)cmpSetup).AxisNumber = Item.axisNumber[Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "AxisNumber"))];
-                                ((dynamic)cmpSetup).CmpLogic = Item.axisNumber[Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "Logic"))];
-                                ((dynamic)cmpSetup).CmpMethod = Item.axisNumber[Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "Method"))];
-                                ((dynamic)cmpSetup).CmpSource = Item.axisNumber[Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "Source"))];
-                                ((dynamic)cmpSetup).CmpPulseWidth = Item.axisNumber[Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "PulseWidth"))];
+                                ((dynamic)cmpSetup).CmpLogic = Item.logic[Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "Logic"))];
+                                ((dynamic)cmpSetup).CmpMethod = CmpMethodItemList.item[Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "Method"))];
+                                ((dynamic)cmpSetup).CmpSource = CmpSourceItemList.item[Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "Source"))];
+                                ((dynamic)cmpSetup).CmpPulseWidth = ini.GetIniValue(String.Format("Axis_{0}", i), "PulseWidth");
                                 // The axis number is parsed again as a plain integer, to be used
                                 // as the key that maps it to its load order i.
                                 cmpAxisNumber = Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "AxisNumber"));
