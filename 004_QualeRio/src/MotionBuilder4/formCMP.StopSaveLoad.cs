@@ -226,12 +226,12 @@ namespace MotionBuilder4
                             for (i = 0; i < axisCount; i++)
                             {
                                 ((dynamic)cmpSetup).AxisNumber = Item.axisNumber[Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "AxisNumber"))];
-                                ((dynamic)cmpSetup).CmpLogic = Item.axisNumber[Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "Logic"))];
-                                ((dynamic)cmpSetup).CmpMethod = Item.axisNumber[Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "Method"))];
-                                ((dynamic)cmpSetup).CmpSource = Item.axisNumber[Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "Source"))];
-                                ((dynamic)cmpSetup).CmpSource = Item.axisNumber[Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "Source"))];
-                                ((dynamic)cmpSetup).Duration = Item.axisNumber[Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "Duration"))];
-                                ((dynamic)cmpSetup).OutChannel = Item.axisNumber[Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "OutChannel"))];
+                                ((dynamic)cmpSetup).CmpLogic = Item.logic[Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "Logic"))];
+                                ((dynamic)cmpSetup).CmpMethod = CmpMethodItemList.item[Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "Method"))];
+                                ((dynamic)cmpSetup).CmpSource = Item.source[Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "Source"))];
+                                ((dynamic)cmpSetup).CmpSource = Item.source[Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "Source"))];
+                                ((dynamic)cmpSetup).Duration = ini.GetIniValue(String.Format("Axis_{0}", i), "Duration");
+                                ((dynamic)cmpSetup).OutChannel = CmpOutChannelList.item[Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "OutChannel"))];
                                 // Same order as in the PCI case: map the axis, register its setup,
                                 // then register each position in one-point mode.
                                 cmpAxisNumber = Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "AxisNumber"));
