@@ -173,7 +173,7 @@ namespace MotionBuilder4
                                 // The index is recorded before the column is added, so it is one
                                 // less than the new column's index. This matches the +1 offset
                                 // used when writing points.
-                                axisToIndex.Add(cmpAxisNumber, lvwItem.Columns.Count - 1);
+                                axisToIndex[cmpAxisNumber] = lvwItem.Columns.Count - 1;
                                 lvwItem.Columns.Add(string.Format("Axis{0}", Device.CurrentMotion[cmpAxisNumber].ID), 100, HorizontalAlignment.Center);
                                 lvWidth += 100;
                             }
@@ -223,7 +223,7 @@ namespace MotionBuilder4
                         else
                         {
                             AxisList.Add(new CmpAxis(cmpAxisNumber) { method = cmpMethod, source = cmpSource, logic = cmpLogic, duration = cmpDuration, outChannel = cmpOutChannel, handlerType = cmpHandlerType });
-                            axisToIndex.Add(cmpAxisNumber, lvwItem.Columns.Count - 1);
+                            axisToIndex[cmpAxisNumber] = lvwItem.Columns.Count - 1;
                             lvwItem.Columns.Add(string.Format("Axis {0}", AxisList[axisToIndex[cmpAxisNumber]].axisID), 100, HorizontalAlignment.Center);
                             lvWidth += 100;
                         }
