@@ -208,16 +208,17 @@ namespace MotionBuilder4
                                 cmpAxisNumber = Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "AxisNumber"));
                                 axisToIndex.Add(cmpAxisNumber, i);
                                 // The first register click stores the axis setup. The later clicks
-                                // in one-point mode add that axis's positions one at a time, in
-                                // file order.
+                                // in point mode add that axis's positions one at a time, in file
+                                // order.
                                 btnRegister.PerformClick();
-                                // The method must be "One Point" before positions are registered,
-                                // so each click adds exactly one position.
-                                cmpPoint_One.RegisterMethod = "One Point";
+                                // These boards register points through the multi-point object, so a
+                                // count of 1 makes each click add exactly one position.
+                                cmpPoint_Multi.Count = "1";
+                                cmpPoint_Multi.Interval = "0";
                                 Int32.TryParse(ini.GetIniValue(String.Format("Axis_{0}", i), "PositionCount"), out CmpTotalPositionCount);
                                 for (int j = 0; j < CmpTotalPositionCount; j++)
                                 {
-                                    cmpPoint_One.Position = ini.GetIniValue(String.Format("Axis_{0}", i), "Position_" + j.ToString());
+                                    cmpPoint_Multi.Position = ini.GetIniValue(String.Format("Axis_{0}", i), "Position_" + j.ToString());
                                     btnRegister.PerformClick();
                                 }
                             }
@@ -233,15 +234,16 @@ namespace MotionBuilder4
                                 ((dynamic)cmpSetup).Duration = ini.GetIniValue(String.Format("Axis_{0}", i), "Duration");
                                 ((dynamic)cmpSetup).OutChannel = CmpOutChannelList.item[Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "OutChannel"))];
                                 // Same order as in the PCI case: map the axis, register its setup,
-                                // then register each position in one-point mode.
+                                // then register each position as a single point.
                                 cmpAxisNumber = Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "AxisNumber"));
                                 axisToIndex.Add(cmpAxisNumber, i);
                                 btnRegister.PerformClick();
-                                cmpPoint_One.RegisterMethod = "One Point";
+                                cmpPoint_Multi.Count = "1";
+                                cmpPoint_Multi.Interval = "0";
                                 Int32.TryParse(ini.GetIniValue(String.Format("Axis_{0}", i), "PositionCount"), out CmpTotalPositionCount);
                                 for (int j = 0; j < CmpTotalPositionCount; j++)
                                 {
-                                    cmpPoint_One.Position = ini.GetIniValue(String.Format("Axis_{0}", i), String.Format("Position_{0}", j));
+                                    cmpPoint_Multi.Position = ini.GetIniValue(String.Format("Axis_{0}", i), String.Format("Position_{0}", j));
                                     btnRegister.PerformClick();
                                 }
                             }
