@@ -198,6 +198,9 @@ namespace MotionBuilder4
                         case d.DevType.PCI_Pulse: // PCI
                             for (i = 0; i < axisCount; i++)
                             {
+                                // Each axis's setup register ends in point mode, so the next axis
+                                // goes back to setup mode before its values are assigned.
+                                this.rdoSetup.PerformClick();
                                 ((dynamic)cmpSetup).AxisNumber = Item.axisNumber[Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "AxisNumber"))];
                                 ((dynamic)cmpSetup).CmpLogic = Item.logic[Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "Logic"))];
                                 ((dynamic)cmpSetup).CmpMethod = CmpMethodItemList.item[Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "Method"))];
@@ -226,6 +229,7 @@ namespace MotionBuilder4
                         case d.DevType.EtherCAT: // EtherCat
                             for (i = 0; i < axisCount; i++)
                             {
+                                this.rdoSetup.PerformClick();
                                 ((dynamic)cmpSetup).AxisNumber = Item.axisNumber[Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "AxisNumber"))];
                                 ((dynamic)cmpSetup).CmpLogic = Item.logic[Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "Logic"))];
                                 ((dynamic)cmpSetup).CmpMethod = CmpMethodItemList.item[Convert.ToInt32(ini.GetIniValue(String.Format("Axis_{0}", i), "Method"))];
