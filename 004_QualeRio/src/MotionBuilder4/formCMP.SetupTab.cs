@@ -52,7 +52,7 @@ namespace MotionBuilder4
                         // outside the item list throws here.
                         cmpSetup.CmpSource = CmpSourceItemList.item[cmpSource];
                         cmpSetup.CmpMethod = CmpMethodItemList.item[cmpMethod];
-                        cmpSetup.CmpLogic = (cmpLogic == 0 ? Item.logic[0] : "LogicB");
+                        cmpSetup.CmpLogic = (cmpLogic == 0 ? Item.logic[0] : Item.logic[1]);
                         cmpSetup.CmpPulseWidth = "0";
 
                         break;
@@ -105,7 +105,7 @@ namespace MotionBuilder4
                             cmpSetup.AxisNumber = string.Format("[{0}] {1}", cmpAxisNumber, Device.CurrentMotion[axisToIndex[cmpAxisNumber]].AxisName);
                             cmpSetup.CmpSource = CmpSourceItemList.item[AxisList[axisToIndex[cmpAxisNumber]].source];
                             cmpSetup.CmpMethod = CmpMethodItemList.item[AxisList[axisToIndex[cmpAxisNumber]].method];
-                            cmpSetup.CmpLogic = (AxisList[axisToIndex[cmpAxisNumber]].logic == 0 ? Item.logic[0] : "LogicB");
+                            cmpSetup.CmpLogic = (AxisList[axisToIndex[cmpAxisNumber]].logic == 0 ? Item.logic[0] : Item.logic[1]);
                             cmpSetup.Duration = AxisList[axisToIndex[cmpAxisNumber]].duration.ToString();
                             cmpSetup.CmpHandlerType = CmpHandlerTypeItemList.item[AxisList[axisToIndex[cmpAxisNumber]].handlerType];
                         }
