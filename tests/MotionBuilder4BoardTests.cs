@@ -199,6 +199,54 @@ namespace Tests
             }
         }
 
+        // CMP Save, Clear, Load (pulse board) with two axes: each loaded axis gets the logic, method, source, pulse width and points
+        // that were saved.
+        [Fact]
+        public void Cmp_OnThePulseBoard_LoadsTheSavedSetup()
+        {
+            Pulse();
+            Btn("rbBtnCmp").PerformClick();
+            var cmp = Window<formCMP>("CMP");
+            string file = Path.Combine(Path.GetTempPath(), "mb4-cmp-" + System.Guid.NewGuid().ToString("N") + ".ini");
+            void Through(string handler) => Form.Modal(() => Form.Call(cmp, handler), dlg =>
+            {
+                for (int i = 0; i < 20; i++) { Form.DoEvents(); Thread.Sleep(10); }
+                Form.Get<ComboBox>(Form.Get<object>(dlg, "owner"), "fileNameComboBox").Text = file;
+                dlg.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            });
+            try
+            {
+                Form.Get<RadioButton>(cmp, "rdoSetup").Checked = true;
+                object setup = Form.Get<object>(cmp, "cmpSetup");
+                Form.Set(setup, "AxisNumber", "[1] Axis 1");
+                Form.Set(setup, "CmpLogic", Item.logic[1]);
+                Form.Set(setup, "CmpSource", "Feedback");
+                Form.Set(setup, "CmpMethod", "CmpData > CmpSourceValue");
+                Form.Set(setup, "CmpPulseWidth", "4");
+                Form.Call(cmp, "btnRegister_Click");
+                object points = Form.Get<object>(cmp, "cmpPoint_Multi");
+                Form.Set(points, "Position", "100");
+                Form.Set(points, "Count", "2");
+                Form.Set(points, "Interval", "50");
+                Form.Call(cmp, "btnRegister_Click");
+                Form.Get<RadioButton>(cmp, "rdoSetup").Checked = true;           // and axis 0, without points
+                Form.Set(Form.Get<object>(cmp, "cmpSetup"), "AxisNumber", "[0] Axis 0");
+                Form.Call(cmp, "btnRegister_Click");
+                Through("btnSave_Click");
+                Form.Call(cmp, "btnClear_Click");
+                Through("btnLoad_Click");
+                var axes = Form.Get<System.Collections.Generic.List<formCMP.CmpAxis>>(cmp, "AxisList");
+                Assert.Equal(new[] { 1, 0 }, axes.Select(a => a.axisNumber));
+                Assert.Equal(new[] { 1, 1, 4, 4 }, new[] { axes[0].logic, axes[0].source, axes[0].method, axes[0].pulseWidth });
+                Assert.Equal(new[] { "100", "150" }, Form.Get<ListView>(cmp, "lvwItem").Items.Cast<ListViewItem>().Select(r => r.SubItems[1].Text));
+            }
+            finally
+            {
+                Btn("rbBtnCmp").PerformClick();
+                File.Delete(file);
+            }
+        }
+
         // Interrupt lists each event of the checked axis that its mask lets through, and only those.
         [Fact]
         public void Interrupt_OnThePulseBoard_ListsTheEnabledEvents()
