@@ -149,13 +149,12 @@ namespace QualeRio.MotionControl
                     for (int i = 0; i < lvwItem.Items.Count; i++)
                     {
                         // SubItems[1] is torque and SubItems[2] is duration, the order btnAdd
-                        // writes them in. A row that fails to parse is sent as 0. These fields
-                        // keep the last row's values afterwards, and the text boxes are not
-                        // updated.
-                        int.TryParse(lvwItem.Items[i].SubItems[1].Text, out torque);
-                        int.TryParse(lvwItem.Items[i].SubItems[2].Text, out duration);
-                        SafeNativeMethods.ecmSxCfg_AutoTorq_SetMultiVal(WelredexSys.Device.ID, Axes.Axis.ID, i, torque, duration, ref errorCode);
-                        Log.Add(new LogInfo(Axes.Axis.AxisName, "ecmSxCfg_AutoTorq_SetValue", string.Format("ValIndex = {0}, OutTorqueVal : {1}, Duration : {2}", i, torque, duration), errorCode, LogLevel.CMD));
+                        // writes them in. A row that fails to parse is sent as 0. The torque and
+                        // duration fields keep the text boxes' values for the next row added.
+                        int.TryParse(lvwItem.Items[i].SubItems[1].Text, out int rowTorque);
+                        int.TryParse(lvwItem.Items[i].SubItems[2].Text, out int rowDuration);
+                        SafeNativeMethods.ecmSxCfg_AutoTorq_SetMultiVal(WelredexSys.Device.ID, Axes.Axis.ID, i, rowTorque, rowDuration, ref errorCode);
+                        Log.Add(new LogInfo(Axes.Axis.AxisName, "ecmSxCfg_AutoTorq_SetValue", string.Format("ValIndex = {0}, OutTorqueVal : {1}, Duration : {2}", i, rowTorque, rowDuration), errorCode, LogLevel.CMD));
                     }
                 }
 
