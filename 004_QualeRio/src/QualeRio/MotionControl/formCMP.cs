@@ -870,6 +870,7 @@ namespace QualeRio.MotionControl
 						SafeNativeMethods.ecmSxCmpOne_SetChannel(WelredexSys.Motion.ID, AxisList[i].axisID, logBitAddr, AxisList[i].logic, AxisList[i].duration, ref errorCode);
 						Log.Add(new LogInfo(Text, "ecmSxCmpOne_SetChannel", $"NetID : {WelredexSys.Motion.ID}. Axis : {AxisList[i].axisID}. logBitAddr : {logBitAddr}. Logic : {AxisList[i].logic}, Duration : {AxisList[i].duration}", errorCode, LogLevel.CMD));
 
+						pos[0] = Convert.ToDouble(lvwItem.Items[0].SubItems[i + 1].Text);
 						SafeNativeMethods.ecmSxCmpOne_SetCondition(WelredexSys.Motion.ID, AxisList[i].axisID, AxisList[i].source, AxisList[i].method, pos[0], ref errorCode);
 						Log.Add(new LogInfo(Text, "ecmSxCmpOne_SetCondition", $"NetID = {WelredexSys.Motion.ID}. AxisID : {AxisList[i].axisID}. CntrType : {AxisList[i].source}. method : {AxisList[i].method}. refPos : {pos[0]}", errorCode, LogLevel.CMD));
 						isError = (errorCode != 0);
