@@ -793,34 +793,37 @@ namespace QualeRio.MotionControl
 						break;
 
 					case DevType.EtherCAT:
-						// Handler type 0 uses the continuous table. The handler is first reset to
-						// type 0, then the output bit is resolved, the old result is cleared, and
-						// the channel, table size, table data and active index 0 are set before
-						// enabling. The break at the end leaves the switch, so the one-point code
-						// below runs only for handler types 1 to 3.
+						// Handler type 0 uses the continuous table. Its handler is first reset to
+						// type 0. The output bit is resolved for every handler type. For type 0 the
+						// old result is cleared, and the channel, table size, table data and active
+						// index 0 are set before enabling. The break at the end leaves the switch, so
+						// the one-point code below runs only for handler types 1 to 3.
 						if (AxisList[i].handlerType == 0)
 						{
 							try { SafeNativeMethods.ecmSxCmpOne_SetHandler_MSG(WelredexSys.Motion.ID, AxisList[i].axisID, 0, Handle, 0x000, Handle, ref errorCode); }
 							catch { }
+						}
 
-							// The output channel, type and slave come from the fields of the most
-							// recent Setup, not from AxisList[i].
-							switch ((ElvaVia.Item.OutChType)cmpOutType)
-							{
-								case Item.OutChType.Global:
-									logBitAddr = SafeNativeMethods.ecdoLogBitAddr_FromGlobalChannel(WelredexSys.Motion.ID, cmpOutChannel, ref errorCode);
-									Log.Add(new LogInfo(Text, "ecdoLogBitAddr_FromGlobalChannel", $"NetID : {WelredexSys.Motion.ID}. Ch : {cmpOutChannel}. logBitAddr : {logBitAddr}", errorCode, LogLevel.CMD));
-									break;
-								case Item.OutChType.Local:
-									logBitAddr = SafeNativeMethods.ecdoLogBitAddr_FromLocalChannel(WelredexSys.Motion.ID, cmpOutSlave, cmpOutChannel, ref errorCode);
-									Log.Add(new LogInfo(Text, "ecdoLogBitAddr_FromLocalChannel", $"NetID : {WelredexSys.Motion.ID}. SlaveAddr : 0x{cmpOutSlave:X}. Ch : {cmpOutChannel}. logBitAddr : {logBitAddr}", errorCode, LogLevel.CMD));
-									break;
-								case Item.OutChType.Onboard:
-									logBitAddr = SafeNativeMethods.ecdoLogBitAddr_FromOnboardChannel(WelredexSys.Motion.ID, cmpOutChannel, ref errorCode);
-									Log.Add(new LogInfo(Text, "ecdoLogBitAddr_FromOnboardChannel", $"NetID : {WelredexSys.Motion.ID}. Ch : {cmpOutChannel}. logBitAddr : {logBitAddr}", errorCode, LogLevel.CMD));
-									break;
-							}
+						// The output channel, type and slave come from the fields of the most
+						// recent Setup, not from AxisList[i].
+						switch ((ElvaVia.Item.OutChType)cmpOutType)
+						{
+							case Item.OutChType.Global:
+								logBitAddr = SafeNativeMethods.ecdoLogBitAddr_FromGlobalChannel(WelredexSys.Motion.ID, cmpOutChannel, ref errorCode);
+								Log.Add(new LogInfo(Text, "ecdoLogBitAddr_FromGlobalChannel", $"NetID : {WelredexSys.Motion.ID}. Ch : {cmpOutChannel}. logBitAddr : {logBitAddr}", errorCode, LogLevel.CMD));
+								break;
+							case Item.OutChType.Local:
+								logBitAddr = SafeNativeMethods.ecdoLogBitAddr_FromLocalChannel(WelredexSys.Motion.ID, cmpOutSlave, cmpOutChannel, ref errorCode);
+								Log.Add(new LogInfo(Text, "ecdoLogBitAddr_FromLocalChannel", $"NetID : {WelredexSys.Motion.ID}. SlaveAddr : 0x{cmpOutSlave:X}. Ch : {cmpOutChannel}. logBitAddr : {logBitAddr}", errorCode, LogLevel.CMD));
+								break;
+							case Item.OutChType.Onboard:
+								logBitAddr = SafeNativeMethods.ecdoLogBitAddr_FromOnboardChannel(WelredexSys.Motion.ID, cmpOutChannel, ref errorCode);
+								Log.Add(new LogInfo(Text, "ecdoLogBitAddr_FromOnboardChannel", $"NetID : {WelredexSys.Motion.ID}. Ch : {cmpOutChannel}. logBitAddr : {logBitAddr}", errorCode, LogLevel.CMD));
+								break;
+						}
 
+						if (AxisList[i].handlerType == 0)
+						{
 							SafeNativeMethods.ecmSxCmpCont_ClearOutResult(WelredexSys.Motion.ID, AxisList[i].axisID, ref errorCode);
 							Log.Add(new LogInfo(Text, "ecmSxCmpCont_ClearOutResult", $"NetID : {WelredexSys.Motion.ID}. Axis : {AxisList[i].axisID}.", errorCode, LogLevel.CMD));
 
