@@ -1389,7 +1389,9 @@ namespace QualeRio.MotionControl
 				if (lvwItem.InvokeRequired) lvwItem.Invoke(new Action(() => { nextPosition = Convert.ToDouble(lvwItem.Items[cmpCount].SubItems[1].Text); }));
 				else nextPosition = Convert.ToDouble(lvwItem.Items[cmpCount].SubItems[1].Text);
 
-				// The one-point compare is enabled again after each notification.
+				// The one-point compare is armed at the next point and enabled again after each notification.
+				SafeNativeMethods.ecmSxCmpOne_SetCondition(WelredexSys.Motion.ID, AxisList[0].axisID, AxisList[0].source, AxisList[0].method, nextPosition, ref errorCode);
+				Log.Add(new LogInfo(Text, "ecmSxCmpOne_SetCondition", $"NetID = {WelredexSys.Motion.ID}. AxisID : {AxisList[0].axisID}. CntrType : {AxisList[0].source}. method : {AxisList[0].method}. refPos : {nextPosition}", errorCode, LogLevel.CMD));
 				SafeNativeMethods.ecmSxCmpOne_SetEnable(WelredexSys.Motion.ID, AxisList[0].axisID, true, ref errorCode);
 				Log.Add(new LogInfo(Text, "ecmSxCmpOne_SetEnable", $"NetID : {WelredexSys.Motion.ID}. AxisID : {AxisList[0].axisID}. Enable : true. ", errorCode, LogLevel.CMD));
 
