@@ -118,10 +118,8 @@ namespace MotionBuilder4
                                 case 3:     // All
                                     break;
                             }
-                            TelmeTro.SafeNativeMethods.ecmSxCmpOne_SetEnv(Device.CurrentMotion.ID, AxisList[i].axisID, AxisList[i].source, AxisList[i].method, Convert.ToDouble(lvwItem.Items[0].SubItems[i + 1].Text), AxisList[i].logic, AxisList[i].duration, out errorCode);
-                            // The logged refPos comes from buff[0], which is never filled on this
-                            // path, so the logged value can differ from the position actually
-                            // sent.
+                            buff[0] = Convert.ToDouble(lvwItem.Items[0].SubItems[i + 1].Text);
+                            TelmeTro.SafeNativeMethods.ecmSxCmpOne_SetEnv(Device.CurrentMotion.ID, AxisList[i].axisID, AxisList[i].source, AxisList[i].method, buff[0], AxisList[i].logic, AxisList[i].duration, out errorCode);
                             ucLogView.sLog.Add(Device.CurrentMotion[i].AxisName, "ecmSxCmpOne_SetEnv", string.Format("netID = {0}. CntrType : {1}. method : {2}. refPos : {3}. OutSignalLogic : {4}. Duration : {5}", Device.CurrentMotion.ID, AxisList[i].source, AxisList[i].method, buff[0], AxisList[i].logic, AxisList[i].duration), errorCode, 1);
                             if (errorCode != 0)
                                 hasError = true;
