@@ -58,8 +58,8 @@ namespace QualeRio.MotionControl
                 // after the loop.
                 this.pgSetup.AxisMask = this.axisMask.ToString();
 
-                // count advances for every axis in the list, selected or not, so the X and Y slots
-                // are filled only when the first two list entries are the selected ones.
+                // count advances for each selected axis, so the first two selected axes in list
+                // order fill the X and Y slots.
                 int count = 0 ;
                 foreach ( var i in WelredexSys.Motion.axisList )
                 {
@@ -75,9 +75,8 @@ namespace QualeRio.MotionControl
                             this.selAxisIndex[1]  = i.info.axisIndex;
                             this.pgSetup.AxisY    = i.ID ;
                         }
+                        count ++ ;
                     }
-
-                    count ++ ;
                 }
 
                 this.axisMask = e.axisMask;
