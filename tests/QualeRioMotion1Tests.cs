@@ -467,6 +467,30 @@ namespace Tests
             finally { CloseScreens(); }
         }
 
+        // MPR2X: two axes picked elsewhere before its Setup is registered (here axes 1 and 2, in the multi-axis screen's list)
+        // become its X and Y, and its path runs on them.
+        [Fact]
+        public void Mpr2X_RunsOnTheTwoAxesPickedBeforeItsSetup()
+        {
+            try
+            {
+                var f = OpenOn<formMpr2X>(DevType.EtherCAT, "rbBtnMprLin2X");
+                Open<formMultiAxis>("rbBtnMultiAxes");
+                ClickAxes(0, 2, 2);
+                Assert.Equal(new[] { false, true, true, false }, WelredexSys.Motion.axisList.Select(a => a.isSelected));
+                Press(Ctl(f, "btnRegister"));
+                var pt = Form.Get<object>(f, "pgPoint");
+                Form.Set(pt, "PositionX", "100"); Form.Set(pt, "PositionY", "50"); Form.Set(pt, "RoundData", "0");
+                Press(Ctl(f, "btnRegister"));
+                var axes = EcatAxes();
+                double[] was = axes.Select(a => a.Command).ToArray();
+                Press(Ctl(f, "btnStart"));
+                foreach (var a in axes) a.Wait();
+                Assert.Equal(new[] { was[0], was[1] + 100, was[2] + 50 }, axes.Take(3).Select(a => a.Command));
+            }
+            finally { CloseScreens(); }
+        }
+
         // Via on the EtherCAT network: the via point and target registered in Setup go to the device's via move on Start.
         [Fact]
         public void Via_MovesThroughTheViaPointToTheTarget()
