@@ -54,9 +54,8 @@ namespace QualeRio.MotionControl
 
             if ( this.RegisterMode == Item.RunMode.INIT || this.RegisterMode == Item.RunMode.Setup )
             {
-                // This stores the old mask string. The new mask is assigned to the field only
-                // after the loop.
-                this.pgSetup.AxisMask = this.axisMask.ToString();
+                // The grid shows the new mask. It is assigned to the field only after the loop.
+                this.pgSetup.AxisMask = e.axisMask.ToString();
 
                 // count advances for each selected axis, so the first two selected axes in list
                 // order fill the X and Y slots.
