@@ -468,7 +468,7 @@ namespace Tests
         }
 
         // MPR2X: two axes picked elsewhere before its Setup is registered (here axes 1 and 2, in the multi-axis screen's list)
-        // become its X and Y, and its path runs on them.
+        // become its X and Y, its grid shows their mask, and its path runs on them.
         [Fact]
         public void Mpr2X_RunsOnTheTwoAxesPickedBeforeItsSetup()
         {
@@ -478,6 +478,7 @@ namespace Tests
                 Open<formMultiAxis>("rbBtnMultiAxes");
                 ClickAxes(0, 2, 2);
                 Assert.Equal(new[] { false, true, true, false }, WelredexSys.Motion.axisList.Select(a => a.isSelected));
+                Assert.Equal("6", Form.Get<string>(Form.Get<object>(f, "pgSetup"), "AxisMask"));
                 Press(Ctl(f, "btnRegister"));
                 var pt = Form.Get<object>(f, "pgPoint");
                 Form.Set(pt, "PositionX", "100"); Form.Set(pt, "PositionY", "50"); Form.Set(pt, "RoundData", "0");
