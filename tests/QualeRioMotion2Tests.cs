@@ -315,6 +315,32 @@ namespace Tests
             finally { Form.Get<CheckBox>(f, "chkAutoTorqueEnable").Checked = false; Close("rbBtnAutoTorque"); }
         }
 
+        // AutoTrq with two steps: Enable sends each row's torque and duration, and a row added after Disable takes the text
+        // boxes' values, not the last row's.
+        [Fact]
+        public void AutoTorque_ARowAddedAfterAMultiStepEnableTakesTheTextBoxes()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var f = Open<formAutoTorque>("rbBtnAutoTorque");
+            var chk = Form.Get<CheckBox>(f, "chkAutoTorqueEnable");
+            try
+            {
+                Axes.Axis = WelredexSys.Motion[1];
+                Push(f, "btnAdd");
+                Form.Get<TextBox>(f, "tbxTorque").Text = "50"; Form.Get<TextBox>(f, "tbxDuration").Text = "300";
+                Push(f, "btnAdd");
+                Form.Get<TextBox>(f, "tbxTorque").Text = "70"; Form.Get<TextBox>(f, "tbxDuration").Text = "200";
+                var log = Logged(() => chk.Checked = true);
+                Assert.Contains(log, l => l.details == "ValIndex = 1, OutTorqueVal : 50, Duration : 300" && l.errorCode == 0);
+                chk.Checked = false;
+                Push(f, "btnAdd");
+                var row = Form.Get<ListView>(f, "lvwItem").Items[2];
+                Assert.Equal(new[] { "70", "200" }, new[] { row.SubItems[1].Text, row.SubItems[2].Text });
+            }
+            finally { chk.Checked = false; Close("rbBtnAutoTorque"); }
+        }
+
         // AutoTrq: moving to an axis whose AutoTorque is already on shows it on, and sends that axis nothing of this form's.
         [Fact]
         public void AutoTorque_ShowsAnEnabledAxisWithoutWritingIt()
