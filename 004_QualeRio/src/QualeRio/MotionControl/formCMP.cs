@@ -1090,7 +1090,7 @@ namespace QualeRio.MotionControl
 			if (selectedRowIndex > 0)
 			{
 				string strCurValue = lvwItem.Items[selectedRowIndex].SubItems[selectedColumnIndex].Text;
-				lvwItem.FocusedItem.Text = lvwItem.Items[(selectedRowIndex - 1)].SubItems[selectedColumnIndex].Text;
+				lvwItem.Items[selectedRowIndex].SubItems[selectedColumnIndex].Text = lvwItem.Items[(selectedRowIndex - 1)].SubItems[selectedColumnIndex].Text;
 
 				lvwItem.Items[(selectedRowIndex - 1)].SubItems[selectedColumnIndex].Text = strCurValue;
 
@@ -1111,7 +1111,7 @@ namespace QualeRio.MotionControl
 			if (selectedRowIndex < AxisList[axisToIndex[CmpAxisIndex]].itemCount - 1)
 			{
 				string strCurValue = lvwItem.Items[selectedRowIndex].SubItems[selectedColumnIndex].Text;
-				lvwItem.FocusedItem.Text = lvwItem.Items[(selectedRowIndex + 1)].SubItems[selectedColumnIndex].Text;
+				lvwItem.Items[selectedRowIndex].SubItems[selectedColumnIndex].Text = lvwItem.Items[(selectedRowIndex + 1)].SubItems[selectedColumnIndex].Text;
 
 				lvwItem.Items[(selectedRowIndex + 1)].SubItems[selectedColumnIndex].Text = strCurValue;
 
