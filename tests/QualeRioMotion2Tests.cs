@@ -156,6 +156,29 @@ namespace Tests
             finally { Close("rbBtnCmp"); }
         }
 
+        // CMP: a point clicked in the list and moved up with Up trades places with the one above; Start loads that order.
+        [Fact]
+        public void Cmp_UpSwapsTheClickedPointWithTheOneAbove()
+        {
+            var f = OnPulse<formCMP>("rbBtnCmp");
+            try
+            {
+                var pg = Form.Get<PropertyGrid>(f, "pgItem");
+                Type(pg, "AxisIndex", "Axis1");
+                Push(f, "btnRegister");
+                foreach (var p in new[] { "100", "250", "400" }) { Type(pg, "Position", p); Push(f, "btnRegister"); }
+                var lv = Form.Get<ListView>(f, "lvwItem");
+                lv.Items[1].Selected = lv.Items[1].Focused = true;      // the click on row 1's point (x 75, y 50)
+                typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lv, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 75, 50, 0) });
+                Push(f, "btnUp");
+                Assert.Equal(new[] { "0", "250", "1", "100", "2", "400" }, lv.Items.Cast<ListViewItem>().SelectMany(i => new[] { i.SubItems[0].Text, i.SubItems[1].Text }));
+                Push(f, "btnStart");
+                Wait();
+                Assert.Equal(new[] { 250.0, 100.0, 400.0 }, MotionBoard.Sim.Read().Axes[1].CmpTable);
+            }
+            finally { Push(f, "btnStop"); Wait(); Close("rbBtnCmp"); }
+        }
+
         // Latch: Setup and Start on axis 0; a latch the machine makes (inputs.txt) shows as a row with its position.
         [Fact]
         public void Latch_ShowsTheLatchedPositions()
