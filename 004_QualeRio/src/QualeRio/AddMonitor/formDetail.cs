@@ -166,7 +166,10 @@ namespace QualeRio.AddMonitor
             // Trims in steps of 100 lines, so with BufferSize 1000 a 1001-line view drops to 901
             // before this append.
             if (rtbLog.Lines.Count() > AppSetup.t.Data.Log.BufferSize)
-                rtbLog.LineInfos.RemoveRange(0, 100);
+            {
+                rtbLog.Selection = new Range(rtbLog, 0, 0, 0, 100);
+                rtbLog.ClearSelected();
+            }
 
             rtbLog.SuspendLayout();
             rtbLog.AppendText(tempMessage);
