@@ -47,6 +47,8 @@ namespace QualeRio.AddMonitor
             {
                 try
                 {
+                    // Each load parses the whole log anew: calls left open by an earlier one take no exit from it.
+                    enterList.Clear();
                     LazySingleTone<DllLogData>.t.list.ForEach(x => AddLog(x, LazySingleTone<DllLogData>.t.simpleLogList));
                 }
                 catch (Exception ex)
