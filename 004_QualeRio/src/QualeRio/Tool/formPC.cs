@@ -529,8 +529,8 @@ namespace QualeRio.Tool
 
                 for (int i = 0; i < appList.Count * 2; i += 2)
                 {
-                    stringBuilder.AppendFormat("{0,20}", appList[i] + "(CPU)");
-                    stringBuilder.AppendFormat("{0,20}", appList[i] + "(MEM)");
+                    stringBuilder.AppendFormat("{0,20}", appList[i / 2] + "(CPU)");
+                    stringBuilder.AppendFormat("{0,20}", appList[i / 2] + "(MEM)");
                 }
 
                 using (StreamWriter sw = File.AppendText(filePath))
