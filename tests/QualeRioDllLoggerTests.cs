@@ -58,6 +58,46 @@ namespace Tests
             }
         }
 
+        // Open reads a saved log into the Simple view: a call left open at the end of one log (its EXIT never written)
+        // does not take the EXIT of the same call number in the next log opened, whose row shows its own error code.
+        [Fact]
+        public void DllLogger_OpenedLogShowsItsOwnErrorCodes()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var dll = Open<formDllLogger>("rbBtnDllLog");
+            string enter = "<1> ENTER ecmSxMot_MoveStart (0x0, 1, 1500, &ErrCode)";
+            string cut = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".log"), next = cut.Replace(".log", "-next.log");
+            File.WriteAllLines(cut, new[] { "[10:00:00.000] " + enter });
+            File.WriteAllLines(next, new[] { "[10:00:01.000] " + enter, "[10:00:01.001] <1> EXIT ecmSxMot_MoveStart : ErrCode = -3" });
+            try
+            {
+                var rows = Enumerable.Empty<SimpleLog>();
+                foreach (var (file, time) in new[] { (cut, "10:00:00.000"), (next, "10:00:01.000") })
+                {
+                    Form.Modal(() => DllButton(dll, "Open").PerformClick(), dlg =>
+                    {
+                        for (int i = 0; i < 20; i++) { Form.DoEvents(); Thread.Sleep(10); }
+                        Form.Get<ComboBox>(Form.Get<object>(dlg, "owner"), "fileNameComboBox").Text = file;
+                        dlg.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                    });
+                    for (int i = 0; i < 300 && !rows.Any(r => r.Time == time); i++)
+                    {
+                        Form.DoEvents();
+                        Thread.Sleep(10);
+                        rows = dll.simpleViewer.dgvList.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<SimpleLog>().ToList();
+                    }
+                }
+                Assert.Equal(-3, rows.Single().ErrorCode);
+            }
+            finally
+            {
+                Close("rbBtnDllLog");
+                File.Delete(cut);
+                File.Delete(next);
+            }
+        }
+
         // The pulse board's log at level 4 is followed as the board's driver writes it: the move shows in the Detail view
         // as it is made, and Dump lists it in the Simple view with its axis.
         [Fact]
