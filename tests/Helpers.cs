@@ -69,6 +69,14 @@ namespace Tests
             return count;
         }
 
+        // A file dialog that open shows: the path typed in its file name box and confirmed (Save or Open). Returns the windows seen.
+        public static int ThroughFileDialog(Action open, string path) => Modal(open, dlg =>
+        {
+            for (int i = 0; i < 20; i++) { DoEvents(); System.Threading.Thread.Sleep(10); }
+            Get<ComboBox>(Get<object>(dlg, "owner"), "fileNameComboBox").Text = path;
+            dlg.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+        });
+
         // The text of a message box (Mono's message box form keeps it in msgbox_text).
         public static string BoxText(System.Windows.Forms.Form box) => Get<string>(box, "msgbox_text");
 

@@ -208,12 +208,7 @@ namespace Tests
             Btn("rbBtnCmp").PerformClick();
             var cmp = Window<formCMP>("CMP");
             string file = Path.Combine(Path.GetTempPath(), "mb4-cmp-" + System.Guid.NewGuid().ToString("N") + ".ini");
-            void Through(string handler) => Form.Modal(() => Form.Call(cmp, handler), dlg =>
-            {
-                for (int i = 0; i < 20; i++) { Form.DoEvents(); Thread.Sleep(10); }
-                Form.Get<ComboBox>(Form.Get<object>(dlg, "owner"), "fileNameComboBox").Text = file;
-                dlg.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-            });
+            void Through(string handler) => Assert.Equal(1, Form.ThroughFileDialog(() => Form.Call(cmp, handler), file));
             try
             {
                 Form.Get<RadioButton>(cmp, "rdoSetup").Checked = true;

@@ -15,12 +15,7 @@ namespace Tests
         // A button of the FW screen that opens a file dialog: the path typed in its file name box and confirmed.
         static void FirmwareWithFile(formFirmUp fw, string button, string path)
         {
-            Assert.Equal(1, Form.Modal(() => Form.Get<Button>(fw, button).PerformClick(), dlg =>
-            {
-                for (int i = 0; i < 20; i++) { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
-                Form.Get<ComboBox>(Form.Get<object>(dlg, "owner"), "fileNameComboBox").Text = path;
-                dlg.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-            }));
+            Assert.Equal(1, Form.ThroughFileDialog(() => Form.Get<Button>(fw, button).PerformClick(), path));
         }
 
         // Pumps until the screen's state reads text (the run's end), at most 20 s.

@@ -75,12 +75,7 @@ namespace Tests
                 var rows = Enumerable.Empty<SimpleLog>();
                 foreach (var (file, time) in new[] { (cut, "10:00:00.000"), (next, "10:00:01.000") })
                 {
-                    Form.Modal(() => DllButton(dll, "Open").PerformClick(), dlg =>
-                    {
-                        for (int i = 0; i < 20; i++) { Form.DoEvents(); Thread.Sleep(10); }
-                        Form.Get<ComboBox>(Form.Get<object>(dlg, "owner"), "fileNameComboBox").Text = file;
-                        dlg.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-                    });
+                    Assert.Equal(1, Form.ThroughFileDialog(() => DllButton(dll, "Open").PerformClick(), file));
                     for (int i = 0; i < 300 && !rows.Any(r => r.Time == time); i++)
                     {
                         Form.DoEvents();

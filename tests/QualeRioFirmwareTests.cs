@@ -23,12 +23,7 @@ namespace Tests
         // A button of the screen that opens a file dialog: the path typed in its file name box and confirmed.
         static void FwWithFile(formFirmUp fw, string button, string path)
         {
-            Assert.Equal(1, Form.Modal(() => Form.Get<Button>(fw, button).PerformClick(), dlg =>
-            {
-                for (int i = 0; i < 20; i++) { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
-                Form.Get<ComboBox>(Form.Get<object>(dlg, "owner"), "fileNameComboBox").Text = path;
-                dlg.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-            }));
+            Assert.Equal(1, Form.ThroughFileDialog(() => Form.Get<Button>(fw, button).PerformClick(), path));
         }
 
         // Runs a Download or Upload until the screen has its end (it clears the loading state then).
