@@ -141,8 +141,10 @@ namespace QualeRio.MotionControl
 
                 if (lvwItem.Items.Count < 2)
                 {
-                    SafeNativeMethods.ecmSxCfg_AutoTorq_SetValue(WelredexSys.Device.ID, Axes.Axis.ID, torque, ref errorCode);
-                    Log.Add(new LogInfo(Axes.Axis.AxisName, "ecmSxCfg_AutoTorq_SetValue", string.Format("OutTorqueVal : {0}", torque), errorCode, LogLevel.CMD));
+                    // The one row's torque is sent, as in the loop below.
+                    int.TryParse(lvwItem.Items[0].SubItems[1].Text, out int rowTorque);
+                    SafeNativeMethods.ecmSxCfg_AutoTorq_SetValue(WelredexSys.Device.ID, Axes.Axis.ID, rowTorque, ref errorCode);
+                    Log.Add(new LogInfo(Axes.Axis.AxisName, "ecmSxCfg_AutoTorq_SetValue", string.Format("OutTorqueVal : {0}", rowTorque), errorCode, LogLevel.CMD));
                 }
                 else
                 {
