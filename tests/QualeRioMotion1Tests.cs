@@ -674,5 +674,25 @@ namespace Tests
             }
             finally { CloseScreens(); }
         }
+
+        // AutoTrq (EtherCAT) with one row: Enable sends the row's torque, not a torque typed in the text box after it was added.
+        [Fact]
+        public void AutoTorque_OneRow_SendsTheRowsTorque()
+        {
+            var f = OpenOn<formAutoTorque>(DevType.EtherCAT, "rbBtnAutoTorque");
+            var chk = Form.Get<CheckBox>(f, "chkAutoTorqueEnable");
+            try
+            {
+                Axes.Axis = WelredexSys.Motion[1];
+                Form.Get<TextBox>(f, "tbxTorque").Text = "60";
+                Press(Ctl(f, "btnAdd"));
+                Form.Get<TextBox>(f, "tbxTorque").Text = "80";
+                var log = Logged(() => chk.Checked = true);
+                Assert.Contains(log, l => l.title == "ecmSxCfg_AutoTorq_SetValue" && l.details == "OutTorqueVal : 60" && l.errorCode == 0);
+                Axes.Axis.SxMove(500, 1);
+                Assert.Equal(60, Axes.Axis.Torque);
+            }
+            finally { chk.Checked = false; CloseScreens(); }
+        }
     }
 }
