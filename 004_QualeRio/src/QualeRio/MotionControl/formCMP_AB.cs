@@ -449,12 +449,21 @@ namespace QualeRio.MotionControl
                     pgItem.Refresh();
                     break;
                 case "Enc InMode": encList[channel].inputMode = (Int16)(int)EnumHelper.ToEnum<EncInputMode>(st_temp); break;
-                // Convert.ToInt16 throws on text that is not a number or is out of Int16 range.
-                // Nothing here catches it, and the stored value stays unchanged.
-                case "Enc InitCount": encList[channel].initCount = Convert.ToInt16(st_temp); break;
+                // Text that does not parse (the init count as Int32, width and margin as Int16)
+                // leaves the stored value, which the grid shows again.
+                case "Enc InitCount":
+                    if (int.TryParse(st_temp, out int initCount)) encList[channel].initCount = initCount;
+                    else { cmpSetup.EncInitCount = encList[channel].initCount.ToString(); pgItem.Refresh(); }
+                    break;
                 case "Cmp Mode": cmpList[channel].mode = (Int16)(int)EnumHelper.ToEnum<ABCmpMode>(st_temp); break;
-                case "Cmp Width": cmpList[channel].width = Convert.ToInt16(st_temp); break;
-                case "Cmp Margin": cmpList[channel].margin = Convert.ToInt16(st_temp); break;
+                case "Cmp Width":
+                    if (Int16.TryParse(st_temp, out Int16 width)) cmpList[channel].width = width;
+                    else { cmpSetup.CmpWidth = cmpList[channel].width.ToString(); pgItem.Refresh(); }
+                    break;
+                case "Cmp Margin":
+                    if (Int16.TryParse(st_temp, out Int16 margin)) cmpList[channel].margin = margin;
+                    else { cmpSetup.CmpMargin = cmpList[channel].margin.ToString(); pgItem.Refresh(); }
+                    break;
                 #endregion [Setup]
             }
         }
