@@ -2275,11 +2275,11 @@ namespace QualeRio.MotionControl
 
         /// <summary>
         /// Sets the pause flag so that the next Start press resumes instead of rebuilding. Only
-        /// iListMotionItem devices receive the pause call, but the flag is set for all.
+        /// iListMotionItem devices receive the pause call, and only they get the flag.
         /// </summary>
         private void btnPause_Click(object sender, EventArgs e)
         {
-            isPause = true;
+            isPause = WelredexSys.Device is iListMotionItem;
             if (WelredexSys.Device is iListMotionItem)
                 (WelredexSys.Device as iListMotionItem).LmPause(lmIndex);
         }
