@@ -728,5 +728,29 @@ namespace Tests
             }
             finally { CloseScreens(); }
         }
+
+        // LIST on the pulse board, which has no list pause: Pause and then Start runs the list.
+        [Fact]
+        public void List_OnThePulseBoard_PauseThenStart_RunsTheList()
+        {
+            try
+            {
+                var f = OpenOn<formListedMotion>(DevType.PCI_Pulse, "rbBtnListMotion");
+                var cbx = Form.Get<ComboBox>(f, "cbxLmItemFunction");
+                var pg = Form.Get<PropertyGrid>(f, "pgItem");
+                foreach (var row in new[] { (0, "400"), (1, "-600") })
+                {
+                    cbx.SelectedIndex = cbx.Items.Cast<object>().ToList().FindIndex(x => x.ToString() == "SxMoveTo");
+                    Type(pg, "AxisIndex", row.Item1);
+                    Type(pg, "Position", row.Item2);
+                    Press(Ctl(f, "btnRegister"));
+                }
+                Press(Ctl(f, "btnPause"));
+                var log = Logged(() => { Press(Ctl(f, "btnStart")); Pump(() => Form.Get<BackgroundWorker>(f, "worker")?.IsBusy == false); });
+                Assert.Contains(log, l => l.title == "cmmLmStartMotion" && l.errorCode == 0);
+                Assert.Equal(new[] { 400.0, -600.0 }, new[] { BoardPos(0), BoardPos(1) });
+            }
+            finally { CloseScreens(); }
+        }
     }
 }
