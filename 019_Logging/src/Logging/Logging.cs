@@ -613,14 +613,14 @@ namespace Logging
             if (g_bNewLog)
             {
                 g_bNewLog = false;
+                // A list holding 256 lines is emptied before the new pair, so it keeps at most
+                // 256 lines and always shows the latest.
+                if (lstScreenLog.Items.Count >= MAX_HISTORY_NUM)
+                    lstScreenLog.Items.Clear();
+
                 this.lstScreenLog.Items.Add(g_sLogMsg1);
                 this.lstScreenLog.Items.Add(g_sLogMsg2);
                 this.lstScreenLog.SelectedIndex = this.lstScreenLog.Items.Count - 1;
-
-                // g_nRunCount is reset only when a move starts, so the list empties once more than
-                // 256 runs have passed since then.
-                if (g_nRunCount > MAX_HISTORY_NUM)
-                    lstScreenLog.Items.Clear();
 
             }
 
@@ -709,7 +709,7 @@ namespace Logging
                 // interval, so 500 ms gives about one second between moves.
                 Thread.Sleep(g_uIntv);
 
-                // 히스토리 보여줄 라인 수 증가 (화면에 오래 보지는 못 함)
+                // One more pass: an odd count sends the next move back.
                 if (g_thMove == Thread.CurrentThread)
                     g_nRunCount++;
 
