@@ -117,16 +117,28 @@ namespace Tests
             Assert.Equal(0, Pos(0));
         }
 
+        // Clear empties the log; a repeat run past 256 passes goes on showing its lines, at most 256 of them (a full list
+        // starts again).
         [Fact]
-        public void Clear_EmptiesTheLog_AndTheTimerEmptiesItPast256Runs()
+        public void Clear_EmptiesTheLog_AndARunPast256PassesGoesOnShowingItsLines()
         {
             Log.Items.Add("x");
             Form.Call(f, "btnClear_Click");
             Assert.Empty(Log.Items);
-            Form.Set(f, "g_nRunCount", 257);
-            Form.Set(f, "g_bNewLog", true);
+            Form.Get<TextBox>(f, "txtWork").Text = "1000000";
+            Form.Get<TextBox>(f, "txtDist").Text = "100";
+            Form.Call(f, "btnMoveP_Click");
+            for (int i = 0; i < 4000 && Form.Get<int>(f, "g_nRunCount") < 300; i++)
+            {
+                System.Threading.Thread.Sleep(1);
+                Form.Call(f, "timer1_Tick");
+            }
+            Form.Call(f, "btnStop_Click");
+            System.Threading.Thread.Sleep(200);
             Form.Call(f, "timer1_Tick");
-            Assert.Empty(Log.Items);
+            Assert.True(Form.Get<int>(f, "g_nRunCount") >= 300);
+            Assert.InRange(Log.Items.Count, 2, 256);
+            Assert.Contains("=> Axis0 지령펄스 위치 : ", (string)Log.Items[Log.Items.Count - 1]);
         }
     }
 }
