@@ -228,7 +228,8 @@ namespace PositionCompare
 
         private void btnAddItem_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(txtPosition.Text))
+            double dPosition;
+            if (!double.TryParse(txtPosition.Text, out dPosition))
             {
                 System.Windows.Forms.MessageBox.Show("Position 을 입력하세요.");
                 return;
@@ -252,8 +253,8 @@ namespace PositionCompare
 
         private void btnSetCmp_Click(object sender, EventArgs e)
         {
-            // Set CMP stays disabled until Stop is clicked, or until the list turns out to be
-            // empty.
+            // Set CMP stays disabled until Stop is clicked, or until a position or count turns
+            // out not to be a number or the list turns out to be empty.
             btnSetCmp.Enabled = false;
             // axis number
             int Axis = cmbAxis.SelectedIndex;
@@ -271,7 +272,13 @@ namespace PositionCompare
                     // one shot trigger method
                     method = cmbMethod1.SelectedIndex;
                     // compare position
-                    double cmp_data = Convert.ToDouble(txtCmpPoint.Text);
+                    double cmp_data;
+                    if (!double.TryParse(txtCmpPoint.Text, out cmp_data))
+                    {
+                        System.Windows.Forms.MessageBox.Show("Error: Position and count values must be numbers!");
+                        btnSetCmp.Enabled = true;
+                        return;
+                    }
 
                     // Every mode sets source and method first, then loads its compare data.
                     Shared.CMDLL.cmmCmpTrgSetConfig(Axis, src, method);
@@ -281,12 +288,16 @@ namespace PositionCompare
                 case (int)_TCmpSource.REGULAR_INTERVAL_POINT:
                     // Contiguous trigger
                     method = cmbMethod2.SelectedIndex;
-                    // start position
-                    double start_data = Convert.ToDouble(txtStartPoint.Text);
-                    // position interval
-                    double position_int = Convert.ToDouble(txtPointInt.Text);
-                    // number of point
-                    int cnt = int.Parse(txtNumPoint.Text);
+                    // start position, position interval and number of point
+                    double start_data, position_int;
+                    int cnt;
+                    if (!double.TryParse(txtStartPoint.Text, out start_data) || !double.TryParse(txtPointInt.Text, out position_int)
+                        || !int.TryParse(txtNumPoint.Text, out cnt))
+                    {
+                        System.Windows.Forms.MessageBox.Show("Error: Position and count values must be numbers!");
+                        btnSetCmp.Enabled = true;
+                        return;
+                    }
 
                     Shared.CMDLL.cmmCmpTrgSetConfig(Axis, src, method);
                     // With the default fields (start 1000, interval 1000, 50 points) the table

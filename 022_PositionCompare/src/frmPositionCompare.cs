@@ -1359,8 +1359,8 @@ namespace PositionCompare
 		private void btnSetCmp_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
 
-			// Only btnStop_Click and the empty-list branch turn this back on. If a conversion
-			// below throws, the button stays disabled until Stop is pressed.
+			// Only btnStop_Click, a position or count that is not a number, and the empty-list
+			// branch turn this back on.
 			btnSetCmp.Enabled = false;
 
 			double[] dVoluntaryArray;
@@ -1380,6 +1380,12 @@ namespace PositionCompare
 			{
 				case (int) ONE_POINT_TRIGGER:
 					nMethod = cmbMethod1.SelectedIndex;
+					if (!Information.IsNumeric(txtCmpPoint.Text))
+					{
+						Interaction.MsgBox("Error: Position and count values must be numbers!", MsgBoxStyle.OkOnly);
+						btnSetCmp.Enabled = true;
+						return;
+					}
 					dCmpData = Conversions.ToDouble(txtCmpPoint.Text);
 					// Each branch sets the config first, then the data, then (for tables) starts;
 					// the three branches keep this order.
@@ -1390,6 +1396,12 @@ namespace PositionCompare
 
 				case (int) REGULAR_INTERVAL_POINT:
 					nMethod = cmbMethod2.SelectedIndex;
+					if (!Information.IsNumeric(txtStartPoint.Text) || !Information.IsNumeric(txtPointInt.Text) || !Information.IsNumeric(txtNumPoint.Text))
+					{
+						Interaction.MsgBox("Error: Position and count values must be numbers!", MsgBoxStyle.OkOnly);
+						btnSetCmp.Enabled = true;
+						return;
+					}
 					dStartPoint = Conversions.ToDouble(txtStartPoint.Text);
 					dPointInt = Conversions.ToDouble(txtPointInt.Text);
 					// Conversion.Int floors before rounding, so "50.9" gives 50 and "-2.5" gives
