@@ -91,6 +91,27 @@ namespace Tests
             Assert.Empty(Sim.Read().Axes[0].CmpTable);
         }
 
+        // A position or count that is empty or no number: Set CMP says so, sets nothing and stays usable; Add Item
+        // refuses a position that is no number.
+        [Fact]
+        public void SetCmp_PositionOrCountNotANumber_IsRefusedAndSetCmpStaysUsable()
+        {
+            Open();
+            C<TextBox>("txtCmpPoint").Text = "";
+            Assert.Equal("Error: Position and count values must be numbers!", Boxed(f, "btnSetCmp_Click"));
+            Assert.True(C<Button>("btnSetCmp").Enabled);
+            Mode("rdoRegularPoint");
+            C<TextBox>("txtNumPoint").Text = "5x";
+            Assert.Equal("Error: Position and count values must be numbers!", Boxed(f, "btnSetCmp_Click"));
+            Assert.True(C<Button>("btnSetCmp").Enabled);
+            Mode("rdoVoluntaryPoint");
+            C<TextBox>("txtPosition").Text = "12a";
+            Assert.Equal("Position 을 입력하세요.", Boxed(f, "btnAddItem_Click"));
+            Assert.Empty(C<ListBox>("lstVoluntary").Items);
+            Assert.Empty(Sim.Read().Axes[0].CmpTable);
+            Assert.Equal(0, Sim.Read().Axes[0].CmpRunning);
+        }
+
         // Exit stops the chosen axis when it is moving, then unloads the device.
         [Fact]
         public void Exit_StopsMovingAxis()
@@ -129,6 +150,23 @@ namespace Tests
             Assert.Equal(1, Form.Modal(() => Form.Call(v, "btnSetCmp_Click"), b => text = Form.BoxText(b)));
             Assert.Equal("Item list is now empty", text);
             Assert.True(v.btnSetCmp.Enabled);
+            v.Close();
+        }
+
+        // The VB copy: a position or count that is empty or no number is refused with a message, and Set CMP stays usable.
+        [Fact]
+        public void VbCopy_SetCmp_PositionOrCountNotANumber_IsRefused()
+        {
+            Board.Fresh(4);
+            var v = Form.Open(new frmPositionCompare());
+            v.txtCmpPoint.Text = "";
+            Assert.Equal("Error: Position and count values must be numbers!", Boxed(v, "btnSetCmp_Click"));
+            Assert.True(v.btnSetCmp.Enabled);
+            v.rdoRegularPoint.PerformClick();
+            v.txtNumPoint.Text = "";
+            Assert.Equal("Error: Position and count values must be numbers!", Boxed(v, "btnSetCmp_Click"));
+            Assert.True(v.btnSetCmp.Enabled);
+            Assert.Empty(Sim.Read().Axes[0].CmpTable);
             v.Close();
         }
 
