@@ -325,7 +325,7 @@ namespace ComiControl
         public static extern int cgcDestroy_x86(System.IntPtr hGraph);
 
         [DllImport("SolvoVan.dll", EntryPoint = "cgcGetAxisCtrlMode", CallingConvention = CallingConvention.StdCall)]
-        public static extern int cgcGetAxisCtrlMode(System.IntPtr hGraph, int Mode);
+        public static extern int cgcGetAxisCtrlMode(System.IntPtr hGraph, ref int Mode);
 
         [DllImport("Library\\SolvoVan_x86.dll", EntryPoint = "cgcSetAxisCtrlMode", CallingConvention = CallingConvention.StdCall)]
         private static extern int cgcSetAxisCtrlMode_x86(System.IntPtr hGraph, int Mode);
