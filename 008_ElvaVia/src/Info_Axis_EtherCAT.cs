@@ -2763,7 +2763,7 @@ namespace ElvaVia
         [TypeConverter(typeof(ExtStopSourceTypeConverter))]
         [ReadOnly(false)]
         [Browsable(true)]
-        public int ExtStopSourceType { get; set; }
+        public int ExtStopSourceType { get { return extStopSourceType; } set { extStopSourceType = value; } }
 
         /// <summary>
         /// ExtStop 신호 감지 후 이송거리 또는 시간을 설정합니다.
