@@ -77,6 +77,28 @@ namespace Tests
             Assert.False(rtex.IsServoOn);
         }
 
+        // An EtherCAT axis's ExtStop with TouchProbe picked as its source in the property grid: the channel and distance
+        // set after it go to the drive's touch probe (the probe of that channel is set to the ExtStop function, 17), not
+        // to a DI module's address.
+        [Fact]
+        public void EtherCAT_ExtStopFromTouchProbe_SetsTheProbeOfItsChannel()
+        {
+            WelredexSys.devices.Clear();
+            WelredexSys.DeviceLoad(DevType.EtherCAT);
+            Info_Dev dev = WelredexSys.Devices.Single(d => d.DeviceType == DevType.EtherCAT);
+            var axis = (Info_Axis_EtherCAT)dev.Motion.axisList[1];
+            var grid = System.ComponentModel.TypeDescriptor.GetProperties(axis);
+            var source = grid["ExtStopSourceType"];
+            source.SetValue(axis, source.Converter.ConvertFrom("TouchProbe"));
+            grid["ExtStop_Channel"].SetValue(axis, 1u);
+            grid["ExtStop_Distance"].SetValue(axis, 250.0);
+
+            int err = 0;
+            Assert.Equal(17, ElvaVia.EtherCAT.SafeNativeMethods.ecmSxCfg_GetTouchProbeFunc(dev.ID, axis.ID, 1, ref err));
+            Assert.Equal(0, ElvaVia.EtherCAT.SafeNativeMethods.ecmSxCfg_GetTouchProbeFunc(dev.ID, axis.ID, 0, ref err));
+            Assert.Equal(1, axis.ExtStopSourceType);
+        }
+
         // Loading Soft EtherCAT: one device whose DI/DO blocks follow the scanned modules.
         [Fact]
         public void DeviceLoad_SoftECAT_FillsIoBlocks()
