@@ -119,6 +119,25 @@ namespace Tests
             }
         }
 
+        // The C# copy in master speed: the tick names the master axis, and a target box cleared or left at a part of a
+        // number names none (the last name stays) and throws nothing.
+        [Fact]
+        public void CSharpCopy_MasterTick_TargetNotANumber_NamesNoMaster()
+        {
+            Board.Fresh(4);
+            var f = Form.Open(new IxLinear.IxLinear());
+            Form.Get<Timer>(f, "timer1").Stop();
+            Form.Get<TextBox>(f, "txtYAxisPos").Text = "20000";
+            Form.Call(f, "timer1_Tick");
+            Assert.Equal("Master 축은 Y 축입니다.", Form.Get<TextBox>(f, "txtMstAxisCompare").Text);
+            foreach (var text in new[] { "", "-", "1e" })
+            {
+                Form.Get<TextBox>(f, "txtXAxisPos").Text = text;
+                Form.Call(f, "timer1_Tick");
+                Assert.Equal("Master 축은 Y 축입니다.", Form.Get<TextBox>(f, "txtMstAxisCompare").Text);
+            }
+        }
+
         // The C# copy of the screen: GO maps the axes and moves them, STOP halts, Reset zeroes.
         [Fact]
         public void CSharpCopy_GoStopReset()
