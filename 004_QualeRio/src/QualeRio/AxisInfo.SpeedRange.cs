@@ -286,9 +286,9 @@ namespace QualeRio {
                             }
                             break;
                     }
-                    // The cache takes the value only on success. For an EtherCAT master axis no
-                    // call is made, so errorCode from an earlier call decides.
-                    if (errorCode == 0) { inMode = value; }
+                    // The cache takes the value only on success. An EtherCAT master axis makes no
+                    // call, so its cache keeps the mode it had.
+                    if (errorCode == 0 && (deviceType != d.DevType.EtherCAT || isSlave)) { inMode = value; }
                 }
                 catch (Exception e) {
                     ucLogView.log.Add(axisName, "inMode_Set", e.Message.ToString(), 100, 2);
