@@ -1624,10 +1624,10 @@ namespace QualeRio.Scripter
 
         private void rbBtnSavePjt_Click(object sender, EventArgs e)
         {
-            List<WelredexEditor> testTbList = new List<WelredexEditor>();
+            List<formEditor> testTbList = new List<formEditor>();
             foreach (formEditor form in TbList)
             {
-                testTbList.Add(form.tbEditor);
+                testTbList.Add(form);
             }
             
             string path = string.Format(@"{0}\WorkData\ProjectTest.ttt", Application.StartupPath);

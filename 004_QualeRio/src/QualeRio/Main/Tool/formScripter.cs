@@ -1292,11 +1292,11 @@ namespace QualeRio.Main.Tool
         private void rbBtnSavePjt_Click(object sender, EventArgs e)
         {
 
-            List<WelredexEditor> list = new List<WelredexEditor>();
+            List<formEditor> list = new List<formEditor>();
 
             foreach (formEditor form in TbList)
             {
-                list.Add(form.tbEditor);
+                list.Add(form);
             }
 
             string path = string.Format(@"{0}\WorkData\ProjectTest.ttt",Application.StartupPath);
