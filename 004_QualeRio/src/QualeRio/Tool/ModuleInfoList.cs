@@ -327,11 +327,12 @@ namespace QualeRio.Tool
 			set
 			{
 				// The hex text is converted to a decimal string and passed to Value, so the write
-				// to the device always goes through the Value setter.
+				// to the device always goes through the Value setter. A REAL is shown in decimal, so
+				// its text goes as typed.
 				switch(obj.Type.ToUpper())
                 {
                     case "REAL":
-                        Value = f.GetFloatFromHexString(value).ToString();
+                        Value = value;
                         break;
                     default:
                         Value = f.GetIntFromHexString(value).ToString();

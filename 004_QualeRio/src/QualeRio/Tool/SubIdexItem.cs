@@ -230,14 +230,14 @@ namespace QualeRio.Tool
             set
             {
                 // Hex input is turned into decimal text and passed to Value, so the device write
-                // happens in the Value setter.
+                // happens in the Value setter. A REAL is shown in decimal, so its text goes as typed.
                 switch (dataType.type.ToUpper())
                 {
                     default:
                         Value = f.GetIntFromHexString(value).ToString();
                         break;
                     case "REAL":
-                        Value = f.GetFloatFromHexString(value).ToString();
+                        Value = value;
                         break;
                 }
             }
