@@ -1,8 +1,10 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ElvaVia;
 using QualeRio.EtherCAT;
+using QualeRio.Tool;
 using Xunit;
 
 namespace Tests
@@ -100,6 +102,57 @@ namespace Tests
                 Assert.Empty(log.Items);
             }
             finally { Close("rbBtnPcPerformance"); }
+        }
+
+        // Dictionary: a REAL, shown in decimal in the Value_Hex column, edited there is written as the number typed
+        // (an object of its own, the servo's 0x607A, and a subindex, the I/O module's 0x7000:1, each taken as REAL).
+        [Fact]
+        public void Dictionary_RealEditedInTheHexColumn_WritesTheNumberTyped()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var dic = Open<formDictionary>("rbBtnDictionary");
+            var tree = dic.tgvObject;
+            var hex = Form.Get<WelredexControl.NodeControls.NodeTextBox>(dic, "_value_Hex");
+            int real = BitConverter.ToInt32(BitConverter.GetBytes(1.5f), 0);
+            void Edit(WelredexControl.TreeNodeAdv node)
+            {
+                tree.SelectedNode = node;
+                tree.BeginEdit(hex, node);
+                tree.Controls.OfType<TextBox>().Single().Text = "1.5";
+                tree.EndEdit(true);
+            }
+            BaseItem target = null;
+            SubIdexItem output = null;
+            string type = null, outputType = null;
+            try
+            {
+                for (int i = 0; i < 200 && tree.VisibleNodes.Count == 0; i++) { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
+                var node = tree.VisibleNodes[6];
+                target = (BaseItem)node.Tag;
+                Assert.Equal("0x607A", target.Index);
+                type = target.obj.Type;
+                target.obj.Type = "REAL";
+                Edit(node);
+                Assert.Equal(real, Drivers.Machine.Board("EtherCAT", 0).Slaves[0].Sdo[0x607A << 8]);
+
+                Click(dic.slaveList, 4);
+                for (int i = 0; i < 200 && (tree.VisibleNodes.Count != 3 || ((BaseItem)tree.VisibleNodes[2].Tag).Index != "0x7000"); i++) { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
+                tree.Expand(tree.VisibleNodes[2], true);
+                node = tree.VisibleNodes[4];
+                Assert.Equal("0x7000 : 1", ((BaseItem)node.Tag).Index);
+                output = (SubIdexItem)node.Tag;
+                outputType = output.dataType.type;
+                output.dataType.type = "REAL";
+                Edit(node);
+                Assert.Equal(real, Drivers.Machine.Board("EtherCAT", 0).Slaves[4].Sdo[0x7000 << 8 | 1]);
+            }
+            finally
+            {
+                if (type != null) target.obj.Type = type;
+                if (outputType != null) output.dataType.type = outputType;
+                Close("rbBtnDictionary");
+            }
         }
 
         // Install: a newer library in the Drivers folder goes in place by a new file renamed over the loaded one, whose
