@@ -591,6 +591,7 @@ namespace QualeRio.Tool
                 if (isLogging == value) return;
                 isLogging = value;
                 if (isLogging) InitLogging();
+                else t_logging.Stop();
             }
         }
 
