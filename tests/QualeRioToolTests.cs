@@ -104,6 +104,31 @@ namespace Tests
             finally { Close("rbBtnPcPerformance"); }
         }
 
+        // PCM, Log to file: once unchecked, the file takes no more rows (the log interval is 1 s, as set in Setup).
+        [Fact]
+        public void Pcm_LogToFileUnchecked_StopsAddingRows()
+        {
+            Scan();
+            var monitor = QualeRio.AppSetup.t.monitor;
+            int interval = monitor.SystemResourceLogInterval;
+            monitor.SystemResourceLogInterval = 1;
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Logs"));
+            var pc = Open<QualeRio.Tool.formPC>("rbBtnPcPerformance");
+            var box = Form.Get<CheckBox>(pc, "chkLogToFile");
+            try
+            {
+                Pump(() => Form.Get<bool>(pc, "isLoadComplete"));
+                box.Checked = true;
+                string file = Form.Get<string>(pc, "filePath");
+                Pump(() => File.ReadAllLines(file).Length > 1);
+                box.Checked = false;
+                int rows = File.ReadAllLines(file).Length;
+                for (int i = 0; i < 250; i++) { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
+                Assert.Equal(rows, File.ReadAllLines(file).Length);
+            }
+            finally { box.Checked = false; monitor.SystemResourceLogInterval = interval; Close("rbBtnPcPerformance"); }
+        }
+
         // Dictionary: a REAL, shown in decimal in the Value_Hex column, edited there is written as the number typed
         // (an object of its own, the servo's 0x607A, and a subindex, the I/O module's 0x7000:1, each taken as REAL).
         [Fact]
