@@ -294,7 +294,8 @@ namespace QualeRio.IO
                 {
                     hWnd = scState_Main.Panel2.Handle;
                     // A new graph handle is created on every check of Graph and drawn into
-                    // Panel2's window.
+                    // Panel2's window; the one of the previous check is destroyed first.
+                    if (hGraph != IntPtr.Zero) SafeNativeMethods.cgcDestroy(hGraph);
                     hGraph = SafeNativeMethods.cgcCreate(hWnd);
                     errorCode = SafeNativeMethods.cgcSetGraphTitleAttribute(hGraph, 0, 0);
                     SafeNativeMethods.cgcSetFrameAttribute(hGraph, 0, 1);   //frame visibility = 1

@@ -336,6 +336,7 @@ namespace QualeRio.IO
                 try
                 {
                     hWnd = scState_Main.Panel2.Handle;
+                    if (hGraph != IntPtr.Zero) SafeNativeMethods.cgcDestroy(hGraph);
                     hGraph = SafeNativeMethods.cgcCreate(hWnd);
                     errorCode = SafeNativeMethods.cgcSetGraphTitleAttribute(hGraph, 0, 0);
                     SafeNativeMethods.cgcSetFrameAttribute(hGraph, 0, 1);

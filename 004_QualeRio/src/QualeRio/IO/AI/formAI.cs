@@ -664,6 +664,7 @@ namespace QualeRio.IO.AI
                 try
                 {
                     hWnd = scState_Main.Panel2.Handle;
+                    if (hGraph != 0) SolvoVan.SafeNativeMethods.cgcDestroy((IntPtr)hGraph);
                     hGraph = SolvoVan.SafeNativeMethods.cgcCreate(hWnd);
                     /* Title Setting */
                     errorCode = SolvoVan.SafeNativeMethods.cgcSetGraphTitleAttribute(hGraph, 0, 0);

@@ -543,6 +543,7 @@ namespace QualeRio.IO.AO
                     this.hWnd = scState_Main.Panel2.Handle;
                     // The native graph is hosted in Panel2's window handle. The handle must exist
                     // before any cgc call.
+                    if (this.hGraph != 0) SolvoVan.SafeNativeMethods.cgcDestroy((IntPtr)this.hGraph);
                     this.hGraph = SolvoVan.SafeNativeMethods.cgcCreate(hWnd);
 
                     errorCode = SolvoVan.SafeNativeMethods.cgcSetGraphTitleAttribute(hGraph, 0, 0);
