@@ -976,6 +976,7 @@ namespace MotionBuilder4
                     hWnd = scState_Main.Panel2.Handle;
                     // The graph draws into Panel2's window, which is uncollapsed above so it is
                     // visible.
+                    if (hGraph != 0) SolvoVan.SafeNativeMethods.cgcDestroy((IntPtr)hGraph);
                     hGraph = SolvoVan.SafeNativeMethods.cgcCreate(hWnd);
                     errorCode = SolvoVan.SafeNativeMethods.cgcSetGraphTitleAttribute(hGraph, 0, 0);
                     SolvoVan.SafeNativeMethods.cgcSetFrameAttribute(hGraph, 0, 1);

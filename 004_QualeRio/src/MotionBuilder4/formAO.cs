@@ -500,6 +500,7 @@ namespace MotionBuilder4
                     // The native graph draws into Panel2's window handle, so Panel2 must be
                     // expanded before its handle is read.
                     this.hWnd = this.scState_Main.Panel2.Handle;
+                    if (hGraph != 0) SolvoVan.SafeNativeMethods.cgcDestroy((IntPtr)hGraph);
                     hGraph = SolvoVan.SafeNativeMethods.cgcCreate(this.hWnd);
                     errorCode = SolvoVan.SafeNativeMethods.cgcSetGraphTitleAttribute(hGraph, 0, 0);     /* 그래프 Title 표시 */
                     SolvoVan.SafeNativeMethods.cgcSetFrameAttribute(hGraph, 0, 1);   /* 프레임 Edge를 Drop 그림자 형식으로 표시*/
