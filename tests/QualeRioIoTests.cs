@@ -186,6 +186,28 @@ namespace Tests
             finally { CloseIo(ai); }
         }
 
+        // Graph switched on, off and on again on the AI, AO and Temp Controller screens: each screen keeps one graph.
+        [Fact]
+        public void GraphCheckedTwice_KeepsOneGraph()
+        {
+            Scan();
+            var screens = new DockContent[] { OpenIo<formAI>("rbPnlAi", AppList.aiFormList, DevType.DAQ_DX),
+                OpenIo<formAO>("rbPnlAo", AppList.aoFormList, DevType.DAQ_DX), OpenIo<formTemp>("rbPnlTemp", AppList.tempFormList, DevType.EtherCAT) };
+            try
+            {
+                foreach (var screen in screens)
+                {
+                    var graph = Form.Get<CheckBox>(screen, "chkGraph");
+                    graph.Checked = true;
+                    graph.Checked = false;
+                    graph.Checked = true;
+                    Form.DoEvents();
+                    Assert.Single(Form.Get<SplitContainer>(screen, "scState_Main").Panel2.Controls.OfType<Graph.GraphControl>());
+                }
+            }
+            finally { foreach (var screen in screens) CloseIo(screen); }
+        }
+
         // The EtherCAT network's temperature controller (slave 6, before the trigger module): its screen, opened from the Temp Controller panel,
         // shows the channels' temperatures, and a range set on its sheet is set in the slave.
         [Fact]
