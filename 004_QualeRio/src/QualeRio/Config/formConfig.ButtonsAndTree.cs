@@ -60,9 +60,8 @@ namespace QualeRio.Config
 
                 if (errorCode != 0) return false;
                 Thread.Sleep(5);
-                // Only the low byte of the register value is kept, and the alias is set to that
-                // same value.
-                slaveInfo.PhysAddr = (byte)rst;
+                // The register's 16-bit value is kept, and the alias is set to that same value.
+                slaveInfo.PhysAddr = (ushort)rst;
                 slaveInfo.Alias    = slaveInfo.PhysAddr; 
 
                 // AutoAddress is the negated position, for example Index 3 gives -3.

@@ -206,7 +206,7 @@ namespace QualeRio.Main.Tool
 
                 Thread.Sleep(5);
 
-                slaveInfo.PhysAddr = (byte)temp;
+                slaveInfo.PhysAddr = (ushort)temp;
                 slaveInfo.Alias = slaveInfo.PhysAddr;
                 // AutoAddress is the negated chain position, so slave 3 gets -3.
                 slaveInfo.AutoAddress = (short)(-1 * slaveInfo.Index);
