@@ -419,6 +419,7 @@ namespace SoftECAT
         /// <param name="Channel">
         /// [in] The channel between 0 and (NumOutChannels - 1) [see <see cref="ecaoGetNumChannels(Int32,Int32*)" />].
         /// </param>
+        /// <param name="OutData">[in] AO data in the new physical range scale</param>
         /// <param name="ScaleMin">[in] Minimum value of the new physical range scale</param>
         /// <param name="ScaleMax"> [in] Maximum value of the new physical range scale</param>
         /// <param name="ErrCode">[out] Return value of the functoin (Error Code)</param>
@@ -429,7 +430,7 @@ namespace SoftECAT
         /// </returns>
         [DllImport("WelredexSWEcatSdk.dll", EntryPoint = "ecaoSetChanVal_FS")]
         [return: MarshalAs(UnmanagedType.I1)]
-        public static extern Boolean ecaoSetChanVal_FS([MarshalAs(UnmanagedType.I4)] Int32 NetID, [MarshalAs(UnmanagedType.U4)] UInt32 Channel, [MarshalAs(UnmanagedType.R8)] Double ScaleMin, [MarshalAs(UnmanagedType.R8)] Double ScaleMax, [MarshalAs(UnmanagedType.I4)] ref Int32 ErrCode);
+        public static extern Boolean ecaoSetChanVal_FS([MarshalAs(UnmanagedType.I4)] Int32 NetID, [MarshalAs(UnmanagedType.U4)] UInt32 Channel, [MarshalAs(UnmanagedType.R8)] Double OutData, [MarshalAs(UnmanagedType.R8)] Double ScaleMin, [MarshalAs(UnmanagedType.R8)] Double ScaleMax, [MarshalAs(UnmanagedType.I4)] ref Int32 ErrCode);
 
         /// <summary>
         /// To read the value that was output to an analog output channel by using ecaoSetChanVal_I(...)
