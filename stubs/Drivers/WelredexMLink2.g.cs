@@ -709,9 +709,9 @@ namespace WelredexMLink2
             return Api.Ret<int>(v_, e_, true);
         }
 
-        public static int IxSetSpeedPattern(int index, int Sequence, int state, int speedmode, double speed, double accel, double decel, double Initspd, double Endspd)
+        public static int IxSetSpeedPattern(int index, int Sequence, int state, int speedmode, double Initspd, double Endspd, double speed, double accel, double decel)
         {
-            var a_ = new object[] { index, Sequence, state, speedmode, speed, accel, decel, Initspd, Endspd };
+            var a_ = new object[] { index, Sequence, state, speedmode, Initspd, Endspd, speed, accel, decel };
             var v_ = Api.Call(Bus, "IxSetSpeedPattern", a_, 0, 2, out int e_);
             return Api.Ret<int>(v_, e_, true);
         }
