@@ -2313,11 +2313,11 @@ namespace MotionBuilder4
                                                                                       Sequence: ixMapIndex,
                                                                                       state: f.ArrayFind(Item.enable, lvwItem.Items[j].SubItems[3].Text), //0:Disable 1:Enable
                                                                                       speedmode: (int)Enum.Parse(typeof(d.SpeedMode), lvwItem.Items[j].SubItems[4].Text), // Speed Mode
-                                                                                      speed: Convert.ToDouble(lvwItem.Items[j].SubItems[5].Text), // Speed
-                                                                                      accel: Convert.ToDouble(lvwItem.Items[j].SubItems[6].Text), // Accel
-                                                                                      decel: Convert.ToDouble(lvwItem.Items[j].SubItems[7].Text), // Decel
-                                                                                      Initspd: Convert.ToDouble(lvwItem.Items[j].SubItems[8].Text),
-                                                                                      Endspd: Convert.ToDouble(lvwItem.Items[j].SubItems[9].Text));
+                                                                                      speed: Convert.ToDouble(lvwItem.Items[j].SubItems[7].Text), // Speed
+                                                                                      accel: Convert.ToDouble(lvwItem.Items[j].SubItems[8].Text), // Accel
+                                                                                      decel: Convert.ToDouble(lvwItem.Items[j].SubItems[9].Text), // Decel
+                                                                                      Initspd: Convert.ToDouble(lvwItem.Items[j].SubItems[5].Text),
+                                                                                      Endspd: Convert.ToDouble(lvwItem.Items[j].SubItems[6].Text));
                                     break;
                             }
                             break;
