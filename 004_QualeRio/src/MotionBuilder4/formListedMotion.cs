@@ -2266,35 +2266,35 @@ namespace MotionBuilder4
                                 case d.DevType.RTEX:
                                     errorCode = WelredexRTEX.SafeNativeMethods.IxSetSpeedPattern(index: Device.CurrentMotion.ID,
                                                                                       Sequence: ixMapIndex,
-                                                                                      state: f.ArrayFind(Item.enable, lvwItem.Items[j].SubItems[2].Text), //0:Disable 1:Enable
-                                                                                      speedmode: (int)Enum.Parse(typeof(d.SpeedMode), lvwItem.Items[j].SubItems[3].Text), // Speed Mode
-                                                                                      speed: Convert.ToDouble(lvwItem.Items[j].SubItems[4].Text), // Speed
-                                                                                      accel: Convert.ToDouble(lvwItem.Items[j].SubItems[5].Text), // Accel
-                                                                                      decel: Convert.ToDouble(lvwItem.Items[j].SubItems[6].Text), // Decel
-                                                                                      Initspd: Convert.ToDouble(lvwItem.Items[j].SubItems[7].Text),
-                                                                                      Endspd: Convert.ToDouble(lvwItem.Items[j].SubItems[8].Text));
+                                                                                      state: f.ArrayFind(Item.enable, lvwItem.Items[j].SubItems[3].Text), //0:Disable 1:Enable
+                                                                                      speedmode: (int)Enum.Parse(typeof(d.SpeedMode), lvwItem.Items[j].SubItems[4].Text), // Speed Mode
+                                                                                      speed: Convert.ToDouble(lvwItem.Items[j].SubItems[7].Text), // Speed
+                                                                                      accel: Convert.ToDouble(lvwItem.Items[j].SubItems[8].Text), // Accel
+                                                                                      decel: Convert.ToDouble(lvwItem.Items[j].SubItems[9].Text), // Decel
+                                                                                      Initspd: Convert.ToDouble(lvwItem.Items[j].SubItems[5].Text),
+                                                                                      Endspd: Convert.ToDouble(lvwItem.Items[j].SubItems[6].Text));
                                     break;
                                 case d.DevType.MLink3:
                                     errorCode = ZalbeRel.SafeNativeMethods.IxSetSpeedPattern(index: Device.CurrentMotion.ID,
                                                                                       Sequence: ixMapIndex,
-                                                                                      state: f.ArrayFind(Item.enable, lvwItem.Items[j].SubItems[2].Text), //0:Disable 1:Enable
-                                                                                      speedmode: (int)Enum.Parse(typeof(d.SpeedMode), lvwItem.Items[j].SubItems[3].Text), // Speed Mode
-                                                                                      speed: Convert.ToDouble(lvwItem.Items[j].SubItems[4].Text), // Speed
-                                                                                      accel: Convert.ToDouble(lvwItem.Items[j].SubItems[5].Text), // Accel
-                                                                                      decel: Convert.ToDouble(lvwItem.Items[j].SubItems[6].Text), // Decel
-                                                                                      Initspd: Convert.ToDouble(lvwItem.Items[j].SubItems[7].Text),
-                                                                                      Endspd: Convert.ToDouble(lvwItem.Items[j].SubItems[8].Text));
+                                                                                      state: f.ArrayFind(Item.enable, lvwItem.Items[j].SubItems[3].Text), //0:Disable 1:Enable
+                                                                                      speedmode: (int)Enum.Parse(typeof(d.SpeedMode), lvwItem.Items[j].SubItems[4].Text), // Speed Mode
+                                                                                      speed: Convert.ToDouble(lvwItem.Items[j].SubItems[7].Text), // Speed
+                                                                                      accel: Convert.ToDouble(lvwItem.Items[j].SubItems[8].Text), // Accel
+                                                                                      decel: Convert.ToDouble(lvwItem.Items[j].SubItems[9].Text), // Decel
+                                                                                      Initspd: Convert.ToDouble(lvwItem.Items[j].SubItems[5].Text),
+                                                                                      Endspd: Convert.ToDouble(lvwItem.Items[j].SubItems[6].Text));
                                     break;
                                 case d.DevType.SSCNET3:
                                     errorCode = WelredexSSCNET3.SafeNativeMethods.IxSetSpeedPattern(index: Device.CurrentMotion.ID,
                                                                                       Sequence: ixMapIndex,
-                                                                                      state: f.ArrayFind(Item.enable, lvwItem.Items[j].SubItems[2].Text), //0:Disable 1:Enable
-                                                                                      speedmode: (int)Enum.Parse(typeof(d.SpeedMode), lvwItem.Items[j].SubItems[3].Text), // Speed Mode
-                                                                                      speed: Convert.ToDouble(lvwItem.Items[j].SubItems[4].Text), // Speed
-                                                                                      accel: Convert.ToDouble(lvwItem.Items[j].SubItems[5].Text), // Accel
-                                                                                      decel: Convert.ToDouble(lvwItem.Items[j].SubItems[6].Text), // Decel
-                                                                                      Initspd: Convert.ToDouble(lvwItem.Items[j].SubItems[7].Text),
-                                                                                      Endspd: Convert.ToDouble(lvwItem.Items[j].SubItems[8].Text));
+                                                                                      state: f.ArrayFind(Item.enable, lvwItem.Items[j].SubItems[3].Text), //0:Disable 1:Enable
+                                                                                      speedmode: (int)Enum.Parse(typeof(d.SpeedMode), lvwItem.Items[j].SubItems[4].Text), // Speed Mode
+                                                                                      speed: Convert.ToDouble(lvwItem.Items[j].SubItems[7].Text), // Speed
+                                                                                      accel: Convert.ToDouble(lvwItem.Items[j].SubItems[8].Text), // Accel
+                                                                                      decel: Convert.ToDouble(lvwItem.Items[j].SubItems[9].Text), // Decel
+                                                                                      Initspd: Convert.ToDouble(lvwItem.Items[j].SubItems[5].Text),
+                                                                                      Endspd: Convert.ToDouble(lvwItem.Items[j].SubItems[6].Text));
                                     break;
                                 case d.DevType.EtherCAT:
                                     errorCode = TelmeTro.SafeNativeMethods.ecmIxCfg_SetSpeedPatt(Device.CurrentMotion.ID,
