@@ -418,6 +418,32 @@ namespace Tests
             Btn("rbBtnListMotion").PerformClick();
         }
 
+        // LIST on the NEMO boards: an IxSetSpeedPattern row sets its map's pattern as typed (trapezoidal; init, end, work,
+        // acceleration, deceleration), read back from the board as IxSpeed reads it (work, acceleration, deceleration, init, end).
+        [Fact]
+        public void List_IxSetSpeedPattern_SetsTheMapsSpeedsOnEachNemoBoard()
+        {
+            foreach (var type in new[] { d.DevType.MLink2, d.DevType.RTEX, d.DevType.MLink3, d.DevType.SSCNET3 })
+            {
+                Select(type);
+                Device.CurrentMotion = Device.CurrentDevice.motionList[0];
+                Open("rbBtnListMotion");
+                var list = Window<formListedMotion>("ListedMotion");
+                var combo = Form.Get<ComboBox>(list, "cmbLmItemFunction");
+                combo.SelectedItem = combo.Items.Cast<object>().First(o => o.ToString() == "IxSetSpeedPattern");
+                var item = Form.Get<object>(list, "ixSetSpeed_NEMO");
+                Form.Set(item, "MapIndex", Device.CurrentMotion.IxMapIndex.ToString());
+                foreach (var (field, value) in new[] { ("SpeedMode", "Trapezoidal"), ("IniSpeed", "100"), ("EndSpeed", "200"), ("WorkSpeed", "40000"), ("Accel", "500000"), ("Decel", "600000") })
+                    Form.Set(item, field, value);
+                Form.Call(list, "btnRegister_Click");
+                Form.Call(list, "btnStart_Click");
+                Ends(Form.Get<System.ComponentModel.BackgroundWorker>(list, "worker"));
+                Btn("rbBtnListMotion").PerformClick();
+                Device.CurrentMotion.IxGetSpeedPattern();          // as IxSpeed reads it when it opens
+                Assert.Equal(new[] { 40000.0, 500000, 600000, 100, 200 }, Device.CurrentMotion.ixSpeed);
+            }
+        }
+
         // LIST (MLink2): an IxArcPTo row ends at its end position (absolute), so a second same row stays there.
         [Fact]
         public void List_IxArcPTo_EndsAtItsEndPosition()
