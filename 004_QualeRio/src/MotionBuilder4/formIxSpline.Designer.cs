@@ -726,7 +726,14 @@ namespace MotionBuilder4
                 case "AxisMask":
                     if (Device.CurrentMotion.AxisCount == 0) return;
 
-                    axisMask = System.Convert.ToInt32(customPropertyList[0].Value);
+                    int mask;
+                    if (!int.TryParse(target, out mask))
+                    {
+                        customPropertyList[0].Value = axisMask.ToString();
+                        pgItem.Refresh();
+                        return;
+                    }
+                    axisMask = mask;
 
                     int count = axisList.Count;
                     for (int i = count; i > 0; i--)
