@@ -376,6 +376,28 @@ namespace Tests
             Btn("rbBtnAxisList").PerformClick();
         }
 
+        // Spline (EtherCAT): an axis mask typed as a non-number leaves the axes of the screen and shows their mask again; a
+        // mask typed after it picks its axes.
+        [Fact]
+        public void Spline_AxisMaskThatIsNotANumber_KeepsTheAxes()
+        {
+            Ecat();
+            Open("rbBtnIxSpline");
+            var spline = Window<formIxSpline>("IxSpline");
+            try
+            {
+                var grid = Form.Get<PropertyGrid>(spline, "pgItem");
+                var columns = Form.Get<ListView>(spline, "lvwItem").Columns;
+                string[] Columns(params int[] axes) => new[] { "No" }.Concat(axes.Select(a => Device.CurrentMotion[a].AxisName)).ToArray();
+                ToolScreensTypeRow(grid, "AxisMask", "x");
+                Assert.Equal(Columns(0, 1), columns.Cast<ColumnHeader>().Select(c => c.Text));
+                Assert.Equal("3", Props(spline)[0].Value);
+                ToolScreensTypeRow(grid, "AxisMask", "5");
+                Assert.Equal(Columns(0, 2), columns.Cast<ColumnHeader>().Select(c => c.Text));
+            }
+            finally { Btn("rbBtnIxSpline").PerformClick(); }
+        }
+
         // LIST (MLink2, the NEMO list motion): the registered single-axis moves run in order and the list ends.
         [Fact]
         public void List_RunsItsMovesOnTheBoard()
