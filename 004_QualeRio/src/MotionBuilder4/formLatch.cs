@@ -730,6 +730,7 @@ namespace MotionBuilder4
                         }
                         lvItem.Items[prvDataCount[i] + j].SubItems[i + 1].Text = buf[j].ToString();
                     }
+                    prvDataCount[i] = dataCount[i];
                 }
             }
 
