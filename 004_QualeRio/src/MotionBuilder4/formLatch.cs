@@ -430,6 +430,10 @@ namespace MotionBuilder4
                     prvDataCount = new int[latchAxisList.Count];
 
                     t_Latch.Start();
+                    btnStart.Enabled = false;
+                    btnSetup.Enabled = false;
+                    btnReset.Enabled = false;
+                    pgSetup.Enabled = false;
                     break;
                 default:
                     break;
