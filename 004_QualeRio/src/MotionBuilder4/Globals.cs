@@ -264,7 +264,7 @@ namespace MotionBuilder4
         public static string[] enable = { "Disable", "Enable" };
         public static string[] logic = { "Active Low", "Active High" };
         public static string[] edge = { "Falling Edge", "Rising Edge" };
-        public static string[] speedMode = { "Constant", "Trapezoidal", "S-Curve" };
+        public static string[] speedMode = { "Constant", "Trapezoidal", "S_Curve" };
         public static string[] stopMode = { "Emergency Stop", "Decel Stop" };
         public static string[] direction = { "CW", "CCW" };
         public static string[] controlMode = { "Position", "Velocity", "Torque" };
