@@ -440,8 +440,9 @@ namespace Tests
             Btn("rbBtnListMotion").PerformClick();
         }
 
-        // LIST on the NEMO boards: an IxSetSpeedPattern row sets its map's pattern as typed (trapezoidal; init, end, work,
-        // acceleration, deceleration), read back from the board as IxSpeed reads it (work, acceleration, deceleration, init, end).
+        // LIST on the NEMO boards: an IxSetSpeedPattern row sets its map's pattern as typed (the S-curve of the mode list; init,
+        // end, work, acceleration, deceleration), read back from the board as IxSpeed reads it (work, acceleration, deceleration,
+        // init, end).
         [Fact]
         public void List_IxSetSpeedPattern_SetsTheMapsSpeedsOnEachNemoBoard()
         {
@@ -455,7 +456,7 @@ namespace Tests
                 combo.SelectedItem = combo.Items.Cast<object>().First(o => o.ToString() == "IxSetSpeedPattern");
                 var item = Form.Get<object>(list, "ixSetSpeed_NEMO");
                 Form.Set(item, "MapIndex", Device.CurrentMotion.IxMapIndex.ToString());
-                foreach (var (field, value) in new[] { ("SpeedMode", "Trapezoidal"), ("IniSpeed", "100"), ("EndSpeed", "200"), ("WorkSpeed", "40000"), ("Accel", "500000"), ("Decel", "600000") })
+                foreach (var (field, value) in new[] { ("SpeedMode", Item.speedMode.Single(m => m.StartsWith("S"))), ("IniSpeed", "100"), ("EndSpeed", "200"), ("WorkSpeed", "40000"), ("Accel", "500000"), ("Decel", "600000") })
                     Form.Set(item, field, value);
                 Form.Call(list, "btnRegister_Click");
                 Form.Call(list, "btnStart_Click");
@@ -463,6 +464,7 @@ namespace Tests
                 Btn("rbBtnListMotion").PerformClick();
                 Device.CurrentMotion.IxGetSpeedPattern();          // as IxSpeed reads it when it opens
                 Assert.Equal(new[] { 40000.0, 500000, 600000, 100, 200 }, Device.CurrentMotion.ixSpeed);
+                Assert.Equal(2, Device.CurrentMotion.ixSpeedMode);
             }
         }
 
