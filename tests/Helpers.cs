@@ -77,6 +77,18 @@ namespace Tests
             dlg.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
         });
 
+        // A row of a property grid typed in as a user does: the grid's own row takes the text and raises PropertyValueChanged.
+        public static void TypeGridRow(PropertyGrid grid, string label, string text)
+        {
+            GridItem root = grid.SelectedGridItem;
+            while (root.Parent != null) root = root.Parent;
+            Func<GridItem, System.Collections.Generic.IEnumerable<GridItem>> walk = null;
+            walk = x => new[] { x }.Concat(x.GridItems.Cast<GridItem>().SelectMany(y => walk(y)));
+            GridItem row = walk(root).First(x => x.PropertyDescriptor != null && x.Label.Trim() == label);
+            var args = new object[] { text, null };
+            Xunit.Assert.True((bool)row.GetType().GetMethod("SetValue", All, null, new[] { typeof(object), typeof(string).MakeByRefType() }, null).Invoke(row, args), (string)args[1]);
+        }
+
         // The text of a message box (Mono's message box form keeps it in msgbox_text).
         public static string BoxText(System.Windows.Forms.Form box) => Get<string>(box, "msgbox_text");
 

@@ -389,10 +389,10 @@ namespace Tests
                 var grid = Form.Get<PropertyGrid>(spline, "pgItem");
                 var columns = Form.Get<ListView>(spline, "lvwItem").Columns;
                 string[] Columns(params int[] axes) => new[] { "No" }.Concat(axes.Select(a => Device.CurrentMotion[a].AxisName)).ToArray();
-                ToolScreensTypeRow(grid, "AxisMask", "x");
+                Form.TypeGridRow(grid, "AxisMask", "x");
                 Assert.Equal(Columns(0, 1), columns.Cast<ColumnHeader>().Select(c => c.Text));
                 Assert.Equal("3", Props(spline)[0].Value);
-                ToolScreensTypeRow(grid, "AxisMask", "5");
+                Form.TypeGridRow(grid, "AxisMask", "5");
                 Assert.Equal(Columns(0, 2), columns.Cast<ColumnHeader>().Select(c => c.Text));
             }
             finally { Btn("rbBtnIxSpline").PerformClick(); }
@@ -685,7 +685,7 @@ namespace Tests
         {
             var ai = IoScreen<formAI>("aiBtnList", "DX");
             Form.Call(ai, "btnSetup_Click");
-            ToolScreensTypeRow(Form.Get<PropertyGrid>(ai, "pgSetup"), "Formula", "2x+");
+            Form.TypeGridRow(Form.Get<PropertyGrid>(ai, "pgSetup"), "Formula", "2x+");
             Form.Call(ai, "btnState_Click");
             ai.Close();
         }

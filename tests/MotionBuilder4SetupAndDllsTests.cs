@@ -25,7 +25,7 @@ namespace Tests
             click(0);
             var grid = Window<formSetup_Motion>("Setup").pgSetup;
             Assert.Equal("10000", Form.Get<string>(grid.SelectedObject, "WorkSpeed"));
-            ToolScreensTypeRow(grid, "WorkSpeed", "5000");
+            Form.TypeGridRow(grid, "WorkSpeed", "5000");
             var axis = Drivers.Machine.Board("EtherCAT", 0).Axes[0];
             Assert.Equal(new[] { 5000.0, 100000, 100000 }, new[] { axis.Vel, axis.Acc, axis.Dec });
             // the toggle view shows the axis picked: Limit(+) set on axis 0 shows unset on axis 1, where a click sets it

@@ -12,19 +12,6 @@ namespace Tests
     // sends its Acc and Dec thresholds and shows its list after Setup, and Setup writes to the axis picked in the axis list.
     public partial class MotionBuilder4Tests
     {
-        // A row of a property grid typed in as a user does: the grid's own row takes the text and raises PropertyValueChanged.
-        static void ToolScreensTypeRow(PropertyGrid grid, string label, string text)
-        {
-            GridItem root = grid.SelectedGridItem;
-            while (root.Parent != null) root = root.Parent;
-            Func<GridItem, System.Collections.Generic.IEnumerable<GridItem>> walk = null;
-            walk = x => new[] { x }.Concat(x.GridItems.Cast<GridItem>().SelectMany(y => walk(y)));
-            GridItem row = walk(root).First(x => x.PropertyDescriptor != null && x.Label.Trim() == label);
-            var args = new object[] { text, null };
-            Assert.True((bool)row.GetType().GetMethod("SetValue", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
-                null, new[] { typeof(object), typeof(string).MakeByRefType() }, null).Invoke(row, args), (string)args[1]);
-        }
-
         // The performance monitor of the EtherCAT network opened from the ribbon, its 50 ms timer made slow (the test ticks it).
         static formPMonitor ToolScreensOpenPMonitor()
         {
@@ -87,8 +74,8 @@ namespace Tests
             Form.Call(pm, "btnMonitor_Click");
             Form.Get<ComboBox>(pm, "cmbAxis").SelectedIndex = 2;
             Form.Call(pm, "btnSetup_Click");
-            ToolScreensTypeRow(Form.Get<PropertyGrid>(pm, "pgParam"), "Torq_Accel", "40");
-            ToolScreensTypeRow(Form.Get<PropertyGrid>(pm, "pgParam"), "PosDev_Decel", "900");
+            Form.TypeGridRow(Form.Get<PropertyGrid>(pm, "pgParam"), "Torq_Accel", "40");
+            Form.TypeGridRow(Form.Get<PropertyGrid>(pm, "pgParam"), "PosDev_Decel", "900");
             var thresholds = (double[,])Drivers.Machine.Board("EtherCAT", 0).Params["mpmon|" + Device.CurrentMotion[2].ID][1];
             Assert.Equal(new[] { 40.0, 900 }, new[] { thresholds[0, 3], thresholds[1, 7] });     // Acc's torque, Dec's deviation
             pm.Close();
@@ -127,7 +114,7 @@ namespace Tests
                 click(1); click(0);         // axis 0 made the current one (no screen picks on these clicks)
                 Open("rbBtnSetup");
                 click(0);                   // a click on the current axis picks it for Setup
-                ToolScreensTypeRow(Window<formSetup_Motion>("Setup").pgSetup, "WorkSpeed", speed);
+                Form.TypeGridRow(Window<formSetup_Motion>("Setup").pgSetup, "WorkSpeed", speed);
                 Assert.Equal(double.Parse(speed), type == d.DevType.EtherCAT ? Drivers.Machine.Board("EtherCAT", 0).Axes[0].Vel : MotionBoard.Sim.Read().Axes[0].WorkSpeed);
                 Btn("rbBtnSetup").PerformClick();
                 Btn("rbBtnSetup").PerformClick();

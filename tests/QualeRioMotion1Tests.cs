@@ -695,19 +695,6 @@ namespace Tests
             finally { chk.Checked = false; CloseScreens(); }
         }
 
-        // A value typed into a property grid's row: the grid sets it on its object and raises PropertyValueChanged.
-        static void GridEdit(PropertyGrid pg, string label, string value)
-        {
-            GridItem root = pg.SelectedGridItem;
-            while (root.Parent != null) root = root.Parent;
-            IEnumerable<GridItem> All(GridItem x) => new[] { x }.Concat(x.GridItems.Cast<GridItem>().SelectMany(All));
-            var item = All(root).First(x => x.PropertyDescriptor != null && x.Label == label);
-            object old = item.Value;
-            item.PropertyDescriptor.SetValue(pg.SelectedObject, value);
-            try { typeof(PropertyGrid).GetMethod("OnPropertyValueChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pg, new object[] { new PropertyValueChangedEventArgs(item, old) }); }
-            catch (TargetInvocationException ex) { throw ex.InnerException; }
-        }
-
         // CMP_AB (EtherCAT): an encoder init count past Int16 set in the setup grid reaches the trigger module on Setup; a width
         // that is not a number keeps the width set, and the grid shows it again.
         [Fact]
@@ -717,9 +704,9 @@ namespace Tests
             {
                 var f = OpenOn<formCMP_AB>(DevType.EtherCAT, "rbBtnCmpAB");
                 var pg = Form.Get<PropertyGrid>(f, "pgItem");
-                GridEdit(pg, "Enc InitCount", "40000");
-                GridEdit(pg, "Cmp Width", "5");
-                GridEdit(pg, "Cmp Width", "fast");
+                Form.TypeGridRow(pg, "Enc InitCount", "40000");
+                Form.TypeGridRow(pg, "Cmp Width", "5");
+                Form.TypeGridRow(pg, "Cmp Width", "fast");
                 var setup = pg.SelectedObject;
                 Assert.Equal("5", setup.GetType().GetProperty("CmpWidth").GetValue(setup));
                 Press(Ctl(f, "btnRegister"));
