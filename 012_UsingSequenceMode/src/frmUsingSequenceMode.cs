@@ -173,8 +173,9 @@ namespace UsingSequenceMode
                     {
                         // 에러 코드 값 표시
                         Cmmsdk.cmmErrShowLast(hWnd.ToInt32());
-                        // g_bThread1 stays true, so the move is retried on every 10 ms tick and
-                        // the error is shown each time.
+                        // The move is dropped, so it is not retried (and the error shown again) on
+                        // every 10 ms tick.
+                        g_bThread1 = false;
                         return;
                     }
                     // 상태 변경/설정
@@ -225,9 +226,10 @@ namespace UsingSequenceMode
                             {
                                 // 에러 코드 값 표시
                                 Cmmsdk.cmmErrShowLast(hWnd.ToInt32());
-                                // Returning leaves g_bThreadWorking false, so the next tick polls
-                                // and issues the move again. g_nThreadCountFlag is already
-                                // cleared, so a new click is accepted in the meantime.
+                                // The move is dropped, so it is not retried (and the error shown
+                                // again) on every tick. g_nThreadCountFlag is already cleared, so
+                                // a new click is accepted.
+                                g_bThread2 = false;
                                 return;
                             }
                         }
