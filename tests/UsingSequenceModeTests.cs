@@ -127,21 +127,22 @@ namespace Tests
             }
         }
 
-        // A refused move shows the board's error and stays asked for, to be tried again on the next tick.
+        // A refused move shows the board's error once and is dropped: the next ticks neither issue it again nor show the
+        // error again.
         [Fact]
-        public void Move_OnUnloadedDeviceOrMissingAxis_ShowsErrorAndKeepsTrying()
+        public void Move_OnAMissingAxis_ShowsTheErrorOnceAndDropsTheMove()
         {
             using (var f = Open())
             {
                 f.g_nAxis = 5;
                 Click(f, "btnMoveP_Click");
                 Assert.Equal(Sim.ERR_AXIS, Sim.LastError);
-                Assert.True(f.g_bThread1);
-                Cmmsdk.cmmGnDeviceUnload();
+                Assert.Contains("does not exist", Sim.LastShownError);
+                Sim.LastShownError = null;
                 Form.Call(f, "Timer2_Tick");
-                Assert.Equal(Sim.ERR_NOT_LOADED, Sim.LastError);
-                Assert.Contains("not loaded", Sim.LastShownError);
-                Assert.True(f.g_bThread1);
+                Form.Call(f, "Timer2_Tick");
+                Assert.Null(Sim.LastShownError);
+                Assert.False(f.g_bThread1);
                 Assert.Equal(0, Sim.CommandPosition(0));
             }
         }
