@@ -231,8 +231,8 @@ namespace AlbeDex
 
         /// <summary>
         /// Runs one full pass: the box, the name and the logo, each drawn only if its flag is set,
-        /// then a line back to (0,0) on map MAP0. ThFuncDemoRun repeats the pass until it is
-        /// stopped.
+        /// then, unless stopped, a line back to (0,0) on map MAP0. ThFuncDemoRun repeats the pass
+        /// until it is stopped.
         /// </summary>
         private void DemoRun()
         {
@@ -249,6 +249,7 @@ namespace AlbeDex
             if (bNameDraw == true)  NameDrawing();
             if (bLogoDraw == true)  LogoDrawing();
 
+            if (g_bDemoStop) return;
             outPos[0] = (0.0);
             outPos[1] = (0.0);
             Shared.CMDLL.cmmIxLineTo(MAP0, outPos, 0);
