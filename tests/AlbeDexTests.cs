@@ -95,9 +95,10 @@ namespace Tests
         }
 
         // Demo Run from the start point of the box (where the approach move has nothing to do): the thread records the
-        // box into list 0 and runs it with the tool down; Stop ends it and the thread takes the axes back to 0,0.
+        // box into list 0 and runs it with the tool down; Stop ends it and the axes stay where they stopped (the thread
+        // issues no move back to 0,0).
         [Fact]
-        public void DemoRun_DrawsTheBoxOnAThread_StopEndsItAtTheOrigin()
+        public void DemoRun_DrawsTheBoxOnAThread_StopLeavesTheAxesWhereTheyStopped()
         {
             Cmm.StSetPosition(0, 0, 22000);
             Cmm.StSetPosition(1, 0, 9350);
@@ -111,9 +112,10 @@ namespace Tests
             Assert.True(Sim.Output(2));
             Assert.NotEqual(22000, Pos(0));
             Form.Call(f, "btnStop_Click");
+            var stopped = new[] { Pos(0), Pos(1) };
             System.Threading.Thread.Sleep(150);
             Sim.FinishMotion();
-            Assert.Equal(new[] { 0.0, 0.0 }, new[] { Pos(0), Pos(1) });
+            Assert.Equal(stopped, new[] { Pos(0), Pos(1) });
             Assert.False(Sim.Output(2));
             Assert.True(Form.Get<Button>(f, "btnGoHome").Enabled);
         }
