@@ -716,60 +716,67 @@ namespace Logging
                 // 파일로 로깅
                 if (this.chkFileLogging.Checked)
                 {
-                    DateTime dt = DateTime.Now;
-                    string strFileName = "";
-                    FileStream fs = null; // 쓸 파일에 대한 파일 스트림
+                    // A drive that cannot be written or a file that another program holds skips this
+                    // pass's file (and screen) log instead of ending the program from this thread.
+                    try
+                    {
+                        DateTime dt = DateTime.Now;
+                        string strFileName = "";
+                        FileStream fs = null; // 쓸 파일에 대한 파일 스트림
                     
-                    // 일자별 파일로 로깅
-                    strFileName = "C:\\COMILOG_" + dt.ToString("MM") + dt.ToString("dd") + ".txt";
+                        // 일자별 파일로 로깅
+                        strFileName = "C:\\COMILOG_" + dt.ToString("MM") + dt.ToString("dd") + ".txt";
 
-                    // The name is a two-digit month then a two-digit day, so there is one file per
-                    // calendar day and the same name comes back each year. With both logging boxes
-                    // unchecked, the file is still created or opened and then closed unchanged.
-                    if (File.Exists(strFileName) == false) // 파일이 존재 하지 않으면
-                    {
-                        fs = new FileStream(strFileName, FileMode.Create); // 파일을 생성 한다.
+                        // The name is a two-digit month then a two-digit day, so there is one file per
+                        // calendar day and the same name comes back each year. With both logging boxes
+                        // unchecked, the file is still created or opened and then closed unchanged.
+                        if (File.Exists(strFileName) == false) // 파일이 존재 하지 않으면
+                        {
+                            fs = new FileStream(strFileName, FileMode.Create); // 파일을 생성 한다.
+                        }
+                        else // 파일이 있으 면
+                        {
+                            // 파일을 읽을 수 있도록 파일 스트림을 만든다.
+                            fs = new FileStream(strFileName, FileMode.Open);
+                        }
+
+                        StreamReader Sr = new StreamReader(fs); // 파일을 읽기위한 StreamReader를 만든다.
+                        StreamWriter Sw = new StreamWriter(fs, Encoding.Unicode); // 유니코드로 파일을 쓰기위한 StreamWriter를 만든다.
+
+                        if (this.chkErrLogging.Checked)
+                        {
+                            // Error code (of the move above) to string
+                            CMDLL.cmmErrGetString(nErrCode, errString, this.ERR_BUF_SIZE);
+                            g_sLogMsg1 = "Axis" + g_nAxis + " 에러스트링 : " + errString;
+
+                            // Reading to the end moves the shared FileStream past the existing text,
+                            // so the writer appends instead of overwriting from the start.
+                            string strReaded = Sr.ReadToEnd(); // 파일 끝까지 읽음
+                            Sw.WriteLine(g_sLogMsg1); // 파일 쓰기
+                            g_bNewLog = true;
+                        }
+
+                        if (this.chkPosLogging.Checked)
+                        {
+                            // 지령펄스 값 조회
+                            CMDLL.cmmStGetPosition(g_nAxis, 0, ref cur_pos);
+
+                            // The line shape is MM월dd일 HH:mm:ss => AxisN 지령펄스 위치 : position.
+                            g_sLogMsg2 = dt.ToString("MM") + "월" + dt.ToString("dd") + "일 " + dt.ToString("HH:mm:ss") + " => Axis" + g_nAxis + " 지령펄스 위치 : " + cur_pos.ToString();
+
+                            // Nothing new is read here because the writer is still buffering, so the
+                            // position stays at the end.
+                            string strReaded = Sr.ReadToEnd(); // 파일 끝까지 읽음
+                            Sw.WriteLine(g_sLogMsg2); // 파일 쓰기
+                            g_bNewLog = true;
+                        }
+
+                        // Closing the writer flushes both lines and closes the shared FileStream, so
+                        // the file is opened again on every pass.
+                        Sw.Close();
                     }
-                    else // 파일이 있으 면
-                    {
-                        // 파일을 읽을 수 있도록 파일 스트림을 만든다.
-                        fs = new FileStream(strFileName, FileMode.Open);
-                    }
-
-                    StreamReader Sr = new StreamReader(fs); // 파일을 읽기위한 StreamReader를 만든다.
-                    StreamWriter Sw = new StreamWriter(fs, Encoding.Unicode); // 유니코드로 파일을 쓰기위한 StreamWriter를 만든다.
-
-                    if (this.chkErrLogging.Checked)
-                    {
-                        // Error code (of the move above) to string
-                        CMDLL.cmmErrGetString(nErrCode, errString, this.ERR_BUF_SIZE);
-                        g_sLogMsg1 = "Axis" + g_nAxis + " 에러스트링 : " + errString;
-
-                        // Reading to the end moves the shared FileStream past the existing text,
-                        // so the writer appends instead of overwriting from the start.
-                        string strReaded = Sr.ReadToEnd(); // 파일 끝까지 읽음
-                        Sw.WriteLine(g_sLogMsg1); // 파일 쓰기
-                        g_bNewLog = true;
-                    }
-
-                    if (this.chkPosLogging.Checked)
-                    {
-                        // 지령펄스 값 조회
-                        CMDLL.cmmStGetPosition(g_nAxis, 0, ref cur_pos);
-
-                        // The line shape is MM월dd일 HH:mm:ss => AxisN 지령펄스 위치 : position.
-                        g_sLogMsg2 = dt.ToString("MM") + "월" + dt.ToString("dd") + "일 " + dt.ToString("HH:mm:ss") + " => Axis" + g_nAxis + " 지령펄스 위치 : " + cur_pos.ToString();
-
-                        // Nothing new is read here because the writer is still buffering, so the
-                        // position stays at the end.
-                        string strReaded = Sr.ReadToEnd(); // 파일 끝까지 읽음
-                        Sw.WriteLine(g_sLogMsg2); // 파일 쓰기
-                        g_bNewLog = true;
-                    }
-
-                    // Closing the writer flushes both lines and closes the shared FileStream, so
-                    // the file is opened again on every pass.
-                    Sw.Close();
+                    catch (IOException) { }
+                    catch (UnauthorizedAccessException) { }
                 }   // if(this.chkFileLogging.Checked)
 
                 
