@@ -98,6 +98,24 @@ namespace Tests
             Assert.Equal("Axis0 에러스트링 : " + Cmm.ErrText(Sim.ERR_BUSY), Log.Items[0]);
         }
 
+        // The day's log file held open by another program: each pass leaves the file out and the run goes on moving back
+        // and forth (the worker does not end the program).
+        [Fact]
+        public void MoveRepeat_WithTheLogFileHeldByAnotherProgram_GoesOnMoving()
+        {
+            string held = Path.Combine("C:", "COMILOG_" + DateTime.Now.ToString("MMdd") + ".txt");
+            using (new FileStream(held, FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+            {
+                Form.Get<TextBox>(f, "txtWork").Text = "1000000";
+                Form.Call(f, "btnMoveP_Click");
+                for (int i = 0; i < 400 && Form.Get<int>(f, "g_nRunCount") < 3; i++) System.Threading.Thread.Sleep(5);
+                Form.Call(f, "btnStop_Click");
+                System.Threading.Thread.Sleep(200);
+                Assert.True(Form.Get<int>(f, "g_nRunCount") >= 3);
+            }
+            Assert.Equal(0, new FileInfo(held).Length);
+        }
+
         [Fact]
         public void Close_EndsTheMoveThread()
         {
