@@ -2932,11 +2932,11 @@ namespace MotionBuilder4
                                 ixSetSpeed_NEMO.MapIndex = lvwItem.FocusedItem.SubItems[2].Text;
                                 ixSetSpeed_NEMO.IsVectorSpeed = lvwItem.FocusedItem.SubItems[3].Text;
                                 ixSetSpeed_NEMO.SpeedMode = lvwItem.FocusedItem.SubItems[4].Text;
-                                ixSetSpeed_NEMO.WorkSpeed = lvwItem.FocusedItem.SubItems[5].Text;
-                                ixSetSpeed_NEMO.Accel = lvwItem.FocusedItem.SubItems[6].Text;
-                                ixSetSpeed_NEMO.Decel = lvwItem.FocusedItem.SubItems[7].Text;
-                                ixSetSpeed_NEMO.IniSpeed = lvwItem.FocusedItem.SubItems[8].Text;
-                                ixSetSpeed_NEMO.EndSpeed = lvwItem.FocusedItem.SubItems[9].Text;
+                                ixSetSpeed_NEMO.WorkSpeed = lvwItem.FocusedItem.SubItems[7].Text;
+                                ixSetSpeed_NEMO.Accel = lvwItem.FocusedItem.SubItems[8].Text;
+                                ixSetSpeed_NEMO.Decel = lvwItem.FocusedItem.SubItems[9].Text;
+                                ixSetSpeed_NEMO.IniSpeed = lvwItem.FocusedItem.SubItems[5].Text;
+                                ixSetSpeed_NEMO.EndSpeed = lvwItem.FocusedItem.SubItems[6].Text;
                             }catch { }
                             finally { pgItem.SelectedObject = ixSetSpeed_NEMO; }
                             break;
