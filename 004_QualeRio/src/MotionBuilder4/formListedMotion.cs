@@ -3163,13 +3163,16 @@ namespace MotionBuilder4
                                 return;
                             }
 
+                            // An EtherCAT row holds InitSpeed and EndSpeed before WorkSpeed, Accel
+                            // and Decel, as Register stores it.
+                            bool isEcat = Device.CurrentMotion.deviceType == d.DevType.EtherCAT;
                             lvwItem.FocusedItem.SubItems[2].Text = sxSetSpeed_NEMO.AxisNumber;
                             lvwItem.FocusedItem.SubItems[3].Text = sxSetSpeed_NEMO.SpeedMode;
-                            lvwItem.FocusedItem.SubItems[4].Text = sxSetSpeed_NEMO.WorkSpeed;
-                            lvwItem.FocusedItem.SubItems[5].Text = sxSetSpeed_NEMO.Accel;
-                            lvwItem.FocusedItem.SubItems[6].Text = sxSetSpeed_NEMO.Decel;
-                            lvwItem.FocusedItem.SubItems[7].Text = sxSetSpeed_NEMO.InitSpeed;
-                            lvwItem.FocusedItem.SubItems[8].Text = sxSetSpeed_NEMO.EndSpeed;
+                            lvwItem.FocusedItem.SubItems[isEcat ? 6 : 4].Text = sxSetSpeed_NEMO.WorkSpeed;
+                            lvwItem.FocusedItem.SubItems[isEcat ? 7 : 5].Text = sxSetSpeed_NEMO.Accel;
+                            lvwItem.FocusedItem.SubItems[isEcat ? 8 : 6].Text = sxSetSpeed_NEMO.Decel;
+                            lvwItem.FocusedItem.SubItems[isEcat ? 4 : 7].Text = sxSetSpeed_NEMO.InitSpeed;
+                            lvwItem.FocusedItem.SubItems[isEcat ? 5 : 8].Text = sxSetSpeed_NEMO.EndSpeed;
                             break;
                     }
                     break;
