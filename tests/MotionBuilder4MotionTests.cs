@@ -468,6 +468,37 @@ namespace Tests
             }
         }
 
+        // LIST (MLink2): an IxSetSpeedPattern row clicked shows its speeds in the editor as typed, and Modify then Start keep
+        // them (the map's pattern read back as IxSpeed reads it: work, acceleration, deceleration, init, end).
+        [Fact]
+        public void List_IxSetSpeedPatternRowClickedAndModified_KeepsItsSpeeds()
+        {
+            Select(d.DevType.MLink2);
+            Device.CurrentMotion = Device.CurrentDevice.motionList[0];
+            Open("rbBtnListMotion");
+            var list = Window<formListedMotion>("ListedMotion");
+            try
+            {
+                var combo = Form.Get<ComboBox>(list, "cmbLmItemFunction");
+                combo.SelectedItem = combo.Items.Cast<object>().First(o => o.ToString() == "IxSetSpeedPattern");
+                var item = Form.Get<object>(list, "ixSetSpeed_NEMO");
+                var typed = new[] { ("IniSpeed", "100"), ("EndSpeed", "200"), ("WorkSpeed", "40000"), ("Accel", "500000"), ("Decel", "600000") };
+                Form.Set(item, "MapIndex", Device.CurrentMotion.IxMapIndex.ToString());
+                foreach (var (field, value) in typed) Form.Set(item, field, value);
+                Form.Call(list, "btnRegister_Click");
+                foreach (var (field, _) in typed) Form.Set(item, field, "");
+                Form.Get<ListView>(list, "lvwItem").Items[0].Focused = true;
+                Form.Call(list, "lvwItem_Click");
+                Assert.Equal(typed.Select(t => t.Item2), typed.Select(t => Form.Get<string>(item, t.Item1)));
+                Form.Call(list, "btnModify_Click");
+                Form.Call(list, "btnStart_Click");
+                Ends(Form.Get<System.ComponentModel.BackgroundWorker>(list, "worker"));
+                Device.CurrentMotion.IxGetSpeedPattern();
+                Assert.Equal(new[] { 40000.0, 500000, 600000, 100, 200 }, Device.CurrentMotion.ixSpeed);
+            }
+            finally { Btn("rbBtnListMotion").PerformClick(); }
+        }
+
         // LIST (MLink2): an IxArcPTo row ends at its end position (absolute), so a second same row stays there.
         [Fact]
         public void List_IxArcPTo_EndsAtItsEndPosition()
