@@ -499,6 +499,39 @@ namespace Tests
             finally { Btn("rbBtnListMotion").PerformClick(); }
         }
 
+        // LIST (EtherCAT): an SxSetSpeedPattern row clicked and modified as it is still gives its axis the work speed,
+        // acceleration and deceleration typed.
+        [Fact]
+        public void List_SxSetSpeedPatternRowModifiedOnEtherCAT_KeepsItsSpeeds()
+        {
+            var board = Ecat();
+            var axis = board.Axes[1];
+            var profile = new[] { axis.Vel, axis.Acc, axis.Dec };
+            Open("rbBtnListMotion");
+            var list = Window<formListedMotion>("ListedMotion");
+            try
+            {
+                var combo = Form.Get<ComboBox>(list, "cmbLmItemFunction");
+                combo.SelectedItem = combo.Items.Cast<object>().First(o => o.ToString() == "SxSetSpeedPattern");
+                var item = Form.Get<object>(list, "sxSetSpeed_NEMO");
+                Form.Set(item, "AxisNumber", "[1] " + Device.CurrentMotion[1].AxisName);
+                foreach (var (field, value) in new[] { ("InitSpeed", "100"), ("EndSpeed", "200"), ("WorkSpeed", "40000"), ("Accel", "500000"), ("Decel", "600000") })
+                    Form.Set(item, field, value);
+                Form.Call(list, "btnRegister_Click");
+                Form.Get<ListView>(list, "lvwItem").Items[0].Focused = true;
+                Form.Call(list, "lvwItem_Click");
+                Form.Call(list, "btnModify_Click");
+                Form.Call(list, "btnStart_Click");
+                Ends(Form.Get<System.ComponentModel.BackgroundWorker>(list, "worker"));
+                Assert.Equal(new[] { 40000.0, 500000, 600000 }, new[] { axis.Vel, axis.Acc, axis.Dec });
+            }
+            finally
+            {
+                Btn("rbBtnListMotion").PerformClick();
+                axis.Vel = profile[0]; axis.Acc = profile[1]; axis.Dec = profile[2];
+            }
+        }
+
         // LIST (MLink2): an IxArcPTo row ends at its end position (absolute), so a second same row stays there.
         [Fact]
         public void List_IxArcPTo_EndsAtItsEndPosition()
