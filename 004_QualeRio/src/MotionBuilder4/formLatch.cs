@@ -722,17 +722,18 @@ namespace MotionBuilder4
 
                     for (int j = 0; j < cnt; j++)
                     {
-                        // Rows are created on demand, each with one empty cell per listed channel,
-                        // so that a channel ahead of the others still has a row to write into.
+                        // Rows are created on demand, each with an empty Time cell and one empty
+                        // cell per listed channel, so that a channel ahead of the others still has
+                        // a row to write into. Channel i goes in column i + 2, after No and Time.
                         if (prvDataCount[i] + j >= lvItem.Items.Count)
                         {
                             lvItem.Items.Add((lvItem.Items.Count).ToString());
-                            for (int k = 0; k < latchAxisList.Count; k++)
+                            for (int k = 0; k <= latchAxisList.Count; k++)
                             {
                                 lvItem.Items[lvItem.Items.Count - 1].SubItems.Add("");
                             }
                         }
-                        lvItem.Items[prvDataCount[i] + j].SubItems[i + 1].Text = buf[j].ToString();
+                        lvItem.Items[prvDataCount[i] + j].SubItems[i + 2].Text = buf[j].ToString();
                     }
                     prvDataCount[i] = dataCount[i];
                 }

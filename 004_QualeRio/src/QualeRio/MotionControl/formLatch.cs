@@ -820,7 +820,8 @@ namespace QualeRio.MotionControl
         /// <summary>
         /// Each tick reads only the new entries for each channel. For example, if prvDataCount is 3
         /// and dataCount is 5, two entries are read starting at index 3 and go into rows 3 and 4.
-        /// Rows are created on demand, each with one empty cell per channel.
+        /// Rows are created on demand, each with an empty Time cell and one empty cell per channel;
+        /// channel i is written in column i + 2, after No and Time.
         /// </summary>
         private void t_Latch_Tick(object sender, EventArgs e)
         {
@@ -848,10 +849,10 @@ namespace QualeRio.MotionControl
                         while (prvDataCount[i] + j >= lvItem.Items.Count)
                         {
                             lvItem.Items.Add(lvItem.Items.Count.ToString());
-                            for (int k = 0; k < latchAxisList.Count; k++)
+                            for (int k = 0; k <= latchAxisList.Count; k++)
                                 lvItem.Items[lvItem.Items.Count - 1].SubItems.Add("");
                         }
-                        lvItem.Items[prvDataCount[i] + j].SubItems[i + 1].Text = ltcData[j].ToString();
+                        lvItem.Items[prvDataCount[i] + j].SubItems[i + 2].Text = ltcData[j].ToString();
                     }
                     prvDataCount[i] = dataCount[i];
                 }
