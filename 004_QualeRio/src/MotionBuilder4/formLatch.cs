@@ -511,7 +511,7 @@ namespace MotionBuilder4
                     GetAxisInfo(latchAxis);
                     break;
                 case "Channel":
-                    Int32.TryParse(str.Substring(6, 1), out latchAxis);
+                    Int32.TryParse(str.Substring(8), out latchAxis);
                     GetAxisInfo(latchAxis);
                     break;
                 default:
@@ -603,8 +603,8 @@ namespace MotionBuilder4
                     }
                     break;
                 case d.DevType.DAQ_DX:
-                    // Only one character is taken, so only single-digit channels parse.
-                    Int32.TryParse(latch_Dx.AxisNumber.Substring(7, 1), out latchAxis);
+                    // The channel text looks like "Channel 2"; the number after "Channel " is taken.
+                    Int32.TryParse(latch_Dx.AxisNumber.Substring(8), out latchAxis);
                     for (int i = 0; i < latchAxisList.Count; i++)
                     {
                         if (latchAxis == latchAxisList[i])

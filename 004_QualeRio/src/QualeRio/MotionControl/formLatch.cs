@@ -642,7 +642,7 @@ namespace QualeRio.MotionControl
                     GetAxisInfo(LatchAxis);
                     break;
                 case "Channel":
-                    int.TryParse(changeValue.Substring(6, 1), out ch);
+                    int.TryParse(changeValue, out ch);
                     LatchAxis = ch;
                     GetAxisInfo(LatchAxis);
                     break;
