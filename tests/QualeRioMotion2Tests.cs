@@ -579,5 +579,35 @@ namespace Tests
             }
             finally { WelredexSys.Motion[0].IsServoOn = false; Close("rbBtnGantry"); }
         }
+
+        // Latch on the DX board: the channel picked in the grid (Channel 2) is set up and started; the latches the machine
+        // makes on it show in its own column, after No and Time.
+        [Fact]
+        public void Latch_OnDx_ShowsTheLatchesInTheChannelsColumn()
+        {
+            Scan();
+            Select(DevType.DAQ_DX);
+            var f = Open<formLatch>("rbBtnLatch");
+            var board = Drivers.Machine.Find("DX", (long)WelredexSys.Device.DeviceHandle, out _);
+            try
+            {
+                Form.TypeGridRow(Form.Get<PropertyGrid>(f, "pgSetup"), "Channel", "Channel 2");
+                Push(f, "btnSetup");
+                Push(f, "btnStart");
+                board.Params["ltcdatacount|2"] = new object[] { 2 };
+                board.Params["ltcreadalllatch|2,0,2"] = new object[] { new[] { 1500, 2500 } };
+                var lv = Form.Get<ListView>(f, "lvItem");
+                for (int i = 0; i < 200 && lv.Items.Count < 2; i++) Wait(10);
+                Assert.Equal(new[] { "No", "Time", "Axis2" }, lv.Columns.Cast<ColumnHeader>().Select(c => c.Text));
+                Assert.Equal(new[] { "1500", "2500" }, Rows(lv).Select(r => r[2]));
+            }
+            finally
+            {
+                Push(f, "btnStop");
+                board.Params.Remove("ltcdatacount|2");
+                board.Params.Remove("ltcreadalllatch|2,0,2");
+                Close("rbBtnLatch");
+            }
+        }
     }
 }
