@@ -249,9 +249,9 @@ namespace QualeRio.Tool
 			}
 			set
 			{
-                // A text that does not parse leaves iVal or fVal at 0, and that 0 is still written
-                // to the device. The SDO write always targets subindex 0, and errorCode receives
-                // the result without being checked here.
+                // A text that does not parse writes nothing and leaves iVal or fVal, so the cell
+                // shows the value as before. The SDO write always targets subindex 0, and errorCode
+                // receives the result without being checked here.
                 switch (obj.Type.ToUpper())
                 {
                     case "SINT":
@@ -260,17 +260,22 @@ namespace QualeRio.Tool
                     case "UINT":
                     case "DINT":
                     case "UDINT":
-                        if (!int.TryParse(value, out obj.iVal) && obj.Type.ToUpper() == "UDINT")
-                        {
-                            uint uVal;
-                            if (uint.TryParse(value, out uVal))
-                                obj.iVal = unchecked((int)uVal);
-                        }
+                        int iVal;
+                        uint uVal;
+                        if (int.TryParse(value, out iVal))
+                            obj.iVal = iVal;
+                        else if (obj.Type.ToUpper() == "UDINT" && uint.TryParse(value, out uVal))
+                            obj.iVal = unchecked((int)uVal);
+                        else
+                            break;
                         EtherCAT_ref.ecSlv_WriteCoeSdo((int)obj.info.netID, obj.info.PhysAddr, 
                                     obj.Index, 0, AppState.isComptAccess, obj.BitSize >> 3, ref obj.iVal, ref errorCode, LogLevel.CMD);
                         break;
                     case "REAL":
-                         float.TryParse(value, out obj.fVal);
+                         float fVal;
+                         if (!float.TryParse(value, out fVal))
+                             break;
+                         obj.fVal = fVal;
                          EtherCAT_ref.ecSlv_WriteCoeSdo_Float((int)obj.info.netID, obj.info.PhysAddr,
                             obj.Index, 0, AppState.isComptAccess, obj.BitSize >> 3, ref obj.fVal , ref errorCode, LogLevel.CMD);
                         break;
@@ -287,7 +292,9 @@ namespace QualeRio.Tool
                         }
                         else 
                         {
-                            int.TryParse(value, out obj.iVal);
+                            if (!int.TryParse(value, out iVal))
+                                break;
+                            obj.iVal = iVal;
                             EtherCAT_ref.ecSlv_WriteCoeSdo((int)obj.info.netID, obj.info.PhysAddr,
                                     obj.Index, 0, AppState.isComptAccess, obj.BitSize >> 3, ref obj.iVal, ref errorCode, LogLevel.CMD);
                         }                         

@@ -159,14 +159,17 @@ namespace QualeRio.Tool
                     case "UINT":
                     case "DINT":
                     case "UDINT":
-                        // Unparsable text leaves iVal at 0, and the write below still runs with
-                        // that 0. A UDINT above the int range is taken as its uint bits.
-                        if (!int.TryParse(value, out subObj.iVal) && dataType.type.ToUpper() == "UDINT")
-                        {
-                            uint uVal;
-                            if (uint.TryParse(value, out uVal))
-                                subObj.iVal = unchecked((int)uVal);
-                        }
+                        // Text that does not parse writes nothing and leaves iVal, so the cell
+                        // shows the value as before. A UDINT above the int range is taken as its
+                        // uint bits.
+                        int iVal;
+                        uint uVal;
+                        if (int.TryParse(value, out iVal))
+                            subObj.iVal = iVal;
+                        else if (dataType.type.ToUpper() == "UDINT" && uint.TryParse(value, out uVal))
+                            subObj.iVal = unchecked((int)uVal);
+                        else
+                            break;
                         // The subindex sent is this row's own. The byte count is its type's
                         // bitSize / 8, e.g. 32 bits is 4 bytes.
                         EtherCAT_ref.ecSlv_WriteCoeSdo((int)obj.info.netID, obj.info.PhysAddr, obj.Index, subObj.SubIndex, AppState.isComptAccess, dataType.bitSize >> 3, ref subObj.iVal, ref errorCode, LogLevel.CMD);
@@ -175,7 +178,10 @@ namespace QualeRio.Tool
                         Log.Add(new LogInfo("Dictionary", "ecSlv_WriteCoeSdo", errorCode, LogLevel.CMD));
                         break;
                     case "REAL":
-                        float.TryParse(value, out subObj.fVal);
+                        float fVal;
+                        if (!float.TryParse(value, out fVal))
+                            break;
+                        subObj.fVal = fVal;
                         EtherCAT_ref.ecSlv_WriteCoeSdo_Float((int)obj.info.netID, obj.info.PhysAddr,obj.Index, subObj.SubIndex, AppState.isComptAccess,dataType.bitSize >> 3, ref subObj.fVal, ref errorCode, LogLevel.CMD);
                         Log.Add(new LogInfo("Dictionary", "ecSlv_WriteCoeSdo", errorCode, LogLevel.CMD));
                         break;
@@ -189,7 +195,9 @@ namespace QualeRio.Tool
                         }
                         else
                         {
-                            int.TryParse(value, out subObj.iVal);
+                            if (!int.TryParse(value, out iVal))
+                                break;
+                            subObj.iVal = iVal;
                             EtherCAT_ref.ecSlv_WriteCoeSdo((int)obj.info.netID, obj.info.PhysAddr, obj.Index, subObj.SubIndex, AppState.isComptAccess, dataType.bitSize >> 3, ref subObj.iVal, ref errorCode, LogLevel.CMD);
                             Log.Add(new LogInfo("Dictionary", "ecSlv_WriteCoeSdo", errorCode, LogLevel.CMD));
                         }
