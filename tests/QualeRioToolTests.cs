@@ -180,6 +180,46 @@ namespace Tests
             }
         }
 
+        // Dictionary: text that is no number typed in the Value column writes nothing and leaves the value shown
+        // (an object of its own, the servo's 0x607A, and a subindex, the I/O module's 0x7000:1, each set to 12 first).
+        [Fact]
+        public void Dictionary_TextThatIsNoNumberInTheValueColumn_WritesNothing()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var dic = Open<formDictionary>("rbBtnDictionary");
+            var tree = dic.tgvObject;
+            var value = Form.Get<WelredexControl.NodeControls.NodeTextBox>(dic, "_value");
+            void Edit(WelredexControl.TreeNodeAdv node, string text)
+            {
+                tree.SelectedNode = node;
+                tree.BeginEdit(value, node);
+                tree.Controls.OfType<TextBox>().Single().Text = text;
+                tree.EndEdit(true);
+            }
+            try
+            {
+                for (int i = 0; i < 200 && tree.VisibleNodes.Count == 0; i++) { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
+                var node = tree.VisibleNodes[6];
+                Assert.Equal("0x607A", ((BaseItem)node.Tag).Index);
+                Edit(node, "12");
+                Edit(node, "twelve");
+                Assert.Equal(12, Drivers.Machine.Board("EtherCAT", 0).Slaves[0].Sdo[0x607A << 8]);
+                Assert.Equal("12", ((BaseItem)node.Tag).Value);
+
+                Click(dic.slaveList, 4);
+                for (int i = 0; i < 200 && (tree.VisibleNodes.Count != 3 || ((BaseItem)tree.VisibleNodes[2].Tag).Index != "0x7000"); i++) { Form.DoEvents(); System.Threading.Thread.Sleep(10); }
+                tree.Expand(tree.VisibleNodes[2], true);
+                node = tree.VisibleNodes[4];
+                Assert.Equal("0x7000 : 1", ((BaseItem)node.Tag).Index);
+                Edit(node, "12");
+                Edit(node, "twelve");
+                Assert.Equal(12, Drivers.Machine.Board("EtherCAT", 0).Slaves[4].Sdo[0x7000 << 8 | 1]);
+                Assert.Equal("12", ((BaseItem)node.Tag).Value);
+            }
+            finally { Close("rbBtnDictionary"); }
+        }
+
         // Install: a newer library in the Drivers folder goes in place by a new file renamed over the loaded one, whose
         // content stays as it is (the program runs on); Scan then shows the new version.
         [Fact]
