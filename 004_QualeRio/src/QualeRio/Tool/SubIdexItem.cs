@@ -209,6 +209,11 @@ namespace QualeRio.Tool
         {
             get
             {
+                // As in Value, a missing type shows UNKNOWN and an unfilled type takes its name.
+                if (dataType == null)
+                    return "UNKNOWN";
+                if (dataType.type == null)
+                    dataType.type = dataType.name;
                 switch (dataType.type.ToUpper())
                 {
                     case "SINT":
