@@ -143,6 +143,8 @@ namespace QualeRio.AddMonitor
 			foreach (var net in netList)
 			{
 				List<string> list = axisList[net];
+				// Calls of the network itself (no axis) are shown with it, as they are live.
+				lll.AddRange(simpleLogList.Where(log => net.Equals(log.netID) && string.IsNullOrEmpty(log.axisID)));
 				foreach (var axis in list)
 				{
 					var axisLogs = simpleLogList.Where(log => net.Equals(log.netID) && axis.Equals(log.axisID));
