@@ -111,8 +111,8 @@ namespace QualeRio.Scripter
 
 		private void tsDeleteDir_Click(object sender, EventArgs e)
 		{
-			// With a project open, the root node cannot be deleted. Directory.Delete without the
-			// recursive flag throws if the folder still holds anything.
+			// With a project open, the root node cannot be deleted. The folder goes with all it
+			// holds, as the message asks.
 			if (pf.project != null && tvwProject.SelectedNode.Parent == null) return;
 
 			var path = tvwProject.SelectedNode.Tag.ToString();
@@ -126,7 +126,7 @@ namespace QualeRio.Scripter
 			if (MessageBox.Show(msg, "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.OK)
 			{
 				if (pf.project != null)
-					Directory.Delete(path);
+					Directory.Delete(path, true);
 
 				tvwProject.SelectedNode.Remove();
 			}
