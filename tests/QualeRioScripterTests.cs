@@ -134,5 +134,25 @@ namespace Tests
             Assert.Equal("G0 X5 Y5\n", File.ReadAllText(Path.Combine(dir, "dxfnotes.g")));
             Btn("rbBtnScripter").PerformClick();
         }
+
+        // Delete Directory, confirmed, on a folder of the project that holds a file deletes the folder with the file
+        // and drops its node.
+        [Fact]
+        public void Scripter_DeleteDirectoryOnAFolderHoldingAFile_DeletesIt()
+        {
+            var s = OpenScripter();
+            string dir = Path.Combine(Path.GetTempPath(), "scripter-" + Guid.NewGuid().ToString("N"));
+            string sub = Path.Combine(dir, "parts");
+            Directory.CreateDirectory(sub);
+            File.WriteAllText(Path.Combine(sub, "a.g"), "G0 X0 Y0\n");
+            s.MakeGCodeProject(dir, true);
+            var tree = Form.Get<TreeView>(s.formProject, "tvwProject");
+            tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "parts");
+            Assert.Equal(1, Form.Modal(() => Form.Get<ToolStripMenuItem>(s.formProject, "tsDeleteDir").PerformClick(),
+                box => box.DialogResult = DialogResult.OK));
+            Assert.False(Directory.Exists(sub));
+            Assert.DoesNotContain(tree.Nodes[0].Nodes.Cast<TreeNode>(), n => n.Text == "parts");
+            Btn("rbBtnScripter").PerformClick();
+        }
     }
 }
