@@ -688,9 +688,10 @@ namespace MotionBuilder4
 
         private void formPG_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is always cancelled. The panel stays alive, and the Exit buttons do not
-            // dispose it.
-            e.Cancel = true;
+            // A close by the user (the Exit buttons, the close box) hides the window, as DI and DO
+            // do: the panel stays alive and its ribbon button shows it again. A close of the
+            // program goes through.
+            if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; Visible = false; }
         }
 
         /// <summary>

@@ -597,10 +597,10 @@ namespace QualeRio
 
         private void formPG_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Every close request is cancelled, including the one from the Exit buttons, so this
-            // form instance and its channel list stay alive for as long as the docking host keeps
-            // it.
-            e.Cancel = true;
+            // A close by the user (the Exit buttons, the close box) hides the window, so this form
+            // instance and its channel list stay alive and its button shows it again; a close of
+            // the program goes through.
+            if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; Visible = false; }
         }
 
         /// <summary>
