@@ -420,9 +420,9 @@ namespace QualeRio.MotionControl
 
         protected override void lvwItem_MouseUp(object sender, MouseEventArgs e)
         {
-            // FocusedItem is used without a null check, so it is expected to be set by ItemClick.
+            // A release over the list's empty area focuses no row, and then the grid keeps its point.
             lvwItem.ItemClick();
-            if (RegisterMode == RunMode.PointRegister_PG)
+            if (RegisterMode == RunMode.PointRegister_PG && lvwItem.FocusedItem != null)
             {
                 cmpPoint_One.PositionX = lvwItem.FocusedItem.SubItems[1].Text;
                 cmpPoint_One.PositionY = lvwItem.FocusedItem.SubItems[2].Text;
