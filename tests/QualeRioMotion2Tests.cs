@@ -447,6 +447,28 @@ namespace Tests
             finally { Close("rbBtnCmpAB"); }
         }
 
+        // CMP_AB: a click on the empty list while points are being entered leaves the point typed in the grid, which Register
+        // then adds.
+        [Fact]
+        public void CmpAB_ClickOnTheEmptyList_KeepsThePointBeingEntered()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var f = Open<formCMP_AB>("rbBtnCmpAB");
+            try
+            {
+                var pg = Form.Get<PropertyGrid>(f, "pgItem");
+                Push(f, "btnRegister");
+                Type(pg, "PositionX", "100");
+                Type(pg, "PositionY", "10");
+                Push(f, "lvwItem");
+                Push(f, "btnRegister");
+                var row = Rows(Form.Get<ListView>(f, "lvwItem")).Single();
+                Assert.Equal(new[] { "100", "10" }, new[] { row[1], row[2] });
+            }
+            finally { Close("rbBtnCmpAB"); }
+        }
+
     }
 }
 namespace Tests
