@@ -214,7 +214,7 @@ namespace QualeRio
 
             if (ElvaVia.WelredexSys.Devices.Count > 0)
             {
-                v.isRun |= RunningState.MainState | RunningState.IXARC;        // Main State for timer
+                v.isRun |= RunningState.MainState;        // Main State for timer
                 EventManager.T.TimerStart();
                 pauseEvent.Set();
             }
