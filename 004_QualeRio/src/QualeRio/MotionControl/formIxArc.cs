@@ -624,7 +624,7 @@ namespace QualeRio.MotionControl
                     v.isRun |= d.RunningState.IXARC;
                     repeatInterval = Convert.ToInt32(tbxRepeat.Text);
                     // The direction is passed as 0, so the worker's step is 2.
-                    IxArcRepeatMove repeatMove = new IxArcRepeatMove(arcMode, repeatMapIndex, mapMask, 0, repeatInterval, P0, P1, angle);
+                    IxArcRepeatMove repeatMove = new IxArcRepeatMove(arcMode, repeatMapIndex, mapMask, 0, repeatInterval, repeatDirection, P0, P1, angle);
 
                     ThreadPool.QueueUserWorkItem(repeatMove.RepeatIxArc);
                 }
@@ -969,8 +969,9 @@ namespace QualeRio.MotionControl
         #endregion ♣♣ Releases ♠♠
 
         /// <summary>
-        /// Runs one arc out and back repeatedly on a thread-pool thread, pausing repeatInterval
-        /// milliseconds between moves, until the IXARC run flag is cleared.
+        /// Runs one arc out and back (two-way) or on the same way (one-way) repeatedly on a
+        /// thread-pool thread, pausing repeatInterval milliseconds between moves, until the IXARC
+        /// run flag is cleared.
         /// </summary>
         internal class IxArcRepeatMove
         {
@@ -978,12 +979,13 @@ namespace QualeRio.MotionControl
             int repeatInterval = 0;
             int mapIndex = 0;
             int mapMask = 0;
+            int repeatDirection = 1;
             ArcMode arcMode = ArcMode.ARCMODE_CP_A;
             double angle = 0;
             double[] P0 = new double[2] { 0, 0 };
             double[] P1 = new double[2] { 0, 0 };
 
-            public IxArcRepeatMove(ArcMode arcMode, int mapIndex, int mapMask, int direction, int repeatInterval, double[] P0, double[] P1, double angle)
+            public IxArcRepeatMove(ArcMode arcMode, int mapIndex, int mapMask, int direction, int repeatInterval, int repeatDirection, double[] P0, double[] P1, double angle)
             {
 
                 this.arcMode = arcMode;
@@ -991,6 +993,7 @@ namespace QualeRio.MotionControl
                 this.mapIndex = mapIndex;
                 this.mapMask = mapMask;
                 this.angle = angle;
+                this.repeatDirection = repeatDirection;
                 this.step = (direction == 1 ? 0 : 2);
                 for (int i = 0; i < 2; i++)
                 {
@@ -1022,9 +1025,10 @@ namespace QualeRio.MotionControl
                                 else
                                 {
                                     Thread.Sleep(repeatInterval);
-                                    // The return move runs the same arc with the angle negated,
-                                    // bringing the axes back to where they started.
-                                    if (!WelredexSys.Motion.IxArcATo(this.mapIndex, this.P0[0], this.P0[1], -angle, ref errCode))
+                                    // The two-way return move runs the same arc with the angle
+                                    // negated, bringing the axes back to where they started; a
+                                    // one-way repeat turns on by the same angle.
+                                    if (!WelredexSys.Motion.IxArcATo(this.mapIndex, this.P0[0], this.P0[1], repeatDirection == 1 ? -angle : angle, ref errCode))
                                     {
                                         Log.Add(new LogInfo("IxArcATo", "Abnormal Stop", errCode, LogLevel.ERROR));
                                     }
@@ -1034,7 +1038,7 @@ namespace QualeRio.MotionControl
                                 break;
                             case ArcMode.ARCMODE_CP_EP:
                                 // For centre-and-end arcs, the direction argument 0 and then 1
-                                // reverses the travel.
+                                // reverses the travel (two-way); one-way keeps 0.
                                 if (!WelredexSys.Motion.IxArcPTo(this.mapIndex, this.P0[0], this.P0[1], this.P1[0], this.P1[1], 0, ref errCode))
                                 {
                                     Log.Add(new LogInfo("IxArcPTo", "Abnormal Stop", errCode, LogLevel.ERROR));
@@ -1042,7 +1046,7 @@ namespace QualeRio.MotionControl
                                 else
                                 {
                                     Thread.Sleep(repeatInterval);
-                                    if (!WelredexSys.Motion.IxArcPTo(this.mapIndex, this.P0[0], this.P0[1], this.P1[0], this.P1[1], 1, ref errCode))
+                                    if (!WelredexSys.Motion.IxArcPTo(this.mapIndex, this.P0[0], this.P0[1], this.P1[0], this.P1[1], repeatDirection == 1 ? 1 : 0, ref errCode))
                                     {
                                         Log.Add(new LogInfo("IxArcPTo", "Abnormal Stop", errCode, LogLevel.ERROR));
                                     }
@@ -1057,7 +1061,7 @@ namespace QualeRio.MotionControl
                                 else
                                 {
                                     Thread.Sleep(repeatInterval);
-                                    if (!WelredexSys.Motion.IxArc3PTo(this.mapIndex, this.P0, this.P1, (-1) * angle, ref errCode))
+                                    if (!WelredexSys.Motion.IxArc3PTo(this.mapIndex, this.P0, this.P1, repeatDirection == 1 ? (-1) * angle : angle, ref errCode))
                                     {
                                         Log.Add(new LogInfo("IxArc3PTo", "Abnormal Stop", errCode, LogLevel.ERROR));
                                     }
