@@ -338,6 +338,44 @@ namespace Tests
             finally { CloseScreens(); }
         }
 
+        // IxArc repeat after a scan: two-way (the default) turns 90 degrees about the centre and back; one-way (chosen from the
+        // repeat button's menu) turns on by 90 degrees each time.
+        [Fact]
+        public void IxArc_Repeat_TurnsBackTwoWay_AndOnOneWay()
+        {
+            var arcs = new List<string>();
+            Action<LogInfo> h = l => { if (l.title == "IxArcATo") lock (arcs) arcs.Add(l.details.Substring(l.details.LastIndexOf('=') + 2)); };
+            try
+            {
+                Scan();
+                Select(DevType.PCI_Pulse);
+                Open<formAxisList>("rbBtnAxisList");
+                var arc = Open<formIxArc>("rbBtnIxArc");
+                WelredexSys.Motion.axisList.ForEach(a => a.isSelected = false);
+                Axes.Axis = WelredexSys.Motion[3];
+                ClickAxes(0, 0, 1, 1);
+                Ctl(arc, "tbxPosX0").Text = "10";
+                Ctl(arc, "tbxPosY0").Text = "0";
+                Ctl(arc, "tbxAngle").Text = "90";
+                ((CheckBox)Ctl(arc, "chkRepeat")).Checked = true;
+                Ctl(arc, "tbxRepeat").Text = "10";
+                ElvaVia.Log.LogAdded += h;
+                string[] Run()
+                {
+                    lock (arcs) arcs.Clear();
+                    Press(Ctl(arc, "btnMoveP"));
+                    Pump(() => { lock (arcs) return arcs.Count >= 2; });
+                    Press(Ctl(arc, "btnStop"));
+                    Pump(() => !v.runningState.HasFlag(QualeRio.d.RunningState.IXARC));
+                    lock (arcs) return arcs.Take(2).ToArray();
+                }
+                Assert.Equal(new[] { "90", "-90" }, Run());
+                Form.Get<ToolStripMenuItem>(arc, "oneWayToolStripMenuItem").PerformClick();
+                Assert.Equal(new[] { "90", "90" }, Run());
+            }
+            finally { ElvaVia.Log.LogAdded -= h; CloseScreens(); foreach (int ax in new[] { 0, 1 }) MotionBoard.Cmm.StSetPosition(ax, 0, 0); }
+        }
+
         // IxHelical takes X, Y and Z from the axis list and hands the board's helical the four axes of their chip: X and Y turn
         // about the centre, Z moves by its travel.
         [Fact]
