@@ -350,14 +350,14 @@ namespace QualeRio.MotionControl
 
 						cmpSetup.CmpMethod = CmpMethodItemList.item[AxisList[CmpAxisIndex].method];
 						cmpSetup.AxisIndex = ((Item.CmpChannel)CmpAxisIndex).ToString();
+						cmpSetup.PulseWidth = AxisList[CmpAxisIndex].pulseWidth.ToString();
+						cmpSetup.CmpEdge = (Item.Edge)AxisList[CmpAxisIndex].logic;
 					}
 					else
 					{
 						cmpSetup.CmpMethod = CmpMethodItemList.item[0];
 						cmpSetup.AxisIndex = Item.CmpChannel.Channel_0.ToString();
 					}
-					cmpSetup.PulseWidth = AxisList[CmpAxisIndex].pulseWidth.ToString();
-					cmpSetup.CmpEdge = (Item.Edge)AxisList[CmpAxisIndex].logic;
 					break;
 			}
 
