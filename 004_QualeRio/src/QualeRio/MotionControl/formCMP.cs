@@ -483,7 +483,7 @@ namespace QualeRio.MotionControl
 		/// </summary>
 		private void Setup_DX()
 		{
-			int.TryParse(cmpSetup.AxisIndex.Substring(7, 1), out cmpAxisIndex);
+			int.TryParse(cmpSetup.AxisIndex.Substring(8, 1), out cmpAxisIndex);
 			//* Setup이 변경되었을 수 있기 때문에 다시 select Index로 다시 설정.
 			CmpAxisIndex = AxisList.FindIndex(x => x.axisIndex == CmpAxisIndex);
 			cmpMethod = f.ArrayFind(CmpMethodItemList.item, cmpSetup.CmpMethod);
