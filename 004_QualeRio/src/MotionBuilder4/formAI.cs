@@ -855,14 +855,16 @@ namespace MotionBuilder4
         }
 
         /// <summary>
-        /// Closing is always cancelled, so the window stays alive. Unchecking chkGraph collapses
-        /// the graph and ends the UpdateGraph loop, which polls that box.
+        /// A close by the user (the Exit buttons, the close box) is cancelled and hides the window,
+        /// so it stays alive and its ribbon button shows it again; a close of the program goes
+        /// through. Unchecking chkGraph collapses the graph and ends the UpdateGraph loop, which
+        /// polls that box.
         /// </summary>
         private void formAI_FormClosing(object sender, FormClosingEventArgs e)
         {
             this.chkGraph.Checked = false;
 
-            e.Cancel = true;
+            if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; Visible = false; }
         }
 
         /// <summary>

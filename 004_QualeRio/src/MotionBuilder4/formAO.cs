@@ -473,13 +473,14 @@ namespace MotionBuilder4
         }
 
         /// <summary>
-        /// The dock panel never really closes. Closing unchecks Graph instead, which ends the
-        /// worker loop and hides the graph.
+        /// A close by the user (the Exit buttons, the close box) only hides the panel, which its
+        /// ribbon button shows again; a close of the program goes through. Closing unchecks Graph,
+        /// which ends the worker loop and hides the graph.
         /// </summary>
         private void formAO_FormClosing(object sender, FormClosingEventArgs e)
         {
             chkGraph.Checked = false;   // isRuning flag 때문에 focus out 시키는 기능
-            e.Cancel = true;    //폼 종료 취소
+            if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; Visible = false; }    //폼 종료 취소
         }
 
         /// <summary>

@@ -347,10 +347,10 @@ namespace MotionBuilder4
 
         private void formCounter_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is always cancelled, so this instance and its channel list live on after
-            // Close is called from either Exit button.
-            e.Cancel = true;
-            this.Hide();
+            // A close by the user is cancelled and hides the window, so this instance and its
+            // channel list live on after Close is called from either Exit button; a close of the
+            // program goes through.
+            if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; Visible = false; }
         }
 
         private void counterClearToolStripMenuItem_Click(object sender, EventArgs e)

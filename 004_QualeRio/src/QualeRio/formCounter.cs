@@ -395,9 +395,10 @@ namespace QualeRio
 
 		private void formCounter_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// Every close request is cancelled, so closing never disposes the window. The same
-			// instance and its chList stay alive while hidden or docked.
-			e.Cancel = true;
+			// A close by the user is cancelled and hides the window, so closing never disposes it: the
+			// same instance and its chList stay alive while hidden or docked. A close of the program
+			// goes through.
+			if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; Visible = false; }
 		}
 
 		private void counterClearToolStripMenuItem_Click(object sender, EventArgs e)

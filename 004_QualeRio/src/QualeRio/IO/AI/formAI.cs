@@ -549,13 +549,14 @@ namespace QualeRio.IO.AI
         }
 
         /// <summary>
-        /// Closing is always cancelled. Exit only turns the graph off, which ends the plot thread,
-        /// and the panel stays open.
+        /// A close by the user (Exit, the close box) is cancelled and hides the panel, which stays
+        /// alive; a close of the program goes through. Closing turns the graph off, which ends the
+        /// plot thread.
         /// </summary>
         private void formAI_FormClosing(object sender, FormClosingEventArgs e)
         {
             chkGraph.Checked = false;
-            e.Cancel = true;
+            if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; Visible = false; }
         }
 
         private void formAI_Paint(object sender, PaintEventArgs e)

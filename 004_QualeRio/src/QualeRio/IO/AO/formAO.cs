@@ -183,13 +183,14 @@ namespace QualeRio.IO.AO
         }
 
         /// <summary>
-        /// The form is never actually closed. Unchecking Graph ends the worker loop, and cancelling
-        /// keeps the docked content alive for reuse.
+        /// A close by the user (Exit, the close box) is cancelled and hides the form, which keeps the
+        /// docked content alive for reuse; a close of the program goes through. Unchecking Graph
+        /// ends the worker loop.
         /// </summary>
         private void formAO_FormClosing(object sender, FormClosingEventArgs e)
         {
             this.chkGraph.Checked = false;
-            e.Cancel = true;
+            if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; Visible = false; }
         }
 
         #endregion
