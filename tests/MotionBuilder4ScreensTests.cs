@@ -125,6 +125,22 @@ namespace Tests
             dio.Close();
         }
 
+        // The DX board's AI, AO and Counter screens, opened by their buttons: Exit hides each, and its button shows it again.
+        [Fact]
+        public void AiAoCounter_ExitHidesTheScreen_ItsButtonShowsItAgain()
+        {
+            foreach (var (list, screen) in new (string, System.Func<System.Windows.Forms.Form>)[] { ("aiBtnList", () => IoScreen<formAI>("aiBtnList", "DX")),
+                ("aoBtnList", () => IoScreen<formAO>("aoBtnList", "DX")), ("cntBtnList", () => IoScreen<formCounter>("cntBtnList", "DX")) })
+            {
+                var form = screen();
+                Form.Get<Button>(form, "btnClose").PerformClick();
+                Assert.False(form.Visible, list);
+                Form.Get<System.Collections.Generic.List<RibbonButton>>(main, list).First(b => b.Text.Contains("DX")).PerformClick();
+                Assert.True(form.Visible, list);
+                form.Close();
+            }
+        }
+
         // MPG (cEIP): a relative pulser move of the typed distance moves the axis by it.
         [Fact]
         public void Mpg_MovesTheAxisByTheDistance()
