@@ -108,11 +108,11 @@ namespace QualeRio.AddMonitor
             if (isFilterUpdating) return;
 
             // An entry passes only if its net is checked and its axis is checked under that same
-            // net; a checked net with no checked axes passes nothing.
+            // net, or it is a call of the net itself (no axis); a checked net with no checked axes
+            // passes only its own calls.
             var filtered = from l in LazySingleTone<DllLogData>.t.simpleLogList
                            from n in LazySingleTone<DllLogData>.t.axisList.Keys
-                           from a in LazySingleTone<DllLogData>.t.axisList[n]
-                           where l.NetID.EqualsEx(n) && l.AxisID.EqualsEx(a)
+                           where l.NetID.EqualsEx(n) && (string.IsNullOrEmpty(l.AxisID) || LazySingleTone<DllLogData>.t.axisList[n].Exists(a => l.AxisID.EqualsEx(a)))
                            select l;
 
             if (pf.ErrorOnly)

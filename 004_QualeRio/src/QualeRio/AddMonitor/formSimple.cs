@@ -253,11 +253,12 @@ namespace QualeRio.AddMonitor
         {
             var logList = new List<SimpleLog>();
 
-            // Rows without a NetID come first, then rows for each listed net and axis. Rows whose
-            // net or axis is not listed are left out.
+            // Rows without a NetID come first, then rows for each listed net: its own calls (no
+            // AxisID) and those of its listed axes. Rows whose net or axis is not listed are left out.
             logList.AddRange(LazySingleTone<DllLogData>.t.simpleLogList.Where(log => string.IsNullOrEmpty(log.NetID)));
             foreach (var n in LazySingleTone<DllLogData>.t.netList)
             {
+                logList.AddRange(LazySingleTone<DllLogData>.t.simpleLogList.Where(log => log.NetID.EqualsEx(n) && string.IsNullOrEmpty(log.AxisID)));
                 if (LazySingleTone<DllLogData>.t.axisList.ContainsKey(n))
                     LazySingleTone<DllLogData>.t.axisList[n]?.ForEach(a => logList.AddRange(LazySingleTone<DllLogData>.t.simpleLogList.Where(log => log.NetID.EqualsEx(n) && log.AxisID.EqualsEx(a))));
             }
