@@ -93,6 +93,39 @@ namespace Tests
             }
         }
 
+        // A saved log opened into the Simple view lists a call of the network itself (no axis) beside the axis's move, and
+        // still lists it after the axis is unticked in the filter tree.
+        [Fact]
+        public void DllLogger_ListsTheNetworksOwnCallsAfterACheckChange()
+        {
+            Scan();
+            Select(DevType.EtherCAT);
+            var dll = Open<formDllLogger>("rbBtnDllLog");
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".log");
+            File.WriteAllLines(file, new[] { "[10:00:00.000] <1> ENTER ecmSEMG_GetState (0x0, &ErrCode)", "[10:00:00.001] <1> EXIT ecmSEMG_GetState : ErrCode = 0",
+                "[10:00:00.002] <2> ENTER ecmSxMot_MoveStart (0x0, 1, 1500, &ErrCode)", "[10:00:00.003] <2> EXIT ecmSxMot_MoveStart : ErrCode = 0" });
+            Func<string[]> rows = () => dll.simpleViewer.dgvList.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<SimpleLog>().Select(r => r.Func).ToArray();
+            try
+            {
+                Assert.Equal(1, Form.ThroughFileDialog(() => DllButton(dll, "Open").PerformClick(), file));
+                for (int i = 0; i < 300 && !rows().Contains("ecmSxMot_MoveStart"); i++)
+                {
+                    Form.DoEvents();
+                    Thread.Sleep(10);
+                }
+                Assert.Equal(new[] { "ecmSEMG_GetState", "ecmSxMot_MoveStart" }, rows());
+                var net = Form.Get<TreeView>(dll.filterViewer, "tvwSlave").Nodes.Cast<TreeNode>().Single(n => n.Text == "Net 0");
+                net.Nodes.Cast<TreeNode>().Single(n => n.Text == "Axis 1").Checked = false;
+                Form.DoEvents();
+                Assert.Equal(new[] { "ecmSEMG_GetState" }, rows());
+            }
+            finally
+            {
+                Close("rbBtnDllLog");
+                File.Delete(file);
+            }
+        }
+
         // The pulse board's log at level 4 is followed as the board's driver writes it: the move shows in the Detail view
         // as it is made, and Dump lists it in the Simple view with its axis.
         [Fact]
