@@ -163,8 +163,9 @@ namespace QualeRio.AddMonitor
 
             FilterClear();
             LazySingleTone<DllLogData>.t.axisList.Clear();
-            // Here the tree comes from the loaded log entries, not from the connected devices.
-            LazySingleTone<DllLogData>.t.netList = LazySingleTone<DllLogData>.t.simpleLogList.Select(x => x.NetID).Distinct().OrderBy(x => x).ToList();
+            // Here the tree comes from the loaded log entries, not from the connected devices. Calls
+            // with no network (always listed) get no node.
+            LazySingleTone<DllLogData>.t.netList = LazySingleTone<DllLogData>.t.simpleLogList.Select(x => x.NetID).Where(x => !string.IsNullOrEmpty(x)).Distinct().OrderBy(x => x).ToList();
 
             foreach (var net in LazySingleTone<DllLogData>.t.netList)
             {
