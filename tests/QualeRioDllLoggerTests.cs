@@ -126,6 +126,36 @@ namespace Tests
             }
         }
 
+        // A saved log of the pulse board opened into the Simple view: its call with no axis (the device load) and the axis's
+        // move are listed, and the filter tree holds the move's device.
+        [Fact]
+        public void DllLogger_OpenedPulseLogListsItsCallWithNoAxis()
+        {
+            Scan();
+            Select(DevType.PCI_Pulse);
+            var dll = Open<formDllLogger>("rbBtnDllLog");
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".log");
+            File.WriteAllLines(file, new[] { "10:00:00.000 cmmGnDeviceLoad (1, 4) Enter", "10:00:00.000 cmmGnDeviceLoad (1, 4) Exit Return=0",
+                "10:00:00.001 cmmSxMoveStart (2, 700) Enter", "10:00:00.001 cmmSxMoveStart (2, 700) Exit Return=0" });
+            Func<string[]> rows = () => dll.simpleViewer.dgvList.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<SimpleLog>().Select(r => r.Func).ToArray();
+            try
+            {
+                Assert.Equal(1, Form.ThroughFileDialog(() => DllButton(dll, "Open").PerformClick(), file));
+                for (int i = 0; i < 300 && !rows().Contains("cmmSxMoveStart"); i++)
+                {
+                    Form.DoEvents();
+                    Thread.Sleep(10);
+                }
+                Assert.Equal(new[] { "cmmGnDeviceLoad", "cmmSxMoveStart" }, rows());
+                Assert.Equal(new[] { "Net 0" }, Form.Get<TreeView>(dll.filterViewer, "tvwSlave").Nodes.Cast<TreeNode>().Select(n => n.Text));
+            }
+            finally
+            {
+                Close("rbBtnDllLog");
+                File.Delete(file);
+            }
+        }
+
         // The pulse board's log at level 4 is followed as the board's driver writes it: the move shows in the Detail view
         // as it is made, and Dump lists it in the Simple view with its axis.
         [Fact]
