@@ -180,7 +180,8 @@ namespace QualeRio.AddMonitor
 			isFilterUpdating = true;
 			if (isFile)
 			{
-				netList = simpleLogList.Select(x => x.netID).Distinct().ToList();
+				// Calls with no network (always listed) get no node, and a network's own calls no axis node.
+				netList = simpleLogList.Select(x => x.netID).Where(x => !string.IsNullOrEmpty(x)).Distinct().ToList();
 
 				foreach (var net in netList)
 				{
@@ -188,7 +189,7 @@ namespace QualeRio.AddMonitor
 					tnNet.Tag = net;
 					tnNet.Checked = true;
 
-					List<string> list = simpleLogList.FindAll(x => x.netID.Equals(net)).Select(x => x.axisID).Distinct().ToList();
+					List<string> list = simpleLogList.FindAll(x => net.Equals(x.netID)).Select(x => x.axisID).Where(x => !string.IsNullOrEmpty(x)).Distinct().ToList();
 					axisList.Add(net, list);
 
 					foreach (var axis in list)
