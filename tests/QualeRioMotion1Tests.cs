@@ -351,6 +351,9 @@ namespace Tests
                 Select(DevType.PCI_Pulse);
                 Open<formAxisList>("rbBtnAxisList");
                 var arc = Open<formIxArc>("rbBtnIxArc");
+                // from 0,0 at a set speed along the path on the repeat's map (earlier tests leave other positions and speeds)
+                foreach (int ax in new[] { 0, 1 }) MotionBoard.Cmm.StSetPosition(ax, 0, 0);
+                MotionBoard.Cmm.IxSetSpeedPattern(Form.Get<int>(arc, "repeatMapIndex"), 1, 0, 1000, 1000, 1000);
                 WelredexSys.Motion.axisList.ForEach(a => a.isSelected = false);
                 Axes.Axis = WelredexSys.Motion[3];
                 ClickAxes(0, 0, 1, 1);
