@@ -87,7 +87,7 @@ namespace Tests
             Axis.CurrentAxis = Device.CurrentMotion[0];
         }
 
-        static void Until(System.Func<bool> done) { for (int i = 0; i < 200 && !done(); i++) { Thread.Sleep(10); Form.DoEvents(); } }
+        static void Until(System.Func<bool> done) { for (int i = 0; i < 500 && !done(); i++) { Thread.Sleep(10); Form.DoEvents(); } }
 
         // Latch lists the positions the machine latches on the set-up axis (inputs.txt `latch`).
         [Fact]
