@@ -16,6 +16,22 @@ namespace Tests
         static RibbonButton DllButton(formDllLogger f, string text) =>
             f.rbMenu.Tabs.SelectMany(t => t.Panels).SelectMany(p => p.Items).OfType<RibbonButton>().First(b => b.Text == text);
 
+        // The functions of the rows the Simple view lists.
+        static string[] SimpleFuncs(formDllLogger dll) =>
+            dll.simpleViewer.dgvList.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<SimpleLog>().Select(r => r.Func).ToArray();
+
+        // Open on a log saved with these lines, then a wait until the Simple view lists its last call.
+        static void OpenSavedLog(formDllLogger dll, string file, string[] lines, string last)
+        {
+            File.WriteAllLines(file, lines);
+            Assert.Equal(1, Form.ThroughFileDialog(() => DllButton(dll, "Open").PerformClick(), file));
+            for (int i = 0; i < 300 && !SimpleFuncs(dll).Contains(last); i++)
+            {
+                Form.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
         // The memory log at level 4: a move made on the Single screen comes back from Dump in the Simple and Detail views.
         [Fact]
         public void DllLogger_ListsTheCallsTheProgramMakes()
@@ -102,22 +118,15 @@ namespace Tests
             Select(DevType.EtherCAT);
             var dll = Open<formDllLogger>("rbBtnDllLog");
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".log");
-            File.WriteAllLines(file, new[] { "[10:00:00.000] <1> ENTER ecmSEMG_GetState (0x0, &ErrCode)", "[10:00:00.001] <1> EXIT ecmSEMG_GetState : ErrCode = 0",
-                "[10:00:00.002] <2> ENTER ecmSxMot_MoveStart (0x0, 1, 1500, &ErrCode)", "[10:00:00.003] <2> EXIT ecmSxMot_MoveStart : ErrCode = 0" });
-            Func<string[]> rows = () => dll.simpleViewer.dgvList.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<SimpleLog>().Select(r => r.Func).ToArray();
             try
             {
-                Assert.Equal(1, Form.ThroughFileDialog(() => DllButton(dll, "Open").PerformClick(), file));
-                for (int i = 0; i < 300 && !rows().Contains("ecmSxMot_MoveStart"); i++)
-                {
-                    Form.DoEvents();
-                    Thread.Sleep(10);
-                }
-                Assert.Equal(new[] { "ecmSEMG_GetState", "ecmSxMot_MoveStart" }, rows());
+                OpenSavedLog(dll, file, new[] { "[10:00:00.000] <1> ENTER ecmSEMG_GetState (0x0, &ErrCode)", "[10:00:00.001] <1> EXIT ecmSEMG_GetState : ErrCode = 0",
+                    "[10:00:00.002] <2> ENTER ecmSxMot_MoveStart (0x0, 1, 1500, &ErrCode)", "[10:00:00.003] <2> EXIT ecmSxMot_MoveStart : ErrCode = 0" }, "ecmSxMot_MoveStart");
+                Assert.Equal(new[] { "ecmSEMG_GetState", "ecmSxMot_MoveStart" }, SimpleFuncs(dll));
                 var net = Form.Get<TreeView>(dll.filterViewer, "tvwSlave").Nodes.Cast<TreeNode>().Single(n => n.Text == "Net 0");
                 net.Nodes.Cast<TreeNode>().Single(n => n.Text == "Axis 1").Checked = false;
                 Form.DoEvents();
-                Assert.Equal(new[] { "ecmSEMG_GetState" }, rows());
+                Assert.Equal(new[] { "ecmSEMG_GetState" }, SimpleFuncs(dll));
             }
             finally
             {
@@ -135,18 +144,11 @@ namespace Tests
             Select(DevType.PCI_Pulse);
             var dll = Open<formDllLogger>("rbBtnDllLog");
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".log");
-            File.WriteAllLines(file, new[] { "10:00:00.000 cmmGnDeviceLoad (1, 4) Enter", "10:00:00.000 cmmGnDeviceLoad (1, 4) Exit Return=0",
-                "10:00:00.001 cmmSxMoveStart (2, 700) Enter", "10:00:00.001 cmmSxMoveStart (2, 700) Exit Return=0" });
-            Func<string[]> rows = () => dll.simpleViewer.dgvList.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<SimpleLog>().Select(r => r.Func).ToArray();
             try
             {
-                Assert.Equal(1, Form.ThroughFileDialog(() => DllButton(dll, "Open").PerformClick(), file));
-                for (int i = 0; i < 300 && !rows().Contains("cmmSxMoveStart"); i++)
-                {
-                    Form.DoEvents();
-                    Thread.Sleep(10);
-                }
-                Assert.Equal(new[] { "cmmGnDeviceLoad", "cmmSxMoveStart" }, rows());
+                OpenSavedLog(dll, file, new[] { "10:00:00.000 cmmGnDeviceLoad (1, 4) Enter", "10:00:00.000 cmmGnDeviceLoad (1, 4) Exit Return=0",
+                    "10:00:00.001 cmmSxMoveStart (2, 700) Enter", "10:00:00.001 cmmSxMoveStart (2, 700) Exit Return=0" }, "cmmSxMoveStart");
+                Assert.Equal(new[] { "cmmGnDeviceLoad", "cmmSxMoveStart" }, SimpleFuncs(dll));
                 Assert.Equal(new[] { "Net 0" }, Form.Get<TreeView>(dll.filterViewer, "tvwSlave").Nodes.Cast<TreeNode>().Select(n => n.Text));
             }
             finally
